@@ -1,0 +1,149 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Data;
+using System.Windows.Forms;
+using System.Threading.Tasks;
+using System.Collections;
+using System.Collections.Generic;
+using ClsFenmevik;
+using ClsFenmevik.Helpers;
+using ClsFenmevik.Models;
+using ClsFenmevik.Models.Helpers;
+using ClsFenmevik.Models.Enums;
+using static CrawlerFenmevikEnginDLL.ClsGlobal;
+using ClsFenmevik.Models.Functions;
+using ClsFenmevik.Models.Validations;
+
+namespace Octopus.Markets
+{
+    public class ZenreNorervice
+    {
+        private static readonly object _IdLock = new object();
+        public static string Start(string sheetName, int market_id, DataTable ExcelsheetData, string path)
+        {
+
+            string specificMarket_UserMessag = string.Empty;
+            int relatedProducts = 0;
+            int updatedProducts = 0;
+            int addedProducts = 0;
+            int Count = 1;
+            int pricechangecount = 0;
+
+            DateTime ServerDate = CGlobal.GetServerDateTime();
+            int Format = 1;
+            try
+            {
+                DataTable dtExcelDto = MarketHelper.CheckUniquenessDataInExcelFile(ExcelsheetData, "Product Name").GetAwaiter().GetResult();
+                FileInfo fileInfo = new FileInfo(path);
+                var ClsTempPull_file_logsNotNewer = new ClsPull_file_logs();
+
+                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime}' " +
+                                                     $"and pfl_format = {Format} and pfl_market_id = {market_id}",
+                    out ClsTempPull_file_logsNotNewer);
+
+                if (ClsTempPull_file_logsNotNewer != null)
+                {
+                    var canContinue = System.Windows.Forms.MessageBox.Show("هذا الملف الذي تريد سحبه هو ملف قديم \n هل تريد استكمال السحب ؟",
+                                   "تحذير", System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Warning,
+                                   System.Windows.Forms.MessageBoxDefaultButton.Button1,
+                                   System.Windows.Forms.MessageBoxOptions.RightAlign | System.Windows.Forms.MessageBoxOptions.RtlReading);
+
+                    if (canContinue == System.Windows.Forms.DialogResult.Cancel)
+                    {
+                        return "";
+                    }
+                }
+
+
+                DateTime startdate = ServerDate;
+                List<DataTable> splitedDataTablesList = MarketHelper.SpliteDataTableToList(dtExcelDto, 500);
+
+                foreach (DataTable chunks in splitedDataTablesList)
+                {
+                    ArrayList Transaction = new ArrayList();
+                    ArrayList parameters = new ArrayList();
+                    List<int> EpIds = new List<int>();
+                    Task.Run(() =>
+                    {
+                        Parallel.ForEach(chunks.AsEnumerable(), item =>
+                        {
+                            ClsProduct_for_files item_ = new ClsProduct_for_files();
+                            item_.prf_name_ar = toDbString(item["Product Name"].ToString());
+                            item_.prf_internalMarketProductID = item["internal code"].ToString();
+                            item_.prf_barcode = item["Code barre"].ToString();
+                            decimal sa_price;
+                            if (decimal.TryParse(item["Price"].ToString().Trim(), out sa_price))
+                            {
+                                item_.prf_price = sa_price;
+                            }
+                            else
+                            {
+                                specificMarket_UserMessag += $"حدث خطأ اثناء سحب ورقة عمل {sheetName}" + "\n" + $"تاكد ان سعر السلعة صحيح في الصف رقم( {Count + 1} )" + "\n\n";
+                                return;
+                            }
+
+                            if (item_.prf_name_ar.Contains('\n'))
+                            {
+                                item_.prf_name_ar = item_.prf_name_ar.Replace("\n", "");
+                            }
+                            item_.prf_market_id = market_id;
+
+                            string query = MarketHelper.BuildProductConditionQuery(market_id, item_);
+
+                            ClsProduct_for_files ProductInDB = new ClsProduct_for_files();
+                            MarketHelper.CheckAndGetIfProductForFilesExistInDb(item_.prf_internalMarketProductID, query, out ProductInDB);
+                            if (ProductInDB != null && ProductInDB.prf_product_sys_id.HasValue)
+                            {
+                                item_.prf_product_sys_id = ProductInDB.prf_product_sys_id;
+                                relatedProducts++;
+                            }
+
+                            if (ProductInDB != null)
+                            {
+                                lock (_IdLock)
+                                {
+                                    if (ProductInDB.prf_price != item_.prf_price)
+                                        pricechangecount++;
+
+                                    specificMarket_UserMessag += MarketHelper.SaveProduct(ProductInDB, item_, ServerDate, ref Count, ref updatedProducts, ref addedProducts, ref Transaction, ref parameters,ref EpIds);
+                                }
+
+                            }
+                            else
+                            {
+                                lock (_IdLock)
+                                {
+                                    specificMarket_UserMessag += MarketHelper.SaveProduct(null, item_, ServerDate, ref Count, ref updatedProducts, ref addedProducts, ref Transaction, ref parameters, ref EpIds);
+                                }
+
+                            }
+
+                        });
+
+                    }).GetAwaiter().GetResult();
+
+                    if (!ClsFenmevik.DoTransactions(Transaction, parameters))
+                        ClsFenmevik.LogError("************ Error in transactions **************");
+                    MarketHelper.UpdateMarketProductPrice(market_id, EpIds);
+                }
+                DateTime endDate = CGlobal.GetServerDateTime();
+                if (!MarketHelper.LogFileInformations(path, market_id, addedProducts + updatedProducts, pricechangecount + addedProducts, Format, startdate, endDate))
+                    specificMarket_UserMessag += $"حدث خطأ اثناء حفظ بيانات الملف";
+                specificMarket_UserMessag +=
+$"تم سحب ( {(addedProducts + updatedProducts)} )" + "سلعة من ورقة عمل ( " + sheetName + " )"
++ $"\n   تم اضافة ( {addedProducts} ) سلعة"
++ $"\n   تم تعديل ( {updatedProducts} ) سلعة ** منهم  ( {relatedProducts} ) سلعة مربوطة سابقا"
++ $"\nتم تعديل اسعار ({pricechangecount}) سلعة\n";
+            }
+            catch (Exception ex)
+            {
+                Count++;
+                System.Windows.Forms.MessageBox.Show("Error in Row " + Count);
+                System.Windows.Forms.MessageBox.Show("حدث خطأ اثناء رفع الملف برجاء المحاولة مرة اخري");
+                ClsFenmevik.LogError(ex);
+            }
+            return specificMarket_UserMessag;
+        }
+    }
+}

@@ -1,0 +1,955 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+using GenericDBEngine;
+
+public static partial class ClsFenmevik
+{
+	public partial class ClsAdsPlaces
+	{
+		public static bool replicationActive = true;
+
+		public static class Column_Names
+		{
+			public static string adsplace_id => "adsplace_id";
+
+			public static string adsplace_ads_id => "adsplace_ads_id";
+
+			public static string adsplace_pl_id => "adsplace_pl_id";
+
+			public static string adsplace_ep_id => "adsplace_ep_id";
+
+			public static string adsplace_market_id => "adsplace_market_id";
+
+			public static string adsplace_type_id => "adsplace_type_id";
+
+			public static string adsplace_status => "adsplace_status";
+		}
+
+		[Serializable]
+		private class OldData
+		{
+			public long adsplace_id = 0L;
+
+			public long? adsplace_ads_id = null;
+
+			public long? adsplace_pl_id = null;
+
+			public long? adsplace_ep_id = null;
+
+			public int? adsplace_market_id = null;
+
+			public long? adsplace_type_id = null;
+
+			public byte? adsplace_status = null;
+		}
+
+		public static partial class Functions
+		{
+			public static bool GetRecord(string condition, out ClsAdsPlaces AdsPlaces)
+			{
+				AdsPlaces = new ClsAdsPlaces();
+				string text = "SELECT * FROM [AdsPlaces]";
+				text = text + " WHERE " + condition;
+				try
+				{
+					SqlEngine sqlEngine = new SqlEngine(connectionString);
+					if (!sqlEngine.ReadData(text, out var ReadDataReader))
+					{
+						throw new Exception("Error in Get function");
+					}
+					if (ReadDataReader.Read())
+					{
+						if (!Convert.IsDBNull(ReadDataReader["adsplace_id"]))
+						{
+							AdsPlaces.adsplace_id = Convert.ToInt64(ReadDataReader["adsplace_id"].ToString());
+						}
+						else
+						{
+							AdsPlaces.adsplace_id = 0L;
+						}
+						AdsPlaces.oldData.adsplace_id = AdsPlaces.adsplace_id;
+						if (!Convert.IsDBNull(ReadDataReader["adsplace_ads_id"]))
+						{
+							AdsPlaces.adsplace_ads_id = Convert.ToInt64(ReadDataReader["adsplace_ads_id"].ToString());
+						}
+						else
+						{
+							AdsPlaces.adsplace_ads_id = null;
+						}
+						AdsPlaces.oldData.adsplace_ads_id = AdsPlaces.adsplace_ads_id;
+						if (!Convert.IsDBNull(ReadDataReader["adsplace_pl_id"]))
+						{
+							AdsPlaces.adsplace_pl_id = Convert.ToInt64(ReadDataReader["adsplace_pl_id"].ToString());
+						}
+						else
+						{
+							AdsPlaces.adsplace_pl_id = null;
+						}
+						AdsPlaces.oldData.adsplace_pl_id = AdsPlaces.adsplace_pl_id;
+						if (!Convert.IsDBNull(ReadDataReader["adsplace_ep_id"]))
+						{
+							AdsPlaces.adsplace_ep_id = Convert.ToInt64(ReadDataReader["adsplace_ep_id"].ToString());
+						}
+						else
+						{
+							AdsPlaces.adsplace_ep_id = null;
+						}
+						AdsPlaces.oldData.adsplace_ep_id = AdsPlaces.adsplace_ep_id;
+						if (!Convert.IsDBNull(ReadDataReader["adsplace_market_id"]))
+						{
+							AdsPlaces.adsplace_market_id = Convert.ToInt32(ReadDataReader["adsplace_market_id"].ToString());
+						}
+						else
+						{
+							AdsPlaces.adsplace_market_id = null;
+						}
+						AdsPlaces.oldData.adsplace_market_id = AdsPlaces.adsplace_market_id;
+						if (!Convert.IsDBNull(ReadDataReader["adsplace_type_id"]))
+						{
+							AdsPlaces.adsplace_type_id = Convert.ToInt64(ReadDataReader["adsplace_type_id"].ToString());
+						}
+						else
+						{
+							AdsPlaces.adsplace_type_id = null;
+						}
+						AdsPlaces.oldData.adsplace_type_id = AdsPlaces.adsplace_type_id;
+						if (!Convert.IsDBNull(ReadDataReader["adsplace_status"]))
+						{
+							AdsPlaces.adsplace_status = Convert.ToByte(ReadDataReader["adsplace_status"].ToString());
+						}
+						else
+						{
+							AdsPlaces.adsplace_status = null;
+						}
+						AdsPlaces.oldData.adsplace_status = AdsPlaces.adsplace_status;
+						AdsPlaces.ResetChangesFlags();
+					}
+					else
+					{
+						AdsPlaces = null;
+					}
+					ReadDataReader.Close();
+					return true;
+				}
+				catch (Exception ex)
+				{
+					if (debugMode)
+					{
+						MessageBox.Show(ex.Message);
+					}
+					if (debugExceptionsMode)
+					{
+						throw ex;
+					}
+					AdsPlaces = null;
+					return false;
+				}
+			}
+		}
+
+		public bool GetRecords(string condition, out ArrayList AdsPlacesRecords)
+		{
+			AdsPlacesRecords = new ArrayList();
+			ClsAdsPlaces clsAdsPlaces;
+			string text = "SELECT * FROM [AdsPlaces]";
+			text = text + " WHERE " + condition;
+			try
+			{
+				if (!sqlEngine.ReadData(text, out var ReadDataReader))
+				{
+					throw new Exception("Error in Get function");
+				}
+				while (ReadDataReader.Read())
+				{
+					clsAdsPlaces = new ClsAdsPlaces();
+					if (!Convert.IsDBNull(ReadDataReader["adsplace_id"]))
+					{
+						clsAdsPlaces.adsplace_id = Convert.ToInt64(ReadDataReader["adsplace_id"].ToString());
+					}
+					else
+					{
+						clsAdsPlaces.adsplace_id = 0L;
+					}
+					clsAdsPlaces.oldData.adsplace_id = clsAdsPlaces.adsplace_id;
+					if (!Convert.IsDBNull(ReadDataReader["adsplace_ads_id"]))
+					{
+						clsAdsPlaces.adsplace_ads_id = Convert.ToInt64(ReadDataReader["adsplace_ads_id"].ToString());
+					}
+					else
+					{
+						clsAdsPlaces.adsplace_ads_id = null;
+					}
+					clsAdsPlaces.oldData.adsplace_ads_id = clsAdsPlaces.adsplace_ads_id;
+					if (!Convert.IsDBNull(ReadDataReader["adsplace_pl_id"]))
+					{
+						clsAdsPlaces.adsplace_pl_id = Convert.ToInt64(ReadDataReader["adsplace_pl_id"].ToString());
+					}
+					else
+					{
+						clsAdsPlaces.adsplace_pl_id = null;
+					}
+					clsAdsPlaces.oldData.adsplace_pl_id = clsAdsPlaces.adsplace_pl_id;
+					if (!Convert.IsDBNull(ReadDataReader["adsplace_ep_id"]))
+					{
+						clsAdsPlaces.adsplace_ep_id = Convert.ToInt64(ReadDataReader["adsplace_ep_id"].ToString());
+					}
+					else
+					{
+						clsAdsPlaces.adsplace_ep_id = null;
+					}
+					clsAdsPlaces.oldData.adsplace_ep_id = clsAdsPlaces.adsplace_ep_id;
+					if (!Convert.IsDBNull(ReadDataReader["adsplace_market_id"]))
+					{
+						clsAdsPlaces.adsplace_market_id = Convert.ToInt32(ReadDataReader["adsplace_market_id"].ToString());
+					}
+					else
+					{
+						clsAdsPlaces.adsplace_market_id = null;
+					}
+					clsAdsPlaces.oldData.adsplace_market_id = clsAdsPlaces.adsplace_market_id;
+					if (!Convert.IsDBNull(ReadDataReader["adsplace_type_id"]))
+					{
+						clsAdsPlaces.adsplace_type_id = Convert.ToInt64(ReadDataReader["adsplace_type_id"].ToString());
+					}
+					else
+					{
+						clsAdsPlaces.adsplace_type_id = null;
+					}
+					clsAdsPlaces.oldData.adsplace_type_id = clsAdsPlaces.adsplace_type_id;
+					if (!Convert.IsDBNull(ReadDataReader["adsplace_status"]))
+					{
+						clsAdsPlaces.adsplace_status = Convert.ToByte(ReadDataReader["adsplace_status"].ToString());
+					}
+					else
+					{
+						clsAdsPlaces.adsplace_status = null;
+					}
+					clsAdsPlaces.oldData.adsplace_status = clsAdsPlaces.adsplace_status;
+					clsAdsPlaces.ResetChangesFlags();
+					AdsPlacesRecords.Add(clsAdsPlaces);
+				}
+				ReadDataReader.Close();
+				return true;
+			}
+			catch (Exception ex)
+			{
+				if (debugMode)
+				{
+					MessageBox.Show(ex.Message);
+				}
+				if (debugExceptionsMode)
+				{
+					throw ex;
+				}
+				return false;
+			}
+		}
+
+		public bool GetAll(out ArrayList AdsPlacesRecords)
+		{
+			AdsPlacesRecords = new ArrayList();
+			ClsAdsPlaces clsAdsPlaces;
+			string commandText = "SELECT * FROM [AdsPlaces]";
+			try
+			{
+				if (!sqlEngine.ReadData(commandText, out var ReadDataReader))
+				{
+					throw new Exception("Error in Get function");
+				}
+				while (ReadDataReader.Read())
+				{
+					clsAdsPlaces = new ClsAdsPlaces();
+					if (!Convert.IsDBNull(ReadDataReader["adsplace_id"]))
+					{
+						clsAdsPlaces.adsplace_id = Convert.ToInt64(ReadDataReader["adsplace_id"].ToString());
+					}
+					else
+					{
+						clsAdsPlaces.adsplace_id = 0L;
+					}
+					clsAdsPlaces.oldData.adsplace_id = clsAdsPlaces.adsplace_id;
+					if (!Convert.IsDBNull(ReadDataReader["adsplace_ads_id"]))
+					{
+						clsAdsPlaces.adsplace_ads_id = Convert.ToInt64(ReadDataReader["adsplace_ads_id"].ToString());
+					}
+					else
+					{
+						clsAdsPlaces.adsplace_ads_id = null;
+					}
+					clsAdsPlaces.oldData.adsplace_ads_id = clsAdsPlaces.adsplace_ads_id;
+					if (!Convert.IsDBNull(ReadDataReader["adsplace_pl_id"]))
+					{
+						clsAdsPlaces.adsplace_pl_id = Convert.ToInt64(ReadDataReader["adsplace_pl_id"].ToString());
+					}
+					else
+					{
+						clsAdsPlaces.adsplace_pl_id = null;
+					}
+					clsAdsPlaces.oldData.adsplace_pl_id = clsAdsPlaces.adsplace_pl_id;
+					if (!Convert.IsDBNull(ReadDataReader["adsplace_ep_id"]))
+					{
+						clsAdsPlaces.adsplace_ep_id = Convert.ToInt64(ReadDataReader["adsplace_ep_id"].ToString());
+					}
+					else
+					{
+						clsAdsPlaces.adsplace_ep_id = null;
+					}
+					clsAdsPlaces.oldData.adsplace_ep_id = clsAdsPlaces.adsplace_ep_id;
+					if (!Convert.IsDBNull(ReadDataReader["adsplace_market_id"]))
+					{
+						clsAdsPlaces.adsplace_market_id = Convert.ToInt32(ReadDataReader["adsplace_market_id"].ToString());
+					}
+					else
+					{
+						clsAdsPlaces.adsplace_market_id = null;
+					}
+					clsAdsPlaces.oldData.adsplace_market_id = clsAdsPlaces.adsplace_market_id;
+					if (!Convert.IsDBNull(ReadDataReader["adsplace_type_id"]))
+					{
+						clsAdsPlaces.adsplace_type_id = Convert.ToInt64(ReadDataReader["adsplace_type_id"].ToString());
+					}
+					else
+					{
+						clsAdsPlaces.adsplace_type_id = null;
+					}
+					clsAdsPlaces.oldData.adsplace_type_id = clsAdsPlaces.adsplace_type_id;
+					if (!Convert.IsDBNull(ReadDataReader["adsplace_status"]))
+					{
+						clsAdsPlaces.adsplace_status = Convert.ToByte(ReadDataReader["adsplace_status"].ToString());
+					}
+					else
+					{
+						clsAdsPlaces.adsplace_status = null;
+					}
+					clsAdsPlaces.oldData.adsplace_status = clsAdsPlaces.adsplace_status;
+					clsAdsPlaces.ResetChangesFlags();
+					AdsPlacesRecords.Add(clsAdsPlaces);
+				}
+				ReadDataReader.Close();
+				return true;
+			}
+			catch (Exception ex)
+			{
+				if (debugMode)
+				{
+					MessageBox.Show(ex.Message);
+				}
+				if (debugExceptionsMode)
+				{
+					throw ex;
+				}
+				return false;
+			}
+		}
+
+		public bool GetNext(string colName, string cmpValue, out ClsAdsPlaces nextRecord)
+		{
+			return GetRecord(colName + ">'" + cmpValue?.Replace("'", "''") + "' ORDER BY " + colName, out nextRecord);
+		}
+
+		public bool GetNext(string colName, string cmpValue, string sqlCondition, out ClsAdsPlaces nextRecord)
+		{
+			return GetRecord(colName + ">'" + cmpValue?.Replace("'", "''") + "' AND " + sqlCondition + " ORDER BY " + colName, out nextRecord);
+		}
+
+		public bool GetPrevious(string colName, string cmpValue, out ClsAdsPlaces prevRecord)
+		{
+			return GetRecord(colName + "<'" + cmpValue?.Replace("'", "''") + "' ORDER BY " + colName + " DESC", out prevRecord);
+		}
+
+		public bool GetPrevious(string colName, string cmpValue, string sqlCondition, out ClsAdsPlaces prevRecord)
+		{
+			return GetRecord(colName + "<'" + cmpValue?.Replace("'", "''") + "' AND " + sqlCondition + " ORDER BY " + colName + " DESC", out prevRecord);
+		}
+
+		public bool GetFirst(string colName, out ClsAdsPlaces firstRecord)
+		{
+			firstRecord = null;
+			if (!sqlEngine.ReadData("SELECT * FROM [AdsPlaces] ORDER BY " + colName, out var ReadDataReader))
+			{
+				return false;
+			}
+			if (!GetRecord(ReadDataReader, out firstRecord))
+			{
+				throw new Exception("Error in Get function");
+			}
+			ReadDataReader.Close();
+			return true;
+		}
+
+		public bool GetFirst(string colName, string sqlCondition, out ClsAdsPlaces firstRecord)
+		{
+			firstRecord = null;
+			if (!sqlEngine.ReadData("SELECT * FROM [AdsPlaces] WHERE " + sqlCondition + " ORDER BY " + colName, out var ReadDataReader))
+			{
+				return false;
+			}
+			if (!GetRecord(ReadDataReader, out firstRecord))
+			{
+				throw new Exception("Error in Get function");
+			}
+			ReadDataReader.Close();
+			return true;
+		}
+
+		public bool GetLast(string colName, out ClsAdsPlaces lastRecord)
+		{
+			lastRecord = null;
+			if (!sqlEngine.ReadData("SELECT * FROM [AdsPlaces] ORDER BY " + colName + " DESC", out var ReadDataReader))
+			{
+				return false;
+			}
+			if (!GetRecord(ReadDataReader, out lastRecord))
+			{
+				throw new Exception("Error in Get function");
+			}
+			ReadDataReader.Close();
+			return true;
+		}
+
+		public bool GetLast(string colName, string sqlCondition, out ClsAdsPlaces lastRecord)
+		{
+			lastRecord = null;
+			if (!sqlEngine.ReadData("SELECT * FROM [AdsPlaces] WHERE " + sqlCondition + " ORDER BY " + colName + " DESC", out var ReadDataReader))
+			{
+				return false;
+			}
+			if (!GetRecord(ReadDataReader, out lastRecord))
+			{
+				throw new Exception("Error in Get function");
+			}
+			ReadDataReader.Close();
+			return true;
+		}
+
+		public bool Add()
+		{
+			string text;
+			string text2 = "";
+			string text3 = "";
+			ArrayList arrayList = new ArrayList();
+			try
+			{
+				if (adsplace_id_changed)
+				{
+					text3 += "adsplace_id,";
+					text2 = text2 + "N'" + adsplace_id + "',";
+				}
+				if (adsplace_ads_id_changed)
+				{
+					text3 += "adsplace_ads_id,";
+					text2 = text2 + "N'" + adsplace_ads_id + "',";
+				}
+				if (adsplace_pl_id_changed)
+				{
+					text3 += "adsplace_pl_id,";
+					text2 = text2 + "N'" + adsplace_pl_id + "',";
+				}
+				if (adsplace_ep_id_changed)
+				{
+					text3 += "adsplace_ep_id,";
+					text2 = text2 + "N'" + adsplace_ep_id + "',";
+				}
+				if (adsplace_market_id_changed)
+				{
+					text3 += "adsplace_market_id,";
+					text2 = text2 + "N'" + adsplace_market_id + "',";
+				}
+				if (adsplace_type_id_changed)
+				{
+					text3 += "adsplace_type_id,";
+					text2 = text2 + "N'" + adsplace_type_id + "',";
+				}
+				if (adsplace_status_changed)
+				{
+					text3 += "adsplace_status,";
+					text2 = text2 + "N'" + adsplace_status + "',";
+				}
+				if (text3 == "")
+				{
+					return true;
+				}
+				text3 = text3.Substring(0, text3.Length - 1);
+				text2 = text2.Substring(0, text2.Length - 1);
+				text = "INSERT INTO [AdsPlaces] (" + text3 + ") VALUES (" + text2 + ")";
+				if (arrayList.Count == 0)
+				{
+					if (!sqlEngine.NonQueryCommand(text))
+					{
+						throw new Exception("Error in Add function, can not execute sql statement");
+					}
+				}
+				else if (!sqlEngine.NonQueryCommand(text, arrayList))
+				{
+					throw new Exception("Error in Add function, can not execute sql statement");
+				}
+				oldData.adsplace_id = adsplace_id;
+				oldData.adsplace_ads_id = adsplace_ads_id;
+				oldData.adsplace_pl_id = adsplace_pl_id;
+				oldData.adsplace_ep_id = adsplace_ep_id;
+				oldData.adsplace_market_id = adsplace_market_id;
+				oldData.adsplace_type_id = adsplace_type_id;
+				oldData.adsplace_status = adsplace_status;
+				ResetChangesFlags();
+				if (ClsFenmevik.replicationActive && replicationActive)
+				{
+					if (arrayList.Count == 0)
+					{
+						Replicate(text);
+					}
+					else
+					{
+						Replicate(text, arrayList);
+					}
+				}
+				return true;
+			}
+			catch (Exception ex)
+			{
+				if (debugMode)
+				{
+					MessageBox.Show(ex.Message);
+				}
+				if (debugExceptionsMode)
+				{
+					throw ex;
+				}
+				return false;
+			}
+		}
+
+		public bool AddSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
+		{
+			string text;
+			string text2 = "";
+			string text3 = "";
+			ArrayList arrayList = new ArrayList();
+			try
+			{
+				if (adsplace_id_changed)
+				{
+					text3 += "adsplace_id,";
+					text2 = text2 + "N'" + adsplace_id + "',";
+				}
+				if (adsplace_ads_id_changed)
+				{
+					text3 += "adsplace_ads_id,";
+					text2 = text2 + "N'" + adsplace_ads_id + "',";
+				}
+				if (adsplace_pl_id_changed)
+				{
+					text3 += "adsplace_pl_id,";
+					text2 = text2 + "N'" + adsplace_pl_id + "',";
+				}
+				if (adsplace_ep_id_changed)
+				{
+					text3 += "adsplace_ep_id,";
+					text2 = text2 + "N'" + adsplace_ep_id + "',";
+				}
+				if (adsplace_market_id_changed)
+				{
+					text3 += "adsplace_market_id,";
+					text2 = text2 + "N'" + adsplace_market_id + "',";
+				}
+				if (adsplace_type_id_changed)
+				{
+					text3 += "adsplace_type_id,";
+					text2 = text2 + "N'" + adsplace_type_id + "',";
+				}
+				if (adsplace_status_changed)
+				{
+					text3 += "adsplace_status,";
+					text2 = text2 + "N'" + adsplace_status + "',";
+				}
+				if (text3 == "")
+				{
+					return true;
+				}
+				text3 = text3.Substring(0, text3.Length - 1);
+				text2 = text2.Substring(0, text2.Length - 1);
+				text = "INSERT INTO [AdsPlaces] (" + text3 + ") VALUES (" + text2 + ")";
+				transactions.Add(text);
+				parameters.Add(arrayList);
+				oldData.adsplace_id = adsplace_id;
+				oldData.adsplace_ads_id = adsplace_ads_id;
+				oldData.adsplace_pl_id = adsplace_pl_id;
+				oldData.adsplace_ep_id = adsplace_ep_id;
+				oldData.adsplace_market_id = adsplace_market_id;
+				oldData.adsplace_type_id = adsplace_type_id;
+				oldData.adsplace_status = adsplace_status;
+				ResetChangesFlags();
+				if (ClsFenmevik.replicationActive && replicationActive)
+				{
+					if (arrayList.Count == 0)
+					{
+						ReplicateSqlCommands(text, ref transactions, ref parameters);
+					}
+					else
+					{
+						ReplicateSqlCommands(text, arrayList, ref transactions, ref parameters);
+					}
+				}
+				return true;
+			}
+			catch (Exception ex)
+			{
+				if (debugMode)
+				{
+					MessageBox.Show(ex.Message);
+				}
+				if (debugExceptionsMode)
+				{
+					throw ex;
+				}
+				return false;
+			}
+		}
+
+		public bool Delete()
+		{
+			string text = "DELETE FROM [AdsPlaces] WHERE adsplace_id='" + adsplace_id + "' AND ";
+			text = text.Substring(0, text.Length - 5);
+			try
+			{
+				if (!sqlEngine.NonQueryCommand(text))
+				{
+					throw new Exception("Error in Delete function");
+				}
+				ResetChangesFlags();
+				if (ClsFenmevik.replicationActive && replicationActive)
+				{
+					Replicate(text);
+				}
+				return true;
+			}
+			catch (Exception ex)
+			{
+				if (debugMode)
+				{
+					MessageBox.Show(ex.Message);
+				}
+				if (debugExceptionsMode)
+				{
+					throw ex;
+				}
+				return false;
+			}
+		}
+
+		public bool DeleteSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
+		{
+			string transaction = "DELETE FROM [AdsPlaces] WHERE adsplace_id='" + adsplace_id + "' AND ";
+			transaction = transaction.Substring(0, transaction.Length - 5);
+			try
+			{
+				transactions.Add(transaction);
+				parameters.Add(new ArrayList());
+				if (ClsFenmevik.replicationActive && replicationActive)
+				{
+					ReplicateSqlCommands(transaction, ref transactions, ref parameters);
+				}
+				return true;
+			}
+			catch (Exception ex)
+			{
+				if (debugMode)
+				{
+					MessageBox.Show(ex.Message);
+				}
+				if (debugExceptionsMode)
+				{
+					throw ex;
+				}
+				return false;
+			}
+		}
+
+		public bool Update()
+		{
+			string commandText = "UPDATE [AdsPlaces] SET ";
+			ArrayList arrayList = new ArrayList();
+			try
+			{
+				string text = "";
+				if (adsplace_id_changed)
+				{
+					text = text + "adsplace_id=N'" + df_adsplace_id + "',";
+				}
+				if (adsplace_ads_id_changed)
+				{
+					if (!df_adsplace_ads_id.HasValue)
+					{
+						text += "adsplace_ads_id=null,";
+					}
+					else
+					{
+						string str = text;
+						long? num = df_adsplace_ads_id;
+						text = str + "adsplace_ads_id=N'" + num.ToString() + "',";
+					}
+				}
+				if (adsplace_pl_id_changed)
+				{
+					if (!df_adsplace_pl_id.HasValue)
+					{
+						text += "adsplace_pl_id=null,";
+					}
+					else
+					{
+						string str2 = text;
+						long? num = df_adsplace_pl_id;
+						text = str2 + "adsplace_pl_id=N'" + num.ToString() + "',";
+					}
+				}
+				if (adsplace_ep_id_changed)
+				{
+					if (!df_adsplace_ep_id.HasValue)
+					{
+						text += "adsplace_ep_id=null,";
+					}
+					else
+					{
+						string str3 = text;
+						long? num = df_adsplace_ep_id;
+						text = str3 + "adsplace_ep_id=N'" + num.ToString() + "',";
+					}
+				}
+				if (adsplace_market_id_changed)
+				{
+					if (!df_adsplace_market_id.HasValue)
+					{
+						text += "adsplace_market_id=null,";
+					}
+					else
+					{
+						string str4 = text;
+						int? num2 = df_adsplace_market_id;
+						text = str4 + "adsplace_market_id=N'" + num2.ToString() + "',";
+					}
+				}
+				if (adsplace_type_id_changed)
+				{
+					if (!df_adsplace_type_id.HasValue)
+					{
+						text += "adsplace_type_id=null,";
+					}
+					else
+					{
+						string str5 = text;
+						long? num = df_adsplace_type_id;
+						text = str5 + "adsplace_type_id=N'" + num.ToString() + "',";
+					}
+				}
+				if (adsplace_status_changed)
+				{
+					if (!df_adsplace_status.HasValue)
+					{
+						text += "adsplace_status=null,";
+					}
+					else
+					{
+						string str6 = text;
+						byte? b = df_adsplace_status;
+						text = str6 + "adsplace_status=N'" + b.ToString() + "',";
+					}
+				}
+				if (text == "")
+				{
+					return true;
+				}
+				commandText += text;
+				if (commandText[commandText.Length - 1] == ',')
+				{
+					commandText = commandText.Substring(0, commandText.Length - 1);
+				}
+				string text2 = " WHERE ";
+				text2 = text2 + "adsplace_id='" + df_adsplace_id + "' AND ";
+				text2 = text2.Substring(0, text2.Length - 5);
+				commandText += text2;
+				if (arrayList.Count == 0)
+				{
+					if (!sqlEngine.NonQueryCommand(commandText))
+					{
+						throw new Exception("Error in Update function");
+					}
+				}
+				else if (!sqlEngine.NonQueryCommand(commandText, arrayList))
+				{
+					throw new Exception("Error in Update function");
+				}
+				oldData.adsplace_id = adsplace_id;
+				oldData.adsplace_ads_id = adsplace_ads_id;
+				oldData.adsplace_pl_id = adsplace_pl_id;
+				oldData.adsplace_ep_id = adsplace_ep_id;
+				oldData.adsplace_market_id = adsplace_market_id;
+				oldData.adsplace_type_id = adsplace_type_id;
+				oldData.adsplace_status = adsplace_status;
+				ResetChangesFlags();
+				if (ClsFenmevik.replicationActive && replicationActive)
+				{
+					if (arrayList.Count == 0)
+					{
+						Replicate(commandText);
+					}
+					else
+					{
+						Replicate(commandText, arrayList);
+					}
+				}
+				return true;
+			}
+			catch (Exception ex)
+			{
+				if (debugMode)
+				{
+					MessageBox.Show(ex.Message);
+				}
+				if (debugExceptionsMode)
+				{
+					throw ex;
+				}
+				return false;
+			}
+		}
+
+		public bool UpdateSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
+		{
+			string text = "UPDATE [AdsPlaces] SET ";
+			ArrayList arrayList = new ArrayList();
+			try
+			{
+				string text2 = "";
+				if (adsplace_id_changed)
+				{
+					text2 = text2 + "adsplace_id=N'" + df_adsplace_id + "',";
+				}
+				if (adsplace_ads_id_changed)
+				{
+					if (!df_adsplace_ads_id.HasValue)
+					{
+						text2 += "adsplace_ads_id=null,";
+					}
+					else
+					{
+						string str = text2;
+						long? num = df_adsplace_ads_id;
+						text2 = str + "adsplace_ads_id=N'" + num.ToString() + "',";
+					}
+				}
+				if (adsplace_pl_id_changed)
+				{
+					if (!df_adsplace_pl_id.HasValue)
+					{
+						text2 += "adsplace_pl_id=null,";
+					}
+					else
+					{
+						string str2 = text2;
+						long? num = df_adsplace_pl_id;
+						text2 = str2 + "adsplace_pl_id=N'" + num.ToString() + "',";
+					}
+				}
+				if (adsplace_ep_id_changed)
+				{
+					if (!df_adsplace_ep_id.HasValue)
+					{
+						text2 += "adsplace_ep_id=null,";
+					}
+					else
+					{
+						string str3 = text2;
+						long? num = df_adsplace_ep_id;
+						text2 = str3 + "adsplace_ep_id=N'" + num.ToString() + "',";
+					}
+				}
+				if (adsplace_market_id_changed)
+				{
+					if (!df_adsplace_market_id.HasValue)
+					{
+						text2 += "adsplace_market_id=null,";
+					}
+					else
+					{
+						string str4 = text2;
+						int? num2 = df_adsplace_market_id;
+						text2 = str4 + "adsplace_market_id=N'" + num2.ToString() + "',";
+					}
+				}
+				if (adsplace_type_id_changed)
+				{
+					if (!df_adsplace_type_id.HasValue)
+					{
+						text2 += "adsplace_type_id=null,";
+					}
+					else
+					{
+						string str5 = text2;
+						long? num = df_adsplace_type_id;
+						text2 = str5 + "adsplace_type_id=N'" + num.ToString() + "',";
+					}
+				}
+				if (adsplace_status_changed)
+				{
+					if (!df_adsplace_status.HasValue)
+					{
+						text2 += "adsplace_status=null,";
+					}
+					else
+					{
+						string str6 = text2;
+						byte? b = df_adsplace_status;
+						text2 = str6 + "adsplace_status=N'" + b.ToString() + "',";
+					}
+				}
+				if (text2 == "")
+				{
+					return true;
+				}
+				text += text2;
+				if (text[text.Length - 1] == ',')
+				{
+					text = text.Substring(0, text.Length - 1);
+				}
+				string text3 = " WHERE ";
+				text3 = text3 + "adsplace_id='" + df_adsplace_id + "' AND ";
+				text3 = text3.Substring(0, text3.Length - 5);
+				text += text3;
+				transactions.Add(text);
+				parameters.Add(arrayList);
+				oldData.adsplace_id = adsplace_id;
+				oldData.adsplace_ads_id = adsplace_ads_id;
+				oldData.adsplace_pl_id = adsplace_pl_id;
+				oldData.adsplace_ep_id = adsplace_ep_id;
+				oldData.adsplace_market_id = adsplace_market_id;
+				oldData.adsplace_type_id = adsplace_type_id;
+				oldData.adsplace_status = adsplace_status;
+				ResetChangesFlags();
+				if (ClsFenmevik.replicationActive && replicationActive)
+				{
+					if (arrayList.Count == 0)
+					{
+						ReplicateSqlCommands(text, ref transactions, ref parameters);
+					}
+					else
+					{
+						ReplicateSqlCommands(text, arrayList, ref transactions, ref parameters);
+					}
+				}
+				return true;
+			}
+			catch (Exception ex)
+			{
+				if (debugMode)
+				{
+					MessageBox.Show(ex.Message);
+				}
+				if (debugExceptionsMode)
+				{
+					throw ex;
+				}
+				return false;
+			}
+		}
+	}
+}
