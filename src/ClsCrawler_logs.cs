@@ -469,15 +469,6 @@ public static partial class ClsFenmevik
 		}
 
 		#region Events
-		[Serializable]
-		class OldData
-		{
-			public DateTime			d_start_date=new DateTime();
-			public DateTime?			d_end_date=null;
-			public Int32			d_market_id=0;
-			public Int32?			d_newproduct=null;
-			public Int32?			d_updatedproduct=null;
-		}
 		#endregion
 	}
 }

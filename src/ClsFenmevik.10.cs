@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Net.Mail;
 using System.Data;
-using Newtonsoft.Json;
 
 public static partial class ClsFenmevik
 {

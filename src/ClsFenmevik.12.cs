@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using GenericDBEngine;
 using System.Data;
 using System.Windows.Forms;
-using System.ServiceProcess;
 
 public static partial class ClsFenmevik
 {

@@ -3,7 +3,6 @@ using GenericDBEngine;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Collections;
-using System.Runtime.Serialization.Formatters.Soap;
 using System.IO;
 
 public static partial class ClsFenmevik

@@ -1,28 +1,10 @@
-using Nest;
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Collections;
-using System.ServiceProcess;
 using System.Management;
-using System.Configuration.Install;
-using System.Net.Http;
 using GenericDBEngine;
-using Microsoft.Office.Interop.Excel;
-using RestSharp;
-using FastMember;
 using System.Data;
-using Fenmevik.ElasticsearchAPI;
-using Microsoft.WindowsAPICodePack.Shell;
-using Microsoft.WindowsAPICodePack.Shell.PropertySystem;
-using AForge.Imaging;
-using Spire.Pdf;
-using Emgu.CV;
-using Emgu.CV.Structure;
-using Spire.Pdf.Exporting.Text;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
-using Spire.Pdf.Widget;
 using System.Drawing.Imaging;
 
 public static partial class ClsFenmevik

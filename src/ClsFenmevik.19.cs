@@ -7,7 +7,6 @@ using System.Data;
 using System.Data.SqlClient;
 
 using GenericDBEngine;
-using GenericGUI;
 
 
 public static partial class ClsFenmevik

@@ -1,6 +1,4 @@
-using Fenmevik.Logger;
 using GenericDBEngine;
-using GenericGUI;
 using System;
 using System.Collections;
 using System.Data;
@@ -24,7 +22,6 @@ public static partial class ClsFenmevik
         public ArrayList relationshipChecks = new ArrayList();
         public bool tse_sw_id_changed = false;
         public bool tse_ep_id_changed = false;
-        public static bool replicationActive = false;
 
         private long df_tse_sw_id, df_tse_ep_id;
         private ClsTemp_Search_word_excel_products.OldData oldData = new ClsTemp_Search_word_excel_products.OldData();

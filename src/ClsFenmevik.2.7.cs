@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 using GenericDBEngine;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.SqlClient;
 
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.Data.SqlClient;
-using Nest;
-using Fenmevik.ElasticsearchAPI;
 using GenericDBEngine;
 
 /// <summary>

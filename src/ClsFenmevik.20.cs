@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using GenericDBEngine;
 using System.Collections;
 using System.Management;
-using System.ServiceProcess;
 
 static public partial class ClsFenmevik
 {

@@ -20,7 +20,7 @@ public static partial class ClsFenmevik
             try
             {
                 var SQ = new SqlEngine(connectionString);
-                if (!SQ.ReadData(Str, out var Data)) throw new Exception("Error in Get function");
+                if (!SQ.ReadData(Str, out SqlDataReader Data)) throw new Exception("Error in Get function");
                 if (Data.Read())
                 {
                     if (!Convert.IsDBNull(Data["ep_id"]))
@@ -217,7 +217,7 @@ public static partial class ClsFenmevik
                 try
                 {
                     var SQ = new SqlEngine(connectionString);
-                    if (!SQ.ReadData(Str, out var Data)) throw new Exception("Error in Get function");
+                    if (!SQ.ReadData(Str, out SqlDataReader Data)) throw new Exception("Error in Get function");
                     if (Data.Read())
                     {
                         if (!Convert.IsDBNull(Data["ep_id"]))
@@ -420,7 +420,7 @@ public static partial class ClsFenmevik
             try
             {
                 var SQ = new SqlEngine(connectionString);
-                if (!SQ.ReadData(Str, out var Data)) throw new Exception("Error in Get function");
+                if (!SQ.ReadData(Str, out SqlDataReader Data)) throw new Exception("Error in Get function");
                 if (Data.Read())
                 {
                     if (!Convert.IsDBNull(Data["ep_id"]))

@@ -4,24 +4,17 @@ using System.Data;
 using System.Windows.Forms;
 using System.IO;
 using System.Data.SqlClient;
-using System.Runtime.Serialization.Formatters.Soap;
 using GenericDBEngine;
 using System.Threading;
-using System.Net.Http;
-using Newtonsoft.Json;
 using System.Linq.Expressions;
-using System.ComponentModel.DataAnnotations;
-using System.ServiceProcess;
 using System.Security.Authentication;
 using System.Management;
 using System.Security;
-using System.Configuration.Install;
 using ThreadState = System.Threading.ThreadState;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Sockets;
 using System.IO.Compression;
 using System.Security.AccessControl;
-using Newtonsoft.Json.Linq;
 using System.Diagnostics;
 
 static public partial class ClsFenmevik

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.Linq;
 using System.Data;
 using System.IO; 
-using Newtonsoft.Json; 
-using System.Net.Http; 
 
 
 public static partial class ClsFenmevik

@@ -2,13 +2,8 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using GenericGUI;
 using GenericDBEngine;
 using System.IO;
-using Emgu.CV;
-using Emgu.CV.Structure;
-using Emgu.CV.OCR;
-using AForge.Imaging;
 
 
 

@@ -74,7 +74,6 @@ public static partial class ClsFenmevik
 
         public ArrayList relationshipChecks = new ArrayList();
 
-        public static bool replicationActive = false;
 
         public bool type_id_changed = false;
         public bool type_changed = false;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Data.SqlTypes;
-using System.Runtime.Serialization.Formatters.Soap;
 using System.IO;
 using GenericDBEngine;
 

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Collections;
 using System.Data;
 using Microsoft.SqlServer.Server;
-using Excel = Microsoft.Office.Interop.Excel;
 
 public static partial class ClsFenmevik
 {

@@ -4,9 +4,6 @@
     using System.Data;
     using System.Data.SqlClient;
     using System.Windows.Forms;
-    using Emgu.CV;
-    using Emgu.CV.Structure;
-    using Tesseract;
     using System.Drawing.Imaging;
 
     public static partial class ClsFenmevik

@@ -96,6 +96,230 @@ public static partial class ClsFenmevik
 
         }
 
+        public ClsNotification_Image() 
+        {
+
+        }
+
+        public ClsNotification_Image(long not_img_id) 
+        {
+            this.not_img_id =not_img_id;
+        }
+
+        public bool GetRecord (SqlDataReader dr, out ClsNotification_Image Notification_Image)
+        {
+            Notification_Image=new ClsNotification_Image();
+
+            try
+            {
+                if(dr.Read())
+                {
+
+                    if(!Convert.IsDBNull(dr["not_img_id"]))
+                    {
+                        Notification_Image.not_img_id=Convert.ToInt64(dr["not_img_id"].ToString());
+                    }
+                    else
+                        Notification_Image.not_img_id=0;
+                    Notification_Image.oldData.not_img_id= Notification_Image.not_img_id;
+
+
+                    if(!Convert.IsDBNull(dr["not_img_notid"]))
+                    {
+                        Notification_Image.not_img_notid=Convert.ToInt64(dr["not_img_notid"].ToString());
+                    }
+                    else
+                        Notification_Image.not_img_notid=null;
+                    Notification_Image.oldData.not_img_notid= Notification_Image.not_img_notid;
+
+
+                    if(!Convert.IsDBNull(dr["not_img_path"]))
+                    {
+                        Notification_Image.not_img_path=Convert.ToString(dr["not_img_path"].ToString());
+                    }
+                    else
+                        Notification_Image.not_img_path=null;
+                    Notification_Image.oldData.not_img_path= Notification_Image.not_img_path;
+
+
+                    if(!Convert.IsDBNull(dr["not_img_uploaded"]))
+                    {
+                        Notification_Image.not_img_uploaded=Convert.ToByte(dr["not_img_uploaded"].ToString());
+                    }
+                    else
+                        Notification_Image.not_img_uploaded=null;
+                    Notification_Image.oldData.not_img_uploaded= Notification_Image.not_img_uploaded;
+
+
+                    if(!Convert.IsDBNull(dr["not_img_status"]))
+                    {
+                        Notification_Image.not_img_status=Convert.ToByte(dr["not_img_status"].ToString());
+                    }
+                    else
+                        Notification_Image.not_img_status=null;
+                    Notification_Image.oldData.not_img_status= Notification_Image.not_img_status;
+
+
+                    Notification_Image.ResetChangesFlags();
+
+                }
+                else
+                    Notification_Image=null;
+                return true;
+            }
+            catch(Exception generalErr)
+            {
+                if(debugMode)
+                    MessageBox.Show(generalErr.Message);
+                if(debugExceptionsMode) 
+                    throw generalErr;
+            }
+            Notification_Image=null;
+            return false;
+        }
+        public bool GetRecord (string condition, out ClsNotification_Image Notification_Image)
+        {
+            string sqlStatement;
+
+            sqlStatement= "SELECT * FROM [Notification_Image]";
+
+            sqlStatement+= " WHERE " + condition;
+
+            try
+            {
+                SqlEngine		sqlEn	= new SqlEngine(connectionString);
+                SqlDataReader	drResult;
+
+                if(!sqlEn.ReadData(sqlStatement,out drResult))  throw new Exception("Error in Get function");
+
+                if(!GetRecord(drResult, out Notification_Image))  throw new Exception("Error in Get function");
+                drResult.Close();
+
+                return true;
+            }
+            catch(Exception generalErr)
+            {
+                if(debugMode)
+                    MessageBox.Show(generalErr.Message);
+                if(debugExceptionsMode) 
+                    throw generalErr;
+            }
+            Notification_Image=null;
+            return false;
+        }
+
+        #region Columns Definitions  
+
+        long df_not_img_id;
+
+
+        long? df_not_img_notid;
+
+
+        string df_not_img_path;
+
+
+        byte? df_not_img_uploaded;
+
+
+        byte? df_not_img_status;
+
+        #endregion
+
+
+
+        public long not_img_id
+        {
+            get
+            {
+                return df_not_img_id;
+            }
+            set
+            {
+                df_not_img_id = value;
+                oldData.not_img_id=value;
+                not_img_id_changed = true;
+            }
+        }
+        public long? not_img_notid
+        {
+            get
+            {
+                return df_not_img_notid;
+            }
+            set
+            {
+                if(oldData.not_img_notid!=value)
+                {
+                    df_not_img_notid = value;
+                    oldData.not_img_notid=value;
+                    not_img_notid_changed = true;
+                }
+            }
+        }
+        public string not_img_path
+        {
+            get
+            {
+                return df_not_img_path;
+            }
+            set
+            {
+                if(oldData.not_img_path!=value)
+                {
+                    df_not_img_path = value;
+                    oldData.not_img_path=value;
+                    not_img_path_changed = true;
+                }
+            }
+        }
+        public byte? not_img_uploaded
+        {
+            get
+            {
+                return df_not_img_uploaded;
+            }
+            set
+            {
+                if(oldData.not_img_uploaded!=value)
+                {
+                    df_not_img_uploaded = value;
+                    oldData.not_img_uploaded=value;
+                    not_img_uploaded_changed = true;
+                }
+            }
+        }
+        public byte? not_img_status
+        {
+            get
+            {
+                return df_not_img_status;
+            }
+            set
+            {
+                if(oldData.not_img_status!=value)
+                {
+                    df_not_img_status = value;
+                    oldData.not_img_status=value;
+                    not_img_status_changed = true;
+                }
+            }
+        }
+        public bool not_img_id_changed = false;
+        public bool not_img_notid_changed = false;
+        public bool not_img_path_changed = false;
+        public bool not_img_uploaded_changed = false;
+        public bool not_img_status_changed = false;
+    	public void ResetChangesFlags()
+		{
+			not_img_id_changed = false;
+			not_img_notid_changed = false;
+			not_img_path_changed = false;
+			not_img_uploaded_changed = false;
+			not_img_status_changed = false;
+		}
+        private OldData oldData = new OldData();
+
     }
 
     #endregion

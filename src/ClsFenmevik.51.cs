@@ -3,18 +3,11 @@ using System.Collections;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using GenericDBEngine;
-using Emgu.CV;
-using Emgu.CV.Structure;
-using Spire.Pdf;
-using System.Net.Http;
 using System.Linq;
 using System.Data.SqlTypes;
 using System.IO;
 using System.Drawing.Imaging;
-using NRT = Newtonsoft.Json;
-using Microsoft.Office.Interop.Excel;
 using static ClsFenmevik;
-using iTextSharp.text;
 
 
 

@@ -4,17 +4,10 @@ using System.Data.SqlClient;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Net.Mail;
-using System.Runtime.Serialization.Formatters.Soap;
 using System.Management;
-using System.ServiceProcess;
 using GenericDBEngine;
-using GenericGUI;
-using Tesseract;
-using CrawlerFenmevikEnginDLL;
 using System.Data.SqlTypes;
-using Microsoft.Office.Interop.Excel;
 using System.Dynamic;
-using System.Net.Http;
 
 public static partial class ClsFenmevik
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using GenericDBEngine;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.SqlClient;
 
 

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Collections;
 using System.IO;
-using System.Runtime.Serialization.Formatters.Soap;
 using System.Windows.Forms;
 using System.Data;
 

@@ -2,7 +2,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Collections;
 using System;
-using Microsoft.Office.Interop.Excel;
 using Microsoft.Win32;
 using System.IO;
 using System.Security.Principal;

@@ -4,34 +4,13 @@ using GenericDBEngine;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
-using Tesseract;
 using System.Xml.Serialization;
 using System.Xml.XPath;
 using System.Linq.Expressions;
-using System.Runtime.Serialization.Formatters.Soap;
-using System.Net.Http;
 using System.Management;
-using System.Configuration.Install;
 using System.Drawing.Imaging;
 using System.Runtime.ExceptionServices;
-using System.ComponentModel.DataAnnotations;
-using HelperManagerClass;
-using WebCrawlerClass;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Security.AccessControl;
-using RestSharp;
-using Nest;
-using System.ServiceProcess;
-using DevelopersAPIs_Interactions;
-using FastMember;
-using FenmevikAPIs_Interactions;
-using XmlFilesAccess;
-using Spire.Pdf.Exporting.XPS;
-using Spire.Pdf;
-using Sizing.Classes;
-using Microsoft.WindowsAPICodePack.Shell;
-using FenmevikAPIs_Interactions.Classes;
-using GenericGUI.Classes;
 
 public static partial class ClsFenmevik
 {

@@ -5,7 +5,6 @@
 	using System.Windows.Forms;
 	using System.Security.Cryptography;
 	using System.Net.NetworkInformation;
-	using System.Net.Http;
 	using GenericDBEngine;
 
 	#region ClsaliranjepFile

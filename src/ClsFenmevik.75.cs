@@ -5,9 +5,7 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using GenericDBEngine;
 
-using System.Runtime.Serialization.Formatters.Soap;
 
-using System.ComponentModel.DataAnnotations;
 
     public static partial class ClsFenmevik
     {

@@ -8,7 +8,6 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Management;
 using GenericDBEngine;
-using GenericGUI;
 
 public static partial class ClsFenmevik
 {

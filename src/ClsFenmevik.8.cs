@@ -2,10 +2,8 @@ using System;
 using System.Data.SqlClient;
 using GenericDBEngine;
 using System.Windows.Forms;
-using GenericGUI;
 using System.Data;
 using System.Collections;
-using CrawlerFenmevikEnginDLL;
 
 
 public static partial class ClsFenmevik

@@ -1,6 +1,4 @@
-using Fenmevik.Logger;
 using GenericDBEngine;
-using GenericGUI;
 using System;
 using System.Collections;
 using System.Data;

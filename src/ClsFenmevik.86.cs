@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.ComponentModel.DataAnnotations;
 using System.IO;
 using GenericDBEngine;
 using System.Data.SqlClient;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
-using System.Runtime.Serialization.Formatters.Soap;
 using System.IO.Compression;
 
 public static partial class ClsFenmevik

@@ -5,20 +5,9 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
-using System.Net.Http;
 using System.Net.NetworkInformation;
 using GenericDBEngine;
-using Spire.Pdf;
-using Spire.Pdf.Graphics;
-using Tesseract;
-using FastMember;
-using Microsoft.Office.Interop.Excel;
-using Range = Microsoft.Office.Interop.Excel.Range;
-using _Excel = Microsoft.Office.Interop.Excel;
 using System.Security.Cryptography;
-using Nest;
-using Microsoft.WindowsAPICodePack.Shell;
-using Microsoft.WindowsAPICodePack.Shell.PropertySystem;
 
 
 public static partial class ClsFenmevik

@@ -5,36 +5,21 @@ using System.Drawing.Imaging;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 
-using System.Runtime.Serialization.Formatters.Soap;
 using System.Xml.Serialization;
 using System.Data.SqlTypes;
 using GenericDBEngine;
 using System.Data.OleDb;
 using System.Net.Mail;
-using CrawlerFenmevikEnginDLL;
-using System.Configuration.Install;
 using System.Management;
-using System.ServiceProcess;
-using System.Net.Http;
-using System.Net.Http.Headers;
 using System.Data.Common;
-using Excel = Microsoft.Office.Interop.Excel;
-using Application = Microsoft.Office.Interop.Excel.Application;
 
 
 
-using System.ComponentModel.DataAnnotations;
-using RestSharp;
 using System.Security.Principal;
 
-using Nest;
-using Newtonsoft.Json;
 
 using System.Xml.Schema;
-using iTextSharp.text.xml.simpleparser;
 
-using Microsoft.WindowsAPICodePack.Shell;
-using Spire.Pdf;
 
 public static partial class ClsFenmevik
 {               

@@ -11,16 +11,6 @@ public static partial class ClsFenmevik
     public partial class ClsProduct_multiple_gtins
     {
         #region Variable Declaration
-        #region Old Data Storage Class
-        [Serializable]
-        private class OldData
-        {
-		public Int32 pmg_id=0;
-        public Nullable<Int32> pmg_p_id=null;
-        public Nullable<Int32> pmg_prf_id=null;
-        public string pmg_gtin=null;
-        }
-        #endregion
         #endregion Variable Declaration
 
         #region Public Functions

@@ -406,7 +406,7 @@ public static partial class ClsFenmevik
                 this.ResetChangesFlags();
                 if (ClsFenmevik.replicationActive)
                 {
-                    if (this.replicationActive)
+                    if (ClsWeb_users.replicationActive)
                     {
                         if (parms.Count == 0)
                             ClsFenmevik.Replicate(sqlStatement);
@@ -569,7 +569,7 @@ public static partial class ClsFenmevik
                 this.ResetChangesFlags();
                 if (ClsFenmevik.replicationActive)
                 {
-                    if (this.replicationActive)
+                    if (ClsWeb_users.replicationActive)
                     {
                         if (parms.Count == 0)
                             ClsFenmevik.ReplicateSqlCommands(sqlStatement, ref transactions, ref parameters);
@@ -601,7 +601,7 @@ public static partial class ClsFenmevik
                 this.ResetChangesFlags();
                 if (ClsFenmevik.replicationActive)
                 {
-                    if (this.replicationActive)
+                    if (ClsWeb_users.replicationActive)
                         ClsFenmevik.Replicate(sqlStatement);
                 }
                 return (true);
@@ -626,7 +626,7 @@ public static partial class ClsFenmevik
                 parameters.Add(new ArrayList());
                 if (ClsFenmevik.replicationActive)
                 {
-                    if (this.replicationActive)
+                    if (ClsWeb_users.replicationActive)
                         ClsFenmevik.ReplicateSqlCommands(sqlStatement, ref transactions, ref parameters);
                 }
                 return (true);
@@ -892,7 +892,7 @@ public static partial class ClsFenmevik
                 this.ResetChangesFlags();
                 if (ClsFenmevik.replicationActive)
                 {
-                    if (this.replicationActive)
+                    if (ClsWeb_users.replicationActive)
                     {
                         if (parms.Count == 0)
                             ClsFenmevik.Replicate(sqlStatement);

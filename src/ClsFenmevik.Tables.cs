@@ -356,14 +356,6 @@ public static partial class ClsFenmevik
 			
 		}
 
-		[Serializable]
-		private class OldData
-		{
-			public int market_Location_id = 0;
-			public string market_location;
-			public int market_id = 0;
-			public byte? market_status = null;
-		}
 		
 		#endregion
 

@@ -5,11 +5,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Data;
 using System.Management;
-using CrawlerFenmevikEngine;
-using Nest;
-using Newtonsoft.Json;
-using Newtonsoft;
-using Microsoft.Office.Interop.Excel;
 
 public static partial class ClsFenmevik
 {

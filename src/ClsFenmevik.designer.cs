@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using System.Configuration.Install;
 using GenericDBEngine;
 
 /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using GenericDBEngine;
-using GenericGUI;
 using System.Collections;
 using System.Windows.Forms;
 using System.IO;
@@ -158,6 +157,16 @@ public static partial class ClsFenmevik
         public bool niplg_date_changed = false;
         public bool niplg_description_changed = false;
         private OldData oldData = new OldData();
+
+        [Serializable()]
+        private class OldData
+        {
+            public long niplg_id = 0;
+            public long niplg_nip_id = 0;
+            public long niplg_emp_id = 0;
+            public DateTime? niplg_date = null;
+            public string niplg_description = null;
+        }
 
         public ClsNew_Inserted_Products_Logs()
         {

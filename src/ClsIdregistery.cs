@@ -543,20 +543,6 @@ public static partial class ClsFenmevik
         #endregion Data Access Functions
 
         #region Change Propagation
-        /// <summary>
-        /// OldData class is defined so that all pointers are copied by value and remain unchanged
-        /// </summary>
-        [Serializable]
-        private class OldData
-        {
-            public long id;
-            public long start_id;
-            public long end_id;
-            public long spare_start;
-            public long spare_end;
-            public string table_name;
-            public short branch_id;
-        }
         #endregion Change Propagation
     }
 }

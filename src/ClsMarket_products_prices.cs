@@ -2,6 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Collections;
+using GenericDBEngine;
 
 public static partial class ClsFenmevik
 {

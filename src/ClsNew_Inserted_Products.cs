@@ -10,7 +10,6 @@ using System.Collections;
 
 public static partial class ClsFenmevik
 {
-    [System.Serializable]
     public partial class ClsNew_Inserted_Products
     {
         public static class Column_Names

@@ -87,15 +87,6 @@ public static partial class ClsFenmevik
 
         #region old data
 
-        [Serializable()]
-        private class OldData
-        {
-            public System.Int64 notlog_id = 0;
-            public System.Nullable<long> notlog_not_id = null;
-            public System.Int64 notlog_w_user_id = 0;
-            public System.DateTime notlog_date;
-            public System.Nullable<byte> notlog_status = null;
-        }
 
         private OldData oldData = new OldData();
 

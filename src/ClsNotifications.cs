@@ -380,29 +380,6 @@ public bool UpdateSqlCommands(ref ArrayList transactions,ref ArrayList parameter
 				else	return false;
 			}		
 		}
-[Serializable]
-private class OldData
-{public System.Int64        not_id                                    =0;
-public System.Int64                  not_type_id_luv_id                        =0;
-public System.Int64                  not_type_id_title_id                      =0;
-public System.String                 not_msg_ar                                ;
-public System.String                 not_msg_en                                ;
-public System.String                 not_url                                   ;
-public System.Nullable<DateTime>     not_duration_start_date                   =null;
-public System.Nullable<DateTime>     not_duration_end_date                     =null;
-public System.Int64                  not_frequency_status_luv_id               =0;
-public System.Int64                  not_frequency_status_title_id             =0;
-public Nullable<System.Int64>        not_frequency_maximum_limit               =null;
-public Nullable<System.Byte>         not_frequency_range                       =null;
-public Nullable<System.Int64>        not_image_status_luv_id                   =null;
-public Nullable<System.Int64>        not_image_status_title_id                 =null;
-public System.String                 not_image_path                            ;
-public System.Int64                  not_users_group                           =0;
-public Nullable<System.Int64>        not_user_group_percentage                 =null;
-public Nullable<System.Int64>        not_offers_type_id_luv_id                 =null;
-public Nullable<System.Int64>        not_offers_type_id_title_id               =null;
-public Nullable<System.Int64>        not_offers_from_market_or_company         =null;
-public Nullable<System.Byte>         not_status                                =null;}
 
 public static partial class Functions
 		{

@@ -1,11 +1,9 @@
 using System;
-using System.Runtime.Serialization.Formatters.Soap;
 using System.Collections;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using GenericDBEngine;
 using System.Data;
-using System.ComponentModel.DataAnnotations;
 
 public static partial class ClsFenmevik
 {

@@ -1,15 +1,10 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using GenericGUI;
 using GenericDBEngine;
 
 using System.Data.SqlClient;
-using Nest;
-using RestSharp;
 using System.Security.Cryptography;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 
 public static partial class ClsFenmevik
 {

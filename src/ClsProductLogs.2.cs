@@ -42,16 +42,6 @@ public static partial class ClsFenmevik
 			}
 		}
 
-		[System.Serializable()]
-		private class OldData
-		{
-			public long plog_id = 0;
-			public long plog_ep_id = 0;
-			public long plog_emp_id = 0;
-			public System.DateTime plog_log_date = new System.DateTime();
-			public string plog_desc;
-			public int? status = null;
-		}
 
 		public bool UpdateSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
 		{

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using GenericDBEngine;
 
-using System.ComponentModel.DataAnnotations;
 
 using System.IO;
 

@@ -263,7 +263,6 @@ public partial class ClsMarketColumns_number
             this.column_numbers = column_numbers;
         }
 
-        public static bool replicationActive = false;
 
         public bool DependanciesExist(out bool dependancyExists)
         {

@@ -19,15 +19,6 @@ public static class Column_Names
 		public static string  si_sw_id { get { return "si_sw_id"; } }
 		public static string  si_type_id { get { return "si_type_id"; } }
 }
-	[Serializable()]
-	private class OldData
-	{
-		// to keep a track of changed records, old and new
-		// if new entery old=new
-		public long si_sw_id=0;
-		public long si_type_id=0;
-
-	}
 
 
 		#region Get Methods

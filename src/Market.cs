@@ -11,21 +11,6 @@ public static partial class ClsFenmevik
     {
         public static bool replicationActive = true;
 
-        [Serializable]
-        private class OldData
-        {
-            public int market_id = 0;
-            public string market_name = null;
-            public string market_name_en = null;
-            public string market_url = null;
-            public string market_big_image_url = null;
-            public string market_small_image_url = null;
-            public byte? market_status = null;
-            public int? market_type = null;
-            public byte? market_disable = null;
-            public long? market_use_EXLfile = null;
-            public string market_small_image_En_url = null;
-        }
 
         public bool UpdateSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
         {
@@ -157,21 +142,6 @@ public static partial class ClsFenmevik
             }
         }
 
-        //const for tables column names.
-        public static class Column_Names
-        {
-            public static string market_id { get { return "market_id"; } }
-            public static string market_name { get { return "market_name"; } }
-            public static string market_name_en { get { return "market_name_en"; } }
-            public static string market_url { get { return "market_url"; } }
-            public static string market_big_image_url { get { return "market_big_image_url"; } }
-            public static string market_small_image_url { get { return "market_small_image_url"; } }
-            public static string market_status { get { return "market_status"; } }
-            public static string market_type { get { return "market_type"; } }
-            public static string market_disable { get { return "market_disable"; } }
-            public static string market_use_EXLfile { get { return "market_use_EXLfile"; } }
-            public static string market_small_image_En_url { get { return "market_small_image_En_url"; } }
-        }
 
         //helper class
         public static class Functions

@@ -50,7 +50,7 @@ internal static class Replication {
             var ret        = new ArrayList();
             // The id is reserved before the insert, so each logged statement gets its own row id
             // and remote servers can replay rows in id order.
-            AlnoVex.IdGen.GetNewId("transactions", out var lastId);
+            AlnoVex.IdGen.GetNewId("transactions", out long lastId);
             if (sqlPars != null) {
                 // Only the first parameter is logged; it is copied into a new SqlParameter so the
                 // caller's parameter object is not added to a second command.

@@ -6,11 +6,6 @@ using System.Collections;
 using GenericDBEngine;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;
-using Spire.Pdf;
-using Microsoft.Office.Interop.Excel;
-using Tesseract;
-using Emgu.CV.Dnn;
-using Emgu.CV.Stitching;
 
 public static partial class ClsFenmevik
 {

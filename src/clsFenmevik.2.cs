@@ -54,7 +54,7 @@ public static partial class ClsFenmevik
 				try
 				{
 					SqlEngine sqlEngine = new SqlEngine(connectionString);
-					if (!sqlEngine.ReadData(text, out var ReadDataReader))
+					if (!sqlEngine.ReadData(text, out System.Data.SqlClient.SqlDataReader ReadDataReader))
 					{
 						throw new Exception("Error in Get function");
 					}
@@ -156,7 +156,7 @@ public static partial class ClsFenmevik
 			text = text + " WHERE " + condition;
 			try
 			{
-				if (!sqlEngine.ReadData(text, out var ReadDataReader))
+				if (!sqlEngine.ReadData(text, out System.Data.SqlClient.SqlDataReader ReadDataReader))
 				{
 					throw new Exception("Error in Get function");
 				}
@@ -253,7 +253,7 @@ public static partial class ClsFenmevik
 			string commandText = "SELECT * FROM [AdsPlaces]";
 			try
 			{
-				if (!sqlEngine.ReadData(commandText, out var ReadDataReader))
+				if (!sqlEngine.ReadData(commandText, out System.Data.SqlClient.SqlDataReader ReadDataReader))
 				{
 					throw new Exception("Error in Get function");
 				}
@@ -366,7 +366,7 @@ public static partial class ClsFenmevik
 		public bool GetFirst(string colName, out ClsAdsPlaces firstRecord)
 		{
 			firstRecord = null;
-			if (!sqlEngine.ReadData("SELECT * FROM [AdsPlaces] ORDER BY " + colName, out var ReadDataReader))
+			if (!sqlEngine.ReadData("SELECT * FROM [AdsPlaces] ORDER BY " + colName, out System.Data.SqlClient.SqlDataReader ReadDataReader))
 			{
 				return false;
 			}
@@ -381,7 +381,7 @@ public static partial class ClsFenmevik
 		public bool GetFirst(string colName, string sqlCondition, out ClsAdsPlaces firstRecord)
 		{
 			firstRecord = null;
-			if (!sqlEngine.ReadData("SELECT * FROM [AdsPlaces] WHERE " + sqlCondition + " ORDER BY " + colName, out var ReadDataReader))
+			if (!sqlEngine.ReadData("SELECT * FROM [AdsPlaces] WHERE " + sqlCondition + " ORDER BY " + colName, out System.Data.SqlClient.SqlDataReader ReadDataReader))
 			{
 				return false;
 			}
@@ -396,7 +396,7 @@ public static partial class ClsFenmevik
 		public bool GetLast(string colName, out ClsAdsPlaces lastRecord)
 		{
 			lastRecord = null;
-			if (!sqlEngine.ReadData("SELECT * FROM [AdsPlaces] ORDER BY " + colName + " DESC", out var ReadDataReader))
+			if (!sqlEngine.ReadData("SELECT * FROM [AdsPlaces] ORDER BY " + colName + " DESC", out System.Data.SqlClient.SqlDataReader ReadDataReader))
 			{
 				return false;
 			}
@@ -411,7 +411,7 @@ public static partial class ClsFenmevik
 		public bool GetLast(string colName, string sqlCondition, out ClsAdsPlaces lastRecord)
 		{
 			lastRecord = null;
-			if (!sqlEngine.ReadData("SELECT * FROM [AdsPlaces] WHERE " + sqlCondition + " ORDER BY " + colName + " DESC", out var ReadDataReader))
+			if (!sqlEngine.ReadData("SELECT * FROM [AdsPlaces] WHERE " + sqlCondition + " ORDER BY " + colName + " DESC", out System.Data.SqlClient.SqlDataReader ReadDataReader))
 			{
 				return false;
 			}

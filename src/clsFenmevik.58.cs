@@ -2,38 +2,18 @@ using System;
 using System.IO.Compression;
 using System.Data;
 using System.Data.SqlClient;
-using System.Net.Http;
 using System.Net.Mail;
-using System.Runtime.Serialization.Formatters.Soap;
 using System.Management;
 using System.Windows.Forms;
-using Microsoft.Office.Interop.Excel;
-using System.ServiceProcess;
-
-using Newtonsoft.Json;
-using Newtonsoft.Json.Bson;
-using Nest;
-using Microsoft.WindowsAPICodePack.Shell;
-using Microsoft.WindowsAPICodePack.Shell.PropertySystem;
 
 
-using Spire.Pdf;
-using Spire.Pdf.Texts;
+
 
 
 using GenericDBEngine;
-using CrawlerFenmevikEnginDLL.CrawlerHelpers;
-using Tesseract;
-using Emgu.CV.CvEnum;
-using Emgu.Util;
-using Emgu.CV.Structure;
-using Emgu.CV;
-using AForge.Imaging;
 
 
-using GenerateProduct.Crawler;
 
-using Fenmevik.ElasticsearchAPI;
 
 
 public static partial class ClsFenmevik

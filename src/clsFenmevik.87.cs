@@ -6,17 +6,6 @@ public static partial class ClsFenmevik
 
  public partial class ClsTitles
   {
-   [System.SerializableAttribute()]
-   private class OldData
-    {
-     public int title_id = 0;
-     public Nullable<int> title_level = null;
-     public string title_name = null;
-
-     public OldData()
-      {
-      }
-    }
 
    public bool DeleteSqlCommands(ref System.Collections.ArrayList transactions,
     ref System.Collections.ArrayList parameters)

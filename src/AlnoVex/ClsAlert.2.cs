@@ -5,16 +5,10 @@ using System.Data;
 using System.Data.SqlClient;
 using GenericDBEngine;
 using System.IO;
-using System.Runtime.Serialization.Formatters.Soap;
 using System.Xml.Serialization;
 using System.Linq;
 using System.Dynamic;
-using FastMember;
-using GenericGUI;
-using System.Configuration.Install;
-using System.ServiceProcess;
 using System.Management;
-using Nest;
 using System.ComponentModel;
 
 namespace AlnoVex

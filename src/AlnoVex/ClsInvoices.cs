@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data.SqlClient;
 using System.Windows.Forms;
+using GenericDBEngine;
 
 namespace AlnoVex 
 {

@@ -18,20 +18,6 @@ namespace AlnoVex
         /// </summary>
         public partial class ClsOrder_items
         {
-            private class OldData
-            {
-                public Int64 ori_order_id = 0;
-                public Int64 ori_item_id = 0;
-                public Int32 ori_item_count = 0;
-                public Double ori_item_price = 0;
-                public Double? ori_item_discount = null;
-                public Double? ori_item_cost = null;
-
-                public OldData()
-                {
-                }
-            }
-    
             public static bool audit_order_items = true;
             // Replication 
             public static bool replicationActive = true;

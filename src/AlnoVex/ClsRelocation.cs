@@ -94,19 +94,6 @@ namespace AlnoVex
                     }
                 }
             }
-            private class OldData
-            {
-                public System.Int64 ID = 0;
-                public System.Int64 rel_from = 0;
-                public System.Int64 rel_to = 0;
-                public System.DateTime rel_date = new DateTime();
-                public System.String rel_ItemId;
-                public System.Int32 rel_count = 0;
-                public System.Nullable<System.Boolean> rel_status = new System.Nullable<System.Boolean>();
-                public System.String rel_comment;
-                public System.Nullable<System.DateTime> rel_approval_date = new System.Nullable<System.DateTime>();
-                public System.Nullable<System.Int64> rel_branch_manager_id = new System.Nullable<System.Int64>();
-            }
             public static System.Boolean replicationActive = true;
 
             public System.Boolean Update()

@@ -14,19 +14,6 @@ namespace AlnoVex
 	{
 		public static bool audit_shipment = true;
 		public static bool replicationActive = true;
-		private class OldData
-		{
-		public long ship_id = 0 ;
-		public System.DateTime ship_date = new System.DateTime() ;
-		public long ship_destination = 0 ;
-		public long ship_supplier = 0 ;
-		public double ship_cost = 0.0 ;
-				
-		public OldData()
-		{
-		}
-		}
-
 		public static class Column_Names
 		{
 			public static string ship_id { get { return ("ship_id"); } }

@@ -41,24 +41,6 @@ namespace AlnoVex
 			}
 			#endregion
 
-			#region Old Data Structure to store the properties before changes
-			/// <summary>
-			/// Private structure OldData to set and get data from the record before change.
-			/// </summary>
-			private class OldData
-			{
-				public long order_id = 0;
-				public long order_branch = 0;
-				public long order_sequential = 0;
-				public long order_client = 0;
-				public short order_status = 0;
-				public DateTime order_date = new DateTime();
-				public double order_discount = 0;
-				public double order_price = 0;
-				public string Modified_Rows;
-			}
-			#endregion
-
 			#region ClsTriggered_order Override Members
 
 			/// <summary>

@@ -919,16 +919,6 @@ namespace AlnoVex
 			
 			#endregion
 
-			#region OldData class
-
-			private class OldData 
-			{
-				public long image_id = 0;
-				public Image image = null;
-			}
-
-			#endregion
-			
 			public static class Functions
 			{
 				/// <summary>

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Windows.Forms;
 using GenericDBEngine;
-using GenericGUI;
 using System.Linq;
 
 namespace AlnoVex

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Collections;
 using System.Net.NetworkInformation;
-using Nest;
 using System.Windows.Forms;
 using GenericDBEngine;
 namespace AlnoVex

@@ -47,18 +47,6 @@ public partial class ClsAcctentity
     }
     #endregion
 
-    #region OldData Class
-
-    private class OldData
-    {
-        public long ae_id = 0;
-        public byte ae_type = 0;
-        public long ae_entity_id = 0;
-        public byte ae_isposted = 0;
-    }
-
-    #endregion
-
     #endregion
 
     #region AddSqlCommands function

@@ -21,9 +21,6 @@ namespace AlnoVex
 			private double df_pay_amount;
 			private Int16 df_pay_status;
 
-			//audit variable
-			public static bool audit_payment;
-
 			private string basicQueryString = "SELECT * FROM [payment]";
 			public ArrayList relationshipChecks = new ArrayList();
 
@@ -47,9 +44,6 @@ namespace AlnoVex
 			//original values propery
 			private OldData oldData = new OldData();
 
-
-			//flag to determine if replication is going to be applied on this class
-			public static bool replicationActive;
 
 
 			//constructors

@@ -99,7 +99,7 @@ namespace AlnoVex
 
 										auditLog = new ClsAudit_logs();
 										auditLog.log_act_key = auditAction.act_key;
-										auditLog.log_act_type = (short)1;
+										auditLog.log_act_type = (byte)1;
 										auditLog.log_new_value = acctr_acc_id.ToString();
 										auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 										auditLog.log_time = System.DateTime.Now;
@@ -125,7 +125,7 @@ namespace AlnoVex
 
 										auditLog = new ClsAudit_logs();
 										auditLog.log_act_key = auditAction.act_key;
-										auditLog.log_act_type = (short)1;
+										auditLog.log_act_type = (byte)1;
 										auditLog.log_new_value = acctr_tr_id.ToString();
 										auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 										auditLog.log_time = System.DateTime.Now;
@@ -151,7 +151,7 @@ namespace AlnoVex
 
 										auditLog = new ClsAudit_logs();
 										auditLog.log_act_key = auditAction.act_key;
-										auditLog.log_act_type = (short)1;
+										auditLog.log_act_type = (byte)1;
 										auditLog.log_new_value = acctr_posted.ToString();
 										auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 										auditLog.log_time = System.DateTime.Now;
@@ -177,7 +177,7 @@ namespace AlnoVex
 
 										auditLog = new ClsAudit_logs();
 										auditLog.log_act_key = auditAction.act_key;
-										auditLog.log_act_type = (short)1;
+										auditLog.log_act_type = (byte)1;
 										auditLog.log_new_value = acctr_CreditAmount.ToString();
 										auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 										auditLog.log_time = System.DateTime.Now;
@@ -203,7 +203,7 @@ namespace AlnoVex
 
 										auditLog = new ClsAudit_logs();
 										auditLog.log_act_key = auditAction.act_key;
-										auditLog.log_act_type = (short)1;
+										auditLog.log_act_type = (byte)1;
 										auditLog.log_new_value = acctr_DebitAmount.ToString();
 										auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 										auditLog.log_time = System.DateTime.Now;
@@ -291,7 +291,7 @@ namespace AlnoVex
 
 										auditLog = new ClsAudit_logs();
 										auditLog.log_act_key = auditAction.act_key;
-										auditLog.log_act_type = (short)1;
+										auditLog.log_act_type = (byte)1;
 										auditLog.log_new_value = acctr_acc_id.ToString();
 										auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 										auditLog.log_time = System.DateTime.Now;
@@ -317,7 +317,7 @@ namespace AlnoVex
 
 										auditLog = new ClsAudit_logs();
 										auditLog.log_act_key = auditAction.act_key;
-										auditLog.log_act_type = (short)1;
+										auditLog.log_act_type = (byte)1;
 										auditLog.log_new_value = acctr_tr_id.ToString();
 										auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 										auditLog.log_time = System.DateTime.Now;
@@ -343,7 +343,7 @@ namespace AlnoVex
 
 										auditLog = new ClsAudit_logs();
 										auditLog.log_act_key = auditAction.act_key;
-										auditLog.log_act_type = (short)1;
+										auditLog.log_act_type = (byte)1;
 										auditLog.log_new_value = acctr_posted.ToString();
 										auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 										auditLog.log_time = System.DateTime.Now;
@@ -369,7 +369,7 @@ namespace AlnoVex
 
 										auditLog = new ClsAudit_logs();
 										auditLog.log_act_key = auditAction.act_key;
-										auditLog.log_act_type = (short)1;
+										auditLog.log_act_type = (byte)1;
 										auditLog.log_new_value = acctr_CreditAmount.ToString();
 										auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 										auditLog.log_time = System.DateTime.Now;
@@ -395,7 +395,7 @@ namespace AlnoVex
 
 										auditLog = new ClsAudit_logs();
 										auditLog.log_act_key = auditAction.act_key;
-										auditLog.log_act_type = (short)1;
+										auditLog.log_act_type = (byte)1;
 										auditLog.log_new_value = acctr_DebitAmount.ToString();
 										auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 										auditLog.log_time = System.DateTime.Now;
@@ -465,7 +465,7 @@ namespace AlnoVex
 
 							auditLog = new ClsAudit_logs();
 							auditLog.log_act_key = auditAction.act_key;
-							auditLog.log_act_type = (short)2;
+							auditLog.log_act_type = (byte)2;
 							auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 							auditLog.log_new_value = "";
 							auditLog.log_time = System.DateTime.Now;
@@ -482,7 +482,7 @@ namespace AlnoVex
 
 							auditLog = new ClsAudit_logs();
 							auditLog.log_act_key = auditAction.act_key;
-							auditLog.log_act_type = (short)2;
+							auditLog.log_act_type = (byte)2;
 							auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 							auditLog.log_new_value = "";
 							auditLog.log_time = System.DateTime.Now;
@@ -499,7 +499,7 @@ namespace AlnoVex
 
 							auditLog = new ClsAudit_logs();
 							auditLog.log_act_key = auditAction.act_key;
-							auditLog.log_act_type = (short)2;
+							auditLog.log_act_type = (byte)2;
 							auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 							auditLog.log_new_value = "";
 							auditLog.log_time = System.DateTime.Now;
@@ -516,7 +516,7 @@ namespace AlnoVex
 
 							auditLog = new ClsAudit_logs();
 							auditLog.log_act_key = auditAction.act_key;
-							auditLog.log_act_type = (short)2;
+							auditLog.log_act_type = (byte)2;
 							auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 							auditLog.log_new_value = "";
 							auditLog.log_time = System.DateTime.Now;
@@ -533,7 +533,7 @@ namespace AlnoVex
 
 							auditLog = new ClsAudit_logs();
 							auditLog.log_act_key = auditAction.act_key;
-							auditLog.log_act_type = (short)2;
+							auditLog.log_act_type = (byte)2;
 							auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 							auditLog.log_new_value = "";
 							auditLog.log_time = System.DateTime.Now;
@@ -595,7 +595,7 @@ namespace AlnoVex
 
 							auditLog = new ClsAudit_logs();
 							auditLog.log_act_key = auditAction.act_key;
-							auditLog.log_act_type = (short)2;
+							auditLog.log_act_type = (byte)2;
 							auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 							auditLog.log_new_value = "";
 							auditLog.log_time = System.DateTime.Now;
@@ -612,7 +612,7 @@ namespace AlnoVex
 
 							auditLog = new ClsAudit_logs();
 							auditLog.log_act_key = auditAction.act_key;
-							auditLog.log_act_type = (short)2;
+							auditLog.log_act_type = (byte)2;
 							auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 							auditLog.log_new_value = "";
 							auditLog.log_time = System.DateTime.Now;
@@ -629,7 +629,7 @@ namespace AlnoVex
 
 							auditLog = new ClsAudit_logs();
 							auditLog.log_act_key = auditAction.act_key;
-							auditLog.log_act_type = (short)2;
+							auditLog.log_act_type = (byte)2;
 							auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 							auditLog.log_new_value = "";
 							auditLog.log_time = System.DateTime.Now;
@@ -646,7 +646,7 @@ namespace AlnoVex
 
 							auditLog = new ClsAudit_logs();
 							auditLog.log_act_key = auditAction.act_key;
-							auditLog.log_act_type = (short)2;
+							auditLog.log_act_type = (byte)2;
 							auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 							auditLog.log_new_value = "";
 							auditLog.log_time = System.DateTime.Now;
@@ -663,7 +663,7 @@ namespace AlnoVex
 
 							auditLog = new ClsAudit_logs();
 							auditLog.log_act_key = auditAction.act_key;
-							auditLog.log_act_type = (short)2;
+							auditLog.log_act_type = (byte)2;
 							auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 							auditLog.log_new_value = "";
 							auditLog.log_time = System.DateTime.Now;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Collections;
 using System.Data.Common;
-using GenericGUI;
 
 
 namespace AlnoVex {

@@ -4,14 +4,9 @@ using System.Collections;
 using GenericDBEngine;
 using System.IO;
 using System.Windows.Forms;
-using Microsoft.Office.Interop.Excel;
 using System.Data;
 
-using Tesseract;
-using Microsoft.WindowsAPICodePack.Shell;
-using AForge.Imaging.Filters;
 
-using GeneralFunctionsGUI;
 
 
 namespace AlnoVex

@@ -9,9 +9,6 @@ using System.Windows.Forms;
 using GenericDBEngine;
 
 using System;
-using System.ComponentModel.DataAnnotations;
-using FenmevikEngin;
-using Newtonsoft.Json;
 
 namespace AlnoVex
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using GenericDBEngine;
-using DB_AccessManager;
 using Microsoft.Win32;
 
 namespace AlnoVex

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Collections;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using System.Runtime.Serialization.Formatters.Soap;
 using System.Security;
 using Microsoft.Win32;
 using GenericDBEngine;

@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 using System.IO;
 
-using MGdo2romEngine;
 using GenericDBEngine;
 using AlnoVex;
 

@@ -2,18 +2,11 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.Remoting;
 using System.Collections;
-using FenmevikElastic;
-using Tesseract;
 using System.Security.Cryptography;
 using AlnoVex;
-using System.Net.Http;
-using CrawlerFenmevikEngin;
 using System.Security.AccessControl;
 using System.Security.Principal;
-using Microsoft.Office.Interop.Excel;
 using Microsoft.Win32;
-using RestSharp;
-using Nest;
 using System.Security.Policy;
 
 

@@ -6,7 +6,6 @@ using System.Data.Common;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using GenericDBEngine;
-using GenericGUI.exGUI;
 using AlnoVex;
 
 namespace AlnoVex

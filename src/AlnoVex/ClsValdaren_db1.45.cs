@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Data.SqlTypes;

@@ -4,12 +4,9 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Timers;
-using System.ServiceProcess;
-using System.Configuration.Install;
 using System.Net.Mail;
 using System.IO;
 using System.Net.Sockets;
-using System.ComponentModel.DataAnnotations;
 namespace AlnoVex
 {
     public static partial class ClsValdaren_db1

@@ -6,7 +6,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using GenericDBEngine;
-using GenericGUI;
 
 namespace AlnoVex
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data.SqlClient;
 using System.Drawing;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
 using System.Data;
 using GenericDBEngine;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using CrawlerFenmevikEngine;
 using System.Data;
 using System.IO;
 

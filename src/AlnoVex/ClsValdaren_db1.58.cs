@@ -7,43 +7,20 @@ using System.Data;
 using System.Net.NetworkInformation;
 using System.Net.Mail;
 using System.Net.Sockets;
-using System.Runtime.Serialization.Formatters.Soap;
 using System.Windows.Forms;
-using GenericGUI;
-using CrawlerFenmevikEnginDLL;
 using Microsoft.Win32;
-using System.Net.Http;
 using System.Management;
 using System.Xml.Serialization;
-using System.ServiceProcess;
-using System.Configuration.Install;
-using Microsoft.Office.Interop.Excel;
-using Emgu.CV.Structure;
-using Fenmevik.ElasticsearchAPI;
-using Microsoft.WindowsAPICodePack.Dialogs;
-using Microsoft.WindowsAPICodePack.Shell;
 using System.Diagnostics.PerformanceData;
 using Application = System.Windows.Forms.Application;
-using Spire.Pdf;
-using Spire.Pdf.Graphics;
-using Spire.Pdf.General.Find;
 using System.Drawing.Printing;
 using static AlnoVex.ClsValdaren_db1;
-using AForge.Imaging;
 using System.Data.SqlTypes;
-using Document = Spire.Pdf.PdfDocument;
 using System.Linq.Expressions;
 
-using Emgu.CV;
-using Emgu.CV.Util;
 using System.Drawing.Imaging;
-using Emgu.CV.CvEnum;
 using System.Collections.Concurrent;
-using Newtonsoft.Json;
-using System.ComponentModel.DataAnnotations.Schema;
 using System.Security.Cryptography;
-using Workbook = Microsoft.Office.Interop.Excel.Workbook;
-using Worksheet = Microsoft.Office.Interop.Excel.Worksheet;
 
 namespace AlnoVex
 {

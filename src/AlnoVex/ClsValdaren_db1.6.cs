@@ -7,16 +7,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Fenmevik.CrawlerEngine;
-using Emgu.CV;
-using Emgu.CV.Structure;
-using Emgu.CV.UI;
-using GenericDBEngineLib;
-using GenericGUILib;
 using Microsoft.Win32;
-using Nest;
-using Newtonsoft.Json;
-using Tesseract;
 
 namespace AlnoVex
 {

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Collections;
 using System.IO;
-using Tesseract;
 namespace AlnoVex
 {
 public static partial class ClsValdaren_db1

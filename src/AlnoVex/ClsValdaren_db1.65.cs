@@ -4,7 +4,6 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.IO;
-using Excel = Microsoft.Office.Interop.Excel; 
 using GenericDBEngine; 
 namespace AlnoVex 
 {

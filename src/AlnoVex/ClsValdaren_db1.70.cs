@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using Tesseract;
 
 namespace AlnoVex
 {
@@ -793,17 +792,6 @@ namespace AlnoVex
                 public static string perm_type
                 {
                     get { return "perm_type"; }
-                }
-            }
-
-            private class OldData
-            {
-                public long perm_emp_id = 0;
-                public short perm_module = 0;
-                public short perm_type = 0;
-
-                public OldData()
-                {
                 }
             }
 

@@ -2,12 +2,9 @@ using System;
 using System.Collections;
 using System.IO;
 using System.Windows.Forms;
-using ArchiveFenmevik;
 using GenericDBEngine;
-using GenericGUI;
 using System.Data.SqlClient;
 using System.Data;
-using DataGridComboDataEntry;
 
 namespace AlnoVex
 {

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Collections;
 using System.Data.Sql;
 using System.Windows.Forms;
-using GenericDBEngine.BaseClass;
 using GenericDBEngine;
 
 
@@ -73,7 +72,7 @@ namespace AlnoVex
                                         // Insert logs store the new value as text via ToString(),
                                         // so a date or number is recorded in the current culture's
                                         // format.
-                                        Log_ID.log_act_type = (short)ActionType.Insert;
+                                        Log_ID.log_act_type = (byte)ActionType.Insert;
                                         Log_ID.log_new_value = ID.ToString();
                                         Log_ID.log_user_id = ClsValdaren_db1.auditUserId;
                                         Log_ID.log_time = System.DateTime.Now;
@@ -105,7 +104,7 @@ namespace AlnoVex
                                         audit_action_rel_from.GetRecord("act_table_name='Relocation' AND act_column_name='rel_from'", out audit_action_rel_from);
                                         ClsValdaren_db1.ClsAudit_logs Log_rel_from = new ClsValdaren_db1.ClsAudit_logs();
                                         Log_rel_from.log_act_key = audit_action_rel_from.act_key;
-                                        Log_rel_from.log_act_type = (short)ActionType.Insert;
+                                        Log_rel_from.log_act_type = (byte)ActionType.Insert;
                                         Log_rel_from.log_new_value = rel_from.ToString();
                                         Log_rel_from.log_user_id = ClsValdaren_db1.auditUserId;
                                         Log_rel_from.log_time = System.DateTime.Now;
@@ -137,7 +136,7 @@ namespace AlnoVex
                                         audit_action_rel_to.GetRecord("act_table_name='Relocation' AND act_column_name='rel_to'", out audit_action_rel_to);
                                         ClsValdaren_db1.ClsAudit_logs Log_rel_to = new ClsValdaren_db1.ClsAudit_logs();
                                         Log_rel_to.log_act_key = audit_action_rel_to.act_key;
-                                        Log_rel_to.log_act_type = (short)ActionType.Insert;
+                                        Log_rel_to.log_act_type = (byte)ActionType.Insert;
                                         Log_rel_to.log_new_value = rel_to.ToString();
                                         Log_rel_to.log_user_id = ClsValdaren_db1.auditUserId;
                                         Log_rel_to.log_time = System.DateTime.Now;
@@ -172,7 +171,7 @@ namespace AlnoVex
                                         audit_action_rel_date.GetRecord("act_table_name='Relocation' AND act_column_name='rel_date'", out audit_action_rel_date);
                                         ClsValdaren_db1.ClsAudit_logs Log_rel_date = new ClsValdaren_db1.ClsAudit_logs();
                                         Log_rel_date.log_act_key = audit_action_rel_date.act_key;
-                                        Log_rel_date.log_act_type = (short)ActionType.Insert;
+                                        Log_rel_date.log_act_type = (byte)ActionType.Insert;
                                         Log_rel_date.log_new_value = rel_date.ToString();
                                         Log_rel_date.log_user_id = ClsValdaren_db1.auditUserId;
                                         Log_rel_date.log_time = System.DateTime.Now;
@@ -208,7 +207,7 @@ namespace AlnoVex
                                         audit_action_rel_ItemId.GetRecord("act_table_name='Relocation' AND act_column_name='rel_ItemId'", out audit_action_rel_ItemId);
                                         ClsValdaren_db1.ClsAudit_logs Log_rel_ItemId = new ClsValdaren_db1.ClsAudit_logs();
                                         Log_rel_ItemId.log_act_key = audit_action_rel_ItemId.act_key;
-                                        Log_rel_ItemId.log_act_type = (short)ActionType.Insert;
+                                        Log_rel_ItemId.log_act_type = (byte)ActionType.Insert;
                                         Log_rel_ItemId.log_new_value = rel_ItemId.ToString();
                                         Log_rel_ItemId.log_user_id = ClsValdaren_db1.auditUserId;
                                         Log_rel_ItemId.log_time = System.DateTime.Now;
@@ -240,7 +239,7 @@ namespace AlnoVex
                                         audit_action_rel_count.GetRecord("act_table_name='Relocation' AND act_column_name='rel_count'", out audit_action_rel_count);
                                         ClsValdaren_db1.ClsAudit_logs Log_rel_count = new ClsValdaren_db1.ClsAudit_logs();
                                         Log_rel_count.log_act_key = audit_action_rel_count.act_key;
-                                        Log_rel_count.log_act_type = (short)ActionType.Insert;
+                                        Log_rel_count.log_act_type = (byte)ActionType.Insert;
                                         Log_rel_count.log_new_value = rel_count.ToString();
                                         Log_rel_count.log_user_id = ClsValdaren_db1.auditUserId;
                                         Log_rel_count.log_time = System.DateTime.Now;
@@ -272,7 +271,7 @@ namespace AlnoVex
                                         audit_action_rel_status.GetRecord("act_table_name='Relocation' AND act_column_name='rel_status'", out audit_action_rel_status);
                                         ClsValdaren_db1.ClsAudit_logs Log_rel_status = new ClsValdaren_db1.ClsAudit_logs();
                                         Log_rel_status.log_act_key = audit_action_rel_status.act_key;
-                                        Log_rel_status.log_act_type = (short)ActionType.Insert;
+                                        Log_rel_status.log_act_type = (byte)ActionType.Insert;
                                         Log_rel_status.log_new_value = rel_status.ToString();
                                         Log_rel_status.log_user_id = ClsValdaren_db1.auditUserId;
                                         Log_rel_status.log_time = System.DateTime.Now;
@@ -307,7 +306,7 @@ namespace AlnoVex
                                         audit_action_rel_comment.GetRecord("act_table_name='Relocation' AND act_column_name='rel_comment'", out audit_action_rel_comment);
                                         ClsValdaren_db1.ClsAudit_logs Log_rel_comment = new ClsValdaren_db1.ClsAudit_logs();
                                         Log_rel_comment.log_act_key = audit_action_rel_comment.act_key;
-                                        Log_rel_comment.log_act_type = (short)ActionType.Insert;
+                                        Log_rel_comment.log_act_type = (byte)ActionType.Insert;
                                         Log_rel_comment.log_new_value = rel_comment.ToString();
                                         Log_rel_comment.log_user_id = ClsValdaren_db1.auditUserId;
                                         Log_rel_comment.log_time = System.DateTime.Now;
@@ -339,7 +338,7 @@ namespace AlnoVex
                                         audit_action_rel_approval_date.GetRecord("act_table_name='Relocation' AND act_column_name='rel_approval_date'", out audit_action_rel_approval_date);
                                         ClsValdaren_db1.ClsAudit_logs Log_rel_approval_date = new ClsValdaren_db1.ClsAudit_logs();
                                         Log_rel_approval_date.log_act_key = audit_action_rel_approval_date.act_key;
-                                        Log_rel_approval_date.log_act_type = (short)ActionType.Insert;
+                                        Log_rel_approval_date.log_act_type = (byte)ActionType.Insert;
                                         Log_rel_approval_date.log_new_value = rel_approval_date.ToString();
                                         Log_rel_approval_date.log_user_id = ClsValdaren_db1.auditUserId;
                                         Log_rel_approval_date.log_time = System.DateTime.Now;
@@ -371,7 +370,7 @@ namespace AlnoVex
                                         audit_action_rel_branch_manager_id.GetRecord("act_table_name='Relocation' AND act_column_name='rel_branch_manager_id'", out audit_action_rel_branch_manager_id);
                                         ClsValdaren_db1.ClsAudit_logs Log_rel_branch_manager_id = new ClsValdaren_db1.ClsAudit_logs();
                                         Log_rel_branch_manager_id.log_act_key = audit_action_rel_branch_manager_id.act_key;
-                                        Log_rel_branch_manager_id.log_act_type = (short)ActionType.Insert;
+                                        Log_rel_branch_manager_id.log_act_type = (byte)ActionType.Insert;
                                         Log_rel_branch_manager_id.log_new_value = rel_branch_manager_id.ToString();
                                         Log_rel_branch_manager_id.log_user_id = ClsValdaren_db1.auditUserId;
                                         Log_rel_branch_manager_id.log_time = System.DateTime.Now;
@@ -500,7 +499,7 @@ namespace AlnoVex
                             Action.GetRecord("act_table_name='Relocation' AND act_column_name='ID'", out Action);
                             Log = new ClsValdaren_db1.ClsAudit_logs();
                             Log.log_act_key = Action.act_key;
-                            Log.log_act_type = (short)ActionType.Delete;
+                            Log.log_act_type = (byte)ActionType.Delete;
                             Log.log_user_id = ClsValdaren_db1.auditUserId;
                             Log.log_new_value = "";
                             Log.log_time = System.DateTime.Now;
@@ -521,7 +520,7 @@ namespace AlnoVex
                             Action.GetRecord("act_table_name='Relocation' AND act_column_name='rel_from'", out Action);
                             Log = new ClsValdaren_db1.ClsAudit_logs();
                             Log.log_act_key = Action.act_key;
-                            Log.log_act_type = (short)ActionType.Delete;
+                            Log.log_act_type = (byte)ActionType.Delete;
                             Log.log_user_id = ClsValdaren_db1.auditUserId;
                             Log.log_new_value = "";
                             Log.log_time = System.DateTime.Now;
@@ -542,7 +541,7 @@ namespace AlnoVex
                             Action.GetRecord("act_table_name='Relocation' AND act_column_name='rel_to'", out Action);
                             Log = new ClsValdaren_db1.ClsAudit_logs();
                             Log.log_act_key = Action.act_key;
-                            Log.log_act_type = (short)ActionType.Delete;
+                            Log.log_act_type = (byte)ActionType.Delete;
                             Log.log_user_id = ClsValdaren_db1.auditUserId;
                             Log.log_new_value = "";
                             Log.log_time = System.DateTime.Now;
@@ -563,7 +562,7 @@ namespace AlnoVex
                             Action.GetRecord("act_table_name='Relocation' AND act_column_name='rel_date'", out Action);
                             Log = new ClsValdaren_db1.ClsAudit_logs();
                             Log.log_act_key = Action.act_key;
-                            Log.log_act_type = (short)ActionType.Delete;
+                            Log.log_act_type = (byte)ActionType.Delete;
                             Log.log_user_id = ClsValdaren_db1.auditUserId;
                             Log.log_new_value = "";
                             Log.log_time = System.DateTime.Now;
@@ -584,7 +583,7 @@ namespace AlnoVex
                             Action.GetRecord("act_table_name='Relocation' AND act_column_name='rel_ItemId'", out Action);
                             Log = new ClsValdaren_db1.ClsAudit_logs();
                             Log.log_act_key = Action.act_key;
-                            Log.log_act_type = (short)ActionType.Delete;
+                            Log.log_act_type = (byte)ActionType.Delete;
                             Log.log_user_id = ClsValdaren_db1.auditUserId;
                             Log.log_new_value = "";
                             Log.log_time = System.DateTime.Now;
@@ -605,7 +604,7 @@ namespace AlnoVex
                             Action.GetRecord("act_table_name='Relocation' AND act_column_name='rel_count'", out Action);
                             Log = new ClsValdaren_db1.ClsAudit_logs();
                             Log.log_act_key = Action.act_key;
-                            Log.log_act_type = (short)ActionType.Delete;
+                            Log.log_act_type = (byte)ActionType.Delete;
                             Log.log_user_id = ClsValdaren_db1.auditUserId;
                             Log.log_new_value = "";
                             Log.log_time = System.DateTime.Now;
@@ -626,7 +625,7 @@ namespace AlnoVex
                             Action.GetRecord("act_table_name='Relocation' AND act_column_name='rel_status'", out Action);
                             Log = new ClsValdaren_db1.ClsAudit_logs();
                             Log.log_act_key = Action.act_key;
-                            Log.log_act_type = (short)ActionType.Delete;
+                            Log.log_act_type = (byte)ActionType.Delete;
                             Log.log_user_id = ClsValdaren_db1.auditUserId;
                             Log.log_new_value = "";
                             Log.log_time = System.DateTime.Now;
@@ -647,7 +646,7 @@ namespace AlnoVex
                             Action.GetRecord("act_table_name='Relocation' AND act_column_name='rel_comment'", out Action);
                             Log = new ClsValdaren_db1.ClsAudit_logs();
                             Log.log_act_key = Action.act_key;
-                            Log.log_act_type = (short)ActionType.Delete;
+                            Log.log_act_type = (byte)ActionType.Delete;
                             Log.log_user_id = ClsValdaren_db1.auditUserId;
                             Log.log_new_value = "";
                             Log.log_time = System.DateTime.Now;
@@ -668,7 +667,7 @@ namespace AlnoVex
                             Action.GetRecord("act_table_name='Relocation' AND act_column_name='rel_approval_date'", out Action);
                             Log = new ClsValdaren_db1.ClsAudit_logs();
                             Log.log_act_key = Action.act_key;
-                            Log.log_act_type = (short)ActionType.Delete;
+                            Log.log_act_type = (byte)ActionType.Delete;
                             Log.log_user_id = ClsValdaren_db1.auditUserId;
                             Log.log_new_value = "";
                             Log.log_time = System.DateTime.Now;
@@ -689,7 +688,7 @@ namespace AlnoVex
                             Action.GetRecord("act_table_name='Relocation' AND act_column_name='rel_branch_manager_id'", out Action);
                             Log = new ClsValdaren_db1.ClsAudit_logs();
                             Log.log_act_key = Action.act_key;
-                            Log.log_act_type = (short)ActionType.Delete;
+                            Log.log_act_type = (byte)ActionType.Delete;
                             Log.log_user_id = ClsValdaren_db1.auditUserId;
                             Log.log_new_value = "";
                             Log.log_time = System.DateTime.Now;
@@ -785,7 +784,7 @@ namespace AlnoVex
                             Action.GetRecord("act_table_name='Relocation' AND act_column_name='ID'", out Action);
                             Log = new ClsValdaren_db1.ClsAudit_logs();
                             Log.log_act_key = Action.act_key;
-                            Log.log_act_type = (short)ActionType.Delete;
+                            Log.log_act_type = (byte)ActionType.Delete;
                             Log.log_user_id = ClsValdaren_db1.auditUserId;
                             Log.log_new_value = "";
                             Log.log_time = System.DateTime.Now;
@@ -806,7 +805,7 @@ namespace AlnoVex
                             Action.GetRecord("act_table_name='Relocation' AND act_column_name='rel_from'", out Action);
                             Log = new ClsValdaren_db1.ClsAudit_logs();
                             Log.log_act_key = Action.act_key;
-                            Log.log_act_type = (short)ActionType.Delete;
+                            Log.log_act_type = (byte)ActionType.Delete;
                             Log.log_user_id = ClsValdaren_db1.auditUserId;
                             Log.log_new_value = "";
                             Log.log_time = System.DateTime.Now;
@@ -827,7 +826,7 @@ namespace AlnoVex
                             Action.GetRecord("act_table_name='Relocation' AND act_column_name='rel_to'", out Action);
                             Log = new ClsValdaren_db1.ClsAudit_logs();
                             Log.log_act_key = Action.act_key;
-                            Log.log_act_type = (short)ActionType.Delete;
+                            Log.log_act_type = (byte)ActionType.Delete;
                             Log.log_user_id = ClsValdaren_db1.auditUserId;
                             Log.log_new_value = "";
                             Log.log_time = System.DateTime.Now;
@@ -848,7 +847,7 @@ namespace AlnoVex
                             Action.GetRecord("act_table_name='Relocation' AND act_column_name='rel_date'", out Action);
                             Log = new ClsValdaren_db1.ClsAudit_logs();
                             Log.log_act_key = Action.act_key;
-                            Log.log_act_type = (short)ActionType.Delete;
+                            Log.log_act_type = (byte)ActionType.Delete;
                             Log.log_user_id = ClsValdaren_db1.auditUserId;
                             Log.log_new_value = "";
                             Log.log_time = System.DateTime.Now;
@@ -869,7 +868,7 @@ namespace AlnoVex
                             Action.GetRecord("act_table_name='Relocation' AND act_column_name='rel_ItemId'", out Action);
                             Log = new ClsValdaren_db1.ClsAudit_logs();
                             Log.log_act_key = Action.act_key;
-                            Log.log_act_type = (short)ActionType.Delete;
+                            Log.log_act_type = (byte)ActionType.Delete;
                             Log.log_user_id = ClsValdaren_db1.auditUserId;
                             Log.log_new_value = "";
                             Log.log_time = System.DateTime.Now;
@@ -890,7 +889,7 @@ namespace AlnoVex
                             Action.GetRecord("act_table_name='Relocation' AND act_column_name='rel_count'", out Action);
                             Log = new ClsValdaren_db1.ClsAudit_logs();
                             Log.log_act_key = Action.act_key;
-                            Log.log_act_type = (short)ActionType.Delete;
+                            Log.log_act_type = (byte)ActionType.Delete;
                             Log.log_user_id = ClsValdaren_db1.auditUserId;
                             Log.log_new_value = "";
                             Log.log_time = System.DateTime.Now;
@@ -911,7 +910,7 @@ namespace AlnoVex
                             Action.GetRecord("act_table_name='Relocation' AND act_column_name='rel_status'", out Action);
                             Log = new ClsValdaren_db1.ClsAudit_logs();
                             Log.log_act_key = Action.act_key;
-                            Log.log_act_type = (short)ActionType.Delete;
+                            Log.log_act_type = (byte)ActionType.Delete;
                             Log.log_user_id = ClsValdaren_db1.auditUserId;
                             Log.log_new_value = "";
                             Log.log_time = System.DateTime.Now;
@@ -932,7 +931,7 @@ namespace AlnoVex
                             Action.GetRecord("act_table_name='Relocation' AND act_column_name='rel_comment'", out Action);
                             Log = new ClsValdaren_db1.ClsAudit_logs();
                             Log.log_act_key = Action.act_key;
-                            Log.log_act_type = (short)ActionType.Delete;
+                            Log.log_act_type = (byte)ActionType.Delete;
                             Log.log_user_id = ClsValdaren_db1.auditUserId;
                             Log.log_new_value = "";
                             Log.log_time = System.DateTime.Now;
@@ -953,7 +952,7 @@ namespace AlnoVex
                             Action.GetRecord("act_table_name='Relocation' AND act_column_name='rel_approval_date'", out Action);
                             Log = new ClsValdaren_db1.ClsAudit_logs();
                             Log.log_act_key = Action.act_key;
-                            Log.log_act_type = (short)ActionType.Delete;
+                            Log.log_act_type = (byte)ActionType.Delete;
                             Log.log_user_id = ClsValdaren_db1.auditUserId;
                             Log.log_new_value = "";
                             Log.log_time = System.DateTime.Now;
@@ -974,7 +973,7 @@ namespace AlnoVex
                             Action.GetRecord("act_table_name='Relocation' AND act_column_name='rel_branch_manager_id'", out Action);
                             Log = new ClsValdaren_db1.ClsAudit_logs();
                             Log.log_act_key = Action.act_key;
-                            Log.log_act_type = (short)ActionType.Delete;
+                            Log.log_act_type = (byte)ActionType.Delete;
                             Log.log_user_id = ClsValdaren_db1.auditUserId;
                             Log.log_new_value = "";
                             Log.log_time = System.DateTime.Now;

@@ -552,7 +552,7 @@ namespace AlnoVex
 										act.GetRecord("act_table_name='Account_Notes' AND act_column_name='An_ID'", out act);
 										log = new ClsAudit_logs();
 										log.log_act_key = act.act_key;
-										log.log_act_type = (short)ClsAudit_logs.LogType.Created;
+										log.log_act_type = (byte)ClsAudit_logs.LogType.Created;
 										log.log_new_value = An_ID.ToString();
 										log.log_user_id = auditUserId;
 										log.log_time = DateTime.Now;
@@ -581,7 +581,7 @@ namespace AlnoVex
 										act.GetRecord("act_table_name='Account_Notes' AND act_column_name='An_Note_ID'", out act);
 										log = new ClsAudit_logs();
 										log.log_act_key = act.act_key;
-										log.log_act_type = (short)ClsAudit_logs.LogType.Created;
+										log.log_act_type = (byte)ClsAudit_logs.LogType.Created;
 										log.log_new_value = An_Note_ID.ToString();
 										log.log_user_id = auditUserId;
 										log.log_time = DateTime.Now;
@@ -610,7 +610,7 @@ namespace AlnoVex
 										act.GetRecord("act_table_name='Account_Notes' AND act_column_name='An_Account_ID'", out act);
 										log = new ClsAudit_logs();
 										log.log_act_key = act.act_key;
-										log.log_act_type = (short)ClsAudit_logs.LogType.Created;
+										log.log_act_type = (byte)ClsAudit_logs.LogType.Created;
 										log.log_new_value = An_Account_ID.ToString();
 										log.log_user_id = auditUserId;
 										log.log_time = DateTime.Now;
@@ -639,7 +639,7 @@ namespace AlnoVex
 										act.GetRecord("act_table_name='Account_Notes' AND act_column_name='An_Amount'", out act);
 										log = new ClsAudit_logs();
 										log.log_act_key = act.act_key;
-										log.log_act_type = (short)ClsAudit_logs.LogType.Created;
+										log.log_act_type = (byte)ClsAudit_logs.LogType.Created;
 										log.log_new_value = An_Amount.ToString();
 										log.log_user_id = auditUserId;
 										log.log_time = DateTime.Now;
@@ -735,7 +735,7 @@ namespace AlnoVex
 										act.GetRecord("act_table_name='Account_Notes' AND act_column_name='An_ID'", out act);
 										log = new ClsAudit_logs();
 										log.log_act_key = act.act_key;
-										log.log_act_type = (short)ClsAudit_logs.LogType.Created;
+										log.log_act_type = (byte)ClsAudit_logs.LogType.Created;
 										log.log_new_value = An_ID.ToString();
 										log.log_user_id = auditUserId;
 										log.log_time = DateTime.Now;
@@ -764,7 +764,7 @@ namespace AlnoVex
 										act.GetRecord("act_table_name='Account_Notes' AND act_column_name='An_Note_ID'", out act);
 										log = new ClsAudit_logs();
 										log.log_act_key = act.act_key;
-										log.log_act_type = (short)ClsAudit_logs.LogType.Created;
+										log.log_act_type = (byte)ClsAudit_logs.LogType.Created;
 										log.log_new_value = An_Note_ID.ToString();
 										log.log_user_id = auditUserId;
 										log.log_time = DateTime.Now;
@@ -793,7 +793,7 @@ namespace AlnoVex
 										act.GetRecord("act_table_name='Account_Notes' AND act_column_name='An_Account_ID'", out act);
 										log = new ClsAudit_logs();
 										log.log_act_key = act.act_key;
-										log.log_act_type = (short)ClsAudit_logs.LogType.Created;
+										log.log_act_type = (byte)ClsAudit_logs.LogType.Created;
 										log.log_new_value = An_Account_ID.ToString();
 										log.log_user_id = auditUserId;
 										log.log_time = DateTime.Now;
@@ -822,7 +822,7 @@ namespace AlnoVex
 										act.GetRecord("act_table_name='Account_Notes' AND act_column_name='An_Amount'", out act);
 										log = new ClsAudit_logs();
 										log.log_act_key = act.act_key;
-										log.log_act_type = (short)ClsAudit_logs.LogType.Created;
+										log.log_act_type = (byte)ClsAudit_logs.LogType.Created;
 										log.log_new_value = An_Amount.ToString();
 										log.log_user_id = auditUserId;
 										log.log_time = DateTime.Now;

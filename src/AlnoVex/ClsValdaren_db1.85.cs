@@ -17,14 +17,6 @@ namespace AlnoVex
 			}
 			public static bool audit_tempTrans = true;
 			public static bool replicationActive = true;
-			private class OldData
-			{
-				public long id = 0;
-				public System.Drawing.Image image;
-				public System.DateTime date = System.DateTime.MinValue;
-				public string trans;
-				public byte state = 0;
-			}
 			public bool GetRecord(string condition, out ClsTempTrans tempTrans)
 			{
 				string selection = "SELECT * FROM [tempTrans]";

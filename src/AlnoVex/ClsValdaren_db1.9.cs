@@ -8,10 +8,7 @@ using System.Windows.Forms;
 using GenericDBEngine;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Security.Cryptography;
-using Fenmevik.RSA;
 using AlnoVex;
-using Generic.code;
-using Generic.class1;
 
 namespace AlnoVex
 {

@@ -1,8 +1,5 @@
-using FastMember;
 using GenericDBEngine;
 using AlnoVex;
-using Newtonsoft.Json;
-using Nest;
 using System;
 using System.Collections;
 using System.Data;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using GenericDBEngine;
 
@@ -23,7 +24,7 @@ namespace AlnoVex
 				try
 				{
 					SqlEngine sqlEngine = new SqlEngine(connectionString);
-					if(!sqlEngine.ReadData(sqlCommand, out var reader))
+					if(!sqlEngine.ReadData(sqlCommand, out SqlDataReader reader))
 						throw new Exception("Error in Get function");
 					if(reader.Read())
 					{
@@ -105,7 +106,7 @@ namespace AlnoVex
 					try
 					{
 						SqlEngine sqlEngine = new SqlEngine(connectionString);
-						if(!sqlEngine.ReadData(sqlCommand, out var reader))
+						if(!sqlEngine.ReadData(sqlCommand, out SqlDataReader reader))
 							throw new Exception("Error in Get function");
 						if(reader.Read())
 						{
@@ -194,7 +195,7 @@ namespace AlnoVex
 				try
 				{
 					SqlEngine sqlEngine = new SqlEngine(connectionString);
-					if(!sqlEngine.ReadData(sqlCommand, out var reader))
+					if(!sqlEngine.ReadData(sqlCommand, out SqlDataReader reader))
 						throw new Exception("Error in Get function");
 					if(reader.Read())
 					{
@@ -275,7 +276,7 @@ namespace AlnoVex
 
 				try
 				{
-					if(!sqlEngine.ReadData(sqlCommand, out var reader))
+					if(!sqlEngine.ReadData(sqlCommand, out SqlDataReader reader))
 						throw new Exception("Error in Get function");
 
 					while(reader.Read())
@@ -355,7 +356,7 @@ namespace AlnoVex
 
 				try
 				{
-					if(!sqlEngine.ReadData(sqlCommand, out var reader))
+					if(!sqlEngine.ReadData(sqlCommand, out SqlDataReader reader))
 						throw new Exception("Error in Get function");
 
 					while(reader.Read())
@@ -483,7 +484,7 @@ namespace AlnoVex
 			public bool GetFirst(string colName, out ClsTriggered_order firstRecord)
 			{ 
 				firstRecord = null;
-				if(!sqlEngine.ReadData("SELECT * FROM [triggered_order]" + " ORDER BY " + colName, out var reader))
+				if(!sqlEngine.ReadData("SELECT * FROM [triggered_order]" + " ORDER BY " + colName, out SqlDataReader reader))
 					return false;
 				if(!GetRecord(reader, out firstRecord))
 					throw new Exception("Error in Get function");
@@ -501,7 +502,7 @@ namespace AlnoVex
 			public bool GetFirst(string colName, string sqlCondition, out ClsTriggered_order firstRecord)
 			{ 
 				firstRecord = null;
-				if(!sqlEngine.ReadData("SELECT * FROM [triggered_order]" + " WHERE " + sqlCondition + " ORDER BY " + colName, out var reader))
+				if(!sqlEngine.ReadData("SELECT * FROM [triggered_order]" + " WHERE " + sqlCondition + " ORDER BY " + colName, out SqlDataReader reader))
 					return false ;
 				if(!GetRecord(reader, out firstRecord))
 					throw new Exception("Error in Get function");
@@ -518,7 +519,7 @@ namespace AlnoVex
 			public bool GetLast(string colName, out ClsTriggered_order lastRecord)
 			{ 
 				lastRecord = null;
-				if(!sqlEngine.ReadData("SELECT * FROM [triggered_order]" + " ORDER BY " + colName + " DESC", out var reader))
+				if(!sqlEngine.ReadData("SELECT * FROM [triggered_order]" + " ORDER BY " + colName + " DESC", out SqlDataReader reader))
 					return false ;
 				if(!GetRecord(reader, out lastRecord))
 					throw new Exception("Error in Get function");
@@ -536,7 +537,7 @@ namespace AlnoVex
 			public bool GetLast(string colName, string sqlCondition, out ClsTriggered_order lastRecord)
 			{ 
 				lastRecord = null;
-				if(!sqlEngine.ReadData("SELECT * FROM [triggered_order]" + " WHERE " + sqlCondition + " ORDER BY " + colName + " DESC", out var reader))
+				if(!sqlEngine.ReadData("SELECT * FROM [triggered_order]" + " WHERE " + sqlCondition + " ORDER BY " + colName + " DESC", out SqlDataReader reader))
 					return false ;
 				if(!GetRecord(reader, out lastRecord))
 					throw new Exception("Error in Get function");

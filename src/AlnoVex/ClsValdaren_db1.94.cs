@@ -6,8 +6,6 @@ using System.Runtime.Serialization.Formatters;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using System.IO;
-using GenericEngine;
-using Fenmevik.ElasticsearchAPI;
 
 
 namespace AlnoVex

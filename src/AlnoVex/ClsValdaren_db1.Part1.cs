@@ -26,16 +26,6 @@ namespace AlnoVex
             public static bool audit_audit_logs = true;
             public static bool replicationActive = true;
 
-            private class OldData
-            {
-                public long log_act_key = 0;
-                public byte log_act_type = 0;
-                public long log_user_id = 0;
-                public long log_rec_id = 0;
-                public string log_new_value = null;
-                public System.DateTime log_time = default(System.DateTime);
-            }
-
             #endregion
 
             #region Data Access

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using GenericDBEngine;
-using GenericGUI;
 using System.IO;
 #pragma warning disable IDE1006 // Naming Styles
 namespace AlnoVex

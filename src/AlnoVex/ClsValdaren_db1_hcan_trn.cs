@@ -4,17 +4,8 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Collections;
 using System.Windows.Forms;
-using JidiErp.Jidi_general.General;
-using GenericDBEngine.Models;
 using GenericDBEngine;
 
-using JidiErp.Jidi_general.HourlyClosure;
-using GenericGUI;
-using IMB2011_IMB2012.Setup;
-using IMB2011_IMB2012;
-using IMB2011_IMB2012.Syncing;
-using Octopus.StockMovements;
-using Octopus.Updates;
 
 
 namespace AlnoVex {

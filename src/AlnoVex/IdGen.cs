@@ -7,6 +7,7 @@ using System.Data.SqlClient;
 using GenericDBEngine;
 using AlnoVex;
 using System.IO;
+using Octopus;
 
 namespace AlnoVex
 {

@@ -2,40 +2,24 @@
 using System;
 using GenericDBEngine;
 using System.Collections;
-using GenericGUI;
 using System.Web;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Numerics;
-using Fenmevik.Libs.Windows.Native;
 using System.Management;
-using Newtonsoft.Json.Linq;
-using Octopus;
-using Tesseract;
-using System.Configuration.Install;
 using System.Threading;
-using CrawlerFenmevikEnginDLL;
-using static Octopus.GenericSearchControl;
-using HtmlMonitor;
-using System.Net.Http;
 using System.Net.NetworkInformation;
 using System.Drawing.Imaging;
-using Spire.Pdf;
-using icm;
 using System.Data.OleDb;
-using Fenmevik.ElasticsearchAPI;
-using RestSharp;
-using Nest;
 using System.Data.Odbc;
-using Microsoft.Office.Interop.Excel;
 using System.Linq.Expressions;
 using Thread = System.Threading.Thread;
 
 namespace AlnoVex
 {
-public static class ClsValdaren_db1
+public static partial class ClsValdaren_db1
 {
-public class ClsAccounts
+public partial class ClsAccounts
 {
 /// <summary>
 /// Adds the DELETE for this account to the caller's transaction lists instead of running it. Each

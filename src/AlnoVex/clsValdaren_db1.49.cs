@@ -236,9 +236,6 @@ namespace AlnoVex
             private bool iav_av_id_changed = false;
             private bool audit_iav_item_id = false;
             private bool audit_iav_av_id = false;
-            public static bool audit_Item_attribute_values = false;
-
-            public static bool replicationActive = false;
             public System.Collections.ArrayList relationshipChecks = new System.Collections.ArrayList();
 
             private OldData oldData = new OldData();

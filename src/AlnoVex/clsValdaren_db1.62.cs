@@ -5,10 +5,6 @@ using System.IO;
 using System.Data;
 using GenericDBEngine;
 using System.Windows.Forms;
-using System.Net.Http;
-using System.Net.Http.Headers;
-using Newtonsoft.Json.Linq;
-using Newtonsoft.Json;
 
 namespace AlnoVex
 {
@@ -32,6 +28,32 @@ namespace AlnoVex
             static public bool replicationActive = true;
             #endregion
 
+            #region GENERAL: data members
+
+            private long df_order_id;
+            private long df_order_branch;
+            private long df_order_client;
+            private short df_order_status;
+            private DateTime df_order_date;
+            private double df_order_discount;
+            private double df_order_price;
+            private bool order_id_changed = false;
+            private bool order_branch_changed = false;
+            private bool order_client_changed = false;
+            private bool order_status_changed = false;
+            private bool order_date_changed = false;
+            private bool order_discount_changed = false;
+            private bool order_price_changed = false;
+            private bool audit_order_id = false;
+            private bool audit_order_branch = false;
+            private bool audit_order_client = false;
+            private bool audit_order_status = false;
+            private bool audit_order_date = false;
+            private bool audit_order_discount = false;
+            private bool audit_order_price = false;
+            private OldData oldData = new OldData();
+            #endregion
+
             #endregion
 
             #region FUNCTIONS
@@ -47,6 +69,116 @@ namespace AlnoVex
                 static public string order_date { get { return "order_date"; } }
                 static public string order_discount { get { return "order_discount"; } }
                 static public string order_price { get { return "order_price"; } }
+            }
+            #endregion
+
+            #region FUNCTIONS: Set and Get
+
+            public long order_id
+            {
+                get
+                {
+                    return df_order_id;
+                }
+                set
+                {
+                    df_order_id = value;
+                    oldData.order_id = value;
+                    order_id_changed = true;
+                }
+            }
+            public long order_branch
+            {
+                get
+                {
+                    return df_order_branch;
+                }
+                set
+                {
+                    df_order_branch = value;
+                    oldData.order_branch = value;
+                    order_branch_changed = true;
+                }
+            }
+            public long order_client
+            {
+                get
+                {
+                    return df_order_client;
+                }
+                set
+                {
+                    df_order_client = value;
+                    oldData.order_client = value;
+                    order_client_changed = true;
+                }
+            }
+            public short order_status
+            {
+                get
+                {
+                    return df_order_status;
+                }
+                set
+                {
+                    df_order_status = value;
+                    oldData.order_status = value;
+                    order_status_changed = true;
+                }
+            }
+            public DateTime order_date
+            {
+                get
+                {
+                    return df_order_date;
+                }
+                set
+                {
+                    df_order_date = value;
+                    oldData.order_date = value;
+                    order_date_changed = true;
+                }
+            }
+            public double order_discount
+            {
+                get
+                {
+                    return df_order_discount;
+                }
+                set
+                {
+                    df_order_discount = value;
+                    oldData.order_discount = value;
+                    order_discount_changed = true;
+                }
+            }
+            public double order_price
+            {
+                get
+                {
+                    return df_order_price;
+                }
+                set
+                {
+                    df_order_price = value;
+                    oldData.order_price = value;
+                    order_price_changed = true;
+                }
+            }
+
+            #endregion
+
+            #region FUNCTIONS: Changes
+
+            public void ResetChangesFlags()
+            {
+                order_id_changed = false;
+                order_branch_changed = false;
+                order_client_changed = false;
+                order_status_changed = false;
+                order_date_changed = false;
+                order_discount_changed = false;
+                order_price_changed = false;
             }
             #endregion
 

@@ -2,13 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using GenericDBEngine;
-using Microsoft.Office.Interop.Excel;
-using Nest;
-using static FenmevikEnginDLL.CrawlerClassSearch;
-using static FenmevikEnginDLL.FilesDictionary;
 using System.Collections;
-namespace ClsDo2rominternal
-{
 public static partial class ClsFenmevik
 {
         #region Ic_map
@@ -761,16 +755,6 @@ public static partial class ClsFenmevik
 
                 #region Properties
 
-                [Serializable]
-                private class OldData
-                {
-                    public long emplog_emp_id = 0;
-                    public string emplog_mac_address;
-                    public string emplog_host_name;
-                    public DateTime emplog_log_date = new System.DateTime();
-                    public byte? emplog_status = null;
-                    public DateTime? emplog_last_active = null;
-                }
 
                 OldData oldData = new OldData();
 
@@ -936,4 +920,3 @@ public static partial class ClsFenmevik
             }
         #endregion
     }
-}

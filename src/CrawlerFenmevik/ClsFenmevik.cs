@@ -6,12 +6,9 @@ using System.Collections;
 using System.Net.Mail;
 using System.Security.Cryptography;
 using System.IO;
-using System.Runtime.Serialization.Formatters.Soap;
 using GenericDBEngine;
 using System.Management;
 
-namespace CrawlerFenmevik
-{
 #pragma warning disable S1104 // Fields should not have public accessibility
     public static partial class ClsFenmevik
     {
@@ -556,5 +553,4 @@ namespace CrawlerFenmevik
             #endregion
         }
     }
-}
 #pragma warning restore S1104 // Fields should not have public accessibility

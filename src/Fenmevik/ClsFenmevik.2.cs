@@ -3,8 +3,6 @@ using GenericDBEngine;
 using System.Collections;
 using System.Data.SqlClient;
 
-namespace Fenmevik
-{
 	public static partial class ClsFenmevik
 	{
 		/// <summary>
@@ -18,30 +16,6 @@ namespace Fenmevik
 			/// ArrayList of relationship checks to see if this class can be deleted without causing any orphan records
 			/// </summary>
 			public ArrayList relationshipChecks = new ArrayList();
-			public static class Column_Names
-			{
-				public static String sw_id
-				{
-					get
-					{
-						return "sw_id";
-					}
-				}
-				public static String sw_word
-				{
-					get
-					{
-						return "sw_word";
-					}
-				}
-				public static String sw_char_count
-				{
-					get
-					{
-						return "sw_char_count";
-					}
-				}
-			}
 			private string basicQueryString = "SELECT * FROM [Search_word]";
 
 			private long df_sw_id;
@@ -103,16 +77,6 @@ namespace Fenmevik
 			public bool sw_id_changed = false;
 			public bool sw_word_changed = false;
 			public bool sw_char_count_changed = false;
-			[Serializable]
-			private class OldData
-			{
-				public long sw_id = 0;
-				public string sw_word;
-				public int sw_char_count = 0;
-				public OldData()
-				{
-				}
-			}
 			private OldData oldData = new OldData();
 			public ClsSearch_word()
 			{
@@ -227,4 +191,3 @@ namespace Fenmevik
 			}
 		}
 	}
-}

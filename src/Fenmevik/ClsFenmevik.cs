@@ -1,5 +1,3 @@
-namespace Fenmevik
-{
 	public static partial class ClsFenmevik
 	{
 		/// <summary>
@@ -8,44 +6,6 @@ namespace Fenmevik
 		public partial class ClsResetUserPasswordTokens
 		{
 			public static bool replicationActive = true;
-			public static class Column_Names
-			{
-				public static System.String rupt_user_identity
-				{
-					get
-					{
-						return "rupt_user_identity";
-					}
-				}
-				public static System.String rupt_w_user_id
-				{
-					get
-					{
-						return "rupt_w_user_id";
-					}
-				}
-				public static System.String rupt_token
-				{
-					get
-					{
-						return "rupt_token";
-					}
-				}
-				public static System.String rupt_date
-				{
-					get
-					{
-						return "rupt_date";
-					}
-				}
-				public static System.String status
-				{
-					get
-					{
-						return "status";
-					}
-				}
-			}
 			public bool GetAll(out System.Collections.ArrayList ResetUserPasswordTokensRecords)
 			{
 				ResetUserPasswordTokensRecords = new System.Collections.ArrayList();
@@ -795,4 +755,3 @@ namespace Fenmevik
 			}
 		}
 	}
-}

@@ -6,8 +6,6 @@ using System.IO;
 using System.Collections;
 
 
-namespace Fenmevik
-{
     public static partial class ClsFenmevik //we re making many partial declarations of the same class for better overview
     {
         public partial class ClsMarket_products_prices_hist
@@ -790,4 +788,3 @@ namespace Fenmevik
             }
         }
     }
-}

@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Data.SqlClient;
 
-namespace FenmevikClassLib
-{
 	public static partial class ClsFenmevik
 	{
 	[Serializable]
@@ -373,4 +371,3 @@ namespace FenmevikClassLib
 		}
 	}
 	}
-}

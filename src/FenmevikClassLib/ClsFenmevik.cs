@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Collections;
 using System.IO;
 
-namespace FenmevikClassLib
-{
     public static partial class ClsFenmevik
     {
         /// <summary>
@@ -696,4 +694,3 @@ namespace FenmevikClassLib
             }
         }
     }
-}

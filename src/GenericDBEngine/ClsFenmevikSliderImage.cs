@@ -1,4 +1,4 @@
-namespace GenericDBEngine {
+using GenericDBEngine;
     using System;
     using System.Data.SqlClient;
     using System.IO;
@@ -947,4 +947,3 @@ namespace GenericDBEngine {
             }
         }
     }
-}

@@ -1,5 +1,3 @@
-namespace ItemsJson
-{
     using System;
     using System.Collections;
     using System.Windows.Forms;
@@ -16,15 +14,6 @@ namespace ItemsJson
 
             private string basicQueryString = "SELECT * FROM [ItemType_Image]";
 
-            // class which encapsulates old data
-            [Serializable]
-            class OldData
-            {
-                public long itimg_type_id = 0;
-                public string itimg_image_url = null;
-                public byte? itimg_image_uploaded = null;
-                public byte? itimg_status = null;
-            }
             // instance of old data
             ClsItemType_Image.OldData oldData = new ClsItemType_Image.OldData();
 
@@ -517,4 +506,3 @@ namespace ItemsJson
             #endregion
         }
     }
-}

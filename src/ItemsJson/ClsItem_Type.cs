@@ -1,5 +1,3 @@
-namespace ItemsJson
-{
     using System;
     using System.IO;
     using System.Drawing;
@@ -743,4 +741,3 @@ namespace ItemsJson
             #endregion
         }
     }
-}

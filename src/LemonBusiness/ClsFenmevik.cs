@@ -13,8 +13,6 @@ using System.Windows.Forms;
 
 #endregion
 
-namespace LemonBusiness
-{
     public static partial class ClsFenmevik
     {
         #region temp
@@ -600,4 +598,3 @@ namespace LemonBusiness
         }
         #endregion
     }
-}

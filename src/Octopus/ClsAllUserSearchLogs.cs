@@ -3,8 +3,6 @@ using System.Collections;
 using System.Windows.Forms;
 using GenericDBEngine;
 using System.Data.SqlClient;
-namespace Octopus
-{
     public static partial class ClsFenmevik
     {
         //#########################################################################################
@@ -357,4 +355,3 @@ namespace Octopus
 
         }
     }
-}

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using GenericDBEngine;
 using System.Data;
 using System.Data.SqlClient;
-namespace Octopus
-{
     public static partial class ClsFenmevik
     {
         //#########################################################################################
@@ -717,4 +715,3 @@ namespace Octopus
             #endregion
         }
     }
-}

@@ -9,33 +9,11 @@ using System.IO;
 using System.Xml.Serialization;
 using System.Media;
 using GenericDBEngine;
-using Tesseract;
-using RestSharp;
-using System.Net.Http;
-using Newtonsoft.Json;
 using System.Management;
-using MaterialSkin.Controls;
-using static Octopus.ClsFenmevik.ClsTemp_Search_word_Item_Type;
-using Microsoft.Office.Interop.Excel;
-using Microsoft.WindowsAPICodePack.Shell;
-using Fenmevik.ElasticsearchAPI;
+using static ClsFenmevik.ClsTemp_Search_word_Item_Type;
 
 using DataTable = System.Data.DataTable;
-using Emgu.CV;
-using Emgu.CV.CvEnum;
-using Emgu.CV.Structure;
-using AForge.Imaging;
-using AForge.Imaging.Filters;
-using Spire.Pdf.ListView;
-using AForge.Imaging.ColorReduction;
-using Emgu.CV.Dnn;
-using Emgu.CV.Flann;
-using Emgu.CV.Util;
-using SpreadsheetLight;
-using Emgu.CV.OCR;
 
-namespace Octopus
-{
     public static partial class ClsFenmevik
     {
 
@@ -343,13 +321,6 @@ namespace Octopus
             #endregion  //Class Constructors
             #region Privates
             private OldData oldData = new OldData();
-            [Serializable]
-            private class OldData
-            {
-                public long tsi_sw_id = 0;
-                public long tsi_type_id = 0;
-
-            }
             #endregion
             #region Main class functions
             #region Dependent tables checking
@@ -1003,4 +974,3 @@ namespace Octopus
         }
         #endregion  //New classes for Fenmevik 2019 database
     }
-}

@@ -1,11 +1,8 @@
-namespace Octopus
-{
     using System;
     using System.IO;
     using System.Collections;
 
 
-    using System.Runtime.Serialization.Formatters.Soap;
     using System.Data.SqlClient;
     using System.Windows.Forms;
 
@@ -854,4 +851,3 @@ namespace Octopus
 
 
 
-}

@@ -1,5 +1,3 @@
-namespace Octopus
-{
   using System;
   using System.Data;
   using System.Data.SqlClient;
@@ -918,4 +916,3 @@ namespace Octopus
   } // END CLASS DEFINITION ClsWeb_user_fav_products
 #endregion web_user_fav_products
   } // END CLASS DEFINITION ClsFenmevik
-}

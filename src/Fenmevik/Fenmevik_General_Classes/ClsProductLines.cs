@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 
-namespace Fenmevik.Fenmevik_General_Classes
-{
     public static partial class ClsFenmevik
     {
         [Serializable]
@@ -136,20 +134,6 @@ namespace Fenmevik.Fenmevik_General_Classes
             #endregion
 
             #region used to record old data
-            [Serializable]
-            private class OldData
-            {
-                public long pl_id = 0;
-                public string pl_name;
-                public string pl_EnName;
-                public long? pl_prim_type;
-                public long? pl_sec_type;
-                public long? pl_parent;
-                public decimal? pl_uom_value;
-                public long? pl_uom_luv_id;
-                public long? pl_uom_luv_title_id;
-                public int? status;
-            }
             OldData oldData = new OldData();
             #endregion
 
@@ -185,4 +169,3 @@ namespace Fenmevik.Fenmevik_General_Classes
             #endregion
         }
     }
-}

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Data.SqlClient;
 using System.IO;
 
-namespace Fenmevik.Fenmevik_General_Classes
-{
     public static partial class ClsFenmevik
     {
         public partial class ClsProductlineLogs
@@ -817,4 +815,3 @@ namespace Fenmevik.Fenmevik_General_Classes
             #endregion
         }
     }
-}
