@@ -1,0 +1,115 @@
+using System;
+using System.Collections;
+using System.Linq;
+using AlnoVex;
+using Xunit;
+
+namespace Octopus.Tests
+{
+    /// <summary>
+    /// The data layers' own classes against the SQL Server stand-in (scripts/test starts it with
+    /// the databases of db/).
+    /// </summary>
+    [Collection("database")]
+    public class DataLayerTests
+    {
+        public DataLayerTests() { TestDatabase.Connect(); }
+
+        [Fact]
+        public void FenmevikTableAddGetUpdateDelete()
+        {
+            var market = new ClsFenmevik.ClsMarket { market_name = "سوق الاختبار", market_name_en = "Test market", market_status = 1 };
+            Assert.True(market.Add());
+            Assert.True(market.market_id > 0);
+
+            var byKey = new ClsFenmevik.ClsMarket(market.market_id);
+            Assert.True(byKey.GetRecord());
+            Assert.Equal("سوق الاختبار", byKey.market_name);
+            Assert.True(ClsFenmevik.ClsMarket.Functions.GetRecord("market_name_en=N'Test market'", out var byCondition));
+            Assert.Equal(market.market_id, byCondition.market_id);
+            Assert.True(ClsFenmevik.ClsMarket.Functions.GetRecords("market_status=1", out ArrayList many));
+            Assert.Contains(many.Cast<ClsFenmevik.ClsMarket>(), m => m.market_id == market.market_id);
+
+            // Two copies of the row each write only the column they changed.
+            var other = new ClsFenmevik.ClsMarket(market.market_id);
+            Assert.True(other.GetRecord());
+            byKey.market_url = "http://127.0.0.1/market";
+            Assert.True(byKey.Update());
+            other.market_name_en = "Renamed market";
+            Assert.True(other.Update());
+            var read = new ClsFenmevik.ClsMarket(market.market_id);
+            Assert.True(read.GetRecord());
+            Assert.Equal("http://127.0.0.1/market", read.market_url);
+            Assert.Equal("Renamed market", read.market_name_en);
+
+            Assert.True(read.Delete());
+            Assert.True(ClsFenmevik.ClsMarket.Functions.GetRecord("market_id=" + market.market_id, out var gone));
+            Assert.Null(gone);
+        }
+
+        [Fact]
+        public void ValdarenTableAddGetUpdateDelete()
+        {
+            var title = new ClsValdaren_db1.ClsTitles { title_id = 901, title_level = 3, title_name = "Tester" };
+            Assert.True(title.Add());
+
+            var byKey = new ClsValdaren_db1.ClsTitles(901);
+            Assert.True(byKey.GetRecord());
+            Assert.Equal("Tester", byKey.title_name);
+            Assert.True(ClsValdaren_db1.ClsTitles.Functions.GetRecord("title_name=N'Tester'", out var byCondition));
+            Assert.Equal(3, byCondition.title_level);
+            Assert.True(ClsValdaren_db1.ClsTitles.Functions.GetRecords("title_level=3", out ArrayList many));
+            Assert.Single(many.Cast<ClsValdaren_db1.ClsTitles>(), t => t.title_id == 901);
+
+            var other = new ClsValdaren_db1.ClsTitles(901);
+            Assert.True(other.GetRecord());
+            byKey.title_name = "Senior tester";
+            Assert.True(byKey.Update());
+            other.title_level = 4;
+            Assert.True(other.Update());
+            var read = new ClsValdaren_db1.ClsTitles(901);
+            Assert.True(read.GetRecord());
+            Assert.Equal("Senior tester", read.title_name);
+            Assert.Equal(4, read.title_level);
+
+            Assert.True(read.Delete());
+            Assert.True(ClsValdaren_db1.ClsTitles.Functions.GetRecords("title_id=901", out ArrayList none));
+            Assert.Empty(none);
+        }
+
+        [Fact]
+        public void ChangeIsRecordedForReplicationWithIdFromIdGen()
+        {
+            const string nextTransactionId = "SELECT start_id FROM idregistery WHERE table_name='transactions' AND branch_id=1";
+            long before = Convert.ToInt64(ClsFenmevik.sqlEngine.ExecuteScalar(nextTransactionId));
+            ClsFenmevik.replicationActive = true;
+            try
+            {
+                var market = new ClsFenmevik.ClsMarket { market_name = "سوق منسوخ", market_status = 1 };
+                Assert.True(market.Add());
+            }
+            finally { ClsFenmevik.replicationActive = false; }
+
+            Assert.True(ClsFenmevik.ClsTransactions.Functions.GetRecords("trans LIKE N'%سوق منسوخ%'", out ArrayList rows));
+            var recorded = Assert.Single(rows.Cast<ClsFenmevik.ClsTransactions>());
+            Assert.StartsWith("INSERT INTO [Market]", recorded.trans);
+            Assert.Equal(before, recorded.id);
+            Assert.Equal(before + 1, Convert.ToInt64(ClsFenmevik.sqlEngine.ExecuteScalar(nextTransactionId)));
+        }
+
+        [Fact]
+        public void SqlEngineErrorPath()
+        {
+            var engine = new GenericDBEngine.SqlEngine(ClsFenmevik.ConnectionString);
+            Assert.False(engine.NonQueryCommand("UPDATE [no_such_table] SET x=1"));
+            Assert.False(engine.ReadData("SELECT * FROM [no_such_table]", out System.Data.SqlClient.SqlDataReader reader));
+            Assert.Null(engine.ExecuteScalar("SELEC 1"));
+
+            // The data classes answer false, or rethrow in debugExceptionsMode.
+            Assert.False(ClsFenmevik.ClsMarket.Functions.GetRecord("no_such_column=1", out _));
+            ClsFenmevik.debugExceptionsMode = true;
+            try { Assert.ThrowsAny<Exception>(() => ClsFenmevik.ClsMarket.Functions.GetRecord("no_such_column=1", out _)); }
+            finally { ClsFenmevik.debugExceptionsMode = false; }
+        }
+    }
+}
