@@ -464,6 +464,9 @@ namespace Sellelor
             {
                 Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software").OpenSubKey("Tiffany");
                 str = key.GetValue(TableName).ToString();
+                // Closed so that the next read sees the value "reg add" wrote: under Mono an open
+                // key keeps the values it first read.
+                key.Close();
             }
             catch (Exception exception)
             {

@@ -1,6 +1,6 @@
 namespace Octopus.Classes
 {
-    using ClsFenmevik;
+    using static ClsFenmevik;
 
     class ClsAccounting
     {

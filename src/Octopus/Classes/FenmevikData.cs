@@ -1,4 +1,4 @@
-using ClsFenmevik;
+using static ClsFenmevik;
 using CrawlerFenmevikEnginDLL;
 using CrawlerFenmevikEnginDLL.Markets;
 using System;
@@ -6,10 +6,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using static ClsFenmevik.ClsFenmevik;
 using static CrawlerFenmevikEnginDLL.DataConverter;
 using System.Data.SqlClient;
-using static ClsFenmevik.ClsLabelValues;
 
 namespace Octopus.Classes
 {

@@ -1,4 +1,4 @@
-using ClsFenmevik;
+using static ClsFenmevik;
 using Fenmevik.ElasticsearchAPI.Models.ProductModels;
 using System;
 using System.Collections;

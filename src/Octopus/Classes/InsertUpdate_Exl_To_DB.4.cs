@@ -4,8 +4,8 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using ClsFenmevik;
-using static ClsFenmevik.ClsGlobal;
+using static ClsFenmevik;
+using static Octopus.Classes.ClsGlobal;
 
 namespace Octopus.Classes
 {

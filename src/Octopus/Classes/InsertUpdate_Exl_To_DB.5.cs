@@ -1,5 +1,4 @@
-using ClsFenmevik;
-using FastMember;
+using static ClsFenmevik;
 using System;
 using System.Collections.Concurrent;
 using System.Data;

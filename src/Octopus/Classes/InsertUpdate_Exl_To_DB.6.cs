@@ -1,4 +1,3 @@
-using ClsFenmevik;
 using static ClsFenmevik;
 using System;
 using System.Collections;

@@ -396,5 +396,14 @@ namespace Octopus.Classes
             discountstartdate = date_list[0];
             discountenddate = date_list[1];
         }
+
+        /// <summary>
+        /// The start and end of the discount of a discount price file: the dates among the
+        /// comma-separated parts of its name, earliest first.
+        /// </summary>
+        private static void DatesForDiscountPriceType(string fileName, ref DateTime discountStartDate, ref DateTime discountEndDate)
+        {
+            hk(fileName, ref discountStartDate, ref discountEndDate);
+        }
     }
 }

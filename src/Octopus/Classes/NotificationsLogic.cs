@@ -1,4 +1,4 @@
-using ClsFenmevik;
+using static ClsFenmevik;
 using Octopus.Forms.Notifications;
 using System;
 using System.Collections;
@@ -196,7 +196,7 @@ namespace Octopus.Classes
 
         // This method is to add or update notificaion
 
-        public static void Add_Upodate_NotificationInDB(ClsNotifications notifications, List<ClsNotification_in_screens> notifInScreens, bool flag)
+        public static bool Add_Upodate_NotificationInDB(ClsNotifications notifications, List<ClsNotification_in_screens> notifInScreens, bool flag, List<ClsNotifications_locations> notifLocations = null)
         {
 
             try
@@ -204,7 +204,7 @@ namespace Octopus.Classes
               ArrayList lstOfCommands = new ArrayList();
               ArrayList lstOfParameters = new ArrayList();
                 // flag false means a new notification and true means an update; in both cases the
-                // notification's commands come before those of its screen placements.
+                // notification's commands come before those of its screen placements and locations.
                 if (flag == false)
                 {
 
@@ -214,9 +214,15 @@ namespace Octopus.Classes
                     {
                         item.AddSqlCommands(ref lstOfCommands, ref lstOfParameters);
                     }
-                    // All commands run in one transaction, so the notification and its placements
-                    // are saved together or not at all.
-                    ClsFenmevik.DoTransactions(lstOfCommands);
+                    if (notifLocations != null)
+                        foreach (ClsNotifications_locations item in notifLocations)
+                        {
+                            item.AddSqlCommands(ref lstOfCommands, ref lstOfParameters);
+                        }
+                    // All commands run in one transaction, so the notification, its placements and
+                    // its locations are saved together or not at all.
+                    if (ClsFenmevik.DoTransactions(lstOfCommands, lstOfParameters) == false)
+                        throw new Exception("The notification was not saved");
                     MessageBox.Show("تم حفظ الإشعار بنجاح", "", MessageBoxButtons.OK, MessageBoxIcon.None);
                 }
                 else
@@ -227,9 +233,16 @@ namespace Octopus.Classes
                     {
                         item.UpdateSqlCommands(ref lstOfCommands, ref lstOfParameters);
                     }
-                    ClsFenmevik.DoTransactions(lstOfCommands);
+                    if (notifLocations != null)
+                        foreach (ClsNotifications_locations item in notifLocations)
+                        {
+                            item.UpdateSqlCommands(ref lstOfCommands, ref lstOfParameters);
+                        }
+                    if (ClsFenmevik.DoTransactions(lstOfCommands, lstOfParameters) == false)
+                        throw new Exception("The notification was not updated");
                     MessageBox.Show("تم تعديل الإشعار بنجاح", "", MessageBoxButtons.OK, MessageBoxIcon.None);
                 }
+                return true;
             }
 
 
@@ -237,6 +250,7 @@ namespace Octopus.Classes
             catch (Exception)
             {
                 MessageBox.Show("حدث خطأ الرجاء المحاولة من جديد", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
 
         }

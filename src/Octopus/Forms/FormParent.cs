@@ -21,11 +21,8 @@ using System.Windows.Forms;
 using Octopus.Classes;
 using Octopus.Forms.Items;
 using Octopus.Forms.Notifications;
-using static ClsFenmevik.ClsDesktopActionsLog;
-using ClsFenmevik;
+using static ClsFenmevik;
 using Octopus.Forms.Reports;
-using Emgu.CV.CvEnum;
-using System.Configuration.Install;
 using System.ServiceProcess;
 
 namespace Octopus.Forms
@@ -464,7 +461,7 @@ namespace Octopus.Forms
                 itmtol.Visible = false;
             }
             toolStripModules.Items.Add(new ToolStripSeparator());
-            if(CGlobal.UseInventoryModule)
+            if(CGlobal.UseInventoryModule && toolStripModules.Items.Count > 10)
                 toolStripModules.Items[10].Visible = true;
 
             if (CGlobal.inventoryRelease == false)
@@ -494,18 +491,18 @@ namespace Octopus.Forms
             else if (toolStripModules.Items.Count > 4)
                 toolStripModules.Items[4].Visible = false;
             //صلاحيات الحسابات
-            int i = 0;
+            int i = -1;
             for (int j = 0; j < toolStripModules.Items.Count; j++)
                 if (toolStripModules.Items[j].ToolTipText == ClsGlobal.Dictionary.AccountingChart)
                 {
                     i = j;
                     break;
                 }
-            if (ClsGlobal.SharedData.IsGeneralManager)
+            if (i >= 0 && ClsGlobal.SharedData.IsGeneralManager)
             {
                 toolStripModules.Items[i].Visible = true;
             }
-            else
+            else if (i >= 0)
             {
                 toolStripModules.Items[i].Visible = false;
             }
@@ -692,8 +689,14 @@ namespace Octopus.Forms
         {
             CultureInfo MyCultureInfoarSA = new CultureInfo("ar-SA");
             CultureInfo MyCultureInfoar = new CultureInfo("ar-SA");
-            MyCultureInfoarSA.DateTimeFormat.Calendar = new HijriCalendar();
-            MyCultureInfoar.DateTimeFormat.Calendar = new GregorianCalendar();
+            // Mono's ar-SA takes only its default Um Al-Qura calendar: the Hijri calendar is set
+            // where the culture offers it, and the Gregorian date then comes from ar-EG.
+            if (MyCultureInfoarSA.OptionalCalendars.Any(c => c is HijriCalendar))
+                MyCultureInfoarSA.DateTimeFormat.Calendar = new HijriCalendar();
+            if (MyCultureInfoar.OptionalCalendars.Any(c => c.GetType() == typeof(GregorianCalendar)))
+                MyCultureInfoar.DateTimeFormat.Calendar = new GregorianCalendar();
+            else
+                MyCultureInfoar = new CultureInfo("ar-EG");
 
             lblDate.Text = DateTime.Now.ToString("dddd, dd MMMM yyyy", MyCultureInfoar.DateTimeFormat);
             lblTime.Text = DateTime.Now.ToString("hh:mm:ss tt", MyCultureInfoar.DateTimeFormat);
@@ -1880,8 +1883,14 @@ namespace Octopus.Forms
 
         }
 
+        private static bool exiting;
+
         private void FormParent_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Mono's Application.Exit raises FormClosing again; the flag keeps it from recursing.
+            if (exiting)
+                return;
+            exiting = true;
             Application.Exit();
             Environment.Exit(0);
         }

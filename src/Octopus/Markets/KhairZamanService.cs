@@ -6,10 +6,7 @@ using System.Threading.Tasks;
 using System.Collections;
 using System.Collections.Generic;
 using static CrawlerFenmevikEnginDLL.ClsGlobal;
-using ClsFenmevik;
-using ClsFenmevik.Helpers;
-using ClsFenmevik.Models.Helpers;
-using ClsFenmevik.Models;
+using static ClsFenmevik;
 using System.Linq;
 
 namespace Octopus.Markets

@@ -1,7 +1,6 @@
 using static ClsFenmevik;
 using CrawlerFenmevikEnginDLL;
 using CrawlerFenmevikEnginDLL.Markets;
-using CrawlerFenmevikEnginDLL.Models;
 
 using GenericDBEngine;
 

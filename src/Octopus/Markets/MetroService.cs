@@ -29,7 +29,7 @@ namespace Octopus.Markets
         {
             #region MyRegion
             string specificMarket_UserMessag = string.Empty;
-            var ServerDate = GenericGUI.CGlobal.GetServerDateTime();
+            var ServerDate = CGlobal.GetServerDateTime();
             var relatedProducts = 0;
             var updatedProducts = 0;
             var addedProducts = 0;
@@ -186,7 +186,7 @@ namespace Octopus.Markets
                         MarketHelper.UpdateMarketProductPrice(market_id, EpIds);
                     
                 }
-                var pullEndDatetime = GenericGUI.CGlobal.GetServerDateTime();
+                var pullEndDatetime = CGlobal.GetServerDateTime();
                 // The second figure logged is price changes plus additions, so new products count
                 // as changed prices.
                 if (!MarketHelper.LogFileInformations(path, market_id,
@@ -231,7 +231,7 @@ namespace Octopus.Markets
             var columnName = "";
             var pricechangecount = 0;
             var fileFormat = 2;
-            var ServerDate = GenericGUI.CGlobal.GetServerDateTime();
+            var ServerDate = CGlobal.GetServerDateTime();
             try
             {
                 #region MyRegion
@@ -359,7 +359,7 @@ namespace Octopus.Markets
                     MarketHelper.UpdateMarketProductPrice(market_id, EpIds);
                 }
 
-                var pullEndDatetime = GenericGUI.CGlobal.GetServerDateTime();
+                var pullEndDatetime = CGlobal.GetServerDateTime();
                 if (!MarketHelper.LogFileInformations(path, market_id,
                     addedProducts + updatedProducts, (pricechangecount +
                     addedProducts), fileFormat, pullStartDatetime, pullEndDatetime))

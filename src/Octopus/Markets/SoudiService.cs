@@ -34,7 +34,7 @@ namespace Octopus.Markets
 
             #region Get Server Time
 
-            var ServerDate = GenericGUI.CGlobal.GetServerDateTime();
+            var ServerDate = CGlobal.GetServerDateTime();
             // Overwrites the CGlobal time with the database's own GETDATE, so the server clock is
             // what gets stored.
             ClsFenmevik.sqlEngine.ReadDate("SELECT GETDATE()", out ServerDate);
@@ -162,7 +162,7 @@ namespace Octopus.Markets
 
                 // The summary and file log are written even when chunks failed, since chunk errors
                 // are caught inside the loop.
-                var pullEndDatetime = GenericGUI.CGlobal.GetServerDateTime();
+                var pullEndDatetime = CGlobal.GetServerDateTime();
                 if (!MarketHelper.LogFileInformations(path, market_id,
                     addedProducts + updatedProducts, pricechangecount +
                                                      addedProducts, fileFormat, pullStartDatetime,

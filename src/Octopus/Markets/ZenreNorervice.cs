@@ -6,14 +6,8 @@ using System.Windows.Forms;
 using System.Threading.Tasks;
 using System.Collections;
 using System.Collections.Generic;
-using ClsFenmevik;
-using ClsFenmevik.Helpers;
-using ClsFenmevik.Models;
-using ClsFenmevik.Models.Helpers;
-using ClsFenmevik.Models.Enums;
+using static ClsFenmevik;
 using static CrawlerFenmevikEnginDLL.ClsGlobal;
-using ClsFenmevik.Models.Functions;
-using ClsFenmevik.Models.Validations;
 
 namespace Octopus.Markets
 {

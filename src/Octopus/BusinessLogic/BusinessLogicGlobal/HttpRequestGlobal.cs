@@ -3,7 +3,7 @@ using Newtonsoft.Json;
 using RestSharp;
 using System;
 using System.Net;
-using ClsFenmevik;
+using static ClsFenmevik;
 using Octopus.BusinessLogic.BusinessLogicGlobal;
 using System.Dynamic;
 using static ClsFenmevik.ClsConfig_settings.Functions;
@@ -95,7 +95,7 @@ namespace Octopus.BusinessLogic.BusinessLogicGlobal
                 // Every failure is logged and shown to the user, then the empty-string result is
                 // returned.
                 LogError("Error while sending ReportRequets : \n" + ex.Message + " \n" + ex.StackTrace);
-                System.Windows.MessageBox.Show("Error while sending ReportRequets", "خطأ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
+                System.Windows.Forms.MessageBox.Show("Error while sending ReportRequets", "خطأ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return "";
             }
         }
@@ -144,7 +144,7 @@ namespace Octopus.BusinessLogic.BusinessLogicGlobal
             catch (Exception ex)
             {
                 LogError("Error while Refreshing the token \n" + ex.Message + "\n" + ex.StackTrace);
-                System.Windows.MessageBox.Show("Error while sending ReportRequets", "خطأ", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error);
+                System.Windows.Forms.MessageBox.Show("Error while sending ReportRequets", "خطأ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return "";
             }
 

@@ -6,6 +6,13 @@ namespace Octopus.ElasticSearch.Models
         public Index index { get; set; }
     }
 
+    /// <summary>
+    /// The answer to one indexed document, under "index" in an Item.
+    /// </summary>
+    public class Index
+    {
+    }
+
     public class Error
     {
         public string type { get; set; }

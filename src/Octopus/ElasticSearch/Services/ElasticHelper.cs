@@ -1,6 +1,6 @@
 namespace Octopus.ElasticSearch.Services
 {
-    using ClsFenmevik;
+    using static ClsFenmevik;
     using Octopus.ElasticSearch.Models;
     using System;
     using System.Collections.Generic;

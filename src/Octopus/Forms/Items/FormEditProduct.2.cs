@@ -1,4 +1,4 @@
-using ClsFenmevik;
+using static ClsFenmevik;
 using System;
 using System.Collections.Generic;
 using System.Collections;
@@ -11,43 +11,24 @@ using System.Windows.Forms;
 using Octopus.Forms.Items;
 using static Octopus.Classes.ClsGlobal;
 using ClsGlobal = Octopus.Classes.ClsGlobal;
-using ClipboardLib;
-using Octopus.Forms.Well;
-using ClipboardNEW;
-using Editor;
-using Fenmevik.ElasticsearchAPI;
-using Octopus.Classes.Users;
 
 namespace Octopus.Forms.Items
 {
     public partial class FormEditProduct : Form
     {
-        string ExelP_id_exist;
-        bool IsExcelproduct;
         long productid_OR_productforfileid;
-        private DataGridView dgv_ProductItems;
         private Panel panel1;
-        private CheckBox chkMismatching;
-        private CheckBox chkOutOfScope;
         private CheckedListBox chb_brand_ex;
         private CheckedListBox chb_market_ex;
         private CheckedListBox chb_cat_ex;
-        private DataGridView dgv_searchProductItems;
         private Button bt_search;
-        private ComboBox cb_Similarity;
         private Button btnProdectSimilarty;
         private CheckBox chb_EndSimilarity;
-        private ComboBox cb_SonProduct;
         private TextBox tb_description;
         private Button btn_showLoggedChanges;
         private Button btnMakeOffer;
         private ToolTip toolTip1;
         private ComboBox cb_type;
-        private DataGridViewCheckBoxColumn dgv_col_chk_suitable;
-        private DataGridViewCheckBoxColumn dgv_productlink;
-        private DataGridViewTextBoxColumn dgv_col_prodID;
-        private DataGridViewTextBoxColumn dgv_product_type;
-        private DataGridViewTextBoxColumn id;
         List<int> listof_marketid;
         public void loading_Productvalue(ComboBox NameCombo, Label labelname, string pl_id = " ", string pav_luv_id = "", string labelText = "")
         {

@@ -1,17 +1,6 @@
-using AForge;
-using AForge.Imaging.Filters;
-using ClsFenmevik;
-using CrawlerFenmevikEnginDLL;
-using Fenmevik.ElasticsearchAPI;
-using Fenmevik.ElasticsearchAPI.Common;
-using Fenmevik.ElasticsearchAPI.Models;
+using static ClsFenmevik;
 using Fenmevik.ElasticsearchAPI.Models.Enums;
-using Fenmevik.ElasticsearchAPI.Models.Requests;
-using Emgu.CV.Structure;
-using Nest;
 using Octopus.Classes;
-using Octopus.Resources;
-using OpenqaFenmevik;
 using System;
 using System.Collections;
 using System.Data;

@@ -8,13 +8,8 @@ using System.Threading;
 using System.Windows.Forms;
  using Octopus.Classes;
 using System.Data;
-using ClsFenmevik;
-using SrchMngr;
-using Srch;
+using static ClsFenmevik;
 using System.Diagnostics;
-using ClsFenmevik.sharedModels;
-using ClsFenmevik.autoSchieduler;
-using Octopus.Reports;
 
 namespace Octopus.Forms.Items
 {

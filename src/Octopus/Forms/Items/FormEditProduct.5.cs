@@ -1,7 +1,5 @@
-using AForge.Imaging;
-using Nest;
 using Octopus.Classes;
-using ClsFenmevik;
+using static ClsFenmevik;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -14,8 +12,6 @@ using System.IO.Compression;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
-using Nest;
 
 namespace Octopus.Forms.Items
 {

@@ -1,7 +1,5 @@
-using ClsFenmevik;
-using GenericDB;
+using static ClsFenmevik;
 using Octopus.Classes;
-using Octopus.Controls;
 using System;
 using System.Collections;
 using System.Collections.Generic;

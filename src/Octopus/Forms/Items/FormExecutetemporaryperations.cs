@@ -193,6 +193,17 @@ namespace Octopus.Forms.Items
             }
         }
 
+        /// <summary>
+        /// The file extension of the image's format, e.g. "png"; "png" when the format has no
+        /// codec (an image made in memory).
+        /// </summary>
+        private static string GetImageFormat(Image image)
+        {
+            System.Drawing.Imaging.ImageCodecInfo codec = System.Drawing.Imaging.ImageCodecInfo.GetImageDecoders()
+                .FirstOrDefault(c => c.FormatID == image.RawFormat.Guid);
+            return codec == null ? "png" : codec.FilenameExtension.Split(';')[0].TrimStart('*', '.').ToLower();
+        }
+
         private void uploadimagetoftp_Click(object sender, EventArgs e)
         {
             try

@@ -1,14 +1,10 @@
-using CrawlerFenmevikEngin;
 using GenericDBEngine;
 using GenericGUI;
-using Nest;
-using Newtonsoft.Json;
 using Octopus.Classes;
-using Octopus.Forms.Helpers;
-using Octopus.Forms.InputForms;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -371,6 +367,22 @@ namespace Octopus.Forms.Items
                 }
                 excelProductsSting = excelProductsSting.Remove(excelProductsSting.Length - 2);
             }
+        }
+        /// <summary>
+        /// The excel products whose product line is the given one (only their id and Arabic name are read).
+        /// </summary>
+        private static List<ClsExcelproducts> GetExcelProduct_BasedonProductline(long productLineId)
+        {
+            List<ClsExcelproducts> excelProducts = new List<ClsExcelproducts>();
+            DataTable rows = ParameterizedQuery.Read("select ep_id, ep_arabicName from excelproducts where ep_productLine = @pl_id", new SqlParameter("@pl_id", productLineId));
+            foreach (DataRow row in rows.Rows)
+            {
+                ClsExcelproducts excelProduct = new ClsExcelproducts();
+                excelProduct.ep_id = Convert.ToInt64(row["ep_id"]);
+                excelProduct.ep_arabicName = row["ep_arabicName"] as string;
+                excelProducts.Add(excelProduct);
+            }
+            return excelProducts;
         }
         private void btnInfoProductLine_Click(object sender, EventArgs e)
         {

@@ -1,10 +1,4 @@
-using Fenmevik.ModelView;
 using Octopus.Classes;
-using Octopus.Forms.List;
-using Octopus.Forms.Search;
-using Octopus.Item;
-using Octopus.Item.Items;
-using Octopus.Properties;
 using System;
 using System.Data;
 using System.Drawing;

@@ -3,23 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using CrawlerFenmevik.Classes;
-using ClsFenmevik;
-using ClsFenmevik.Queries;
-using Microsoft.WindowsAPICodePack.Dialogs;
+using static ClsFenmevik;
 using Octopus.Classes;
-using GenericDBEngine.Client;
 using System.IO;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
-using Tesseract;
-using System.Windows.Documents;
 using System.Drawing;
-using Emgu.CV.Cuda;
-using Octopus.Classes.ImageAlert;
-using iTextSharp.text.pdf.qrcode;
 using System.Collections;
-using Octopus.PresentLayer;
 
 namespace Octopus.Forms.Items
 {
@@ -202,13 +192,13 @@ namespace Octopus.Forms.Items
                 }
                 catch (Exception ex)
                 {
-                    ClsFenmevik.ClsFenmevik.LogError(ex);
+                    ClsFenmevik.LogError(ex);
                     MessageBox.Show("برجاء المحاولة مرة اخرى");
                 }
             }
             catch (Exception ex)
             {
-                ClsFenmevik.ClsFenmevik.LogError(ex);
+                ClsFenmevik.LogError(ex);
                 MessageBox.Show("حدث خطأ أثناء بداية تعديل الخلية", CGlobal.ErrorMessages.Error, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
             }
         }
@@ -646,13 +636,13 @@ namespace Octopus.Forms.Items
                 }
                 catch (Exception ex)
                 {
-                    ClsFenmevik.ClsFenmevik.LogError(ex);
+                    ClsFenmevik.LogError(ex);
                     MessageBox.Show("برجاء المحاولة مرة اخرى");
                 }
             }
             catch (Exception ex)
             {
-                ClsFenmevik.ClsFenmevik.LogError(ex);
+                ClsFenmevik.LogError(ex);
                 MessageBox.Show("حدث خطأ أثناء اختيار الخلية", CGlobal.ErrorMessages.Error, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
             }
         }
@@ -693,15 +683,14 @@ namespace Octopus.Forms.Items
                 // search; otherwise the image form opens straight away.
                 if (CLSBRANDIMAGE==null)
                 {
-                    CommonOpenFileDialog dialog = new CommonOpenFileDialog();
-                    dialog.IsFolderPicker = true;
+                    FolderBrowserDialog dialog = new FolderBrowserDialog();
 
                     string GetFallowedPath = "";
                     ArrayList PathofFile = new ArrayList();
                     ArrayList GetFallowedPathName = new ArrayList();
-                    if (dialog.ShowDialog() == CommonFileDialogResult.Ok)
+                    if (dialog.ShowDialog() == DialogResult.OK)
                     {
-                        string Folder_Path = System.IO.Directory.Exists(dialog.FileName) ? dialog.FileName : System.IO.Path.GetDirectoryName(dialog.FileName);
+                        string Folder_Path = System.IO.Directory.Exists(dialog.SelectedPath) ? dialog.SelectedPath : System.IO.Path.GetDirectoryName(dialog.SelectedPath);
                         string imgNameEn = clspro.pl_EnName;
                         string imgNameAr = clspro.pl_name;
                         // Matches a file in the folder or any subfolder whose name is the English
@@ -749,7 +738,7 @@ namespace Octopus.Forms.Items
             }
             catch (Exception ex)
             {
-                ClsFenmevik.ClsFenmevik.LogError(ex.Message);
+                ClsFenmevik.LogError(ex.Message);
             }
         }
         #region BonusFunctions
@@ -774,7 +763,7 @@ namespace Octopus.Forms.Items
                                                             from productAttributeValues pav 
                                                             inner join lookup_values luv on  pav.pav_luv_id = luv.luv_id
                                                             where pav.pav_pl_id = {0}", productLine.pl_id);
-                    ClsFenmevik.ClsFenmevik.sqlEngine.ReadData(getAttributeAndValuesForCurrentPLine, ref listOfLookupForPLAttributes);
+                    ClsFenmevik.sqlEngine.ReadData(getAttributeAndValuesForCurrentPLine, ref listOfLookupForPLAttributes);
                     // With no rows, the header is replaced by the "no attributes" message, so the
                     // result has neither header nor closing stars.
                     if (listOfLookupForPLAttributes.Count == 0)
@@ -794,7 +783,7 @@ namespace Octopus.Forms.Items
             }
             catch (Exception ex)
             {
-                ClsFenmevik.ClsFenmevik.LogError($"excepion occures here : {ex.Message}" + "parent : " + productLineParentNode.Text + "parent Parent" + productLineParentNode.Parent?.ToString());
+                ClsFenmevik.LogError($"excepion occures here : {ex.Message}" + "parent : " + productLineParentNode.Text + "parent Parent" + productLineParentNode.Parent?.ToString());
                 throw;
             }
         }
@@ -818,7 +807,7 @@ namespace Octopus.Forms.Items
                                              AND pl.[pl_id] = {0}
                             ORDER  BY pll.[pllog_logdate] DESC ", clsProductLines.pl_id);
 
-            ClsFenmevik.ClsFenmevik.sqlEngine.ReadData(getAttributeAndValuesForCurrentPLine, ref listOfLookupForPLAttributes);
+            ClsFenmevik.sqlEngine.ReadData(getAttributeAndValuesForCurrentPLine, ref listOfLookupForPLAttributes);
             // With no rows, the header is replaced by the "no companies under" message. Unlike the
             // attribute text, exceptions are not caught here.
             if (listOfLookupForPLAttributes.Count == 0)

@@ -1,16 +1,8 @@
-using Fenmevik.Datanature;
-using Elasticsearch.Net;
 using GenericDBEngine;
 using GenericGUI;
 using Octopus.Classes;
-using Octopus.Forms.Parametrization;
-using Octopus.Properties;
 using System;
-using System.Data.Entity;
-using System.Data.Entity.Migrations;
 using System.Windows.Forms;
-using static ClsFenmevik.ClsDatabase;
-using ApplicationException = GenericGUI.ApplicationException;
 
 namespace Octopus.Forms.Items
 {
@@ -28,6 +20,12 @@ namespace Octopus.Forms.Items
 		public string columnName { get; set; }
 		public string oldValueAr { get; set; }
 		public string NewValueAr { get; set; }
+		public string currentPavId { get; set; }
+		public string cellValue { get; set; }
+		public string cellENValue { get; set; }
+		public long lookup_Attribute_Id { get; set; }
+		public bool priceChanged { get; set; }
+		public bool modifiedWithoutSave { get; set; }
 	}
 	#endregion
 }

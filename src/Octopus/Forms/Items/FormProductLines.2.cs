@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Octopus.Classes;
-using FenmevikDbMessages;
 
 namespace Octopus.Forms.Items
 {
@@ -18,11 +17,6 @@ namespace Octopus.Forms.Items
 
         #region private fields
 
-        string CellContent;
-        int columnIndex;
-        int RowIndex;
-        public static bool _catch = false;
-        private List<TreeNode> NextAndPrevious;
         #endregion
 
         #endregion

@@ -5,16 +5,10 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ClsFenmevik;
-using GenericDB;
-using GenericDB.DB;
+using static ClsFenmevik;
 using Octopus.Classes;
 using static Octopus.Classes.ClsGlobal;
 using Label = System.Windows.Forms.Label;
-using Fenmevik.ElasticsearchAPI.Classes;
-using Fenmevik.ElasticsearchAPI.Functions;
-using Newtonsoft.Json;
-using CrFenmevikEngin.Functions;
 
 namespace Octopus.Forms.Items
 {
@@ -284,7 +278,7 @@ namespace Octopus.Forms.Items
                                         }
                                         else
                                         {
-                                            uom_Query = $" pav_value = N'{toDbString(attributeValue)}' ";
+                                            uom_Query = $" pav_value = N'{ClsGlobal.toDbString(attributeValue)}' ";
                                         }
 
                                         var uom_ValueQuery = $@"productAttributeValues.pav_pl_id={productLine.pl_id} and productAttributeValues.pav_title_id={LookUpTitles.attributes.GetHashCode()}
@@ -308,7 +302,7 @@ namespace Octopus.Forms.Items
                                         }
                                         else
                                         {
-                                            uom_Query = $" pav_value = N'{toDbString(attributeValue)}' ";
+                                            uom_Query = $" pav_value = N'{ClsGlobal.toDbString(attributeValue)}' ";
                                         }
 
                                         var uom_ValueQuery = $@"productAttributeValues.pav_pl_id={productLine.pl_id} and productAttributeValues.pav_title_id={LookUpTitles.attributes.GetHashCode()}
@@ -361,7 +355,7 @@ namespace Octopus.Forms.Items
                                         }
                                         else
                                         {
-                                            uom_Query = $" pav_value = N'{toDbString(oldValueBeforeChanged)}' ";
+                                            uom_Query = $" pav_value = N'{ClsGlobal.toDbString(oldValueBeforeChanged)}' ";
                                         }
 
                                         var attributeValueFromProductAttributeValuesTable_CurrentValues = new ClsFenmevik.ClsProductAttributeValues();
@@ -386,7 +380,7 @@ namespace Octopus.Forms.Items
                                         }
                                         else
                                         {
-                                            uom_Query = $" pav_value = N'{toDbString(attributeValue)}' ";
+                                            uom_Query = $" pav_value = N'{ClsGlobal.toDbString(attributeValue)}' ";
                                         }
 
                                         var uom_ValueQuery = $@"productAttributeValues.pav_pl_id={productLine.pl_id} and productAttributeValues.pav_title_id={LookUpTitles.attributes.GetHashCode()}
@@ -436,9 +430,9 @@ namespace Octopus.Forms.Items
                         {
                             string attributeValueForDelete;
                             if (item.Key.Contains(offer))
-                                attributeValueForDelete = toDbString(item.Key.Replace(offer, "").Trim());
+                                attributeValueForDelete = ClsGlobal.toDbString(item.Key.Replace(offer, "").Trim());
                             else
-                                attributeValueForDelete = toDbString(item.Key.Trim());
+                                attributeValueForDelete = ClsGlobal.toDbString(item.Key.Trim());
 
                             ClsFenmevik.ClsProductAttributeValues pavToDelete = new ClsFenmevik.ClsProductAttributeValues();
 
@@ -479,7 +473,7 @@ namespace Octopus.Forms.Items
                         #region promoting attributes
                         foreach (var item in promoteAttributesForSaving)
                         {
-                            string attributeValueForPromoting = item.Key.Contains(offer) ? toDbString(item.Key.Replace(offer, "")) : toDbString(item.Key);
+                            string attributeValueForPromoting = item.Key.Contains(offer) ? ClsGlobal.toDbString(item.Key.Replace(offer, "")) : ClsGlobal.toDbString(item.Key);
                             int newAttributeValueStatus = 0;
                             if (item.Key.Contains(offer))
                                 newAttributeValueStatus = 1;
@@ -509,7 +503,7 @@ namespace Octopus.Forms.Items
                             productAttributeValue_forPromote.pav_luv_id = lookup_value1.luv_id;
                             productAttributeValue_forPromote.pav_title_id = lookup_value1.luv_title_id;
                             productAttributeValue_forPromote.pav_value = string.IsNullOrEmpty(concatenatedValueName) ? attributeValueForPromoting : concatenatedValueName;
-                            productAttributeValue_forPromote.pav_value_en = string.IsNullOrEmpty(concatenatedValueDesc) ? item.Value == null ? "" : toDbString(item.Value) : concatenatedValueDesc;
+                            productAttributeValue_forPromote.pav_value_en = string.IsNullOrEmpty(concatenatedValueDesc) ? item.Value == null ? "" : ClsGlobal.toDbString(item.Value) : concatenatedValueDesc;
                             if (!string.IsNullOrEmpty(concatenatedValueName))
                             {
                                 productAttributeValue_forPromote.pav_uom_value = decimal.Parse(attributeValueForPromoting);
@@ -586,7 +580,7 @@ namespace Octopus.Forms.Items
 
                                 if (decimalNumber && isNumeric)
                                 {
-                                    uomQuery = toDbString(oldKey) ?? "";
+                                    uomQuery = ClsGlobal.toDbString(oldKey) ?? "";
 
                                     condtion = condtion + " (pav_value = '" + uomQuery + "' or pav_uom_value = " + uomQuery + " )";
 
@@ -598,7 +592,7 @@ namespace Octopus.Forms.Items
                                 }
                                 else
                                 {
-                                    normalValueQuery = toDbString(oldKey) ?? "";
+                                    normalValueQuery = ClsGlobal.toDbString(oldKey) ?? "";
 
                                     condtion = condtion + " pav_value = N'" + normalValueQuery + "'";
 
@@ -631,8 +625,8 @@ namespace Octopus.Forms.Items
                                         pav_pl_id = productLine.pl_id,
                                         pav_luv_id = lookup_value1.luv_id,
                                         pav_title_id = lookup_value1.luv_title_id,
-                                        pav_value = toDbString(concatenatedValueName),
-                                        pav_value_en = toDbString(concatenatedValueDesc),
+                                        pav_value = ClsGlobal.toDbString(concatenatedValueName),
+                                        pav_value_en = ClsGlobal.toDbString(concatenatedValueDesc),
                                         pav_uom_value = decimal.Parse(newKeyWithoutOffer),
                                         pav_uom_luv_id_unit = unitOfMeasureLookUpValue.luv_id,
                                         pav_uom_luv_title_id = LookUpTitles.UnitOfMeasure.GetHashCode(),
@@ -643,8 +637,8 @@ namespace Octopus.Forms.Items
                                     if (ProductAttributeValues_Objects.Rows.Count > 0)
                                     {
                                         string Query1 = $@"UPDATE excelProductValues
-                                                            SET epv_pav_value = '{toDbString(concatenatedValueName)}'
-                                                            WHERE epv_pav_value = '{toDbString(oldValueNameTrimmed)}' 
+                                                            SET epv_pav_value = '{ClsGlobal.toDbString(concatenatedValueName)}'
+                                                            WHERE epv_pav_value = '{ClsGlobal.toDbString(oldValueNameTrimmed)}' 
                                                             and epv_pav_pl_id = {long.Parse(treeViewProductLines.SelectedNode.Name)} and 
                                                             epv_pav_luv_id ={lookup_value1.luv_id}";
 
@@ -658,8 +652,8 @@ namespace Octopus.Forms.Items
                                     string query2 = $@"DELETE FROM productAttributeValues WHERE pav_pl_id ={productLineIdOfSelectedNode} and {ClsFenmevik.ClsProductAttributeValues.Column_Names.pav_luv_id}  = {lookup_value1.luv_id} ";
 
                                     if (decimalNumber && isNumeric)
-                                        query2 += " and pav_uom_value = '" + toDbString(oldKey) + "' ";
-                                    else query2 += " and pav_value = N'" + toDbString(oldKey) + "'  ";
+                                        query2 += " and pav_uom_value = '" + ClsGlobal.toDbString(oldKey) + "' ";
+                                    else query2 += " and pav_value = N'" + ClsGlobal.toDbString(oldKey) + "'  ";
 
                                     sqlCommands.Add(query2);
                                     if (ClsFenmevik.replicationActive) Replication.ReplicateSqlCommands(query2, ref sqlCommands, ref sqlCommandsForReplication);
@@ -693,7 +687,7 @@ namespace Octopus.Forms.Items
 
                                 string query = $@"pav_pl_id = {productLine.pl_id} and pav_luv_id = {lookup_value1.luv_id} 
                                     and pav_title_id = {LookUpTitles.attributes.GetHashCode()}
-                                    and pav_value = N'{toDbString(oldKey)}'";
+                                    and pav_value = N'{ClsGlobal.toDbString(oldKey)}'";
                                 ClsFenmevik.ClsProductAttributeValues.Functions.GetRecord(query, out attributeValueFromProductAttributeValuesTable_OldValues);
                                 attributeValueStatusFromSavedListMemmory =
                                     attributeValueFromProductAttributeValuesTable_OldValues.status == null
@@ -705,7 +699,7 @@ namespace Octopus.Forms.Items
 
                                 string query1 = $@"pav_pl_id = {productLine.pl_id} and pav_luv_id = {lookup_value1.luv_id} 
                                     and pav_title_id = {LookUpTitles.attributes.GetHashCode()}
-                                    and pav_value = N'{toDbString(newKeyWithoutOffer.Trim())}'";
+                                    and pav_value = N'{ClsGlobal.toDbString(newKeyWithoutOffer.Trim())}'";
 
                                 ClsFenmevik.ClsProductAttributeValues.Functions.GetRecord(query1, out attributeValueFromProductAttributeValuesTable_OldValuesValue);
                                 getRelatedExcelProductsBasedOnProductAttributeValue(oldKey.Trim(), pa_luv_id, productLineIdOfSelectedNode, out ProductAttributeValues_Objects, out excelProductsNamesOfValue);
@@ -725,8 +719,8 @@ namespace Octopus.Forms.Items
                                         pav_pl_id = productLine.pl_id,
                                         pav_luv_id = lookup_value1.luv_id,
                                         pav_title_id = lookup_value1.luv_title_id,
-                                        pav_value = toDbString(newKeyWithoutOffer),
-                                        pav_value_en = toDbString(atributeInDgvValuePlusOldValue.Value),
+                                        pav_value = ClsGlobal.toDbString(newKeyWithoutOffer),
+                                        pav_value_en = ClsGlobal.toDbString(atributeInDgvValuePlusOldValue.Value),
                                         status = os == 1 ? os : 0
                                     };
                                     attributeValueFromProductAttributeValuesTable_AddedValues.AddSqlCommands(ref sqlCommands, ref sqlCommandsForReplication);
@@ -734,15 +728,15 @@ namespace Octopus.Forms.Items
                                     if (ProductAttributeValues_Objects.Rows.Count > 0)
                                     {
                                         string queryUtValue = $@"UPDATE excelProductValues
-                                                            SET epv_pav_value = N'{toDbString(newKeyWithoutOffer)}'
-                                                            WHERE epv_pav_value = N'{toDbString(oldKey.Trim())}' and epv_pav_pl_id = {long.Parse(treeViewProductLines.SelectedNode.Name)}  and epv_pav_luv_id = {lookup_value1.luv_id}";
+                                                            SET epv_pav_value = N'{ClsGlobal.toDbString(newKeyWithoutOffer)}'
+                                                            WHERE epv_pav_value = N'{ClsGlobal.toDbString(oldKey.Trim())}' and epv_pav_pl_id = {long.Parse(treeViewProductLines.SelectedNode.Name)}  and epv_pav_luv_id = {lookup_value1.luv_id}";
 
                                         sqlCommands.Add(queryUtValue);
                                         if (ClsFenmevik.replicationActive) Replication.ReplicateSqlCommands(queryUtValue, ref sqlCommands, ref sqlCommandsForReplication);
                                     }
 
                                     string queryD = $@"DELETE FROM productAttributeValues WHERE pav_pl_id ={long.Parse(treeViewProductLines.SelectedNode.Name)}
-                                                            and pav_value = N'{toDbString(oldKey)}'
+                                                            and pav_value = N'{ClsGlobal.toDbString(oldKey)}'
                                                             and {ClsFenmevik.ClsProductAttributeValues.Column_Names.pav_luv_id}  = {lookup_value1.luv_id} ";
 
                                     sqlCommands.Add(queryD);
@@ -756,11 +750,11 @@ namespace Octopus.Forms.Items
                                      && oldValue.Trim() != atributeInDgvValuePlusOldValue.Value.Trim())
                                 {
                                     string valueName = string.IsNullOrEmpty(atributeInDgvValuePlusOldValue.Value) ? "" :
-                                        toDbString(atributeInDgvValuePlusOldValue.Value);
+                                        ClsGlobal.toDbString(atributeInDgvValuePlusOldValue.Value);
                                     int status = os == 1 ? os : 0;
                                     string queryUpdat1e = $@"UPDATE productAttributeValues
                                             SET pav_value_en = N'{valueName}' , status = '{status}'
-                                            WHERE pav_value = N'{toDbString(newKeyWithoutOffer)}' and pav_pl_id = {long.Parse(treeViewProductLines.SelectedNode.Name)} 
+                                            WHERE pav_value = N'{ClsGlobal.toDbString(newKeyWithoutOffer)}' and pav_pl_id = {long.Parse(treeViewProductLines.SelectedNode.Name)} 
                                             and pav_luv_id = {lookup_value1.luv_id} AND pav_title_id ='{LookUpTitles.attributes.GetHashCode()}'";
 
                                     sqlCommands.Add(queryUpdat1e);
@@ -805,12 +799,12 @@ namespace Octopus.Forms.Items
                             if (uomLuvId == 0)
                             {
                                 query = $@"pav_pl_id = {productLine.pl_id} and pav_luv_id = {lookup_value1.luv_id} 
-                                               and pav_title_id = {LookUpTitles.attributes.GetHashCode()} and pav_value = N'{toDbString(comboValue)}'";
+                                               and pav_title_id = {LookUpTitles.attributes.GetHashCode()} and pav_value = N'{ClsGlobal.toDbString(comboValue)}'";
                             }
                             else
                             {
                                 query = $@"pav_pl_id = {productLine.pl_id} and pav_luv_id = {lookup_value1.luv_id} 
-                                               and pav_title_id = {LookUpTitles.attributes.GetHashCode()} and pav_uom_value = '{toDbString(comboValue)}' 
+                                               and pav_title_id = {LookUpTitles.attributes.GetHashCode()} and pav_uom_value = '{ClsGlobal.toDbString(comboValue)}' 
                                                 and pav_uom_luv_id_unit = {uomLuvId}";
                             }
 
@@ -894,7 +888,7 @@ namespace Octopus.Forms.Items
 
                             if (decimalNumber && isNumeric)
                             {
-                                valueQuery = "pav_uom_value = '" + toDbString(oldKey) + "'";
+                                valueQuery = "pav_uom_value = '" + ClsGlobal.toDbString(oldKey) + "'";
                                 oldUomName = lookupuvValues.Where(x => x.luv_id == oldUomLuvId).FirstOrDefault().luv_name;
                                 oldValueNameForExcel = oldKey + " / " + oldUomName;
                                 oldUomDesc = lookupuvValues.Where(x => x.luv_id == oldUomLuvId).FirstOrDefault().luv_desc;
@@ -904,7 +898,7 @@ namespace Octopus.Forms.Items
                             }
                             else
                             {
-                                valueQuery = "pav_value = N'" + toDbString(oldKey) + "'";
+                                valueQuery = "pav_value = N'" + ClsGlobal.toDbString(oldKey) + "'";
                                 oldValueName = oldKey;
                                 getRelatedExcelProductsBasedOnProductAttributeValue(oldValueName, pa_luv_id, productLineId, out ProductAttributeValues_Objects, out excelProductsNamesOfValue);
                             }
@@ -927,7 +921,7 @@ namespace Octopus.Forms.Items
                             if (oldKey != newItemKeyWithoutOffer || oldValue != item.Value.ToString())
                             {
                                 ArrayList excelProductValuesList = new ArrayList();
-                                ClsFenmevik.ClsExcelProductValues.Functions.GetRecords(string.Format(" epv_pav_pl_id = {0}", long.Parse(treeViewProductLines.SelectedNode.Name)) + string.Format(" and epv_pav_value = '{0}'  and epv_pav_luv_id = {1}", toDbString(oldValueName), lookup_value1.luv_id), out excelProductValuesList);
+                                ClsFenmevik.ClsExcelProductValues.Functions.GetRecords(string.Format(" epv_pav_pl_id = {0}", long.Parse(treeViewProductLines.SelectedNode.Name)) + string.Format(" and epv_pav_value = '{0}'  and epv_pav_luv_id = {1}", ClsGlobal.toDbString(oldValueName), lookup_value1.luv_id), out excelProductValuesList);
                                 List<ClsFenmevik.ClsExcelProductValues> excelProductValues = excelProductValuesList.Cast<ClsFenmevik.ClsExcelProductValues>().ToList();
 
                                 ClsFenmevik.ClsProductAttributeValues attributeValueFromProductAttributeValuesTable_AddedValues = new ClsFenmevik.ClsProductAttributeValues()
@@ -935,8 +929,8 @@ namespace Octopus.Forms.Items
                                     pav_pl_id = productLine.pl_id,
                                     pav_luv_id = lookup_value1.luv_id,
                                     pav_title_id = lookup_value1.luv_title_id,
-                                    pav_value = toDbString(concatenatedValueName),
-                                    pav_value_en = toDbString(concatenatedValueDesc),
+                                    pav_value = ClsGlobal.toDbString(concatenatedValueName),
+                                    pav_value_en = ClsGlobal.toDbString(concatenatedValueDesc),
                                     pav_uom_value = decimal.Parse(newItemKeyWithoutOffer),
                                     pav_uom_luv_id_unit = long.Parse(item.Value),
                                     pav_uom_luv_title_id = LookUpTitles.UnitOfMeasure.GetHashCode(),
@@ -947,15 +941,15 @@ namespace Octopus.Forms.Items
                                 if (ProductAttributeValues_Objects.Rows.Count > 0)
                                 {
                                     string queryUtValue = $@"UPDATE excelProductValues
-                                                            SET epv_pav_value = '{toDbString(concatenatedValueName)}'
-                                                            WHERE epv_pav_value = '{toDbString(oldValueName)}' and epv_pav_pl_id = {long.Parse(treeViewProductLines.SelectedNode.Name)} and  epv_pav_luv_id ={lookup_value1.luv_id}";
+                                                            SET epv_pav_value = '{ClsGlobal.toDbString(concatenatedValueName)}'
+                                                            WHERE epv_pav_value = '{ClsGlobal.toDbString(oldValueName)}' and epv_pav_pl_id = {long.Parse(treeViewProductLines.SelectedNode.Name)} and  epv_pav_luv_id ={lookup_value1.luv_id}";
 
                                     sqlCommands.Add(queryUtValue);
                                     if (ClsFenmevik.replicationActive) Replication.ReplicateSqlCommands(queryUtValue, ref sqlCommands, ref sqlCommandsForReplication);
                                 }
 
                                 string queryD = $@"DELETE FROM productAttributeValues WHERE pav_pl_id ={productLineId} and {ClsFenmevik.ClsProductAttributeValues.Column_Names.pav_luv_id}  = {lookup_value1.luv_id}
-                                                        and  pav_value = '{toDbString(oldValueName)}'  ";
+                                                        and  pav_value = '{ClsGlobal.toDbString(oldValueName)}'  ";
 
                                 sqlCommands.Add(queryD);
                                 if (ClsFenmevik.replicationActive) Replication.ReplicateSqlCommands(queryD, ref sqlCommands, ref sqlCommandsForReplication);

@@ -1,10 +1,4 @@
-using FastMember;
-using Microsoft.Office.Interop.Excel;
-using Microsoft.WindowsAPICodePack.Dialogs;
-using Newtonsoft.Json;
-using Nest;
 using Octopus.Classes;
-using Spire.Pdf.Exporting.XPS.Schema;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -486,7 +486,7 @@ namespace Octopus.Forms.Items
         /// to the deleted line's own id otherwise.
         /// </summary>
         private void DeleteChildProductLogs(ClsFenmevik.ClsProductLines deletedClsProductLine,
-            TreeNode parentNode, ref ArrayList trans, ref ArrayList parameters, ref string messageLog, string deletedAttValues)
+            TreeNode parentNode, ref ArrayList trans, ref ArrayList parameters, ref string messageLog, string deletedAttValues = null)
         {
             var productlinelog = new ClsFenmevik.ClsProductlineLogs();
             productlinelog.pllog_id =

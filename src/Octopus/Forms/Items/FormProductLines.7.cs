@@ -1,4 +1,4 @@
-using ClsFenmevik;
+using static ClsFenmevik;
 using GenericGUI;
 using Octopus.Classes;
 using Octopus.Forms;
@@ -381,7 +381,7 @@ namespace Octopus.Forms.Items
         /// leaf, so only renaming, details, keywords, UoM and the attribute grid are enabled, and
         /// no children can be added. The grid columns are cleared first in every case.
         /// </summary>
-        private void enableDisableControls(TreeNode treeNodes)
+        private void enableDisableControls(TreeNode treeNodes = null)
         {
             try
             {
@@ -730,6 +730,9 @@ namespace Octopus.Forms.Items
                 {
                     foreach (DataGridViewRow row in DgvAttributesValues.Rows)
                     {
+                        // Mono raises ColumnAdded before the rows have the new column's cell.
+                        if (row.Cells.Count <= e.Column.Index)
+                            continue;
                         DataGridViewCell cell = row.Cells[e.Column.Index];
                         if (((DataGridViewComboBoxCell)cell).Value == null)
                         {

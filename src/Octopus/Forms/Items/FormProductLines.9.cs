@@ -8,28 +8,16 @@ using System.Linq;
 using System.Windows.Forms;
 using static ClsFenmevik;
 using static Octopus.Classes.ClsGlobal;
-using Newtonsoft.Json.Linq;
 using GenericDBEngine;
-using System.ComponentModel.DataAnnotations;
 using GenericGUI;
 using System.Drawing.Printing;
-using CrawlerFenmevikEnginDLL;
-using System.Net.Http;
-using System.Runtime.Serialization.Formatters.Soap;
 using System.ComponentModel.Design;
-using System.Management;
 
 namespace Octopus.Forms.Items
 {
     public partial class FormProductLines : Form
     {
-        int columnIndex;
 
-        private DataGridView DgvAttributesValues;
-        private RadioButton rdbtnWeight;
-        private ComboBox comBoxProductLineUoM;
-        private TextBox txtProductLineUoM;
-        public string offer;
 
         string getSmallWeightOrPiece(int columnNo, out int smallestUnitIndex)
         {

@@ -25,7 +25,7 @@ namespace Octopus.Forms.Items
             //اضافة كلمة البحث السلع الى جدول كلمات سلعة
             if (!string.IsNullOrWhiteSpace(txt_word_sug_ar.Text) || !string.IsNullOrWhiteSpace(txt_word_sug_en.Text))
             {
-                Fenmevik.ClsFenmevik.ClsProducteline_keywords w_prod_sug = new Fenmevik.ClsFenmevik.ClsProducteline_keywords();
+                ClsFenmevik.ClsProducteline_keywords w_prod_sug = new ClsFenmevik.ClsProducteline_keywords();
                 w_prod_sug.plkw_sug_plid = int.Parse(treeViewProductLines.SelectedNode.Name.ToString());
                 if (!string.IsNullOrWhiteSpace(txt_word_sug_ar.Text))
                     w_prod_sug.plkw_sug_word_ar = Octopus.Classes.ClsGlobal.toDbString(txt_word_sug_ar.Text);
@@ -36,9 +36,9 @@ namespace Octopus.Forms.Items
                 txt_itemword2_ar.Enabled = false;
                 txt_itemtype2_en.Enabled = false;
                 //جلب السجل اذا كان موجود قم بتحديثها او اضافه سجل جديد
-                Fenmevik.ClsFenmevik.ClsProducteline_keywords read_product_sug = new Fenmevik.ClsFenmevik.ClsProducteline_keywords();
+                ClsFenmevik.ClsProducteline_keywords read_product_sug = new ClsFenmevik.ClsProducteline_keywords();
                
-                    Fenmevik.ClsFenmevik.ClsProducteline_keywords.Functions.GetRecord("[plkw_sug_plid] = " + string.Format("'{0}'", int.Parse(treeViewProductLines.SelectedNode.Name.ToString())), out read_product_sug);
+                    ClsFenmevik.ClsProducteline_keywords.Functions.GetRecord("[plkw_sug_plid] = " + string.Format("'{0}'", int.Parse(treeViewProductLines.SelectedNode.Name.ToString())), out read_product_sug);
                 if (read_product_sug != null)
                 {
                     w_prod_sug.UpdateSqlCommands(ref trans, ref transparam);
@@ -69,7 +69,7 @@ namespace Octopus.Forms.Items
                 //اضافة كلمات البحث إلى جدول كلمات سواجيست
                 if (!string.IsNullOrWhiteSpace(txt_ar_worditem.Text) || !string.IsNullOrWhiteSpace(txt_en_wordItem.Text))
                 {
-                    Fenmevik.ClsFenmevik.ClsItemtype_keywords w_itemty_sug = new Fenmevik.ClsFenmevik.ClsItemtype_keywords();
+                    ClsFenmevik.ClsItemtype_keywords w_itemty_sug = new ClsFenmevik.ClsItemtype_keywords();
                     w_itemty_sug.itkw_sug_itemid = int.Parse(treeViewItemTypes.SelectedNode.Name.ToString());
                     if (!string.IsNullOrWhiteSpace(txt_ar_worditem.Text))
                         w_itemty_sug.itkw_sug_word_ar = Octopus.Classes.ClsGlobal.toDbString(txt_ar_worditem.Text);
@@ -78,9 +78,9 @@ namespace Octopus.Forms.Items
                     w_itemty_sug.itkw_sug_status = (byte)1;
 
                     //جلب السجل اذا كان موجود قم بتحديثها او اضافه سجل جديد
-                    Fenmevik.ClsFenmevik.ClsItemtype_keywords read_itemy_sug = new Fenmevik.ClsFenmevik.ClsItemtype_keywords();
+                    ClsFenmevik.ClsItemtype_keywords read_itemy_sug = new ClsFenmevik.ClsItemtype_keywords();
                    
-                        Fenmevik.ClsFenmevik.ClsItemtype_keywords.Functions.GetRecord(" " + Fenmevik.ClsFenmevik.ClsItemtype_keywords.Column_Names.itkw_sug_itemid + " = " + string.Format(" '{0}'", int.Parse(treeViewItemTypes.SelectedNode.Name.ToString())), out read_itemy_sug);
+                        ClsFenmevik.ClsItemtype_keywords.Functions.GetRecord(" " + ClsFenmevik.ClsItemtype_keywords.Column_Names.itkw_sug_itemid + " = " + string.Format(" '{0}'", int.Parse(treeViewItemTypes.SelectedNode.Name.ToString())), out read_itemy_sug);
                     if (read_itemy_sug != null)
                     {
                         w_itemty_sug.UpdateSqlCommands(ref trans, ref transparam);
@@ -119,7 +119,7 @@ namespace Octopus.Forms.Items
                 if (treeViewItemTypes.SelectedNode.Level == 2)
                 {
                     //نوع السلع
-                    Fenmevik.ClsFenmevik.ClsItemtype_keywords r_itemty_sug = new Fenmevik.ClsFenmevik.ClsItemtype_keywords();
+                    ClsFenmevik.ClsItemtype_keywords r_itemty_sug = new ClsFenmevik.ClsItemtype_keywords();
                     ClsFenmevik.ClsItemtype_keywords.Functions.GetRecord(ClsFenmevik.ClsItemtype_keywords.Column_Names.itkw_sug_itemid + " = " + string.Format("'{0}'", int.Parse(treeViewItemTypes.SelectedNode.Name.ToString())), out r_itemty_sug);
 
                     if (r_itemty_sug != null)
@@ -160,7 +160,7 @@ namespace Octopus.Forms.Items
                 }
 
                 //نوع سلعة
-                Fenmevik.ClsFenmevik.ClsItemtype_keywords itm_sug = new Fenmevik.ClsFenmevik.ClsItemtype_keywords();
+                ClsFenmevik.ClsItemtype_keywords itm_sug = new ClsFenmevik.ClsItemtype_keywords();
                 ClsFenmevik.ClsItemtype_keywords.Functions.GetRecord(" " + ClsFenmevik.ClsItemtype_keywords.Column_Names.itkw_sug_itemid + " = " + string.Format("'{0}'", int.Parse(treeViewItemTypes.SelectedNode.Name.ToString())), out itm_sug);
 
                 ClsFenmevik.ClsProductLines clsProductLines = new ClsFenmevik.ClsProductLines(long.Parse(treeViewProductLines.SelectedNode.Name.ToString()));
@@ -216,8 +216,8 @@ namespace Octopus.Forms.Items
                     txt_itemtype2_en.Enabled = false;
 
 
-                    Fenmevik.ClsFenmevik.ClsItemtype_keywords r_itemty_sug = new Fenmevik.ClsFenmevik.ClsItemtype_keywords();
-                    Fenmevik.ClsFenmevik.ClsItemtype_keywords.Functions.GetRecord(" " + ClsFenmevik.ClsItemtype_keywords.Column_Names.itkw_sug_itemid + " = " + string.Format("'{0}'", int.Parse(treeViewItemTypes.SelectedNode.Name.ToString())), out r_itemty_sug);
+                    ClsFenmevik.ClsItemtype_keywords r_itemty_sug = new ClsFenmevik.ClsItemtype_keywords();
+                    ClsFenmevik.ClsItemtype_keywords.Functions.GetRecord(" " + ClsFenmevik.ClsItemtype_keywords.Column_Names.itkw_sug_itemid + " = " + string.Format("'{0}'", int.Parse(treeViewItemTypes.SelectedNode.Name.ToString())), out r_itemty_sug);
 
                     if (r_itemty_sug != null)
                     {
@@ -273,8 +273,8 @@ namespace Octopus.Forms.Items
                         try
                         {
                             //سلع
-                            Fenmevik.ClsFenmevik.ClsProducteline_keywords p_prod_k = new Fenmevik.ClsFenmevik.ClsProducteline_keywords();
-                            Fenmevik.ClsFenmevik.ClsProducteline_keywords.Functions.GetRecord(Fenmevik.ClsFenmevik.ClsProducteline_keywords.Column_Names.plkw_sug_plid + " = " + string.Format("'{0}'", int.Parse(treeViewProductLines.SelectedNode.Name.ToString())), out p_prod_k);
+                            ClsFenmevik.ClsProducteline_keywords p_prod_k = new ClsFenmevik.ClsProducteline_keywords();
+                            ClsFenmevik.ClsProducteline_keywords.Functions.GetRecord(ClsFenmevik.ClsProducteline_keywords.Column_Names.plkw_sug_plid + " = " + string.Format("'{0}'", int.Parse(treeViewProductLines.SelectedNode.Name.ToString())), out p_prod_k);
 
                         ClsFenmevik.ClsProductLines clsProductLines = new ClsFenmevik.ClsProductLines(long.Parse(treeViewProductLines.SelectedNode.Name.ToString()));
                         clsProductLines.GetRecord();
@@ -346,8 +346,8 @@ namespace Octopus.Forms.Items
                     
 
 
-                    Fenmevik.ClsFenmevik.ClsItemtype_keywords r_itemty_sug = new Fenmevik.ClsFenmevik.ClsItemtype_keywords();
-                    Fenmevik.ClsFenmevik.ClsItemtype_keywords.Functions.GetRecord("[itkw_sug_itemid] = " + string.Format("'{0}'", int.Parse(treeViewItemTypes2.SelectedNode.Name.ToString())), out r_itemty_sug);
+                    ClsFenmevik.ClsItemtype_keywords r_itemty_sug = new ClsFenmevik.ClsItemtype_keywords();
+                    ClsFenmevik.ClsItemtype_keywords.Functions.GetRecord("[itkw_sug_itemid] = " + string.Format("'{0}'", int.Parse(treeViewItemTypes2.SelectedNode.Name.ToString())), out r_itemty_sug);
 
                     if (r_itemty_sug != null)
                     {
@@ -389,8 +389,8 @@ namespace Octopus.Forms.Items
                 if (treeViewProductLines.SelectedNode.Level == 2)
                 {
                     //سلع
-                    Fenmevik.ClsFenmevik.ClsProducteline_keywords r_prod_sug = new Fenmevik.ClsFenmevik.ClsProducteline_keywords();
-                    Fenmevik.ClsFenmevik.ClsProducteline_keywords.Functions.GetRecord("[plkw_sug_plid] = " + string.Format("'{0}'", int.Parse(treeViewProductLines.SelectedNode.Name.ToString())), out r_prod_sug);
+                    ClsFenmevik.ClsProducteline_keywords r_prod_sug = new ClsFenmevik.ClsProducteline_keywords();
+                    ClsFenmevik.ClsProducteline_keywords.Functions.GetRecord("[plkw_sug_plid] = " + string.Format("'{0}'", int.Parse(treeViewProductLines.SelectedNode.Name.ToString())), out r_prod_sug);
                     if (r_prod_sug != null)
                     {
                         txt_word_sug_ar.Text = r_prod_sug.plkw_sug_word_ar;

@@ -1,6 +1,4 @@
 using Octopus.Classes;
-using Octopus.Classes.GenericLookups;
-using Octopus_UI.Classes.Methods;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -9,12 +7,12 @@ namespace Octopus.Forms.Items
     public class GridViewComboBoxViewModel
     { 
         /// <summary>
-        /// With SetDefault true, Id 0 marks the "choose" placeholder row. Otherwise Id stays 0 and
+        /// With TotalSelected true, Id 0 marks the "choose" placeholder row. Otherwise Id stays 0 and
         /// Value stays null.
         /// </summary>
-        public GridViewComboBoxViewModel(bool SetDefault)
+        public GridViewComboBoxViewModel(bool TotalSelected)
         { 
-            if (SetDefault)
+            if (TotalSelected)
             {
                 Id = 0;
                 Value = "--اخـتــر --"; 

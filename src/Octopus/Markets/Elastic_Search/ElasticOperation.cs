@@ -1,4 +1,3 @@
-using FastMember;
 using Nest;
 using Octopus.Classes;
 using Octopus.ElasticSearch.Models;
@@ -13,7 +12,7 @@ namespace Octopus.Markets.Elastic_Search
 {
     public static class ElasticOperation
     {
-        static string BaseUrl = "http://203.0.113.10:9200";
+        static string BaseUrl = Octopus.Properties.Settings.Default.ElasticsearchUrl;
         static IRestClient _client = null;
 
         static ElasticOperation()

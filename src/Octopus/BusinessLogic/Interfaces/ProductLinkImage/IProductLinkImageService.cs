@@ -1,6 +1,5 @@
-using ClsFenmevik;
+using static ClsFenmevik;
 using Octopus.BusinessLogic.Models.ProductLinkImage;
-using Octopus.BusinessLogic.Requests.ProductLinkImage;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 

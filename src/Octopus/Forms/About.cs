@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace Octopus.Forms
+{
+    /// <summary>
+    /// About the program.
+    /// </summary>
+    public class About : Form
+    {
+    }
+}
