@@ -67,6 +67,7 @@ static class Functions
         c.CreateFunction("tsql_add", (object a, object b) => Add(a, b), true);
         c.CreateFunction("tsql_objid", (object n) => Null(n) ? null : (object)ObjectId(Str(n)), true);
         c.CreateFunction("tsql_objname", (object n) => Null(n) ? null : (object)Str(n).Split('.').Last().Trim('[', ']', '"'), true);
+        c.CreateFunction("tsql_contains", (object v, object cond) => (long)(!Null(v) && !Null(cond) && Contains(Str(v), Str(cond)) ? 1 : 0), true);
         c.CreateFunction("tsql_udf", (object[] a) => engine.CallFunction(Str(a[0]), a.Skip(1).ToArray()));
     }
 
@@ -130,6 +131,83 @@ static class Functions
             DateTime.TryParseExact(ds.Trim(), new[] { "dd/MM/yyyy", "d/M/yyyy", "dd/MM/yyyy HH:mm:ss" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out var dmy))
             return Dates.Iso(dmy);
         return t.Coerce(v);
+    }
+
+    // Full-text CONTAINS on one column: the text is broken into words (letters and digits); the
+    // search condition is "phrase" terms joined by AND, AND NOT and OR. A phrase matches its words
+    // in a row; "word*" makes each word of the phrase a prefix.
+    static bool Contains(string text, string cond)
+    {
+        if (cond.Trim().Length == 0) throw new SqlError(7645, "Null or empty full-text predicate.");
+        var words = Words(text);
+        int p = 0;
+        bool any = false, all = true;
+        while (true)
+        {
+            bool not = false;
+            if (p > 0 && Keyword(cond, ref p, "NOT")) not = true;
+            bool t = Term(cond, ref p, words) != not;
+            all &= t;
+            if (Keyword(cond, ref p, "AND")) continue;
+            any |= all;
+            all = true;
+            if (Keyword(cond, ref p, "OR")) continue;
+            if (p < cond.Length) throw new SqlError(7630, $"Syntax error near '{cond.Substring(p)}' in the full-text search condition '{cond}'.");
+            return any;
+        }
+    }
+
+    static List<string> Words(string s)
+    {
+        var r = new List<string>();
+        for (int i = 0; i < s.Length; )
+        {
+            while (i < s.Length && !char.IsLetterOrDigit(s[i])) i++;
+            int start = i;
+            while (i < s.Length && char.IsLetterOrDigit(s[i])) i++;
+            if (i > start) r.Add(s.Substring(start, i - start));
+        }
+        return r;
+    }
+
+    static bool Keyword(string c, ref int p, string word)
+    {
+        while (p < c.Length && char.IsWhiteSpace(c[p])) p++;
+        if (string.Compare(c, p, word + " ", 0, word.Length + 1, StringComparison.OrdinalIgnoreCase) != 0) return false;
+        p += word.Length;
+        return true;
+    }
+
+    // one term: "a phrase" ("" inside it is a quote) or a single word
+    static bool Term(string c, ref int p, List<string> words)
+    {
+        while (p < c.Length && char.IsWhiteSpace(c[p])) p++;
+        int start = p;
+        if (p < c.Length && c[p] == '"')
+        {
+            for (p++; p < c.Length; p++)
+            {
+                if (c[p] != '"') continue;
+                if (p + 1 < c.Length && c[p + 1] == '"') { p++; continue; }
+                p++;
+                break;
+            }
+        }
+        else
+        {
+            while (p < c.Length && !char.IsWhiteSpace(c[p])) p++;
+        }
+        string phrase = c.Substring(start, p - start);
+        bool prefix = phrase.Trim('"').TrimEnd().EndsWith("*");
+        var find = Words(phrase);
+        for (int i = 0; find.Count > 0 && i + find.Count <= words.Count; i++)
+        {
+            int k = 0;
+            while (k < find.Count && (prefix ? words[i + k].StartsWith(find[k], StringComparison.OrdinalIgnoreCase)
+                                             : words[i + k].Equals(find[k], StringComparison.OrdinalIgnoreCase))) k++;
+            if (k == find.Count) return true;
+        }
+        return false;
     }
 
     static DateTime DateAdd(string part, long n, DateTime d) => part.ToLowerInvariant() switch

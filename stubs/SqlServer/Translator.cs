@@ -4,7 +4,8 @@
 // ISO text, 'True'/'False' and '' compared with or written into numeric columns become numbers.
 // Clauses: TOP n -> LIMIT, OFFSET/FETCH -> LIMIT/OFFSET, SELECT .. INTO -> CREATE TABLE .. AS,
 // table hints and COLLATE dropped. Expressions: T-SQL functions -> SQLite or the functions of
-// Functions.cs, '+' -> '||' where the operands are strings, the schema's scalar functions inlined.
+// Functions.cs (full-text CONTAINS too), '+' -> '||' where the operands are strings, the schema's
+// scalar functions inlined.
 using System.Text;
 
 namespace SqlServerStandIn;
@@ -70,6 +71,7 @@ sealed class Translator
         var ts = Prepare(src);
         int m = MainIndex(ts);
         if (m >= 0 && ts[m].IsAny("SELECT", "INSERT", "UPDATE", "DELETE")) StmtKind = ts[m].U;
+        CompoundOrderBy(ts);
         if (StmtKind == "SELECT")
         {
             Items = SelectItems(ts, m);
@@ -207,6 +209,49 @@ sealed class Translator
                 Items = null;
                 E.SchemaChanged(name.StartsWith("#"));
                 return;
+            }
+        }
+    }
+
+    // ORDER BY after a UNION names the output columns of the first SELECT; SQLite matches a name
+    // there only against an alias, so each plain column of that SELECT gets its own name as alias.
+    static void CompoundOrderBy(List<Tok> ts)
+    {
+        for (int s = 0; s < ts.Count; s++)
+        {
+            if (!ts[s].Is("SELECT") || (s > 0 && ts[s - 1].IsAny("UNION", "ALL", "EXCEPT", "INTERSECT"))) continue;
+            bool compound = false, order = false;
+            for (int i = s + 1, d = 0; i < ts.Count && !order; i++)
+            {
+                if (ts[i].IsOp("(")) d++;
+                else if (ts[i].IsOp(")")) { if (d-- == 0) break; }
+                else if (d == 0 && ts[i].IsOp(";")) break;
+                else if (d == 0 && ts[i].IsAny("UNION", "EXCEPT", "INTERSECT")) compound = true;
+                else if (d == 0 && compound && ts[i].Is("ORDER")) order = true;
+            }
+            if (!order) continue;
+            int a = s + 1;
+            while (a < ts.Count && ts[a].IsAny("DISTINCT", "ALL")) a++;
+            if (a < ts.Count && ts[a].Is("TOP"))
+            {
+                a++;
+                if (a < ts.Count && ts[a].IsOp("(")) a = Match(ts, a, ts.Count) + 1; else a++;
+                if (a < ts.Count && ts[a].Is("PERCENT")) a++;
+                if (a + 1 < ts.Count && ts[a].Is("WITH") && ts[a + 1].Is("TIES")) a += 2;
+            }
+            for (int i = a, d = 0; i < ts.Count; i++)
+            {
+                bool end = ts[i].IsOp(";") || (d == 0 && (ts[i].IsOp(")") || ts[i].IsAny("FROM", "INTO", "WHERE", "GROUP", "ORDER", "UNION", "EXCEPT", "INTERSECT", "HAVING")));
+                if (ts[i].IsOp("(")) d++;
+                else if (ts[i].IsOp(")")) d--;
+                if (!end && !(d == 0 && ts[i].IsOp(","))) continue;
+                if (i - a == 1 && ts[a].K == TK.Name)
+                {
+                    ts.InsertRange(i, new[] { Word("AS"), new Tok(TK.Name, ts[a].S) { N = true } });
+                    i += 2;
+                }
+                if (end) break;
+                a = i + 1;
             }
         }
     }
@@ -763,6 +808,7 @@ sealed class Translator
                 r = (f.ToLowerInvariant() + "(" + All() + ")", f == "ISNUMERIC" ? 'n' : 's'); break;
             case "COUNT": r = ("count(" + Render(ts, open + 1, close) + ")", 'n'); break;
             case "IIF": r = ("iif(" + All() + ")", K(1)); break;
+            case "CONTAINS": Need(2); r = ("tsql_contains(" + A(0) + ", " + A(1) + ")", 'n'); break;
             default:
                 {
                     char kind = StringFunctions.Contains(f) ? 's' : IntFunctions.Contains(f) ? 'n' : FirstArgFunctions.Contains(f) ? K(0) : '?';

@@ -117,7 +117,6 @@ namespace Octopus.Forms.Items
                     if (item.Checked && !linked)
                     {
                         ClsExcelproducts_images newImage = new ClsExcelproducts_images();
-                        newImage.ep_img_id = CGlobal.GetNextId(Table_Names.excelproducts_images);
                         newImage.ep_img_epid = ep_id;
                         newImage.ep_img_path = image.ImageUpoadedUrl;
                         newImage.ep_img_groupid = groupId;

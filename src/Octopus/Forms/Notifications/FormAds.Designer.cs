@@ -172,6 +172,7 @@ namespace Octopus.Forms.Notifications
             this.numLinkProduct.TabIndex = 7;
             this.numLinkProduct.Maximum = new decimal(new int[] { -727379969, 232, 0, 0 });
             this.numLinkProduct.Visible = false;
+            this.numLinkProduct.RightToLeft = System.Windows.Forms.RightToLeft.No;
             // 
             // lblImage
             // 
@@ -239,6 +240,7 @@ namespace Octopus.Forms.Notifications
             this.numPlaceProduct.TabIndex = 12;
             this.numPlaceProduct.Maximum = new decimal(new int[] { -727379969, 232, 0, 0 });
             this.numPlaceProduct.Visible = false;
+            this.numPlaceProduct.RightToLeft = System.Windows.Forms.RightToLeft.No;
             // 
             // btnAddPlace
             // 

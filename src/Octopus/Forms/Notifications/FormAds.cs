@@ -137,7 +137,7 @@ namespace Octopus.Forms.Notifications
         private static long? ChosenTarget(ComboBox kind, ComboBox target, NumericUpDown product)
         {
             if (kind.SelectedIndex == KindProduct)
-                return product.Value > 0 ? (long?)product.Value : null;
+                return FormNotification.TypedValue(product) > 0 ? (long?)FormNotification.TypedValue(product) : null;
             if (target.SelectedIndex > 0)
                 return Convert.ToInt64(target.SelectedValue);
             return null;
@@ -355,6 +355,7 @@ namespace Octopus.Forms.Notifications
                     MessageBox.Show("لم يتم حذف الإعلان", CGlobal.ErrorMessages.Error, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     return;
                 }
+                MessageBox.Show("تم حذف الإعلان", "تم", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 ClearAd();
             }
             catch (Exception ex)

@@ -189,6 +189,7 @@ namespace Octopus.Forms.Notifications
             this.numPercentage.Name = "numPercentage";
             this.numPercentage.Size = new System.Drawing.Size(80, 20);
             this.numPercentage.TabIndex = 7;
+            this.numPercentage.RightToLeft = System.Windows.Forms.RightToLeft.No;
             // 
             // lblImage
             // 
@@ -262,6 +263,7 @@ namespace Octopus.Forms.Notifications
             this.numMaxLimit.Size = new System.Drawing.Size(80, 20);
             this.numMaxLimit.TabIndex = 12;
             this.numMaxLimit.Maximum = new decimal(new int[] { 100000, 0, 0, 0 });
+            this.numMaxLimit.RightToLeft = System.Windows.Forms.RightToLeft.No;
             // 
             // lblOffersType
             // 

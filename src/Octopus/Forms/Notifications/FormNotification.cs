@@ -45,7 +45,6 @@ namespace Octopus.Forms.Notifications
         {
             InitializeComponent();
             new GenericGUI.TitleSection(this, ClsGlobal.InterfaceSettings.moduleIconFrame, ClsGlobal.ModuleIcons.Notifications, ClsGlobal.Dictionary.NotificationEdit, false);
-            LoadLists();
             clearSelectedItems();
         }
 
@@ -70,11 +69,12 @@ namespace Octopus.Forms.Notifications
         }
 
         /// <summary>
-        /// Clears the selections before the screen is shown again: the screen is ready for a new
-        /// notification.
+        /// Clears the selections before the screen is shown again: the lists are read again and the
+        /// screen is ready for a new notification.
         /// </summary>
         public void clearSelectedItems()
         {
+            LoadLists();
             notificationId = 0;
             imagePath = null;
             loadedScreens.Clear();
@@ -159,6 +159,18 @@ namespace Octopus.Forms.Notifications
                 if (stored != null)
                     picImage.Image = stored.Image;
             }
+        }
+
+        /// <summary>
+        /// The number shown in the box. Mono's NumericUpDown can leave Value behind a one-key edit,
+        /// so the text the user typed is read.
+        /// </summary>
+        internal static decimal TypedValue(NumericUpDown box)
+        {
+            decimal value;
+            if (!decimal.TryParse(box.Text, out value))
+                return box.Value;
+            return Math.Max(box.Minimum, Math.Min(box.Maximum, value));
         }
 
         private static long SelectedId(ComboBox comb)
@@ -296,10 +308,10 @@ namespace Octopus.Forms.Notifications
                 notification.not_duration_end_date = dtpEnd.Value.Date;
                 notification.not_frequency_status_luv_id = SelectedId(cmbFrequency);
                 notification.not_frequency_status_title_id = (long)NotificationLookups.FrequencyTitle;
-                notification.not_frequency_maximum_limit = numMaxLimit.Value > 0 ? (long?)numMaxLimit.Value : null;
+                notification.not_frequency_maximum_limit = TypedValue(numMaxLimit) > 0 ? (long?)TypedValue(numMaxLimit) : null;
                 notification.not_frequency_range = cmbFrequencyRange.Enabled ? (byte?)Convert.ToByte(cmbFrequencyRange.SelectedValue) : null;
                 notification.not_users_group = SelectedId(cmbUsersGroup);
-                notification.not_user_group_percentage = numPercentage.Enabled ? (long?)numPercentage.Value : null;
+                notification.not_user_group_percentage = numPercentage.Enabled ? (long?)TypedValue(numPercentage) : null;
                 if (cmbOffersType.SelectedIndex > 0)
                 {
                     notification.not_offers_type_id_luv_id = SelectedId(cmbOffersType);

@@ -1,0 +1,166 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using Octopus.Classes;
+using Octopus.Forms;
+using Xunit;
+
+namespace Octopus.Tests
+{
+    /// <summary>
+    /// The program's start: FormLogin, FormParent with the modules of the employee, the id registry
+    /// check, ids from the registry and the encryption of settings.
+    /// </summary>
+    [Collection("database")]
+    public class StartTests
+    {
+        const int DataEntry = 3;
+        const short NotificationModule = 2, ReportsModule = 5, SliderModule = 6;
+
+        public StartTests() { TestDatabase.Connect(); }
+
+        static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        static string Unique(string text)
+        {
+            return text + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        /// <summary>An employee with the login and password "pwd-" + login, and these desktop modules.</summary>
+        static ClsFenmevik.ClsEmployee NewEmployee(int title, params short[] modules)
+        {
+            string login = Unique("user");
+            var employee = new ClsFenmevik.ClsEmployee { emp_id = CGlobal.GetNextId("employee"), emp_name = "موظف " + login, emp_title = title, emp_login = login, emp_pwd = "pwd-" + login, emp_worksin = 1 };
+            Assert.True(employee.Add());
+            foreach (short module in modules)
+                Assert.True(new ClsFenmevik.ClsDesktopEmployeePermission { perm_emp_id = employee.emp_id, perm_module = module, perm_type = 1 }.Add());
+            return employee;
+        }
+
+        static void LogIn(Form login, string name, string password)
+        {
+            Find<TextBox>(login, "txtLogin").Text = name;
+            Find<TextBox>(login, "txtPassword").Text = password;
+            Find<Button>(login, "btnOK").PerformClick();
+        }
+
+        static void Register(string table, long branch, long start, long end, long spareStart = 0, long spareEnd = 0)
+        {
+            Assert.True(new ClsFenmevik.ClsIdregistery { table_name = table, branch_id = (short)branch, start_id = start, end_id = end, spare_start = spareStart, spare_end = spareEnd }.Add());
+        }
+
+        static void Unregister(params string[] tables)
+        {
+            foreach (string table in tables)
+                ClsFenmevik.sqlEngine.NonQueryCommand("DELETE FROM idregistery WHERE table_name = @table", new ArrayList { new SqlParameter("@table", table) });
+        }
+
+        [Fact]
+        public void LoginRefusesWrongPasswordThenAcceptsRightOne()
+        {
+            var employee = NewEmployee(DataEntry);
+            using (var form = new FormLogin())
+            {
+                DialogResult result = DialogResult.None;
+                var shown = MessageBoxes.Answer(() => result = form.ShowDialog(), login =>
+                {
+                    LogIn(login, employee.emp_login, "wrong");
+                    Assert.True(login.Visible);
+                    Assert.Equal(0, ((FormLogin)login).employeeId);
+                    Assert.Equal("", Find<TextBox>(login, "txtPassword").Text);
+                    LogIn(login, employee.emp_login, employee.emp_pwd);
+                });
+
+                Assert.Equal(new[] { "اسم المستخدم أو كلمة المرور غير صحيحة" }, shown);
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal(employee.emp_id, form.employeeId);
+            }
+        }
+
+        [Fact]
+        public void StartShowsTheEmployeeWithOnlyHisPermittedModules()
+        {
+            // Reports is permitted but only a general manager sees it; Items is not permitted.
+            var employee = NewEmployee(DataEntry, NotificationModule, ReportsModule, SliderModule);
+            var (formerEmployee, formerTitle, formerBranch) = (ClsGlobal.SharedData.currentEmployee, ClsGlobal.SharedData.employeeTitle, ClsGlobal.SharedData.currentBranch);
+            FormParent parent = null;
+            // A login that fails leaves FormLogin open (the test hangs); a cancelled one ends the program.
+            var shown = MessageBoxes.Answer(() => parent = new FormParent(), login => LogIn(login, employee.emp_login, employee.emp_pwd));
+
+            try
+            {
+                Assert.Empty(shown);
+                Assert.Equal(employee.emp_id, ClsGlobal.SharedData.currentEmployee.emp_id);
+                Assert.Equal("مدخل بيانات", ClsGlobal.SharedData.employeeTitle);
+                Assert.Equal(employee.emp_name, Find<Label>(parent, "lblUserName").Text);
+                Assert.Equal("الفرع الرئيسي", Find<Label>(parent, "lblBranch").Text);
+                var modules = Find<ToolStrip>(parent, "toolStripModules").Items.OfType<ToolStripButton>()
+                    .Where(item => item.Available).Select(item => item.ToolTipText);
+                Assert.Equal(new[] { ClsGlobal.Dictionary.Notification, ClsGlobal.Dictionary.Slider, ClsGlobal.Dictionary.LogOut, ClsGlobal.Dictionary.Exit }, modules);
+            }
+            finally
+            {
+                parent.Dispose();
+                (ClsGlobal.SharedData.currentEmployee, ClsGlobal.SharedData.employeeTitle, ClsGlobal.SharedData.currentBranch) = (formerEmployee, formerTitle, formerBranch);
+            }
+        }
+
+        [Fact]
+        public void IdRegistryConflictIsFoundOnlyWhereRangesOverlap()
+        {
+            long branch = 1000 + new Random().Next(0, 4000);
+            Assert.True(new ClsFenmevik.ClsBranch(branch) { br_name = "فرع " + branch, br_reposit = 0, br_active = 1, br_Seed = 1 }.Add());
+            string apart = Unique("apart"), overlapping = Unique("overlap");
+            try
+            {
+                Register(apart, 1, 1000, 1999);
+                Register(apart, branch, 2000, 2999);
+                Assert.True(ClsGlobal.CheckIdRegisteryConflict(out SqlDataReader none, out string error), error);
+                using (none)
+                    Assert.False(none.HasRows);
+
+                Register(overlapping, 1, 1000, 1999);
+                Register(overlapping, branch, 1999, 2999);
+                Assert.True(ClsGlobal.CheckIdRegisteryConflict(out SqlDataReader reader, out error), error);
+                var conflicts = new List<string>();
+                using (reader)
+                    while (reader.Read())
+                        conflicts.Add(reader["tablename"] + " " + reader["br_id"] + " " + reader["br_name"]);
+                Assert.Equal(new[] { overlapping + " 1 الفرع الرئيسي", overlapping + " " + branch + " فرع " + branch }, conflicts);
+            }
+            finally
+            {
+                // A conflict left behind would make FormParent's start exit the program.
+                Unregister(apart, overlapping);
+            }
+        }
+
+        [Fact]
+        public void GetNextIdGivesIncreasingIdsThroughTheSpareRangeAndARangeFromTheServer()
+        {
+            string table = Unique("ids");
+            Register(table, 1, 10, 11, 500, 501);
+            Assert.True(new ClsValdaren_db1_server.ClsIdregistery { table_name = table, new_start = 7000, range = 100 }.Add());
+
+            Assert.Equal(new long[] { 10, 11, 500, 501, 7000 }, new[] { 1, 2, 3, 4, 5 }.Select(_ => CGlobal.GetNextId(table)).ToArray());
+            Assert.ThrowsAny<Exception>(() => CGlobal.GetNextId(Unique("unregistered")));
+        }
+
+        [Fact]
+        public void EncryptionRoundTrip()
+        {
+            const string text = "كلمة المرور elastic-123";
+            string cipher = CGlobal.Encryption(text);
+            Assert.NotEqual(text, cipher);
+            Assert.Equal(text, CGlobal.Decryption(cipher));
+            // The Elasticsearch user and password of config_settings (db/Valdaren_db1.data.sql).
+            Assert.Equal("elastic", CGlobal.Decryption("pMot0HCGCD6CG6e6tTHEDw=="));
+        }
+    }
+}
