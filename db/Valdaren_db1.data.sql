@@ -101,13 +101,16 @@ GO
 
 -- Lookup titles read by fixed id (ClsGlobal.LookUpTitles and the notification forms):
 --   1 UnitOfMeasure, 3 Imagesize, 4 attributes (FormEditProduct.5.cs reads luv_title_id = 4),
---   5 notification types, 6 notification frequency, 7 users groups of a notification
+--   5 notification types, 6 notification frequency, 7 users groups of a notification,
+--   8 offer types of a notification (markets, companies), 9 locations of a notification
 INSERT INTO [lookup_titles] ([lut_id], [lut_name], [lut_desc], [lut_status]) VALUES (1, N'وحدة القياس', N'UnitOfMeasure', 1)
 INSERT INTO [lookup_titles] ([lut_id], [lut_name], [lut_desc], [lut_status]) VALUES (3, N'حجم الصورة', N'Imagesize', 1)
 INSERT INTO [lookup_titles] ([lut_id], [lut_name], [lut_desc], [lut_status]) VALUES (4, N'الخصائص', N'attributes', 1)
 INSERT INTO [lookup_titles] ([lut_id], [lut_name], [lut_desc], [lut_status]) VALUES (5, N'نوع الإشعار', N'Notification type', 1)
 INSERT INTO [lookup_titles] ([lut_id], [lut_name], [lut_desc], [lut_status]) VALUES (6, N'تكرار الإشعار', N'Notification frequency', 1)
 INSERT INTO [lookup_titles] ([lut_id], [lut_name], [lut_desc], [lut_status]) VALUES (7, N'فئة المستخدمين', N'Users group', 1)
+INSERT INTO [lookup_titles] ([lut_id], [lut_name], [lut_desc], [lut_status]) VALUES (8, N'نوع العرض', N'Offer type', 1)
+INSERT INTO [lookup_titles] ([lut_id], [lut_name], [lut_desc], [lut_status]) VALUES (9, N'أماكن الإشعار', N'Notification locations', 1)
 GO
 
 -- Lookup values read by fixed id:
@@ -115,7 +118,8 @@ GO
 --     6 meter, 7 milliliter, 8 piece, 9 Pieces
 --   image sizes (luv_id = the config_settings id of the size): 11 small, 12 medium, 13 big
 --   attributes (ClsGlobal.Attribute_pruductline): 21 weight, 22 NO1, 23 NO2, 24 special_dait, 25 type
---   notification types 31-32, frequency 41-42, users groups 51-52
+--   notification types 31-32, frequency 41-42, users groups 51-52, offer types 61 markets, 62 companies,
+--   locations 71-72
 INSERT INTO [lookup_values] ([luv_id], [luv_title_id], [luv_name], [luv_desc], [luv_status]) VALUES (1, 1, N'سم', N'centimeter', 1)
 INSERT INTO [lookup_values] ([luv_id], [luv_title_id], [luv_name], [luv_desc], [luv_status]) VALUES (2, 1, N'جالون', N'gallon', 1)
 INSERT INTO [lookup_values] ([luv_id], [luv_title_id], [luv_name], [luv_desc], [luv_status]) VALUES (3, 1, N'جرام', N'gram', 1)
@@ -139,6 +143,10 @@ INSERT INTO [lookup_values] ([luv_id], [luv_title_id], [luv_name], [luv_desc], [
 INSERT INTO [lookup_values] ([luv_id], [luv_title_id], [luv_name], [luv_desc], [luv_status]) VALUES (42, 6, N'عشوائي', N'random', 1)
 INSERT INTO [lookup_values] ([luv_id], [luv_title_id], [luv_name], [luv_desc], [luv_status]) VALUES (51, 7, N'كل المستخدمين', N'all users', 1)
 INSERT INTO [lookup_values] ([luv_id], [luv_title_id], [luv_name], [luv_desc], [luv_status]) VALUES (52, 7, N'نسبة من المستخدمين', N'part of the users', 1)
+INSERT INTO [lookup_values] ([luv_id], [luv_title_id], [luv_name], [luv_desc], [luv_status]) VALUES (61, 8, N'عروض الأسواق', N'market offers', 1)
+INSERT INTO [lookup_values] ([luv_id], [luv_title_id], [luv_name], [luv_desc], [luv_status]) VALUES (62, 8, N'عروض الشركات', N'company offers', 1)
+INSERT INTO [lookup_values] ([luv_id], [luv_title_id], [luv_name], [luv_desc], [luv_status]) VALUES (71, 9, N'القاهرة', N'Cairo', 1)
+INSERT INTO [lookup_values] ([luv_id], [luv_title_id], [luv_name], [luv_desc], [luv_status]) VALUES (72, 9, N'الإسكندرية', N'Alexandria', 1)
 GO
 
 -- Screens a notification can appear in (ClsGlobal.NotificarionPlace: 1 Home, 2 PopUp)

@@ -406,6 +406,8 @@ namespace Octopus.Forms
 
 
             long empId = login.employeeId;
+            // Under Mono a dialog left to the finalizer takes its message boxes' fonts with it.
+            login.Dispose();
 
             //Login Info
             ClsEmployee employee = new ClsEmployee(empId);
