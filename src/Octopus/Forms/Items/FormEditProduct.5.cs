@@ -793,6 +793,7 @@ namespace Octopus.Forms.Items
                     string query = string.Format("UPDATE Product SET p_excelproduct_id = NULL WHERE p_excelproduct_id = {0}"
                      , excelproducts_checkifoffer.ep_id);
                     transaction.Add(query);
+                    parameters.Add(new ArrayList());
                     // With replication active, the same command is also appended for the replica,
                     // in the same transaction.
                     if (replicationActive) Replication.ReplicateSqlCommands(query, ref transaction, ref parameters);
@@ -817,6 +818,7 @@ namespace Octopus.Forms.Items
                     // Items collected from files are detached the same way as shop items.
                     string query = string.Format("UPDATE product_for_files SET prf_product_sys_id = NULL WHERE prf_product_sys_id = {0}", excelproducts_checkifoffer.ep_id);
                     transaction.Add(query);
+                    parameters.Add(new ArrayList());
                     if (replicationActive) Replication.ReplicateSqlCommands(query, ref transaction, ref parameters);
                 }
                 else
@@ -863,7 +865,7 @@ namespace Octopus.Forms.Items
                 {
                     // All queued commands run together through DoTransactions. The message and the
                     // refresh happen only when it reports success.
-                    if (DoTransactions(Transaction))
+                    if (DoTransactions(Transaction, Parameters))
                     {
                         MessageBox.Show("تم الحذف", "معلومة",
            MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);

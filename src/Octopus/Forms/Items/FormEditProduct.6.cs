@@ -57,7 +57,8 @@ namespace Octopus.Forms.Items
         /// <summary>
         /// Opens the form on a new product of the given product line: the item type, the brand
         /// (second level) and the product (third level) are chosen as that line has them, which
-        /// loads its attribute values.
+        /// loads its attribute values. With Excelproductid (FormExtendedExcelProducts) it opens on
+        /// that excel product: its names, stored values and linked products.
         /// </summary>
         private void FormLoad()
         {
@@ -67,6 +68,8 @@ namespace Octopus.Forms.Items
                 IsExcelproduct = true;
                 listof_marketid = new List<int>();
                 MovedIds = new List<long>();
+                if (Excelproductid != 0)
+                    ExelP_id_exist = Excelproductid.ToString();
                 FillItemtype_Combo();
                 if (productLine != null && productLine.pl_prim_type != null)
                 {
@@ -77,6 +80,27 @@ namespace Octopus.Forms.Items
                     cb_Productline.SelectedValue = productLine.pl_parent;
                     cb_SonProduct.SelectedValue = productLine.pl_id;
                     loadcombo_attributevalue();
+                }
+                if (Excelproductid != 0)
+                {
+                    ClsExcelproducts excelProduct = new ClsExcelproducts(Excelproductid);
+                    excelProduct.GetRecord();
+                    txtnameAR.Text = excelProduct.ep_arabicName;
+                    txtnameEN.Text = excelProduct.ep_englishName;
+                    txt_GTIN.Text = excelProduct.ep_Barcode;
+                    txtExcelProductId.Text = ExelP_id_exist;
+                    txtExcelProductId.Visible = lblExcelProductId.Visible = true;
+                    chb_EndSimilarity.Checked = excelProduct.ep_has_similerproducts == 1;
+                    chb_EditWithoutLink.Checked = excelProduct.ep_has_similerproducts == 2;
+                    ch_DisplayinMobileAPP.Checked = excelProduct.ep_disable_pr_inapp == 0;
+                    pnlOfferImage.Visible = excelProduct.ep_isOffer != null || excelProduct.ep_isBundle != null;
+                    old_ex_val.cb_SonProduct_id = excelProduct.ep_productLine.ToString();
+                    // Fill_combo_of_Excelproduct fills the item types again.
+                    listItemtype.Clear();
+                    Fill_combo_of_Excelproduct(Excelproductid);
+                    fillDifferentProductandIrrelevant_checkBox(ExelP_id_exist);
+                    Fill_dgv_ProductItems_fromproduct(txt_GTIN.Text, Excelproductid);
+                    Enablecontrols(!pnlOfferImage.Visible);
                 }
                 FillBrandProductDgv(false);
             }

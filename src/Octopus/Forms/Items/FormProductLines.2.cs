@@ -406,9 +406,9 @@ namespace Octopus.Forms.Items
                             ProductLine.UpdateSqlCommands(ref trans, ref transparam);
                             // UpdateProductLineArEnNamesLog also fills SqlCommand with the text
                             // shown to the user in the success or failure message.
-                            UpdateProductLineArEnNamesLog(ProductLine, ref trans, ref SqlCommand);
+                            UpdateProductLineArEnNamesLog(ProductLine, ref trans, ref transparam, ref SqlCommand);
 
-                            if (ClsFenmevik.DoTransactions(trans))
+                            if (ClsFenmevik.DoTransactions(trans, transparam))
                             {
                                 // On success the selected product-line node shows the trimmed
                                 // Arabic name box text.

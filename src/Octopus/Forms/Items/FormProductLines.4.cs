@@ -95,6 +95,7 @@ namespace Octopus.Forms.Items
                                             ((modelView)CblAttributes.Items[k]).df_luv_id,
                                             LookUpTitles.attributes.GetHashCode());
                         sqlCommands.Add(Query1);
+                        sqlCommandsForReplication.Add(new ArrayList());
                         if (ClsFenmevik.replicationActive) Replication.ReplicateSqlCommands(Query1, ref sqlCommands, ref sqlCommandsForReplication);
                     }
 
@@ -461,6 +462,7 @@ namespace Octopus.Forms.Items
                                                         and pav_title_id = {LookUpTitles.attributes.GetHashCode()}
                                                         and pav_value = N'{attributeValueForDelete.Trim()}'";
                                 sqlCommands.Add(Query);
+                                sqlCommandsForReplication.Add(new ArrayList());
                                 if (ClsFenmevik.replicationActive) Replication.ReplicateSqlCommands(Query, ref sqlCommands, ref sqlCommandsForReplication);
                                 DeleteAttributeValueLog(productLine.pl_id, attributeValueForDelete.Trim(), item.Value.Trim(), lookup_value1.luv_name, ref sqlCommands, ref sqlCommandsForReplication, ref note);
 
@@ -643,6 +645,7 @@ namespace Octopus.Forms.Items
                                                             epv_pav_luv_id ={lookup_value1.luv_id}";
 
                                         sqlCommands.Add(Query1);
+                                        sqlCommandsForReplication.Add(new ArrayList());
                                         if (ClsFenmevik.replicationActive) Replication.ReplicateSqlCommands(Query1, ref sqlCommands, ref sqlCommandsForReplication);
 
                                     }
@@ -656,6 +659,7 @@ namespace Octopus.Forms.Items
                                     else query2 += " and pav_value = N'" + ClsGlobal.toDbString(oldKey) + "'  ";
 
                                     sqlCommands.Add(query2);
+                                    sqlCommandsForReplication.Add(new ArrayList());
                                     if (ClsFenmevik.replicationActive) Replication.ReplicateSqlCommands(query2, ref sqlCommands, ref sqlCommandsForReplication);
 
 
@@ -732,6 +736,7 @@ namespace Octopus.Forms.Items
                                                             WHERE epv_pav_value = N'{ClsGlobal.toDbString(oldKey.Trim())}' and epv_pav_pl_id = {long.Parse(treeViewProductLines.SelectedNode.Name)}  and epv_pav_luv_id = {lookup_value1.luv_id}";
 
                                         sqlCommands.Add(queryUtValue);
+                                        sqlCommandsForReplication.Add(new ArrayList());
                                         if (ClsFenmevik.replicationActive) Replication.ReplicateSqlCommands(queryUtValue, ref sqlCommands, ref sqlCommandsForReplication);
                                     }
 
@@ -740,6 +745,7 @@ namespace Octopus.Forms.Items
                                                             and {ClsFenmevik.ClsProductAttributeValues.Column_Names.pav_luv_id}  = {lookup_value1.luv_id} ";
 
                                     sqlCommands.Add(queryD);
+                                    sqlCommandsForReplication.Add(new ArrayList());
                                     if (ClsFenmevik.replicationActive) Replication.ReplicateSqlCommands(queryD, ref sqlCommands, ref sqlCommandsForReplication);
 
                                     attributeValue_AddedValues = attributeValueFromProductAttributeValuesTable_AddedValues.status == null ? 0 :
@@ -758,6 +764,7 @@ namespace Octopus.Forms.Items
                                             and pav_luv_id = {lookup_value1.luv_id} AND pav_title_id ='{LookUpTitles.attributes.GetHashCode()}'";
 
                                     sqlCommands.Add(queryUpdat1e);
+                                    sqlCommandsForReplication.Add(new ArrayList());
                                     if (ClsFenmevik.replicationActive) Replication.ReplicateSqlCommands(queryUpdat1e, ref sqlCommands, ref sqlCommandsForReplication);
 
                                     attributeValue_AddedValues = attributeValueFromProductAttributeValuesTable_OldValuesValue.status == null ? 0 :
@@ -945,6 +952,7 @@ namespace Octopus.Forms.Items
                                                             WHERE epv_pav_value = '{ClsGlobal.toDbString(oldValueName)}' and epv_pav_pl_id = {long.Parse(treeViewProductLines.SelectedNode.Name)} and  epv_pav_luv_id ={lookup_value1.luv_id}";
 
                                     sqlCommands.Add(queryUtValue);
+                                    sqlCommandsForReplication.Add(new ArrayList());
                                     if (ClsFenmevik.replicationActive) Replication.ReplicateSqlCommands(queryUtValue, ref sqlCommands, ref sqlCommandsForReplication);
                                 }
 
@@ -952,6 +960,7 @@ namespace Octopus.Forms.Items
                                                         and  pav_value = '{ClsGlobal.toDbString(oldValueName)}'  ";
 
                                 sqlCommands.Add(queryD);
+                                sqlCommandsForReplication.Add(new ArrayList());
                                 if (ClsFenmevik.replicationActive) Replication.ReplicateSqlCommands(queryD, ref sqlCommands, ref sqlCommandsForReplication);
 
                                 int attributeValue_AddedValues = attributeValueFromProductAttributeValuesTable_AddedValues.status == null ? 0 : (attributeValueFromProductAttributeValuesTable_AddedValues.status == 1 ? 1 : 0);
@@ -977,7 +986,7 @@ namespace Octopus.Forms.Items
                     }
                     if (pnlProductLineDetails.Enabled && treeViewItemTypes.SelectedNode != null)
                     {
-                        if (!saveItemTypeToProductLine(treeViewItemTypes.SelectedNode.Name.ToString(), true, productLine, ref sqlCommands, ref note))
+                        if (!saveItemTypeToProductLine(treeViewItemTypes.SelectedNode.Name.ToString(), true, productLine, ref sqlCommands, ref sqlCommandsForReplication, ref note))
                             return;
                     }
                     else
@@ -988,7 +997,7 @@ namespace Octopus.Forms.Items
 
                     if (pnlProductLineDetails.Enabled && treeViewItemTypes2.SelectedNode != null)
                         if (treeViewItemTypes2.SelectedNode != null)
-                            if (!saveItemTypeToProductLine(treeViewItemTypes2.SelectedNode.Name.ToString(), false, productLine, ref sqlCommands, ref note))
+                            if (!saveItemTypeToProductLine(treeViewItemTypes2.SelectedNode.Name.ToString(), false, productLine, ref sqlCommands, ref sqlCommandsForReplication, ref note))
                                 return;
 
                     if (CblAttributes.CheckedItems.Count != 0)
@@ -1036,7 +1045,7 @@ namespace Octopus.Forms.Items
                             treeViewProductLines.SelectedNode == null
                                 ? 0
                                 : long.Parse(treeViewProductLines.SelectedNode.Name);
-                    if (ClsFenmevik.DoTransactions(sqlCommands))
+                    if (ClsFenmevik.DoTransactions(sqlCommands, sqlCommandsForReplication))
                     {
                         if (pnlProductLineDetails.Enabled)
                         {

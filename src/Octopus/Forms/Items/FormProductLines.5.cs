@@ -371,10 +371,9 @@ namespace Octopus.Forms.Items
         /// queued, and false after showing a retry message.
         /// </summary>
         private bool UpdateProductLineArEnNamesLog(ClsProductLines clsProductLine, ref ArrayList trans,
-            ref string messageLog)
+            ref ArrayList parameters, ref string messageLog)
         {
             bool flag = false;
-            var parameters = new ArrayList();
             var stringBuilder1 = new StringBuilder();
             string str1 = stringBuilder1.Append("  تعديل الشركة أو المنتج  ").ToString();
             string str2 = " العربية ";

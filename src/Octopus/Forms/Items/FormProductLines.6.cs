@@ -322,8 +322,7 @@ namespace Octopus.Forms.Items
         }
 
         /// <summary>
-        /// Queues a log row for an added attribute and appends the text to messageLog. The row's
-        /// parameters go into a fresh local list, not into the caller's parameters.
+        /// Queues a log row for an added attribute and appends the text to messageLog.
         /// </summary>
         public void AddProductAttributesLog(long productLineId, string addAttribute, ref ArrayList transactions,
             ref ArrayList parameters, ref string messageLog)
@@ -344,8 +343,7 @@ namespace Octopus.Forms.Items
             // pllog_desc here holds only this entry and never includes the accumulated messageLog.
             messageLog = messageLog + Environment.NewLine + "**" + Environment.NewLine;
 
-            var attributeDetails = new ArrayList();
-            productlinelog.AddSqlCommands(ref transactions, ref attributeDetails);
+            productlinelog.AddSqlCommands(ref transactions, ref parameters);
         }
 
         /// <summary>

@@ -115,9 +115,8 @@ namespace Octopus.Forms.Items
         /// is not at level three. On success only commands are queued. Nothing is written until the
         /// caller runs the transaction.
         /// </summary>
-        private bool saveItemTypeToProductLine(string treeNodeId, bool isPrimary, ClsProductLines clsProductLine, ref ArrayList transaction, ref string messageLog)
+        private bool saveItemTypeToProductLine(string treeNodeId, bool isPrimary, ClsProductLines clsProductLine, ref ArrayList transaction, ref ArrayList commandParameter, ref string messageLog)
         {
-            ArrayList commandParameter = new ArrayList();
             long selectedItemTypeIdInTreeView = long.Parse(treeNodeId);
 
             ClsItem_Type clsItemType = new ClsItem_Type(selectedItemTypeIdInTreeView);
@@ -149,8 +148,6 @@ namespace Octopus.Forms.Items
                 {
                     clsProductLine.pl_prim_type = clsItemType.type_id;
                 }
-                // commandParameter is a local list, so the parameters created here and for the log
-                // below never reach the caller. Only the transaction list is passed back by ref.
                 clsProductLine.UpdateSqlCommands(ref transaction, ref commandParameter);
 
                 AddTreeViewItemPrimarySecondaryTypeLog(clsProductLine, isPrimary, ref transaction, ref commandParameter, ref messageLog);
@@ -180,7 +177,7 @@ namespace Octopus.Forms.Items
                 currentNode.pl_name = ClsGlobal.toDbString(TxtArName.Text).Trim();
                 currentNode.pl_EnName = ClsGlobal.toDbString(TxtEnName.Text).Trim();
                 currentNode.UpdateSqlCommands(ref transactions, ref Parameters);
-                UpdateProductLineArEnNamesLog(currentNode, ref transactions, ref messageLog);
+                UpdateProductLineArEnNamesLog(currentNode, ref transactions, ref Parameters, ref messageLog);
                 treeViewProductLines.Focus();
             }
             catch (Exception exc)
@@ -385,7 +382,11 @@ namespace Octopus.Forms.Items
         {
             try
             {
+                // Mono leaves the current cell only after it has removed the columns, and keeps the
+                // rows with the removed columns' cells.
+                DgvAttributesValues.CurrentCell = null;
                 DgvAttributesValues.Columns.Clear();
+                DgvAttributesValues.Rows.Clear();
                 if (treeNodes == null)//remove all nodes selection
                 {
 

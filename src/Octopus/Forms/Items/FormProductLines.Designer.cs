@@ -177,7 +177,7 @@ namespace Octopus.Forms.Items
                         itm_sug.DeleteSqlCommands(ref lines_trs, ref trans_param);
                         DeleteKeyWordSearchLog(clsProductLines, itm_sug, ref lines_trs, ref trans_param, ref methodRes);
 
-                        if (ClsFenmevik.DoTransactions(lines_trs))
+                        if (ClsFenmevik.DoTransactions(lines_trs, trans_param))
                         {
 
 
@@ -292,7 +292,7 @@ namespace Octopus.Forms.Items
                                         p_prod_k.DeleteSqlCommands(ref lines_trs, ref trans_param);
                                         DeleteKeyWordProductSearchLog(clsProductLines, p_prod_k, ref lines_trs, ref trans_param, ref methodRes);
 
-                                    if (ClsFenmevik.DoTransactions(lines_trs))
+                                    if (ClsFenmevik.DoTransactions(lines_trs, trans_param))
                                     {
 
                                         MessageBox.Show("  تم "+ methodRes, "تم الحذف", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);

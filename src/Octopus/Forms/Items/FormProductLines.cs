@@ -198,6 +198,9 @@ namespace Octopus.Forms.Items
         {
             try
             {
+                // Mono sizes the columns on each Columns.Add before the new row has the added
+                // column's cell, which throws; the mode is set again below.
+                DgvAttributesValues.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
                 // When nothing is checked, every column is cleared in one step instead of being
                 // removed one by one.
                 if (CblAttributes.CheckedItems.Count != 0)
@@ -605,7 +608,7 @@ namespace Octopus.Forms.Items
                         // All collected commands run as a single transaction. The tree node is
                         // removed only when it succeeds, so the tree never drops an entry that is
                         // still stored.
-                        if (ClsFenmevik.DoTransactions(lstCmd))
+                        if (ClsFenmevik.DoTransactions(lstCmd, lstTableName))
                         {
                             treeViewProductLines.SelectedNode.Remove();
                             if (parentnode != null)
