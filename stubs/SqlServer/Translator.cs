@@ -778,6 +778,8 @@ sealed class Translator
                     if (asAt < 0) throw new SqlError(102, "Incorrect syntax near 'CAST'.");
                     string type = string.Concat(ts.GetRange(asAt + 1, close - asAt - 1).Select(x => x.S));
                     r = ("tsql_cast(" + Render(ts, open + 1, asAt) + ", " + Lit(type) + ")", ClassOf(SqlType.Parse(type, 30)));
+                    // Text compares without case, as in SQL Server's usual collation (DISTINCT as well as =).
+                    if (r.Item2 == 's') r = ("(" + r.Item1 + " COLLATE NOCASE)", 's');
                     break;
                 }
             case "DATEADD": Need(3); r = ("dateadd(" + Part() + ", " + A(1) + ", " + A(2) + ")", 'd'); break;

@@ -814,7 +814,7 @@ on multiple.mpi_p_id = p_id and multiple.mpi_market_id = p_market_id ";
         /// </summary>
         public static void Generatcolor_ForDataGridViewRow(DataGridViewRow row, typemessage type)
         {
-            row.DefaultCellStyle.BackColor = type == typemessage.Success ? Color.FromArgb(212, 237, 218) : Color.FromArgb(248, 215, 218);
+            row.DefaultCellStyle.BackColor = type == typemessage.Success ? Color.FromArgb(205, 255, 205) : Color.FromArgb(254, 204, 203);
         }
 
         /// <summary>

@@ -750,7 +750,7 @@ namespace Octopus.Forms.Items
                 if (row.Table.Columns.Contains("EpId"))
                     item.ep_id = long.Parse(row["EpId"].ToString());
 
-                if (row.Table.Columns.Contains("PlId"))
+                if (row.Table.Columns.Contains("PlId") && row["PlId"] != DBNull.Value)
                     item.pl_id = long.Parse(row["PlId"].ToString());
 
                 item.pr_name_ar = row["EpNameAr"].ToString();

@@ -193,6 +193,7 @@ namespace Octopus.Forms.Items
             if (p != null)
             {
 
+                product.prf_id = p.prf_id;
                 product.prf_last_update_date = date;
                 Markets.MarketHelper.UpdateOrAddProduct(p, product, ref count, ref Updatedproduct, ref Addedproduct);
 
