@@ -618,10 +618,14 @@ namespace Octopus.Forms
             int Count = 0;
             for (int J = 0; J < myProcesses.Length; J++) // بالمرور على جميع العمليات
             {
-                if (myProcesses[J].ProcessName == ProcessName) // اذا كانت العمليه المستهدفه موجوده 
+                try // a process that ended after GetProcesses() throws on ProcessName (seen under Mono with the short-lived Synchronizer.exe): skip it
                 {
-                    Count = Count + 1; // قم بزيادة عداد 
+                    if (myProcesses[J].ProcessName == ProcessName) // اذا كانت العمليه المستهدفه موجوده 
+                    {
+                        Count = Count + 1; // قم بزيادة عداد 
+                    }
                 }
+                catch (InvalidOperationException) { }
             }
             return Count; // قم بارجاع عداد 
         }
