@@ -88,16 +88,10 @@ ORDER BY l.lua_date DESC";
                 dateTo = dtpTo.Value.Date.AddDays(1);
             }
 
-            DataTable actions = new DataTable();
-            using (SqlConnection connection = new SqlConnection(ClsFenmevik.ConnectionString))
-            using (SqlCommand command = new SqlCommand(ActionsQuery, connection))
-            {
-                command.Parameters.Add("@userId", SqlDbType.BigInt).Value = userId;
-                command.Parameters.Add("@dateFrom", SqlDbType.DateTime).Value = dateFrom;
-                command.Parameters.Add("@dateTo", SqlDbType.DateTime).Value = dateTo;
-                new SqlDataAdapter(command).Fill(actions);
-            }
-            return actions;
+            return Items.ParameterizedQuery.Read(ActionsQuery,
+                new SqlParameter("@userId", SqlDbType.BigInt) { Value = userId },
+                new SqlParameter("@dateFrom", SqlDbType.DateTime) { Value = dateFrom },
+                new SqlParameter("@dateTo", SqlDbType.DateTime) { Value = dateTo });
         }
 
         private void btnSearch_Click(object sender, EventArgs e)
