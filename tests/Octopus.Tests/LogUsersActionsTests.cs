@@ -16,22 +16,11 @@ namespace Octopus.Tests
     {
         public LogUsersActionsTests() { TestDatabase.Connect(); }
 
-        static object Scalar(string sql, params (string, object)[] args)
-        {
-            using (var connection = new SqlConnection(CGlobal.ConnectionString))
-            using (var command = new SqlCommand(sql, connection))
-            {
-                foreach (var (name, value) in args) command.Parameters.AddWithValue(name, value);
-                connection.Open();
-                return command.ExecuteScalar();
-            }
-        }
-
         static long AddUser(string name) =>
-            Convert.ToInt64(Scalar("INSERT INTO web_users (w_user_full_name, w_user_registration_type_luv_id, w_user_registration_type_title_id) VALUES (@n, 1, 1); SELECT @@IDENTITY", ("@n", name)));
+            Convert.ToInt64(TestDatabase.Scalar("INSERT INTO web_users (w_user_full_name, w_user_registration_type_luv_id, w_user_registration_type_title_id) VALUES (@n, 1, 1); SELECT @@IDENTITY", ("@n", name)));
 
         static void AddAction(long user, DateTime date, string word) =>
-            Scalar("INSERT INTO LogUsersActions (lua_w_user_id, lua_luv_id, lua_title_id, lua_date, lua_search_word) VALUES (@u, 31, 5, @d, @w)", ("@u", user), ("@d", date), ("@w", word));
+            TestDatabase.Scalar("INSERT INTO LogUsersActions (lua_w_user_id, lua_luv_id, lua_title_id, lua_date, lua_search_word) VALUES (@u, 31, 5, @d, @w)", ("@u", user), ("@d", date), ("@w", word));
 
         static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 

@@ -18,34 +18,23 @@ namespace Octopus.Tests
     {
         public ReportTests() { TestDatabase.Connect(); }
 
-        static object Scalar(string sql, params (string, object)[] args)
-        {
-            using (var connection = new SqlConnection(CGlobal.ConnectionString))
-            using (var command = new SqlCommand(sql, connection))
-            {
-                foreach (var (name, value) in args) command.Parameters.AddWithValue(name, value);
-                connection.Open();
-                return command.ExecuteScalar();
-            }
-        }
-
         static long AddExcelProduct(string name)
         {
             long id = CGlobal.GetNextId("excelproducts");
-            Scalar("INSERT INTO excelproducts (ep_id, ep_arabicName) VALUES (@id, @n)", ("@id", id), ("@n", name));
+            TestDatabase.Scalar("INSERT INTO excelproducts (ep_id, ep_arabicName) VALUES (@id, @n)", ("@id", id), ("@n", name));
             return id;
         }
 
         // a Metro web-site price (market 13)
         static void AddMetroPrice(long ep, decimal price) =>
-            Scalar("INSERT INTO Product (p_title_ar, p_price, p_url, p_market_id, p_excelproduct_id) VALUES (N'منتج', @p, 'https://www.metro-markets.com/p', 13, @ep)", ("@p", price), ("@ep", ep));
+            TestDatabase.Scalar("INSERT INTO Product (p_title_ar, p_price, p_url, p_market_id, p_excelproduct_id) VALUES (N'منتج', @p, 'https://www.metro-markets.com/p', 13, @ep)", ("@p", price), ("@ep", ep));
 
         // a Khair Zaman file price (market 14)
         static void AddKhairZamanFilePrice(long ep, decimal price) =>
-            Scalar("INSERT INTO product_for_files (prf_id, prf_market_id, prf_price, prf_product_sys_id) VALUES (@id, 14, @p, @ep)", ("@id", CGlobal.GetNextId("product_for_files")), ("@p", price), ("@ep", ep));
+            TestDatabase.Scalar("INSERT INTO product_for_files (prf_id, prf_market_id, prf_price, prf_product_sys_id) VALUES (@id, 14, @p, @ep)", ("@id", CGlobal.GetNextId("product_for_files")), ("@p", price), ("@ep", ep));
 
         static long AddWebUser(string name) =>
-            Convert.ToInt64(Scalar("INSERT INTO web_users (w_user_full_name, w_user_registration_type_luv_id, w_user_registration_type_title_id) VALUES (@n, 1, 1); SELECT @@IDENTITY", ("@n", name)));
+            Convert.ToInt64(TestDatabase.Scalar("INSERT INTO web_users (w_user_full_name, w_user_registration_type_luv_id, w_user_registration_type_title_id) VALUES (@n, 1, 1); SELECT @@IDENTITY", ("@n", name)));
 
         [Fact]
         public void HighestDiffPriceFirst()
@@ -79,11 +68,11 @@ namespace Octopus.Tests
             // a day of its own, so that rows of earlier runs stay out of the range
             DateTime day = new DateTime(1950, 1, 1).AddDays(new Random().Next(0, 30000));
             long user = AddWebUser("مقيم " + Guid.NewGuid().ToString("N").Substring(0, 6));
-            Scalar("INSERT INTO RateUs (ru_w_user_id, ru_rate, ru_comment, ru_date) VALUES (@u, 4, N'جيد', @d)", ("@u", user), ("@d", day.AddHours(10)));
-            Scalar("INSERT INTO RateUs (ru_w_user_id, ru_rate, ru_comment, ru_date) VALUES (@u, 1, N'سيء', @d)", ("@u", user), ("@d", day.AddDays(1).AddHours(23)));
-            Scalar("INSERT INTO RateUs (ru_w_user_id, ru_rate, ru_comment, ru_date) VALUES (@u, 5, N'خارج', @d)", ("@u", user), ("@d", day.AddDays(2).AddSeconds(1)));
-            Scalar("INSERT INTO ContactUs (cu_w_user_id, cu_name, cu_message, cu_date) VALUES (@u, N'سائل', N'سؤال', @d)", ("@u", user), ("@d", day.AddDays(1).AddHours(12)));
-            Scalar("INSERT INTO ContactUs (cu_w_user_id, cu_name, cu_message, cu_date) VALUES (@u, N'سائل', N'قديم', @d)", ("@u", user), ("@d", day.AddHours(-12)));
+            TestDatabase.Scalar("INSERT INTO RateUs (ru_w_user_id, ru_rate, ru_comment, ru_date) VALUES (@u, 4, N'جيد', @d)", ("@u", user), ("@d", day.AddHours(10)));
+            TestDatabase.Scalar("INSERT INTO RateUs (ru_w_user_id, ru_rate, ru_comment, ru_date) VALUES (@u, 1, N'سيء', @d)", ("@u", user), ("@d", day.AddDays(1).AddHours(23)));
+            TestDatabase.Scalar("INSERT INTO RateUs (ru_w_user_id, ru_rate, ru_comment, ru_date) VALUES (@u, 5, N'خارج', @d)", ("@u", user), ("@d", day.AddDays(2).AddSeconds(1)));
+            TestDatabase.Scalar("INSERT INTO ContactUs (cu_w_user_id, cu_name, cu_message, cu_date) VALUES (@u, N'سائل', N'سؤال', @d)", ("@u", user), ("@d", day.AddDays(1).AddHours(12)));
+            TestDatabase.Scalar("INSERT INTO ContactUs (cu_w_user_id, cu_name, cu_message, cu_date) VALUES (@u, N'سائل', N'قديم', @d)", ("@u", user), ("@d", day.AddHours(-12)));
 
             var filter = new DateTimeFilter { DateFrom = day, DateTo = day.AddDays(2).AddMilliseconds(-1) };
             var reports = new ContactReports();

@@ -18,22 +18,11 @@ namespace Octopus.Tests
     {
         public SliderTests() { TestDatabase.Connect(); }
 
-        static object Scalar(string sql, params (string, object)[] args)
-        {
-            using (var connection = new SqlConnection(CGlobal.ConnectionString))
-            using (var command = new SqlCommand(sql, connection))
-            {
-                foreach (var (name, value) in args) command.Parameters.AddWithValue(name, value);
-                connection.Open();
-                return command.ExecuteScalar();
-            }
-        }
-
         static int AddSlider(params string[] urls)
         {
-            int id = Convert.ToInt32(Scalar("INSERT INTO Slider (s_name, s_status) VALUES (@n, 1); SELECT @@IDENTITY", ("@n", "شريحة " + Guid.NewGuid().ToString("N").Substring(0, 6))));
+            int id = Convert.ToInt32(TestDatabase.Scalar("INSERT INTO Slider (s_name, s_status) VALUES (@n, 1); SELECT @@IDENTITY", ("@n", "شريحة " + Guid.NewGuid().ToString("N").Substring(0, 6))));
             for (int i = 0; i < urls.Length; i++)
-                Scalar("INSERT INTO SliderImage (s_img_url, s_img_order, s_id) VALUES (@u, @o, @s)", ("@u", urls[i]), ("@o", i + 1), ("@s", id));
+                TestDatabase.Scalar("INSERT INTO SliderImage (s_img_url, s_img_order, s_id) VALUES (@u, @o, @s)", ("@u", urls[i]), ("@o", i + 1), ("@s", id));
             return id;
         }
 
@@ -93,12 +82,12 @@ namespace Octopus.Tests
         public void UnauthorizedRequestRefreshesTokenAndRetries()
         {
             int slider = AddSlider("http://127.0.0.1/e.png");
-            Scalar("UPDATE config_settings SET ctsett_description = N'Bearer stale-token' WHERE ctsett_id = 2");
+            TestDatabase.Scalar("UPDATE config_settings SET ctsett_description = N'Bearer stale-token' WHERE ctsett_id = 2");
 
             SliderModel read = new SliderSerivce().GetAllSliderImages(slider);
 
             Assert.Equal("http://127.0.0.1/e.png", Assert.Single(read.SliderImages).SliderImageUrl);
-            string stored = (string)Scalar("SELECT ctsett_description FROM config_settings WHERE ctsett_id = 2");
+            string stored = (string)TestDatabase.Scalar("SELECT ctsett_description FROM config_settings WHERE ctsett_id = 2");
             Assert.StartsWith("Bearer ", stored);
             Assert.NotEqual("Bearer stale-token", stored);
         }

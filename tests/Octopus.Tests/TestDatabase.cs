@@ -1,3 +1,4 @@
+using System.Data.SqlClient;
 using AlnoVex;
 
 namespace Octopus.Tests
@@ -17,6 +18,20 @@ namespace Octopus.Tests
             IdGen.IsOctopus = true;
             IdGen.Initialize(ClsFenmevik.ConnectionString, ClsValdaren_db1_server.ConnectionString, 1);
             connected = true;
+        }
+
+        /// <summary>
+        /// The first value of a query on the local database, with its parameters.
+        /// </summary>
+        public static object Scalar(string sql, params (string, object)[] args)
+        {
+            using (var connection = new SqlConnection(CGlobal.ConnectionString))
+            using (var command = new SqlCommand(sql, connection))
+            {
+                foreach (var (name, value) in args) command.Parameters.AddWithValue(name, value);
+                connection.Open();
+                return command.ExecuteScalar();
+            }
         }
     }
 }
