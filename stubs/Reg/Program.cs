@@ -26,14 +26,13 @@ namespace Reg
                 if (Is(args[i], "/v") && i + 1 < args.Length) name = args[++i];
                 else if (Is(args[i], "/d") && i + 1 < args.Length) data = args[++i];
             }
-            RegistryKey root;
             string path;
-            if (!SplitRoot(args[1], out root, out path))
+            if (!SplitRoot(args[1], out path))
             {
                 Console.Error.WriteLine("ERROR: Invalid key name.");
                 return 1;
             }
-            using (RegistryKey key = Open(root, path))
+            using (RegistryKey key = Open(Registry.LocalMachine, path))
                 key.SetValue(name, data);
             Console.WriteLine("The operation completed successfully.");
             return 0;
@@ -44,21 +43,14 @@ namespace Reg
             return string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
         }
 
-        static bool SplitRoot(string key, out RegistryKey root, out string path)
+        static bool SplitRoot(string key, out string path)
         {
-            string[][] roots = {
-                new[] { "HKEY_LOCAL_MACHINE", "HKLM" },
-                new[] { "HKEY_CURRENT_USER", "HKCU" } };
-            RegistryKey[] keys = { Registry.LocalMachine, Registry.CurrentUser };
-            for (int i = 0; i < roots.Length; i++)
-                foreach (string r in roots[i])
-                    if (key.StartsWith(r, StringComparison.OrdinalIgnoreCase))
-                    {
-                        root = keys[i];
-                        path = key.Substring(r.Length).Trim('\\');
-                        return true;
-                    }
-            root = null;
+            foreach (string r in new[] { "HKEY_LOCAL_MACHINE", "HKLM" })
+                if (key.StartsWith(r, StringComparison.OrdinalIgnoreCase))
+                {
+                    path = key.Substring(r.Length).Trim('\\');
+                    return true;
+                }
             path = null;
             return false;
         }

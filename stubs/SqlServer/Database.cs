@@ -222,7 +222,6 @@ sealed class Engine : IDisposable
     public ISink Sink = NullSink.Instance;
     public int TranCount;
     object lastIdentity = DBNull.Value;
-    long rowCount;
     Schema temp;
 
     public Engine(Catalog cat, string file = null)
@@ -467,8 +466,6 @@ sealed class Engine : IDisposable
             object v = name.ToLowerInvariant() switch
             {
                 "@__identity" => lastIdentity,
-                "@__rowcount" => rowCount,
-                "@__trancount" => (long)TranCount,
                 _ => (f?.Find(name) ?? throw new SqlError(137, $"Must declare the scalar variable \"{name}\".")).Value,
             };
             cmd.Parameters.AddWithValue(name, v ?? DBNull.Value);
@@ -497,7 +494,6 @@ sealed class Engine : IDisposable
             else count = Math.Max(0, r.RecordsAffected);
         }
         finally { ApplySchemaChange(); }
-        rowCount = count;
         if (tr.StmtKind == "INSERT" && count > 0 && tr.Target != null)
         {
             var t = Table(tr.Target);
@@ -523,17 +519,14 @@ sealed class Engine : IDisposable
         Log(sql);
         using var cmd = Command(sql, tr.Used, f);
         using var r = cmd.ExecuteReader();
-        long n = 0;
         while (r.Read())
         {
-            n++;
             for (int i = 0; i < s.Items.Count; i++)
             {
                 var v = f.Find(s.Items[i].Var) ?? throw new SqlError(137, $"Must declare the scalar variable \"{s.Items[i].Var}\".");
                 v.Value = v.Type.Coerce(r.GetValue(i));
             }
         }
-        rowCount = n;
     }
 
     void Call(ExecStmt ex, Frame f)

@@ -39,11 +39,8 @@ static class Functions
     public static void Register(SqliteConnection c, Engine engine)
     {
         c.CreateFunction("getdate", () => Dates.Iso(DateTime.Now));
-        c.CreateFunction("getutcdate", () => Dates.Iso(DateTime.UtcNow));
         c.CreateFunction("newid", () => Guid.NewGuid().ToString().ToUpperInvariant());
-        c.CreateFunction("tsql_rand", () => Random.Shared.NextDouble());
         c.CreateFunction("len", (object v) => Null(v) ? null : (object)(long)Str(v).TrimEnd(' ').Length, true);
-        c.CreateFunction("datalength", (object v) => Null(v) ? null : (object)(long)(v is byte[] b ? b.Length : Str(v).Length * 2), true);
         c.CreateFunction("charindex", (object[] a) =>
         {
             if (a.Length < 2 || Null(a[0]) || Null(a[1])) return null;
@@ -56,14 +53,9 @@ static class Functions
         c.CreateFunction("tsql_right", (object s, object n) => Null(s) || Null(n) ? null : (object)Right(Str(s), Int(n)), true);
         c.CreateFunction("replicate", (object s, object n) => Null(s) || Null(n) ? null : (object)string.Concat(Enumerable.Repeat(Str(s), (int)Math.Max(0, Int(n)))), true);
         c.CreateFunction("space", (object n) => Null(n) ? null : (object)new string(' ', (int)Math.Max(0, Int(n))), true);
-        c.CreateFunction("reverse", (object s) => Null(s) ? null : (object)new string(Str(s).Reverse().ToArray()), true);
-        c.CreateFunction("isnumeric", (object v) => (long)(!Null(v) && TryNumber(v, out _) ? 1 : 0), true);
         c.CreateFunction("tsql_format", (object[] a) => a.Length < 2 ? null : Format(a[0], a[1]), true);
         c.CreateFunction("tsql_cast", (object[] a) => a.Length < 2 ? null : Cast(a[0], Str(a[1]), a.Length > 2 ? a[2] : null), true);
         c.CreateFunction("dateadd", (object p, object n, object d) => Null(n) || Null(d) ? null : (object)Dates.Iso(DateAdd(Str(p), Int(n), Date(d))), true);
-        c.CreateFunction("datediff", (object p, object a, object b) => Null(a) || Null(b) ? null : (object)DateDiff(Str(p), Date(a), Date(b)), true);
-        c.CreateFunction("datepart", (object p, object d) => Null(d) ? null : (object)DatePart(Str(p), Date(d)), true);
-        c.CreateFunction("datename", (object p, object d) => Null(d) ? null : (object)DateName(Str(p), Date(d)), true);
         c.CreateFunction("tsql_add", (object a, object b) => Add(a, b), true);
         c.CreateFunction("tsql_objid", (object n) => Null(n) ? null : (object)ObjectId(Str(n)), true);
         c.CreateFunction("tsql_objname", (object n) => Null(n) ? null : (object)Str(n).Split('.').Last().Trim('[', ']', '"'), true);
@@ -221,44 +213,5 @@ static class Functions
         "second" or "ss" or "s" => d.AddSeconds(n),
         "millisecond" or "ms" => d.AddMilliseconds(n),
         _ => d.AddDays(n),   // day, dd, d, dayofyear, dy, y, weekday, dw
-    };
-
-    static long DateDiff(string part, DateTime a, DateTime b)
-    {
-        static DateTime Trunc(DateTime d, long ticks) => new(d.Ticks - d.Ticks % ticks);
-        return part.ToLowerInvariant() switch
-        {
-            "year" or "yy" or "yyyy" => b.Year - a.Year,
-            "quarter" or "qq" or "q" => (b.Year * 4 + (b.Month - 1) / 3) - (a.Year * 4 + (a.Month - 1) / 3),
-            "month" or "mm" or "m" => (b.Year * 12 + b.Month) - (a.Year * 12 + a.Month),
-            "week" or "wk" or "ww" => (b.Date.AddDays(-(int)b.DayOfWeek) - a.Date.AddDays(-(int)a.DayOfWeek)).Days / 7,
-            "hour" or "hh" => (Trunc(b, TimeSpan.TicksPerHour) - Trunc(a, TimeSpan.TicksPerHour)).Ticks / TimeSpan.TicksPerHour,
-            "minute" or "mi" or "n" => (Trunc(b, TimeSpan.TicksPerMinute) - Trunc(a, TimeSpan.TicksPerMinute)).Ticks / TimeSpan.TicksPerMinute,
-            "second" or "ss" or "s" => (Trunc(b, TimeSpan.TicksPerSecond) - Trunc(a, TimeSpan.TicksPerSecond)).Ticks / TimeSpan.TicksPerSecond,
-            "millisecond" or "ms" => (long)(b - a).TotalMilliseconds,
-            _ => (b.Date - a.Date).Days,
-        };
-    }
-
-    static long DatePart(string part, DateTime d) => part.ToLowerInvariant() switch
-    {
-        "year" or "yy" or "yyyy" => d.Year,
-        "quarter" or "qq" or "q" => (d.Month - 1) / 3 + 1,
-        "month" or "mm" or "m" => d.Month,
-        "dayofyear" or "dy" or "y" => d.DayOfYear,
-        "week" or "wk" or "ww" => CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(d, CalendarWeekRule.FirstDay, DayOfWeek.Sunday),
-        "weekday" or "dw" => (int)d.DayOfWeek + 1,
-        "hour" or "hh" => d.Hour,
-        "minute" or "mi" or "n" => d.Minute,
-        "second" or "ss" or "s" => d.Second,
-        "millisecond" or "ms" => d.Millisecond,
-        _ => d.Day,
-    };
-
-    static string DateName(string part, DateTime d) => part.ToLowerInvariant() switch
-    {
-        "month" or "mm" or "m" => d.ToString("MMMM", CultureInfo.InvariantCulture),
-        "weekday" or "dw" => d.DayOfWeek.ToString(),
-        _ => DatePart(part, d).ToString(CultureInfo.InvariantCulture),
     };
 }

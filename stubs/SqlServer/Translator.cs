@@ -3,7 +3,7 @@
 // variables and #temp tables become temp tables. Literals: N'..' becomes '..', date text becomes
 // ISO text, 'True'/'False' and '' compared with or written into numeric columns become numbers.
 // Clauses: TOP n -> LIMIT, OFFSET/FETCH -> LIMIT/OFFSET, SELECT .. INTO -> CREATE TABLE .. AS,
-// table hints and COLLATE dropped. Expressions: T-SQL functions -> SQLite or the functions of
+// COLLATE dropped. Expressions: T-SQL functions -> SQLite or the functions of
 // Functions.cs (full-text CONTAINS too), '+' -> '||' where the operands are strings, the schema's
 // scalar functions inlined.
 using System.Text;
@@ -20,25 +20,19 @@ sealed class Translator
         "ESCAPE", "EXCEPT", "EXEC", "EXECUTE", "EXISTS", "FETCH", "FIRST", "FOR", "FOREIGN", "FROM", "FULL", "FUNCTION",
         "GROUP", "HAVING", "IDENTITY", "IF", "IN", "INDEX", "INNER", "INSERT", "INTERSECT", "INTO", "IS", "JOIN", "KEY",
         "LEFT", "LIKE", "MERGE", "NEXT", "NONCLUSTERED", "NOT", "NULL", "NULLIF", "OF", "OFF", "OFFSET", "ON",
-        "ONLY", "OR", "ORDER", "OUTER", "OUTPUT", "OVER", "PARTITION", "PERCENT", "PRIMARY", "PRINT", "PROC",
+        "ONLY", "OR", "ORDER", "OUTER", "OUTPUT", "OVER", "PARTITION", "PRIMARY", "PRINT", "PROC",
         "PROCEDURE", "REFERENCES", "RETURN", "RIGHT", "ROLLBACK", "ROW", "ROWS", "SELECT", "SET", "TABLE", "THEN",
-        "TIES", "TO", "TOP", "TRAN", "TRANSACTION", "TRUNCATE", "TRY_CAST", "TRY_CONVERT", "UNION", "UNIQUE", "UPDATE",
+        "TO", "TOP", "TRAN", "TRANSACTION", "TRUNCATE", "UNION", "UNIQUE", "UPDATE",
         "USE", "VALUES", "VIEW", "WHEN", "WHERE", "WHILE", "WITH",
-    };
-    static readonly HashSet<string> TableHints = new(StringComparer.OrdinalIgnoreCase)
-    {
-        "NOLOCK", "READUNCOMMITTED", "ROWLOCK", "UPDLOCK", "HOLDLOCK", "TABLOCK", "TABLOCKX", "NOWAIT", "READPAST",
-        "PAGLOCK", "XLOCK", "SERIALIZABLE", "READCOMMITTED", "REPEATABLEREAD", "FORCESEEK",
     };
     static readonly HashSet<string> StringFunctions = new(StringComparer.OrdinalIgnoreCase)
     {
         "LTRIM", "RTRIM", "TRIM", "UPPER", "LOWER", "REPLACE", "SUBSTRING", "LEFT", "RIGHT", "CONCAT", "FORMAT",
-        "REPLICATE", "SPACE", "REVERSE", "NEWID", "DATENAME", "DB_NAME", "CHAR", "NCHAR",
+        "REPLICATE", "SPACE", "NEWID", "DB_NAME", "CHAR", "NCHAR",
     };
     static readonly HashSet<string> IntFunctions = new(StringComparer.OrdinalIgnoreCase)
     {
-        "COUNT", "LEN", "CHARINDEX", "DATALENGTH", "DATEDIFF", "DATEPART", "YEAR", "MONTH", "DAY", "ISNUMERIC",
-        "OBJECT_ID", "ASCII", "UNICODE",
+        "COUNT", "LEN", "CHARINDEX", "OBJECT_ID", "ASCII", "UNICODE",
     };
     static readonly HashSet<string> FirstArgFunctions = new(StringComparer.OrdinalIgnoreCase)
     {
@@ -103,8 +97,6 @@ sealed class Translator
         for (int i = 0; i < n; i++)
         {
             var k = src[i];
-            if (k.Is("WITH") && i + 1 < n && src[i + 1].IsOp("(") && IsHintGroup(src, i + 1, out int end)) { i = end; continue; }
-            if (k.IsOp("(") && r.Count > 0 && r[^1].K == TK.Name && IsHintGroup(src, i, out end)) { i = end; continue; }
             if (k.Is("COLLATE")) { i++; continue; }
             if (k.IsOp("!<")) { r.Add(new Tok(TK.Op, ">=")); continue; }
             if (k.IsOp("!>")) { r.Add(new Tok(TK.Op, "<=")); continue; }
@@ -138,20 +130,6 @@ sealed class Translator
             r.Add(k);
         }
         return r;
-    }
-
-    static bool IsHintGroup(List<Tok> ts, int open, out int end)
-    {
-        end = Match(ts, open, ts.Count);
-        if (end < 0) return false;
-        bool any = false;
-        for (int i = open + 1; i < end; i++)
-        {
-            if (ts[i].IsOp(",")) continue;
-            if (ts[i].K == TK.Word && TableHints.Contains(ts[i].S)) { any = true; continue; }
-            return false;
-        }
-        return any;
     }
 
     static int Match(List<Tok> ts, int open, int b)
@@ -236,8 +214,6 @@ sealed class Translator
             {
                 a++;
                 if (a < ts.Count && ts[a].IsOp("(")) a = Match(ts, a, ts.Count) + 1; else a++;
-                if (a < ts.Count && ts[a].Is("PERCENT")) a++;
-                if (a + 1 < ts.Count && ts[a].Is("WITH") && ts[a + 1].Is("TIES")) a += 2;
             }
             for (int i = a, d = 0; i < ts.Count; i++)
             {
@@ -302,8 +278,6 @@ sealed class Translator
                 k = c + 1;
             }
             else { n = new List<Tok> { ts[k] }; k++; }
-            if (k < ts.Count && ts[k].Is("PERCENT")) throw new SqlError(40000, "TOP ... PERCENT is not supported by this server.");
-            if (k + 1 < ts.Count && ts[k].Is("WITH") && ts[k + 1].Is("TIES")) k += 2;
             ts.RemoveRange(j, k - j);
             int end = ts.Count, d = 0;
             bool compound = false;
@@ -428,8 +402,6 @@ sealed class Translator
         {
             i++;
             if (i < ts.Count && ts[i].IsOp("(")) i = Match(ts, i, ts.Count) + 1; else i++;
-            if (i < ts.Count && ts[i].Is("PERCENT")) i++;
-            if (i + 1 < ts.Count && ts[i].Is("WITH") && ts[i + 1].Is("TIES")) i += 2;
         }
         var items = new List<Item>();
         int start = i, d = 0;
@@ -499,7 +471,7 @@ sealed class Translator
                     if (inline != null && inline.ContainsKey(k.S)) return null;
                     return F?.Find(k.S)?.Type;
                 case TK.SysVar:
-                    return k.S.ToUpperInvariant() switch { "@@IDENTITY" => SqlType.Identity, "@@ROWCOUNT" or "@@TRANCOUNT" or "@@ERROR" => SqlType.Int, _ => null };
+                    return k.S.ToUpperInvariant() switch { "@@IDENTITY" => SqlType.Identity, _ => null };
                 case TK.Word:
                     return k.Is("CURRENT_TIMESTAMP") ? SqlType.DateTime : null;
             }
@@ -535,18 +507,18 @@ sealed class Translator
             var args = SplitArgs(ts, a + 2, c);
             var mod = k.K == TK.Name ? E.Function(k.S) : null;
             if (mod != null) return SqlType.Parse(mod.Header.ReturnType, 30);
-            if (f is "COUNT_BIG" or "ROW_NUMBER" or "RANK" or "DENSE_RANK") return SqlType.BigInt;
+            if (f is "ROW_NUMBER" or "DENSE_RANK") return SqlType.BigInt;
             if (IntFunctions.Contains(f)) return SqlType.Int;
             if (StringFunctions.Contains(f)) return SqlType.Text;
-            if (f is "GETDATE" or "SYSDATETIME" or "GETUTCDATE" or "DATEADD") return SqlType.DateTime;
-            if (f is "RAND" or "SQRT" or "POWER" or "LOG" or "EXP") return SqlType.Float;
+            if (f is "GETDATE" or "SYSDATETIME" or "DATEADD") return SqlType.DateTime;
+            if (f is "SQRT" or "POWER" or "LOG" or "EXP") return SqlType.Float;
             if (f is "SCOPE_IDENTITY" or "IDENT_CURRENT") return SqlType.Identity;
-            if (f is "CAST" or "TRY_CAST")
+            if (f == "CAST")
             {
                 int asAt = LastAs(ts, a + 2, c);
                 return asAt < 0 ? null : SqlType.Parse(string.Concat(ts.GetRange(asAt + 1, c - asAt - 1).Select(x => x.S)), 30);
             }
-            if (f is "CONVERT" or "TRY_CONVERT")
+            if (f == "CONVERT")
                 return args.Count < 2 ? null : SqlType.Parse(string.Concat(ts.GetRange(args[0].a, args[0].b - args[0].a).Select(x => x.S)), 30);
             if (f == "IIF" && args.Count == 3) return Hint(ts, args[1].a, args[1].b);
             if (FirstArgFunctions.Contains(f) && args.Count > 0) return Hint(ts, args[0].a, args[0].b);
@@ -619,7 +591,7 @@ sealed class Translator
                 return k.S is "-" or "+" or "~" && i + 1 < b && AtomStart(ts, i + 1, b);
             case TK.Word:
                 if (k.IsAny("CASE", "NULL", "CURRENT_TIMESTAMP")) return true;
-                return k.IsAny("LEFT", "RIGHT", "CONVERT", "CAST", "TRY_CAST", "TRY_CONVERT", "COALESCE", "NULLIF") && i + 1 < b && ts[i + 1].IsOp("(");
+                return k.IsAny("LEFT", "RIGHT", "CONVERT", "CAST", "COALESCE", "NULLIF") && i + 1 < b && ts[i + 1].IsOp("(");
         }
         return false;
     }
@@ -723,15 +695,6 @@ sealed class Translator
         switch (k.S.ToUpperInvariant())
         {
             case "@@IDENTITY": Used.Add("@__identity"); return ("@__identity", 'n');
-            case "@@ROWCOUNT": Used.Add("@__rowcount"); return ("@__rowcount", 'n');
-            case "@@TRANCOUNT": Used.Add("@__trancount"); return ("@__trancount", 'n');
-            case "@@ERROR": return ("0", 'n');
-            case "@@FETCH_STATUS": return ("-1", 'n');
-            case "@@SPID": return ("51", 'n');
-            case "@@DATEFIRST": return ("7", 'n');
-            case "@@VERSION": return ("'Microsoft SQL Server (stand-in on SQLite)'", 's');
-            case "@@SERVERNAME": return ("'localhost'", 's');
-            case "@@LANGUAGE": return ("'us_english'", 's');
         }
         throw new SqlError(137, $"Must declare the scalar variable \"{k.S}\".");
     }
@@ -757,22 +720,20 @@ sealed class Translator
         {
             case "ISNULL": Need(2); r = ("ifnull(" + A(0) + ", " + A(1) + ")", K(0)); break;
             case "GETDATE": case "SYSDATETIME": r = ("getdate()", 'd'); break;
-            case "GETUTCDATE": case "SYSUTCDATETIME": r = ("getutcdate()", 'd'); break;
             case "LEN": r = ("len(" + A(0) + ")", 'n'); break;
-            case "DATALENGTH": r = ("datalength(" + A(0) + ")", 'n'); break;
             case "CHARINDEX": r = ("charindex(" + All() + ")", 'n'); break;
             case "SUBSTRING": Need(3); r = ("substr(" + All() + ")", 's'); break;
             case "LEFT": r = ("tsql_left(" + All() + ")", 's'); break;
             case "RIGHT": r = ("tsql_right(" + All() + ")", 's'); break;
             case "FORMAT": r = ("tsql_format(" + All() + ")", 's'); break;
-            case "CONVERT": case "TRY_CONVERT":
+            case "CONVERT":
                 {
                     Need(2);
                     string type = string.Concat(ts.GetRange(args[0].a, args[0].b - args[0].a).Select(x => x.S));
                     r = ("tsql_cast(" + A(1) + ", " + Lit(type) + (args.Count > 2 ? ", " + A(2) : "") + ")", ClassOf(SqlType.Parse(type, 30)));
                     break;
                 }
-            case "CAST": case "TRY_CAST":
+            case "CAST":
                 {
                     int asAt = LastAs(ts, open + 1, close);
                     if (asAt < 0) throw new SqlError(102, "Incorrect syntax near 'CAST'.");
@@ -783,13 +744,7 @@ sealed class Translator
                     break;
                 }
             case "DATEADD": Need(3); r = ("dateadd(" + Part() + ", " + A(1) + ", " + A(2) + ")", 'd'); break;
-            case "DATEDIFF": Need(3); r = ("datediff(" + Part() + ", " + A(1) + ", " + A(2) + ")", 'n'); break;
-            case "DATEPART": Need(2); r = ("datepart(" + Part() + ", " + A(1) + ")", 'n'); break;
-            case "DATENAME": Need(2); r = ("datename(" + Part() + ", " + A(1) + ")", 's'); break;
-            case "YEAR": case "MONTH": case "DAY": r = ("datepart('" + f.ToLowerInvariant() + "', " + A(0) + ")", 'n'); break;
             case "NEWID": r = ("newid()", 's'); break;
-            case "RAND": r = ("tsql_rand()", 'n'); break;
-            case "COUNT_BIG": r = ("count(" + Render(ts, open + 1, close) + ")", 'n'); break;
             case "CEILING": r = ("ceil(" + A(0) + ")", 'n'); break;
             case "POWER": r = ("pow(" + All() + ")", 'n'); break;
             case "LOG": r = (args.Count > 1 ? "log(" + A(1) + ", " + A(0) + ")" : "ln(" + A(0) + ")", 'n'); break;
@@ -806,8 +761,8 @@ sealed class Translator
                     r = ("(SELECT max(" + Quote(table.Identity.Name) + ") FROM " + Quote(table.Name) + ")", 'n');
                     break;
                 }
-            case "ISNUMERIC": case "REPLICATE": case "SPACE": case "REVERSE":
-                r = (f.ToLowerInvariant() + "(" + All() + ")", f == "ISNUMERIC" ? 'n' : 's'); break;
+            case "REPLICATE": case "SPACE":
+                r = (f.ToLowerInvariant() + "(" + All() + ")", 's'); break;
             case "COUNT": r = ("count(" + Render(ts, open + 1, close) + ")", 'n'); break;
             case "IIF": r = ("iif(" + All() + ")", K(1)); break;
             case "CONTAINS": Need(2); r = ("tsql_contains(" + A(0) + ", " + A(1) + ")", 'n'); break;

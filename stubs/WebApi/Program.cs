@@ -15,8 +15,8 @@
 //                                            (multiple_price_instashop)
 // Every route but RefreshToken needs the header "Authorization: Bearer <token>" (or the token alone)
 // with a token this server gave out within the last hour; otherwise it answers 401.
-//   dotnet WebApi.dll [--port 5080] --data DIR [--db valdaren_db1] [--verbose]
-//     --data  the SQL Server stand-in's data folder (the database is DIR/<db>.sqlite)
+//   dotnet WebApi.dll [--port 5080] --data DIR
+//     --data  the SQL Server stand-in's data folder (the database is DIR/valdaren_db1.sqlite)
 using System.Collections.Concurrent;
 using System.Globalization;
 using System.Net;
@@ -36,7 +36,6 @@ namespace WebApiStandIn;
 public static class Program
 {
     static string dbFile;
-    static bool verbose;
     static readonly ConcurrentDictionary<string, DateTime> tokens = new();
     static readonly TimeSpan TokenLifetime = TimeSpan.FromHours(1);
     static readonly JsonSerializerOptions json = new() { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
@@ -44,26 +43,24 @@ public static class Program
     public static int Main(string[] args)
     {
         int port = 5080;
-        string data = null, db = "valdaren_db1";
+        string data = null;
         for (int i = 0; i < args.Length; i++)
         {
             switch (args[i])
             {
                 case "--port" when i + 1 < args.Length: port = int.Parse(args[++i]); break;
                 case "--data" when i + 1 < args.Length: data = args[++i]; break;
-                case "--db" when i + 1 < args.Length: db = args[++i]; break;
-                case "--verbose": verbose = true; break;
                 default:
-                    Console.Error.WriteLine("usage: WebApi [--port 5080] --data DIR [--db valdaren_db1] [--verbose]");
+                    Console.Error.WriteLine("usage: WebApi [--port 5080] --data DIR");
                     return 2;
             }
         }
         if (data == null)
         {
-            Console.Error.WriteLine("usage: WebApi [--port 5080] --data DIR [--db valdaren_db1] [--verbose]");
+            Console.Error.WriteLine("usage: WebApi [--port 5080] --data DIR");
             return 2;
         }
-        dbFile = Path.Combine(Path.GetFullPath(data), db.ToLowerInvariant() + ".sqlite");
+        dbFile = Path.Combine(Path.GetFullPath(data), "valdaren_db1.sqlite");
 
         var builder = WebApplication.CreateSlimBuilder();
         builder.Logging.ClearProviders();
@@ -93,7 +90,6 @@ public static class Program
             Console.Error.WriteLine($"{request.Method} /{path}: {e}");
             (status, body) = (500, new { message = e.Message });
         }
-        if (verbose) Console.Error.WriteLine($"{request.Method} /{path} -> {status}");
         byte[] bytes = Encoding.UTF8.GetBytes(JsonSerializer.Serialize(body, json));
         response.StatusCode = status;
         response.ContentType = "application/json; charset=utf-8";
