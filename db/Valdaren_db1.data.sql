@@ -1,7 +1,7 @@
 -- Valdaren_db1: first rows (run after Valdaren_db1.sql).
 -- One branch, the employee titles, one manager who may log in (login admin, password admin), his
 -- desktop modules, the id ranges of branch 1, the settings the program reads by id, the lookups the
--- forms read by fixed id and two markets.
+-- forms read by fixed id, three markets and a few prices of market 11.
 -- Ids that the program compares with its own constants (titles, modules, settings, lookups, screens)
 -- are listed in each block; the program's enums must carry the same numbers.
 
@@ -162,8 +162,11 @@ GO
 
 -- Two markets whose price files the program reads (ids as in InsertUpdate_Exl_To_DB.market_lst and
 -- ClsGlobal.marketName: 13 Metro, 14 Khair Zaman), with the column counts of their sheets
--- (ClsGlobal.MarketcolumnNumber KhairZaman3 = 3, KhairZaman5 = 5)
+-- (ClsGlobal.MarketcolumnNumber KhairZaman3 = 3, KhairZaman5 = 5), and market 11 (ClsGlobal.MarketsId
+-- HyperOne), the one market whose prices the temporary operation "Update Price" refreshes
 SET IDENTITY_INSERT [Market] ON
+INSERT INTO [Market] ([market_id], [market_name], [market_name_en], [market_url], [market_big_image_url], [market_small_image_url], [market_status], [market_type], [market_disable], [market_use_EXLfile], [market_small_image_En_url])
+VALUES (11, N'هايبر وان', N'HyperOne', NULL, NULL, NULL, 1, NULL, 0, 1, NULL)
 INSERT INTO [Market] ([market_id], [market_name], [market_name_en], [market_url], [market_big_image_url], [market_small_image_url], [market_status], [market_type], [market_disable], [market_use_EXLfile], [market_small_image_En_url])
 VALUES (13, N'مترو', N'Metro', NULL, NULL, NULL, 1, NULL, 0, 1, NULL)
 INSERT INTO [Market] ([market_id], [market_name], [market_name_en], [market_url], [market_big_image_url], [market_small_image_url], [market_status], [market_type], [market_disable], [market_use_EXLfile], [market_small_image_En_url])
@@ -174,4 +177,19 @@ INSERT INTO [MarketColumns_number] ([market_id], [column_numbers]) VALUES (13, 3
 INSERT INTO [MarketColumns_number] ([market_id], [column_numbers]) VALUES (13, 5)
 INSERT INTO [MarketColumns_number] ([market_id], [column_numbers]) VALUES (14, 3)
 INSERT INTO [MarketColumns_number] ([market_id], [column_numbers]) VALUES (14, 5)
+GO
+
+-- Market 11's prices of excel products 1 and 2 (market_products_prices) and the newer prices of its price
+-- file (product_for_files, prf_status 0) that "Update Price" (FormExecutetemporaryperations.btn_updateAllPrice_Click,
+-- MarketsHelper.UpdateMarProPrice) takes: PriceQueries gives market 11 its highest web price (Product), else
+-- its highest file price. The job reads no excelproducts row. Ids below 1000, clear of the ranges of idregistery.
+INSERT INTO [market_products_prices] ([markpr_pr_id], [markpr_market_id], [markpr_updated_date], [markpr_current_price], [markpr_is_disc], [markpr_price_before_disc], [markpr_expiry_date], [markpr_status], [markpr_p_id], [markpr_prf_id], [markpr_location_id])
+VALUES (1, 11, '2024-01-01', 30, NULL, NULL, NULL, NULL, NULL, NULL, NULL)
+INSERT INTO [market_products_prices] ([markpr_pr_id], [markpr_market_id], [markpr_updated_date], [markpr_current_price], [markpr_is_disc], [markpr_price_before_disc], [markpr_expiry_date], [markpr_status], [markpr_p_id], [markpr_prf_id], [markpr_location_id])
+VALUES (2, 11, '2024-01-01', 45.5, NULL, NULL, NULL, NULL, NULL, NULL, NULL)
+GO
+INSERT INTO [product_for_files] ([prf_id], [prf_market_id], [prf_barcode], [prf_name_ar], [prf_name_en], [prf_item_size], [prf_price], [prf_internalMarketProductID], [prf_per_pakage], [prf_notes], [prf_creation_date], [prf_last_update_date], [prf_product_sys_id], [prf_checkDifrentitem], [prf_status], [prf_orignal_price], [prf_discount_startdate], [prf_discountenddate])
+VALUES (1, 11, NULL, N'أرز 1 كيلو جرام', N'Rice 1 kg', NULL, 32.5, NULL, NULL, NULL, '2024-01-01', '2024-02-01', 1, NULL, 0, NULL, NULL, NULL)
+INSERT INTO [product_for_files] ([prf_id], [prf_market_id], [prf_barcode], [prf_name_ar], [prf_name_en], [prf_item_size], [prf_price], [prf_internalMarketProductID], [prf_per_pakage], [prf_notes], [prf_creation_date], [prf_last_update_date], [prf_product_sys_id], [prf_checkDifrentitem], [prf_status], [prf_orignal_price], [prf_discount_startdate], [prf_discountenddate])
+VALUES (2, 11, NULL, N'زيت 1 لتر', N'Oil 1 liter', NULL, 42, NULL, NULL, NULL, '2024-01-01', '2024-02-01', 2, NULL, 0, NULL, NULL, NULL)
 GO

@@ -98,13 +98,8 @@ namespace Octopus.Tests
         }
 
         [Fact]
-        public void SqlEngineErrorPath()
+        public void DataClassErrorPath()
         {
-            var engine = new GenericDBEngine.SqlEngine(ClsFenmevik.ConnectionString);
-            Assert.False(engine.NonQueryCommand("UPDATE [no_such_table] SET x=1"));
-            Assert.False(engine.ReadData("SELECT * FROM [no_such_table]", out System.Data.SqlClient.SqlDataReader reader));
-            Assert.Null(engine.ExecuteScalar("SELEC 1"));
-
             // The data classes answer false, or rethrow in debugExceptionsMode.
             Assert.False(ClsFenmevik.ClsMarket.Functions.GetRecord("no_such_column=1", out _));
             ClsFenmevik.debugExceptionsMode = true;

@@ -119,6 +119,32 @@ namespace Octopus.Tests
         }
 
         [Fact]
+        public void TheNextNotificationKeepsNoLimitTypedInTheSavedOne()
+        {
+            string first = Unique("إشعار بحد"), second = Unique("إشعار بعده");
+            using (var form = new FormNotification())
+            {
+                form.Show();
+                foreach (string text in new[] { first, second })
+                {
+                    Find<ComboBox>(form, "cmbType").SelectedValue = 31L;
+                    Find<TextBox>(form, "txtMsgAr").Text = text;
+                    Find<ComboBox>(form, "cmbFrequency").SelectedValue = 41L;
+                    Find<ComboBox>(form, "cmbUsersGroup").SelectedValue = 52L;
+                    Check(Find<CheckedListBox>(form, "clbScreens"), s => true, true);
+                    if (text == first)
+                        foreach (var (box, typed) in new[] { ("numMaxLimit", "5"), ("numPercentage", "7") })
+                            Find<NumericUpDown>(form, box).Controls.OfType<TextBox>().Single().Text = typed; // typed as one key
+                    MessageBoxes.Answer(() => Find<Button>(form, "btnSave").PerformClick());
+                }
+            }
+            Assert.True(ClsNotifications.Functions.GetRecord("not_msg_ar = N'" + first + "'", out ClsNotifications saved));
+            Assert.Equal<(long?, long?)>((5, 7), (saved.not_frequency_maximum_limit, saved.not_user_group_percentage));
+            Assert.True(ClsNotifications.Functions.GetRecord("not_msg_ar = N'" + second + "'", out saved));
+            Assert.Equal<(long?, long?)>((null, 0), (saved.not_frequency_maximum_limit, saved.not_user_group_percentage));
+        }
+
+        [Fact]
         public void EditedNotificationIsUpdatedWithItsScreens()
         {
             string text = Unique("إشعار للتعديل");

@@ -250,19 +250,14 @@ namespace Octopus.Tests
         [Fact]
         public void UpdatingAllPricesTakesTheMarketsFilePrice()
         {
-            long excelProductId = CGlobal.GetNextId("excelproducts");
-            int fileProductId = (int)CGlobal.GetNextId("product_for_files");
-            Exec("INSERT INTO market_products_prices (markpr_pr_id, markpr_market_id, markpr_current_price) VALUES (@p0, 11, 5)", excelProductId);
-            Exec(@"INSERT INTO product_for_files (prf_id, prf_market_id, prf_name_ar, prf_price, prf_product_sys_id, prf_status, prf_last_update_date)
-                   VALUES (@p0, 11, @p1, 7, @p2, 0, @p3)", fileProductId, Unique("جبن"), excelProductId, DateTime.Now);
-
+            // The first rows: excel product 1 costs 30 in market 11 and 32.5 in its file (product_for_files 1).
             Click("btn_updateAllPrice");
 
-            DataRow price = Read("SELECT markpr_current_price, markpr_prf_id FROM market_products_prices WHERE markpr_pr_id = @p0 AND markpr_market_id = 11", excelProductId).Rows[0];
-            Assert.Equal(7m, Convert.ToDecimal(price["markpr_current_price"]));
-            Assert.Equal(fileProductId, Convert.ToInt32(price["markpr_prf_id"]));
-            DataRow history = Read("SELECT markprh_old, markprh_new FROM market_products_prices_hist WHERE markprh_pr_id = @p0", excelProductId).Rows[0];
-            Assert.Equal((5m, 7m), (Convert.ToDecimal(history["markprh_old"]), Convert.ToDecimal(history["markprh_new"])));
+            DataRow price = Read("SELECT markpr_current_price, markpr_prf_id FROM market_products_prices WHERE markpr_pr_id = 1 AND markpr_market_id = 11").Rows[0];
+            Assert.Equal(32.5m, Convert.ToDecimal(price["markpr_current_price"]));
+            Assert.Equal(1, Convert.ToInt32(price["markpr_prf_id"]));
+            DataRow history = Read("SELECT markprh_old, markprh_new FROM market_products_prices_hist WHERE markprh_pr_id = 1").Rows[0];
+            Assert.Equal((30m, 32.5m), (Convert.ToDecimal(history["markprh_old"]), Convert.ToDecimal(history["markprh_new"])));
         }
 
         [Fact]

@@ -88,8 +88,12 @@ namespace Octopus.Forms.Notifications
             if (cmbFrequency.Items.Count > 0) cmbFrequency.SelectedIndex = 0;
             if (cmbFrequencyRange.Items.Count > 0) cmbFrequencyRange.SelectedIndex = 0;
             numMaxLimit.Value = 0;
+            // Under Mono, Value = 0 keeps the text of a one-key edit that Value missed, and the next
+            // save reads that text (TypedValue): the text is cleared too.
+            numMaxLimit.Text = "0";
             if (cmbUsersGroup.Items.Count > 0) cmbUsersGroup.SelectedIndex = 0;
             numPercentage.Value = 0;
+            numPercentage.Text = "0"; // (Mono) as numMaxLimit
             for (int i = 0; i < clbScreens.Items.Count; i++) clbScreens.SetItemChecked(i, false);
             for (int i = 0; i < clbLocations.Items.Count; i++) clbLocations.SetItemChecked(i, false);
             picImage.Image = null;
