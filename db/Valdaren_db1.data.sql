@@ -1,5 +1,5 @@
 -- Valdaren_db1: first rows (run after Valdaren_db1.sql).
--- One branch, the employee titles, one manager who may log in (login admin, password admin), his
+-- Two branches, the employee titles, one manager who may log in (login admin, password admin), his
 -- desktop modules, the id ranges of branch 1, the settings the program reads by id, the lookups the
 -- forms read by fixed id and two markets.
 -- Ids that the program compares with its own constants (titles, modules, settings, lookups, screens)
@@ -8,6 +8,12 @@
 -- Branch 1, the branch this installation works in (CGlobal.ThisBranch), active
 INSERT INTO [branch] ([br_id], [br_name], [br_reposit], [br_active], [br_address], [br_phone1], [br_phone2], [br_manager], [br_Computer], [br_Seed])
 VALUES (1, N'الفرع الرئيسي', 1, 1, NULL, NULL, NULL, 1, NULL, 1)
+GO
+
+-- Branch 2, a second active branch for the enable/disable branches screen (FormEnableDisableBranches);
+-- a copy of the program runs as it with BranchId 2 in its config
+INSERT INTO [branch] ([br_id], [br_name], [br_reposit], [br_active], [br_address], [br_phone1], [br_phone2], [br_manager], [br_Computer], [br_Seed])
+VALUES (2, N'الفرع الثاني', 0, 1, NULL, NULL, NULL, NULL, NULL, 2)
 GO
 
 -- Employee titles, highest first. The program compares the title name with CGlobal.title[0..4]

@@ -14,6 +14,9 @@ namespace Octopus
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // Under Mono an exception left by an event handler ends the program's windows; it is logged
+            // and shown, and the program goes on, as under .NET.
+            Application.ThreadException += (sender, e) => { ClsFenmevik.LogError(e.Exception); MessageBox.Show(e.Exception.Message); };
             Application.Run(new FormParent());
         }
     }

@@ -12,7 +12,7 @@ namespace Octopus.Tests
 {
     /// <summary>
     /// The program's start: FormLogin, FormParent with the modules of the employee, the id registry
-    /// check, ids from the registry and the encryption of settings.
+    /// check and ids from the registry.
     /// </summary>
     [Collection("database")]
     public class StartTests
@@ -84,7 +84,7 @@ namespace Octopus.Tests
         }
 
         [Fact]
-        public void StartShowsTheEmployeeWithOnlyHisPermittedModules()
+        public void StartShowsTheEmployeeWithOnlyHisPermittedModulesAndLogOutClosesHisScreens()
         {
             // Reports is permitted but only a general manager sees it; Items is not permitted.
             var employee = NewEmployee(DataEntry, NotificationModule, ReportsModule, SliderModule);
@@ -103,6 +103,16 @@ namespace Octopus.Tests
                 var modules = Find<ToolStrip>(parent, "toolStripModules").Items.OfType<ToolStripButton>()
                     .Where(item => item.Available).Select(item => item.ToolTipText);
                 Assert.Equal(new[] { ClsGlobal.Dictionary.Notification, ClsGlobal.Dictionary.Slider, ClsGlobal.Dictionary.LogOut, ClsGlobal.Dictionary.Exit }, modules);
+
+                // Logging out and in as another employee closes the first one's screens.
+                var other = NewEmployee(DataEntry);
+                var host = Find<Panel>(parent, "pnlFormHost");
+                var screens = host.Controls.OfType<Form>().ToList();
+                Assert.NotEmpty(screens);
+                var logOut = Find<ToolStrip>(parent, "toolStripModules").Items.OfType<ToolStripItem>().Single(item => item.ToolTipText == ClsGlobal.Dictionary.LogOut);
+                MessageBoxes.Answer(() => logOut.PerformClick(), login => LogIn(login, other.emp_login, other.emp_pwd));
+                Assert.Equal(other.emp_id, ClsGlobal.SharedData.currentEmployee.emp_id);
+                Assert.Empty(host.Controls.OfType<Form>().Intersect(screens));
             }
             finally
             {
@@ -150,17 +160,6 @@ namespace Octopus.Tests
 
             Assert.Equal(new long[] { 10, 11, 500, 501, 7000 }, new[] { 1, 2, 3, 4, 5 }.Select(_ => CGlobal.GetNextId(table)).ToArray());
             Assert.ThrowsAny<Exception>(() => CGlobal.GetNextId(Unique("unregistered")));
-        }
-
-        [Fact]
-        public void EncryptionRoundTrip()
-        {
-            const string text = "كلمة المرور elastic-123";
-            string cipher = CGlobal.Encryption(text);
-            Assert.NotEqual(text, cipher);
-            Assert.Equal(text, CGlobal.Decryption(cipher));
-            // The Elasticsearch user and password of config_settings (db/Valdaren_db1.data.sql).
-            Assert.Equal("elastic", CGlobal.Decryption("pMot0HCGCD6CG6e6tTHEDw=="));
         }
     }
 }

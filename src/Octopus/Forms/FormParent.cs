@@ -138,6 +138,7 @@ namespace Octopus.Forms
             CGlobal.GetBranchId();
             Replicate();
             Authenticate();
+            isLogged.Start();
             CGlobal.ImageBasePath = CGlobal.GetImagPathFtp();
             CGlobal.CrawlerImageBasePath = CGlobal.GetCrawlerImagPathFtp();
             SqlDataReader IdRegistery;
@@ -161,6 +162,8 @@ namespace Octopus.Forms
             this.Hide();
             //Sizes
             this.MinimumSize = fixedSize;
+            // Under Mono the right-to-left tool strip is laid out from the left, under the Update button.
+            toolStripModules.Padding = new Padding(Update.Right, 0, 0, 0);
 
             //Texts
             this.Text = ClsGlobal.InterfaceSettings.applicationName
@@ -618,14 +621,10 @@ namespace Octopus.Forms
             int Count = 0;
             for (int J = 0; J < myProcesses.Length; J++) // بالمرور على جميع العمليات
             {
-                try // a process that ended after GetProcesses() throws on ProcessName (seen under Mono with the short-lived Synchronizer.exe): skip it
+                if (myProcesses[J].ProcessName == ProcessName) // اذا كانت العمليه المستهدفه موجوده 
                 {
-                    if (myProcesses[J].ProcessName == ProcessName) // اذا كانت العمليه المستهدفه موجوده 
-                    {
-                        Count = Count + 1; // قم بزيادة عداد 
-                    }
+                    Count = Count + 1; // قم بزيادة عداد 
                 }
-                catch (InvalidOperationException) { }
             }
             return Count; // قم بارجاع عداد 
         }
@@ -1808,6 +1807,9 @@ namespace Octopus.Forms
             ClsGlobal.InterfaceSettings.clientForm = 1;
             ClsGlobal.InterfaceSettings.supplierForm = 1;
             ClsGlobal.InterfaceSettings.reportswarehouseForm = 1;
+            // The previous user's screens; ProcessPermissions makes the next user's.
+            foreach (Form form in pnlFormHost.Controls.OfType<Form>().ToList())
+                form.Close();
 
             // Go back to login panel
             Authenticate();
