@@ -748,7 +748,7 @@ on multiple.mpi_p_id = p_id and multiple.mpi_market_id = p_market_id ";
         /// <summary>
         /// Doubles the quotes so the text can stand inside N'...' in SQL.
         /// </summary>
-        public static string toDbString(this string text)
+        public static string toDbString(string text)
         {
             return text.Replace("'", "''");
         }
@@ -1014,5 +1014,14 @@ on multiple.mpi_p_id = p_id and multiple.mpi_market_id = p_market_id ";
             }
             return table;
         }
+    }
+
+    /// <summary>
+    /// The extension form, text.toDbString(); ClsGlobal's own is a plain method so that
+    /// toDbString(text) resolves under "using static Octopus.Classes.ClsGlobal".
+    /// </summary>
+    public static class ClsGlobalExtensions
+    {
+        public static string toDbString(this string text) { return ClsGlobal.toDbString(text); }
     }
 }

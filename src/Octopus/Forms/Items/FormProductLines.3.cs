@@ -127,8 +127,8 @@ namespace Octopus.Forms.Items
                     // The selected node's own id is excluded from the duplicate checks, so saving
                     // a record under its current names does not count as a duplicate.
                     id = long.Parse(treeViewProductLines.SelectedNode.Name.ToString());
-                    string ar_name = ClsGlobal.toDbString(TxtArName.Text);
-                    string en_name = ClsGlobal.toDbString(TxtEnName.Text);
+                    string ar_name = toDbString(TxtArName.Text);
+                    string en_name = toDbString(TxtEnName.Text);
                     // Both duplicate checks run before either result is looked at. The Arabic
                     // failure is reported first.
                     valid_ar_name=CheckRedunduntName(tree_id, ar_name, id);

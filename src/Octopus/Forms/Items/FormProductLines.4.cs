@@ -279,7 +279,7 @@ namespace Octopus.Forms.Items
                                         }
                                         else
                                         {
-                                            uom_Query = $" pav_value = N'{ClsGlobal.toDbString(attributeValue)}' ";
+                                            uom_Query = $" pav_value = N'{toDbString(attributeValue)}' ";
                                         }
 
                                         var uom_ValueQuery = $@"productAttributeValues.pav_pl_id={productLine.pl_id} and productAttributeValues.pav_title_id={LookUpTitles.attributes.GetHashCode()}
@@ -303,7 +303,7 @@ namespace Octopus.Forms.Items
                                         }
                                         else
                                         {
-                                            uom_Query = $" pav_value = N'{ClsGlobal.toDbString(attributeValue)}' ";
+                                            uom_Query = $" pav_value = N'{toDbString(attributeValue)}' ";
                                         }
 
                                         var uom_ValueQuery = $@"productAttributeValues.pav_pl_id={productLine.pl_id} and productAttributeValues.pav_title_id={LookUpTitles.attributes.GetHashCode()}
@@ -356,7 +356,7 @@ namespace Octopus.Forms.Items
                                         }
                                         else
                                         {
-                                            uom_Query = $" pav_value = N'{ClsGlobal.toDbString(oldValueBeforeChanged)}' ";
+                                            uom_Query = $" pav_value = N'{toDbString(oldValueBeforeChanged)}' ";
                                         }
 
                                         var attributeValueFromProductAttributeValuesTable_CurrentValues = new ClsFenmevik.ClsProductAttributeValues();
@@ -381,7 +381,7 @@ namespace Octopus.Forms.Items
                                         }
                                         else
                                         {
-                                            uom_Query = $" pav_value = N'{ClsGlobal.toDbString(attributeValue)}' ";
+                                            uom_Query = $" pav_value = N'{toDbString(attributeValue)}' ";
                                         }
 
                                         var uom_ValueQuery = $@"productAttributeValues.pav_pl_id={productLine.pl_id} and productAttributeValues.pav_title_id={LookUpTitles.attributes.GetHashCode()}
@@ -431,9 +431,9 @@ namespace Octopus.Forms.Items
                         {
                             string attributeValueForDelete;
                             if (item.Key.Contains(offer))
-                                attributeValueForDelete = ClsGlobal.toDbString(item.Key.Replace(offer, "").Trim());
+                                attributeValueForDelete = toDbString(item.Key.Replace(offer, "").Trim());
                             else
-                                attributeValueForDelete = ClsGlobal.toDbString(item.Key.Trim());
+                                attributeValueForDelete = toDbString(item.Key.Trim());
 
                             ClsFenmevik.ClsProductAttributeValues pavToDelete = new ClsFenmevik.ClsProductAttributeValues();
 
@@ -475,7 +475,7 @@ namespace Octopus.Forms.Items
                         #region promoting attributes
                         foreach (var item in promoteAttributesForSaving)
                         {
-                            string attributeValueForPromoting = item.Key.Contains(offer) ? ClsGlobal.toDbString(item.Key.Replace(offer, "")) : ClsGlobal.toDbString(item.Key);
+                            string attributeValueForPromoting = item.Key.Contains(offer) ? toDbString(item.Key.Replace(offer, "")) : toDbString(item.Key);
                             int newAttributeValueStatus = 0;
                             if (item.Key.Contains(offer))
                                 newAttributeValueStatus = 1;
@@ -505,7 +505,7 @@ namespace Octopus.Forms.Items
                             productAttributeValue_forPromote.pav_luv_id = lookup_value1.luv_id;
                             productAttributeValue_forPromote.pav_title_id = lookup_value1.luv_title_id;
                             productAttributeValue_forPromote.pav_value = string.IsNullOrEmpty(concatenatedValueName) ? attributeValueForPromoting : concatenatedValueName;
-                            productAttributeValue_forPromote.pav_value_en = string.IsNullOrEmpty(concatenatedValueDesc) ? item.Value == null ? "" : ClsGlobal.toDbString(item.Value) : concatenatedValueDesc;
+                            productAttributeValue_forPromote.pav_value_en = string.IsNullOrEmpty(concatenatedValueDesc) ? item.Value == null ? "" : toDbString(item.Value) : concatenatedValueDesc;
                             if (!string.IsNullOrEmpty(concatenatedValueName))
                             {
                                 productAttributeValue_forPromote.pav_uom_value = decimal.Parse(attributeValueForPromoting);
@@ -582,7 +582,7 @@ namespace Octopus.Forms.Items
 
                                 if (decimalNumber && isNumeric)
                                 {
-                                    uomQuery = ClsGlobal.toDbString(oldKey) ?? "";
+                                    uomQuery = toDbString(oldKey) ?? "";
 
                                     condtion = condtion + " (pav_value = '" + uomQuery + "' or pav_uom_value = " + uomQuery + " )";
 
@@ -594,7 +594,7 @@ namespace Octopus.Forms.Items
                                 }
                                 else
                                 {
-                                    normalValueQuery = ClsGlobal.toDbString(oldKey) ?? "";
+                                    normalValueQuery = toDbString(oldKey) ?? "";
 
                                     condtion = condtion + " pav_value = N'" + normalValueQuery + "'";
 
@@ -627,8 +627,8 @@ namespace Octopus.Forms.Items
                                         pav_pl_id = productLine.pl_id,
                                         pav_luv_id = lookup_value1.luv_id,
                                         pav_title_id = lookup_value1.luv_title_id,
-                                        pav_value = ClsGlobal.toDbString(concatenatedValueName),
-                                        pav_value_en = ClsGlobal.toDbString(concatenatedValueDesc),
+                                        pav_value = toDbString(concatenatedValueName),
+                                        pav_value_en = toDbString(concatenatedValueDesc),
                                         pav_uom_value = decimal.Parse(newKeyWithoutOffer),
                                         pav_uom_luv_id_unit = unitOfMeasureLookUpValue.luv_id,
                                         pav_uom_luv_title_id = LookUpTitles.UnitOfMeasure.GetHashCode(),
@@ -639,8 +639,8 @@ namespace Octopus.Forms.Items
                                     if (ProductAttributeValues_Objects.Rows.Count > 0)
                                     {
                                         string Query1 = $@"UPDATE excelProductValues
-                                                            SET epv_pav_value = '{ClsGlobal.toDbString(concatenatedValueName)}'
-                                                            WHERE epv_pav_value = '{ClsGlobal.toDbString(oldValueNameTrimmed)}' 
+                                                            SET epv_pav_value = '{toDbString(concatenatedValueName)}'
+                                                            WHERE epv_pav_value = '{toDbString(oldValueNameTrimmed)}' 
                                                             and epv_pav_pl_id = {long.Parse(treeViewProductLines.SelectedNode.Name)} and 
                                                             epv_pav_luv_id ={lookup_value1.luv_id}";
 
@@ -655,8 +655,8 @@ namespace Octopus.Forms.Items
                                     string query2 = $@"DELETE FROM productAttributeValues WHERE pav_pl_id ={productLineIdOfSelectedNode} and {ClsFenmevik.ClsProductAttributeValues.Column_Names.pav_luv_id}  = {lookup_value1.luv_id} ";
 
                                     if (decimalNumber && isNumeric)
-                                        query2 += " and pav_uom_value = '" + ClsGlobal.toDbString(oldKey) + "' ";
-                                    else query2 += " and pav_value = N'" + ClsGlobal.toDbString(oldKey) + "'  ";
+                                        query2 += " and pav_uom_value = '" + toDbString(oldKey) + "' ";
+                                    else query2 += " and pav_value = N'" + toDbString(oldKey) + "'  ";
 
                                     sqlCommands.Add(query2);
                                     sqlCommandsForReplication.Add(new ArrayList());
@@ -691,7 +691,7 @@ namespace Octopus.Forms.Items
 
                                 string query = $@"pav_pl_id = {productLine.pl_id} and pav_luv_id = {lookup_value1.luv_id} 
                                     and pav_title_id = {LookUpTitles.attributes.GetHashCode()}
-                                    and pav_value = N'{ClsGlobal.toDbString(oldKey)}'";
+                                    and pav_value = N'{toDbString(oldKey)}'";
                                 ClsFenmevik.ClsProductAttributeValues.Functions.GetRecord(query, out attributeValueFromProductAttributeValuesTable_OldValues);
                                 attributeValueStatusFromSavedListMemmory =
                                     attributeValueFromProductAttributeValuesTable_OldValues.status == null
@@ -703,7 +703,7 @@ namespace Octopus.Forms.Items
 
                                 string query1 = $@"pav_pl_id = {productLine.pl_id} and pav_luv_id = {lookup_value1.luv_id} 
                                     and pav_title_id = {LookUpTitles.attributes.GetHashCode()}
-                                    and pav_value = N'{ClsGlobal.toDbString(newKeyWithoutOffer.Trim())}'";
+                                    and pav_value = N'{toDbString(newKeyWithoutOffer.Trim())}'";
 
                                 ClsFenmevik.ClsProductAttributeValues.Functions.GetRecord(query1, out attributeValueFromProductAttributeValuesTable_OldValuesValue);
                                 getRelatedExcelProductsBasedOnProductAttributeValue(oldKey.Trim(), pa_luv_id, productLineIdOfSelectedNode, out ProductAttributeValues_Objects, out excelProductsNamesOfValue);
@@ -723,8 +723,8 @@ namespace Octopus.Forms.Items
                                         pav_pl_id = productLine.pl_id,
                                         pav_luv_id = lookup_value1.luv_id,
                                         pav_title_id = lookup_value1.luv_title_id,
-                                        pav_value = ClsGlobal.toDbString(newKeyWithoutOffer),
-                                        pav_value_en = ClsGlobal.toDbString(atributeInDgvValuePlusOldValue.Value),
+                                        pav_value = toDbString(newKeyWithoutOffer),
+                                        pav_value_en = toDbString(atributeInDgvValuePlusOldValue.Value),
                                         status = os == 1 ? os : 0
                                     };
                                     attributeValueFromProductAttributeValuesTable_AddedValues.AddSqlCommands(ref sqlCommands, ref sqlCommandsForReplication);
@@ -732,8 +732,8 @@ namespace Octopus.Forms.Items
                                     if (ProductAttributeValues_Objects.Rows.Count > 0)
                                     {
                                         string queryUtValue = $@"UPDATE excelProductValues
-                                                            SET epv_pav_value = N'{ClsGlobal.toDbString(newKeyWithoutOffer)}'
-                                                            WHERE epv_pav_value = N'{ClsGlobal.toDbString(oldKey.Trim())}' and epv_pav_pl_id = {long.Parse(treeViewProductLines.SelectedNode.Name)}  and epv_pav_luv_id = {lookup_value1.luv_id}";
+                                                            SET epv_pav_value = N'{toDbString(newKeyWithoutOffer)}'
+                                                            WHERE epv_pav_value = N'{toDbString(oldKey.Trim())}' and epv_pav_pl_id = {long.Parse(treeViewProductLines.SelectedNode.Name)}  and epv_pav_luv_id = {lookup_value1.luv_id}";
 
                                         sqlCommands.Add(queryUtValue);
                                         sqlCommandsForReplication.Add(new ArrayList());
@@ -741,7 +741,7 @@ namespace Octopus.Forms.Items
                                     }
 
                                     string queryD = $@"DELETE FROM productAttributeValues WHERE pav_pl_id ={long.Parse(treeViewProductLines.SelectedNode.Name)}
-                                                            and pav_value = N'{ClsGlobal.toDbString(oldKey)}'
+                                                            and pav_value = N'{toDbString(oldKey)}'
                                                             and {ClsFenmevik.ClsProductAttributeValues.Column_Names.pav_luv_id}  = {lookup_value1.luv_id} ";
 
                                     sqlCommands.Add(queryD);
@@ -756,11 +756,11 @@ namespace Octopus.Forms.Items
                                      && oldValue.Trim() != atributeInDgvValuePlusOldValue.Value.Trim())
                                 {
                                     string valueName = string.IsNullOrEmpty(atributeInDgvValuePlusOldValue.Value) ? "" :
-                                        ClsGlobal.toDbString(atributeInDgvValuePlusOldValue.Value);
+                                        toDbString(atributeInDgvValuePlusOldValue.Value);
                                     int status = os == 1 ? os : 0;
                                     string queryUpdat1e = $@"UPDATE productAttributeValues
                                             SET pav_value_en = N'{valueName}' , status = '{status}'
-                                            WHERE pav_value = N'{ClsGlobal.toDbString(newKeyWithoutOffer)}' and pav_pl_id = {long.Parse(treeViewProductLines.SelectedNode.Name)} 
+                                            WHERE pav_value = N'{toDbString(newKeyWithoutOffer)}' and pav_pl_id = {long.Parse(treeViewProductLines.SelectedNode.Name)} 
                                             and pav_luv_id = {lookup_value1.luv_id} AND pav_title_id ='{LookUpTitles.attributes.GetHashCode()}'";
 
                                     sqlCommands.Add(queryUpdat1e);
@@ -806,12 +806,12 @@ namespace Octopus.Forms.Items
                             if (uomLuvId == 0)
                             {
                                 query = $@"pav_pl_id = {productLine.pl_id} and pav_luv_id = {lookup_value1.luv_id} 
-                                               and pav_title_id = {LookUpTitles.attributes.GetHashCode()} and pav_value = N'{ClsGlobal.toDbString(comboValue)}'";
+                                               and pav_title_id = {LookUpTitles.attributes.GetHashCode()} and pav_value = N'{toDbString(comboValue)}'";
                             }
                             else
                             {
                                 query = $@"pav_pl_id = {productLine.pl_id} and pav_luv_id = {lookup_value1.luv_id} 
-                                               and pav_title_id = {LookUpTitles.attributes.GetHashCode()} and pav_uom_value = '{ClsGlobal.toDbString(comboValue)}' 
+                                               and pav_title_id = {LookUpTitles.attributes.GetHashCode()} and pav_uom_value = '{toDbString(comboValue)}' 
                                                 and pav_uom_luv_id_unit = {uomLuvId}";
                             }
 
@@ -895,7 +895,7 @@ namespace Octopus.Forms.Items
 
                             if (decimalNumber && isNumeric)
                             {
-                                valueQuery = "pav_uom_value = '" + ClsGlobal.toDbString(oldKey) + "'";
+                                valueQuery = "pav_uom_value = '" + toDbString(oldKey) + "'";
                                 oldUomName = lookupuvValues.Where(x => x.luv_id == oldUomLuvId).FirstOrDefault().luv_name;
                                 oldValueNameForExcel = oldKey + " / " + oldUomName;
                                 oldUomDesc = lookupuvValues.Where(x => x.luv_id == oldUomLuvId).FirstOrDefault().luv_desc;
@@ -905,7 +905,7 @@ namespace Octopus.Forms.Items
                             }
                             else
                             {
-                                valueQuery = "pav_value = N'" + ClsGlobal.toDbString(oldKey) + "'";
+                                valueQuery = "pav_value = N'" + toDbString(oldKey) + "'";
                                 oldValueName = oldKey;
                                 getRelatedExcelProductsBasedOnProductAttributeValue(oldValueName, pa_luv_id, productLineId, out ProductAttributeValues_Objects, out excelProductsNamesOfValue);
                             }
@@ -928,7 +928,7 @@ namespace Octopus.Forms.Items
                             if (oldKey != newItemKeyWithoutOffer || oldValue != item.Value.ToString())
                             {
                                 ArrayList excelProductValuesList = new ArrayList();
-                                ClsFenmevik.ClsExcelProductValues.Functions.GetRecords(string.Format(" epv_pav_pl_id = {0}", long.Parse(treeViewProductLines.SelectedNode.Name)) + string.Format(" and epv_pav_value = '{0}'  and epv_pav_luv_id = {1}", ClsGlobal.toDbString(oldValueName), lookup_value1.luv_id), out excelProductValuesList);
+                                ClsFenmevik.ClsExcelProductValues.Functions.GetRecords(string.Format(" epv_pav_pl_id = {0}", long.Parse(treeViewProductLines.SelectedNode.Name)) + string.Format(" and epv_pav_value = '{0}'  and epv_pav_luv_id = {1}", toDbString(oldValueName), lookup_value1.luv_id), out excelProductValuesList);
                                 List<ClsFenmevik.ClsExcelProductValues> excelProductValues = excelProductValuesList.Cast<ClsFenmevik.ClsExcelProductValues>().ToList();
 
                                 ClsFenmevik.ClsProductAttributeValues attributeValueFromProductAttributeValuesTable_AddedValues = new ClsFenmevik.ClsProductAttributeValues()
@@ -936,8 +936,8 @@ namespace Octopus.Forms.Items
                                     pav_pl_id = productLine.pl_id,
                                     pav_luv_id = lookup_value1.luv_id,
                                     pav_title_id = lookup_value1.luv_title_id,
-                                    pav_value = ClsGlobal.toDbString(concatenatedValueName),
-                                    pav_value_en = ClsGlobal.toDbString(concatenatedValueDesc),
+                                    pav_value = toDbString(concatenatedValueName),
+                                    pav_value_en = toDbString(concatenatedValueDesc),
                                     pav_uom_value = decimal.Parse(newItemKeyWithoutOffer),
                                     pav_uom_luv_id_unit = long.Parse(item.Value),
                                     pav_uom_luv_title_id = LookUpTitles.UnitOfMeasure.GetHashCode(),
@@ -948,8 +948,8 @@ namespace Octopus.Forms.Items
                                 if (ProductAttributeValues_Objects.Rows.Count > 0)
                                 {
                                     string queryUtValue = $@"UPDATE excelProductValues
-                                                            SET epv_pav_value = '{ClsGlobal.toDbString(concatenatedValueName)}'
-                                                            WHERE epv_pav_value = '{ClsGlobal.toDbString(oldValueName)}' and epv_pav_pl_id = {long.Parse(treeViewProductLines.SelectedNode.Name)} and  epv_pav_luv_id ={lookup_value1.luv_id}";
+                                                            SET epv_pav_value = '{toDbString(concatenatedValueName)}'
+                                                            WHERE epv_pav_value = '{toDbString(oldValueName)}' and epv_pav_pl_id = {long.Parse(treeViewProductLines.SelectedNode.Name)} and  epv_pav_luv_id ={lookup_value1.luv_id}";
 
                                     sqlCommands.Add(queryUtValue);
                                     sqlCommandsForReplication.Add(new ArrayList());
@@ -957,7 +957,7 @@ namespace Octopus.Forms.Items
                                 }
 
                                 string queryD = $@"DELETE FROM productAttributeValues WHERE pav_pl_id ={productLineId} and {ClsFenmevik.ClsProductAttributeValues.Column_Names.pav_luv_id}  = {lookup_value1.luv_id}
-                                                        and  pav_value = '{ClsGlobal.toDbString(oldValueName)}'  ";
+                                                        and  pav_value = '{toDbString(oldValueName)}'  ";
 
                                 sqlCommands.Add(queryD);
                                 sqlCommandsForReplication.Add(new ArrayList());
@@ -1144,8 +1144,8 @@ namespace Octopus.Forms.Items
                                 if (!string.IsNullOrEmpty(txtProductLineName.Text))
                                 {
                                     FillProductLines();
-                                    treeViewProductLines.Nodes[treeViewProductLines.Nodes.Count - 2].Expand();
-                                    treeViewProductLines.Nodes[treeViewProductLines.Nodes.Count - 2].Collapse();
+                                    treeViewProductLines.Nodes[treeViewProductLines.Nodes.Count - 1].Expand();
+                                    treeViewProductLines.Nodes[treeViewProductLines.Nodes.Count - 1].Collapse();
                                     TreeNode t = treeViewProductLines.Nodes.Find(productLineIdOld.ToString(), true).FirstOrDefault();
                                     treeViewProductLines.SelectedNode = t;
                                 }
