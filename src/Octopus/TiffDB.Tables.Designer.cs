@@ -19,8 +19,6 @@ namespace Octopus {
             
             private global::System.Data.DataColumn columnbri_item_id;
             
-            private global::System.Data.DataColumn columnbri_item_count;
-            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public branch_itemsDataTable() {
@@ -49,13 +47,6 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected branch_itemsDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn bri_br_idColumn {
                 get {
                     return this.columnbri_br_id;
@@ -72,14 +63,6 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn bri_item_countColumn {
-                get {
-                    return this.columnbri_item_count;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             protected override global::System.Data.DataTable CreateInstance() {
                 return new branch_itemsDataTable();
             }
@@ -89,7 +72,6 @@ namespace Octopus {
             internal void InitVars() {
                 this.columnbri_br_id = base.Columns["bri_br_id"];
                 this.columnbri_item_id = base.Columns["bri_item_id"];
-                this.columnbri_item_count = base.Columns["bri_item_count"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -99,14 +81,11 @@ namespace Octopus {
                 base.Columns.Add(this.columnbri_br_id);
                 this.columnbri_item_id = new global::System.Data.DataColumn("bri_item_id", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnbri_item_id);
-                this.columnbri_item_count = new global::System.Data.DataColumn("bri_item_count", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnbri_item_count);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnbri_br_id,
                                 this.columnbri_item_id}, true));
                 this.columnbri_br_id.AllowDBNull = false;
                 this.columnbri_item_id.AllowDBNull = false;
-                this.columnbri_item_count.AllowDBNull = false;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -130,20 +109,6 @@ namespace Octopus {
         public partial class clientDataTable : global::System.Data.DataTable {
             
             private global::System.Data.DataColumn columnclient_id;
-            
-            private global::System.Data.DataColumn columnclient_name;
-            
-            private global::System.Data.DataColumn columnclient_phone1;
-            
-            private global::System.Data.DataColumn columnclient_phone2;
-            
-            private global::System.Data.DataColumn columnclient_mobile;
-            
-            private global::System.Data.DataColumn columnclient_address;
-            
-            private global::System.Data.DataColumn columnclient_email;
-            
-            private global::System.Data.DataColumn columnclient_state;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
@@ -173,72 +138,9 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected clientDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn client_idColumn {
                 get {
                     return this.columnclient_id;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn client_nameColumn {
-                get {
-                    return this.columnclient_name;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn client_phone1Column {
-                get {
-                    return this.columnclient_phone1;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn client_phone2Column {
-                get {
-                    return this.columnclient_phone2;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn client_mobileColumn {
-                get {
-                    return this.columnclient_mobile;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn client_addressColumn {
-                get {
-                    return this.columnclient_address;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn client_emailColumn {
-                get {
-                    return this.columnclient_email;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn client_stateColumn {
-                get {
-                    return this.columnclient_state;
                 }
             }
             
@@ -252,13 +154,6 @@ namespace Octopus {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             internal void InitVars() {
                 this.columnclient_id = base.Columns["client_id"];
-                this.columnclient_name = base.Columns["client_name"];
-                this.columnclient_phone1 = base.Columns["client_phone1"];
-                this.columnclient_phone2 = base.Columns["client_phone2"];
-                this.columnclient_mobile = base.Columns["client_mobile"];
-                this.columnclient_address = base.Columns["client_address"];
-                this.columnclient_email = base.Columns["client_email"];
-                this.columnclient_state = base.Columns["client_state"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -266,20 +161,6 @@ namespace Octopus {
             private void InitClass() {
                 this.columnclient_id = new global::System.Data.DataColumn("client_id", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnclient_id);
-                this.columnclient_name = new global::System.Data.DataColumn("client_name", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnclient_name);
-                this.columnclient_phone1 = new global::System.Data.DataColumn("client_phone1", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnclient_phone1);
-                this.columnclient_phone2 = new global::System.Data.DataColumn("client_phone2", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnclient_phone2);
-                this.columnclient_mobile = new global::System.Data.DataColumn("client_mobile", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnclient_mobile);
-                this.columnclient_address = new global::System.Data.DataColumn("client_address", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnclient_address);
-                this.columnclient_email = new global::System.Data.DataColumn("client_email", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnclient_email);
-                this.columnclient_state = new global::System.Data.DataColumn("client_state", typeof(byte), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnclient_state);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnclient_id}, true));
                 this.columnclient_id.AllowDBNull = false;
@@ -310,31 +191,9 @@ namespace Octopus {
             
             private global::System.Data.DataColumn columnitem_type;
             
-            private global::System.Data.DataColumn columnitem_name;
-            
-            private global::System.Data.DataColumn columnitem_cost;
-            
-            private global::System.Data.DataColumn columnitem_price;
-            
-            private global::System.Data.DataColumn columnitem_dealer_price;
-            
-            private global::System.Data.DataColumn columnitem_count;
-            
             private global::System.Data.DataColumn columnitem_supplier;
             
-            private global::System.Data.DataColumn columnitem_active;
-            
             private global::System.Data.DataColumn columnitem_image;
-            
-            private global::System.Data.DataColumn columnitem_isGroup;
-            
-            private global::System.Data.DataColumn columnitem_BarCode;
-            
-            private global::System.Data.DataColumn columnitem_Description;
-            
-            private global::System.Data.DataColumn columnitem_ReorderPoint;
-            
-            private global::System.Data.DataColumn columnitem_Discount;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
@@ -364,13 +223,6 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected itemDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn item_idColumn {
                 get {
                     return this.columnitem_id;
@@ -387,46 +239,6 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn item_nameColumn {
-                get {
-                    return this.columnitem_name;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn item_costColumn {
-                get {
-                    return this.columnitem_cost;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn item_priceColumn {
-                get {
-                    return this.columnitem_price;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn item_dealer_priceColumn {
-                get {
-                    return this.columnitem_dealer_price;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn item_countColumn {
-                get {
-                    return this.columnitem_count;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn item_supplierColumn {
                 get {
                     return this.columnitem_supplier;
@@ -435,57 +247,9 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn item_activeColumn {
-                get {
-                    return this.columnitem_active;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn item_imageColumn {
                 get {
                     return this.columnitem_image;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn item_isGroupColumn {
-                get {
-                    return this.columnitem_isGroup;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn item_BarCodeColumn {
-                get {
-                    return this.columnitem_BarCode;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn item_DescriptionColumn {
-                get {
-                    return this.columnitem_Description;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn item_ReorderPointColumn {
-                get {
-                    return this.columnitem_ReorderPoint;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn item_DiscountColumn {
-                get {
-                    return this.columnitem_Discount;
                 }
             }
             
@@ -500,19 +264,8 @@ namespace Octopus {
             internal void InitVars() {
                 this.columnitem_id = base.Columns["item_id"];
                 this.columnitem_type = base.Columns["item_type"];
-                this.columnitem_name = base.Columns["item_name"];
-                this.columnitem_cost = base.Columns["item_cost"];
-                this.columnitem_price = base.Columns["item_price"];
-                this.columnitem_dealer_price = base.Columns["item_dealer_price"];
-                this.columnitem_count = base.Columns["item_count"];
                 this.columnitem_supplier = base.Columns["item_supplier"];
-                this.columnitem_active = base.Columns["item_active"];
                 this.columnitem_image = base.Columns["item_image"];
-                this.columnitem_isGroup = base.Columns["item_isGroup"];
-                this.columnitem_BarCode = base.Columns["item_BarCode"];
-                this.columnitem_Description = base.Columns["item_Description"];
-                this.columnitem_ReorderPoint = base.Columns["item_ReorderPoint"];
-                this.columnitem_Discount = base.Columns["item_Discount"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -522,44 +275,16 @@ namespace Octopus {
                 base.Columns.Add(this.columnitem_id);
                 this.columnitem_type = new global::System.Data.DataColumn("item_type", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnitem_type);
-                this.columnitem_name = new global::System.Data.DataColumn("item_name", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnitem_name);
-                this.columnitem_cost = new global::System.Data.DataColumn("item_cost", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnitem_cost);
-                this.columnitem_price = new global::System.Data.DataColumn("item_price", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnitem_price);
-                this.columnitem_dealer_price = new global::System.Data.DataColumn("item_dealer_price", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnitem_dealer_price);
-                this.columnitem_count = new global::System.Data.DataColumn("item_count", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnitem_count);
                 this.columnitem_supplier = new global::System.Data.DataColumn("item_supplier", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnitem_supplier);
-                this.columnitem_active = new global::System.Data.DataColumn("item_active", typeof(byte), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnitem_active);
                 this.columnitem_image = new global::System.Data.DataColumn("item_image", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnitem_image);
-                this.columnitem_isGroup = new global::System.Data.DataColumn("item_isGroup", typeof(byte), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnitem_isGroup);
-                this.columnitem_BarCode = new global::System.Data.DataColumn("item_BarCode", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnitem_BarCode);
-                this.columnitem_Description = new global::System.Data.DataColumn("item_Description", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnitem_Description);
-                this.columnitem_ReorderPoint = new global::System.Data.DataColumn("item_ReorderPoint", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnitem_ReorderPoint);
-                this.columnitem_Discount = new global::System.Data.DataColumn("item_Discount", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnitem_Discount);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnitem_id}, true));
                 this.columnitem_id.AllowDBNull = false;
                 this.columnitem_id.Unique = true;
                 this.columnitem_type.AllowDBNull = false;
-                this.columnitem_cost.AllowDBNull = false;
-                this.columnitem_price.AllowDBNull = false;
-                this.columnitem_count.AllowDBNull = false;
                 this.columnitem_supplier.AllowDBNull = false;
-                this.columnitem_active.AllowDBNull = false;
-                this.columnitem_ReorderPoint.AllowDBNull = false;
-                this.columnitem_Discount.AllowDBNull = false;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -583,8 +308,6 @@ namespace Octopus {
         public partial class Item_imageDataTable : global::System.Data.DataTable {
             
             private global::System.Data.DataColumn columnimage_id;
-            
-            private global::System.Data.DataColumn columnimage;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
@@ -614,24 +337,9 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected Item_imageDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn image_idColumn {
                 get {
                     return this.columnimage_id;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn imageColumn {
-                get {
-                    return this.columnimage;
                 }
             }
             
@@ -645,7 +353,6 @@ namespace Octopus {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             internal void InitVars() {
                 this.columnimage_id = base.Columns["image_id"];
-                this.columnimage = base.Columns["image"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -653,8 +360,6 @@ namespace Octopus {
             private void InitClass() {
                 this.columnimage_id = new global::System.Data.DataColumn("image_id", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnimage_id);
-                this.columnimage = new global::System.Data.DataColumn("image", typeof(byte[]), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnimage);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnimage_id}, true));
                 this.columnimage_id.AllowDBNull = false;
@@ -682,10 +387,6 @@ namespace Octopus {
         public partial class Item_TypeDataTable : global::System.Data.DataTable {
             
             private global::System.Data.DataColumn columntype_id;
-            
-            private global::System.Data.DataColumn columntype;
-            
-            private global::System.Data.DataColumn columnType_Parent;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
@@ -715,32 +416,9 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected Item_TypeDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn type_idColumn {
                 get {
                     return this.columntype_id;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn typeColumn {
-                get {
-                    return this.columntype;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn Type_ParentColumn {
-                get {
-                    return this.columnType_Parent;
                 }
             }
             
@@ -754,8 +432,6 @@ namespace Octopus {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             internal void InitVars() {
                 this.columntype_id = base.Columns["type_id"];
-                this.columntype = base.Columns["type"];
-                this.columnType_Parent = base.Columns["Type_Parent"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -763,10 +439,6 @@ namespace Octopus {
             private void InitClass() {
                 this.columntype_id = new global::System.Data.DataColumn("type_id", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columntype_id);
-                this.columntype = new global::System.Data.DataColumn("type", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntype);
-                this.columnType_Parent = new global::System.Data.DataColumn("Type_Parent", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnType_Parent);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columntype_id}, true));
                 this.columntype_id.AllowDBNull = false;
@@ -799,14 +471,6 @@ namespace Octopus {
             
             private global::System.Data.DataColumn columnorder_client;
             
-            private global::System.Data.DataColumn columnorder_status;
-            
-            private global::System.Data.DataColumn columnorder_date;
-            
-            private global::System.Data.DataColumn columnorder_discount;
-            
-            private global::System.Data.DataColumn columnorder_price;
-            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public orderDataTable() {
@@ -835,13 +499,6 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected orderDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn order_idColumn {
                 get {
                     return this.columnorder_id;
@@ -866,38 +523,6 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn order_statusColumn {
-                get {
-                    return this.columnorder_status;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn order_dateColumn {
-                get {
-                    return this.columnorder_date;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn order_discountColumn {
-                get {
-                    return this.columnorder_discount;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn order_priceColumn {
-                get {
-                    return this.columnorder_price;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             protected override global::System.Data.DataTable CreateInstance() {
                 return new orderDataTable();
             }
@@ -908,10 +533,6 @@ namespace Octopus {
                 this.columnorder_id = base.Columns["order_id"];
                 this.columnorder_branch = base.Columns["order_branch"];
                 this.columnorder_client = base.Columns["order_client"];
-                this.columnorder_status = base.Columns["order_status"];
-                this.columnorder_date = base.Columns["order_date"];
-                this.columnorder_discount = base.Columns["order_discount"];
-                this.columnorder_price = base.Columns["order_price"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -923,24 +544,12 @@ namespace Octopus {
                 base.Columns.Add(this.columnorder_branch);
                 this.columnorder_client = new global::System.Data.DataColumn("order_client", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnorder_client);
-                this.columnorder_status = new global::System.Data.DataColumn("order_status", typeof(short), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnorder_status);
-                this.columnorder_date = new global::System.Data.DataColumn("order_date", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnorder_date);
-                this.columnorder_discount = new global::System.Data.DataColumn("order_discount", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnorder_discount);
-                this.columnorder_price = new global::System.Data.DataColumn("order_price", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnorder_price);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnorder_id}, true));
                 this.columnorder_id.AllowDBNull = false;
                 this.columnorder_id.Unique = true;
                 this.columnorder_branch.AllowDBNull = false;
                 this.columnorder_client.AllowDBNull = false;
-                this.columnorder_status.AllowDBNull = false;
-                this.columnorder_date.AllowDBNull = false;
-                this.columnorder_discount.AllowDBNull = false;
-                this.columnorder_price.AllowDBNull = false;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -966,14 +575,6 @@ namespace Octopus {
             private global::System.Data.DataColumn columnori_order_id;
             
             private global::System.Data.DataColumn columnori_item_id;
-            
-            private global::System.Data.DataColumn columnori_item_count;
-            
-            private global::System.Data.DataColumn columnori_item_price;
-            
-            private global::System.Data.DataColumn columnori_item_discount;
-            
-            private global::System.Data.DataColumn columnori_item_cost;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
@@ -1003,13 +604,6 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected order_itemsDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn ori_order_idColumn {
                 get {
                     return this.columnori_order_id;
@@ -1026,38 +620,6 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn ori_item_countColumn {
-                get {
-                    return this.columnori_item_count;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn ori_item_priceColumn {
-                get {
-                    return this.columnori_item_price;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn ori_item_discountColumn {
-                get {
-                    return this.columnori_item_discount;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn ori_item_costColumn {
-                get {
-                    return this.columnori_item_cost;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             protected override global::System.Data.DataTable CreateInstance() {
                 return new order_itemsDataTable();
             }
@@ -1067,10 +629,6 @@ namespace Octopus {
             internal void InitVars() {
                 this.columnori_order_id = base.Columns["ori_order_id"];
                 this.columnori_item_id = base.Columns["ori_item_id"];
-                this.columnori_item_count = base.Columns["ori_item_count"];
-                this.columnori_item_price = base.Columns["ori_item_price"];
-                this.columnori_item_discount = base.Columns["ori_item_discount"];
-                this.columnori_item_cost = base.Columns["ori_item_cost"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1080,21 +638,11 @@ namespace Octopus {
                 base.Columns.Add(this.columnori_order_id);
                 this.columnori_item_id = new global::System.Data.DataColumn("ori_item_id", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnori_item_id);
-                this.columnori_item_count = new global::System.Data.DataColumn("ori_item_count", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnori_item_count);
-                this.columnori_item_price = new global::System.Data.DataColumn("ori_item_price", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnori_item_price);
-                this.columnori_item_discount = new global::System.Data.DataColumn("ori_item_discount", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnori_item_discount);
-                this.columnori_item_cost = new global::System.Data.DataColumn("ori_item_cost", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnori_item_cost);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnori_order_id,
                                 this.columnori_item_id}, true));
                 this.columnori_order_id.AllowDBNull = false;
                 this.columnori_item_id.AllowDBNull = false;
-                this.columnori_item_count.AllowDBNull = false;
-                this.columnori_item_price.AllowDBNull = false;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1117,17 +665,7 @@ namespace Octopus {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class paymentDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columnpay_id;
-            
             private global::System.Data.DataColumn columnpay_order_id;
-            
-            private global::System.Data.DataColumn columnpay_type;
-            
-            private global::System.Data.DataColumn columnpay_date;
-            
-            private global::System.Data.DataColumn columnpay_amount;
-            
-            private global::System.Data.DataColumn columnpay_status;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
@@ -1157,56 +695,9 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected paymentDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn pay_idColumn {
-                get {
-                    return this.columnpay_id;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn pay_order_idColumn {
                 get {
                     return this.columnpay_order_id;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn pay_typeColumn {
-                get {
-                    return this.columnpay_type;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn pay_dateColumn {
-                get {
-                    return this.columnpay_date;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn pay_amountColumn {
-                get {
-                    return this.columnpay_amount;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn pay_statusColumn {
-                get {
-                    return this.columnpay_status;
                 }
             }
             
@@ -1219,38 +710,15 @@ namespace Octopus {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             internal void InitVars() {
-                this.columnpay_id = base.Columns["pay_id"];
                 this.columnpay_order_id = base.Columns["pay_order_id"];
-                this.columnpay_type = base.Columns["pay_type"];
-                this.columnpay_date = base.Columns["pay_date"];
-                this.columnpay_amount = base.Columns["pay_amount"];
-                this.columnpay_status = base.Columns["pay_status"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             private void InitClass() {
-                this.columnpay_id = new global::System.Data.DataColumn("pay_id", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnpay_id);
                 this.columnpay_order_id = new global::System.Data.DataColumn("pay_order_id", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnpay_order_id);
-                this.columnpay_type = new global::System.Data.DataColumn("pay_type", typeof(short), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnpay_type);
-                this.columnpay_date = new global::System.Data.DataColumn("pay_date", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnpay_date);
-                this.columnpay_amount = new global::System.Data.DataColumn("pay_amount", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnpay_amount);
-                this.columnpay_status = new global::System.Data.DataColumn("pay_status", typeof(short), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnpay_status);
-                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
-                                this.columnpay_id}, true));
-                this.columnpay_id.AllowDBNull = false;
-                this.columnpay_id.Unique = true;
                 this.columnpay_order_id.AllowDBNull = false;
-                this.columnpay_type.AllowDBNull = false;
-                this.columnpay_date.AllowDBNull = false;
-                this.columnpay_amount.AllowDBNull = false;
-                this.columnpay_status.AllowDBNull = false;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1274,10 +742,6 @@ namespace Octopus {
         public partial class permissionDataTable : global::System.Data.DataTable {
             
             private global::System.Data.DataColumn columnperm_emp_id;
-            
-            private global::System.Data.DataColumn columnperm_module;
-            
-            private global::System.Data.DataColumn columnperm_type;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
@@ -1307,32 +771,9 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected permissionDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn perm_emp_idColumn {
                 get {
                     return this.columnperm_emp_id;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn perm_moduleColumn {
-                get {
-                    return this.columnperm_module;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn perm_typeColumn {
-                get {
-                    return this.columnperm_type;
                 }
             }
             
@@ -1346,8 +787,6 @@ namespace Octopus {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             internal void InitVars() {
                 this.columnperm_emp_id = base.Columns["perm_emp_id"];
-                this.columnperm_module = base.Columns["perm_module"];
-                this.columnperm_type = base.Columns["perm_type"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1355,16 +794,7 @@ namespace Octopus {
             private void InitClass() {
                 this.columnperm_emp_id = new global::System.Data.DataColumn("perm_emp_id", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnperm_emp_id);
-                this.columnperm_module = new global::System.Data.DataColumn("perm_module", typeof(short), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnperm_module);
-                this.columnperm_type = new global::System.Data.DataColumn("perm_type", typeof(short), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnperm_type);
-                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
-                                this.columnperm_emp_id,
-                                this.columnperm_module}, true));
                 this.columnperm_emp_id.AllowDBNull = false;
-                this.columnperm_module.AllowDBNull = false;
-                this.columnperm_type.AllowDBNull = false;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1390,12 +820,6 @@ namespace Octopus {
             private global::System.Data.DataColumn columnshi_ship_id;
             
             private global::System.Data.DataColumn columnshi_item_id;
-            
-            private global::System.Data.DataColumn columnshi_item_count;
-            
-            private global::System.Data.DataColumn columnshi_item_cost;
-            
-            private global::System.Data.DataColumn columnshi_item_sold;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
@@ -1425,13 +849,6 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected ship_itemsDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn shi_ship_idColumn {
                 get {
                     return this.columnshi_ship_id;
@@ -1448,30 +865,6 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn shi_item_countColumn {
-                get {
-                    return this.columnshi_item_count;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn shi_item_costColumn {
-                get {
-                    return this.columnshi_item_cost;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn shi_item_soldColumn {
-                get {
-                    return this.columnshi_item_sold;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             protected override global::System.Data.DataTable CreateInstance() {
                 return new ship_itemsDataTable();
             }
@@ -1481,9 +874,6 @@ namespace Octopus {
             internal void InitVars() {
                 this.columnshi_ship_id = base.Columns["shi_ship_id"];
                 this.columnshi_item_id = base.Columns["shi_item_id"];
-                this.columnshi_item_count = base.Columns["shi_item_count"];
-                this.columnshi_item_cost = base.Columns["shi_item_cost"];
-                this.columnshi_item_sold = base.Columns["shi_item_sold"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1493,20 +883,11 @@ namespace Octopus {
                 base.Columns.Add(this.columnshi_ship_id);
                 this.columnshi_item_id = new global::System.Data.DataColumn("shi_item_id", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnshi_item_id);
-                this.columnshi_item_count = new global::System.Data.DataColumn("shi_item_count", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnshi_item_count);
-                this.columnshi_item_cost = new global::System.Data.DataColumn("shi_item_cost", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnshi_item_cost);
-                this.columnshi_item_sold = new global::System.Data.DataColumn("shi_item_sold", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnshi_item_sold);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnshi_ship_id,
                                 this.columnshi_item_id}, true));
                 this.columnshi_ship_id.AllowDBNull = false;
                 this.columnshi_item_id.AllowDBNull = false;
-                this.columnshi_item_count.AllowDBNull = false;
-                this.columnshi_item_cost.AllowDBNull = false;
-                this.columnshi_item_sold.AllowDBNull = false;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1531,13 +912,9 @@ namespace Octopus {
             
             private global::System.Data.DataColumn columnship_id;
             
-            private global::System.Data.DataColumn columnship_date;
-            
             private global::System.Data.DataColumn columnship_destination;
             
             private global::System.Data.DataColumn columnship_supplier;
-            
-            private global::System.Data.DataColumn columnship_cost;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
@@ -1567,24 +944,9 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected shipmentDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn ship_idColumn {
                 get {
                     return this.columnship_id;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn ship_dateColumn {
-                get {
-                    return this.columnship_date;
                 }
             }
             
@@ -1606,14 +968,6 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn ship_costColumn {
-                get {
-                    return this.columnship_cost;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             protected override global::System.Data.DataTable CreateInstance() {
                 return new shipmentDataTable();
             }
@@ -1622,10 +976,8 @@ namespace Octopus {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             internal void InitVars() {
                 this.columnship_id = base.Columns["ship_id"];
-                this.columnship_date = base.Columns["ship_date"];
                 this.columnship_destination = base.Columns["ship_destination"];
                 this.columnship_supplier = base.Columns["ship_supplier"];
-                this.columnship_cost = base.Columns["ship_cost"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1633,22 +985,16 @@ namespace Octopus {
             private void InitClass() {
                 this.columnship_id = new global::System.Data.DataColumn("ship_id", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnship_id);
-                this.columnship_date = new global::System.Data.DataColumn("ship_date", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnship_date);
                 this.columnship_destination = new global::System.Data.DataColumn("ship_destination", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnship_destination);
                 this.columnship_supplier = new global::System.Data.DataColumn("ship_supplier", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnship_supplier);
-                this.columnship_cost = new global::System.Data.DataColumn("ship_cost", typeof(double), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnship_cost);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnship_id}, true));
                 this.columnship_id.AllowDBNull = false;
                 this.columnship_id.Unique = true;
-                this.columnship_date.AllowDBNull = false;
                 this.columnship_destination.AllowDBNull = false;
                 this.columnship_supplier.AllowDBNull = false;
-                this.columnship_cost.AllowDBNull = false;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1671,19 +1017,11 @@ namespace Octopus {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class alertDataTable : global::System.Data.DataTable {
             
-            private global::System.Data.DataColumn columnalert_id;
-            
             private global::System.Data.DataColumn columnalert_branch;
             
             private global::System.Data.DataColumn columnalert_emp;
             
-            private global::System.Data.DataColumn columnalert_date;
-            
             private global::System.Data.DataColumn columnalert_snooze;
-            
-            private global::System.Data.DataColumn columnalert_type;
-            
-            private global::System.Data.DataColumn columnalert_entity;
             
             private global::System.Data.DataColumn columnalert_period;
             
@@ -1715,21 +1053,6 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected alertDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn alert_idColumn {
-                get {
-                    return this.columnalert_id;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn alert_branchColumn {
                 get {
                     return this.columnalert_branch;
@@ -1746,33 +1069,9 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn alert_dateColumn {
-                get {
-                    return this.columnalert_date;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn alert_snoozeColumn {
                 get {
                     return this.columnalert_snooze;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn alert_typeColumn {
-                get {
-                    return this.columnalert_type;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn alert_entityColumn {
-                get {
-                    return this.columnalert_entity;
                 }
             }
             
@@ -1793,43 +1092,24 @@ namespace Octopus {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             internal void InitVars() {
-                this.columnalert_id = base.Columns["alert_id"];
                 this.columnalert_branch = base.Columns["alert_branch"];
                 this.columnalert_emp = base.Columns["alert_emp"];
-                this.columnalert_date = base.Columns["alert_date"];
                 this.columnalert_snooze = base.Columns["alert_snooze"];
-                this.columnalert_type = base.Columns["alert_type"];
-                this.columnalert_entity = base.Columns["alert_entity"];
                 this.columnalert_period = base.Columns["alert_period"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             private void InitClass() {
-                this.columnalert_id = new global::System.Data.DataColumn("alert_id", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnalert_id);
                 this.columnalert_branch = new global::System.Data.DataColumn("alert_branch", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnalert_branch);
                 this.columnalert_emp = new global::System.Data.DataColumn("alert_emp", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnalert_emp);
-                this.columnalert_date = new global::System.Data.DataColumn("alert_date", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnalert_date);
                 this.columnalert_snooze = new global::System.Data.DataColumn("alert_snooze", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnalert_snooze);
-                this.columnalert_type = new global::System.Data.DataColumn("alert_type", typeof(short), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnalert_type);
-                this.columnalert_entity = new global::System.Data.DataColumn("alert_entity", typeof(long), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnalert_entity);
                 this.columnalert_period = new global::System.Data.DataColumn("alert_period", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnalert_period);
-                this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
-                                this.columnalert_id}, true));
-                this.columnalert_id.AllowDBNull = false;
-                this.columnalert_id.Unique = true;
                 this.columnalert_branch.AllowDBNull = false;
-                this.columnalert_date.AllowDBNull = false;
-                this.columnalert_type.AllowDBNull = false;
-                this.columnalert_entity.AllowDBNull = false;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1896,13 +1176,6 @@ namespace Octopus {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected RelocationDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2104,13 +1377,6 @@ namespace Octopus {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected OrderSearchDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2324,13 +1590,6 @@ namespace Octopus {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected ordersDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2612,13 +1871,6 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected ShipSearchDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn ship_idColumn {
                 get {
                     return this.columnship_id;
@@ -2773,13 +2025,6 @@ namespace Octopus {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected OrderDetailsDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -2992,13 +2237,6 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected paid1DataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn order_idColumn {
                 get {
                     return this.columnorder_id;
@@ -3084,13 +2322,6 @@ namespace Octopus {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected unpaid1DataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3186,13 +2417,6 @@ namespace Octopus {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected TmpRelocationDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3320,13 +2544,6 @@ namespace Octopus {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected Order_empDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3459,13 +2676,6 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected Group_itemDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn Gr_IdColumn {
                 get {
                     return this.columnGr_Id;
@@ -3579,13 +2789,6 @@ namespace Octopus {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected triggered_Order_Items_ViewDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3760,13 +2963,6 @@ namespace Octopus {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected triggered_orderDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -3957,13 +3153,6 @@ namespace Octopus {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected triggered_order_itemsDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4167,13 +3356,6 @@ namespace Octopus {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected AvailableItemsDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4430,13 +3612,6 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected Account_GuideDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn Account_IDColumn {
                 get {
                     return this.columnAccount_ID;
@@ -4609,13 +3784,6 @@ namespace Octopus {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected InvoicesDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -4800,13 +3968,6 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected Account_NotesDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn An_IDColumn {
                 get {
                     return this.columnAn_ID;
@@ -4928,13 +4089,6 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected Annual_AccountsDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn Annual_IDColumn {
                 get {
                     return this.columnAnnual_ID;
@@ -5049,13 +4203,6 @@ namespace Octopus {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected Cheque_DetailsDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5179,13 +4326,6 @@ namespace Octopus {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected Invoice_ItemsDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5328,13 +4468,6 @@ namespace Octopus {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected NotesDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5514,13 +4647,6 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected Order_InvoiceDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn OrderIn_order_idColumn {
                 get {
                     return this.columnOrderIn_order_id;
@@ -5628,13 +4754,6 @@ namespace Octopus {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected employeeDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5809,10 +4928,6 @@ namespace Octopus {
             
             private global::System.Data.DataColumn columntitle_id;
             
-            private global::System.Data.DataColumn columntitle_level;
-            
-            private global::System.Data.DataColumn columntitle_name;
-            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public titlesDataTable() {
@@ -5841,32 +4956,9 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected titlesDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn title_idColumn {
                 get {
                     return this.columntitle_id;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn title_levelColumn {
-                get {
-                    return this.columntitle_level;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn title_nameColumn {
-                get {
-                    return this.columntitle_name;
                 }
             }
             
@@ -5880,8 +4972,6 @@ namespace Octopus {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             internal void InitVars() {
                 this.columntitle_id = base.Columns["title_id"];
-                this.columntitle_level = base.Columns["title_level"];
-                this.columntitle_name = base.Columns["title_name"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -5889,10 +4979,6 @@ namespace Octopus {
             private void InitClass() {
                 this.columntitle_id = new global::System.Data.DataColumn("title_id", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columntitle_id);
-                this.columntitle_level = new global::System.Data.DataColumn("title_level", typeof(int), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntitle_level);
-                this.columntitle_name = new global::System.Data.DataColumn("title_name", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columntitle_name);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columntitle_id}, true));
                 this.columntitle_id.AllowDBNull = false;
@@ -5992,24 +5078,6 @@ namespace Octopus {
             
             private global::System.Data.DataColumn columnsupp_id;
             
-            private global::System.Data.DataColumn columnsupp_name;
-            
-            private global::System.Data.DataColumn columnsupp_phone1;
-            
-            private global::System.Data.DataColumn columnsupp_phone2;
-            
-            private global::System.Data.DataColumn columnsupp_address;
-            
-            private global::System.Data.DataColumn columnsupp_contactName;
-            
-            private global::System.Data.DataColumn columnsupp_contactPhone;
-            
-            private global::System.Data.DataColumn columnsupp_contactAddress;
-            
-            private global::System.Data.DataColumn columnsupp_contactEmail;
-            
-            private global::System.Data.DataColumn columnsupp_active;
-            
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public supplierDataTable() {
@@ -6038,88 +5106,9 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected supplierDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn supp_idColumn {
                 get {
                     return this.columnsupp_id;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn supp_nameColumn {
-                get {
-                    return this.columnsupp_name;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn supp_phone1Column {
-                get {
-                    return this.columnsupp_phone1;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn supp_phone2Column {
-                get {
-                    return this.columnsupp_phone2;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn supp_addressColumn {
-                get {
-                    return this.columnsupp_address;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn supp_contactNameColumn {
-                get {
-                    return this.columnsupp_contactName;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn supp_contactPhoneColumn {
-                get {
-                    return this.columnsupp_contactPhone;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn supp_contactAddressColumn {
-                get {
-                    return this.columnsupp_contactAddress;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn supp_contactEmailColumn {
-                get {
-                    return this.columnsupp_contactEmail;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn supp_activeColumn {
-                get {
-                    return this.columnsupp_active;
                 }
             }
             
@@ -6133,15 +5122,6 @@ namespace Octopus {
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             internal void InitVars() {
                 this.columnsupp_id = base.Columns["supp_id"];
-                this.columnsupp_name = base.Columns["supp_name"];
-                this.columnsupp_phone1 = base.Columns["supp_phone1"];
-                this.columnsupp_phone2 = base.Columns["supp_phone2"];
-                this.columnsupp_address = base.Columns["supp_address"];
-                this.columnsupp_contactName = base.Columns["supp_contactName"];
-                this.columnsupp_contactPhone = base.Columns["supp_contactPhone"];
-                this.columnsupp_contactAddress = base.Columns["supp_contactAddress"];
-                this.columnsupp_contactEmail = base.Columns["supp_contactEmail"];
-                this.columnsupp_active = base.Columns["supp_active"];
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -6149,29 +5129,10 @@ namespace Octopus {
             private void InitClass() {
                 this.columnsupp_id = new global::System.Data.DataColumn("supp_id", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnsupp_id);
-                this.columnsupp_name = new global::System.Data.DataColumn("supp_name", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsupp_name);
-                this.columnsupp_phone1 = new global::System.Data.DataColumn("supp_phone1", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsupp_phone1);
-                this.columnsupp_phone2 = new global::System.Data.DataColumn("supp_phone2", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsupp_phone2);
-                this.columnsupp_address = new global::System.Data.DataColumn("supp_address", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsupp_address);
-                this.columnsupp_contactName = new global::System.Data.DataColumn("supp_contactName", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsupp_contactName);
-                this.columnsupp_contactPhone = new global::System.Data.DataColumn("supp_contactPhone", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsupp_contactPhone);
-                this.columnsupp_contactAddress = new global::System.Data.DataColumn("supp_contactAddress", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsupp_contactAddress);
-                this.columnsupp_contactEmail = new global::System.Data.DataColumn("supp_contactEmail", typeof(string), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsupp_contactEmail);
-                this.columnsupp_active = new global::System.Data.DataColumn("supp_active", typeof(byte), null, global::System.Data.MappingType.Element);
-                base.Columns.Add(this.columnsupp_active);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnsupp_id}, true));
                 this.columnsupp_id.AllowDBNull = false;
                 this.columnsupp_id.Unique = true;
-                this.columnsupp_active.AllowDBNull = false;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -6242,13 +5203,6 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected branchDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn br_idColumn {
                 get {
                     return this.columnbr_id;
@@ -6257,73 +5211,9 @@ namespace Octopus {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn br_nameColumn {
-                get {
-                    return this.columnbr_name;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn br_repositColumn {
-                get {
-                    return this.columnbr_reposit;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn br_activeColumn {
-                get {
-                    return this.columnbr_active;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn br_addressColumn {
-                get {
-                    return this.columnbr_address;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn br_phone1Column {
-                get {
-                    return this.columnbr_phone1;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn br_phone2Column {
-                get {
-                    return this.columnbr_phone2;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
             public global::System.Data.DataColumn br_managerColumn {
                 get {
                     return this.columnbr_manager;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn br_ComputerColumn {
-                get {
-                    return this.columnbr_Computer;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            public global::System.Data.DataColumn br_SeedColumn {
-                get {
-                    return this.columnbr_Seed;
                 }
             }
             
@@ -6424,13 +5314,6 @@ namespace Octopus {
                 }
                 this.Prefix = table.Prefix;
                 this.MinimumCapacity = table.MinimumCapacity;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
-            protected TmpPaysDataTable(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) : 
-                    base(info, context) {
-                this.InitVars();
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
