@@ -263,6 +263,35 @@ namespace Octopus.Tests
             Assert.Contains(Logs(product.ep_id), l => l.Contains("حذف السلعة  [ زيت " + key));
         }
 
+        [Fact]
+        public void ProductIsDeletedWithTheSearchNotOpen()
+        {
+            string key = Key();
+            var product = NewExcelProduct(NewLine(key), "زيت " + key);
+            using (var form = Open(product.ep_id))
+                Assert.Contains("تم الحذف", Click(form, "btn_deleteproduct"));
+            Assert.Null(Read(product.ep_id));
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void ProductOfATopLevelLineOpens(bool withType)
+        {
+            string key = Key();
+            var type = new ClsItem_Type(CGlobal.GetNextId(Table_Names.Item_Type)) { type = "أغذية " + key, type_EnName = "Type " + key };
+            Assert.True(type.Add());
+            var line = new ClsProductLines(CGlobal.GetNextId(Table_Names.productLines)) { pl_name = "شركة " + key, pl_EnName = "Line " + key, pl_prim_type = withType ? type.type_id : (long?)null };
+            Assert.True(line.Add());
+            var product = NewExcelProduct(line, "زيت " + key);
+            using (var search = new FormExtendedExcelProducts())
+            using (var form = search.CreateEditForm(product.ep_id))
+            {
+                Assert.Empty(MessageBoxes.Answer(form.Show));
+                Assert.Equal("زيت " + key, Find<TextBox>(form, "txtnameAR").Text);
+            }
+        }
+
         [Theory]
         [InlineData("cart", "هذه السلعة مستخدمة في سلة المشتريات لمجموعة من المستخدمين ولا يمكن حذفها")]
         [InlineData("favourite", "هذه السلعة مستخدمة كسلعة مفضلة لمستخدمين الموبايل ابليكيشن ولا يمكن حذفها")]

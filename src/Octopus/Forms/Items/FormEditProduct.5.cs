@@ -35,10 +35,12 @@ namespace Octopus.Forms.Items
 
                     ClsItem_Type get_item_type = new ClsItem_Type();
                     ClsItem_Type.Functions.GetRecord(string.Format("type_id = {0}", get_productline.pl_prim_type), out get_item_type);
-                    ItemTypes.SelectedValue = get_item_type.Type_Parent;
+                    if (get_item_type?.Type_Parent != null)
+                        ItemTypes.SelectedValue = get_item_type.Type_Parent;
                     // Order matters: the type is set first, then the parent line, then the child
                     // line, since each combo is expected to depend on the one before it.
-                    cb_Productline.SelectedValue = get_productline.pl_parent;
+                    if (get_productline.pl_parent != null)
+                        cb_Productline.SelectedValue = get_productline.pl_parent;
                     cb_SonProduct.SelectedValue = get_productline.pl_id;
                     // Selecting cb_SonProduct first makes its SelectedValue the product line id
                     // used here.
@@ -870,14 +872,16 @@ namespace Octopus.Forms.Items
                         MessageBox.Show("تم الحذف", "معلومة",
            MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         this.Hide();
+                        // Under Mono a hidden dialog stays modal: the result ends its ShowDialog, as hiding does on .NET.
+                        DialogResult = DialogResult.Cancel;
 
                         // The list form is looked up by name among the open forms, and its search
-                        // is re-run so the deleted product disappears from the list.
+                        // is re-run so the deleted product disappears from the list (when it is open).
                         FormExtendedExcelProducts ff = (FormExtendedExcelProducts)System.Windows.Forms.Application.OpenForms["FormExtendedExcelProducts"];
                         if ((excelProducts.ep_isOffer != null || excelProducts.ep_isBundle != null))
-                            ff.search_btn.PerformClick();
+                            ff?.search_btn.PerformClick();
                         else
-                            ff.search_btn.PerformClick();
+                            ff?.search_btn.PerformClick();
 
                     }
                 }

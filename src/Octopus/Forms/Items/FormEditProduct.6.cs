@@ -75,9 +75,11 @@ namespace Octopus.Forms.Items
                 {
                     ClsItem_Type primaryType = new ClsItem_Type(productLine.pl_prim_type.Value);
                     primaryType.GetRecord();
-                    ItemTypes.SelectedValue = primaryType.Type_Parent;
+                    if (primaryType.Type_Parent != null)
+                        ItemTypes.SelectedValue = primaryType.Type_Parent;
                     LoadComboOfSecondLevelProductLines();
-                    cb_Productline.SelectedValue = productLine.pl_parent;
+                    if (productLine.pl_parent != null)
+                        cb_Productline.SelectedValue = productLine.pl_parent;
                     cb_SonProduct.SelectedValue = productLine.pl_id;
                     loadcombo_attributevalue();
                 }
