@@ -1,13 +1,12 @@
 // Stand-in for Elasticsearch 7 (the real server can't be had here). An HTTP server on 127.0.0.1
 // that answers the calls Octopus makes, in Elasticsearch 7's JSON, from the documents it was
 // given:
-//   GET|HEAD /                      cluster information (with the product header NEST 7.17 checks)
+//   GET /                           cluster information (with the product header NEST 7.17 checks)
 //   HEAD|PUT|DELETE /{index}        does the index exist, create it, delete it
 //   POST /{index}/_doc              index a document under a new id
-//   PUT|POST /{index}/_doc/{id}     index a document under that id
-//   GET|POST /{index}/_search       search: match (operator, fuzziness), multi_match, dis_max,
-//                                   bool, query_string (wildcards), span_near (span_multi fuzzy),
-//                                   fuzzy, term, match_all and percolate (stored queries)
+//   PUT /{index}/_doc/{id}          index a document under that id
+//   POST /{index}/_search           search: match (operator, fuzziness), multi_match, dis_max,
+//                                   bool (must, should) and percolate (stored queries); size
 // Text is analysed the same way for every field: lower case, the Arabic letters that are often
 // mixed up written in one form (أ إ آ → ا, ة → ه, ى → ي), diacritics dropped, split into words.
 // The indexes are kept in memory. Option: --port N (9200).
@@ -197,12 +196,11 @@ public class Server
     private JsonObject Search(string indexName, Store.Index index, JsonObject request)
     {
         int size = request["size"]?.GetValue<int>() ?? 10;
-        int from = request["from"]?.GetValue<int>() ?? 0;
         var matches = Matches(index, request["query"]);
         // Best score first; equal scores keep the order the documents were indexed in.
         var ordered = matches.Select((m, i) => (m.Id, m.Score, i)).OrderByDescending(m => m.Score).ThenBy(m => m.i).ToList();
         var hits = new JsonArray();
-        foreach (var match in ordered.Skip(from).Take(size))
+        foreach (var match in ordered.Take(size))
         {
             hits.Add(new JsonObject
             {

@@ -36,11 +36,11 @@ namespace Microsoft.Office.Interop.Excel
         public Workbooks Workbooks { get; } = new Workbooks();
 
         /// <summary>
-        /// Visible only records the wish; nothing is shown.
+        /// Nothing is shown.
         /// </summary>
-        public bool Visible { get; set; }
+        public bool Visible { set { } }
 
-        public Worksheet ActiveSheet
+        public _Worksheet ActiveSheet
         {
             get { return Workbooks.Last?.ActiveSheet; }
         }
@@ -61,9 +61,9 @@ namespace Microsoft.Office.Interop.Excel
 
     public class Workbooks
     {
-        private readonly List<Workbook> _workbooks = new List<Workbook>();
+        private readonly List<_Workbook> _workbooks = new List<_Workbook>();
 
-        internal Workbook Last
+        internal _Workbook Last
         {
             get { return _workbooks.Count > 0 ? _workbooks[_workbooks.Count - 1] : null; }
         }
@@ -71,16 +71,16 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>
         /// A new workbook with one empty sheet, "Sheet1".
         /// </summary>
-        public Workbook Add(object template)
+        public _Workbook Add(object template)
         {
-            Workbook workbook = new Workbook();
+            _Workbook workbook = new _Workbook();
             _workbooks.Add(workbook);
             return workbook;
         }
 
         internal void CloseAll()
         {
-            foreach (Workbook workbook in _workbooks)
+            foreach (_Workbook workbook in _workbooks)
                 workbook.Close(false);
             _workbooks.Clear();
         }
@@ -89,11 +89,11 @@ namespace Microsoft.Office.Interop.Excel
     public class _Workbook
     {
         internal readonly XLWorkbook Book = new XLWorkbook();
-        private readonly Worksheet _sheet;
+        private readonly _Worksheet _sheet;
 
         internal _Workbook()
         {
-            _sheet = new Worksheet(this, Book.Worksheets.Add("Sheet1"));
+            _sheet = new _Worksheet(this, Book.Worksheets.Add("Sheet1"));
         }
 
         public Sheets Sheets
@@ -101,14 +101,14 @@ namespace Microsoft.Office.Interop.Excel
             get { return new Sheets(this); }
         }
 
-        public Worksheet ActiveSheet
+        public _Worksheet ActiveSheet
         {
             get { return _sheet; }
         }
 
-        internal Worksheet Sheet(string name)
+        internal _Worksheet Sheet(string name)
         {
-            return _sheet.Sheet.Name == name ? _sheet : new Worksheet(this, Book.Worksheet(name));
+            return _sheet.Sheet.Name == name ? _sheet : new _Worksheet(this, Book.Worksheet(name));
         }
 
         internal string FileName { get; private set; }
@@ -124,16 +124,12 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>
         /// With SaveChanges, a workbook saved before is written again.
         /// </summary>
-        public void Close(object SaveChanges = null, object Filename = null, object RouteWorkbook = null)
+        public void Close(object SaveChanges)
         {
             if (SaveChanges is bool save && save && FileName != null)
                 Book.SaveAs(FileName);
             Book.Dispose();
         }
-    }
-
-    public class Workbook : _Workbook
-    {
     }
 
     public class Sheets
@@ -145,7 +141,7 @@ namespace Microsoft.Office.Interop.Excel
             _workbook = workbook;
         }
 
-        public Worksheet this[object index]
+        public _Worksheet this[object index]
         {
             get { return _workbook.Sheet((string)index); }
         }
@@ -177,7 +173,6 @@ namespace Microsoft.Office.Interop.Excel
 
         public bool DisplayRightToLeft
         {
-            get { return Sheet.RightToLeft; }
             set { Sheet.RightToLeft = value; }
         }
 
@@ -189,18 +184,9 @@ namespace Microsoft.Office.Interop.Excel
             return new Range(Sheet, Sheet.Range((string)Cell1 + ":" + (string)(Cell2 ?? Cell1)));
         }
 
-        public void SaveAs(string Filename, object FileFormat = null, object Password = null, object WriteResPassword = null,
-            object ReadOnlyRecommended = null, object CreateBackup = null, object AddToMru = null, object TextCodepage = null,
-            object TextVisualLayout = null, object Local = null)
+        public void SaveAs(string Filename)
         {
             _workbook.SaveAs(Filename);
-        }
-    }
-
-    public class Worksheet : _Worksheet
-    {
-        internal Worksheet(_Workbook workbook, IXLWorksheet sheet) : base(workbook, sheet)
-        {
         }
     }
 
@@ -223,7 +209,6 @@ namespace Microsoft.Office.Interop.Excel
         /// </summary>
         public object this[object RowIndex, object ColumnIndex]
         {
-            get { return new Range(_sheet, _sheet.Cell(Convert.ToInt32(RowIndex), Convert.ToInt32(ColumnIndex)).AsRange()); }
             set { _sheet.Cell(Convert.ToInt32(RowIndex), Convert.ToInt32(ColumnIndex)).Value = value; }
         }
 
@@ -238,13 +223,7 @@ namespace Microsoft.Office.Interop.Excel
 
         public object ColumnWidth
         {
-            set
-            {
-                if (_range == null)
-                    _sheet.ColumnsUsed().Width = Convert.ToDouble(value);
-                else
-                    _range.FirstColumn().WorksheetColumn().Width = Convert.ToDouble(value);
-            }
+            set { _sheet.ColumnsUsed().Width = Convert.ToDouble(value); }
         }
 
         public object AutoFit()

@@ -45,22 +45,14 @@ namespace Reg
 
         static bool SplitRoot(string key, out string path)
         {
-            foreach (string r in new[] { "HKEY_LOCAL_MACHINE", "HKLM" })
-                if (key.StartsWith(r, StringComparison.OrdinalIgnoreCase))
-                {
-                    path = key.Substring(r.Length).Trim('\\');
-                    return true;
-                }
-            path = null;
-            return false;
+            path = key.StartsWith("HKLM", StringComparison.OrdinalIgnoreCase) ? key.Substring(4) : null;
+            return path != null;
         }
 
-        // Opens (or makes) the key for writing. Without backslashes the path is matched part by
+        // Opens (or makes) the key for writing. The path, its backslashes lost, is matched part by
         // part against the names of the keys that exist; what is left over becomes a new key.
         static RegistryKey Open(RegistryKey root, string path)
         {
-            if (path.IndexOf('\\') >= 0 || path.Length == 0)
-                return root.CreateSubKey(path);
             RegistryKey current = root;
             while (path.Length > 0)
             {

@@ -2,8 +2,8 @@
 // Catalog: one SQLite file per Initial Catalog, made from db/<Catalog>.sql and db/<Catalog>.data.sql
 // when it does not exist yet; it also keeps the schema's procedures and functions (their T-SQL
 // text is stored in the table _tsql_modules of the file). Engine: one per client connection; runs
-// a batch statement by statement (the small interpreter for DECLARE, SET, IF, WHILE, BEGIN/END,
-// EXEC, RETURN and transactions), hands plain statements to SQLite and returns typed results.
+// a batch statement by statement (the small interpreter for SET, IF, BEGIN/END, EXEC and
+// transactions), hands plain statements to SQLite and returns typed results.
 using System.Data;
 using Microsoft.Data.Sqlite;
 
@@ -26,16 +26,12 @@ sealed class NullSink : ISink
 
 sealed class OutCol { public string Name; public SqlType Type; }
 sealed class Param { public string Name; public SqlType Type; public object Value; public bool Output; }
-sealed class Var { public SqlType Type; public object Value = DBNull.Value; public bool IsTable; }
+sealed class Var { public SqlType Type; public object Value = DBNull.Value; }
 
 sealed class Frame
 {
     public readonly Dictionary<string, Var> Vars = new(StringComparer.OrdinalIgnoreCase);
-    public readonly List<string> Tables = new();
-    public bool NoCount;
-    public int Depth;
-    public Var Find(string n) => Vars.TryGetValue(n, out var v) && !v.IsTable ? v : null;
-    public bool IsTableVar(string n) => Vars.TryGetValue(n, out var v) && v.IsTable;
+    public Var Find(string n) => Vars.TryGetValue(n, out var v) ? v : null;
 }
 
 sealed class ColInfo { public string Name; public SqlType Type; public bool Identity; }
@@ -163,7 +159,7 @@ sealed class Catalog
     {
         string schema = Script(".sql"), data = Script(".data.sql");
         if (schema == null)
-            throw new SqlError(4060, $"Cannot open database \"{Name}\" requested by the login. The login failed.", 11);
+            throw new SqlError(4060, $"Cannot open database \"{Name}\" requested by the login. The login failed.");
         Directory.CreateDirectory(DataDir);
         string tmp = File + ".new";
         foreach (var f in new[] { tmp, tmp + "-wal", tmp + "-shm", tmp + "-journal" }) System.IO.File.Delete(f);
@@ -211,18 +207,12 @@ sealed class Catalog
 
 sealed class Engine : IDisposable
 {
-    sealed class ReturnSignal : Exception { public object Value; }
-    sealed class FlowSignal : Exception { public bool Break; }
-
-    static int ids;
-    public readonly int Id = Interlocked.Increment(ref ids);
     public Catalog Cat;
     readonly string file;
     SqliteConnection conn;
     public ISink Sink = NullSink.Instance;
     public int TranCount;
     object lastIdentity = DBNull.Value;
-    Schema temp;
 
     public Engine(Catalog cat, string file = null)
     {
@@ -237,8 +227,7 @@ sealed class Engine : IDisposable
         conn.Open();
         SQLitePCL.raw.sqlite3_db_config(conn.Handle, 1013 /* SQLITE_DBCONFIG_DQS_DML */, 0, out _);
         NonQuery("PRAGMA busy_timeout = 10000; PRAGMA trusted_schema = ON; PRAGMA foreign_keys = OFF; PRAGMA synchronous = NORMAL");
-        Functions.Register(conn, this);
-        temp = null;
+        Functions.Register(conn);
     }
 
     // the tables the stand-in keeps in every database file, then the schema and the modules
@@ -261,14 +250,9 @@ sealed class Engine : IDisposable
     }
 
     // sp_reset_connection: what a pooled connection gets when it is taken again
-    public void Reset(bool keepTransaction)
+    public void Reset()
     {
         lastIdentity = DBNull.Value;
-        if (keepTransaction && TranCount > 0) return;
-        if (TranCount > 0) { TranCount = 0; try { NonQuery("ROLLBACK"); } catch (SqliteException) { } }
-        if (Temp.Tables.Count == 0) return;
-        conn.Dispose();   // drops the temp tables
-        Open();
     }
 
     void NonQuery(string sql)
@@ -280,28 +264,11 @@ sealed class Engine : IDisposable
 
     // ---------------- schema lookups for the Translator ----------------
 
-    Schema Temp => temp ??= Schema.Load(conn, "temp");
+    public TableInfo Table(string name) => Cat.Schema.Tables.TryGetValue(name, out var t) ? t : null;
 
-    public TableInfo Table(string name) =>
-        Temp.Tables.TryGetValue(name, out var t) ? t : Cat.Schema.Tables.TryGetValue(name, out t) ? t : null;
-
-    public SqlType ColType(string col) => Cat.Schema.ColType(col) ?? Temp.ColType(col);
+    public SqlType ColType(string col) => Cat.Schema.ColType(col);
 
     public Module Function(string name) => Cat.GetModule(name, "FN");
-
-    // after a statement that made or dropped a table: reload the cached schema
-    public void SchemaChanged(bool isTemp)
-    {
-        if (isTemp) pendingTemp = true; else pendingSchema = true;
-    }
-    bool pendingSchema, pendingTemp;
-
-    void ApplySchemaChange()
-    {
-        if (pendingTemp || pendingSchema) temp = null;
-        if (pendingSchema) Cat.Schema = Schema.Load(conn, "main");
-        pendingTemp = pendingSchema = false;
-    }
 
     // ---------------- running batches ----------------
 
@@ -332,26 +299,20 @@ sealed class Engine : IDisposable
         var f = new Frame();
         if (ps != null)
             foreach (var p in ps) f.Vars[p.Name] = new Var { Type = p.Type, Value = SqlType.ToSqlite(p.Value) };
-        try { Run(stmts, f); }
-        catch (ReturnSignal) { }
-        finally { DropTables(f); }
-        if (ps != null)
-            foreach (var p in ps.Where(x => x.Output))
-                p.Value = p.Type.TryFromSqlite(f.Vars[p.Name].Value, out var v) ? v : DBNull.Value;
+        Run(stmts, f);
     }
 
-    public int ExecuteProcedure(string name, List<Param> ps)
+    public void ExecuteProcedure(string name, List<Param> ps)
     {
         var m = Cat.GetModule(name, "P") ?? throw new SqlError(2812, $"Could not find stored procedure '{name}'.");
-        var args = ps.Select(p => new Arg { Name = string.IsNullOrEmpty(p.Name) ? null : p.Name, Value = SqlType.ToSqlite(p.Value), Output = p.Output }).ToList();
-        int status = CallProcedure(m, args, 0);
+        var args = ps.Select(p => new Arg { Name = p.Name, Value = SqlType.ToSqlite(p.Value), Output = p.Output }).ToList();
+        CallProcedure(m, args);
         for (int i = 0; i < ps.Count; i++)
             if (ps[i].Output && args[i].Returned)
                 ps[i].Value = ps[i].Type.TryFromSqlite(args[i].Result, out var v) ? v : DBNull.Value;
-        return status;
     }
 
-    sealed class Arg { public string Name; public object Value; public bool Output, IsDefault, Returned; public object Result; }
+    sealed class Arg { public string Name; public object Value; public bool Output, Returned; public object Result; }
 
     void Run(List<Stmt> stmts, Frame f)
     {
@@ -366,74 +327,16 @@ sealed class Engine : IDisposable
             case BlockStmt b: Run(b.Body, f); break;
             case IfStmt i:
                 if (Cond(i.Cond, f)) Exec(i.Then, f);
-                else if (i.Else != null) Exec(i.Else, f);
-                break;
-            case WhileStmt w:
-                for (int n = 0; Cond(w.Cond, f); n++)
-                {
-                    if (n > 10_000_000) throw new SqlError(40000, "WHILE loop ran too long.");
-                    try { Exec(w.Body, f); }
-                    catch (FlowSignal fs) { if (fs.Break) break; }
-                }
-                break;
-            case DeclareStmt d:
-                if (d.TableVar != null)
-                {
-                    NonQuery("DROP TABLE IF EXISTS temp." + Translator.Quote(d.TableVar));
-                    f.Vars[d.TableVar] = new Var { IsTable = true };
-                    foreach (var sql in new Translator(this, f).CreateTable(d.TableVar, d.TableDef, true)) { Log(sql); NonQuery(sql); }
-                    f.Tables.Add(d.TableVar);
-                    temp = null;
-                }
-                foreach (var (name, type, init) in d.Vars)
-                {
-                    var v = new Var { Type = SqlType.Parse(type) ?? throw new SqlError(2715, $"Column, parameter, or variable: Cannot find data type {type}.") };
-                    f.Vars[name] = v;
-                    if (init != null) v.Value = v.Type.Coerce(Eval(init, f));
-                }
                 break;
             case SetStmt st:
                 {
                     var v = f.Find(st.Var) ?? throw new SqlError(137, $"Must declare the scalar variable \"{st.Var}\".");
-                    var expr = st.Expr;
-                    if (st.Op != "=")
-                    {
-                        expr = new List<Tok> { new(TK.Var, st.Var), new(TK.Op, st.Op.Substring(0, 1)), new(TK.Op, "(") };
-                        expr.AddRange(st.Expr);
-                        expr.Add(new Tok(TK.Op, ")"));
-                    }
-                    v.Value = v.Type.Coerce(Eval(expr, f));
+                    v.Value = v.Type.Coerce(Eval(st.Expr, f));
                     break;
                 }
-            case SelectAssignStmt sa: SelectAssign(sa, f); break;
-            case ReturnStmt r: throw new ReturnSignal { Value = r.Expr == null ? null : Eval(r.Expr, f) };
             case ExecStmt ex: Call(ex, f); break;
-            case TranStmt t:
-                if (t.Kind == "BEGIN") BeginTran();
-                else if (t.Kind == "COMMIT") Commit();
-                else if (t.Kind == "ROLLBACK") Rollback();
-                break;
             case CreateStmt c: Create(c, f); break;
             case DropStmt d: Drop(d); break;
-            case UseStmt u:
-                if (!u.Name.Equals(Cat.Name, StringComparison.OrdinalIgnoreCase))
-                {
-                    if (TranCount > 0) throw new SqlError(3902, "USE is not allowed in a transaction by this server.");
-                    Cat = Catalog.Open(u.Name);
-                    conn.Dispose();
-                    Open();
-                }
-                break;
-            case FlowStmt fl: throw new FlowSignal { Break = fl.Kind == "BREAK" };
-            case ErrorStmt er:
-                {
-                    string msg = er.Args.FirstOrDefault(x => x.K == TK.Str)?.S ?? "Error raised.";
-                    throw new SqlError(50000, msg);
-                }
-            case NoopStmt n:
-                if (n.What == "SET" && n.Toks.Count >= 2 && n.Toks[0].S.Equals("NOCOUNT", StringComparison.OrdinalIgnoreCase))
-                    f.NoCount = n.Toks[1].Is("ON");
-                break;
         }
     }
 
@@ -451,7 +354,6 @@ sealed class Engine : IDisposable
 
     object Scalar(string sql, HashSet<string> used, Frame f)
     {
-        Log(sql);
         using var cmd = Command(sql, used, f);
         var v = cmd.ExecuteScalar();
         return v ?? DBNull.Value;
@@ -477,10 +379,8 @@ sealed class Engine : IDisposable
     {
         var tr = new Translator(this, f);
         string sql = tr.Statement(toks);
-        Log(sql);
         long count;
         byte cmdKind = tr.StmtKind switch { "SELECT" => 0xC1, "INSERT" => 0xC3, "DELETE" => 0xC4, "UPDATE" => 0xC5, _ => 0 };
-        try
         {
             using var cmd = Command(sql, tr.Used, f);
             using var r = cmd.ExecuteReader();
@@ -493,70 +393,25 @@ sealed class Engine : IDisposable
             }
             else count = Math.Max(0, r.RecordsAffected);
         }
-        finally { ApplySchemaChange(); }
         if (tr.StmtKind == "INSERT" && count > 0 && tr.Target != null)
         {
             var t = Table(tr.Target);
             if (t?.Identity != null)
                 lastIdentity = Scalar($"SELECT {Translator.Quote(t.Identity.Name)} FROM {Translator.Quote(t.Name)} WHERE rowid = last_insert_rowid()", new(), f);
         }
-        Sink.Done(cmdKind, count, cmdKind != 0 && !f.NoCount);
-    }
-
-    void SelectAssign(SelectAssignStmt s, Frame f)
-    {
-        var toks = new List<Tok> { new(TK.Word, "SELECT") };
-        toks.AddRange(s.Prefix);
-        int first = toks.Count;
-        foreach (var (_, expr) in s.Items)
-        {
-            if (toks.Count > first) toks.Add(new Tok(TK.Op, ","));
-            toks.AddRange(expr);
-        }
-        toks.AddRange(s.Rest);
-        var tr = new Translator(this, f);
-        string sql = tr.Statement(toks);
-        Log(sql);
-        using var cmd = Command(sql, tr.Used, f);
-        using var r = cmd.ExecuteReader();
-        while (r.Read())
-        {
-            for (int i = 0; i < s.Items.Count; i++)
-            {
-                var v = f.Find(s.Items[i].Var) ?? throw new SqlError(137, $"Must declare the scalar variable \"{s.Items[i].Var}\".");
-                v.Value = v.Type.Coerce(r.GetValue(i));
-            }
-        }
+        Sink.Done(cmdKind, count, cmdKind != 0);
     }
 
     void Call(ExecStmt ex, Frame f)
     {
         var m = Cat.GetModule(ex.Proc, "P") ?? throw new SqlError(2812, $"Could not find stored procedure '{ex.Proc}'.");
-        var args = ex.Args.Select(a => new Arg
-        {
-            Name = a.Name,
-            Output = a.Output,
-            IsDefault = a.Value.Count == 1 && a.Value[0].Is("DEFAULT"),
-            Value = a.Value.Count == 1 && a.Value[0].Is("DEFAULT") ? null : Eval(a.Value, f),
-        }).ToList();
-        int status = CallProcedure(m, args, f.Depth + 1);
-        for (int i = 0; i < args.Count; i++)
-        {
-            if (!args[i].Output || !args[i].Returned) continue;
-            var target = ex.Args[i].Value;
-            if (target.Count == 1 && target[0].K == TK.Var && f.Find(target[0].S) is Var v) v.Value = v.Type.Coerce(args[i].Result);
-        }
-        if (ex.ReturnVar != null && f.Find(ex.ReturnVar) is Var rv) rv.Value = (long)status;
+        CallProcedure(m, ex.Args.Select(a => new Arg { Value = Eval(a, f) }).ToList());
     }
 
-    int CallProcedure(Module m, List<Arg> args, int depth)
+    void CallProcedure(Module m, List<Arg> args)
     {
-        if (depth > 32) throw new SqlError(217, "Maximum stored procedure, function, trigger, or view nesting level exceeded (limit 32).");
         var h = m.Header;
-        var f = new Frame { Depth = depth };
-        foreach (var a in args.Where(a => a.Name != null))
-            if (!h.Params.Any(p => p.Name.Equals(a.Name, StringComparison.OrdinalIgnoreCase)))
-                throw new SqlError(8145, $"{a.Name} is not a parameter for procedure {m.Name}.");
+        var f = new Frame();
         var bound = new Arg[h.Params.Count];
         for (int k = 0; k < h.Params.Count; k++)
         {
@@ -566,46 +421,14 @@ sealed class Engine : IDisposable
             bound[k] = a;
             var type = SqlType.Parse(p.Type) ?? throw new SqlError(2715, $"Cannot find data type {p.Type}.");
             object v;
-            if (a != null && !a.IsDefault) v = a.Value;
+            if (a != null) v = a.Value;
             else if (p.Default != null) v = Eval(p.Default, f);
-            else if (a != null) v = DBNull.Value;
             else throw new SqlError(201, $"Procedure or function '{m.Name}' expects parameter '{p.Name}', which was not supplied.");
             f.Vars[p.Name] = new Var { Type = type, Value = type.Coerce(v) };
         }
-        int status = 0;
-        try { Run(h.Body, f); }
-        catch (ReturnSignal r) { if (r.Value is long l) status = (int)l; }
-        finally { DropTables(f); }
+        Run(h.Body, f);
         for (int k = 0; k < h.Params.Count; k++)
             if (h.Params[k].Output && bound[k] is Arg a && a.Output) { a.Returned = true; a.Result = f.Vars[h.Params[k].Name].Value; }
-        return status;
-    }
-
-    // a scalar function with more than one statement, called from SQLite through tsql_udf(name, args...)
-    public object CallFunction(string name, object[] args)
-    {
-        var m = Cat.GetModule(name, "FN") ?? throw new SqlError(4121, $"Cannot find either column \"dbo\" or the user-defined function \"{name}\".");
-        var h = m.Header;
-        var f = new Frame { Depth = 1 };
-        for (int k = 0; k < h.Params.Count; k++)
-        {
-            var type = SqlType.Parse(h.Params[k].Type) ?? SqlType.Text;
-            f.Vars[h.Params[k].Name] = new Var { Type = type, Value = type.Coerce(k < args.Length ? args[k] : null) };
-        }
-        var saved = Sink;
-        Sink = NullSink.Instance;
-        try { Run(h.Body, f); }
-        catch (ReturnSignal r) { return (SqlType.Parse(h.ReturnType, 30) ?? SqlType.Text).Coerce(r.Value); }
-        finally { Sink = saved; DropTables(f); }
-        return DBNull.Value;
-    }
-
-    void DropTables(Frame f)
-    {
-        if (f.Tables.Count == 0) return;
-        foreach (var t in f.Tables)
-            try { NonQuery("DROP TABLE IF EXISTS temp." + Translator.Quote(t)); } catch (SqliteException) { }
-        temp = null;
     }
 
     // ---------------- DDL ----------------
@@ -617,35 +440,16 @@ sealed class Engine : IDisposable
         {
             case "TABLE":
                 {
-                    bool isTemp = c.Name.StartsWith("#");
-                    foreach (var sql in tr.CreateTable(c.Name, c.Toks, isTemp)) { Log(sql); NonQuery(sql); }
-                    SchemaChanged(isTemp);
-                    ApplySchemaChange();
+                    foreach (var sql in tr.CreateTable(c.Name, c.Toks)) NonQuery(sql);
+                    Cat.Schema = Schema.Load(conn, "main");
                     break;
                 }
-            case "VIEW": case "ALTER VIEW":
+            case "PROCEDURE": case "FUNCTION":
                 {
-                    if (c.Kind == "ALTER VIEW") NonQuery("DROP VIEW IF EXISTS " + Translator.Quote(c.Name));
-                    string sql = tr.CreateView(c);
-                    Log(sql);
-                    NonQuery(sql);
-                    SchemaChanged(false);
-                    ApplySchemaChange();
-                    break;
-                }
-            case "INDEX":
-                {
-                    string sql = tr.CreateIndex(c);
-                    Log(sql);
-                    NonQuery(sql);
-                    break;
-                }
-            case "PROCEDURE": case "FUNCTION": case "ALTER PROCEDURE": case "ALTER FUNCTION":
-                {
-                    string kind = c.Kind.EndsWith("PROCEDURE") ? "P" : "FN";
+                    string kind = c.Kind == "PROCEDURE" ? "P" : "FN";
                     var m = Module.From(c.Name, kind, c.Source);
                     bool exists = Cat.GetModule(c.Name, "P") != null || Cat.GetModule(c.Name, "FN") != null || Cat.Schema.Tables.ContainsKey(c.Name);
-                    if (exists && !c.Kind.StartsWith("ALTER"))
+                    if (exists)
                         throw new SqlError(2714, $"There is already an object named '{c.Name}' in the database.");
                     using var cmd = conn.CreateCommand();
                     cmd.CommandText = "INSERT OR REPLACE INTO _tsql_modules (name, kind, definition) VALUES (@n, @k, @d)";
@@ -653,79 +457,44 @@ sealed class Engine : IDisposable
                     cmd.Parameters.AddWithValue("@k", kind);
                     cmd.Parameters.AddWithValue("@d", c.Source);
                     cmd.ExecuteNonQuery();
-                    Log($"{c.Kind} {c.Name}");
                     Cat.SetModule(m);
                     break;
                 }
-            default: throw new SqlError(40000, $"CREATE {c.Kind} is not supported by this server.");
         }
     }
 
+    // DROP FUNCTION (the program drops the functions it makes again)
     void Drop(DropStmt d)
     {
-        foreach (var name in d.Names)
-        {
-            switch (d.Kind)
-            {
-                case "TABLE": case "VIEW":
-                    {
-                        bool isTemp = name.StartsWith("#");
-                        string sql = $"DROP {d.Kind} {(d.IfExists ? "IF EXISTS " : "")}{(isTemp ? "temp." : "")}{Translator.Quote(name)}";
-                        Log(sql);
-                        NonQuery(sql);
-                        SchemaChanged(isTemp);
-                        ApplySchemaChange();
-                        break;
-                    }
-                case "PROCEDURE": case "FUNCTION":
-                    {
-                        string kind = d.Kind == "PROCEDURE" ? "P" : "FN";
-                        if (Cat.GetModule(name, kind) == null)
-                        {
-                            if (d.IfExists) continue;
-                            throw new SqlError(3701, $"Cannot drop the {d.Kind.ToLowerInvariant()} '{name}', because it does not exist or you do not have permission.");
-                        }
-                        using var cmd = conn.CreateCommand();
-                        cmd.CommandText = "DELETE FROM _tsql_modules WHERE name = @n";
-                        cmd.Parameters.AddWithValue("@n", name);
-                        cmd.ExecuteNonQuery();
-                        Log($"DROP {d.Kind} {name}");
-                        Cat.RemoveModule(name);
-                        break;
-                    }
-                case "INDEX": break;
-                default: throw new SqlError(40000, $"DROP {d.Kind} is not supported by this server.");
-            }
-        }
+        if (d.Kind != "FUNCTION") throw new SqlError(40000, $"DROP {d.Kind} is not supported by this server.");
+        using var cmd = conn.CreateCommand();
+        cmd.CommandText = "DELETE FROM _tsql_modules WHERE name = @n";
+        cmd.Parameters.AddWithValue("@n", d.Name);
+        cmd.ExecuteNonQuery();
+        Cat.RemoveModule(d.Name);
     }
 
     // ---------------- transactions ----------------
+    // (the transaction manager requests of SqlTransaction: one transaction at a time)
 
     public void BeginTran()
     {
-        if (TranCount == 0) { Log("BEGIN IMMEDIATE"); NonQuery("BEGIN IMMEDIATE"); Sink.Tran(8); }
-        TranCount++;
+        NonQuery("BEGIN IMMEDIATE");
+        Sink.Tran(8);
+        TranCount = 1;
     }
 
-    public void Commit(bool all = false)
+    public void Commit()
     {
-        if (TranCount == 0) throw new SqlError(3902, "The COMMIT TRANSACTION request has no corresponding BEGIN TRANSACTION.");
-        if (all) TranCount = 1;
-        if (--TranCount > 0) return;
-        Log("COMMIT");
+        TranCount = 0;
         NonQuery("COMMIT");
         Sink.Tran(9);
     }
 
     public void Rollback()
     {
-        if (TranCount == 0) throw new SqlError(3903, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
         TranCount = 0;
-        Log("ROLLBACK");
         NonQuery("ROLLBACK");
-        temp = null;
-        pendingSchema = true;
-        ApplySchemaChange();
         Sink.Tran(10);
     }
 
@@ -739,10 +508,9 @@ sealed class Engine : IDisposable
         for (int i = 0; i < n; i++)
         {
             var row = st.Rows[i];
-            string table = row["BaseTableName"] as string, col = row["BaseColumnName"] as string, db = row["BaseCatalogName"] as string;
+            string table = row["BaseTableName"] as string, col = row["BaseColumnName"] as string;
             if (string.IsNullOrEmpty(table) || string.IsNullOrEmpty(col)) continue;
-            var schema = db == "temp" ? Temp : Cat.Schema;
-            if (schema.Tables.TryGetValue(table, out var t)) declared[i] = t.Column(col)?.Type;
+            if (Cat.Schema.Tables.TryGetValue(table, out var t)) declared[i] = t.Column(col)?.Type;
         }
         if (items != null && items.Count != n) items = null;
         var raw = new List<object[]>();
@@ -766,11 +534,7 @@ sealed class Engine : IDisposable
             int longest = 0;
             for (int k = 0; k < raw.Count; k++)
             {
-                if (!type.TryFromSqlite(raw[k][i], out var v))
-                {
-                    Log($"column {name}: value '{raw[k][i]}' is not {type}; sent as NULL");
-                    v = DBNull.Value;
-                }
+                if (!type.TryFromSqlite(raw[k][i], out var v)) v = DBNull.Value;   // not of the column's type: sent as NULL
                 rows[k][i] = v;
                 if (v is string s) longest = Math.Max(longest, s.Length);
                 else if (v is byte[] b) longest = Math.Max(longest, b.Length);
@@ -785,10 +549,5 @@ sealed class Engine : IDisposable
             cols.Add(new OutCol { Name = name, Type = type });
         }
         return (cols, rows);
-    }
-
-    void Log(string sql)
-    {
-        if (Program.Verbose) Console.Error.WriteLine($"[{Id} {Cat.Name}] " + System.Text.RegularExpressions.Regex.Replace(sql, @"\s+", " "));
     }
 }

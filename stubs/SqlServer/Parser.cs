@@ -1,12 +1,14 @@
 // Part of the SQL Server stand-in (see Program.cs): the T-SQL tokenizer and the statement parser.
-// A batch becomes a list of statements; control flow (IF, WHILE, BEGIN/END, DECLARE, SET, EXEC,
-// RETURN, transactions, CREATE/DROP) is parsed here and run by Engine, and every plain statement
-// (SELECT, INSERT, UPDATE, DELETE, WITH ...) is kept as its tokens for the Translator.
+// A batch becomes a list of statements; control flow (IF, BEGIN/END, SET, EXEC, CREATE/DROP) is
+// parsed here and run by Engine, and every plain statement (SELECT, INSERT, UPDATE, DELETE,
+// WITH ...) is kept as its tokens for the Translator. DECLARE, WHILE and RETURN are only parsed:
+// the program sends them in the bodies of functions that nothing calls (RETURN also holds the
+// expression of a function that is inlined).
 using System.Text;
 
 namespace SqlServerStandIn;
 
-enum TK { Word, QName, Name, Str, Num, Bin, Op, Var, SysVar, Raw }
+enum TK { Word, QName, Name, Str, Num, Op, Var, SysVar, Raw }
 
 sealed class Tok
 {
@@ -19,7 +21,6 @@ sealed class Tok
     public bool Is(string w) => K == TK.Word && string.Equals(S, w, StringComparison.OrdinalIgnoreCase);
     public bool IsAny(params string[] ws) => K == TK.Word && ws.Any(w => string.Equals(S, w, StringComparison.OrdinalIgnoreCase));
     public bool IsOp(string o) => K == TK.Op && S == o;
-    public bool IsName => K == TK.Word || K == TK.QName || K == TK.Name;
     public string U => S.ToUpperInvariant();
     public override string ToString() => K == TK.Str ? "'" + S + "'" : K == TK.QName ? "[" + S + "]" : S;
 }
@@ -35,50 +36,27 @@ static class Lexer
             char c = s[i];
             if (char.IsWhiteSpace(c)) { i++; continue; }
             if (c == '-' && i + 1 < n && s[i + 1] == '-') { while (i < n && s[i] != '\n') i++; continue; }
-            if (c == '/' && i + 1 < n && s[i + 1] == '*')
-            {
-                int depth = 0;
-                do
-                {
-                    if (s[i] == '/' && i + 1 < n && s[i + 1] == '*') { depth++; i += 2; }
-                    else if (s[i] == '*' && i + 1 < n && s[i + 1] == '/') { depth--; i += 2; }
-                    else i++;
-                } while (i < n && depth > 0);
-                continue;
-            }
             int start = i;
             Tok t;
             if ((c == 'N' || c == 'n') && i + 1 < n && s[i + 1] == '\'') { i++; t = new Tok(TK.Str, ReadQuoted(s, ref i, '\'', '\'')) { N = true }; }
             else if (c == '\'') t = new Tok(TK.Str, ReadQuoted(s, ref i, '\'', '\''));
             else if (c == '[') t = new Tok(TK.QName, ReadQuoted(s, ref i, '[', ']'));
-            else if (c == '"') t = new Tok(TK.QName, ReadQuoted(s, ref i, '"', '"'));
-            else if (c == '0' && i + 1 < n && (s[i + 1] == 'x' || s[i + 1] == 'X'))
-            {
-                i += 2;
-                while (i < n && Uri.IsHexDigit(s[i])) i++;
-                t = new Tok(TK.Bin, s.Substring(start + 2, i - start - 2));
-            }
             else if (char.IsDigit(c) || (c == '.' && i + 1 < n && char.IsDigit(s[i + 1])))
             {
                 while (i < n && (char.IsDigit(s[i]) || s[i] == '.')) i++;
-                if (i < n && (s[i] == 'e' || s[i] == 'E') && i + 1 < n && (char.IsDigit(s[i + 1]) || ((s[i + 1] == '+' || s[i + 1] == '-') && i + 2 < n && char.IsDigit(s[i + 2]))))
-                {
-                    i += 2;
-                    while (i < n && char.IsDigit(s[i])) i++;
-                }
                 t = new Tok(TK.Num, s.Substring(start, i - start));
             }
-            else if (char.IsLetter(c) || c == '_' || c == '@' || c == '#' || c == '$')
+            else if (char.IsLetter(c) || c == '_' || c == '@')
             {
                 i++;
-                while (i < n && (char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '@' || s[i] == '#' || s[i] == '$')) i++;
+                while (i < n && (char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '@')) i++;
                 string w = s.Substring(start, i - start);
                 t = new Tok(w.StartsWith("@@") ? TK.SysVar : w.StartsWith("@") ? TK.Var : TK.Word, w);
             }
             else
             {
                 string two = i + 1 < n ? s.Substring(i, 2) : "";
-                if (two is "<=" or ">=" or "<>" or "!=" or "!<" or "!>" or "+=" or "-=" or "*=" or "/=" or "||" or "::") { t = new Tok(TK.Op, two); i += 2; }
+                if (two is "<=" or ">=" or "<>" or "!=") { t = new Tok(TK.Op, two); i += 2; }
                 else { t = new Tok(TK.Op, c.ToString()); i++; }
             }
             t.Pos = start; t.End = i;
@@ -109,28 +87,20 @@ static class Lexer
 abstract class Stmt { }
 sealed class SqlStmt : Stmt { public List<Tok> Toks; }
 sealed class BlockStmt : Stmt { public List<Stmt> Body = new(); }
-sealed class IfStmt : Stmt { public List<Tok> Cond; public Stmt Then, Else; }
-sealed class WhileStmt : Stmt { public List<Tok> Cond; public Stmt Body; }
-sealed class DeclareStmt : Stmt { public List<(string Name, string Type, List<Tok> Init)> Vars = new(); public string TableVar; public List<Tok> TableDef; }
-sealed class SetStmt : Stmt { public string Var; public string Op; public List<Tok> Expr; }
-sealed class SelectAssignStmt : Stmt { public List<Tok> Prefix; public List<(string Var, List<Tok> Expr)> Items = new(); public List<Tok> Rest; }
+sealed class IfStmt : Stmt { public List<Tok> Cond; public Stmt Then; }
+sealed class SetStmt : Stmt { public string Var; public List<Tok> Expr; }
 sealed class ReturnStmt : Stmt { public List<Tok> Expr; }
-sealed class ExecStmt : Stmt { public string ReturnVar; public string Proc; public List<(string Name, List<Tok> Value, bool Output)> Args = new(); }
-sealed class TranStmt : Stmt { public string Kind; }
+sealed class ExecStmt : Stmt { public string Proc; public List<List<Tok>> Args = new(); }
 sealed class CreateStmt : Stmt { public string Kind; public string Name; public List<Tok> Toks; public string Source; }
-sealed class DropStmt : Stmt { public string Kind; public List<string> Names = new(); public bool IfExists; }
-sealed class UseStmt : Stmt { public string Name; }
-sealed class FlowStmt : Stmt { public string Kind; }             // BREAK, CONTINUE
-sealed class ErrorStmt : Stmt { public List<Tok> Args; }          // RAISERROR / THROW
-sealed class NoopStmt : Stmt { public string What; public List<Tok> Toks; }  // SET options, PRINT
+sealed class DropStmt : Stmt { public string Kind; public string Name; }
+sealed class NoopStmt : Stmt { }  // SET options; DECLARE and WHILE (only parsed)
 
 sealed class Parser
 {
     static readonly HashSet<string> Starters = new(StringComparer.OrdinalIgnoreCase)
     {
-        "SELECT", "INSERT", "UPDATE", "DELETE", "MERGE", "WITH", "EXEC", "EXECUTE", "DECLARE", "SET", "IF", "WHILE",
-        "BEGIN", "RETURN", "COMMIT", "ROLLBACK", "SAVE", "CREATE", "DROP", "ALTER", "TRUNCATE", "PRINT", "USE",
-        "BREAK", "CONTINUE", "RAISERROR", "THROW", "GO",
+        "SELECT", "INSERT", "UPDATE", "DELETE", "WITH", "EXEC", "DECLARE", "SET", "IF", "WHILE",
+        "BEGIN", "RETURN", "CREATE", "DROP",
     };
 
     readonly List<Tok> t;
@@ -184,15 +154,6 @@ sealed class Parser
         switch (k.U)
         {
             case "BEGIN":
-                if (At(p + 1) != null && At(p + 1).IsAny("TRAN", "TRANSACTION", "DISTRIBUTED"))
-                {
-                    p++;
-                    if (CurIs("DISTRIBUTED")) p++;
-                    p++;
-                    SkipTranName();
-                    return new TranStmt { Kind = "BEGIN" };
-                }
-                if (At(p + 1) != null && At(p + 1).IsAny("TRY", "CATCH")) throw new SqlError(40000, "BEGIN TRY is not supported by this server.");
                 {
                     p++;
                     var b = new BlockStmt();
@@ -208,81 +169,27 @@ sealed class Parser
             case "IF":
                 {
                     p++;
-                    var s = new IfStmt { Cond = Expression(false) };
+                    var s = new IfStmt { Cond = Expression() };
                     s.Then = Statement();
-                    while (Cur != null && Cur.IsOp(";")) p++;
-                    if (CurIs("ELSE")) { p++; s.Else = Statement(); }
                     return s;
                 }
             case "WHILE":
                 {
                     p++;
-                    var s = new WhileStmt { Cond = Expression(false) };
-                    s.Body = Statement();
-                    return s;
+                    Expression();
+                    Statement();
+                    return new NoopStmt();
                 }
             case "DECLARE": return Declare();
             case "SET": return Set();
-            case "SELECT":
-                {
-                    int q = p + 1;
-                    while (At(q) != null && At(q).IsAny("DISTINCT", "ALL")) q++;
-                    if (At(q) != null && At(q).Is("TOP"))
-                    {
-                        q++;
-                        if (At(q) != null && At(q).IsOp("("))
-                            for (int d = 0; At(q) != null; q++) { if (At(q).IsOp("(")) d++; else if (At(q).IsOp(")") && --d == 0) { q++; break; } }
-                        else q++;
-                    }
-                    if (At(q)?.K == TK.Var && At(q + 1) != null && (At(q + 1).IsOp("=") || At(q + 1).IsOp("+=")))
-                        return SelectAssign(q);
-                    return new SqlStmt { Toks = CollectSql() };
-                }
-            case "INSERT": case "UPDATE": case "DELETE": case "WITH": case "MERGE":
+            case "SELECT": case "INSERT": case "UPDATE": case "DELETE": case "WITH":
                 return new SqlStmt { Toks = CollectSql() };
-            case "TRUNCATE":
-                {
-                    p++;
-                    if (CurIs("TABLE")) p++;
-                    var name = QualifiedName();
-                    return new SqlStmt { Toks = Lexer.Lex("DELETE FROM [" + name.Replace("]", "]]") + "]") };
-                }
-            case "EXEC": case "EXECUTE": return Exec();
-            case "RETURN":
-                {
-                    p++;
-                    var s = new ReturnStmt();
-                    if (!AtEnd && !Cur.IsOp(";") && !IsStarterAt(p) && !CurIs("END") && !CurIs("ELSE")) s.Expr = Expression(false);
-                    return s;
-                }
-            case "COMMIT": case "ROLLBACK": case "SAVE":
-                {
-                    string kind = k.U;
-                    p++;
-                    if (Cur != null && Cur.IsAny("TRAN", "TRANSACTION", "WORK")) p++;
-                    SkipTranName();
-                    return new TranStmt { Kind = kind };
-                }
-            case "CREATE": case "ALTER": return Create();
+            case "EXEC": return Exec();
+            case "RETURN": p++; return new ReturnStmt { Expr = Expression() };
+            case "CREATE": return Create();
             case "DROP": return Drop();
-            case "USE": p++; return new UseStmt { Name = QualifiedName() };
-            case "PRINT": p++; return new NoopStmt { What = "PRINT", Toks = Expression(false) };
-            case "BREAK": case "CONTINUE": p++; return new FlowStmt { Kind = k.U };
-            case "RAISERROR": case "THROW":
-                {
-                    p++;
-                    var args = Expression(false);
-                    return new ErrorStmt { Args = args };
-                }
-            case "GO": p++; return new NoopStmt { What = "GO" };
         }
         throw Syntax();
-    }
-
-    void SkipTranName()
-    {
-        if (Cur != null && (Cur.K == TK.QName || Cur.K == TK.Var || (Cur.K == TK.Word && !IsStarterAt(p) && !Cur.IsAny("END", "ELSE"))))
-            p++;
     }
 
     string QualifiedName()
@@ -294,7 +201,6 @@ sealed class Parser
         while (Cur != null && Cur.IsOp("."))
         {
             p++;
-            if (Cur != null && Cur.IsOp(".")) continue;
             if (AtEnd || !(Cur.K == TK.Word || Cur.K == TK.QName)) throw Syntax();
             name = Cur.S;
             p++;
@@ -302,10 +208,8 @@ sealed class Parser
         return name;
     }
 
-    // Tokens of an expression or condition, up to the next statement, ';', or (when stopAtComma) a ','.
-    static readonly HashSet<string> ClauseWords = new(StringComparer.OrdinalIgnoreCase) { "FROM", "WHERE", "GROUP", "HAVING", "ORDER", "UNION", "EXCEPT", "INTERSECT", "INTO" };
-
-    List<Tok> Expression(bool stopAtComma, bool stopAtClause = false)
+    // Tokens of an expression or condition, up to the next statement or ';'.
+    List<Tok> Expression()
     {
         int start = p, depth = 0, cases = 0;
         for (; p < t.Count; p++)
@@ -314,12 +218,11 @@ sealed class Parser
             if (k.IsOp("(")) { depth++; continue; }
             if (k.IsOp(")")) { if (depth == 0) break; depth--; continue; }
             if (depth > 0) continue;
-            if (k.IsOp(";") || (stopAtComma && k.IsOp(","))) break;
+            if (k.IsOp(";")) break;
             if (k.K != TK.Word) continue;
             if (k.Is("CASE")) { cases++; continue; }
             if (k.Is("END")) { if (cases > 0) { cases--; continue; } break; }
-            if (k.Is("ELSE")) { if (cases > 0) continue; break; }
-            if (IsStarterAt(p) || (stopAtClause && ClauseWords.Contains(k.S))) break;
+            if (IsStarterAt(p)) break;
         }
         if (p == start) throw Syntax();
         return t.GetRange(start, p - start);
@@ -343,8 +246,7 @@ sealed class Parser
             string w = k.U;
             if (w == "CASE") { cases++; continue; }
             if (w == "END") { if (cases > 0) { cases--; continue; } break; }
-            if (w == "ELSE") { if (cases > 0) continue; break; }
-            if (w == "VALUES" || w == "DEFAULT") { if (main == "INSERT") body = true; continue; }
+            if (w == "VALUES") { if (main == "INSERT") body = true; continue; }
             if (!Starters.Contains(w)) continue;
             if (w == "WITH") { if (!IsCteStart(p)) continue; break; }
             if (cte && (w == "SELECT" || w == "INSERT" || w == "UPDATE" || w == "DELETE"))
@@ -354,7 +256,7 @@ sealed class Parser
             if (w == "SELECT")
             {
                 var prev = t[p - 1];
-                if (prev.IsAny("UNION", "ALL", "EXCEPT", "INTERSECT")) continue;
+                if (prev.IsAny("UNION", "ALL")) continue;
                 if (main == "INSERT" && !body) { body = true; continue; }
                 break;
             }
@@ -367,30 +269,10 @@ sealed class Parser
     Stmt Declare()
     {
         p++;
-        var s = new DeclareStmt();
-        while (true)
-        {
-            if (Cur?.K != TK.Var) throw Syntax();
-            string name = Cur.S;
-            p++;
-            if (CurIs("AS")) p++;
-            if (CurIs("TABLE"))
-            {
-                p++;
-                int start = p;
-                SkipParens();
-                s.TableVar = name;
-                s.TableDef = t.GetRange(start, p - start);
-                return s;
-            }
-            if (CurIs("CURSOR")) throw new SqlError(40000, "Cursors are not supported by this server.");
-            string type = TypeName();
-            List<Tok> init = null;
-            if (Cur != null && Cur.IsOp("=")) { p++; init = Expression(true); }
-            s.Vars.Add((name, type, init));
-            if (Cur != null && Cur.IsOp(",")) { p++; continue; }
-            return s;
-        }
+        if (Cur?.K != TK.Var) throw Syntax();
+        p++;
+        TypeName();
+        return new NoopStmt();
     }
 
     string TypeName()
@@ -423,80 +305,33 @@ sealed class Parser
     Stmt Set()
     {
         p++;
-        if (Cur?.K == TK.Var && At(p + 1)?.K == TK.Op && At(p + 1).S is "=" or "+=" or "-=" or "*=" or "/=")
+        if (Cur?.K == TK.Var && At(p + 1) != null && At(p + 1).IsOp("="))
         {
-            var s = new SetStmt { Var = Cur.S, Op = At(p + 1).S };
+            var s = new SetStmt { Var = Cur.S };
             p += 2;
-            s.Expr = Expression(false);
+            s.Expr = Expression();
             return s;
         }
-        // SET NOCOUNT ON, SET IDENTITY_INSERT t ON, SET ANSI_NULLS ON, SET TRANSACTION ISOLATION LEVEL ...
-        int start = p;
-        while (!AtEnd && !Cur.IsOp(";") && !IsStarterAt(p) && !CurIs("END") && !CurIs("ELSE")) p++;
-        return new NoopStmt { What = "SET", Toks = t.GetRange(start, p - start) };
-    }
-
-    Stmt SelectAssign(int q)
-    {
-        var s = new SelectAssignStmt { Prefix = t.GetRange(p + 1, q - p - 1) };
-        p = q;
-        while (true)
-        {
-            string v = Cur.S;
-            if (At(p + 1).S == "+=") throw new SqlError(40000, "SELECT @x += is not supported by this server.");
-            p += 2;
-            var e = Expression(true, true);
-            s.Items.Add((v, e));
-            if (Cur != null && Cur.IsOp(",") && At(p + 1)?.K == TK.Var && At(p + 2) != null && At(p + 2).IsOp("=")) { p++; continue; }
-            break;
-        }
-        // the rest (FROM ... WHERE ... ORDER BY ...) belongs to the same statement
-        if (CurIs("FROM"))
-        {
-            int start = p, depth = 0, cases = 0;
-            for (; p < t.Count; p++)
-            {
-                var k = t[p];
-                if (k.IsOp("(")) { depth++; continue; }
-                if (k.IsOp(")")) { if (depth == 0) break; depth--; continue; }
-                if (depth > 0) continue;
-                if (k.IsOp(";")) break;
-                if (k.K != TK.Word) continue;
-                if (k.Is("CASE")) { cases++; continue; }
-                if (k.Is("END")) { if (cases > 0) { cases--; continue; } break; }
-                if (k.Is("ELSE")) { if (cases > 0) continue; break; }
-                if (k.Is("SELECT") && t[p - 1].IsAny("UNION", "ALL", "EXCEPT", "INTERSECT")) continue;
-                if (IsStarterAt(p)) break;
-            }
-            s.Rest = t.GetRange(start, p - start);
-        }
-        else s.Rest = new List<Tok>();
-        return s;
+        // SET IDENTITY_INSERT t ON
+        while (!AtEnd && !Cur.IsOp(";") && !IsStarterAt(p) && !CurIs("END")) p++;
+        return new NoopStmt();
     }
 
     Stmt Exec()
     {
         p++;
-        var s = new ExecStmt();
-        if (Cur != null && Cur.IsOp("(")) throw new SqlError(40000, "Dynamic SQL (EXEC of a string) is not supported by this server.");
-        if (Cur?.K == TK.Var && At(p + 1) != null && At(p + 1).IsOp("=")) { s.ReturnVar = Cur.S; p += 2; }
-        s.Proc = QualifiedName();
-        while (!AtEnd && !Cur.IsOp(";") && !IsStarterAt(p) && !CurIs("END") && !CurIs("ELSE"))
+        var s = new ExecStmt { Proc = QualifiedName() };
+        while (!AtEnd && !Cur.IsOp(";") && !IsStarterAt(p) && !CurIs("END"))
         {
-            string name = null;
-            if (Cur.K == TK.Var && At(p + 1) != null && At(p + 1).IsOp("=")) { name = Cur.S; p += 2; }
             int start = p, depth = 0;
             for (; p < t.Count; p++)
             {
                 var k = t[p];
                 if (k.IsOp("(")) depth++;
                 else if (k.IsOp(")")) depth--;
-                else if (depth == 0 && (k.IsOp(",") || k.IsOp(";") || k.IsAny("OUTPUT", "OUT") || IsStarterAt(p) || k.IsAny("END", "ELSE"))) break;
+                else if (depth == 0 && (k.IsOp(",") || k.IsOp(";") || IsStarterAt(p) || k.Is("END"))) break;
             }
-            var value = t.GetRange(start, p - start);
-            bool output = false;
-            if (CurIs("OUTPUT") || CurIs("OUT")) { output = true; p++; }
-            s.Args.Add((name, value, output));
+            s.Args.Add(t.GetRange(start, p - start));
             if (Cur != null && Cur.IsOp(",")) { p++; continue; }
             break;
         }
@@ -506,52 +341,26 @@ sealed class Parser
     Stmt Create()
     {
         int start = p;
-        bool alter = Cur.Is("ALTER");
         p++;
-        if (CurIs("OR") && At(p + 1) != null && At(p + 1).Is("ALTER")) p += 2;
-        while (Cur != null && Cur.IsAny("UNIQUE", "CLUSTERED", "NONCLUSTERED")) p++;
         if (AtEnd) throw Syntax();
-        string kind = Cur.U switch { "PROC" => "PROCEDURE", var u => u };
-        if (kind is not ("TABLE" or "VIEW" or "FUNCTION" or "PROCEDURE" or "INDEX" or "TRIGGER"))
+        string kind = Cur.U;
+        if (kind is not ("TABLE" or "FUNCTION" or "PROCEDURE"))
             throw new SqlError(40000, "CREATE " + Cur.S + " is not supported by this server.");
-        if (alter && kind == "TABLE") throw new SqlError(40000, "ALTER TABLE is not supported by this server.");
         p++;
         string name = QualifiedName();
-        if (kind == "TABLE")
-        {
-            SkipParens();
-            // ON [PRIMARY], TEXTIMAGE_ON [PRIMARY], WITH (...)
-            while (Cur != null && (Cur.IsAny("ON", "TEXTIMAGE_ON") || (Cur.Is("WITH") && At(p + 1) != null && At(p + 1).IsOp("("))))
-            {
-                if (Cur.Is("WITH")) { p++; SkipParens(); }
-                else { p++; if (!AtEnd) p++; }
-            }
-        }
-        else if (kind == "INDEX")
-        {
-            while (!AtEnd && !Cur.IsOp(";") && !IsStarterAt(p)) { if (Cur.IsOp("(")) SkipParens(); else p++; }
-        }
-        else p = t.Count; // views, functions, procedures and triggers run to the end of the batch
+        if (kind == "TABLE") SkipParens();
+        else p = t.Count; // functions and procedures run to the end of the batch
         var toks = t.GetRange(start, p - start);
-        return new CreateStmt { Kind = alter ? "ALTER " + kind : kind, Name = name, Toks = toks, Source = Slice(src, toks) };
+        return new CreateStmt { Kind = kind, Name = name, Toks = toks, Source = Slice(src, toks) };
     }
 
     Stmt Drop()
     {
         p++;
         if (AtEnd) throw Syntax();
-        string kind = Cur.U switch { "PROC" => "PROCEDURE", var u => u };
+        string kind = Cur.U;
         p++;
-        var s = new DropStmt { Kind = kind };
-        if (CurIs("IF") && At(p + 1) != null && At(p + 1).Is("EXISTS")) { s.IfExists = true; p += 2; }
-        while (true)
-        {
-            s.Names.Add(QualifiedName());
-            if (kind == "INDEX" && CurIs("ON")) { p++; QualifiedName(); }
-            if (Cur != null && Cur.IsOp(",")) { p++; continue; }
-            break;
-        }
-        return s;
+        return new DropStmt { Kind = kind, Name = QualifiedName() };
     }
 
     // ---- module headers (procedures and functions) ----
@@ -566,10 +375,9 @@ sealed class Parser
     {
         var ps = new Parser(source);
         var h = new ModuleHeader();
-        if (!ps.CurIs("CREATE") && !ps.CurIs("ALTER")) throw ps.Syntax();
+        if (!ps.CurIs("CREATE")) throw ps.Syntax();
         ps.p++;
-        if (ps.CurIs("OR")) ps.p += 2;
-        h.Kind = ps.Cur.U == "PROC" ? "PROCEDURE" : ps.Cur.U;
+        h.Kind = ps.Cur.U;
         ps.p++;
         h.Name = ps.QualifiedName();
         bool paren = ps.Cur != null && ps.Cur.IsOp("(");
@@ -578,7 +386,6 @@ sealed class Parser
         {
             string name = ps.Cur.S;
             ps.p++;
-            if (ps.CurIs("AS")) ps.p++;
             string type = ps.TypeName();
             List<Tok> def = null;
             bool output = false;
@@ -586,15 +393,10 @@ sealed class Parser
             {
                 ps.p++;
                 int start = ps.p;
-                if (ps.Cur.IsOp("-")) ps.p++;
                 ps.p++;
                 def = ps.t.GetRange(start, ps.p - start);
             }
-            while (ps.Cur != null && ps.Cur.IsAny("OUTPUT", "OUT", "READONLY", "VARYING"))
-            {
-                if (!ps.Cur.Is("READONLY") && !ps.Cur.Is("VARYING")) output = true;
-                ps.p++;
-            }
+            if (ps.CurIs("OUTPUT")) { output = true; ps.p++; }
             h.Params.Add((name, type, def, output));
             if (ps.Cur != null && ps.Cur.IsOp(",")) ps.p++;
         }
@@ -607,10 +409,8 @@ sealed class Parser
         {
             if (!ps.CurIs("RETURNS")) throw ps.Syntax();
             ps.p++;
-            if (ps.CurIs("TABLE") || ps.Cur?.K == TK.Var) throw new SqlError(40000, "Table-valued functions are not supported by this server.");
             h.ReturnType = ps.TypeName();
         }
-        if (ps.CurIs("WITH")) { ps.p++; while (!ps.AtEnd && !ps.CurIs("AS") && !ps.CurIs("BEGIN")) ps.p++; }
         if (ps.CurIs("AS")) ps.p++;
         h.Body = ps.ParseBatch();
         return h;

@@ -4,11 +4,10 @@
 // (Translator.cs) and runs it with SQLite through Microsoft.Data.Sqlite (Database.cs): one SQLite
 // file per database (Initial Catalog), made from db/<Catalog>.sql and db/<Catalog>.data.sql.
 //
-//   dotnet SqlServer.dll [--port 1433] [--db DIR] [--data DIR] [--verbose]
+//   dotnet SqlServer.dll [--port 1433] [--db DIR] [--data DIR]
 //     --db      the folder of the T-SQL scripts (default: the repository's db/, found from this
 //               program's folder or the current folder)
 //     --data    the folder of the SQLite files (default: stubs/SqlServer/data/); delete it to reset
-//     --verbose one line per statement (as sent to SQLite) on stderr
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -17,8 +16,6 @@ namespace SqlServerStandIn;
 
 static class Program
 {
-    public static bool Verbose;
-
     static int Main(string[] args)
     {
         Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
@@ -31,9 +28,8 @@ static class Program
                 case "--port" when i + 1 < args.Length: port = int.Parse(args[++i]); break;
                 case "--db" when i + 1 < args.Length: db = args[++i]; break;
                 case "--data" when i + 1 < args.Length: data = args[++i]; break;
-                case "--verbose": Verbose = true; break;
                 default:
-                    Console.Error.WriteLine("usage: SqlServer [--port 1433] [--db DIR] [--data DIR] [--verbose]");
+                    Console.Error.WriteLine("usage: SqlServer [--port 1433] [--db DIR] [--data DIR]");
                     return 2;
             }
         }

@@ -1,6 +1,6 @@
 // Part of the SQL Server stand-in (see Program.cs): the TDS 7.4 side of one client connection.
 // PRELOGIN (answered "encryption not supported"), LOGIN7, SQL batches, RPC (sp_executesql and
-// procedures by name, with OUTPUT parameters), transaction manager requests and attention; the
+// procedures by name, with OUTPUT parameters) and transaction manager requests; the
 // answers are token streams (COLMETADATA, ROW, DONE/DONEINPROC/DONEPROC, ERROR, ENVCHANGE,
 // RETURNSTATUS, RETURNVALUE) cut into packets of the negotiated size.
 using System.Net.Sockets;
@@ -95,10 +95,10 @@ sealed class TdsWriter
         B(type); B((byte)now.Length); Bytes(now); B((byte)old.Length); Bytes(old);
     }
 
-    public void Error(int number, byte cls, string message, string proc = "")
+    public void Error(int number, byte cls, string message)
     {
         var w = new TdsWriter();
-        w.I32(number); w.B(1); w.B(cls); w.UsVarChar(message); w.BVarChar("localhost"); w.BVarChar(proc); w.I32(1);
+        w.I32(number); w.B(1); w.B(cls); w.UsVarChar(message); w.BVarChar("localhost"); w.BVarChar(""); w.I32(1);
         B(0xAA); U16((int)w.M.Length); Bytes(w.M.ToArray());
     }
 
@@ -107,7 +107,7 @@ sealed class TdsWriter
 
 sealed class TdsSession : ISink
 {
-    const int DONE_MORE = 0x01, DONE_ERROR = 0x02, DONE_COUNT = 0x10, DONE_ATTN = 0x20;
+    const int DONE_MORE = 0x01, DONE_ERROR = 0x02, DONE_COUNT = 0x10;
 
     readonly TcpClient client;
     readonly NetworkStream stream;
@@ -129,7 +129,7 @@ sealed class TdsSession : ISink
             {
                 var (type, status, data) = ReadMessage();
                 if (data == null) break;
-                if ((status & 0x18) != 0 && engine != null) engine.Reset((status & 0x10) != 0);
+                if ((status & 0x08) != 0 && engine != null) engine.Reset();
                 w = new TdsWriter();
                 lastDone = -1;
                 inProc = false;
@@ -140,15 +140,12 @@ sealed class TdsSession : ISink
                     case 0x01: Request(() => Batch(data)); break;
                     case 0x03: Request(() => Rpc(data)); break;
                     case 0x0E: Request(() => Tm(data)); break;
-                    case 0x06: w.Done(0xFD, DONE_ATTN, 0, 0); break;
                     default: w.Error(40000, 16, $"TDS message type {type} is not supported by this server."); w.Done(0xFD, DONE_ERROR, 0, 0); break;
                 }
                 Send(0x04, w.M.ToArray());
             }
         }
-        catch (IOException) { }
-        catch (SocketException) { }
-        catch (Exception ex) { if (Program.Verbose) Console.Error.WriteLine("connection dropped: " + ex); }
+        catch (Exception) { }   // the connection ends
         finally
         {
             engine?.Dispose();
@@ -204,8 +201,8 @@ sealed class TdsSession : ISink
 
     void PreLogin()
     {
-        // VERSION, ENCRYPTION (2 = not supported), INSTOPT, MARS (off)
-        var opts = new (byte Token, byte[] Data)[] { (0, new byte[] { 15, 0, 0x07, 0xD0, 0, 0 }), (1, new byte[] { 2 }), (2, new byte[] { 0 }), (4, new byte[] { 0 }) };
+        // VERSION, ENCRYPTION (2 = not supported)
+        var opts = new (byte Token, byte[] Data)[] { (0, new byte[] { 15, 0, 0x07, 0xD0, 0, 0 }), (1, new byte[] { 2 }) };
         int off = opts.Length * 5 + 1;
         foreach (var (token, d) in opts) { w.B(token); w.B((byte)(off >> 8)); w.B((byte)off); w.B(0); w.B((byte)d.Length); off += d.Length; }
         w.B(0xFF);
@@ -217,8 +214,7 @@ sealed class TdsSession : ISink
         int U16(int at) => d[at] | (d[at + 1] << 8);
         string Str(int at) => Encoding.Unicode.GetString(d, U16(at), U16(at + 2) * 2);
         int size = BitConverter.ToInt32(d, 8);
-        string db = Str(68), app = Str(48);
-        if (string.IsNullOrEmpty(db)) db = "master";
+        string db = Str(68);
         try
         {
             engine = new Engine(Catalog.Open(db));
@@ -229,30 +225,24 @@ sealed class TdsSession : ISink
             w.Done(0xFD, DONE_ERROR, 0, 0);
             return;
         }
-        if (Program.Verbose) Console.Error.WriteLine($"[{engine.Id} {db}] login from {client.Client.RemoteEndPoint} ({app})");
         w.EnvChange(1, db, "master");
         w.EnvChangeBytes(7, TdsWriter.Collation, Array.Empty<byte>());
-        w.EnvChange(2, "us_english", "");
         var ack = new TdsWriter();
         ack.B(1); ack.Bytes(new byte[] { 0x74, 0x00, 0x00, 0x04 }); ack.BVarChar("Microsoft SQL Server"); ack.Bytes(new byte[] { 15, 0, 0x07, 0xD0 });
         w.B(0xAD); w.U16((int)ack.M.Length); w.Bytes(ack.M.ToArray());
-        int newSize = size >= 512 && size <= 32767 ? size : 4096;
-        w.EnvChange(4, newSize.ToString(), packetSize.ToString());
+        w.EnvChange(4, size.ToString(), packetSize.ToString());
         w.Done(0xFD, 0, 0, 0);
-        packetSize = newSize;
+        packetSize = size;
     }
 
     void Request(Action run)
     {
-        if (engine == null) { w.Error(18456, 14, "Login failed."); w.Done(0xFD, DONE_ERROR, 0, 0); return; }
         engine.Sink = this;
         try { run(); }
         catch (Exception ex) when (ex is not IOException)
         {
             var (number, msg) = ex is SqlError se ? (se.Number, se.Message)
                 : ex is Microsoft.Data.Sqlite.SqliteException sq ? SqliteMessage(sq) : (50000, ex.Message);
-            if (Program.Verbose) Console.Error.WriteLine($"[{engine.Id} {engine.Cat.Name}] error {number}: {msg}" +
-                (ex is SqlError or Microsoft.Data.Sqlite.SqliteException ? "" : Environment.NewLine + ex));
             w.Error(number, 16, msg);
             w.Done(inProc ? (byte)0xFE : (byte)0xFD, DONE_ERROR, 0, 0);
             return;
@@ -269,18 +259,11 @@ sealed class TdsSession : ISink
         string Rest(string prefix) => m.Substring(prefix.Length).Split(' ')[0].Trim('"');
         if (m.StartsWith("no such column: ")) return (207, $"Invalid column name '{Rest("no such column: ")}'.");
         if (m.StartsWith("no such table: ")) return (208, $"Invalid object name '{Rest("no such table: ")}'.");
-        if (m.StartsWith("near \"") && m.EndsWith("syntax error")) return (102, $"Incorrect syntax near '{m.Substring(6, m.IndexOf('"', 6) - 6)}'.");
         if (m.StartsWith("UNIQUE constraint failed: "))
         {
             string t = Rest("UNIQUE constraint failed: ").Split('.')[0];
             return (2627, $"Violation of PRIMARY KEY constraint 'PK_{t}'. Cannot insert duplicate key in object 'dbo.{t}'. The statement has been terminated.");
         }
-        if (m.StartsWith("NOT NULL constraint failed: "))
-        {
-            var tc = Rest("NOT NULL constraint failed: ").Split('.');
-            return (515, $"Cannot insert the value NULL into column '{tc.Last()}', table '{tc[0]}'; column does not allow nulls. The statement has been terminated.");
-        }
-        if (m.Contains("database is locked")) return (1222, "Lock request time out period exceeded. (" + m + ")");
         return (50000, m);
     }
 
@@ -308,20 +291,11 @@ sealed class TdsSession : ISink
     {
         int p = AllHeaders(d);
         int req = d[p] | (d[p + 1] << 8);
-        p += 2;
         switch (req)
         {
             case 5: engine.BeginTran(); break;                              // TM_BEGIN_XACT
-            case 7: case 8:                                                   // TM_COMMIT_XACT, TM_ROLLBACK_XACT
-                {
-                    int nameLen = d[p];
-                    p += 1 + nameLen * 2;
-                    byte flags = p < d.Length ? d[p] : (byte)0;
-                    if (req == 7) engine.Commit(all: true); else engine.Rollback();
-                    if ((flags & 1) != 0) engine.BeginTran();
-                    break;
-                }
-            case 9: break;                                                     // TM_SAVE_XACT
+            case 7: engine.Commit(); break;                                  // TM_COMMIT_XACT
+            case 8: engine.Rollback(); break;                                // TM_ROLLBACK_XACT
             default: throw new SqlError(40000, $"Transaction manager request {req} is not supported by this server.");
         }
         w.Done(0xFD, 0, 0, 0);
@@ -354,27 +328,19 @@ sealed class TdsSession : ISink
             var (type, value) = ReadParam(d, ref p);
             ps.Add(new Param { Name = name, Type = type, Value = value, Output = (status & 1) != 0 });
         }
-        int returnStatus = 0;
-        List<Param> outs;
         string shortName = proc.Split('.').Last().Trim('[', ']');
         if (shortName.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
         {
             if (ps.Count == 0 || ps[0].Value is not string sql) throw new SqlError(214, "Procedure expects parameter '@statement' of type 'ntext/nchar/nvarchar'.");
-            // @stmt, then @params (the declarations) when there are parameters
-            var args = ps.Skip(ps.Count > 1 && (ps[1].Name == "" || ps[1].Name.Equals("@params", StringComparison.OrdinalIgnoreCase)) ? 2 : 1).ToList();
-            engine.ExecuteBatch(sql, args);
-            outs = args;
+            // @stmt, then @params (the declarations), then the parameters
+            engine.ExecuteBatch(sql, ps.Skip(2).ToList());
         }
-        else
-        {
-            returnStatus = engine.ExecuteProcedure(shortName, ps);
-            outs = ps;
-        }
-        w.B(0x79); w.I32(returnStatus);
+        else engine.ExecuteProcedure(shortName, ps);
+        w.B(0x79); w.I32(0);
         for (int i = 0; i < ps.Count; i++)
         {
             var prm = ps[i];
-            if (!prm.Output || !outs.Contains(prm)) continue;
+            if (!prm.Output) continue;
             w.B(0xAC); w.U16(i); w.BVarChar(prm.Name); w.B(1); w.I32(0); w.U16(0x0001);
             w.TypeInfo(prm.Type);
             w.Value(prm.Type, prm.Value);
@@ -382,28 +348,18 @@ sealed class TdsSession : ISink
         w.Done(0xFE, 0, 0xE0, 0);
     }
 
+    // the parameter types SqlClient sends for the program's values: INTN, FLTN, DATETIMN, NUMERICN,
+    // VARCHAR, NVARCHAR, VARBINARY, BINARY and IMAGE
     static (SqlType, object) ReadParam(byte[] d, ref int p)
     {
         byte t = d[p++];
         int U16(ref int q) { int v = d[q] | (d[q + 1] << 8); q += 2; return v; }
         int len = 0, maxLen = 0;
         byte prec = 0, scale = 0;
-        bool unicode = t is 0xE7 or 0xEF or 0x63;
+        bool unicode = t == 0xE7;
         switch (t)
         {
-            case 0x1F: return (SqlType.Int, DBNull.Value);
-            case 0x30: return (new SqlType(Kind.TinyInt), d[p++]);
-            case 0x34: { var v = BitConverter.ToInt16(d, p); p += 2; return (new SqlType(Kind.SmallInt), v); }
-            case 0x38: { var v = BitConverter.ToInt32(d, p); p += 4; return (SqlType.Int, v); }
-            case 0x7F: { var v = BitConverter.ToInt64(d, p); p += 8; return (SqlType.BigInt, v); }
-            case 0x32: return (SqlType.Bit, d[p++] != 0);
-            case 0x3B: { var v = BitConverter.ToSingle(d, p); p += 4; return (new SqlType(Kind.Real), v); }
-            case 0x3E: { var v = BitConverter.ToDouble(d, p); p += 8; return (SqlType.Float, v); }
-            case 0x3D: { var v = DateTimeFrom(d, p, 8); p += 8; return (SqlType.DateTime, v); }
-            case 0x3A: { var v = DateTimeFrom(d, p, 4); p += 4; return (SqlType.DateTime, v); }
-            case 0x3C: { var v = MoneyFrom(d, p, 8); p += 8; return (new SqlType(Kind.Decimal, 0, 19, 4), v); }
-            case 0x7A: { var v = MoneyFrom(d, p, 4); p += 4; return (new SqlType(Kind.Decimal, 0, 10, 4), v); }
-            case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24:
+            case 0x26: case 0x6D: case 0x6F:
                 maxLen = d[p++];
                 len = d[p++];
                 {
@@ -411,26 +367,20 @@ sealed class TdsSession : ISink
                     SqlType type = t switch
                     {
                         0x26 => new SqlType(maxLen switch { 1 => Kind.TinyInt, 2 => Kind.SmallInt, 4 => Kind.Int, _ => Kind.BigInt }),
-                        0x68 => SqlType.Bit,
                         0x6D => new SqlType(maxLen == 4 ? Kind.Real : Kind.Float),
-                        0x6E => new SqlType(Kind.Decimal, 0, 19, 4),
-                        0x6F => SqlType.DateTime,
-                        _ => new SqlType(Kind.NVarChar, 36),
+                        _ => SqlType.DateTime,
                     };
                     if (len > 0)
                         v = t switch
                         {
                             0x26 => len switch { 1 => (object)d[p], 2 => BitConverter.ToInt16(d, p), 4 => BitConverter.ToInt32(d, p), _ => BitConverter.ToInt64(d, p) },
-                            0x68 => d[p] != 0,
                             0x6D => len == 4 ? BitConverter.ToSingle(d, p) : BitConverter.ToDouble(d, p),
-                            0x6E => MoneyFrom(d, p, len),
-                            0x6F => DateTimeFrom(d, p, len),
-                            _ => new Guid(new ReadOnlySpan<byte>(d, p, 16)).ToString().ToUpperInvariant(),
+                            _ => DateTimeFrom(d, p),
                         };
                     p += len;
                     return (type, v);
                 }
-            case 0x6A: case 0x6C:
+            case 0x6C:
                 maxLen = d[p++]; prec = d[p++]; scale = d[p++];
                 len = d[p++];
                 {
@@ -438,30 +388,7 @@ sealed class TdsSession : ISink
                     p += len;
                     return (new SqlType(Kind.Decimal, 0, prec, scale), v);
                 }
-            case 0x28: case 0x29: case 0x2A: case 0x2B:
-                {
-                    if (t != 0x28) scale = d[p++];
-                    len = d[p++];
-                    object v = DBNull.Value;
-                    if (len > 0)
-                    {
-                        int timeLen = t == 0x28 ? 0 : t == 0x2B ? len - 5 : t == 0x29 ? len : len - 3;
-                        long units = 0;
-                        for (int i = timeLen - 1; i >= 0; i--) units = (units << 8) | d[p + i];
-                        var time = TimeSpan.FromTicks(units * (long)Math.Pow(10, 7 - scale));
-                        if (t == 0x29) v = time.ToString();
-                        else
-                        {
-                            int days = d[p + timeLen] | (d[p + timeLen + 1] << 8) | (d[p + timeLen + 2] << 16);
-                            var dt = new DateTime(1, 1, 1).AddDays(days).Add(time);
-                            if (t == 0x2B) dt = dt.AddMinutes(BitConverter.ToInt16(d, p + timeLen + 3));
-                            v = dt;
-                        }
-                    }
-                    p += len;
-                    return (t == 0x29 ? new SqlType(Kind.NVarChar, 16) : SqlType.DateTime, v);
-                }
-            case 0xA7: case 0xAF: case 0xE7: case 0xEF: case 0xA5: case 0xAD:
+            case 0xA7: case 0xE7: case 0xA5: case 0xAD:
                 {
                     maxLen = U16(ref p);
                     bool text = t is not (0xA5 or 0xAD);
@@ -471,10 +398,9 @@ sealed class TdsSession : ISink
                                     : new SqlType(Kind.VarBinary, maxLen == 0xFFFF ? -1 : maxLen);
                     return (type, bytes == null ? DBNull.Value : text ? Decode(bytes, unicode) : bytes);
                 }
-            case 0x23: case 0x63: case 0x22:
+            case 0x22:
                 {
                     maxLen = BitConverter.ToInt32(d, p); p += 4;
-                    if (t != 0x22) p += 5;
                     int n = BitConverter.ToInt32(d, p); p += 4;
                     object v = DBNull.Value;
                     if (n >= 0)
@@ -482,9 +408,9 @@ sealed class TdsSession : ISink
                         var bytes = new byte[n];
                         Array.Copy(d, p, bytes, 0, n);
                         p += n;
-                        v = t == 0x22 ? bytes : Decode(bytes, unicode);
+                        v = bytes;
                     }
-                    return (t == 0x22 ? new SqlType(Kind.VarBinary, -1) : new SqlType(Kind.NVarChar, -1), v);
+                    return (new SqlType(Kind.VarBinary, -1), v);
                 }
         }
         throw new SqlError(40000, $"Parameter type 0x{t:X2} is not supported by this server.");
@@ -520,16 +446,12 @@ sealed class TdsSession : ISink
         return m.ToArray();
     }
 
-    static DateTime DateTimeFrom(byte[] d, int p, int len)
+    static DateTime DateTimeFrom(byte[] d, int p)
     {
-        if (len == 4) return new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(d, p)).AddMinutes(BitConverter.ToUInt16(d, p + 2));
         int days = BitConverter.ToInt32(d, p);
         uint ticks = BitConverter.ToUInt32(d, p + 4);
         return new DateTime(1900, 1, 1).AddDays(days).AddTicks((long)Math.Round(ticks * 10000000.0 / 300.0));
     }
-
-    static decimal MoneyFrom(byte[] d, int p, int len) =>
-        len == 4 ? BitConverter.ToInt32(d, p) / 10000m : (((long)BitConverter.ToInt32(d, p) << 32) | BitConverter.ToUInt32(d, p + 4)) / 10000m;
 
     // ---- ISink: what the Engine produces while it runs ----
 

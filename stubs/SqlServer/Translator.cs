@@ -1,11 +1,10 @@
 // Part of the SQL Server stand-in (see Program.cs): rewrites one T-SQL statement (its tokens) into
-// SQLite's dialect. Names: [x] and "x" become "x", [db].[dbo].[t] and dbo.t become "t", table
-// variables and #temp tables become temp tables. Literals: N'..' becomes '..', date text becomes
-// ISO text, 'True'/'False' and '' compared with or written into numeric columns become numbers.
-// Clauses: TOP n -> LIMIT, OFFSET/FETCH -> LIMIT/OFFSET, SELECT .. INTO -> CREATE TABLE .. AS,
-// COLLATE dropped. Expressions: T-SQL functions -> SQLite or the functions of
-// Functions.cs (full-text CONTAINS too), '+' -> '||' where the operands are strings, the schema's
-// scalar functions inlined.
+// SQLite's dialect. Names: [x] becomes "x", [db].[dbo].[t] and dbo.t become "t". Literals: N'..'
+// becomes '..', date text becomes ISO text, 'True'/'False' and '' compared with or written into
+// numeric columns become numbers.
+// Clauses: TOP n -> LIMIT, OFFSET/FETCH -> LIMIT/OFFSET. Expressions: T-SQL functions -> SQLite or
+// the functions of Functions.cs (full-text CONTAINS too), '+' -> '||' where the operands are
+// strings, the schema's scalar functions inlined.
 using System.Text;
 
 namespace SqlServerStandIn;
@@ -14,29 +13,23 @@ sealed class Translator
 {
     static readonly HashSet<string> Keywords = new(StringComparer.OrdinalIgnoreCase)
     {
-        "ADD", "ALL", "ALTER", "AND", "ANY", "AS", "ASC", "BEGIN", "BETWEEN", "BREAK", "BY", "CASCADE", "CASE", "CAST",
-        "CHECK", "CLUSTERED", "COALESCE", "COLLATE", "COLUMN", "COMMIT", "CONSTRAINT", "CONTINUE", "CONVERT", "CREATE",
-        "CROSS", "CURRENT_TIMESTAMP", "DECLARE", "DEFAULT", "DELETE", "DESC", "DISTINCT", "DROP", "ELSE", "END",
-        "ESCAPE", "EXCEPT", "EXEC", "EXECUTE", "EXISTS", "FETCH", "FIRST", "FOR", "FOREIGN", "FROM", "FULL", "FUNCTION",
-        "GROUP", "HAVING", "IDENTITY", "IF", "IN", "INDEX", "INNER", "INSERT", "INTERSECT", "INTO", "IS", "JOIN", "KEY",
-        "LEFT", "LIKE", "MERGE", "NEXT", "NONCLUSTERED", "NOT", "NULL", "NULLIF", "OF", "OFF", "OFFSET", "ON",
-        "ONLY", "OR", "ORDER", "OUTER", "OUTPUT", "OVER", "PARTITION", "PRIMARY", "PRINT", "PROC",
-        "PROCEDURE", "REFERENCES", "RETURN", "RIGHT", "ROLLBACK", "ROW", "ROWS", "SELECT", "SET", "TABLE", "THEN",
-        "TO", "TOP", "TRAN", "TRANSACTION", "TRUNCATE", "UNION", "UNIQUE", "UPDATE",
-        "USE", "VALUES", "VIEW", "WHEN", "WHERE", "WHILE", "WITH",
+        "ALL", "AND", "AS", "ASC", "BETWEEN", "BY", "CASE", "CAST", "DELETE", "DESC", "DISTINCT", "ELSE", "END",
+        "EXISTS", "FETCH", "FROM", "GROUP", "IN", "INNER", "INSERT", "INTO", "IS", "JOIN",
+        "LEFT", "LIKE", "NEXT", "NOT", "NULL", "OFFSET", "ON",
+        "ONLY", "OR", "ORDER", "OVER", "ROW", "ROWS", "SELECT", "SET", "THEN",
+        "TOP", "UNION", "UPDATE", "VALUES", "WHEN", "WHERE", "WITH",
     };
     static readonly HashSet<string> StringFunctions = new(StringComparer.OrdinalIgnoreCase)
     {
-        "LTRIM", "RTRIM", "TRIM", "UPPER", "LOWER", "REPLACE", "SUBSTRING", "LEFT", "RIGHT", "CONCAT", "FORMAT",
-        "REPLICATE", "SPACE", "NEWID", "DB_NAME", "CHAR", "NCHAR",
+        "LTRIM", "RTRIM", "UPPER", "REPLACE", "SUBSTRING", "CONCAT", "FORMAT",
     };
     static readonly HashSet<string> IntFunctions = new(StringComparer.OrdinalIgnoreCase)
     {
-        "COUNT", "LEN", "CHARINDEX", "OBJECT_ID", "ASCII", "UNICODE",
+        "COUNT", "LEN", "CHARINDEX", "OBJECT_ID",
     };
     static readonly HashSet<string> FirstArgFunctions = new(StringComparer.OrdinalIgnoreCase)
     {
-        "MAX", "MIN", "SUM", "AVG", "ISNULL", "COALESCE", "ABS", "ROUND", "FLOOR", "CEILING", "NULLIF",
+        "MAX", "ISNULL",
     };
 
     public sealed class Item { public SqlType Hint; public bool Named; }
@@ -48,7 +41,6 @@ sealed class Translator
     public string Target;
     public List<Item> Items;
     Dictionary<string, (string Sql, char K)> inline;
-    int depth;
 
     public Translator(Engine e, Frame f) { E = e; F = f; }
 
@@ -66,15 +58,10 @@ sealed class Translator
         int m = MainIndex(ts);
         if (m >= 0 && ts[m].IsAny("SELECT", "INSERT", "UPDATE", "DELETE")) StmtKind = ts[m].U;
         CompoundOrderBy(ts);
-        if (StmtKind == "SELECT")
-        {
-            Items = SelectItems(ts, m);
-            SelectInto(ts, m);
-        }
+        if (StmtKind == "SELECT") Items = SelectItems(ts, m);
         OffsetFetch(ts);
         Top(ts);
         if (StmtKind == "INSERT") Insert(ts, m);
-        if (StmtKind == "DELETE" && !(m + 1 < ts.Count && ts[m + 1].Is("FROM"))) ts.Insert(m + 1, Word("FROM"));
         Literals(ts);
         return Render(ts, 0, ts.Count);
     }
@@ -97,10 +84,6 @@ sealed class Translator
         for (int i = 0; i < n; i++)
         {
             var k = src[i];
-            if (k.Is("COLLATE")) { i++; continue; }
-            if (k.IsOp("!<")) { r.Add(new Tok(TK.Op, ">=")); continue; }
-            if (k.IsOp("!>")) { r.Add(new Tok(TK.Op, "<=")); continue; }
-            if (k.K == TK.Var && F != null && F.IsTableVar(k.S)) { r.Add(new Tok(TK.Name, k.S) { N = true }); continue; }
             if (k.K == TK.Str && Dates.TryParse(k.S, out var date)) { r.Add(new Tok(TK.Str, Dates.Iso(date))); continue; }
             if (k.K == TK.QName || (k.K == TK.Word && !Keywords.Contains(k.S)))
             {
@@ -109,7 +92,6 @@ sealed class Translator
                 int j = i + 1;
                 while (j < n && src[j].IsOp("."))
                 {
-                    if (j + 1 < n && src[j + 1].IsOp(".")) { parts.Add(""); j++; continue; }
                     if (j + 1 < n && (src[j + 1].K == TK.Word || src[j + 1].K == TK.QName))
                     {
                         parts.Add(src[j + 1].S);
@@ -119,10 +101,9 @@ sealed class Translator
                     }
                     break;
                 }
-                int cut = parts.FindLastIndex(x => x.Length == 0 || x.Equals("dbo", StringComparison.OrdinalIgnoreCase));
+                int cut = parts.FindLastIndex(x => x.Equals("dbo", StringComparison.OrdinalIgnoreCase));
                 if (cut >= 0 && cut < parts.Count - 1) parts = parts.Skip(cut + 1).ToList();
-                if (parts.Count > 2) parts = parts.Skip(parts.Count - 2).ToList();
-                // N marks a name that was bracketed or quoted (never a function)
+                // N marks a name that was bracketed (never a function)
                 r.Add(new Tok(TK.Name, parts[^1]) { Qual = parts.Count == 2 ? parts[0] : null, N = quoted, Pos = k.Pos });
                 i = j - 1;
                 continue;
@@ -170,41 +151,20 @@ sealed class Translator
 
     // ---------------- pass 2: clauses ----------------
 
-    void SelectInto(List<Tok> ts, int m)
-    {
-        int d = 0;
-        for (int i = m + 1; i < ts.Count; i++)
-        {
-            if (ts[i].IsOp("(")) d++;
-            else if (ts[i].IsOp(")")) d--;
-            else if (d == 0 && ts[i].IsAny("FROM", "UNION", "WHERE")) return;
-            else if (d == 0 && ts[i].Is("INTO") && i + 1 < ts.Count && ts[i + 1].K == TK.Name)
-            {
-                string name = ts[i + 1].S;
-                ts.RemoveRange(i, 2);
-                ts.Insert(m, Raw((name.StartsWith("#") ? "CREATE TEMP TABLE " : "CREATE TABLE ") + Quote(name) + " AS"));
-                StmtKind = "OTHER";
-                Items = null;
-                E.SchemaChanged(name.StartsWith("#"));
-                return;
-            }
-        }
-    }
-
     // ORDER BY after a UNION names the output columns of the first SELECT; SQLite matches a name
     // there only against an alias, so each plain column of that SELECT gets its own name as alias.
     static void CompoundOrderBy(List<Tok> ts)
     {
         for (int s = 0; s < ts.Count; s++)
         {
-            if (!ts[s].Is("SELECT") || (s > 0 && ts[s - 1].IsAny("UNION", "ALL", "EXCEPT", "INTERSECT"))) continue;
+            if (!ts[s].Is("SELECT") || (s > 0 && ts[s - 1].IsAny("UNION", "ALL"))) continue;
             bool compound = false, order = false;
             for (int i = s + 1, d = 0; i < ts.Count && !order; i++)
             {
                 if (ts[i].IsOp("(")) d++;
                 else if (ts[i].IsOp(")")) { if (d-- == 0) break; }
                 else if (d == 0 && ts[i].IsOp(";")) break;
-                else if (d == 0 && ts[i].IsAny("UNION", "EXCEPT", "INTERSECT")) compound = true;
+                else if (d == 0 && ts[i].Is("UNION")) compound = true;
                 else if (d == 0 && compound && ts[i].Is("ORDER")) order = true;
             }
             if (!order) continue;
@@ -217,7 +177,7 @@ sealed class Translator
             }
             for (int i = a, d = 0; i < ts.Count; i++)
             {
-                bool end = ts[i].IsOp(";") || (d == 0 && (ts[i].IsOp(")") || ts[i].IsAny("FROM", "INTO", "WHERE", "GROUP", "ORDER", "UNION", "EXCEPT", "INTERSECT", "HAVING")));
+                bool end = ts[i].IsOp(";") || (d == 0 && (ts[i].IsOp(")") || ts[i].IsAny("FROM", "WHERE", "GROUP", "ORDER", "UNION")));
                 if (ts[i].IsOp("(")) d++;
                 else if (ts[i].IsOp(")")) d--;
                 if (!end && !(d == 0 && ts[i].IsOp(","))) continue;
@@ -286,14 +246,14 @@ sealed class Translator
                 if (ts[m].IsOp("(")) d++;
                 else if (ts[m].IsOp(")")) { if (d == 0) { end = m; break; } d--; }
                 else if (d == 0 && ts[m].IsOp(";")) { end = m; break; }
-                else if (d == 0 && ts[m].IsAny("UNION", "EXCEPT", "INTERSECT")) { end = m; compound = true; break; }
+                else if (d == 0 && ts[m].Is("UNION")) { end = m; compound = true; break; }
             }
             d = 0;
             for (int m = i - 1; m >= 0 && !compound; m--)
             {
                 if (ts[m].IsOp(")")) d++;
                 else if (ts[m].IsOp("(")) { if (d == 0) break; d--; }
-                else if (d == 0 && ts[m].IsAny("UNION", "EXCEPT", "INTERSECT")) compound = true;
+                else if (d == 0 && ts[m].Is("UNION")) compound = true;
             }
             var limit = new List<Tok> { Raw("LIMIT") };
             limit.AddRange(n);
@@ -309,9 +269,7 @@ sealed class Translator
 
     void Insert(List<Tok> ts, int m)
     {
-        int i = m + 1;
-        if (i < ts.Count && !ts[i].Is("INTO")) ts.Insert(i, Word("INTO"));
-        i++;
+        int i = m + 2;
         if (i >= ts.Count || ts[i].K != TK.Name) return;
         Target = ts[i].S;
         var table = E.Table(Target);
@@ -322,20 +280,6 @@ sealed class Translator
             int c = Match(ts, i, ts.Count);
             cols = ts.GetRange(i + 1, c - i - 1).Where(x => x.K == TK.Name).Select(x => x.S).ToList();
             i = c + 1;
-        }
-        else if (table?.Identity != null && i < ts.Count && ts[i].IsAny("VALUES", "SELECT"))
-        {
-            // T-SQL leaves the identity column out of an INSERT without a column list
-            cols = table.Cols.Where(c => !c.Identity).Select(c => c.Name).ToList();
-            var list = new List<Tok> { new Tok(TK.Op, "(") };
-            foreach (var c in cols)
-            {
-                if (list.Count > 1) list.Add(new Tok(TK.Op, ","));
-                list.Add(new Tok(TK.Name, c) { N = true });
-            }
-            list.Add(new Tok(TK.Op, ")"));
-            ts.InsertRange(i, list);
-            i += list.Count;
         }
         if (cols == null || table == null || i >= ts.Count || !ts[i].Is("VALUES")) return;
         i++;
@@ -413,7 +357,7 @@ sealed class Translator
                 var k = ts[i];
                 if (k.IsOp("(")) d++;
                 else if (k.IsOp(")")) { if (d == 0) end = true; else d--; }
-                else if (d == 0 && (k.IsAny("FROM", "INTO", "WHERE", "GROUP", "ORDER", "UNION", "EXCEPT", "INTERSECT", "HAVING", "LIMIT") || k.IsOp(";"))) end = true;
+                else if (d == 0 && (k.IsAny("FROM", "WHERE", "GROUP", "ORDER", "UNION", "LIMIT") || k.IsOp(";"))) end = true;
                 else if (d == 0 && k.IsOp(",")) sep = true;
             }
             if (end || sep)
@@ -462,9 +406,8 @@ sealed class Translator
                 case TK.Name: return E.ColType(k.S);
                 case TK.Str: return SqlType.Text;
                 case TK.Num:
-                    if (!k.S.Contains('.') && !k.S.Contains('e') && !k.S.Contains('E'))
+                    if (!k.S.Contains('.'))
                         return long.TryParse(k.S, out long l) && l >= int.MinValue && l <= int.MaxValue ? SqlType.Int : SqlType.BigInt;
-                    if (k.S.Contains('e') || k.S.Contains('E')) return SqlType.Float;
                     int scale = k.S.Length - k.S.IndexOf('.') - 1;
                     return new SqlType(Kind.Decimal, 0, (byte)Math.Min(38, Math.Max(k.S.Length - 1, scale + 1)), (byte)scale);
                 case TK.Var:
@@ -472,8 +415,6 @@ sealed class Translator
                     return F?.Find(k.S)?.Type;
                 case TK.SysVar:
                     return k.S.ToUpperInvariant() switch { "@@IDENTITY" => SqlType.Identity, _ => null };
-                case TK.Word:
-                    return k.Is("CURRENT_TIMESTAMP") ? SqlType.DateTime : null;
             }
             return null;
         }
@@ -507,20 +448,15 @@ sealed class Translator
             var args = SplitArgs(ts, a + 2, c);
             var mod = k.K == TK.Name ? E.Function(k.S) : null;
             if (mod != null) return SqlType.Parse(mod.Header.ReturnType, 30);
-            if (f is "ROW_NUMBER" or "DENSE_RANK") return SqlType.BigInt;
+            if (f == "ROW_NUMBER") return SqlType.BigInt;
             if (IntFunctions.Contains(f)) return SqlType.Int;
             if (StringFunctions.Contains(f)) return SqlType.Text;
-            if (f is "GETDATE" or "SYSDATETIME" or "DATEADD") return SqlType.DateTime;
-            if (f is "SQRT" or "POWER" or "LOG" or "EXP") return SqlType.Float;
-            if (f is "SCOPE_IDENTITY" or "IDENT_CURRENT") return SqlType.Identity;
+            if (f is "GETDATE" or "DATEADD") return SqlType.DateTime;
             if (f == "CAST")
             {
                 int asAt = LastAs(ts, a + 2, c);
                 return asAt < 0 ? null : SqlType.Parse(string.Concat(ts.GetRange(asAt + 1, c - asAt - 1).Select(x => x.S)), 30);
             }
-            if (f == "CONVERT")
-                return args.Count < 2 ? null : SqlType.Parse(string.Concat(ts.GetRange(args[0].a, args[0].b - args[0].a).Select(x => x.S)), 30);
-            if (f == "IIF" && args.Count == 3) return Hint(ts, args[1].a, args[1].b);
             if (FirstArgFunctions.Contains(f) && args.Count > 0) return Hint(ts, args[0].a, args[0].b);
         }
         return null;
@@ -585,13 +521,13 @@ sealed class Translator
         var k = ts[i];
         switch (k.K)
         {
-            case TK.Name: case TK.Str: case TK.Num: case TK.Bin: case TK.Var: case TK.SysVar: return true;
+            case TK.Name: case TK.Str: case TK.Num: case TK.Var: case TK.SysVar: return true;
             case TK.Op:
                 if (k.S == "(") return true;
-                return k.S is "-" or "+" or "~" && i + 1 < b && AtomStart(ts, i + 1, b);
+                return k.S is "-" or "+" && i + 1 < b && AtomStart(ts, i + 1, b);
             case TK.Word:
-                if (k.IsAny("CASE", "NULL", "CURRENT_TIMESTAMP")) return true;
-                return k.IsAny("LEFT", "RIGHT", "CONVERT", "CAST", "COALESCE", "NULLIF") && i + 1 < b && ts[i + 1].IsOp("(");
+                if (k.IsAny("CASE", "NULL")) return true;
+                return k.Is("CAST") && i + 1 < b && ts[i + 1].IsOp("(");
         }
         return false;
     }
@@ -656,7 +592,6 @@ sealed class Translator
             return (k.S + a.Sql, 'n');
         }
         if (k.Is("NULL")) { i++; return ("NULL", '0'); }
-        if (k.Is("CURRENT_TIMESTAMP")) { i++; return ("getdate()", 'd'); }
         if (i + 1 < b && ts[i + 1].IsOp("(") && IsCall(ts, i)) return Call(ts, ref i, b);
         i++;
         switch (k.K)
@@ -664,7 +599,6 @@ sealed class Translator
             case TK.Name: return (NameSql(k), ClassOf(E.ColType(k.S)));
             case TK.Str: return (Lit(k.S), 's');
             case TK.Num: return (k.S, 'n');
-            case TK.Bin: return ("X'" + (k.S.Length % 2 == 1 ? "0" : "") + k.S + "'", 'b');
             case TK.Var: return VarSql(k);
             case TK.SysVar: return SysVar(k);
         }
@@ -678,7 +612,7 @@ sealed class Translator
         if (k.K != TK.Name) return false;
         if (E.Function(k.S) != null) return true;
         if (k.N || k.Qual != null) return false;
-        return !(i > 0 && ts[i - 1].IsAny("INTO", "TABLE", "JOIN", "FROM", "UPDATE", "WITH", "EXEC", "EXECUTE"));
+        return !(i > 0 && ts[i - 1].IsAny("INTO", "JOIN", "FROM", "UPDATE", "WITH"));
     }
 
     (string, char) VarSql(Tok k)
@@ -710,7 +644,6 @@ sealed class Translator
         string A(int n) => n < args.Count ? Render(ts, args[n].a, args[n].b) : "NULL";
         char K(int n) => n < args.Count ? ClassOf(Hint(ts, args[n].a, args[n].b)) : '?';
         string All(int from = 0) => string.Join(", ", Enumerable.Range(from, Math.Max(0, args.Count - from)).Select(A));
-        string Part() => args.Count > 0 ? Lit(string.Concat(ts.GetRange(args[0].a, args[0].b - args[0].a).Select(x => x.S)).ToLowerInvariant()) : "NULL";
         void Need(int n) { if (args.Count < n) throw new SqlError(174, $"The {k.S.ToLowerInvariant()} function requires {n} argument(s)."); }
 
         var mod = k.K == TK.Name ? E.Function(k.S) : null;
@@ -719,20 +652,11 @@ sealed class Translator
         else switch (f)
         {
             case "ISNULL": Need(2); r = ("ifnull(" + A(0) + ", " + A(1) + ")", K(0)); break;
-            case "GETDATE": case "SYSDATETIME": r = ("getdate()", 'd'); break;
+            case "GETDATE": r = ("getdate()", 'd'); break;
             case "LEN": r = ("len(" + A(0) + ")", 'n'); break;
             case "CHARINDEX": r = ("charindex(" + All() + ")", 'n'); break;
             case "SUBSTRING": Need(3); r = ("substr(" + All() + ")", 's'); break;
-            case "LEFT": r = ("tsql_left(" + All() + ")", 's'); break;
-            case "RIGHT": r = ("tsql_right(" + All() + ")", 's'); break;
             case "FORMAT": r = ("tsql_format(" + All() + ")", 's'); break;
-            case "CONVERT":
-                {
-                    Need(2);
-                    string type = string.Concat(ts.GetRange(args[0].a, args[0].b - args[0].a).Select(x => x.S));
-                    r = ("tsql_cast(" + A(1) + ", " + Lit(type) + (args.Count > 2 ? ", " + A(2) : "") + ")", ClassOf(SqlType.Parse(type, 30)));
-                    break;
-                }
             case "CAST":
                 {
                     int asAt = LastAs(ts, open + 1, close);
@@ -743,28 +667,10 @@ sealed class Translator
                     if (r.Item2 == 's') r = ("(" + r.Item1 + " COLLATE NOCASE)", 's');
                     break;
                 }
-            case "DATEADD": Need(3); r = ("dateadd(" + Part() + ", " + A(1) + ", " + A(2) + ")", 'd'); break;
-            case "NEWID": r = ("newid()", 's'); break;
-            case "CEILING": r = ("ceil(" + A(0) + ")", 'n'); break;
-            case "POWER": r = ("pow(" + All() + ")", 'n'); break;
-            case "LOG": r = (args.Count > 1 ? "log(" + A(1) + ", " + A(0) + ")" : "ln(" + A(0) + ")", 'n'); break;
-            case "SQUARE": r = ("((" + A(0) + ") * (" + A(0) + "))", 'n'); break;
+            // DATEADD(DAY, n, d): the program adds days only
+            case "DATEADD": Need(3); r = ("dateadd(" + A(1) + ", " + A(2) + ")", 'd'); break;
             case "OBJECT_ID": r = ("(SELECT id FROM sysobjects WHERE name = tsql_objname(" + A(0) + "))", 'n'); break;
-            case "DB_NAME": r = (Lit(E.Cat.Name), 's'); break;
-            case "USER_NAME": case "SUSER_SNAME": case "SUSER_NAME": r = ("'dbo'", 's'); break;
-            case "SCOPE_IDENTITY": Used.Add("@__identity"); r = ("@__identity", 'n'); break;
-            case "IDENT_CURRENT":
-                {
-                    string t = args.Count == 1 && args[0].b - args[0].a == 1 && ts[args[0].a].K == TK.Str ? ts[args[0].a].S : null;
-                    var table = t == null ? null : E.Table(t.Split('.').Last().Trim('[', ']'));
-                    if (table?.Identity == null) { r = ("NULL", 'n'); break; }
-                    r = ("(SELECT max(" + Quote(table.Identity.Name) + ") FROM " + Quote(table.Name) + ")", 'n');
-                    break;
-                }
-            case "REPLICATE": case "SPACE":
-                r = (f.ToLowerInvariant() + "(" + All() + ")", 's'); break;
             case "COUNT": r = ("count(" + Render(ts, open + 1, close) + ")", 'n'); break;
-            case "IIF": r = ("iif(" + All() + ")", K(1)); break;
             case "CONTAINS": Need(2); r = ("tsql_contains(" + A(0) + ", " + A(1) + ")", 'n'); break;
             default:
                 {
@@ -789,9 +695,8 @@ sealed class Translator
             throw new SqlError(313, $"An insufficient number of arguments were supplied for the procedure or function {mod.Name}.");
         char kind = ClassOf(SqlType.Parse(h.ReturnType, 30));
         if (mod.Inline == null)
-            return ("tsql_udf(" + Lit(mod.Name) + string.Concat(args.Select(x => ", " + x.Sql)) + ")", kind);
-        if (depth > 16) throw new SqlError(217, "Maximum stored procedure, function, trigger, or view nesting level exceeded (limit 32).");
-        var sub = new Translator(E, F) { inline = new(StringComparer.OrdinalIgnoreCase), depth = depth + 1 };
+            throw new SqlError(40000, $"Calling the function {mod.Name}, whose body is more than one RETURN, is not supported by this server.");
+        var sub = new Translator(E, F) { inline = new(StringComparer.OrdinalIgnoreCase) };
         for (int k = 0; k < args.Count; k++)
         {
             char pk = ClassOf(SqlType.Parse(h.Params[k].Type, 30));
@@ -806,13 +711,12 @@ sealed class Translator
 
     // CREATE TABLE name ( ... ): the SQLite table (T-SQL type names kept as declared types, text
     // columns case-insensitive) and, for an IDENTITY column, the trigger that numbers new rows.
-    public List<string> CreateTable(string name, List<Tok> toks, bool temp)
+    public List<string> CreateTable(string name, List<Tok> toks)
     {
         int open = toks.FindIndex(x => x.IsOp("("));
         int close = open < 0 ? -1 : Match(toks, open, toks.Count);
         if (close < 0) throw new SqlError(102, $"Incorrect syntax near '{name}'.");
         var cols = new List<string>();
-        var keys = new List<string>();
         List<string> pk = null;
         (string Col, long Seed, long Incr)? identity = null;
         foreach (var (a, b) in SplitArgs(toks, open + 1, close))
@@ -821,16 +725,13 @@ sealed class Translator
             int i = a;
             if (toks[i].Is("CONSTRAINT")) i += 2;
             if (i >= b) continue;
-            if (toks[i].Is("PRIMARY") || toks[i].Is("UNIQUE"))
+            if (toks[i].Is("PRIMARY"))
             {
-                bool primary = toks[i].Is("PRIMARY");
                 int o = toks.FindIndex(i, b - i, x => x.IsOp("("));
                 if (o < 0) continue;
-                var list = NameList(toks, o);
-                if (primary) pk = list; else keys.Add("UNIQUE (" + string.Join(", ", list.Select(Quote)) + ")");
+                pk = NameList(toks, o);
                 continue;
             }
-            if (toks[i].IsAny("FOREIGN", "CHECK", "DEFAULT", "INDEX")) continue;
             string col = toks[i].S;
             i++;
             int typeStart = i;
@@ -857,28 +758,13 @@ sealed class Translator
                     identity = (col, seed, incr);
                 }
                 else if (k.Is("NOT") && i + 1 < b && toks[i + 1].Is("NULL")) { notNull = true; i += 2; }
-                else if (k.Is("NOT") && i + 1 < b && toks[i + 1].Is("FOR")) i += 3; // NOT FOR REPLICATION
                 else if (k.Is("NULL")) i++;
-                else if (k.Is("PRIMARY")) { pk = new List<string> { col }; i += 2; }
-                else if (k.Is("UNIQUE")) { keys.Add("UNIQUE (" + Quote(col) + ")"); i++; }
-                else if (k.IsAny("CLUSTERED", "NONCLUSTERED", "ROWGUIDCOL", "SPARSE", "FILESTREAM")) i++;
-                else if (k.Is("CONSTRAINT") || k.Is("COLLATE")) i += 2;
-                else if (k.Is("CHECK")) { i++; if (i < b && toks[i].IsOp("(")) i = Match(toks, i, b) + 1; }
-                else if (k.Is("REFERENCES") || k.Is("FOREIGN"))
-                {
-                    i++;
-                    while (i < b && !toks[i].IsAny("NOT", "NULL", "PRIMARY", "UNIQUE", "DEFAULT", "CONSTRAINT", "IDENTITY", "CHECK"))
-                        i = toks[i].IsOp("(") ? Match(toks, i, b) + 1 : i + 1;
-                }
                 else if (k.Is("DEFAULT"))
                 {
                     int s = ++i;
-                    while (i < b && !toks[i].IsAny("NOT", "NULL", "PRIMARY", "UNIQUE", "CONSTRAINT", "IDENTITY", "CHECK", "REFERENCES", "COLLATE"))
+                    while (i < b && !toks[i].IsAny("NOT", "NULL", "IDENTITY"))
                         i = toks[i].IsOp("(") ? Match(toks, i, b) + 1 : i + 1;
-                    var expr = toks.GetRange(s, i - s);
-                    while (expr.Count >= 2 && expr[0].IsOp("(") && Match(expr, 0, expr.Count) == expr.Count - 1) expr = expr.GetRange(1, expr.Count - 2);
-                    if (expr.Count == 1 && expr[0].K == TK.Str) expr = new List<Tok> { ConvertLiteral(expr[0], type) };
-                    def = "(" + Expression(expr) + ")";
+                    def = "(" + Expression(toks.GetRange(s, i - s)) + ")";
                 }
                 else throw new SqlError(102, $"Incorrect syntax near '{k}'.");
             }
@@ -889,8 +775,7 @@ sealed class Translator
             cols.Add(sb.ToString());
         }
         if (pk != null) cols.Add("PRIMARY KEY (" + string.Join(", ", pk.Select(Quote)) + ")");
-        cols.AddRange(keys);
-        var r = new List<string> { "CREATE " + (temp ? "TEMP " : "") + "TABLE " + Quote(name) + " (" + string.Join(", ", cols) + ")" };
+        var r = new List<string> { "CREATE TABLE " + Quote(name) + " (" + string.Join(", ", cols) + ")" };
         if (identity is var (icol, seed2, incr2))
         {
             string q = Quote(name), c = Quote(icol);
@@ -904,34 +789,5 @@ sealed class Translator
     {
         int c = Match(ts, open, ts.Count);
         return ts.GetRange(open + 1, c - open - 1).Where(x => x.K == TK.QName || (x.K == TK.Word && !x.IsAny("ASC", "DESC"))).Select(x => x.S).ToList();
-    }
-
-    // CREATE VIEW name [(cols)] AS SELECT ...
-    public string CreateView(CreateStmt s)
-    {
-        var ts = s.Toks;
-        int i = ts.FindIndex(x => x.Is("VIEW")) + 1;
-        while (i < ts.Count && !ts[i].Is("AS") && !ts[i].IsOp("(")) i++;
-        string cols = "";
-        if (i < ts.Count && ts[i].IsOp("(")) { cols = " (" + string.Join(", ", NameList(ts, i).Select(Quote)) + ")"; i = Match(ts, i, ts.Count) + 1; }
-        while (i < ts.Count && !ts[i].Is("AS")) i++;
-        if (i >= ts.Count) throw new SqlError(102, "Incorrect syntax near 'VIEW'.");
-        var body = ts.GetRange(i + 1, ts.Count - i - 1);
-        if (body.Count > 0 && body[^1].IsOp(";")) body.RemoveAt(body.Count - 1);
-        return "CREATE VIEW " + Quote(s.Name) + cols + " AS " + Statement(body);
-    }
-
-    // CREATE [UNIQUE] [CLUSTERED|NONCLUSTERED] INDEX ix ON t (cols) [INCLUDE (..)] [WHERE ..] [WITH (..)]
-    public string CreateIndex(CreateStmt s)
-    {
-        var ts = s.Toks;
-        bool unique = ts.Take(4).Any(x => x.Is("UNIQUE"));
-        int on = ts.FindIndex(x => x.Is("ON"));
-        int open = ts.FindIndex(on, x => x.IsOp("("));
-        if (on < 0 || open < 0) throw new SqlError(102, "Incorrect syntax near 'INDEX'.");
-        string table = ts[open - 1].S;
-        int c = Match(ts, open, ts.Count);
-        var cols = SplitArgs(ts, open + 1, c).Select(x => Quote(ts[x.a].S) + (x.b - x.a > 1 && ts[x.b - 1].Is("DESC") ? " DESC" : ""));
-        return "CREATE " + (unique ? "UNIQUE " : "") + "INDEX IF NOT EXISTS " + Quote(table + "_" + s.Name) + " ON " + Quote(table) + " (" + string.Join(", ", cols) + ")";
     }
 }

@@ -13,8 +13,7 @@ enum Kind { TinyInt, SmallInt, Int, BigInt, Bit, Decimal, Float, Real, DateTime,
 sealed class SqlError : Exception
 {
     public readonly int Number;
-    public readonly byte Class;
-    public SqlError(int number, string message, byte cls = 16) : base(message) { Number = number; Class = cls; }
+    public SqlError(int number, string message) : base(message) { Number = number; }
 }
 
 sealed class SqlType
@@ -25,8 +24,8 @@ sealed class SqlType
 
     public SqlType(Kind k, int len = 0, byte prec = 0, byte scale = 0) { K = k; Len = len; Prec = prec; Scale = scale; }
 
-    public static readonly SqlType Int = new(Kind.Int), BigInt = new(Kind.BigInt), Float = new(Kind.Float),
-        DateTime = new(Kind.DateTime), Bit = new(Kind.Bit), Text = new(Kind.NVarChar, 4000),
+    public static readonly SqlType Int = new(Kind.Int), BigInt = new(Kind.BigInt),
+        DateTime = new(Kind.DateTime), Text = new(Kind.NVarChar, 4000),
         Identity = new(Kind.Decimal, 0, 38, 0);
 
     public bool IsInt => K is Kind.TinyInt or Kind.SmallInt or Kind.Int or Kind.BigInt;
@@ -47,7 +46,8 @@ sealed class SqlType
         _ => K.ToString(),
     };
 
-    // A T-SQL type name as written in a script or a CAST, e.g. "NVARCHAR(50)", "decimal(18, 2)", "IMAGE".
+    // A T-SQL type name as written in a script or a CAST, e.g. "NVARCHAR(50)", "decimal(18, 2)", "IMAGE"
+    // (TEXT: the stand-in's own columns).
     public static SqlType Parse(string decl, int defaultLen = 1)
     {
         if (string.IsNullOrWhiteSpace(decl)) return null;
@@ -62,28 +62,20 @@ sealed class SqlType
         switch (name)
         {
             case "BIGINT": return new SqlType(Kind.BigInt);
-            case "INT": case "INTEGER": return new SqlType(Kind.Int);
+            case "INT": return new SqlType(Kind.Int);
             case "SMALLINT": return new SqlType(Kind.SmallInt);
             case "TINYINT": return new SqlType(Kind.TinyInt);
-            case "BIT": case "BOOLEAN": return new SqlType(Kind.Bit);
-            case "DECIMAL": case "NUMERIC": case "DEC":
+            case "BIT": return new SqlType(Kind.Bit);
+            case "DECIMAL":
                 return new SqlType(Kind.Decimal, 0, (byte)Math.Clamp(Arg(0, 18), 1, 38), (byte)Math.Clamp(Arg(1, 0), 0, 38));
-            case "MONEY": return new SqlType(Kind.Decimal, 0, 19, 4);
-            case "SMALLMONEY": return new SqlType(Kind.Decimal, 0, 10, 4);
-            case "FLOAT": return new SqlType(args.Count > 0 && args[0] <= 24 ? Kind.Real : Kind.Float);
-            case "DOUBLE": return new SqlType(Kind.Float);
+            case "FLOAT": return new SqlType(Kind.Float);
             case "REAL": return new SqlType(Kind.Real);
-            case "DATETIME": case "SMALLDATETIME": case "DATETIME2": case "DATE": case "DATETIMEOFFSET":
+            case "DATETIME":
                 return new SqlType(Kind.DateTime);
-            case "NVARCHAR": case "VARCHAR": case "NCHAR": case "CHAR": case "CHARACTER":
+            case "NVARCHAR": case "VARCHAR":
                 return new SqlType(Kind.NVarChar, Arg(0, defaultLen));
-            case "NTEXT": case "TEXT": case "XML": case "CLOB": return new SqlType(Kind.NVarChar, -1);
-            case "SYSNAME": return new SqlType(Kind.NVarChar, 128);
-            case "UNIQUEIDENTIFIER": return new SqlType(Kind.NVarChar, 36);
-            case "TIME": return new SqlType(Kind.NVarChar, 16);
-            case "VARBINARY": case "BINARY": return new SqlType(Kind.VarBinary, Arg(0, defaultLen));
-            case "IMAGE": case "BLOB": return new SqlType(Kind.VarBinary, -1);
-            case "ROWVERSION": case "TIMESTAMP": return new SqlType(Kind.VarBinary, 8);
+            case "TEXT": return new SqlType(Kind.NVarChar, -1);
+            case "IMAGE": return new SqlType(Kind.VarBinary, -1);
         }
         return null;
     }
@@ -189,16 +181,13 @@ sealed class SqlType
     {
         null or DBNull => DBNull.Value,
         bool b => b ? 1L : 0L,
-        byte or sbyte or short or ushort or int or uint or long => Convert.ToInt64(v),
-        ulong u => (long)u,
+        byte or short or int or long => Convert.ToInt64(v),
         decimal m => double.Parse(m.ToString(CultureInfo.InvariantCulture), CultureInfo.InvariantCulture),   // (double)m is not always the nearest
         float f => (double)f,
         double d => d,
         System.DateTime dt => Dates.Iso(dt),
-        DateTimeOffset dto => Dates.Iso(dto.DateTime),
         string s => Dates.TryParse(s, out var dt) ? Dates.Iso(dt) : s,
         byte[] bytes => bytes,
-        Guid g => g.ToString().ToUpperInvariant(),
         _ => Convert.ToString(v, CultureInfo.InvariantCulture),
     };
 
@@ -240,14 +229,13 @@ sealed class SqlType
         return r;
     }
 
+    // (a decimal parameter of the program: it fits System.Decimal)
     public static object DecimalFrom(byte[] data, int offset, int len, int scale)
     {
         bool positive = data[offset] == 1;
         var mant = new BigInteger(new ReadOnlySpan<byte>(data, offset + 1, len - 1), isUnsigned: true, isBigEndian: false);
         if (!positive) mant = -mant;
-        if (BigInteger.Abs(mant) <= new BigInteger(decimal.MaxValue) && scale <= 28)
-            return scale == 0 ? (decimal)mant : decimal.Parse(FormatScaled(mant, scale), CultureInfo.InvariantCulture);
-        return (double)mant / Math.Pow(10, scale);
+        return scale == 0 ? (decimal)mant : decimal.Parse(FormatScaled(mant, scale), CultureInfo.InvariantCulture);
     }
 
     static string FormatScaled(BigInteger mant, int scale)
@@ -259,12 +247,11 @@ sealed class SqlType
 
 static class Dates
 {
+    // the stored form (and CGlobal.DateTimeFormat), and DateTime.ToString() of the invariant and
+    // the en-US culture, which the program writes into its SQL
     static readonly string[] Formats =
     {
-        "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm", "yyyy-MM-ddTHH:mm:ss.FFFFFFF",
-        "yyyy-MM-ddTHH:mm:ss", "yyyy-MM-ddTHH:mm", "yyyy-MM-dd",
-        "M/d/yyyy H:mm:ss", "M/d/yyyy h:mm:ss tt", "M/d/yyyy H:mm", "M/d/yyyy h:mm tt", "M/d/yyyy",
-        "M/d/yyyy H:mm:ss.FFFFFFF", "yyyy/MM/dd HH:mm:ss", "yyyy/MM/dd",
+        "yyyy-MM-dd HH:mm:ss.FFFFFFF", "M/d/yyyy H:mm:ss", "M/d/yyyy h:mm:ss tt",
     };
     static readonly Regex Stored = new(@"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\.\d\d\d$", RegexOptions.Compiled);
     static readonly Regex Candidate = new(@"^\s*\d{1,4}[-/]\d{1,2}[-/]\d{1,4}([ T]\d{1,2}:\d\d(:\d\d(\.\d{1,7})?)?(\s*[AaPp][Mm])?)?\s*$", RegexOptions.Compiled);
@@ -278,13 +265,4 @@ static class Dates
         if (s == null || s.Length < 8 || s.Length > 40 || !Candidate.IsMatch(s)) return false;
         return System.DateTime.TryParseExact(s.Trim(), Formats, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out d);
     }
-
-    // A value as a date: stored text, other date text, or a number of days since 1900-01-01.
-    public static System.DateTime? From(object v) => v switch
-    {
-        string s when TryParse(s, out var d) => d,
-        long l => new System.DateTime(1900, 1, 1).AddDays(l),
-        double x => new System.DateTime(1900, 1, 1).AddDays(x),
-        _ => null,
-    };
 }

@@ -9,8 +9,6 @@
 //   POST /api/Contact/RatingStatistics       {"DateFrom", "DateTo"}: the RateUs rows of the range with
 //                                            the user's name, and their average rate
 //   POST /api/Contact/ContactUsReport        {"DateFrom", "DateTo"}: the ContactUs rows of the range
-//   GET  /api/v2/desktop/{id}                the excel product with its linked Product and
-//                                            product_for_files rows
 //   GET  /api/v2/desktop/webproducts/{id}    the prices of a web product in its market's locations
 //                                            (multiple_price_instashop)
 // Every route but RefreshToken needs the header "Authorization: Bearer <token>" (or the token alone)
@@ -118,8 +116,6 @@ public static class Program
             return ContactUsReport(JsonNode.Parse(text));
         if (method == "GET" && Is("api", "v2", "desktop", "webproducts", "*") && long.TryParse(p[4], out long productId))
             return WebProductPrices(productId);
-        if (method == "GET" && Is("api", "v2", "desktop", "*") && long.TryParse(p[3], out long excelProductId))
-            return ExcelProduct(excelProductId);
         return (404, new { message = "Not found" });
     }
 
@@ -139,11 +135,9 @@ public static class Program
         return t != null && tokens.TryGetValue(t, out var issued) && DateTime.UtcNow - issued < TokenLifetime;
     }
 
-    // The token sent (valid or expired) is exchanged for a new one; a request without one gets 401.
+    // The token sent (valid or expired) is exchanged for a new one.
     static (int, object) RefreshToken(string authorization)
     {
-        if (authorization == null)
-            return (401, new { message = "Unauthorized" });
         string old = TokenOf(authorization);
         if (old != null) tokens.TryRemove(old, out _);
         string token = Convert.ToBase64String(RandomNumberGenerator.GetBytes(24)).Replace('+', '-').Replace('/', '_');
@@ -188,13 +182,11 @@ public static class Program
         return cmd.ExecuteNonQuery();
     }
 
-    static readonly string[] DateFormats = { "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-ddTHH:mm:ss.FFFFFFF", "yyyy-MM-ddTHH:mm:ss", "yyyy-MM-dd" };
-
     // a stored date as JSON date text
     static string Date(object v)
     {
         if (v == null) return null;
-        if (v is string s && DateTime.TryParseExact(s.Trim(), DateFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out var d))
+        if (v is string s && DateTime.TryParseExact(s.Trim(), "yyyy-MM-dd HH:mm:ss.FFFFFFF", CultureInfo.InvariantCulture, DateTimeStyles.None, out var d))
             return d.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture);
         return Convert.ToString(v, CultureInfo.InvariantCulture);
     }
@@ -213,10 +205,6 @@ public static class Program
         var d = DateTimeOffset.Parse(v.GetValue<string>(), CultureInfo.InvariantCulture).DateTime;
         return d.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
     }
-
-    // a row as a JSON object: dates turned into JSON date text, other values as they are
-    static Dictionary<string, object> Row(Dictionary<string, object> row) =>
-        row.ToDictionary(kv => kv.Key, kv => kv.Value is string s && s.Length >= 10 && DateTime.TryParseExact(s, DateFormats, CultureInfo.InvariantCulture, DateTimeStyles.None, out _) ? Date(s) : kv.Value);
 
     // ---- slider
 
@@ -245,8 +233,6 @@ public static class Program
                 id: Field(i, "SliderImageId")?.GetValue<long>() ?? 0,
                 url: Field(i, "SliderImageUrl")?.GetValue<string>(),
                 order: Field(i, "SliderImageOrder")?.GetValue<long>() ?? 0)).ToList();
-            if (images.Any(i => string.IsNullOrWhiteSpace(i.url)))
-                return (400, new { message = "Every image needs its url" });
 
             using var t = c.BeginTransaction();
             var kept = images.Where(i => i.id != 0).Select(i => i.id).ToHashSet();
@@ -305,19 +291,6 @@ ORDER BY cu_date", ("$from", RequestDate(filter, "DateFrom")), ("$to", RequestDa
     }
 
     // ---- products
-
-    static (int, object) ExcelProduct(long excelProductId)
-    {
-        using var c = Open();
-        var product = Query(c, "SELECT * FROM excelproducts WHERE ep_id = $id", ("$id", excelProductId)).FirstOrDefault();
-        if (product == null) return (404, new { message = "Product not found" });
-        return (200, new
-        {
-            ExcelProduct = Row(product),
-            Products = Query(c, "SELECT * FROM Product WHERE p_excelproduct_id = $id", ("$id", excelProductId)).Select(Row).ToList(),
-            Productforfiles = Query(c, "SELECT * FROM product_for_files WHERE prf_product_sys_id = $id", ("$id", excelProductId)).Select(Row).ToList()
-        });
-    }
 
     static (int, object) WebProductPrices(long productId)
     {
