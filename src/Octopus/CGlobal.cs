@@ -475,6 +475,30 @@ namespace Octopus
         }
 
         /// <summary>
+        /// The image file the user picks in an open-file dialog; null when none is picked.
+        /// </summary>
+        public static string ChooseImageFile()
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Title = "اختيار صورة";
+                dialog.Filter = "Image files (*.png;*.jpg;*.jpeg;*.gif;*.bmp)|*.png;*.jpg;*.jpeg;*.gif;*.bmp|All files (*.*)|*.*";
+                return dialog.ShowDialog() == DialogResult.OK ? dialog.FileName : null;
+            }
+        }
+
+        /// <summary>
+        /// Reads an image file the user picked; null, after telling the user, when it can't be read.
+        /// </summary>
+        public static Image ReadChosenImage(string path)
+        {
+            ProductImageFromFtp image = GetImageFromUrl(path, false);
+            if (image == null)
+                MessageBox.Show("لا يمكن قراءة هذه الصورة", ErrorMessages.Error, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+            return image?.Image;
+        }
+
+        /// <summary>
         /// Uploads ImageBasePath/relativePath to the same path on the FTP server, making the folders.
         /// </summary>
         private static bool UploadToFtp(string relativePath)

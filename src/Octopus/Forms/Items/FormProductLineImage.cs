@@ -47,25 +47,18 @@ namespace Octopus.Forms.Items
 
         private void ShowImage(string path)
         {
-            ProductImageFromFtp image = CGlobal.GetImageFromUrl(path, false);
+            var image = CGlobal.ReadChosenImage(path);
             if (image == null)
-            {
-                MessageBox.Show("لا يمكن قراءة هذه الصورة", CGlobal.ErrorMessages.Error, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 return;
-            }
-            picBrandImage.Image = image.Image;
+            picBrandImage.Image = image;
             imagePath = path;
         }
 
         private void btnChooseImage_Click(object sender, EventArgs e)
         {
-            using (OpenFileDialog dialog = new OpenFileDialog())
-            {
-                dialog.Title = "اختيار صورة";
-                dialog.Filter = "Image files (*.png;*.jpg;*.jpeg;*.gif;*.bmp)|*.png;*.jpg;*.jpeg;*.gif;*.bmp|All files (*.*)|*.*";
-                if (dialog.ShowDialog() == DialogResult.OK)
-                    ShowImage(dialog.FileName);
-            }
+            string path = CGlobal.ChooseImageFile();
+            if (path != null)
+                ShowImage(path);
         }
 
         private void btnSave_Click(object sender, EventArgs e)

@@ -201,13 +201,9 @@ namespace Octopus.Forms.Notifications
 
         private void btnChooseImage_Click(object sender, EventArgs e)
         {
-            using (OpenFileDialog dialog = new OpenFileDialog())
-            {
-                dialog.Title = "اختيار صورة";
-                dialog.Filter = "Image files (*.png;*.jpg;*.jpeg;*.gif;*.bmp)|*.png;*.jpg;*.jpeg;*.gif;*.bmp|All files (*.*)|*.*";
-                if (dialog.ShowDialog() == DialogResult.OK)
-                    SetImage(dialog.FileName);
-            }
+            string path = CGlobal.ChooseImageFile();
+            if (path != null)
+                SetImage(path);
         }
 
         /// <summary>
@@ -215,13 +211,10 @@ namespace Octopus.Forms.Notifications
         /// </summary>
         public void SetImage(string path)
         {
-            ProductImageFromFtp image = CGlobal.GetImageFromUrl(path, false);
+            var image = CGlobal.ReadChosenImage(path);
             if (image == null)
-            {
-                MessageBox.Show("لا يمكن قراءة هذه الصورة", CGlobal.ErrorMessages.Error, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 return;
-            }
-            picImage.Image = image.Image;
+            picImage.Image = image;
             imagePath = path;
         }
 
