@@ -704,7 +704,8 @@ sealed class Translator
         }
         string body = sub.Expression(mod.Inline);
         Used.UnionWith(sub.Used);
-        return ("(" + body + ")", kind);
+        // Text compares without case, as CAST's above.
+        return (kind == 's' ? "((" + body + ") COLLATE NOCASE)" : "(" + body + ")", kind);
     }
 
     // ---------------- DDL ----------------

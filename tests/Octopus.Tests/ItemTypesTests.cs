@@ -103,6 +103,15 @@ namespace Octopus.Tests
         }
 
         [Fact]
+        public void NameInAnotherCaseIsARepeat()
+        {
+            var form = new FormItemTypes();
+            string name = Unique("Rice");
+            Assert.True(form.AddItemType(null, name, "", out _, out string message), message);
+            Assert.False(form.AddItemType(null, name.ToLowerInvariant(), "", out _, out message));
+        }
+
+        [Fact]
         public void TypeWithSubTypesOrUsedByAProductLineIsNotDeleted()
         {
             var form = new FormItemTypes();
