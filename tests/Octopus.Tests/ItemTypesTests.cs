@@ -97,18 +97,13 @@ namespace Octopus.Tests
             // The same name in another spelling of alef, and the same English name, are repeats.
             Assert.False(form.AddItemType(null, name.Replace("أ", "ا"), "", out _, out message));
             Assert.False(form.AddItemType(null, Unique("نوع"), englishName, out _, out message));
+            // A name in another case is a repeat too.
+            string latinName = Unique("Rice");
+            Assert.True(form.AddItemType(null, latinName, "", out _, out message), message);
+            Assert.False(form.AddItemType(null, latinName.ToLowerInvariant(), "", out _, out message));
             Assert.False(form.RenameItemType(typeId, "", "", out message));
             // Under another parent the name is free.
             Assert.True(form.AddItemType(typeId, name, englishName, out _, out message), message);
-        }
-
-        [Fact]
-        public void NameInAnotherCaseIsARepeat()
-        {
-            var form = new FormItemTypes();
-            string name = Unique("Rice");
-            Assert.True(form.AddItemType(null, name, "", out _, out string message), message);
-            Assert.False(form.AddItemType(null, name.ToLowerInvariant(), "", out _, out message));
         }
 
         [Fact]
