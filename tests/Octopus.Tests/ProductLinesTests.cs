@@ -141,6 +141,22 @@ namespace Octopus.Tests
         }
 
         [Fact]
+        public void CompanyAddedAfterClearingASelectedBrandIsSaved()
+        {
+            string key = Key();
+            long brand = NewLine("ماركة " + key, "Brand " + key, NewLine("شركة " + key, "Company " + key, null));
+            using (var form = Open())
+            {
+                Select(form, brand);
+                Find<Button>(form, "btnCleareTreeViewProductLine").PerformClick();
+                Find<TextBox>(form, "txtProductLineName").Text = "شركة جديدة " + key;
+                Assert.Contains(Save(form), s => s.Contains(" تم "));
+            }
+            ClsProductLines.Functions.GetRecord("pl_name = N'شركة جديدة " + key + "'", out ClsProductLines added);
+            Assert.Null(added.pl_parent);
+        }
+
+        [Fact]
         public void RenameRefusesASiblingsNameAndSavesANewOne()
         {
             string key = Key();

@@ -402,8 +402,8 @@ namespace Octopus.Forms.Items
                     BtnSaveAttributes.Enabled = true;
                     btnAdd.Enabled = true;
 
-                    treeViewProductLines.CollapseAll();
                     treeViewProductLines.SelectedNode = null;
+                    treeViewProductLines.CollapseAll();
 
                     treeViewItemTypes.CollapseAll();
                     treeViewItemTypes.SelectedNode = null;
