@@ -348,11 +348,13 @@ namespace Octopus
 
         #region Images and FTP
         /// <summary>
-        /// The folder of the product images (App.config); made when missing.
+        /// The folder of the product images (App.config) and its ItemTypeImage folder; made when missing.
         /// </summary>
         public static string GetImagPathFtp()
         {
-            return ImageFolder(Settings.Default.ImagePath);
+            string path = ImageFolder(Settings.Default.ImagePath);
+            Directory.CreateDirectory(Path.Combine(path, "ItemTypeImage"));
+            return path;
         }
 
         /// <summary>

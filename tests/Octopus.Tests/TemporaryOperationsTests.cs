@@ -32,7 +32,6 @@ namespace Octopus.Tests
             ClsGlobal.SharedData.currentEmployee = new ClsFenmevik.ClsEmployee(1);
             ClsGlobal.SharedData.currentEmployee.GetRecord();
             CGlobal.ImageBasePath = Path.Combine(Path.GetTempPath(), "octopus-test-images");
-            Directory.CreateDirectory(Path.Combine(CGlobal.ImageBasePath, "ItemTypeImage"));
             form = new FormExecutetemporaryperations();
             form.Show();
         }
@@ -150,6 +149,9 @@ namespace Octopus.Tests
         [Fact]
         public void ItemTypeImagesAreSavedAsFilesAndUploaded()
         {
+            // A fresh images folder, made as the program makes it at login.
+            Directory.Delete(CGlobal.GetImagPathFtp(), true);
+            CGlobal.ImageBasePath = CGlobal.GetImagPathFtp();
             var itemType = new ClsFenmevik.ClsItem_Type(CGlobal.GetNextId("Item_Type")) { type = Unique("أدوات"), type_image = new Bitmap(4, 4) };
             Assert.True(itemType.Add());
 

@@ -151,8 +151,8 @@ namespace Octopus.Forms.Items
                     var imageFileName = $"{"ItemTypeImage"}/{"itemtypeimage"}{item.type_id}.{GetImageFormat(img)}";
                     var finalImagePath = $"{CGlobal.ImageBasePath}/{imageFileName}";
 
-                    // The ItemTypeImage folder must already exist under the base path, because
-                    // Image.Save does not create folders and throws when one is missing.
+                    // Image.Save does not create folders: the ItemTypeImage folder is made under
+                    // the base path by CGlobal.GetImagPathFtp.
                     img.Save(finalImagePath);
 
 
