@@ -1,8 +1,12 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Octopus.Classes;
 using Octopus.Forms.Items;
@@ -261,6 +265,41 @@ namespace Octopus.Tests
             Assert.True(unlinked.GetRecord());
             Assert.Null(unlinked.p_excelproduct_id);
             Assert.Contains(Logs(product.ep_id), l => l.Contains("حذف السلعة  [ زيت " + key));
+        }
+
+        [Fact]
+        public void ImageOpenedFromTheImagesWindowIsPaintedInTheZoomWindow()
+        {
+            string key = Key();
+            var product = NewExcelProduct(NewLine(key), "زيت " + key);
+            CGlobal.ImageBasePath = Path.Combine(Path.GetTempPath(), "octopus-test-images");
+            Directory.CreateDirectory(CGlobal.ImageBasePath);
+            using (var black = new Bitmap(300, 200))
+                black.Save(Path.Combine(CGlobal.ImageBasePath, key + ".jpg"), ImageFormat.Jpeg);
+            Assert.True(new ClsExcelproducts_images { ep_img_epid = product.ep_id, ep_img_path = key + ".jpg" }.Add());
+            Color painted = Color.Empty;
+            using (var images = new FormEditimage(product.ep_id))
+            {
+                images.Show();
+                var list = Find<ListView>(images, "lvImages");
+                for (int i = 0; i < 100 && list.Items.Count == 0; i++) { Application.DoEvents(); Thread.Sleep(20); }
+                list.Items[0].Selected = true;
+                // The list's own activate event, as a double-click on the image raises it; the
+                // picture is read from the screen once the zoom window has been painted.
+                var raise = typeof(ListView).GetMethod("OnItemActivate", BindingFlags.Instance | BindingFlags.NonPublic);
+                MessageBoxes.Answer(() => raise.Invoke(list, new object[] { EventArgs.Empty }), zoom =>
+                {
+                    for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(20); }
+                    using (var screen = new Bitmap(1, 1))
+                    using (var graphics = Graphics.FromImage(screen))
+                    {
+                        graphics.CopyFromScreen(zoom.Controls[0].PointToScreen(new Point(150, 100)), Point.Empty, new Size(1, 1));
+                        painted = screen.GetPixel(0, 0);
+                    }
+                    zoom.Close();
+                });
+            }
+            Assert.True(painted.GetBrightness() < 0.1, painted.ToString());
         }
 
         [Fact]

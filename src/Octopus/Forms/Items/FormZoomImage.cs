@@ -110,8 +110,11 @@ namespace Octopus.Forms.Items
             try
             {
                 PictureBox pic = null;
-                // Image.FromFile keeps the file locked until the image is disposed.
-                Image img = Image.FromFile(localPath);
+                // Under Mono a JPEG from Image.FromFile is painted blank, so a copy is shown; the
+                // file's image is disposed, so the file is not kept locked.
+                Image img;
+                using (Image file = Image.FromFile(localPath))
+                    img = new Bitmap(file);
                 if (img != null)
                 {
                     pic = new PictureBox();
