@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Octopus.Classes;
 using Octopus.Forms;
@@ -113,6 +114,23 @@ namespace Octopus.Tests
                 MessageBoxes.Answer(() => logOut.PerformClick(), login => LogIn(login, other.emp_login, other.emp_pwd));
                 Assert.Equal(other.emp_id, ClsGlobal.SharedData.currentEmployee.emp_id);
                 Assert.Empty(host.Controls.OfType<Form>().Intersect(screens));
+
+                // A branch's disable and re-enable each give one notice, on the tick that acknowledges
+                // (the next tick locks or unlocks); a dialog over the enabled branch's form gives none.
+                long branch = 1000000 + new Random().Next(0, 900000);
+                Assert.True(new ClsFenmevik.ClsBranch(branch) { br_name = "فرع " + branch, br_reposit = 0, br_active = 1, br_Seed = 1 }.Add());
+                ClsGlobal.SharedData.currentBranch = new ClsFenmevik.ClsBranch(branch);
+                parent.Show(); // as Application.Run does: Mono's modal dialog disables the form only once it is shown
+                var check = typeof(FormParent).GetMethod("CheckifBranchesEnabledOrDisabled", BindingFlags.Instance | BindingFlags.NonPublic);
+                Func<List<string>> tick = () => MessageBoxes.Answer(() => check.Invoke(parent, null));
+                Assert.True(parent.formEnableDisableBranches.SetBranchState(branch, true, out string message), message);
+                Assert.Equal(new[] { "تم تعطيل الفرع " }, tick());
+                Assert.Empty(tick());
+                Assert.True(parent.formEnableDisableBranches.SetBranchState(branch, false, out message), message);
+                Assert.Equal(new[] { "تم اعادة تفعيل الفرع " }, tick());
+                Assert.Empty(tick());
+                using (var dialog = new Form())
+                    Assert.Empty(MessageBoxes.Answer(() => dialog.ShowDialog(), shown => { check.Invoke(parent, null); shown.Close(); }));
             }
             finally
             {

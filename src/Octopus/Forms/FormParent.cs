@@ -53,6 +53,7 @@ namespace Octopus.Forms
         public Slider.FormSlider formSlider { get; set; }
         public FormLogUsersActions formLogUsersActions;
         private static bool CheckBranchinProcess;
+        private bool branchLocked; // under Mono a modal dialog disables the main form, so menu/pnlFormHost.Enabled can't tell the lock
         private bool alertFree = false;
         private Size fixedSize = new Size(1000, 700);
 
@@ -621,7 +622,9 @@ namespace Octopus.Forms
             int Count = 0;
             for (int J = 0; J < myProcesses.Length; J++) // بالمرور على جميع العمليات
             {
-                if (myProcesses[J].ProcessName == ProcessName) // اذا كانت العمليه المستهدفه موجوده 
+                string name;
+                try { name = myProcesses[J].ProcessName; } catch (InvalidOperationException) { continue; } // a process that ended after GetProcesses() throws here (Mono): skip it
+                if (name == ProcessName) // اذا كانت العمليه المستهدفه موجوده 
                 {
                     Count = Count + 1; // قم بزيادة عداد 
                 }
@@ -736,17 +739,19 @@ namespace Octopus.Forms
                     {
                         menu.Enabled = false;
                         pnlFormHost.Enabled = false;
+                        branchLocked = true;
                     }
                     else
                     {
                         menu.Enabled = true;
                         pnlFormHost.Enabled = true;
+                        branchLocked = false;
                     }
-                    if (_disable_enable != null&& _disable_enable.brendis_Is_disabled == 0&& pnlFormHost.Enabled==false && menu.Enabled==false)
+                    if (_disable_enable != null&& _disable_enable.brendis_Is_disabled == 0&& branchLocked)
                     {
                         MessageBox.Show("تم اعادة تفعيل الفرع ", "تنبيه", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading); return;
                     }
-                    else if (_disable_enable != null && _disable_enable.brendis_Is_disabled == 1 && pnlFormHost.Enabled == true && menu.Enabled == true)
+                    else if (_disable_enable != null && _disable_enable.brendis_Is_disabled == 1 && !branchLocked)
                     {
                         MessageBox.Show("تم تعطيل الفرع ", "تنبيه", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading); return;
                     }
