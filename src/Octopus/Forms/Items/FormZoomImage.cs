@@ -110,11 +110,8 @@ namespace Octopus.Forms.Items
             try
             {
                 PictureBox pic = null;
-                // Under Mono a JPEG from Image.FromFile is painted blank, so a copy is shown; the
-                // file's image is disposed, so the file is not kept locked.
-                Image img;
-                using (Image file = Image.FromFile(localPath))
-                    img = new Bitmap(file);
+                // Read as a copy (GetImageFromUrl): under Mono a JPEG from Image.FromFile is painted blank.
+                Image img = CGlobal.GetImageFromUrl(localPath, false)?.Image;
                 if (img != null)
                 {
                     pic = new PictureBox();
