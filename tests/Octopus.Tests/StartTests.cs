@@ -12,8 +12,8 @@ using Xunit;
 namespace Octopus.Tests
 {
     /// <summary>
-    /// The program's start: FormLogin, FormParent with the modules of the employee, the id registry
-    /// check and ids from the registry.
+    /// The program's start: FormLogin, FormParent with the modules of the employee, the login log,
+    /// the id registry check and ids from the registry.
     /// </summary>
     [Collection("database")]
     public class StartTests
@@ -114,6 +114,26 @@ namespace Octopus.Tests
                 MessageBoxes.Answer(() => logOut.PerformClick(), login => LogIn(login, other.emp_login, other.emp_pwd));
                 Assert.Equal(other.emp_id, ClsGlobal.SharedData.currentEmployee.emp_id);
                 Assert.Empty(host.Controls.OfType<Form>().Intersect(screens));
+
+                // Each login is recorded from this machine (here dated 30 s back); each check moves its last-active on.
+                // Another machine's newer login logs this one out and closes its screens; the login again is recorded and stays.
+                string hostName = FormParent.GetHostName(), mac = parent.GetMacAddress() ?? hostName;
+                Func<string, object> mine = column => TestDatabase.Scalar($"SELECT {column} FROM login_logs WHERE emplog_emp_id = @id AND emplog_mac_address = @mac AND emplog_host_name = @host",
+                    ("@id", other.emp_id), ("@mac", mac), ("@host", hostName));
+                var isLogged = typeof(FormParent).GetMethod("isLogged_Tick", BindingFlags.Instance | BindingFlags.NonPublic);
+                Func<Action<Form>, List<string>> checkLogin = onLogin => MessageBoxes.Answer(() => isLogged.Invoke(parent, new object[] { null, EventArgs.Empty }), onLogin);
+                Assert.Equal(1, Convert.ToInt32(mine("COUNT(*)")));
+                var before = DateTime.Now.AddSeconds(-30);
+                TestDatabase.Scalar("UPDATE login_logs SET emplog_log_date = @at, emplog_last_active = @at WHERE emplog_emp_id = @id", ("@at", before.ToString()), ("@id", other.emp_id));
+                Assert.Empty(checkLogin(null));
+                Assert.True((DateTime)mine("emplog_last_active") > before);
+                Assert.True(new ClsFenmevik.ClsLogin_logs { emplog_emp_id = other.emp_id, emplog_mac_address = "0A1B2C3D4E5F", emplog_host_name = "other-machine", emplog_log_date = before.AddSeconds(20), emplog_last_active = before.AddSeconds(20) }.Add());
+                Assert.NotEmpty(screens = host.Controls.OfType<Form>().ToList());
+                Assert.Equal(new[] { "تم فتح الجلسة مرة أخرى من جهاز آخر " }, checkLogin(login => LogIn(login, other.emp_login, other.emp_pwd)));
+                Assert.Empty(host.Controls.OfType<Form>().Intersect(screens));
+                Assert.Equal(2, Convert.ToInt32(mine("COUNT(*)")));
+                Assert.Empty(checkLogin(null));
+                Assert.Equal(other.emp_id, ClsGlobal.SharedData.currentEmployee.emp_id);
 
                 // A branch's disable and re-enable each give one notice, on the tick that acknowledges
                 // (the next tick locks or unlocks); a dialog over the enabled branch's form gives none.

@@ -418,6 +418,7 @@ namespace Octopus.Forms
             employee.GetRecord();
             lblUserName.Text = employee.emp_name;
             ClsGlobal.SharedData.currentEmployee = employee;
+            LogUserLogin(empId);
 
             ClsTitles title = new ClsTitles(employee.emp_title);
             title.GetRecord();
@@ -777,6 +778,7 @@ namespace Octopus.Forms
                         CheckBranchinProcess = true;
                         CheckifBranchesEnabledOrDisabled();
                     }
+                    CheckLogsAndUpdateActiveTimeState();
                 }
 
             }
@@ -852,6 +854,7 @@ namespace Octopus.Forms
                         if (log.GetRecord()) // if data in date base
                         {
                             log.emplog_last_active = dt; // update time
+                            log.Update();
                         }
                         else System.Windows.Forms.MessageBox.Show("لم يتم العثور في قاعدة البيانات على هذا االموظف ");// not found on data base 
                     }
@@ -883,6 +886,8 @@ namespace Octopus.Forms
                 ClsGlobal.InterfaceSettings.clientForm = 1;
                 ClsGlobal.InterfaceSettings.supplierForm = 1;
                 ClsGlobal.InterfaceSettings.reportswarehouseForm = 1;
+                foreach (Form form in pnlFormHost.Controls.OfType<Form>().ToList())
+                    form.Close();
                 System.Windows.Forms.MessageBox.Show("تم فتح الجلسة مرة أخرى من جهاز آخر ");
                 // Go back to login panel
                 Authenticate();
