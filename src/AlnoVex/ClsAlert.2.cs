@@ -3,6 +3,7 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using GenericDBEngine;
 using System.IO;
 using System.Xml.Serialization;
@@ -64,7 +65,7 @@ namespace AlnoVex
                     if (alert_id_changed)
                     {
                         // Only columns whose flag is set are written. Each value goes in as an
-                        // N'...' literal, so numeric columns receive quoted text that SQL Server
+                        // N'...' literal (or NULL for an empty nullable column), so numeric columns receive quoted text that SQL Server
                         // must convert to the column type.
                         SET += "alert_id=N'" + alert_id.ToString() + "',";
                         if (audit)
@@ -131,7 +132,7 @@ namespace AlnoVex
                     }
                     if (alert_emp_changed)
                     {
-                        SET += "alert_emp=N'" + alert_emp.ToString() + "',";
+                        SET += "alert_emp=" + (alert_emp == null ? "NULL" : "N'" + alert_emp.ToString() + "'") + ",";
                         if (audit)
                             if (audit_alert)
                                 if (audit_alert_emp) 
@@ -161,10 +162,9 @@ namespace AlnoVex
                     }
                     if (alert_date_changed)
                     {
-                        // The DateTime is rendered with the current culture's ToString. SQL Server
-                        // then has to parse that text under its own language and date-format
-                        // settings.
-                        SET += "alert_date=N'" + alert_date.ToString() + "',";
+                        // The DateTime is rendered in ISO 8601 form, which SQL Server parses the
+                        // same way under any language and date-format settings.
+                        SET += "alert_date=N'" + alert_date.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                         if (audit)
                             if (audit_alert)
                                 if (audit_alert_date)
@@ -196,7 +196,7 @@ namespace AlnoVex
                     }
                     if (alert_snooze_changed)
                     {
-                        SET += "alert_snooze=N'" + alert_snooze.ToString() + "',";
+                        SET += "alert_snooze=" + (alert_snooze == null ? "NULL" : "N'" + alert_snooze.ToString() + "'") + ",";
                         if (audit)
                             if (audit_alert)
                                 if (audit_alert_snooze)
@@ -279,7 +279,7 @@ namespace AlnoVex
                     }
                     if (alert_period_changed)
                     {
-                        SET += "alert_period=N'" + alert_period.ToString() + "',";
+                        SET += "alert_period=" + (alert_period == null ? "NULL" : "N'" + alert_period.Value.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture) + "'") + ",";
                         if (audit)
                             if (audit_alert)
                                 if (audit_alert_period)
@@ -463,7 +463,7 @@ namespace AlnoVex
                     }
                     if (alert_emp_changed)
                     {
-                        SET += "alert_emp=N'" + alert_emp.ToString() + "',";
+                        SET += "alert_emp=" + (alert_emp == null ? "NULL" : "N'" + alert_emp.ToString() + "'") + ",";
                         if (audit)
                             if (audit_alert)
                                 if (audit_alert_emp) 
@@ -490,7 +490,7 @@ namespace AlnoVex
                     }
                     if (alert_date_changed)
                     {
-                        SET += "alert_date=N'" + alert_date.ToString() + "',";
+                        SET += "alert_date=N'" + alert_date.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                         if (audit)
                             if (audit_alert)
                                 if (audit_alert_date)
@@ -517,7 +517,7 @@ namespace AlnoVex
                     }
                     if (alert_snooze_changed)
                     {
-                        SET += "alert_snooze=N'" + alert_snooze.ToString() + "',";
+                        SET += "alert_snooze=" + (alert_snooze == null ? "NULL" : "N'" + alert_snooze.ToString() + "'") + ",";
                         if (audit)
                             if (audit_alert)
                                 if (audit_alert_snooze)
@@ -598,7 +598,7 @@ namespace AlnoVex
                     }
                     if (alert_period_changed)
                     {
-                        SET += "alert_period=N'" + alert_period.ToString() + "',";
+                        SET += "alert_period=" + (alert_period == null ? "NULL" : "N'" + alert_period.Value.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture) + "'") + ",";
                         if (audit)
                             if (audit_alert)
                                 if (audit_alert_period)
