@@ -68,7 +68,10 @@ namespace AlnoVex
                             
                         }
                         else
+                        {
+                            read.Close();
                             throw new Exception("Record not found");
+                        }
 
                         read.Close();
                         return true;
