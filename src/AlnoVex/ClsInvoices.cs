@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Windows.Forms;
 using GenericDBEngine;
 
@@ -135,7 +136,11 @@ public static partial class ClsValdaren_db1
 						this.ResetChangesFlags();
 				
 					}
-					else throw new Exception("Record not found");
+					else
+					{
+						DR.Close();
+						throw new Exception("Record not found");
+					}
 
 					DR.Close();
 					return true;
@@ -923,7 +928,7 @@ public static partial class ClsValdaren_db1
 					SqlFields+= "In_Date,";
 
 
-						SqlValues+="N'"+In_Date.ToString()+"',";
+						SqlValues+="N'"+In_Date.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)+"',";
 
 
 					if(In_Date_changed)
@@ -974,7 +979,7 @@ public static partial class ClsValdaren_db1
 									log = new ClsAudit_logs();
 									log.log_act_key = action.act_key;
 									log.log_act_type = 1;
-									log.log_new_value = In_Description.ToString();
+									log.log_new_value = (In_Description ?? "").ToString();
 									log.log_user_id = auditUserId;
 									log.log_time = DateTime.Now;
 									actionArr.Add(log);
