@@ -142,7 +142,7 @@ namespace AlnoVex
                                         sysLog = new ClsAudit_logs();
                                         sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
                                         sysLog.log_act_type = 1; //specify Add type in logs
-                                        sysLog.log_new_value = item_name.ToString(); //specify the new value
+                                        sysLog.log_new_value = item_name ?? ""; //specify the new value
                                         sysLog.log_user_id = auditUserId; //specify the user id
                                         sysLog.log_time = DateTime.Now; //specify the date and time
                                         auditLogsArrayList.Add(sysLog);
@@ -154,7 +154,7 @@ namespace AlnoVex
                     if (item_cost_changed)
                     {
                         commandKeys += "item_cost,";
-                        commandValues += "N'" + item_cost.ToString() + "',";
+                        commandValues += "N'" + item_cost.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                         if (item_cost_changed)
                         {
                             if (audit)
@@ -180,7 +180,7 @@ namespace AlnoVex
                     if (item_price_changed)
                     {
                         commandKeys += "item_price,";
-                        commandValues += "N'" + item_price.ToString() + "',";
+                        commandValues += "N'" + item_price.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                         if (item_price_changed)
                         {
                             if (audit)
@@ -206,7 +206,7 @@ namespace AlnoVex
                     if (item_dealer_price_changed)
                     {
                         commandKeys += "item_dealer_price,";
-                        commandValues += "N'" + item_dealer_price.ToString() + "',";
+                        commandValues += "N'" + item_dealer_price?.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                         if (item_dealer_price_changed)
                         {
                             if (audit)
@@ -403,7 +403,7 @@ namespace AlnoVex
                                         sysLog = new ClsAudit_logs();
                                         sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
                                         sysLog.log_act_type = 1; //specify Add type in logs
-                                        sysLog.log_new_value = item_Description.ToString(); //specify the new value
+                                        sysLog.log_new_value = item_Description ?? ""; //specify the new value
                                         sysLog.log_user_id = auditUserId; //specify the user id
                                         sysLog.log_time = DateTime.Now; //specify the date and time
                                         auditLogsArrayList.Add(sysLog);
@@ -441,7 +441,7 @@ namespace AlnoVex
                     if (item_Discount_changed)
                     {
                         commandKeys += "item_Discount,";
-                        commandValues += "N'" + item_Discount.ToString() + "',";
+                        commandValues += "N'" + item_Discount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                         if (item_Discount_changed)
                         {
                             if (audit)
