@@ -508,7 +508,7 @@ namespace AlnoVex
                                             tempLog = new ClsAudit_logs();
                                             tempLog.log_act_key = tempAct.act_key;
                                             tempLog.log_act_type = 1;
-                                            tempLog.log_new_value = type.ToString();
+                                            tempLog.log_new_value = type ?? "";
                                             tempLog.log_user_id = ClsValdaren_db1.auditUserId;
                                             tempLog.log_time = DateTime.Now;
                                             action_log.Add(tempLog);
@@ -520,7 +520,7 @@ namespace AlnoVex
                         if (Type_Parent_changed)
                         {
                             changesCols += "Type_Parent,";
-                            changesVals += "N'" + Type_Parent.ToString() + "'" + ",";
+                            changesVals += (Type_Parent == null ? "NULL" : "N'" + Type_Parent.ToString() + "'") + ",";
                             //audit
                             if (Type_Parent_changed)
                             {
@@ -653,7 +653,7 @@ namespace AlnoVex
                                             tempLog = new ClsAudit_logs();
                                             tempLog.log_act_key = tempAct.act_key;
                                             tempLog.log_act_type = 1;
-                                            tempLog.log_new_value = type.ToString();
+                                            tempLog.log_new_value = type ?? "";
                                             tempLog.log_user_id = ClsValdaren_db1.auditUserId;
                                             tempLog.log_time = DateTime.Now;
                                             action_log.Add(tempLog);
@@ -665,7 +665,7 @@ namespace AlnoVex
                         if (Type_Parent_changed)
                         {
                             changesCols += "Type_Parent,";
-                            changesVals += "N'" + Type_Parent.ToString() + "'" + ",";
+                            changesVals += (Type_Parent == null ? "NULL" : "N'" + Type_Parent.ToString() + "'") + ",";
                             //audit
                             if (Type_Parent_changed)
                             {
