@@ -196,7 +196,7 @@ namespace AlnoVex
                     }
                     if (rel_date_changed)
                     {
-                        tempSqlCommand.Append("rel_date=N'" + df_rel_date.ToString() + "',");
+                        tempSqlCommand.Append("rel_date=N'" + df_rel_date.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',");
                         if (ClsValdaren_db1.audit)
                         {
                             if (audit_Relocation)
@@ -237,13 +237,13 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_ItemId'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_ItemId.ToString() == "") tempAudit_logs.log_act_type = 2;
+                                    if ((df_rel_ItemId ?? "") == "") tempAudit_logs.log_act_type = 2;
                                     else
                                     {
-                                        if (oldData.rel_ItemId.ToString() == "") tempAudit_logs.log_act_type = 1;
+                                        if (System.String.IsNullOrEmpty(oldData.rel_ItemId)) tempAudit_logs.log_act_type = 1;
                                         else tempAudit_logs.log_act_type = 3;
                                     }
-                                    tempAudit_logs.log_new_value = this.rel_ItemId.ToString();
+                                    tempAudit_logs.log_new_value = this.rel_ItemId ?? "";
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                                     tempAudit_logs.log_rec_id = auditRecId;
                                     tempAudit_logs.log_time = System.DateTime.Now;
@@ -282,7 +282,7 @@ namespace AlnoVex
                     }
                     if (rel_status_changed)
                     {
-                        tempSqlCommand.Append("rel_status=N'" + df_rel_status.ToString() + "',");
+                        tempSqlCommand.Append("rel_status=" + (df_rel_status.ToString() == "" ? "NULL" : "N'" + df_rel_status.ToString() + "'") + ",");
                         if (ClsValdaren_db1.audit)
                         {
                             if (audit_Relocation)
@@ -323,13 +323,13 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_comment'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_comment.ToString() == "") tempAudit_logs.log_act_type = 2;
+                                    if ((df_rel_comment ?? "") == "") tempAudit_logs.log_act_type = 2;
                                     else
                                     {
-                                        if (oldData.rel_comment.ToString() == "") tempAudit_logs.log_act_type = 1;
+                                        if (System.String.IsNullOrEmpty(oldData.rel_comment)) tempAudit_logs.log_act_type = 1;
                                         else tempAudit_logs.log_act_type = 3;
                                     }
-                                    tempAudit_logs.log_new_value = this.rel_comment.ToString();
+                                    tempAudit_logs.log_new_value = this.rel_comment ?? "";
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                                     tempAudit_logs.log_rec_id = auditRecId;
                                     tempAudit_logs.log_time = System.DateTime.Now;
@@ -340,7 +340,7 @@ namespace AlnoVex
                     }
                     if (rel_approval_date_changed)
                     {
-                        tempSqlCommand.Append("rel_approval_date=N'" + df_rel_approval_date.ToString() + "',");
+                        tempSqlCommand.Append("rel_approval_date=" + (df_rel_approval_date.ToString() == "" ? "NULL" : "N'" + df_rel_approval_date.Value.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "'") + ",");
                         if (ClsValdaren_db1.audit)
                         {
                             if (audit_Relocation)
@@ -368,7 +368,7 @@ namespace AlnoVex
                     }
                     if (rel_branch_manager_id_changed)
                     {
-                        tempSqlCommand.Append("rel_branch_manager_id=N'" + df_rel_branch_manager_id.ToString() + "',");
+                        tempSqlCommand.Append("rel_branch_manager_id=" + (df_rel_branch_manager_id.ToString() == "" ? "NULL" : "N'" + df_rel_branch_manager_id.ToString() + "'") + ",");
                         if (ClsValdaren_db1.audit)
                         {
                             if (audit_Relocation)
@@ -536,7 +536,7 @@ namespace AlnoVex
                     }
                     if (rel_date_changed)
                     {
-                        tempSqlCommand.Append("rel_date=N'" + df_rel_date.ToString() + "',");
+                        tempSqlCommand.Append("rel_date=N'" + df_rel_date.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',");
                         if (ClsValdaren_db1.audit)
                         {
                             if (audit_Relocation)
@@ -577,13 +577,13 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_ItemId'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_ItemId.ToString() == "") tempAudit_logs.log_act_type = 2;
+                                    if ((df_rel_ItemId ?? "") == "") tempAudit_logs.log_act_type = 2;
                                     else
                                     {
-                                        if (oldData.rel_ItemId.ToString() == "") tempAudit_logs.log_act_type = 1;
+                                        if (System.String.IsNullOrEmpty(oldData.rel_ItemId)) tempAudit_logs.log_act_type = 1;
                                         else tempAudit_logs.log_act_type = 3;
                                     }
-                                    tempAudit_logs.log_new_value = this.rel_ItemId.ToString();
+                                    tempAudit_logs.log_new_value = this.rel_ItemId ?? "";
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                                     tempAudit_logs.log_rec_id = auditRecId;
                                     tempAudit_logs.log_time = System.DateTime.Now;
@@ -622,7 +622,7 @@ namespace AlnoVex
                     }
                     if (rel_status_changed)
                     {
-                        tempSqlCommand.Append("rel_status=N'" + df_rel_status.ToString() + "',");
+                        tempSqlCommand.Append("rel_status=" + (df_rel_status.ToString() == "" ? "NULL" : "N'" + df_rel_status.ToString() + "'") + ",");
                         if (ClsValdaren_db1.audit)
                         {
                             if (audit_Relocation)
@@ -663,13 +663,13 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_comment'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_comment.ToString() == "") tempAudit_logs.log_act_type = 2;
+                                    if ((df_rel_comment ?? "") == "") tempAudit_logs.log_act_type = 2;
                                     else
                                     {
-                                        if (oldData.rel_comment.ToString() == "") tempAudit_logs.log_act_type = 1;
+                                        if (System.String.IsNullOrEmpty(oldData.rel_comment)) tempAudit_logs.log_act_type = 1;
                                         else tempAudit_logs.log_act_type = 3;
                                     }
-                                    tempAudit_logs.log_new_value = this.rel_comment.ToString();
+                                    tempAudit_logs.log_new_value = this.rel_comment ?? "";
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                                     tempAudit_logs.log_rec_id = auditRecId;
                                     tempAudit_logs.log_time = System.DateTime.Now;
@@ -680,7 +680,7 @@ namespace AlnoVex
                     }
                     if (rel_approval_date_changed)
                     {
-                        tempSqlCommand.Append("rel_approval_date=N'" + df_rel_approval_date.ToString() + "',");
+                        tempSqlCommand.Append("rel_approval_date=" + (df_rel_approval_date.ToString() == "" ? "NULL" : "N'" + df_rel_approval_date.Value.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "'") + ",");
                         if (ClsValdaren_db1.audit)
                         {
                             if (audit_Relocation)
@@ -708,7 +708,7 @@ namespace AlnoVex
                     }
                     if (rel_branch_manager_id_changed)
                     {
-                        tempSqlCommand.Append("rel_branch_manager_id=N'" + df_rel_branch_manager_id.ToString() + "',");
+                        tempSqlCommand.Append("rel_branch_manager_id=" + (df_rel_branch_manager_id.ToString() == "" ? "NULL" : "N'" + df_rel_branch_manager_id.ToString() + "'") + ",");
                         if (ClsValdaren_db1.audit)
                         {
                             if (audit_Relocation)
