@@ -82,7 +82,7 @@ namespace AlnoVex
 
 				if(ship_date_changed == true)
 				{
-					colNames += ("ship_date=N'" + df_ship_date.ToString() + "',");
+					colNames += ("ship_date=N'" + df_ship_date.ToString("s", System.Globalization.CultureInfo.InvariantCulture) + "',");
 
 					if(audit)
 					{
@@ -95,11 +95,11 @@ namespace AlnoVex
 							
 								ObjAudit_logs = new ClsAudit_logs();
 								ObjAudit_logs.log_act_key = ObjAudit_actions.act_key;
-								if (df_ship_date.ToString() == "1/1/0001 12:00:00 AM")
+								if (df_ship_date == new DateTime())
 									ObjAudit_logs.log_act_type = 2;
 								else
 								{
-									if (oldData.ship_date.ToString() == "1/1/0001 12:00:00 AM")
+									if (oldData.ship_date == new DateTime())
 										ObjAudit_logs.log_act_type = 1;
 									else
 										ObjAudit_logs.log_act_type = 3;
@@ -346,7 +346,7 @@ namespace AlnoVex
 
 				if(ship_date_changed == true)
 				{
-					colNames += ("ship_date=N'" + df_ship_date.ToString() + "',");
+					colNames += ("ship_date=N'" + df_ship_date.ToString("s", System.Globalization.CultureInfo.InvariantCulture) + "',");
 
 					if(audit)
 					{
@@ -359,11 +359,11 @@ namespace AlnoVex
 							
 								ObjAudit_logs = new ClsAudit_logs();
 								ObjAudit_logs.log_act_key = ObjAudit_actions.act_key;
-								if (df_ship_date.ToString() == "1/1/0001 12:00:00 AM")
+								if (df_ship_date == new DateTime())
 									ObjAudit_logs.log_act_type = 2;
 								else
 								{
-									if (oldData.ship_date.ToString() == "1/1/0001 12:00:00 AM")
+									if (oldData.ship_date == new DateTime())
 										ObjAudit_logs.log_act_type = 1;
 									else
 										ObjAudit_logs.log_act_type = 3;
