@@ -301,13 +301,13 @@ namespace AlnoVex
 								   audit_action.GetRecord("act_table_name='triggered_order' AND act_column_name='Modified_Rows'", out audit_action);
 								   audit_log = new ClsAudit_logs();
 								   audit_log.log_act_key = audit_action.act_key;
-								   if(df_Modified_Rows.ToString() == "") audit_log.log_act_type = 2;
+								   if((df_Modified_Rows ?? "") == "") audit_log.log_act_type = 2;
 								   else
 								   {
-									   if(oldData.Modified_Rows.ToString() == "") audit_log.log_act_type = 1;
+									   if((oldData.Modified_Rows ?? "") == "") audit_log.log_act_type = 1;
 									   else audit_log.log_act_type = 3;
 								   }
-								   audit_log.log_new_value = Modified_Rows.ToString();
+								   audit_log.log_new_value = Modified_Rows ?? "";
 								   audit_log.log_user_id = auditUserId;
 								   audit_log.log_rec_id = log_rec_id;
 								   audit_log.log_time =  DateTime.Now;
@@ -617,13 +617,13 @@ namespace AlnoVex
 								   audit_action.GetRecord("act_table_name='triggered_order' AND act_column_name='Modified_Rows'", out audit_action);
 								   audit_log = new ClsAudit_logs();
 								   audit_log.log_act_key = audit_action.act_key;
-								   if(df_Modified_Rows.ToString() == "") audit_log.log_act_type = 2;
+								   if((df_Modified_Rows ?? "") == "") audit_log.log_act_type = 2;
 								   else
 								   {
-									   if(oldData.Modified_Rows.ToString() == "") audit_log.log_act_type = 1;
+									   if((oldData.Modified_Rows ?? "") == "") audit_log.log_act_type = 1;
 									   else audit_log.log_act_type = 3;
 								   }
-								   audit_log.log_new_value = Modified_Rows.ToString();
+								   audit_log.log_new_value = Modified_Rows ?? "";
 								   audit_log.log_user_id = auditUserId;
 								   audit_log.log_rec_id = log_rec_id;
 								   audit_log.log_time =  DateTime.Now;
