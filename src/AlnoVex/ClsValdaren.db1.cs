@@ -75,7 +75,7 @@ namespace AlnoVex {
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
                                         audit_log.log_act_type = (int)ActivityType.AddNew;
-                                        audit_log.log_new_value = client_name.ToString();
+                                        audit_log.log_new_value = client_name ?? "";
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
                                         auditLogs.Add(audit_log);
@@ -102,7 +102,7 @@ namespace AlnoVex {
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
                                         audit_log.log_act_type = (int)ActivityType.AddNew;
-                                        audit_log.log_new_value = client_phone1.ToString();
+                                        audit_log.log_new_value = client_phone1 ?? "";
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
                                         auditLogs.Add(audit_log);
@@ -129,7 +129,7 @@ namespace AlnoVex {
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
                                         audit_log.log_act_type = (int)ActivityType.AddNew;
-                                        audit_log.log_new_value = client_phone2.ToString();
+                                        audit_log.log_new_value = client_phone2 ?? "";
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
                                         auditLogs.Add(audit_log);
@@ -156,7 +156,7 @@ namespace AlnoVex {
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
                                         audit_log.log_act_type = (int)ActivityType.AddNew;
-                                        audit_log.log_new_value = client_mobile.ToString();
+                                        audit_log.log_new_value = client_mobile ?? "";
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
                                         auditLogs.Add(audit_log);
@@ -183,7 +183,7 @@ namespace AlnoVex {
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
                                         audit_log.log_act_type = (int)ActivityType.AddNew;
-                                        audit_log.log_new_value = client_address.ToString();
+                                        audit_log.log_new_value = client_address ?? "";
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
                                         auditLogs.Add(audit_log);
@@ -210,7 +210,7 @@ namespace AlnoVex {
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
                                         audit_log.log_act_type = (int)ActivityType.AddNew;
-                                        audit_log.log_new_value = client_email.ToString();
+                                        audit_log.log_new_value = client_email ?? "";
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
                                         auditLogs.Add(audit_log);
@@ -774,16 +774,15 @@ namespace AlnoVex {
                                     audit_log.log_act_key = audit_action.act_key;
                                     // An empty new value logs DeleteRow. Otherwise an empty saved
                                     // value in oldData logs AddNew, and anything else logs Update.
-                                    // The same rule repeats for each text column below. ToString
-                                    // on a null string here throws and is caught by the handler at
-                                    // the end of the method.
-                                    if (df_client_name.ToString() == "") audit_log.log_act_type = (int)ActivityType.DeleteRow;
+                                    // The same rule repeats for each text column below. A null
+                                    // string counts as empty.
+                                    if ((df_client_name ?? "") == "") audit_log.log_act_type = (int)ActivityType.DeleteRow;
                                     else
                                     {
-                                        if (oldData.client_name.ToString() == "") audit_log.log_act_type = (int)ActivityType.AddNew;
+                                        if ((oldData.client_name ?? "") == "") audit_log.log_act_type = (int)ActivityType.AddNew;
                                         else audit_log.log_act_type = (int)ActivityType.Update;
                                     }
-                                    audit_log.log_new_value = client_name.ToString();
+                                    audit_log.log_new_value = client_name ?? "";
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_rec_id = rec_id_audit;
                                     audit_log.log_time = System.DateTime.Now;
@@ -806,13 +805,13 @@ namespace AlnoVex {
                                     audit_action = new ClsAudit_actions(); audit_action.GetRecord("act_table_name='client' AND act_column_name='client_phone1'",out audit_action); ;
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (df_client_phone1.ToString() == "") audit_log.log_act_type = (int)ActivityType.DeleteRow;
+                                    if ((df_client_phone1 ?? "") == "") audit_log.log_act_type = (int)ActivityType.DeleteRow;
                                     else
                                     {
-                                        if (oldData.client_phone1.ToString() == "") audit_log.log_act_type = (int)ActivityType.AddNew;
+                                        if ((oldData.client_phone1 ?? "") == "") audit_log.log_act_type = (int)ActivityType.AddNew;
                                         else audit_log.log_act_type = (int)ActivityType.Update;
                                     }
-                                    audit_log.log_new_value = client_phone1.ToString();
+                                    audit_log.log_new_value = client_phone1 ?? "";
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_rec_id = rec_id_audit;
                                     audit_log.log_time = System.DateTime.Now;
@@ -835,13 +834,13 @@ namespace AlnoVex {
                                     audit_action = new ClsAudit_actions(); audit_action.GetRecord("act_table_name='client' AND act_column_name='client_phone2'",out audit_action); ;
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (df_client_phone2.ToString() == "") audit_log.log_act_type = (int)ActivityType.DeleteRow;
+                                    if ((df_client_phone2 ?? "") == "") audit_log.log_act_type = (int)ActivityType.DeleteRow;
                                     else
                                     {
-                                        if (oldData.client_phone2.ToString() == "") audit_log.log_act_type = (int)ActivityType.AddNew;
+                                        if ((oldData.client_phone2 ?? "") == "") audit_log.log_act_type = (int)ActivityType.AddNew;
                                         else audit_log.log_act_type = (int)ActivityType.Update;
                                     }
-                                    audit_log.log_new_value = client_phone2.ToString();
+                                    audit_log.log_new_value = client_phone2 ?? "";
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_rec_id = rec_id_audit;
                                     audit_log.log_time = System.DateTime.Now;
@@ -864,13 +863,13 @@ namespace AlnoVex {
                                     audit_action = new ClsAudit_actions(); audit_action.GetRecord("act_table_name='client' AND act_column_name='client_mobile'",out audit_action); ;
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (df_client_mobile.ToString() == "") audit_log.log_act_type = (int)ActivityType.DeleteRow;
+                                    if ((df_client_mobile ?? "") == "") audit_log.log_act_type = (int)ActivityType.DeleteRow;
                                     else
                                     {
-                                        if (oldData.client_mobile.ToString() == "") audit_log.log_act_type = (int)ActivityType.AddNew;
+                                        if ((oldData.client_mobile ?? "") == "") audit_log.log_act_type = (int)ActivityType.AddNew;
                                         else audit_log.log_act_type = (int)ActivityType.Update;
                                     }
-                                    audit_log.log_new_value = client_mobile.ToString();
+                                    audit_log.log_new_value = client_mobile ?? "";
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_rec_id = rec_id_audit;
                                     audit_log.log_time = System.DateTime.Now;
@@ -893,13 +892,13 @@ namespace AlnoVex {
                                     audit_action = new ClsAudit_actions(); audit_action.GetRecord("act_table_name='client' AND act_column_name='client_address'",out audit_action); ;
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (df_client_address.ToString() == "") audit_log.log_act_type = (int)ActivityType.DeleteRow;
+                                    if ((df_client_address ?? "") == "") audit_log.log_act_type = (int)ActivityType.DeleteRow;
                                     else
                                     {
-                                        if (oldData.client_address.ToString() == "") audit_log.log_act_type = (int)ActivityType.AddNew;
+                                        if ((oldData.client_address ?? "") == "") audit_log.log_act_type = (int)ActivityType.AddNew;
                                         else audit_log.log_act_type = (int)ActivityType.Update;
                                     }
-                                    audit_log.log_new_value = client_address.ToString();
+                                    audit_log.log_new_value = client_address ?? "";
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_rec_id = rec_id_audit;
                                     audit_log.log_time = System.DateTime.Now;
@@ -922,13 +921,13 @@ namespace AlnoVex {
                                     audit_action = new ClsAudit_actions(); audit_action.GetRecord("act_table_name='client' AND act_column_name='client_email'",out audit_action); ;
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (df_client_email.ToString() == "") audit_log.log_act_type = (int)ActivityType.DeleteRow;
+                                    if ((df_client_email ?? "") == "") audit_log.log_act_type = (int)ActivityType.DeleteRow;
                                     else
                                     {
-                                        if (oldData.client_email.ToString() == "") audit_log.log_act_type = (int)ActivityType.AddNew;
+                                        if ((oldData.client_email ?? "") == "") audit_log.log_act_type = (int)ActivityType.AddNew;
                                         else audit_log.log_act_type = (int)ActivityType.Update;
                                     }
-                                    audit_log.log_new_value = client_email.ToString();
+                                    audit_log.log_new_value = client_email ?? "";
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_rec_id = rec_id_audit;
                                     audit_log.log_time = System.DateTime.Now;
