@@ -184,7 +184,7 @@ namespace AlnoVex
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
 										audit_log.log_act_type = 1;
-										audit_log.log_new_value = image.ToString();
+										audit_log.log_new_value = (image == null) ? "" : image.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
 
@@ -338,7 +338,7 @@ namespace AlnoVex
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
 										audit_log.log_act_type = 1;
-										audit_log.log_new_value = image.ToString();
+										audit_log.log_new_value = (image == null) ? "" : image.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
 
@@ -657,16 +657,16 @@ namespace AlnoVex
 									audit_action.GetRecord("act_table_name='Item_image' AND act_column_name='image'",out audit_action);
 									audit_log = new ClsAudit_logs();
 									audit_log.log_act_key = audit_action.act_key;
-									if (df_image.ToString() == "null")
+									if (df_image == null)
 										audit_log.log_act_type = 2;
 									else
 									{
-										if (oldData.image.ToString() == "null")
+										if (oldData.image == null)
 											audit_log.log_act_type = 1;
 										else
 											audit_log.log_act_type = 3;
 									}
-									audit_log.log_new_value = image.ToString();
+									audit_log.log_new_value = (image == null) ? "" : image.ToString();
 									audit_log.log_user_id = auditUserId;
 									audit_log.log_rec_id = original_image_id;
 									audit_log.log_time = DateTime.Now;
@@ -822,16 +822,16 @@ namespace AlnoVex
 									audit_action.GetRecord("act_table_name='Item_image' AND act_column_name='image'",out audit_action);
 									audit_log = new ClsAudit_logs();
 									audit_log.log_act_key = audit_action.act_key;
-									if (df_image.ToString() == "null")
+									if (df_image == null)
 										audit_log.log_act_type = 2;
 									else
 									{
-										if (oldData.image.ToString() == "null")
+										if (oldData.image == null)
 											audit_log.log_act_type = 1;
 										else
 											audit_log.log_act_type = 3;
 									}
-									audit_log.log_new_value = image.ToString();
+									audit_log.log_new_value = (image == null) ? "" : image.ToString();
 									audit_log.log_user_id = auditUserId;
 									audit_log.log_rec_id = original_image_id;
 									audit_log.log_time = DateTime.Now;
