@@ -798,7 +798,10 @@ namespace AlnoVex
 
                         }
                         else
+                        {
+                            dr.Close();
                             throw new Exception("Record not found");
+                        }
                         dr.Close();
                         return true;
                     }
