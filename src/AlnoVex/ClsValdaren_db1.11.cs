@@ -386,7 +386,7 @@ namespace AlnoVex
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
 								tmpLog.log_act_type = 1;
-								tmpLog.log_new_value = acc_code.ToString();
+								tmpLog.log_new_value = acc_code ?? "";
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
 								auditLogs.Add(tmpLog);
@@ -409,7 +409,7 @@ namespace AlnoVex
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
 								tmpLog.log_act_type = 1;
-								tmpLog.log_new_value = acc_name.ToString();
+								tmpLog.log_new_value = acc_name ?? "";
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
 								auditLogs.Add(tmpLog);
@@ -419,7 +419,7 @@ namespace AlnoVex
 					if (acc_parent_id_changed)
 					{
 						strCols += "acc_parent_id,";
-						strVals += "N'" + acc_parent_id + "',";
+						strVals += acc_parent_id == null ? "NULL," : "N'" + acc_parent_id + "',";
 						if(acc_parent_id_changed)
 						{
 							if (audit && audit_accounts && audit_acc_parent_id)
@@ -454,7 +454,7 @@ namespace AlnoVex
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
 								tmpLog.log_act_type = 1;
-								tmpLog.log_new_value = acc_description.ToString();
+								tmpLog.log_new_value = acc_description ?? "";
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
 								auditLogs.Add(tmpLog);
@@ -530,7 +530,7 @@ namespace AlnoVex
 					if (acc_deprec_id_changed)
 					{
 						strCols += "acc_deprec_id,";
-						strVals += "N'" + acc_deprec_id + "',";
+						strVals += acc_deprec_id == null ? "NULL," : "N'" + acc_deprec_id + "',";
 						if(acc_deprec_id_changed)
 						{
 							if (audit && audit_accounts && audit_acc_deprec_id)
@@ -574,7 +574,7 @@ namespace AlnoVex
 					if (acc_curr_id_changed)
 					{
 						strCols += "acc_curr_id,";
-						strVals += "N'" + acc_curr_id + "',";
+						strVals += acc_curr_id == null ? "NULL," : "N'" + acc_curr_id + "',";
 						if(acc_curr_id_changed)
 						{
 							if (audit && audit_accounts && audit_acc_curr_id)
@@ -640,7 +640,7 @@ namespace AlnoVex
 					if (acc_entity_type_changed)
 					{
 						strCols += "acc_entity_type,";
-						strVals += "N'" + acc_entity_type + "',";
+						strVals += acc_entity_type == null ? "NULL," : "N'" + acc_entity_type + "',";
 						if(acc_entity_type_changed)
 						{
 							if (audit && audit_accounts && audit_acc_entity_type)
@@ -662,7 +662,7 @@ namespace AlnoVex
 					if (acc_entity_id_changed)
 					{
 						strCols += "acc_entity_id,";
-						strVals += "N'" + acc_entity_id + "',";
+						strVals += acc_entity_id == null ? "NULL," : "N'" + acc_entity_id + "',";
 						if(acc_entity_id_changed)
 						{
 							if (audit && audit_accounts && audit_acc_entity_id)
@@ -684,7 +684,7 @@ namespace AlnoVex
 					if (acc_report_changed)
 					{
 						strCols += "acc_report,";
-						strVals += "N'" + acc_report + "',";
+						strVals += acc_report == null ? "NULL," : "N'" + acc_report + "',";
 						if(acc_report_changed)
 						{
 							if (audit && audit_accounts && audit_acc_report)
