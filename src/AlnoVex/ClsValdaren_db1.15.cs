@@ -234,6 +234,12 @@ namespace AlnoVex
                         if (replicationActive)
                             if (parameters.Count == 0) Replicate(sqlCommand);
                             else Replicate(sqlCommand, parameters);
+
+                    foreach (ClsAudit_logs logtmp in auditLogs)
+                    {
+                        Application.DoEvents();
+                        logtmp.Add();
+                    }
                     return true;
                 }
                 catch (Exception ex)
@@ -416,6 +422,11 @@ namespace AlnoVex
                         if (replicationActive)
                             if (cmdParameters.Count == 0) ReplicateSqlCommands(sqlCommand, ref transactions, ref parameters);
                             else ReplicateSqlCommands(sqlCommand, cmdParameters, ref transactions, ref parameters);
+
+                    foreach (ClsAudit_logs logtmp in auditLogs)
+                    {
+                        logtmp.AddSqlCommands(ref transactions, ref parameters);
+                    }
                     return true;
                 }
                 catch (Exception ex)
