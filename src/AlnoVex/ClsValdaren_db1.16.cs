@@ -589,6 +589,7 @@ namespace AlnoVex
 						}
 						else
 						{
+							dr.Close();
 							throw new Exception("Record not found");
 						}
 						dr.Close();
