@@ -530,7 +530,7 @@ namespace AlnoVex
                             //reset changes flags
                             this.ResetChangesFlags();
                         }
-                        else throw new Exception("Record not found");
+                        else { dr.Close(); throw new Exception("Record not found"); }
 
                         dr.Close();
                         return true;
