@@ -249,7 +249,10 @@ namespace AlnoVex
 		ResetChangesFlags();
 	      }
 	      else
+	      {
+		sqlDataReader.Close();
 		throw new Exception("Record not found");
+	      }
 	      sqlDataReader.Close();
 	      return true;
 	    }
