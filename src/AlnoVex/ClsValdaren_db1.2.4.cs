@@ -513,7 +513,10 @@ namespace AlnoVex
 							ResetChangesFlags();
 						}
 						else
+						{
+							dr.Close();
 							throw new Exception("Record not found");
+						}
 
 						//close the data stream
 						dr.Close();
