@@ -253,6 +253,12 @@ namespace AlnoVex
 						}
 					}
 
+					// Audit log
+					foreach (ClsAudit_logs l in auditLogs) {
+						Application.DoEvents();
+						l.Add();
+					}
+
 					return true;
 				} catch (Exception ex) {
 					if (ClsValdaren_db1.debugMode) {
@@ -436,6 +442,11 @@ namespace AlnoVex
 								ClsValdaren_db1.ReplicateSqlCommands(strCommand, tempParameters, ref transactions, ref parameters);
 							}
 						}
+					}
+
+					// Audit log
+					foreach (ClsAudit_logs l in auditLogs) {
+						l.AddSqlCommands(ref transactions, ref parameters);
 					}
 
 					return true;
