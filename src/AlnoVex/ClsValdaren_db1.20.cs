@@ -134,7 +134,10 @@ namespace AlnoVex
 					return false;
 												
                 if (!GetRecord(reader, out firstRecord))
-						throw new Exception("Error in Get function");
+				{
+					reader.Close();
+					throw new Exception("Error in Get function");
+				}
 					
                 reader.Close();
 
@@ -152,7 +155,10 @@ namespace AlnoVex
 					return false;
 
                 if (!GetRecord(reader, out firstRecord))
-						throw new Exception("Error in Get function");
+				{
+					reader.Close();
+					throw new Exception("Error in Get function");
+				}
 					
                 reader.Close();
 
@@ -170,7 +176,10 @@ namespace AlnoVex
 					return false;
 												
                 if (!GetRecord(reader, out lastRecord))
-						throw new Exception("Error in Get function");
+				{
+					reader.Close();
+					throw new Exception("Error in Get function");
+				}
 					
                 reader.Close();
 
@@ -188,7 +197,10 @@ namespace AlnoVex
 					return false;
 
                 if (!GetRecord(reader, out lastRecord))
-						throw new Exception("Error in Get function");
+				{
+					reader.Close();
+					throw new Exception("Error in Get function");
+				}
 					
                 reader.Close();
 
@@ -459,6 +471,13 @@ namespace AlnoVex
 								Replicate(strCommand);
 							else
 	                            Replicate(strCommand, parameters);
+
+					foreach (ClsAudit_logs newLog1 in logs)
+					{
+						Application.DoEvents();
+
+						newLog1.Add();
+					}
 
 					return true;
 				}
@@ -733,6 +752,9 @@ namespace AlnoVex
 							else
 								ReplicateSqlCommands(strCommand, trparameters, ref transactions, ref parameters);
 
+					foreach (ClsAudit_logs newLog1 in logs)
+						newLog1.AddSqlCommands(ref transactions, ref parameters);
+
 					return true;
 				}
 				catch(Exception eee)
@@ -754,7 +776,7 @@ namespace AlnoVex
 			{
 				ClsAudit_actions action;
 				ClsAudit_logs newLog;
-				long id = 0;
+				long id = ann_Acc_id;
 				ArrayList logs = new ArrayList();
 
 			    if(ClsValdaren_db1.audit)
