@@ -502,7 +502,7 @@ namespace AlnoVex {
 									oldData.av_name = av_name;
 
 								    ResetChangesFlags();
-								} else throw new Exception("Record not found");
+								} else { dr.Close(); throw new Exception("Record not found"); }
 								dr.Close();
 
 
