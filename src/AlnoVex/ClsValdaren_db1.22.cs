@@ -95,7 +95,7 @@ namespace AlnoVex
                     tempAudit_logs = new ClsAudit_logs();
                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
                     tempAudit_logs.log_act_type = (int)ClsAudit.clsAudit_Activity_Type.Insert;
-                    tempAudit_logs.log_new_value = av_name.ToString();
+                    tempAudit_logs.log_new_value = av_name ?? "";
                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                     tempAudit_logs.log_time = DateTime.Now;
                     tempAudit_logsArrayList.Add(tempAudit_logs);
@@ -209,7 +209,7 @@ namespace AlnoVex
                     tempAudit_logs = new ClsAudit_logs();
                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
                     tempAudit_logs.log_act_type = (int)ClsAudit.clsAudit_Activity_Type.Insert;
-                    tempAudit_logs.log_new_value = av_name.ToString();
+                    tempAudit_logs.log_new_value = av_name ?? "";
                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                     tempAudit_logs.log_time = DateTime.Now;
                     tempAudit_logsArrayList.Add(tempAudit_logs);
@@ -494,14 +494,14 @@ namespace AlnoVex
                     tempAudit_actions.GetRecord("act_table_name='Attribute_values' AND act_column_name='av_name'", out tempAudit_actions);
                     tempAudit_logs = new ClsAudit_logs();
                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                    if (df_av_name.ToString() == "")
+                    if (df_av_name == null || df_av_name.ToString() == "")
                       tempAudit_logs.log_act_type = (int)ClsAudit.clsAudit_Activity_Type.Delete;
                     else
-                      if (oldData.av_name.ToString() == "")
+                      if (oldData.av_name == null || oldData.av_name.ToString() == "")
                       tempAudit_logs.log_act_type = (int)ClsAudit.clsAudit_Activity_Type.Insert;
                     else
                       tempAudit_logs.log_act_type = (int)ClsAudit.clsAudit_Activity_Type.Update;
-                    tempAudit_logs.log_new_value = av_name.ToString();
+                    tempAudit_logs.log_new_value = av_name ?? "";
                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                     tempAudit_logs.log_rec_id = tempRec_Id;
                     tempAudit_logs.log_time = DateTime.Now;
@@ -637,14 +637,14 @@ namespace AlnoVex
                     tempAudit_actions.GetRecord("act_table_name='Attribute_values' AND act_column_name='av_name'", out tempAudit_actions);
                     tempAudit_logs = new ClsAudit_logs();
                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                    if (df_av_name.ToString() == "")
+                    if (df_av_name == null || df_av_name.ToString() == "")
                       tempAudit_logs.log_act_type = (int)ClsAudit.clsAudit_Activity_Type.Delete;
                     else
-                      if (oldData.av_name.ToString() == "")
+                      if (oldData.av_name == null || oldData.av_name.ToString() == "")
                       tempAudit_logs.log_act_type = (int)ClsAudit.clsAudit_Activity_Type.Insert;
                     else
                       tempAudit_logs.log_act_type = (int)ClsAudit.clsAudit_Activity_Type.Update;
-                    tempAudit_logs.log_new_value = av_name.ToString();
+                    tempAudit_logs.log_new_value = av_name ?? "";
                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                     tempAudit_logs.log_rec_id = tempRec_Id;
                     tempAudit_logs.log_time = DateTime.Now;
