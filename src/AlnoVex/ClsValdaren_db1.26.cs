@@ -342,6 +342,7 @@ namespace AlnoVex
 						} 
                         else 
                         {
+                            dr.Close();
                             throw new Exception("Record not found");
                         }
 
