@@ -223,16 +223,16 @@ namespace AlnoVex {
 							auditLogRecord = new ClsAudit_logs();
 							auditLogRecord.log_act_key = auditActionRecord.act_key;
 
-							if(df_br_name.ToString() == "")
+							if((df_br_name ?? "").ToString() == "")
 								auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Del;
 							else {
-								if(oldData.br_name.ToString() == "")
+								if((oldData.br_name ?? "").ToString() == "")
 									auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Mod_Ins;
 								else
 									auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Mod_Upd;
 							}
 
-							auditLogRecord.log_new_value = br_name.ToString();
+							auditLogRecord.log_new_value = (br_name ?? "").ToString();
 							auditLogRecord.log_user_id = auditUserId;
 							auditLogRecord.log_rec_id = rowId;
 							auditLogRecord.log_time = DateTime.Now;
@@ -302,16 +302,16 @@ namespace AlnoVex {
 							auditLogRecord = new ClsAudit_logs();
 							auditLogRecord.log_act_key = auditActionRecord.act_key;
 
-							if(df_br_address.ToString() == "")
+							if((df_br_address ?? "").ToString() == "")
 								auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Del;
 							else {
-								if(oldData.br_address.ToString() == "")
+								if((oldData.br_address ?? "").ToString() == "")
 									auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Mod_Ins;
 								else
 									auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Mod_Upd;
 							}
 
-							auditLogRecord.log_new_value = br_address.ToString();
+							auditLogRecord.log_new_value = (br_address ?? "").ToString();
 							auditLogRecord.log_user_id = auditUserId;
 							auditLogRecord.log_rec_id = rowId;
 							auditLogRecord.log_time = DateTime.Now;
@@ -320,7 +320,7 @@ namespace AlnoVex {
 #endregion
 					}
 					if(br_phone1_changed) {
-						fieldsToUpdate += "br_phone1=N'" + df_br_phone1.ToString() + "',";
+						fieldsToUpdate += "br_phone1=" + (df_br_phone1.HasValue ? "N'" + df_br_phone1.ToString() + "'" : "NULL") + ",";
 						#region sining
 						if( audit && audit_branch && audit_br_phone1) {
 							auditActionRecord = new ClsAudit_actions();
@@ -346,7 +346,7 @@ namespace AlnoVex {
 #endregion
 					}
 					if(br_phone2_changed) {
-						fieldsToUpdate += "br_phone2=N'" + df_br_phone2.ToString() + "',";
+						fieldsToUpdate += "br_phone2=" + (df_br_phone2.HasValue ? "N'" + df_br_phone2.ToString() + "'" : "NULL") + ",";
 						#region sining
 						if( audit && audit_branch && audit_br_phone2) {
 							auditActionRecord = new ClsAudit_actions();
@@ -372,7 +372,7 @@ namespace AlnoVex {
 #endregion
 					}
 					if(br_manager_changed) {
-						fieldsToUpdate += "br_manager=N'" + df_br_manager.ToString() + "',";
+						fieldsToUpdate += "br_manager=" + (df_br_manager.HasValue ? "N'" + df_br_manager.ToString() + "'" : "NULL") + ",";
 						#region sining
 						if( audit && audit_branch && audit_br_manager) {
 							auditActionRecord = new ClsAudit_actions();
@@ -398,7 +398,7 @@ namespace AlnoVex {
 #endregion
 					}
 					if(br_Computer_changed) {
-						fieldsToUpdate += "br_Computer=N'" + df_br_Computer.ToString() + "',";
+						fieldsToUpdate += "br_Computer=" + (df_br_Computer.HasValue ? "N'" + df_br_Computer.ToString() + "'" : "NULL") + ",";
 						#region sining
 						if( audit && audit_branch && audit_br_Computer) {
 							auditActionRecord = new ClsAudit_actions();
