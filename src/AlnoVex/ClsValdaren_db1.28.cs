@@ -509,16 +509,16 @@ namespace AlnoVex
                                     action.GetRecord("act_table_name='branch' AND act_column_name='br_name'", out action);
                                     log = new ClsAudit_logs();
                                     log.log_act_key = action.act_key;
-                                    if (df_br_name.ToString() == "")
+                                    if ((df_br_name ?? "") == "")
                                         log.log_act_type = 2;
                                     else
                                     {
-                                        if (oldData.br_name.ToString() == "")
+                                        if ((oldData.br_name ?? "") == "")
                                             log.log_act_type = 1;
                                         else
                                             log.log_act_type = 3;
                                     }
-                                    log.log_new_value = br_name.ToString();
+                                    log.log_new_value = br_name ?? "";
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = row_key;
                                     log.log_time = DateTime.Now;
@@ -590,16 +590,16 @@ namespace AlnoVex
                                     action.GetRecord("act_table_name='branch' AND act_column_name='br_address'", out action);
                                     log = new ClsAudit_logs();
                                     log.log_act_key = action.act_key;
-                                    if (df_br_address.ToString() == "")
+                                    if ((df_br_address ?? "") == "")
                                         log.log_act_type = 2;
                                     else
                                     {
-                                        if (oldData.br_address.ToString() == "")
+                                        if ((oldData.br_address ?? "") == "")
                                             log.log_act_type = 1;
                                         else
                                             log.log_act_type = 3;
                                     }
-                                    log.log_new_value = br_address.ToString();
+                                    log.log_new_value = br_address ?? "";
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = row_key;
                                     log.log_time = DateTime.Now;
@@ -608,7 +608,7 @@ namespace AlnoVex
                     }
                     if (br_phone1_changed)
                     {
-                        sqlCommand_part1 += "br_phone1=N'" + df_br_phone1.ToString() + "',";
+                        sqlCommand_part1 += "br_phone1=" + (df_br_phone1.HasValue ? "N'" + df_br_phone1.ToString() + "'" : "NULL") + ",";
                         if (audit)
                             if (audit_branch)
                                 if (audit_br_phone1)
@@ -635,7 +635,7 @@ namespace AlnoVex
                     }
                     if (br_phone2_changed)
                     {
-                        sqlCommand_part1 += "br_phone2=N'" + df_br_phone2.ToString() + "',";
+                        sqlCommand_part1 += "br_phone2=" + (df_br_phone2.HasValue ? "N'" + df_br_phone2.ToString() + "'" : "NULL") + ",";
                         if (audit)
                             if (audit_branch)
                                 if (audit_br_phone2)
@@ -662,7 +662,7 @@ namespace AlnoVex
                     }
                     if (br_manager_changed)
                     {
-                        sqlCommand_part1 += "br_manager=N'" + df_br_manager.ToString() + "',";
+                        sqlCommand_part1 += "br_manager=" + (df_br_manager.HasValue ? "N'" + df_br_manager.ToString() + "'" : "NULL") + ",";
                         if (audit)
                             if (audit_branch)
                                 if (audit_br_manager)
@@ -689,7 +689,7 @@ namespace AlnoVex
                     }
                     if (br_Computer_changed)
                     {
-                        sqlCommand_part1 += "br_Computer=N'" + df_br_Computer.ToString() + "',";
+                        sqlCommand_part1 += "br_Computer=" + (df_br_Computer.HasValue ? "N'" + df_br_Computer.ToString() + "'" : "NULL") + ",";
                         if (audit)
                             if (audit_branch)
                                 if (audit_br_Computer)
