@@ -408,7 +408,7 @@ namespace AlnoVex
                     }
                      if (acctr_CreditAmount_changed)
                     {
-    			 		queryFields = queryFields + "acctr_CreditAmount=N'" + df_acctr_CreditAmount.ToString() + "'," ;
+    			 		queryFields = queryFields + "acctr_CreditAmount=N'" + df_acctr_CreditAmount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'," ;
 						if (ClsValdaren_db1.audit)
 							if (audit_acc_transactions)
 								if (audit_acctr_CreditAmount)
@@ -437,7 +437,7 @@ namespace AlnoVex
                     }
                      if (acctr_DebitAmount_changed)
                     {
-    			 		queryFields = queryFields + "acctr_DebitAmount=N'" + df_acctr_DebitAmount.ToString() + "'," ;
+    			 		queryFields = queryFields + "acctr_DebitAmount=N'" + df_acctr_DebitAmount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'," ;
 						if (ClsValdaren_db1.audit)
 							if (audit_acc_transactions)
 								if (audit_acctr_DebitAmount)
@@ -625,7 +625,7 @@ namespace AlnoVex
                     }
                      if (acctr_CreditAmount_changed)
                     {
-    			 		queryFields = queryFields + "acctr_CreditAmount=N'" + df_acctr_CreditAmount.ToString() + "'," ;
+    			 		queryFields = queryFields + "acctr_CreditAmount=N'" + df_acctr_CreditAmount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'," ;
 						if (ClsValdaren_db1.audit)
 							if (audit_acc_transactions)
 								if (audit_acctr_CreditAmount)
@@ -654,7 +654,7 @@ namespace AlnoVex
                     }
                      if (acctr_DebitAmount_changed)
                     {
-    			 		queryFields = queryFields + "acctr_DebitAmount=N'" + df_acctr_DebitAmount.ToString() + "'," ;
+    			 		queryFields = queryFields + "acctr_DebitAmount=N'" + df_acctr_DebitAmount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'," ;
 						if (ClsValdaren_db1.audit)
 							if (audit_acc_transactions)
 								if (audit_acctr_DebitAmount)
