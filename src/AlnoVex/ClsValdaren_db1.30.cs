@@ -199,7 +199,7 @@ namespace AlnoVex
                     }
                     if (Cheque_Date_changed)
                     {
-                        update = update + "Cheque_Date=N'" + df_Cheque_Date.ToString() + "',";
+                        update = update + "Cheque_Date=N'" + df_Cheque_Date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 
                         //audit
                         if (audit)
@@ -425,7 +425,7 @@ namespace AlnoVex
                     }
                     if (Cheque_Date_changed)
                     {
-                        update = update + "Cheque_Date=N'" + df_Cheque_Date.ToString() + "',";
+                        update = update + "Cheque_Date=N'" + df_Cheque_Date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 
                         //audit
                         if (audit)
