@@ -109,6 +109,7 @@ namespace AlnoVex
                         }
                         else
                         {
+                            sqlDataReader.Close();
                             throw new Exception("Record not found");
                         }
                         sqlDataReader.Close();
@@ -592,7 +593,7 @@ namespace AlnoVex
                             ClsAudit_logs clsAudit_logs = new ClsAudit_logs();
                             clsAudit_logs.log_act_key = clsAudit_actions.act_key;
                             clsAudit_logs.log_act_type = 1;
-                            clsAudit_logs.log_new_value = client_name.ToString();
+                            clsAudit_logs.log_new_value = client_name ?? "";
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
                             arrayList.Add(clsAudit_logs);
@@ -610,7 +611,7 @@ namespace AlnoVex
                             ClsAudit_logs clsAudit_logs = new ClsAudit_logs();
                             clsAudit_logs.log_act_key = clsAudit_actions.act_key;
                             clsAudit_logs.log_act_type = 1;
-                            clsAudit_logs.log_new_value = client_phone1.ToString();
+                            clsAudit_logs.log_new_value = client_phone1 ?? "";
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
                             arrayList.Add(clsAudit_logs);
@@ -628,7 +629,7 @@ namespace AlnoVex
                             ClsAudit_logs clsAudit_logs = new ClsAudit_logs();
                             clsAudit_logs.log_act_key = clsAudit_actions.act_key;
                             clsAudit_logs.log_act_type = 1;
-                            clsAudit_logs.log_new_value = client_phone2.ToString();
+                            clsAudit_logs.log_new_value = client_phone2 ?? "";
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
                             arrayList.Add(clsAudit_logs);
@@ -646,7 +647,7 @@ namespace AlnoVex
                             ClsAudit_logs clsAudit_logs = new ClsAudit_logs();
                             clsAudit_logs.log_act_key = clsAudit_actions.act_key;
                             clsAudit_logs.log_act_type = 1;
-                            clsAudit_logs.log_new_value = client_mobile.ToString();
+                            clsAudit_logs.log_new_value = client_mobile ?? "";
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
                             arrayList.Add(clsAudit_logs);
@@ -664,7 +665,7 @@ namespace AlnoVex
                             ClsAudit_logs clsAudit_logs = new ClsAudit_logs();
                             clsAudit_logs.log_act_key = clsAudit_actions.act_key;
                             clsAudit_logs.log_act_type = 1;
-                            clsAudit_logs.log_new_value = client_address.ToString();
+                            clsAudit_logs.log_new_value = client_address ?? "";
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
                             arrayList.Add(clsAudit_logs);
@@ -682,7 +683,7 @@ namespace AlnoVex
                             ClsAudit_logs clsAudit_logs = new ClsAudit_logs();
                             clsAudit_logs.log_act_key = clsAudit_actions.act_key;
                             clsAudit_logs.log_act_type = 1;
-                            clsAudit_logs.log_new_value = client_email.ToString();
+                            clsAudit_logs.log_new_value = client_email ?? "";
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
                             arrayList.Add(clsAudit_logs);
