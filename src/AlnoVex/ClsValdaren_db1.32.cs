@@ -229,7 +229,10 @@ public static partial class ClsValdaren_db1
                             ResetChangesFlags();
                         }
                         else
+                        {
+                            sqlReader.Close();
                             throw new Exception("Record not found");
+                        }
                         sqlReader.Close();
                         return true;
 					}
