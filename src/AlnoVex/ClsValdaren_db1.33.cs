@@ -91,7 +91,7 @@ namespace AlnoVex
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
                                         auditLog.log_act_type = 1;
-                                        auditLog.log_new_value = emp_name.ToString();
+                                        auditLog.log_new_value = emp_name ?? "";
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
                                         tmpAuditLogsParameters.Add(auditLog);
@@ -353,7 +353,7 @@ namespace AlnoVex
                     {
                         strSQLFields += "emp_birthdate,";
                         strSQLValues = strSQLValues + "@emp_birthdate,";
-                        objFieldParameter = new SqlParameter("@emp_birthdate", emp_birthdate.ToString());
+                        objFieldParameter = new SqlParameter("@emp_birthdate", (object)emp_birthdate ?? DBNull.Value);
                         objParametersArray.Add(objFieldParameter);
                         
                         
@@ -553,7 +553,7 @@ namespace AlnoVex
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
                                         auditLog.log_act_type = 1;
-                                        auditLog.log_new_value = emp_name.ToString();
+                                        auditLog.log_new_value = emp_name ?? "";
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
                                         tmpAuditLogsParameters.Add(auditLog);
@@ -815,7 +815,7 @@ namespace AlnoVex
                     {
                         strSQLFields += "emp_birthdate,";
                         strSQLValues = strSQLValues + "@emp_birthdate,";
-                        objFieldParameter = new SqlParameter("@emp_birthdate", emp_birthdate.ToString());
+                        objFieldParameter = new SqlParameter("@emp_birthdate", (object)emp_birthdate ?? DBNull.Value);
                         objParametersArray.Add(objFieldParameter);
                         
                         
