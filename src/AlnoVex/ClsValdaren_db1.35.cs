@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.Runtime;
 using System.Data.SqlClient;
 using System.Data.Common;
@@ -152,15 +153,15 @@ namespace AlnoVex
 									ClsAudit_logsObj = new ClsAudit_logs ();
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
-									if ( df_emp_name.ToString ()=="" )
+									if ( (df_emp_name ?? "")=="" )
 									{ ClsAudit_logsObj.log_act_type = 2; }
 									else
 									{
-										if ( oldData.emp_name.ToString ()=="" ) ClsAudit_logsObj.log_act_type =1;
+										if ( (oldData.emp_name ?? "")=="" ) ClsAudit_logsObj.log_act_type =1;
 										else ClsAudit_logsObj.log_act_type =3;
 									}
 
-									ClsAudit_logsObj.log_new_value = emp_name.ToString ();
+									ClsAudit_logsObj.log_new_value = emp_name ?? "";
 									ClsAudit_logsObj.log_user_id = auditUserId;
 									ClsAudit_logsObj.log_rec_id = tableKey;
 									ClsAudit_logsObj.log_time = DateTime.Now;
@@ -448,7 +449,7 @@ namespace AlnoVex
 							}
 					
 				if (emp_birthdate_changed) 	{ 
-							updCommand += "emp_birthdate=N'" + df_emp_birthdate.ToString () + "',";
+							updCommand += "emp_birthdate=N'" + string.Format (CultureInfo.InvariantCulture, "{0:yyyy-MM-ddTHH:mm:ss.fff}", df_emp_birthdate) + "',";
 
 							//Audit
 							if ( (audit) && (audit_employee) )
@@ -461,11 +462,11 @@ namespace AlnoVex
 									ClsAudit_logsObj = new ClsAudit_logs ();
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
-									if ( df_emp_birthdate.ToString ()=="1/1/0001 12:00:00 AM" )
+									if ( object.Equals (df_emp_birthdate, DateTime.MinValue) )
 									{ ClsAudit_logsObj.log_act_type = 2; }
 									else
 									{
-										if ( oldData.emp_birthdate.ToString ()=="1/1/0001 12:00:00 AM" ) ClsAudit_logsObj.log_act_type =1;
+										if ( object.Equals (oldData.emp_birthdate, DateTime.MinValue) ) ClsAudit_logsObj.log_act_type =1;
 										else ClsAudit_logsObj.log_act_type =3;
 									}
 
@@ -646,15 +647,15 @@ namespace AlnoVex
 									ClsAudit_logsObj = new ClsAudit_logs ();
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
-									if ( df_emp_name.ToString ()=="" )
+									if ( (df_emp_name ?? "")=="" )
 									{ ClsAudit_logsObj.log_act_type = 2; }
 									else
 									{
-										if ( oldData.emp_name.ToString ()=="" ) ClsAudit_logsObj.log_act_type =1;
+										if ( (oldData.emp_name ?? "")=="" ) ClsAudit_logsObj.log_act_type =1;
 										else ClsAudit_logsObj.log_act_type =3;
 									}
 
-									ClsAudit_logsObj.log_new_value = emp_name.ToString ();
+									ClsAudit_logsObj.log_new_value = emp_name ?? "";
 									ClsAudit_logsObj.log_user_id = auditUserId;
 									ClsAudit_logsObj.log_rec_id = tableKey;
 									ClsAudit_logsObj.log_time = DateTime.Now;
@@ -942,7 +943,7 @@ namespace AlnoVex
 							}
 					
 				if (emp_birthdate_changed) 	{ 
-							updCommand += "emp_birthdate=N'" + df_emp_birthdate.ToString () + "',";
+							updCommand += "emp_birthdate=N'" + string.Format (CultureInfo.InvariantCulture, "{0:yyyy-MM-ddTHH:mm:ss.fff}", df_emp_birthdate) + "',";
 
 							//Audit
 							if ( (audit) && (audit_employee) )
@@ -955,11 +956,11 @@ namespace AlnoVex
 									ClsAudit_logsObj = new ClsAudit_logs ();
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
-									if ( df_emp_birthdate.ToString ()=="1/1/0001 12:00:00 AM" )
+									if ( object.Equals (df_emp_birthdate, DateTime.MinValue) )
 									{ ClsAudit_logsObj.log_act_type = 2; }
 									else
 									{
-										if ( oldData.emp_birthdate.ToString ()=="1/1/0001 12:00:00 AM" ) ClsAudit_logsObj.log_act_type =1;
+										if ( object.Equals (oldData.emp_birthdate, DateTime.MinValue) ) ClsAudit_logsObj.log_act_type =1;
 										else ClsAudit_logsObj.log_act_type =3;
 									}
 
