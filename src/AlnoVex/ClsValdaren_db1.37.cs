@@ -353,6 +353,7 @@ namespace AlnoVex {
 
 							ResetChangesFlags();
 						} else {
+							dr.Close();
 							throw(new Exception("Record not found"));
 						}
 						dr.Close();
