@@ -191,7 +191,7 @@ namespace AlnoVex
         {
         sqlFields=sqlFields+"In_Date,";
         sqlString=sqlString+"@In_Date,";
-        sqlParam = new SqlParameter("@In_Date", In_Date.ToString());
+        sqlParam = new SqlParameter("@In_Date", In_Date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture));
         insertParameters.Add(sqlParam);
         if(In_Date_changed==true)
         {
@@ -235,7 +235,7 @@ namespace AlnoVex
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
         rec_log.log_act_type=1;
-        rec_log.log_new_value=In_Description.ToString();
+        rec_log.log_new_value=In_Description ?? "";
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_time=System.DateTime.Now;
         log_list.Add(rec_log);
