@@ -247,11 +247,11 @@ sealed class SqlType
 
 static class Dates
 {
-    // the stored form (and CGlobal.DateTimeFormat), and DateTime.ToString() of the invariant and
-    // the en-US culture, which the program writes into its SQL
+    // the stored form (and CGlobal.DateTimeFormat), ISO 8601, and DateTime.ToString() of the
+    // invariant and the en-US culture, which the program writes into its SQL
     static readonly string[] Formats =
     {
-        "yyyy-MM-dd HH:mm:ss.FFFFFFF", "M/d/yyyy H:mm:ss", "M/d/yyyy h:mm:ss tt",
+        "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-ddTHH:mm:ss.FFFFFFF", "M/d/yyyy H:mm:ss", "M/d/yyyy h:mm:ss tt",
     };
     static readonly Regex Stored = new(@"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\.\d\d\d$", RegexOptions.Compiled);
     static readonly Regex Candidate = new(@"^\s*\d{1,4}[-/]\d{1,2}[-/]\d{1,4}([ T]\d{1,2}:\d\d(:\d\d(\.\d{1,7})?)?(\s*[AaPp][Mm])?)?\s*$", RegexOptions.Compiled);
