@@ -33,8 +33,9 @@ namespace AlnoVex
                 {
                     // Each column block follows the same rule: it adds its name to sqlColumns and
                     // its value to sqlValues in the same order. This keeps the two lists
-                    // position-matched. Non-string columns are written inline as N'...' literals,
-                    // using the value's ToString() under the current culture.
+                    // position-matched. Non-string columns are written inline as N'...' literals
+                    // (NULL for a null nullable column), using the value's ToString() under the
+                    // current culture.
                     if (acc_id_changed)
                     {
                         sqlColumns += "acc_id,";
@@ -87,7 +88,7 @@ namespace AlnoVex
                                         thisLog = new ClsAudit_logs();
                                         thisLog.log_act_key = thisActions.act_key;
                                         thisLog.log_act_type = (int)Acts.LogUpdate;
-                                        thisLog.log_new_value = acc_code.ToString();
+                                        thisLog.log_new_value = acc_code ?? "";
                                         thisLog.log_user_id = auditUserId;
                                         thisLog.log_time = DateTime.Now;
                                         logs.Add(thisLog);
@@ -115,7 +116,7 @@ namespace AlnoVex
                                         thisLog = new ClsAudit_logs();
                                         thisLog.log_act_key = thisActions.act_key;
                                         thisLog.log_act_type = (int)Acts.LogUpdate;
-                                        thisLog.log_new_value = acc_name.ToString();
+                                        thisLog.log_new_value = acc_name ?? "";
                                         thisLog.log_user_id = auditUserId;
                                         thisLog.log_time = DateTime.Now;
                                         logs.Add(thisLog);
@@ -127,7 +128,7 @@ namespace AlnoVex
                     if (acc_parent_id_changed)
                     {
                         sqlColumns += "acc_parent_id,";
-                        sqlValues += "N'" + acc_parent_id.ToString() + "',";
+                        sqlValues += acc_parent_id == null ? "NULL," : "N'" + acc_parent_id.ToString() + "',";
                         if (acc_parent_id_changed)
                         {
                             if (audit)
@@ -169,7 +170,7 @@ namespace AlnoVex
                                         thisLog = new ClsAudit_logs();
                                         thisLog.log_act_key = thisActions.act_key;
                                         thisLog.log_act_type = (int)Acts.LogUpdate;
-                                        thisLog.log_new_value = acc_description.ToString();
+                                        thisLog.log_new_value = acc_description ?? "";
                                         thisLog.log_user_id = auditUserId;
                                         thisLog.log_time = DateTime.Now;
                                         logs.Add(thisLog);
@@ -261,7 +262,7 @@ namespace AlnoVex
                     if (acc_deprec_id_changed)
                     {
                         sqlColumns += "acc_deprec_id,";
-                        sqlValues += "N'" + acc_deprec_id.ToString() + "',";
+                        sqlValues += acc_deprec_id == null ? "NULL," : "N'" + acc_deprec_id.ToString() + "',";
                         if (acc_deprec_id_changed)
                         {
                             if (audit)
@@ -315,7 +316,7 @@ namespace AlnoVex
                     if (acc_curr_id_changed)
                     {
                         sqlColumns += "acc_curr_id,";
-                        sqlValues += "N'" + acc_curr_id.ToString() + "',";
+                        sqlValues += acc_curr_id == null ? "NULL," : "N'" + acc_curr_id.ToString() + "',";
                         if (acc_curr_id_changed)
                         {
                             if (audit)
@@ -393,7 +394,7 @@ namespace AlnoVex
                     if (acc_entity_type_changed)
                     {
                         sqlColumns += "acc_entity_type,";
-                        sqlValues += "N'" + acc_entity_type.ToString() + "',";
+                        sqlValues += acc_entity_type == null ? "NULL," : "N'" + acc_entity_type.ToString() + "',";
                         if (acc_entity_type_changed)
                         {
                             if (audit)
@@ -419,7 +420,7 @@ namespace AlnoVex
                     if (acc_entity_id_changed)
                     {
                         sqlColumns += "acc_entity_id,";
-                        sqlValues += "N'" + acc_entity_id.ToString() + "',";
+                        sqlValues += acc_entity_id == null ? "NULL," : "N'" + acc_entity_id.ToString() + "',";
                         if (acc_entity_id_changed)
                         {
                             if (audit)
@@ -445,7 +446,7 @@ namespace AlnoVex
                     if (acc_report_changed)
                     {
                         sqlColumns += "acc_report,";
-                        sqlValues += "N'" + acc_report.ToString() + "',";
+                        sqlValues += acc_report == null ? "NULL," : "N'" + acc_report.ToString() + "',";
                         if (acc_report_changed)
                         {
                             if (audit)

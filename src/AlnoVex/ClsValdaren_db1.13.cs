@@ -98,10 +98,10 @@ public static partial class ClsValdaren_db1
 											audit_actions.GetRecord("act_table_name='accounts' AND act_column_name='acc_code'", out audit_actions);
 											audit_logs = new ClsAudit_logs();
 											audit_logs.log_act_key = audit_actions.act_key;
-											if (df_acc_code.ToString() == "") audit_logs.log_act_type = 2;
-											else if (oldData.acc_code.ToString() == "") audit_logs.log_act_type = 1;
+											if ((df_acc_code ?? "") == "") audit_logs.log_act_type = 2;
+											else if ((oldData.acc_code ?? "") == "") audit_logs.log_act_type = 1;
 											else audit_logs.log_act_type = 3;
-											audit_logs.log_new_value = this.acc_code.ToString();
+											audit_logs.log_new_value = this.acc_code ?? "";
 											audit_logs.log_user_id = auditUserId;
 											audit_logs.log_rec_id = auditRecId;
 											audit_logs.log_time = DateTime.Now;
@@ -125,10 +125,10 @@ public static partial class ClsValdaren_db1
 											audit_actions.GetRecord("act_table_name='accounts' AND act_column_name='acc_name'", out audit_actions);
 											audit_logs = new ClsAudit_logs();
 											audit_logs.log_act_key = audit_actions.act_key;
-											if (df_acc_name.ToString() == "") audit_logs.log_act_type = 2;
-											else if (oldData.acc_name.ToString() == "") audit_logs.log_act_type = 1;
+											if ((df_acc_name ?? "") == "") audit_logs.log_act_type = 2;
+											else if ((oldData.acc_name ?? "") == "") audit_logs.log_act_type = 1;
 											else audit_logs.log_act_type = 3;
-											audit_logs.log_new_value = this.acc_name.ToString();
+											audit_logs.log_new_value = this.acc_name ?? "";
 											audit_logs.log_user_id = auditUserId;
 											audit_logs.log_rec_id = auditRecId;
 											audit_logs.log_time = DateTime.Now;
@@ -139,7 +139,7 @@ public static partial class ClsValdaren_db1
 				}
 				if (acc_parent_id_changed)
 				{
-					condition = condition + "acc_parent_id=N'" + df_acc_parent_id.ToString() + "',";
+					condition = condition + (df_acc_parent_id == null ? "acc_parent_id=NULL," : "acc_parent_id=N'" + df_acc_parent_id.ToString() + "',");
 								if (audit)
 								{
 									if (audit_accounts)
@@ -177,10 +177,10 @@ public static partial class ClsValdaren_db1
 											audit_actions.GetRecord("act_table_name='accounts' AND act_column_name='acc_description'", out audit_actions);
 											audit_logs = new ClsAudit_logs();
 											audit_logs.log_act_key = audit_actions.act_key;
-											if (df_acc_description.ToString() == "") audit_logs.log_act_type = 2;
-											else if (oldData.acc_description.ToString() == "") audit_logs.log_act_type = 1;
+											if ((df_acc_description ?? "") == "") audit_logs.log_act_type = 2;
+											else if ((oldData.acc_description ?? "") == "") audit_logs.log_act_type = 1;
 											else audit_logs.log_act_type = 3;
-											audit_logs.log_new_value = this.acc_description.ToString();
+											audit_logs.log_new_value = this.acc_description ?? "";
 											audit_logs.log_user_id = auditUserId;
 											audit_logs.log_rec_id = auditRecId;
 											audit_logs.log_time = DateTime.Now;
@@ -266,7 +266,7 @@ public static partial class ClsValdaren_db1
 				}
 				if (acc_deprec_id_changed)
 				{
-					condition = condition + "acc_deprec_id=N'" + df_acc_deprec_id.ToString() + "',";
+					condition = condition + (df_acc_deprec_id == null ? "acc_deprec_id=NULL," : "acc_deprec_id=N'" + df_acc_deprec_id.ToString() + "',");
 								if (audit)
 								{
 									if (audit_accounts)
@@ -316,7 +316,7 @@ public static partial class ClsValdaren_db1
 				}
 				if (acc_curr_id_changed)
 				{
-					condition = condition + "acc_curr_id=N'" + df_acc_curr_id.ToString() + "',";
+					condition = condition + (df_acc_curr_id == null ? "acc_curr_id=NULL," : "acc_curr_id=N'" + df_acc_curr_id.ToString() + "',");
 								if (audit)
 								{
 									if (audit_accounts)
@@ -391,7 +391,7 @@ public static partial class ClsValdaren_db1
 				}
 				if (acc_entity_type_changed)
 				{
-					condition = condition + "acc_entity_type=N'" + df_acc_entity_type.ToString() + "',";
+					condition = condition + (df_acc_entity_type == null ? "acc_entity_type=NULL," : "acc_entity_type=N'" + df_acc_entity_type.ToString() + "',");
 								if (audit)
 								{
 									if (audit_accounts)
@@ -416,7 +416,7 @@ public static partial class ClsValdaren_db1
 				}
 				if (acc_entity_id_changed)
 				{
-					condition = condition + "acc_entity_id=N'" + df_acc_entity_id.ToString() + "',";
+					condition = condition + (df_acc_entity_id == null ? "acc_entity_id=NULL," : "acc_entity_id=N'" + df_acc_entity_id.ToString() + "',");
 								if (audit)
 								{
 									if (audit_accounts)
@@ -441,7 +441,7 @@ public static partial class ClsValdaren_db1
 				}
 				if (acc_report_changed)
 				{
-					condition = condition + "acc_report=N'" + df_acc_report.ToString() + "',";
+					condition = condition + (df_acc_report == null ? "acc_report=NULL," : "acc_report=N'" + df_acc_report.ToString() + "',");
 								if (audit)
 								{
 									if (audit_accounts)

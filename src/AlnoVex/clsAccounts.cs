@@ -428,18 +428,17 @@ if (ClsValdaren_db1.audit)
 
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
-                // Calling ToString on df_acc_code needs a non-null value, even though the
-                // parameter above accepts null through ??.
-                if(df_acc_code.ToString() == "")        
+                // A null df_acc_code counts as empty here, as in the parameter above.
+                if((df_acc_code ?? "") == "")        
                     audit_log.log_act_type = 2;
                 else
                 {
-                    if(oldData.acc_code.ToString() == "")
+                    if((oldData.acc_code ?? "") == "")
 	                    audit_log.log_act_type = 1;
 	                else
 	                    audit_log.log_act_type = 3;
 	            }
-                audit_log.log_new_value = acc_code.ToString();
+                audit_log.log_new_value = acc_code ?? "";
                 audit_log.log_user_id = auditUserId;
                 audit_log.log_rec_id = audit_rec_id;
                 audit_log.log_time = DateTime.Now;
@@ -463,16 +462,16 @@ if (ClsValdaren_db1.audit)
 
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
-                if(df_acc_name.ToString() == "")        
+                if((df_acc_name ?? "") == "")        
                     audit_log.log_act_type = 2;
                 else
                 {
-                    if(oldData.acc_name.ToString() == "")
+                    if((oldData.acc_name ?? "") == "")
 	                    audit_log.log_act_type = 1;
 	                else
 	                    audit_log.log_act_type = 3;
 	            }
-                audit_log.log_new_value = acc_name.ToString();
+                audit_log.log_new_value = acc_name ?? "";
                 audit_log.log_user_id = auditUserId;
                 audit_log.log_rec_id = audit_rec_id;
                 audit_log.log_time = DateTime.Now;
@@ -483,7 +482,7 @@ if (ClsValdaren_db1.audit)
 }
 if (acc_parent_id_changed)
 {
-    setClause += "acc_parent_id=N'" + df_acc_parent_id.ToString() + "',";
+    setClause += df_acc_parent_id == null ? "acc_parent_id=NULL," : "acc_parent_id=N'" + df_acc_parent_id.ToString() + "',";
 #region audit
 if (ClsValdaren_db1.audit)
     if (audit_accounts)
@@ -527,16 +526,16 @@ if (ClsValdaren_db1.audit)
 
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
-                if(df_acc_description.ToString() == "")        
+                if((df_acc_description ?? "") == "")        
                     audit_log.log_act_type = 2;
                 else
                 {
-                    if(oldData.acc_description.ToString() == "")
+                    if((oldData.acc_description ?? "") == "")
 	                    audit_log.log_act_type = 1;
 	                else
 	                    audit_log.log_act_type = 3;
 	            }
-                audit_log.log_new_value = acc_description.ToString();
+                audit_log.log_new_value = acc_description ?? "";
                 audit_log.log_user_id = auditUserId;
                 audit_log.log_rec_id = audit_rec_id;
                 audit_log.log_time = DateTime.Now;
@@ -640,7 +639,7 @@ if (ClsValdaren_db1.audit)
 }
 if (acc_deprec_id_changed)
 {
-    setClause += "acc_deprec_id=N'" + df_acc_deprec_id.ToString() + "',";
+    setClause += df_acc_deprec_id == null ? "acc_deprec_id=NULL," : "acc_deprec_id=N'" + df_acc_deprec_id.ToString() + "',";
 #region audit
 if (ClsValdaren_db1.audit)
     if (audit_accounts)
@@ -705,7 +704,7 @@ if (ClsValdaren_db1.audit)
 }
 if (acc_curr_id_changed)
 {
-    setClause += "acc_curr_id=N'" + df_acc_curr_id.ToString() + "',";
+    setClause += df_acc_curr_id == null ? "acc_curr_id=NULL," : "acc_curr_id=N'" + df_acc_curr_id.ToString() + "',";
 #region audit
 if (ClsValdaren_db1.audit)
     if (audit_accounts)
@@ -798,7 +797,7 @@ if (ClsValdaren_db1.audit)
 }
 if (acc_entity_type_changed)
 {
-    setClause += "acc_entity_type=N'" + df_acc_entity_type.ToString() + "',";
+    setClause += df_acc_entity_type == null ? "acc_entity_type=NULL," : "acc_entity_type=N'" + df_acc_entity_type.ToString() + "',";
 #region audit
 if (ClsValdaren_db1.audit)
     if (audit_accounts)
@@ -829,7 +828,7 @@ if (ClsValdaren_db1.audit)
 }
 if (acc_entity_id_changed)
 {
-    setClause += "acc_entity_id=N'" + df_acc_entity_id.ToString() + "',";
+    setClause += df_acc_entity_id == null ? "acc_entity_id=NULL," : "acc_entity_id=N'" + df_acc_entity_id.ToString() + "',";
 #region audit
 if (ClsValdaren_db1.audit)
     if (audit_accounts)
@@ -860,7 +859,7 @@ if (ClsValdaren_db1.audit)
 }
 if (acc_report_changed)
 {
-    setClause += "acc_report=N'" + df_acc_report.ToString() + "',";
+    setClause += df_acc_report == null ? "acc_report=NULL," : "acc_report=N'" + df_acc_report.ToString() + "',";
 #region audit
 if (ClsValdaren_db1.audit)
     if (audit_accounts)
