@@ -76,7 +76,7 @@ namespace AlnoVex
                 //for tracking user activity on the object
                 ClsAudit_actions audit_action;
                 ClsAudit_logs audit_log;
-                long rec_id = 0;
+                long rec_id = ann_Acc_id;
                 ArrayList audit_logs = new ArrayList();
                 // Each column gets its own delete audit record, but only while the global audit
                 // switch, the table switch and that column's switch are all on.
@@ -95,8 +95,7 @@ namespace AlnoVex
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
-                            // rec_id is never assigned in this method, so every log built here
-                            // carries 0.
+                            // rec_id holds the key of the record being deleted.
                             audit_log.log_rec_id = rec_id;
                             audit_logs.Add(audit_log);
                         }//end audit_ann_Acc_id
