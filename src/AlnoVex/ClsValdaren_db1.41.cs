@@ -258,7 +258,7 @@ namespace AlnoVex
                 }
                 if (In_Date_changed)
                 {
-                    updateItems += "In_Date=N'" + df_In_Date.ToString() + "',";
+                    updateItems += "In_Date=N'" + df_In_Date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     if (audit)
                     {
                         if (audit_Invoices)
@@ -589,7 +589,7 @@ namespace AlnoVex
                 }
                 if (In_Date_changed)
                 {
-                    updateItems += "In_Date=N'" + df_In_Date.ToString() + "',";
+                    updateItems += "In_Date=N'" + df_In_Date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     if (audit)
                     {
                         if (audit_Invoices)
