@@ -547,7 +547,7 @@ namespace AlnoVex
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
 										audit_log.log_act_type = 1;
-										audit_log.log_new_value = item_name.ToString();
+										audit_log.log_new_value = item_name ?? "";
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
 										audit_logs.Add(audit_log);
@@ -559,7 +559,7 @@ namespace AlnoVex
 					if (item_cost_changed)
 					{
 						sqlCols += "item_cost" + ",";
-						sqlVals += "N'" + item_cost + "',";
+						sqlVals += "N'" + item_cost.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
 						if (item_cost_changed)
 						{					
 							if (ClsValdaren_db1.audit)
@@ -586,7 +586,7 @@ namespace AlnoVex
 					if (item_price_changed)
 					{
 						sqlCols += "item_price" + ",";
-						sqlVals += "N'" + item_price + "',";
+						sqlVals += "N'" + item_price.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
 						if (item_price_changed)
 						{					
 							if (ClsValdaren_db1.audit)
@@ -613,7 +613,7 @@ namespace AlnoVex
 					if (item_dealer_price_changed)
 					{
 						sqlCols += "item_dealer_price" + ",";
-						sqlVals += "N'" + item_dealer_price + "',";
+						sqlVals += "N'" + item_dealer_price?.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
 						if (item_dealer_price_changed)
 						{					
 							if (ClsValdaren_db1.audit)
@@ -819,7 +819,7 @@ namespace AlnoVex
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
 										audit_log.log_act_type = 1;
-										audit_log.log_new_value = item_Description.ToString();
+										audit_log.log_new_value = item_Description ?? "";
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
 										audit_logs.Add(audit_log);
@@ -858,7 +858,7 @@ namespace AlnoVex
 					if (item_Discount_changed)
 					{
 						sqlCols += "item_Discount" + ",";
-						sqlVals += "N'" + item_Discount + "',";
+						sqlVals += "N'" + item_Discount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
 						if (item_Discount_changed)
 						{					
 							if (ClsValdaren_db1.audit)

@@ -371,13 +371,13 @@ namespace AlnoVex
                                     act.GetRecord("act_table_name='item' AND act_column_name='item_name'", out act);
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
-                                    if (df_item_name.ToString() == "")
+                                    if ((df_item_name ?? "") == "")
                                         log.log_act_type = (int)ClsAudit_actions.types.delete;
-                                    else if (this.oldData.item_name.ToString() == "")
+                                    else if ((this.oldData.item_name ?? "") == "")
                                         log.log_act_type = (int)ClsAudit_actions.types.insert;
                                     else
                                         log.log_act_type = (int)ClsAudit_actions.types.update;
-                                    log.log_new_value = this.item_name.ToString();
+                                    log.log_new_value = this.item_name ?? "";
                                     log.log_user_id = ClsValdaren_db1.auditUserId;
                                     log.log_rec_id = auditRecordId;
                                     log.log_time = System.DateTime.Now;
@@ -389,7 +389,7 @@ namespace AlnoVex
                     if (item_cost_changed)
                     {
 
-                        listFields += "item_cost=N'" + df_item_cost.ToString() + "',";
+                        listFields += "item_cost=N'" + df_item_cost.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                         if (ClsValdaren_db1.audit)
                             if (audit_item)
                                 if (audit_item_cost)
@@ -416,7 +416,7 @@ namespace AlnoVex
                     if (item_price_changed)
                     {
 
-                        listFields += "item_price=N'" + df_item_price.ToString() + "',";
+                        listFields += "item_price=N'" + df_item_price.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                         if (ClsValdaren_db1.audit)
                             if (audit_item)
                                 if (audit_item_price)
@@ -443,7 +443,7 @@ namespace AlnoVex
                     if (item_dealer_price_changed)
                     {
 
-                        listFields += "item_dealer_price=N'" + df_item_dealer_price.ToString() + "',";
+                        listFields += "item_dealer_price=N'" + df_item_dealer_price?.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                         if (ClsValdaren_db1.audit)
                             if (audit_item)
                                 if (audit_item_dealer_price)
@@ -643,13 +643,13 @@ namespace AlnoVex
                                     act.GetRecord("act_table_name='item' AND act_column_name='item_Description'", out act);
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
-                                    if (df_item_Description.ToString() == "")
+                                    if ((df_item_Description ?? "") == "")
                                         log.log_act_type = (int)ClsAudit_actions.types.delete;
-                                    else if (this.oldData.item_Description.ToString() == "")
+                                    else if ((this.oldData.item_Description ?? "") == "")
                                         log.log_act_type = (int)ClsAudit_actions.types.insert;
                                     else
                                         log.log_act_type = (int)ClsAudit_actions.types.update;
-                                    log.log_new_value = this.item_Description.ToString();
+                                    log.log_new_value = this.item_Description ?? "";
                                     log.log_user_id = ClsValdaren_db1.auditUserId;
                                     log.log_rec_id = auditRecordId;
                                     log.log_time = System.DateTime.Now;
@@ -688,7 +688,7 @@ namespace AlnoVex
                     if (item_Discount_changed)
                     {
 
-                        listFields += "item_Discount=N'" + df_item_Discount.ToString() + "',";
+                        listFields += "item_Discount=N'" + df_item_Discount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                         if (ClsValdaren_db1.audit)
                             if (audit_item)
                                 if (audit_item_Discount)

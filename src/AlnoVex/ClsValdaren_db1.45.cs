@@ -120,7 +120,7 @@ namespace AlnoVex
                     }
                     if (this.item_cost_changed)
                     {
-                        fields += "item_cost=N'" + this.df_item_cost + "',";
+                        fields += "item_cost=N'" + this.df_item_cost.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
 
                         if (ClsValdaren_db1.audit && audit_item && this.audit_item_cost)
                         {
@@ -141,7 +141,7 @@ namespace AlnoVex
                     }
                     if (this.item_price_changed)
                     {
-                        fields += "item_price=N'" + this.df_item_price + "',";
+                        fields += "item_price=N'" + this.df_item_price.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
 
                         if (ClsValdaren_db1.audit && audit_item && this.audit_item_price)
                         {
@@ -162,7 +162,7 @@ namespace AlnoVex
                     }
                     if (this.item_dealer_price_changed)
                     {
-                        fields += "item_dealer_price=N'" + this.df_item_dealer_price + "',";
+                        fields += "item_dealer_price=N'" + this.df_item_dealer_price?.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                         if (ClsValdaren_db1.audit && audit_item && this.audit_item_dealer_price)
                         {
                             audit_actions = new ClsValdaren_db1.ClsAudit_actions();
@@ -348,7 +348,7 @@ namespace AlnoVex
                     }
                     if (this.item_Discount_changed)
                     {
-                        fields += "item_Discount=N'" + this.df_item_Discount + "',";
+                        fields += "item_Discount=N'" + this.df_item_Discount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                         if (ClsValdaren_db1.audit && audit_item && this.audit_item_Discount)
                         {
                             audit_actions = new ClsValdaren_db1.ClsAudit_actions();
