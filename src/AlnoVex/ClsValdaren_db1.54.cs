@@ -82,8 +82,8 @@ namespace AlnoVex
 							        clsAudit_actions.GetRecord("act_table_name='Item_Type' AND act_column_name='type'",out clsAudit_actions);
 							        clsAudit_logs=new ClsAudit_logs();
 							        clsAudit_logs.log_act_key=clsAudit_actions.act_key ;
-						            if(df_type.ToString() == "") clsAudit_logs.log_act_type=2; else if(oldData.type.ToString() == "")  clsAudit_logs.log_act_type=1; else clsAudit_logs.log_act_type=3;
-						            clsAudit_logs.log_new_value=type.ToString() ;
+						            if((df_type ?? "") == "") clsAudit_logs.log_act_type=2; else if((oldData.type ?? "") == "")  clsAudit_logs.log_act_type=1; else clsAudit_logs.log_act_type=3;
+						            clsAudit_logs.log_new_value=type ?? "" ;
 							        clsAudit_logs.log_user_id=auditUserId;
 							        clsAudit_logs.log_rec_id=rec_id;
                                     clsAudit_logs.log_time = DateTime.Now;
@@ -95,7 +95,7 @@ namespace AlnoVex
 			        }
 				    if(Type_Parent_changed)
 			        {
-            	        s+="Type_Parent=N'"+df_Type_Parent.ToString()+"',";
+            	        s+="Type_Parent="+(df_Type_Parent == null ? "NULL" : "N'"+df_Type_Parent.ToString()+"'")+",";
 				        if(ClsValdaren_db1.audit)
 				        {
 					        if(audit_Item_Type)
@@ -221,8 +221,8 @@ namespace AlnoVex
 							        clsAudit_actions.GetRecord("act_table_name='Item_Type' AND act_column_name='type'",out clsAudit_actions);
 							        clsAudit_logs=new ClsAudit_logs();
 							        clsAudit_logs.log_act_key=clsAudit_actions.act_key ;
-						            if(df_type.ToString() == "") clsAudit_logs.log_act_type=2; else if(oldData.type.ToString() == "")  clsAudit_logs.log_act_type=1; else clsAudit_logs.log_act_type=3;
-						            clsAudit_logs.log_new_value=type.ToString() ;
+						            if((df_type ?? "") == "") clsAudit_logs.log_act_type=2; else if((oldData.type ?? "") == "")  clsAudit_logs.log_act_type=1; else clsAudit_logs.log_act_type=3;
+						            clsAudit_logs.log_new_value=type ?? "" ;
 							        clsAudit_logs.log_user_id=auditUserId;
 							        clsAudit_logs.log_rec_id=rec_id;
                                     clsAudit_logs.log_time = DateTime.Now;
@@ -234,7 +234,7 @@ namespace AlnoVex
 			        }
 				    if(Type_Parent_changed)
 			        {
-            	        s+="Type_Parent=N'"+df_Type_Parent.ToString()+"',";
+            	        s+="Type_Parent="+(df_Type_Parent == null ? "NULL" : "N'"+df_Type_Parent.ToString()+"'")+",";
 				        if(ClsValdaren_db1.audit)
 				        {
 					        if(audit_Item_Type)
