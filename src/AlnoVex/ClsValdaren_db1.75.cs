@@ -818,7 +818,7 @@ namespace AlnoVex
 					if (rel_date_changed)
 					{
 						cols += "rel_date"+" ,";
-						vals += "N'"+this.rel_date+"' ,";
+						vals += "N'"+this.rel_date.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture)+"' ,";
 					
 					//Auditing
 					if (rel_date_changed)//to know wich record has been changed
@@ -865,7 +865,7 @@ namespace AlnoVex
 									auditLogObject = new ClsAudit_logs();
 									auditLogObject. log_act_key = auditActionsObject.act_key;
 									auditLogObject. log_act_type = 1;
-									auditLogObject. log_new_value =this.rel_ItemId.ToString();
+									auditLogObject. log_new_value =this.rel_ItemId ?? "";
 									auditLogObject. log_user_id = auditUserId;
 									auditLogObject. log_time = DateTime.Now;
 									auditLogObjects.Add(auditLogObject); //to be inserted after insert row , to point to the affected row by its ID
@@ -908,7 +908,7 @@ namespace AlnoVex
 					if (rel_status_changed)
 					{
 						cols += "rel_status"+" ,";
-						vals += "N'"+this.rel_status+"' ,";
+						vals += (this.rel_status.ToString() == "" ? "NULL" : "N'"+this.rel_status+"'")+" ,";
 					
 					//Auditing
 					if (rel_status_changed)//to know wich record has been changed
@@ -955,7 +955,7 @@ namespace AlnoVex
 									auditLogObject = new ClsAudit_logs();
 									auditLogObject. log_act_key = auditActionsObject.act_key;
 									auditLogObject. log_act_type = 1;
-									auditLogObject. log_new_value =this.rel_comment.ToString();
+									auditLogObject. log_new_value =this.rel_comment ?? "";
 									auditLogObject. log_user_id = auditUserId;
 									auditLogObject. log_time = DateTime.Now;
 									auditLogObjects.Add(auditLogObject); //to be inserted after insert row , to point to the affected row by its ID
@@ -968,7 +968,7 @@ namespace AlnoVex
 					if (rel_approval_date_changed)
 					{
 						cols += "rel_approval_date"+" ,";
-						vals += "N'"+this.rel_approval_date+"' ,";
+						vals += (this.rel_approval_date.ToString() == "" ? "NULL" : "N'"+this.rel_approval_date.Value.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture)+"'")+" ,";
 					
 					//Auditing
 					if (rel_approval_date_changed)//to know wich record has been changed
@@ -998,7 +998,7 @@ namespace AlnoVex
 					if (rel_branch_manager_id_changed)
 					{
 						cols += "rel_branch_manager_id"+" ,";
-						vals += "N'"+this.rel_branch_manager_id+"' ,";
+						vals += (this.rel_branch_manager_id.ToString() == "" ? "NULL" : "N'"+this.rel_branch_manager_id+"'")+" ,";
 					
 					//Auditing
 					if (rel_branch_manager_id_changed)//to know wich record has been changed

@@ -154,10 +154,9 @@ namespace AlnoVex
                     {
 
                         strFields = strFields + "rel_date,";
-                        // The date is inlined as text from DateTime.ToString(), so how it is
-                        // parsed depends on the client's culture matching the server's date
-                        // settings.
-                        strValues = strValues + "N'" + rel_date.ToString() + "',";
+                        // The date is inlined as culture-independent ISO 8601 text, so the
+                        // server reads it the same whatever the client's culture.
+                        strValues = strValues + "N'" + rel_date.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 
                         if (rel_date_changed == true)
                         {
@@ -191,7 +190,7 @@ namespace AlnoVex
                         strFields = strFields + "rel_ItemId,";
                         strValues = strValues + "@rel_ItemId,";
                         // A null rel_ItemId is sent as an empty string rather than DBNull. The
-                        // audit line below calls rel_ItemId.ToString() without that fallback.
+                        // audit line below logs it as an empty string too.
                         SqlParm = new SqlParameter("@rel_ItemId", rel_ItemId ?? "");
                         SqlCommandParms.Add(SqlParm);
 
@@ -208,7 +207,7 @@ namespace AlnoVex
                                         ClsValdaren_db1.ClsAudit_logs Log_rel_ItemId = new ClsValdaren_db1.ClsAudit_logs();
                                         Log_rel_ItemId.log_act_key = audit_action_rel_ItemId.act_key;
                                         Log_rel_ItemId.log_act_type = (byte)ActionType.Insert;
-                                        Log_rel_ItemId.log_new_value = rel_ItemId.ToString();
+                                        Log_rel_ItemId.log_new_value = rel_ItemId ?? "";
                                         Log_rel_ItemId.log_user_id = ClsValdaren_db1.auditUserId;
                                         Log_rel_ItemId.log_time = System.DateTime.Now;
                                         LogCommands.Add(Log_rel_ItemId);
@@ -257,7 +256,7 @@ namespace AlnoVex
                     {
 
                         strFields = strFields + "rel_status,";
-                        strValues = strValues + "N'" + rel_status.ToString() + "',";
+                        strValues = strValues + (rel_status.ToString() == "" ? "NULL" : "N'" + rel_status.ToString() + "'") + ",";
 
                         if (rel_status_changed == true)
                         {
@@ -307,7 +306,7 @@ namespace AlnoVex
                                         ClsValdaren_db1.ClsAudit_logs Log_rel_comment = new ClsValdaren_db1.ClsAudit_logs();
                                         Log_rel_comment.log_act_key = audit_action_rel_comment.act_key;
                                         Log_rel_comment.log_act_type = (byte)ActionType.Insert;
-                                        Log_rel_comment.log_new_value = rel_comment.ToString();
+                                        Log_rel_comment.log_new_value = rel_comment ?? "";
                                         Log_rel_comment.log_user_id = ClsValdaren_db1.auditUserId;
                                         Log_rel_comment.log_time = System.DateTime.Now;
                                         LogCommands.Add(Log_rel_comment);
@@ -324,7 +323,7 @@ namespace AlnoVex
                     {
 
                         strFields = strFields + "rel_approval_date,";
-                        strValues = strValues + "N'" + rel_approval_date.ToString() + "',";
+                        strValues = strValues + (rel_approval_date.ToString() == "" ? "NULL" : "N'" + rel_approval_date.Value.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "'") + ",";
 
                         if (rel_approval_date_changed == true)
                         {
@@ -356,7 +355,7 @@ namespace AlnoVex
                     {
 
                         strFields = strFields + "rel_branch_manager_id,";
-                        strValues = strValues + "N'" + rel_branch_manager_id.ToString() + "',";
+                        strValues = strValues + (rel_branch_manager_id.ToString() == "" ? "NULL" : "N'" + rel_branch_manager_id.ToString() + "'") + ",";
 
                         if (rel_branch_manager_id_changed == true)
                         {
