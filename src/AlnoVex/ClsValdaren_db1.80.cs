@@ -231,7 +231,7 @@ namespace AlnoVex
 					if(ship_date_changed)
 					{
 						sqlCommandStrCols+="ship_date,";
-						sqlCommandStrVals+="N'"+ship_date.ToString()+"',";
+						sqlCommandStrVals+="N'"+ship_date.ToString("s", System.Globalization.CultureInfo.InvariantCulture)+"',";
 						if(ship_date_changed)
 						{
 							if(audit)
@@ -438,7 +438,7 @@ namespace AlnoVex
 					if(ship_date_changed)
 					{
 						sqlCommandStrCols+="ship_date,";
-						sqlCommandStrVals+="N'"+ship_date.ToString()+"',";
+						sqlCommandStrVals+="N'"+ship_date.ToString("s", System.Globalization.CultureInfo.InvariantCulture)+"',";
 						if(ship_date_changed)
 						{
 							if(audit)
