@@ -770,7 +770,7 @@ namespace AlnoVex
                             clsAudit_logs = new ClsAudit_logs();
                             clsAudit_logs.log_act_key = clsAudit_actions.act_key;
                             clsAudit_logs.log_act_type = 1;
-                            clsAudit_logs.log_new_value = Modified_Rows.ToString();
+                            clsAudit_logs.log_new_value = Modified_Rows ?? "";
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
                             auditAL.Add(clsAudit_logs);

@@ -240,7 +240,7 @@ namespace AlnoVex
                                         log = new ClsValdaren_db1.ClsAudit_logs();
                                         log.log_act_key = actrec.act_key;
                                         log.log_act_type = 1; /*added*/
-                                        log.log_new_value =  Modified_Rows.ToString();
+                                        log.log_new_value =  Modified_Rows ?? "";
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
                                         AuditLogs.Add(log);
