@@ -95,13 +95,13 @@ namespace AlnoVex
 
                             audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            if (df_client_name.ToString() == "") 
+                            if ((df_client_name ?? "") == "") 
                                 audit_logs.log_act_type = ClsAudit_logs.action_types.deletion;
-                            else if (oldData.client_name.ToString() == "")
+                            else if ((oldData.client_name ?? "") == "")
                                 audit_logs.log_act_type = ClsAudit_logs.action_types.additon;
                             else
                                 audit_logs.log_act_type = ClsAudit_logs.action_types.update;
-                            audit_logs.log_new_value = client_name.ToString();
+                            audit_logs.log_new_value = client_name ?? "";
                             audit_logs.log_user_id = auditUserId;
                             audit_logs.log_rec_id = rec_id;
                             audit_logs.log_time = DateTime.Now;
@@ -124,13 +124,13 @@ namespace AlnoVex
 
                             audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            if (df_client_phone1.ToString() == "") 
+                            if ((df_client_phone1 ?? "") == "") 
                                 audit_logs.log_act_type = ClsAudit_logs.action_types.deletion;
-                            else if (oldData.client_phone1.ToString() == "")
+                            else if ((oldData.client_phone1 ?? "") == "")
                                 audit_logs.log_act_type = ClsAudit_logs.action_types.additon;
                             else
                                 audit_logs.log_act_type = ClsAudit_logs.action_types.update;
-                            audit_logs.log_new_value = client_phone1.ToString();
+                            audit_logs.log_new_value = client_phone1 ?? "";
                             audit_logs.log_user_id = auditUserId;
                             audit_logs.log_rec_id = rec_id;
                             audit_logs.log_time = DateTime.Now;
@@ -153,13 +153,13 @@ namespace AlnoVex
 
                             audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            if (df_client_phone2.ToString() == "") 
+                            if ((df_client_phone2 ?? "") == "") 
                                 audit_logs.log_act_type = ClsAudit_logs.action_types.deletion;
-                            else if (oldData.client_phone2.ToString() == "")
+                            else if ((oldData.client_phone2 ?? "") == "")
                                 audit_logs.log_act_type = ClsAudit_logs.action_types.additon;
                             else
                                 audit_logs.log_act_type = ClsAudit_logs.action_types.update;
-                            audit_logs.log_new_value = client_phone2.ToString();
+                            audit_logs.log_new_value = client_phone2 ?? "";
                             audit_logs.log_user_id = auditUserId;
                             audit_logs.log_rec_id = rec_id;
                             audit_logs.log_time = DateTime.Now;
@@ -182,13 +182,13 @@ namespace AlnoVex
 
                             audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            if (df_client_mobile.ToString() == "") 
+                            if ((df_client_mobile ?? "") == "") 
                                 audit_logs.log_act_type = ClsAudit_logs.action_types.deletion;
-                            else if (oldData.client_mobile.ToString() == "")
+                            else if ((oldData.client_mobile ?? "") == "")
                                 audit_logs.log_act_type = ClsAudit_logs.action_types.additon;
                             else
                                 audit_logs.log_act_type = ClsAudit_logs.action_types.update;
-                            audit_logs.log_new_value = client_mobile.ToString();
+                            audit_logs.log_new_value = client_mobile ?? "";
                             audit_logs.log_user_id = auditUserId;
                             audit_logs.log_rec_id = rec_id;
                             audit_logs.log_time = DateTime.Now;
@@ -211,13 +211,13 @@ namespace AlnoVex
 
                             audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            if (df_client_address.ToString() == "") 
+                            if ((df_client_address ?? "") == "") 
                                 audit_logs.log_act_type = ClsAudit_logs.action_types.deletion;
-                            else if (oldData.client_address.ToString() == "")
+                            else if ((oldData.client_address ?? "") == "")
                                 audit_logs.log_act_type = ClsAudit_logs.action_types.additon;
                             else
                                 audit_logs.log_act_type = ClsAudit_logs.action_types.update;
-                            audit_logs.log_new_value = client_address.ToString();
+                            audit_logs.log_new_value = client_address ?? "";
                             audit_logs.log_user_id = auditUserId;
                             audit_logs.log_rec_id = rec_id;
                             audit_logs.log_time = DateTime.Now;
@@ -240,13 +240,13 @@ namespace AlnoVex
 
                             audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            if (df_client_email.ToString() == "") 
+                            if ((df_client_email ?? "") == "") 
                                 audit_logs.log_act_type = ClsAudit_logs.action_types.deletion;
-                            else if (oldData.client_email.ToString() == "")
+                            else if ((oldData.client_email ?? "") == "")
                                 audit_logs.log_act_type = ClsAudit_logs.action_types.additon;
                             else
                                 audit_logs.log_act_type = ClsAudit_logs.action_types.update;
-                            audit_logs.log_new_value = client_email.ToString();
+                            audit_logs.log_new_value = client_email ?? "";
                             audit_logs.log_user_id = auditUserId;
                             audit_logs.log_rec_id = rec_id;
                             audit_logs.log_time = DateTime.Now;
