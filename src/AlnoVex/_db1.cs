@@ -379,7 +379,7 @@ namespace AlnoVex
                 if (Cheque_Date_changed)
                 {
                     sqlCmdColNames += "Cheque_Date,";
-                    sqlCmdColValues += "N'" + Cheque_Date.ToString() + "',";
+                    sqlCmdColValues += "N'" + Cheque_Date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
  
                     if (Cheque_Date_changed)
                     {
@@ -557,7 +557,7 @@ namespace AlnoVex
                 if (Cheque_Date_changed)
                 {
                     sqlCmdColNames += "Cheque_Date,";
-                    sqlCmdColValues += "N'" + Cheque_Date.ToString() + "',";
+                    sqlCmdColValues += "N'" + Cheque_Date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
  
                     if (Cheque_Date_changed)
                     {
