@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using AlnoVex;
 using Xunit;
 
@@ -75,6 +77,38 @@ namespace Octopus.Tests
             Assert.True(read.Delete());
             Assert.True(ClsValdaren_db1.ClsTitles.Functions.GetRecords("title_id=901", out ArrayList none));
             Assert.Empty(none);
+        }
+
+        [Fact]
+        public void ValdarenUpdateWritesNullAndDateWhateverTheCulture()
+        {
+            // A day-first culture: DateTime.ToString() would give 05/12/2026, read by the server as 12 May.
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+            try
+            {
+                var alert = new ClsValdaren_db1.ClsAlert { alert_id = 902, alert_branch = 1, alert_emp = 1, alert_date = new DateTime(2026, 1, 2), alert_type = 1, alert_entity = 1 };
+                Assert.True(alert.Add());
+                alert.alert_emp = null;
+                alert.alert_date = new DateTime(2026, 12, 5, 10, 30, 0);
+                Assert.True(alert.Update());
+
+                var read = new ClsValdaren_db1.ClsAlert(902);
+                Assert.True(read.GetRecord());
+                Assert.Null(read.alert_emp);
+                Assert.Equal(new DateTime(2026, 12, 5, 10, 30, 0), read.alert_date);
+                Assert.True(read.Delete());
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        [Fact]
+        public void ValdarenGetRecordOfAMissingKeyReleasesItsConnection()
+        {
+            // More misses than the connection pool's 100 connections: a reader left open keeps its connection.
+            for (int i = 0; i < 101; i++)
+                Assert.False(new ClsValdaren_db1.ClsBranch(999).GetRecord());
+            Assert.True(new ClsValdaren_db1.ClsBranch(1).GetRecord());
         }
 
         [Fact]
