@@ -864,7 +864,10 @@ namespace AlnoVex
                             this.ResetChangesFlags();
 						}
 						else
+						{
+							dr.Close();
 							throw new Exception("Record not found");
+						}
 						
 						dr.Close();
 						return true;
