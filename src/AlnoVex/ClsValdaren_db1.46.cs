@@ -4,6 +4,7 @@ using System.Collections;
 using System.Windows.Forms;
 using GenericDBEngine;
 using System.Data.SqlClient;
+using System.Globalization;
 namespace AlnoVex
 {
     public static partial class ClsValdaren_db1
@@ -476,7 +477,7 @@ namespace AlnoVex
                     // Form the sql string
                     cond = " WHERE ";
                     cond += "iar_id='" + df_iar_id.ToString() + "' AND ";
-                    cond += "iar_date='" + df_iar_date.ToString() + "' AND ";
+                    cond += "iar_date='" + df_iar_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "' AND ";
                     // Trim the end of the string
                     cond = cond.Substring(0, cond.Length - 5);
                     // Form the sql input string
@@ -536,7 +537,10 @@ namespace AlnoVex
                             ResetChangesFlags();
                         }
                         else
+                        {
+                            dr.Close();
                             throw new Exception("Record not found");
+                        }
                         // Close the reader
                         dr.Close();
 
@@ -569,7 +573,7 @@ namespace AlnoVex
                 // Form the sql string
                 cond = " WHERE ";
                 cond += "iar_id='" + df_iar_id.ToString() + "' AND ";
-                cond += "iar_date='" + df_iar_date.ToString() + "' AND ";
+                cond += "iar_date='" + df_iar_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "' AND ";
                 // Trim the end of the string
                 cond = cond.Substring(0, cond.Length - 5);
 
