@@ -88,7 +88,7 @@ namespace AlnoVex
                     if (iar_date_changed)
                     {
                         changedFields += "iar_date,";
-                        iar_idValues += "N'" + iar_date + "',";
+                        iar_idValues += "N'" + iar_date.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "',";
                         //audit
                         if (iar_date_changed)
                             if (ClsValdaren_db1.audit)
@@ -227,7 +227,7 @@ namespace AlnoVex
                                         userRec = new ClsAudit_logs();
                                         userRec.log_act_key = ac_actions.act_key;
                                         userRec.log_act_type = 1;
-                                        userRec.log_new_value = iar_note.ToString();
+                                        userRec.log_new_value = (iar_note ?? "").ToString();
                                         userRec.log_user_id = ClsValdaren_db1.auditUserId;
                                         userRec.log_time = DateTime.Now;
                                         logs.Add(userRec);
@@ -329,7 +329,7 @@ namespace AlnoVex
                     if (iar_date_changed)
                     {
                         changedFields += "iar_date,";
-                        iar_idValues += "N'" + iar_date + "',";
+                        iar_idValues += "N'" + iar_date.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "',";
                         //audit
                         if (iar_date_changed)
                             if (ClsValdaren_db1.audit)
@@ -468,7 +468,7 @@ namespace AlnoVex
                                         userRec = new ClsAudit_logs();
                                         userRec.log_act_key = ac_actions.act_key;
                                         userRec.log_act_type = 1;
-                                        userRec.log_new_value = iar_note.ToString();
+                                        userRec.log_new_value = (iar_note ?? "").ToString();
                                         userRec.log_user_id = ClsValdaren_db1.auditUserId;
                                         userRec.log_time = DateTime.Now;
                                         logs.Add(userRec);
@@ -654,7 +654,7 @@ namespace AlnoVex
                         }
                 // Execute SQL Command
                 //item_AddRemove
-                string transaction = "DELETE FROM [item_AddRemove] WHERE iar_id='" + iar_id.ToString() + "' AND iar_date='" + iar_date.ToString() + "' AND ";
+                string transaction = "DELETE FROM [item_AddRemove] WHERE iar_id='" + iar_id.ToString() + "' AND iar_date='" + iar_date.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "' AND ";
                 // remove last 'AND'
                 transaction = transaction.Substring(0, transaction.Length - 5);
                 try
