@@ -304,7 +304,7 @@ namespace AlnoVex
                 // values.
                 String strCommandText = "DELETE FROM [item_AddRemove] WHERE ";
                 strCommandText += "iar_id='" + this.iar_id.ToString() + "' AND ";
-                strCommandText += "iar_date='" + this.iar_date.ToString() + "' AND ";
+                strCommandText += "iar_date='" + this.iar_date.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "' AND ";
                 // Every key clause ends in " AND ", which is 5 characters long, so cutting 5
                 // leaves a WHERE clause with no trailing connector. A new key clause must keep
                 // that suffix.
@@ -406,7 +406,7 @@ namespace AlnoVex
                     }
                     if (iar_date_changed)
                     {
-                        addFields += "iar_date=N'" + this.df_iar_date.ToString() + "',";
+                        addFields += "iar_date=N'" + this.df_iar_date.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "',";
                         //add any add columns
                         if (audit)
                             if (audit_item_AddRemove)
@@ -610,14 +610,14 @@ namespace AlnoVex
                                     audit_log_rcd.log_act_key = audit_action_rcd.act_key;
                                     // The empty test is done on the text form, so a note of "" is
                                     // treated like a missing value for the act type.
-                                    if (this.df_iar_note.ToString() == "")
+                                    if ((this.df_iar_note ?? "") == "")
                                         audit_log_rcd.log_act_type = 2;
                                     else
-                                        if (this.oldData.iar_note.ToString() == "")
+                                        if ((this.oldData.iar_note ?? "") == "")
                                             audit_log_rcd.log_act_type = 1;
                                         else
                                             audit_log_rcd.log_act_type = 3;
-                                    audit_log_rcd.log_new_value = this.iar_note.ToString();
+                                    audit_log_rcd.log_new_value = this.iar_note ?? "";
                                     audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                                     audit_log_rcd.log_rec_id = rec_id;
                                     audit_log_rcd.log_time = DateTime.Now;
@@ -639,7 +639,7 @@ namespace AlnoVex
                     strCondition = "";
                     //used to build a condition based on the primary keys
                     strCondition += "iar_id='" + this.df_iar_id.ToString() + "' AND ";
-                    strCondition += "iar_date='" + this.df_iar_date.ToString() + "' AND ";
+                    strCondition += "iar_date='" + this.df_iar_date.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "' AND ";
                     // Cuts the final " AND " (5 characters), the same way as in the delete.
                     strCondition = strCondition.Substring(0, strCondition.Length - 5);
                     //end the sql command
@@ -768,7 +768,7 @@ namespace AlnoVex
                     }
                     if (iar_date_changed)
                     {
-                        addFields += "iar_date=N'" + this.df_iar_date.ToString() + "',";
+                        addFields += "iar_date=N'" + this.df_iar_date.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "',";
                         //add any add columns
                         if (audit)
                             if (audit_item_AddRemove)
@@ -967,14 +967,14 @@ namespace AlnoVex
 
                                     audit_log_rcd = new ClsValdaren_db1.ClsAudit_logs();
                                     audit_log_rcd.log_act_key = audit_action_rcd.act_key;
-                                    if (this.df_iar_note.ToString() == "")
+                                    if ((this.df_iar_note ?? "") == "")
                                         audit_log_rcd.log_act_type = 2;
                                     else
-                                        if (this.oldData.iar_note.ToString() == "")
+                                        if ((this.oldData.iar_note ?? "") == "")
                                             audit_log_rcd.log_act_type = 1;
                                         else
                                             audit_log_rcd.log_act_type = 3;
-                                    audit_log_rcd.log_new_value = this.iar_note.ToString();
+                                    audit_log_rcd.log_new_value = this.iar_note ?? "";
                                     audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                                     audit_log_rcd.log_rec_id = rec_id;
                                     audit_log_rcd.log_time = DateTime.Now;
@@ -996,7 +996,7 @@ namespace AlnoVex
                     strCondition = "";
                     //used to build a condition based on the primary keys
                     strCondition += "iar_id='" + this.df_iar_id.ToString() + "' AND ";
-                    strCondition += "iar_date='" + this.df_iar_date.ToString() + "' AND ";
+                    strCondition += "iar_date='" + this.df_iar_date.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "' AND ";
                     // Cuts the final " AND " (5 characters).
                     strCondition = strCondition.Substring(0, strCondition.Length - 5);
                     //end the sql command
