@@ -135,15 +135,15 @@ namespace AlnoVex
 
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = action.act_key;
-                            if (df_lut_name.ToString() == "")
+                            if ((df_lut_name ?? "") == "")
                                 auditLog.log_act_type = 2;
-                            else if(oldData.lut_name.ToString()=="")
+                            else if((oldData.lut_name ?? "")=="")
                             {
                                 auditLog.log_act_type = 1;
                             }
                             else
                                 auditLog.log_act_type = 3;
-                            auditLog.log_new_value = lut_name.ToString();
+                            auditLog.log_new_value = lut_name ?? "";
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_rec_id = recordId;
                             auditLog.log_time = System.DateTime.Now;
@@ -168,15 +168,15 @@ namespace AlnoVex
 
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = action.act_key;
-                            if (df_lut_desc.ToString() == "")
+                            if ((df_lut_desc ?? "") == "")
                                 auditLog.log_act_type = 2;
-                            else if(oldData.lut_desc.ToString()=="")
+                            else if((oldData.lut_desc ?? "")=="")
                             {
                                 auditLog.log_act_type = 1;
                             }
                             else
                                 auditLog.log_act_type = 3;
-                            auditLog.log_new_value = lut_desc.ToString();
+                            auditLog.log_new_value = lut_desc ?? "";
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_rec_id = recordId;
                             auditLog.log_time = System.DateTime.Now;
@@ -868,7 +868,10 @@ namespace AlnoVex
                             ResetChangesFlags();
                         }
                         else
+                        {
+                            dr.Close();
                             throw new Exception("Record not found");
+                        }
                         dr.Close();
 
                         return true;
