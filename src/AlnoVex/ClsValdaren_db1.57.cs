@@ -125,7 +125,7 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     audit_log.log_act_type = 1;
-                                    audit_log.log_new_value = luv_name.ToString();
+                                    audit_log.log_new_value = luv_name ?? "";
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_time = DateTime.Now;
                                     auditLogs.Add(audit_log);
@@ -148,7 +148,7 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     audit_log.log_act_type = 1;
-                                    audit_log.log_new_value = luv_desc.ToString();
+                                    audit_log.log_new_value = luv_desc ?? "";
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_time = DateTime.Now;
                                     auditLogs.Add(audit_log);
@@ -298,7 +298,7 @@ namespace AlnoVex
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
                                         audit_log.log_act_type = 1;
-                                        audit_log.log_new_value = luv_name.ToString();
+                                        audit_log.log_new_value = luv_name ?? "";
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = DateTime.Now;
                                         auditLogs.Add(audit_log);
@@ -321,7 +321,7 @@ namespace AlnoVex
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
                                         audit_log.log_act_type = 1;
-                                        audit_log.log_new_value = luv_desc.ToString();
+                                        audit_log.log_new_value = luv_desc ?? "";
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = DateTime.Now;
                                         auditLogs.Add(audit_log);
@@ -698,8 +698,8 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_name'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (df_luv_name.ToString() == "") audit_log.log_act_type = 2; else if (oldData.luv_name.ToString() == "") audit_log.log_act_type = 1; else audit_log.log_act_type = 3;
-                                    audit_log.log_new_value = luv_name.ToString();
+                                    if ((df_luv_name ?? "").ToString() == "") audit_log.log_act_type = 2; else if ((oldData.luv_name ?? "").ToString() == "") audit_log.log_act_type = 1; else audit_log.log_act_type = 3;
+                                    audit_log.log_new_value = (luv_name ?? "").ToString();
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_rec_id = audit_item_id;
                                     audit_log.log_time = DateTime.Now;
@@ -721,8 +721,8 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_desc'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (df_luv_desc.ToString() == "") audit_log.log_act_type = 2; else if (oldData.luv_desc.ToString() == "") audit_log.log_act_type = 1; else audit_log.log_act_type = 3;
-                                    audit_log.log_new_value = luv_desc.ToString();
+                                    if ((df_luv_desc ?? "") == "") audit_log.log_act_type = 2; else if ((oldData.luv_desc ?? "") == "") audit_log.log_act_type = 1; else audit_log.log_act_type = 3;
+                                    audit_log.log_new_value = luv_desc ?? "";
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_rec_id = audit_item_id;
                                     audit_log.log_time = DateTime.Now;
