@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 
@@ -124,7 +125,10 @@ namespace AlnoVex
                         ResetChangesFlags();
                     }
                     else
+                    {
+                        dataReader.Close();
                         throw new Exception("Record not found");
+                    }
 
                     dataReader.Close();
 
@@ -800,7 +804,7 @@ namespace AlnoVex
                     if (Note_Date_changed)
                     {
                         fieldNames += "Note_Date,";
-                        values += "N'" + Note_Date.ToString() + "',";
+                        values += "N'" + Note_Date.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
 
                         if (this.Note_Date_changed)
                         {
@@ -855,7 +859,7 @@ namespace AlnoVex
                                         Audit_log.log_act_key = Audit_action.act_key;
                                         Audit_log.log_act_type = 1;
 
-                                        Audit_log.log_new_value = this.Note_Description.ToString();
+                                        Audit_log.log_new_value = this.Note_Description ?? "";
 
                                         Audit_log.log_user_id = ClsValdaren_db1.auditUserId;
 
@@ -906,7 +910,7 @@ namespace AlnoVex
                     if (Note_Entity_changed)
                     {
                         fieldNames += "Note_Entity,";
-                        values += "N'" + Note_Entity.ToString() + "',";
+                        values += Note_Entity.HasValue ? "N'" + Note_Entity.ToString() + "'," : "NULL,";
 
                         if (this.Note_Entity_changed)
                         {
@@ -941,7 +945,7 @@ namespace AlnoVex
                     if (Note_Module_changed)
                     {
                         fieldNames += "Note_Module,";
-                        values += "N'" + Note_Module.ToString() + "',";
+                        values += Note_Module.HasValue ? "N'" + Note_Module.ToString() + "'," : "NULL,";
 
                         if (this.Note_Module_changed)
                         {
