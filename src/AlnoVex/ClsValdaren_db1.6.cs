@@ -755,13 +755,13 @@ namespace AlnoVex
                                     // For text columns, "empty" means an empty string instead of
                                     // zero. Clearing a symbol is therefore type 2, and filling a
                                     // blank one is type 1.
-                                    if ((df_Account_Symbol).ToString() == "") audit_logs.log_act_type = 2;
+                                    if ((df_Account_Symbol ?? "").ToString() == "") audit_logs.log_act_type = 2;
                                     else
                                     {
-                                        if ((oldData.Account_Symbol).ToString() == "") audit_logs.log_act_type = 1;
+                                        if ((oldData.Account_Symbol ?? "").ToString() == "") audit_logs.log_act_type = 1;
                                         else audit_logs.log_act_type = 3;
                                     }
-                                    audit_logs.log_new_value = Account_Symbol.ToString();
+                                    audit_logs.log_new_value = (Account_Symbol ?? "").ToString();
                                     audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                                     audit_logs.log_rec_id = row_id;
                                     audit_logs.log_time = DateTime.Now;
@@ -789,13 +789,13 @@ namespace AlnoVex
                                     audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Name'", out audit_actions);
                                     audit_logs = new ClsAudit_logs();
                                     audit_logs.log_act_key = audit_actions.act_key;
-                                    if ((df_Account_Name).ToString() == "") audit_logs.log_act_type = 2;
+                                    if ((df_Account_Name ?? "").ToString() == "") audit_logs.log_act_type = 2;
                                     else
                                     {
-                                        if ((oldData.Account_Name).ToString() == "") audit_logs.log_act_type = 1;
+                                        if ((oldData.Account_Name ?? "").ToString() == "") audit_logs.log_act_type = 1;
                                         else audit_logs.log_act_type = 3;
                                     }
-                                    audit_logs.log_new_value = Account_Name.ToString();
+                                    audit_logs.log_new_value = (Account_Name ?? "").ToString();
                                     audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                                     audit_logs.log_rec_id = row_id;
                                     audit_logs.log_time = DateTime.Now;
@@ -823,13 +823,13 @@ namespace AlnoVex
                                     audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Description'", out audit_actions);
                                     audit_logs = new ClsAudit_logs();
                                     audit_logs.log_act_key = audit_actions.act_key;
-                                    if ((df_Account_Description).ToString() == "") audit_logs.log_act_type = 2;
+                                    if ((df_Account_Description ?? "").ToString() == "") audit_logs.log_act_type = 2;
                                     else
                                     {
-                                        if ((oldData.Account_Description).ToString() == "") audit_logs.log_act_type = 1;
+                                        if ((oldData.Account_Description ?? "").ToString() == "") audit_logs.log_act_type = 1;
                                         else audit_logs.log_act_type = 3;
                                     }
-                                    audit_logs.log_new_value = Account_Description.ToString();
+                                    audit_logs.log_new_value = (Account_Description ?? "").ToString();
                                     audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                                     audit_logs.log_rec_id = row_id;
                                     audit_logs.log_time = DateTime.Now;
@@ -843,7 +843,7 @@ namespace AlnoVex
                     {
                         // Numeric columns are tested against the text "0". A value such as 0.00
                         // would not match and would be logged as type 3.
-                        tempStrSub += @"Account_Parent=N'" + df_Account_Parent.ToString() + @"',";
+                        tempStrSub += @"Account_Parent=" + (df_Account_Parent == null ? "NULL" : "N'" + df_Account_Parent.ToString() + "'") + @",";
 
                         // Auditing
                         if (ClsValdaren_db1.audit == true)
@@ -876,9 +876,9 @@ namespace AlnoVex
                     // Updates needed
                     if (Account_Current_Amount_changed)
                     {
-                        // The amount is turned into SQL text with ToString, so its format follows
-                        // the current culture's number settings.
-                        tempStrSub += @"Account_Current_Amount=N'" + (df_Account_Current_Amount).ToString() + @"',";
+                        // The amount is turned into SQL text with the invariant culture, so its
+                        // format does not depend on the current culture's number settings.
+                        tempStrSub += @"Account_Current_Amount=N'" + Convert.ToString(df_Account_Current_Amount, System.Globalization.CultureInfo.InvariantCulture) + @"',";
 
                         // Auditing
                         if (ClsValdaren_db1.audit == true)
@@ -944,7 +944,7 @@ namespace AlnoVex
                     // Updates needed
                     if (Account_Type_changed)
                     {
-                        tempStrSub += @"Account_Type=N'" + df_Account_Type.ToString() + @"',";
+                        tempStrSub += @"Account_Type=" + (df_Account_Type == null ? "NULL" : "N'" + df_Account_Type.ToString() + "'") + @",";
 
                         // Auditing
                         if (ClsValdaren_db1.audit == true)
@@ -977,7 +977,7 @@ namespace AlnoVex
                     // Updates needed
                     if (Account_Entity_changed)
                     {
-                        tempStrSub += @"Account_Entity=N'" + df_Account_Entity.ToString() + @"',";
+                        tempStrSub += @"Account_Entity=" + (df_Account_Entity == null ? "NULL" : "N'" + df_Account_Entity.ToString() + "'") + @",";
 
                         // Auditing
                         if (ClsValdaren_db1.audit == true)
@@ -1010,7 +1010,7 @@ namespace AlnoVex
                     // Updates needed
                     if (Account_Date_changed)
                     {
-                        tempStrSub += @"Account_Date=N'" + df_Account_Date.ToString() + @"',";
+                        tempStrSub += @"Account_Date=" + (df_Account_Date == null ? "NULL" : "N'" + df_Account_Date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "'") + @",";
 
                         // Auditing
                         if (ClsValdaren_db1.audit == true)
