@@ -132,7 +132,7 @@ public partial class ClsNotes
     if(Note_Date_changed)
     {
     sqlFields += "Note_Date,";
-    sqlCommand2 += "N'" + Note_Date.ToString() + "',";
+    sqlCommand2 += "N'" + Note_Date.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
     if(Note_Date_changed)
     if (audit)
     if (audit_Notes)
@@ -165,7 +165,7 @@ public partial class ClsNotes
                     audit_logs = new ClsAudit_logs();
     audit_logs.log_act_key = audit_actions.act_key;
     audit_logs.log_act_type = (int)ActionType.Insert;
-    audit_logs.log_new_value = Note_Description.ToString();
+    audit_logs.log_new_value = ((object)Note_Description ?? "").ToString();
     audit_logs.log_user_id = auditUserId;
     audit_logs.log_time = DateTime.Now;
     audit_logsArray.Add(audit_logs);
@@ -194,7 +194,7 @@ public partial class ClsNotes
     if(Note_Entity_changed)
     {
     sqlFields += "Note_Entity,";
-    sqlCommand2 += "N'" + Note_Entity.ToString() + "',";
+    sqlCommand2 += Note_Entity.HasValue ? "N'" + Note_Entity.ToString() + "'," : "NULL,";
     if(Note_Entity_changed)
     if (audit)
     if (audit_Notes)
@@ -214,7 +214,7 @@ public partial class ClsNotes
     if(Note_Module_changed)
     {
     sqlFields += "Note_Module,";
-    sqlCommand2 += "N'" + Note_Module.ToString() + "',";
+    sqlCommand2 += Note_Module.HasValue ? "N'" + Note_Module.ToString() + "'," : "NULL,";
     if(Note_Module_changed)
     if (audit)
     if (audit_Notes)
