@@ -224,7 +224,7 @@ namespace AlnoVex
                     }
                     if (Note_Date_changed)
                     {
-                        changes += "Note_Date=N'" + df_Note_Date.ToString() + "',";
+                        changes += "Note_Date=N'" + df_Note_Date.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 
                         if (audit)
                             if (audit_Notes)
@@ -307,7 +307,7 @@ namespace AlnoVex
                     }
                     if (Note_Entity_changed)
                     {
-                        changes += "Note_Entity=N'" + df_Note_Entity + "',";
+                        changes += "Note_Entity=" + (df_Note_Entity == null ? "NULL" : "N'" + df_Note_Entity + "'") + ",";
 
                         if (audit)
                             if (audit_Notes)
@@ -334,7 +334,7 @@ namespace AlnoVex
                     }
                     if (Note_Module_changed)
                     {
-                        changes += "Note_Module=N'" + df_Note_Module + "',";
+                        changes += "Note_Module=" + (df_Note_Module == null ? "NULL" : "N'" + df_Note_Module + "'") + ",";
 
                         if (audit)
                             if (audit_Notes)
@@ -589,7 +589,7 @@ namespace AlnoVex
                     }
                     if (Note_Date_changed)
                     {
-                        changes += "Note_Date=N'" + df_Note_Date.ToString() + "',";
+                        changes += "Note_Date=N'" + df_Note_Date.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 
                         if (audit)
                             if (audit_Notes)
@@ -672,7 +672,7 @@ namespace AlnoVex
                     }
                     if (Note_Entity_changed)
                     {
-                        changes += "Note_Entity=N'" + df_Note_Entity + "',";
+                        changes += "Note_Entity=" + (df_Note_Entity == null ? "NULL" : "N'" + df_Note_Entity + "'") + ",";
 
                         if (audit)
                             if (audit_Notes)
@@ -699,7 +699,7 @@ namespace AlnoVex
                     }
                     if (Note_Module_changed)
                     {
-                        changes += "Note_Module=N'" + df_Note_Module + "',";
+                        changes += "Note_Module=" + (df_Note_Module == null ? "NULL" : "N'" + df_Note_Module + "'") + ",";
 
                         if (audit)
                             if (audit_Notes)
