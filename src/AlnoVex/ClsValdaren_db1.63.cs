@@ -168,7 +168,11 @@ namespace AlnoVex
 						oldData.col3 = col3;
 						ResetChangesFlags();
 					}
-					else throw new Exception("Record not found");
+					else
+					{
+						sdrReader.Close();
+						throw new Exception("Record not found");
+					}
 					sdrReader.Close();
 					return true;
 				}
@@ -474,7 +478,7 @@ namespace AlnoVex
 					if(col1_changed) 
 					{ 
 						sqlColNames += "col1,";
-						sqlColVals += "N'" + col1 + "',";
+						sqlColVals += col1 == null ? "NULL," : "N'" + col1 + "',";
 						if(col1_changed) 
 						{
 							if(audit)
@@ -500,7 +504,7 @@ namespace AlnoVex
 					if(col2_changed) 
 					{ 
 						sqlColNames += "col2,";
-						sqlColVals += "N'" + col2 + "',";
+						sqlColVals += col2 == null ? "NULL," : "N'" + col2.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
 						if(col2_changed) 
 						{
 							if(audit)
@@ -526,7 +530,7 @@ namespace AlnoVex
 					if(col3_changed) 
 					{ 
 						sqlColNames += "col3,";
-						sqlColVals += "N'" + col3?.Replace("'", "''") + "',";
+						sqlColVals += col3 == null ? "NULL," : "N'" + col3.Replace("'", "''") + "',";
 						if(col3_changed) 
 						{
 							if(audit)
@@ -540,7 +544,7 @@ namespace AlnoVex
 							  			Audit_log = new ClsAudit_logs();
 							  			Audit_log.log_act_key = Audit_action.act_key;
 					         			Audit_log.log_act_type = 1;
-							  			Audit_log.log_new_value = col3.ToString();
+							  			Audit_log.log_new_value = col3 ?? "";
 							  			Audit_log.log_user_id = auditUserId;
 							  			Audit_log.log_time = DateTime.Now;
 							  			Audit_logs.Add(Audit_log);
@@ -652,7 +656,7 @@ namespace AlnoVex
 					if(col1_changed) 
 					{ 
 						sqlColNames += "col1,";
-						sqlColVals += "N'" + col1 + "',";
+						sqlColVals += col1 == null ? "NULL," : "N'" + col1 + "',";
 						if(col1_changed) 
 						{
 							if(audit)
@@ -678,7 +682,7 @@ namespace AlnoVex
 					if(col2_changed) 
 					{ 
 						sqlColNames += "col2,";
-						sqlColVals += "N'" + col2 + "',";
+						sqlColVals += col2 == null ? "NULL," : "N'" + col2.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
 						if(col2_changed) 
 						{
 							if(audit)
@@ -704,7 +708,7 @@ namespace AlnoVex
 					if(col3_changed) 
 					{ 
 						sqlColNames += "col3,";
-						sqlColVals += "N'" + col3?.Replace("'", "''") + "',";
+						sqlColVals += col3 == null ? "NULL," : "N'" + col3.Replace("'", "''") + "',";
 						if(col3_changed) 
 						{
 							if(audit)
@@ -718,7 +722,7 @@ namespace AlnoVex
 							  			Audit_log = new ClsAudit_logs();
 							  			Audit_log.log_act_key = Audit_action.act_key;
 					         			Audit_log.log_act_type = 1;
-							  			Audit_log.log_new_value = col3.ToString();
+							  			Audit_log.log_new_value = col3 ?? "";
 							  			Audit_log.log_user_id = auditUserId;
 							  			Audit_log.log_time = DateTime.Now;
 							  			Audit_logs.Add(Audit_log);
