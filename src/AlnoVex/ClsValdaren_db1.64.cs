@@ -531,7 +531,7 @@ namespace AlnoVex
                     }
                     if (col1_changed)
                     {
-                        dfStr += "col1=N'" + df_col1.ToString() + "',";
+                        dfStr += "col1=" + (df_col1.HasValue ? "N'" + df_col1.ToString() + "'" : "NULL") + ",";
                         if (ClsValdaren_db1.audit)
                         {
                             if (audit_Order_emp)
@@ -559,7 +559,7 @@ namespace AlnoVex
                     }
                     if (col2_changed)
                     {
-                        dfStr += "col2=N'" + df_col2.ToString() + "',";
+                        dfStr += "col2=" + (df_col2.HasValue ? "N'" + df_col2.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'" : "NULL") + ",";
                         if (ClsValdaren_db1.audit)
                         {
                             if (audit_Order_emp)
@@ -726,7 +726,7 @@ namespace AlnoVex
                     }
                     if (col1_changed)
                     {
-                        dfStr += "col1=N'" + df_col1.ToString() + "',";
+                        dfStr += "col1=" + (df_col1.HasValue ? "N'" + df_col1.ToString() + "'" : "NULL") + ",";
                         if (ClsValdaren_db1.audit)
                         {
                             if (audit_Order_emp)
@@ -754,7 +754,7 @@ namespace AlnoVex
                     }
                     if (col2_changed)
                     {
-                        dfStr += "col2=N'" + df_col2.ToString() + "',";
+                        dfStr += "col2=" + (df_col2.HasValue ? "N'" + df_col2.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'" : "NULL") + ",";
                         if (ClsValdaren_db1.audit)
                         {
                             if (audit_Order_emp)
