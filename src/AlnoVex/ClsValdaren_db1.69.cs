@@ -842,7 +842,11 @@ namespace AlnoVex
 
                         ResetChangesFlags();
                     }
-                    else throw new Exception("Record not found");
+                    else
+                    {
+                        dr.Close();
+                        throw new Exception("Record not found");
+                    }
 
                     dr.Close();
                     return true;
