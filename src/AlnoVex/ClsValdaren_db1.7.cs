@@ -516,17 +516,17 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Symbol'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (df_Account_Symbol.ToString() == "")
+                                    if (string.IsNullOrEmpty(df_Account_Symbol))
                                         audit_log.log_act_type = 2;
                                     else
                                     {
-                                        if (oldData.Account_Symbol.ToString() == "")
+                                        if (string.IsNullOrEmpty(oldData.Account_Symbol))
                                             audit_log.log_act_type = 1;
                                         else
                                             audit_log.log_act_type = 3;
                                     }
 
-                                    audit_log.log_new_value = Account_Symbol.ToString();
+                                    audit_log.log_new_value = Account_Symbol ?? "";
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_rec_id = (System.Int64)recordId;
                                     audit_log.log_time = System.DateTime.Now;
@@ -551,17 +551,17 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Name'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (df_Account_Name.ToString() == "")
+                                    if (string.IsNullOrEmpty(df_Account_Name))
                                         audit_log.log_act_type = 2;
                                     else
                                     {
-                                        if (oldData.Account_Name.ToString() == "")
+                                        if (string.IsNullOrEmpty(oldData.Account_Name))
                                             audit_log.log_act_type = 1;
                                         else
                                             audit_log.log_act_type = 3;
                                     }
 
-                                    audit_log.log_new_value = Account_Name.ToString();
+                                    audit_log.log_new_value = Account_Name ?? "";
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_rec_id = (System.Int64)recordId;
                                     audit_log.log_time = System.DateTime.Now;
@@ -586,17 +586,17 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Description'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (df_Account_Description.ToString() == "")
+                                    if (string.IsNullOrEmpty(df_Account_Description))
                                         audit_log.log_act_type = 2;
                                     else
                                     {
-                                        if (oldData.Account_Description.ToString() == "")
+                                        if (string.IsNullOrEmpty(oldData.Account_Description))
                                             audit_log.log_act_type = 1;
                                         else
                                             audit_log.log_act_type = 3;
                                     }
 
-                                    audit_log.log_new_value = Account_Description.ToString();
+                                    audit_log.log_new_value = Account_Description ?? "";
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_rec_id = (System.Int64)recordId;
                                     audit_log.log_time = System.DateTime.Now;
@@ -610,7 +610,7 @@ namespace AlnoVex
                             Account_Parent_changed
                        )
                     {
-                        conditionsString += "Account_Parent=N'" + df_Account_Parent.ToString() + "',";
+                        conditionsString += "Account_Parent=" + (df_Account_Parent == null ? "NULL" : "N'" + df_Account_Parent.ToString() + "'") + ",";
                         if (audit)
                         {
                             if (audit_Account_Guide)
@@ -645,7 +645,7 @@ namespace AlnoVex
                             Account_Current_Amount_changed
                        )
                     {
-                        conditionsString += "Account_Current_Amount=N'" + df_Account_Current_Amount.ToString() + "',";
+                        conditionsString += "Account_Current_Amount=N'" + df_Account_Current_Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                         if (audit)
                         {
                             if (audit_Account_Guide)
@@ -715,7 +715,7 @@ namespace AlnoVex
                             Account_Type_changed
                        )
                     {
-                        conditionsString += "Account_Type=N'" + df_Account_Type.ToString() + "',";
+                        conditionsString += "Account_Type=" + (df_Account_Type == null ? "NULL" : "N'" + df_Account_Type.ToString() + "'") + ",";
                         if (audit)
                         {
                             if (audit_Account_Guide)
@@ -750,7 +750,7 @@ namespace AlnoVex
                             Account_Entity_changed
                        )
                     {
-                        conditionsString += "Account_Entity=N'" + df_Account_Entity.ToString() + "',";
+                        conditionsString += "Account_Entity=" + (df_Account_Entity == null ? "NULL" : "N'" + df_Account_Entity.ToString() + "'") + ",";
                         if (audit)
                         {
                             if (audit_Account_Guide)
@@ -785,7 +785,7 @@ namespace AlnoVex
                             Account_Date_changed
                        )
                     {
-                        conditionsString += "Account_Date=N'" + df_Account_Date.ToString() + "',";
+                        conditionsString += "Account_Date=" + (df_Account_Date == null ? "NULL" : "N'" + df_Account_Date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "'") + ",";
                         if (audit)
                         {
                             if (audit_Account_Guide)
