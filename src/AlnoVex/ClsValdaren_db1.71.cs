@@ -436,7 +436,7 @@ namespace AlnoVex
                     condition = " WHERE ";
                     #region Table Structure
 
-                    condition = condition + "Table_Name='" + (df_Table_Name ?? "").Replace("'", "''") + "' AND ";
+                    condition = condition + "Table_Name=N'" + (df_Table_Name ?? "").Replace("'", "''") + "' AND ";
                     #endregion Table Structure
 
 
@@ -489,7 +489,10 @@ namespace AlnoVex
                             ResetChangesFlags();
                         }
                         else // There is no row at the position. 
+                        {
+                            dr.Close();
                             throw new Exception("Record not found");
+                        }
 
 
                         dr.Close();
@@ -526,7 +529,7 @@ namespace AlnoVex
                 condition = " WHERE ";
                 #region Table Structure
 
-                condition = condition + "Table_Name='" + (df_Table_Name ?? "").Replace("'", "''") + "' AND ";
+                condition = condition + "Table_Name=N'" + (df_Table_Name ?? "").Replace("'", "''") + "' AND ";
                 #endregion Table Structure
 
 
@@ -1028,6 +1031,12 @@ namespace AlnoVex
                             if (SqlParameters.Count == 0)
                                 Replicate(queryString);
                             else Replicate(queryString, SqlParameters);
+
+                    foreach (ClsAudit_logs log in logs)
+                    {
+                        Application.DoEvents();
+                        log.Add();
+                    }
 
                     return true;
                 }
