@@ -301,6 +301,12 @@ namespace AlnoVex
                         ReplicateSqlCommands(sql, Parameters, ref transactions, ref parameters);
 
 
+                    /*process auditing*/
+                    foreach (ClsAudit_logs auditLog2 in auditActions)
+                    {
+                        auditLog2.AddSqlCommands(ref transactions, ref parameters);
+                    }
+
                     /*return true on success*/
                     return true;
                 }
@@ -486,9 +492,9 @@ namespace AlnoVex
                 }
 
                 /*updating location*/
-                string sql = "DELETE FROM [Registery] WHERE " + "Table_Name='" + SqlText(Table_Name) + "' AND ";
+                string sql = "DELETE FROM [Registery] WHERE " + "Table_Name=N'" + SqlText(Table_Name) + "' AND ";
                 // Drops the trailing " AND " (five characters) that the key loop pattern leaves
-                // behind. "...Table_Name='T' AND " becomes "...Table_Name='T'", so the table name
+                // behind. "...Table_Name=N'T' AND " becomes "...Table_Name=N'T'", so the table name
                 // is the only key in the WHERE clause.
                 sql = sql.Substring(0, sql.Length - 5);
 
@@ -694,7 +700,7 @@ namespace AlnoVex
                 }
 
                 /*updating location*/
-                string sql = "DELETE FROM [Registery] WHERE " + "Table_Name='" + SqlText(Table_Name) + "' AND ";
+                string sql = "DELETE FROM [Registery] WHERE " + "Table_Name=N'" + SqlText(Table_Name) + "' AND ";
                 // Same five-character trim as in Delete. The queued statement matches only on
                 // Table_Name, so every row with that name is removed.
                 sql = sql.Substring(0, sql.Length - 5);
@@ -1013,12 +1019,12 @@ namespace AlnoVex
                     string where = " WHERE ";
 
                     //compose where clause for table
-                    where += "Table_Name='" + SqlText(df_Table_Name) + "' AND ";
+                    where += "Table_Name=N'" + SqlText(df_Table_Name) + "' AND ";
    
                     where = where.Substring(0, where.Length - 5);
 
   
-                    // Result: UPDATE [Registery] SET col=N'v',... WHERE Table_Name='x'.
+                    // Result: UPDATE [Registery] SET col=N'v',... WHERE Table_Name=N'x'.
                     sql +=   where;
 
                     // Chooses the NonQueryCommand overload that matches whether any parameters
@@ -1343,7 +1349,7 @@ namespace AlnoVex
                     string where = " WHERE ";
 
                     //compose where clause for table
-                    where += "Table_Name='" + SqlText(df_Table_Name) + "' AND ";
+                    where += "Table_Name=N'" + SqlText(df_Table_Name) + "' AND ";
    
                     where = where.Substring(0, where.Length - 5);
 
