@@ -106,7 +106,7 @@ namespace AlnoVex
                         oldData.supp_active = supp_active;
                         ResetChangesFlags();
                     }
-                    else throw new Exception("Record not found");
+                    else { myReader.Close(); throw new Exception("Record not found"); }
 
                     myReader.Close();
                     return true;
