@@ -78,8 +78,7 @@ namespace AlnoVex
                         strColumns += "supp_name,";
                         strValues += "@supp_name,";
                         // A null name is sent as an empty string, so the column gets '' and not
-                        // NULL. The audit value below calls ToString on the field itself, not on
-                        // this substituted value.
+                        // NULL. The audit value below uses the same empty-string substitution.
                         parameters.Add(new SqlParameter("@supp_name", supp_name ?? ""));
                 
                         if(supp_name_changed)
@@ -96,7 +95,7 @@ namespace AlnoVex
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
                                         currentAuditLogItem.log_act_type=(byte)1;
-                                        currentAuditLogItem.log_new_value = supp_name.ToString();
+                                        currentAuditLogItem.log_new_value = supp_name ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
                                         auditArray.Add(currentAuditLogItem);
@@ -126,7 +125,7 @@ namespace AlnoVex
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
                                         currentAuditLogItem.log_act_type=(byte)1;
-                                        currentAuditLogItem.log_new_value = supp_phone1.ToString();
+                                        currentAuditLogItem.log_new_value = supp_phone1 ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
                                         auditArray.Add(currentAuditLogItem);
@@ -156,7 +155,7 @@ namespace AlnoVex
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
                                         currentAuditLogItem.log_act_type=(byte)1;
-                                        currentAuditLogItem.log_new_value = supp_phone2.ToString();
+                                        currentAuditLogItem.log_new_value = supp_phone2 ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
                                         auditArray.Add(currentAuditLogItem);
@@ -186,7 +185,7 @@ namespace AlnoVex
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
                                         currentAuditLogItem.log_act_type=(byte)1;
-                                        currentAuditLogItem.log_new_value = supp_address.ToString();
+                                        currentAuditLogItem.log_new_value = supp_address ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
                                         auditArray.Add(currentAuditLogItem);
@@ -216,7 +215,7 @@ namespace AlnoVex
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
                                         currentAuditLogItem.log_act_type=(byte)1;
-                                        currentAuditLogItem.log_new_value = supp_contactName.ToString();
+                                        currentAuditLogItem.log_new_value = supp_contactName ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
                                         auditArray.Add(currentAuditLogItem);
@@ -246,7 +245,7 @@ namespace AlnoVex
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
                                         currentAuditLogItem.log_act_type=(byte)1;
-                                        currentAuditLogItem.log_new_value = supp_contactPhone.ToString();
+                                        currentAuditLogItem.log_new_value = supp_contactPhone ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
                                         auditArray.Add(currentAuditLogItem);
@@ -276,7 +275,7 @@ namespace AlnoVex
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
                                         currentAuditLogItem.log_act_type=(byte)1;
-                                        currentAuditLogItem.log_new_value = supp_contactAddress.ToString();
+                                        currentAuditLogItem.log_new_value = supp_contactAddress ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
                                         auditArray.Add(currentAuditLogItem);
@@ -306,7 +305,7 @@ namespace AlnoVex
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
                                         currentAuditLogItem.log_act_type=(byte)1;
-                                        currentAuditLogItem.log_new_value = supp_contactEmail.ToString();
+                                        currentAuditLogItem.log_new_value = supp_contactEmail ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
                                         auditArray.Add(currentAuditLogItem);
@@ -496,7 +495,7 @@ namespace AlnoVex
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
                                         currentAuditLogItem.log_act_type=(byte)1;
-                                        currentAuditLogItem.log_new_value = supp_name.ToString();
+                                        currentAuditLogItem.log_new_value = supp_name ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
                                         auditArray.Add(currentAuditLogItem);
@@ -526,7 +525,7 @@ namespace AlnoVex
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
                                         currentAuditLogItem.log_act_type=(byte)1;
-                                        currentAuditLogItem.log_new_value = supp_phone1.ToString();
+                                        currentAuditLogItem.log_new_value = supp_phone1 ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
                                         auditArray.Add(currentAuditLogItem);
@@ -556,7 +555,7 @@ namespace AlnoVex
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
                                         currentAuditLogItem.log_act_type=(byte)1;
-                                        currentAuditLogItem.log_new_value = supp_phone2.ToString();
+                                        currentAuditLogItem.log_new_value = supp_phone2 ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
                                         auditArray.Add(currentAuditLogItem);
@@ -586,7 +585,7 @@ namespace AlnoVex
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
                                         currentAuditLogItem.log_act_type=(byte)1;
-                                        currentAuditLogItem.log_new_value = supp_address.ToString();
+                                        currentAuditLogItem.log_new_value = supp_address ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
                                         auditArray.Add(currentAuditLogItem);
@@ -616,7 +615,7 @@ namespace AlnoVex
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
                                         currentAuditLogItem.log_act_type=(byte)1;
-                                        currentAuditLogItem.log_new_value = supp_contactName.ToString();
+                                        currentAuditLogItem.log_new_value = supp_contactName ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
                                         auditArray.Add(currentAuditLogItem);
@@ -646,7 +645,7 @@ namespace AlnoVex
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
                                         currentAuditLogItem.log_act_type=(byte)1;
-                                        currentAuditLogItem.log_new_value = supp_contactPhone.ToString();
+                                        currentAuditLogItem.log_new_value = supp_contactPhone ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
                                         auditArray.Add(currentAuditLogItem);
@@ -676,7 +675,7 @@ namespace AlnoVex
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
                                         currentAuditLogItem.log_act_type=(byte)1;
-                                        currentAuditLogItem.log_new_value = supp_contactAddress.ToString();
+                                        currentAuditLogItem.log_new_value = supp_contactAddress ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
                                         auditArray.Add(currentAuditLogItem);
@@ -706,7 +705,7 @@ namespace AlnoVex
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
                                         currentAuditLogItem.log_act_type=(byte)1;
-                                        currentAuditLogItem.log_new_value = supp_contactEmail.ToString();
+                                        currentAuditLogItem.log_new_value = supp_contactEmail ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
                                         auditArray.Add(currentAuditLogItem);
