@@ -150,19 +150,18 @@ public static partial class ClsValdaren_db1
                                 log_record = new ClsAudit_logs();
                                 log_record.log_act_key = action_record.act_key;
 
-                                // This and the matching checks in the other field blocks call
-                                // ToString on both the new and the old value, so both are expected
-                                // to be non-null when the field is audited.
-                                if (df_supp_name.ToString() == "")
+                                // This and the matching checks in the other field blocks treat a
+                                // null new or old value as empty.
+                                if (string.IsNullOrEmpty(df_supp_name))
                                     log_record.log_act_type = 2;
                                 else
                                 {
-                                    if (oldData.supp_name.ToString() == "")
+                                    if (string.IsNullOrEmpty(oldData.supp_name))
                                         log_record.log_act_type = 1;
                                     else
                                         log_record.log_act_type = 3;
                                 }
-                                log_record.log_new_value = supp_name.ToString();
+                                log_record.log_new_value = supp_name ?? "";
                                 log_record.log_user_id = auditUserId;
                                 log_record.log_rec_id = recordId;
                                 log_record.log_time = DateTime.Now;
@@ -187,16 +186,16 @@ public static partial class ClsValdaren_db1
                                 log_record = new ClsAudit_logs();
                                 log_record.log_act_key = action_record.act_key;
 
-                                if (df_supp_phone1.ToString() == "")
+                                if (string.IsNullOrEmpty(df_supp_phone1))
                                     log_record.log_act_type = 2;
                                 else
                                 {
-                                    if (oldData.supp_phone1.ToString() == "")
+                                    if (string.IsNullOrEmpty(oldData.supp_phone1))
                                         log_record.log_act_type = 1;
                                     else
                                         log_record.log_act_type = 3;
                                 }
-                                log_record.log_new_value = supp_phone1.ToString();
+                                log_record.log_new_value = supp_phone1 ?? "";
                                 log_record.log_user_id = auditUserId;
                                 log_record.log_rec_id = recordId;
                                 log_record.log_time = DateTime.Now;
@@ -221,16 +220,16 @@ public static partial class ClsValdaren_db1
                                 log_record = new ClsAudit_logs();
                                 log_record.log_act_key = action_record.act_key;
 
-                                if (df_supp_phone2.ToString() == "")
+                                if (string.IsNullOrEmpty(df_supp_phone2))
                                     log_record.log_act_type = 2;
                                 else
                                 {
-                                    if (oldData.supp_phone2.ToString() == "")
+                                    if (string.IsNullOrEmpty(oldData.supp_phone2))
                                         log_record.log_act_type = 1;
                                     else
                                         log_record.log_act_type = 3;
                                 }
-                                log_record.log_new_value = supp_phone2.ToString();
+                                log_record.log_new_value = supp_phone2 ?? "";
                                 log_record.log_user_id = auditUserId;
                                 log_record.log_rec_id = recordId;
                                 log_record.log_time = DateTime.Now;
@@ -255,16 +254,16 @@ public static partial class ClsValdaren_db1
                                 log_record = new ClsAudit_logs();
                                 log_record.log_act_key = action_record.act_key;
 
-                                if (df_supp_address.ToString() == "")
+                                if (string.IsNullOrEmpty(df_supp_address))
                                     log_record.log_act_type = 2;
                                 else
                                 {
-                                    if (oldData.supp_address.ToString() == "")
+                                    if (string.IsNullOrEmpty(oldData.supp_address))
                                         log_record.log_act_type = 1;
                                     else
                                         log_record.log_act_type = 3;
                                 }
-                                log_record.log_new_value = supp_address.ToString();
+                                log_record.log_new_value = supp_address ?? "";
                                 log_record.log_user_id = auditUserId;
                                 log_record.log_rec_id = recordId;
                                 log_record.log_time = DateTime.Now;
@@ -289,16 +288,16 @@ public static partial class ClsValdaren_db1
                                 log_record = new ClsAudit_logs();
                                 log_record.log_act_key = action_record.act_key;
 
-                                if (df_supp_contactName.ToString() == "")
+                                if (string.IsNullOrEmpty(df_supp_contactName))
                                     log_record.log_act_type = 2;
                                 else
                                 {
-                                    if (oldData.supp_contactName.ToString() == "")
+                                    if (string.IsNullOrEmpty(oldData.supp_contactName))
                                         log_record.log_act_type = 1;
                                     else
                                         log_record.log_act_type = 3;
                                 }
-                                log_record.log_new_value = supp_contactName.ToString();
+                                log_record.log_new_value = supp_contactName ?? "";
                                 log_record.log_user_id = auditUserId;
                                 log_record.log_rec_id = recordId;
                                 log_record.log_time = DateTime.Now;
@@ -323,16 +322,16 @@ public static partial class ClsValdaren_db1
                                 log_record = new ClsAudit_logs();
                                 log_record.log_act_key = action_record.act_key;
 
-                                if (df_supp_contactPhone.ToString() == "")
+                                if (string.IsNullOrEmpty(df_supp_contactPhone))
                                     log_record.log_act_type = 2;
                                 else
                                 {
-                                    if (oldData.supp_contactPhone.ToString() == "")
+                                    if (string.IsNullOrEmpty(oldData.supp_contactPhone))
                                         log_record.log_act_type = 1;
                                     else
                                         log_record.log_act_type = 3;
                                 }
-                                log_record.log_new_value = supp_contactPhone.ToString();
+                                log_record.log_new_value = supp_contactPhone ?? "";
                                 log_record.log_user_id = auditUserId;
                                 log_record.log_rec_id = recordId;
                                 log_record.log_time = DateTime.Now;
@@ -357,16 +356,16 @@ public static partial class ClsValdaren_db1
                                 log_record = new ClsAudit_logs();
                                 log_record.log_act_key = action_record.act_key;
 
-                                if (df_supp_contactAddress.ToString() == "")
+                                if (string.IsNullOrEmpty(df_supp_contactAddress))
                                     log_record.log_act_type = 2;
                                 else
                                 {
-                                    if (oldData.supp_contactAddress.ToString() == "")
+                                    if (string.IsNullOrEmpty(oldData.supp_contactAddress))
                                         log_record.log_act_type = 1;
                                     else
                                         log_record.log_act_type = 3;
                                 }
-                                log_record.log_new_value = supp_contactAddress.ToString();
+                                log_record.log_new_value = supp_contactAddress ?? "";
                                 log_record.log_user_id = auditUserId;
                                 log_record.log_rec_id = recordId;
                                 log_record.log_time = DateTime.Now;
@@ -391,16 +390,16 @@ public static partial class ClsValdaren_db1
                                 log_record = new ClsAudit_logs();
                                 log_record.log_act_key = action_record.act_key;
 
-                                if (df_supp_contactEmail.ToString() == "")
+                                if (string.IsNullOrEmpty(df_supp_contactEmail))
                                     log_record.log_act_type = 2;
                                 else
                                 {
-                                    if (oldData.supp_contactEmail.ToString() == "")
+                                    if (string.IsNullOrEmpty(oldData.supp_contactEmail))
                                         log_record.log_act_type = 1;
                                     else
                                         log_record.log_act_type = 3;
                                 }
-                                log_record.log_new_value = supp_contactEmail.ToString();
+                                log_record.log_new_value = supp_contactEmail ?? "";
                                 log_record.log_user_id = auditUserId;
                                 log_record.log_rec_id = recordId;
                                 log_record.log_time = DateTime.Now;
