@@ -390,7 +390,7 @@ namespace AlnoVex
 										tmp_log = new ClsAudit_logs();
 										tmp_log.log_act_key = tmp_act.act_key;
 										tmp_log.log_act_type = 1;
-										tmp_log.log_new_value = image.ToString();
+										tmp_log.log_new_value = (image != null) ? image.ToString() : "";
 										tmp_log.log_user_id = ClsValdaren_db1.auditUserId;
 										tmp_log.log_time = System.DateTime.Now;
 										logs.Add(tmp_log);
@@ -444,7 +444,7 @@ namespace AlnoVex
 										tmp_log = new ClsAudit_logs();
 										tmp_log.log_act_key = tmp_act.act_key;
 										tmp_log.log_act_type = 1;
-										tmp_log.log_new_value = trans.ToString();
+										tmp_log.log_new_value = trans ?? "";
 										tmp_log.log_user_id = ClsValdaren_db1.auditUserId;
 										tmp_log.log_time = System.DateTime.Now;
 										logs.Add(tmp_log);
@@ -591,7 +591,7 @@ namespace AlnoVex
 										tmp_log = new ClsAudit_logs();
 										tmp_log.log_act_key = tmp_act.act_key;
 										tmp_log.log_act_type = 1;
-										tmp_log.log_new_value = image.ToString();
+										tmp_log.log_new_value = (image != null) ? image.ToString() : "";
 										tmp_log.log_user_id = ClsValdaren_db1.auditUserId;
 										tmp_log.log_time = System.DateTime.Now;
 										logs.Add(tmp_log);
@@ -645,7 +645,7 @@ namespace AlnoVex
 										tmp_log = new ClsAudit_logs();
 										tmp_log.log_act_key = tmp_act.act_key;
 										tmp_log.log_act_type = 1;
-										tmp_log.log_new_value = trans.ToString();
+										tmp_log.log_new_value = trans ?? "";
 										tmp_log.log_user_id = ClsValdaren_db1.auditUserId;
 										tmp_log.log_time = System.DateTime.Now;
 										logs.Add(tmp_log);
