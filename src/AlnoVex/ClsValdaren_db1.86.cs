@@ -664,7 +664,7 @@ namespace AlnoVex
                                         log.log_act_key = audit_actions.act_key;
                                         log.log_act_type = 1;     // Add action
 
-                                        log.log_new_value = title_name.ToString();
+                                        log.log_new_value = title_name ?? "";
                                         log.log_user_id = auditUserId;
                                         log.log_time = System.DateTime.Now;
                                         alLogs.Add(log);
@@ -706,6 +706,15 @@ namespace AlnoVex
                                 ClsValdaren_db1.Replicate(sql);
                             else
                                 ClsValdaren_db1.Replicate(sql, parameters);
+                    #endregion
+
+                    #region Audit logs
+                    foreach (ClsAudit_logs l in alLogs)
+                    {
+                        Application.DoEvents();
+                        l.log_rec_id = title_id;
+                        l.Add();
+                    }
                     #endregion
 
                     return true;
@@ -805,7 +814,7 @@ namespace AlnoVex
                                         log.log_act_key = audit_actions.act_key;
                                         log.log_act_type = 1;     // Add action
 
-                                        log.log_new_value = title_name.ToString();
+                                        log.log_new_value = title_name ?? "";
                                         log.log_user_id = auditUserId;
                                         log.log_time = System.DateTime.Now;
                                         alLogs.Add(log);
@@ -839,6 +848,14 @@ namespace AlnoVex
                                 ClsValdaren_db1.ReplicateSqlCommands(sql, sqlParameters, ref transactions, ref parameters);
                     #endregion
 
+                    #region Audit logs
+                    foreach (ClsAudit_logs l in alLogs)
+                    {
+                        l.log_rec_id = title_id;
+                        l.AddSqlCommands(ref transactions, ref parameters);
+                    }
+                    #endregion
+
                     return true;
                 }
                 catch (Exception ex)
@@ -859,7 +876,7 @@ namespace AlnoVex
                 #region preparing sql string + parameters
 
                 ClsAudit_actions audit_actions;
-                long oldValue = 0;
+                long oldValue = title_id;
                 ClsAudit_logs log;
                 ArrayList alLogs = new ArrayList();
 
@@ -960,7 +977,7 @@ namespace AlnoVex
                 #region preparing sql string + parameters
 
                 ClsAudit_actions audit_actions;
-                long oldValue = 0;
+                long oldValue = title_id;
                 ClsAudit_logs log;
                 ArrayList alLogs = new ArrayList();
 
