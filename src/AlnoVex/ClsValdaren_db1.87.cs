@@ -193,7 +193,7 @@ namespace AlnoVex
                 ClsValdaren_db1.ClsAudit_actions act;
                 ClsValdaren_db1.ClsAudit_logs log;
                 System.Collections.ArrayList primeKeysAndValues_for_log = new System.Collections.ArrayList();
-                long key = 0;
+                long key = this.df_title_id;
                 System.Data.SqlClient.SqlParameter param;
                 System.Collections.ArrayList parameters = new System.Collections.ArrayList();
                 System.IO.MemoryStream memStream = new System.IO.MemoryStream();
@@ -264,14 +264,14 @@ namespace AlnoVex
                                     act.GetRecord("act_table_name='titles' AND act_column_name='title_name'", out act);
                                     log = new ClsValdaren_db1.ClsAudit_logs();
                                     log.log_act_key = act.act_key;
-                                    if (df_title_name.ToString() == "")
+                                    if (string.IsNullOrEmpty(df_title_name))
                                         log.log_act_type = 2;
                                     else
-                                        if (this.oldData.title_name.ToString() == "")
+                                        if (string.IsNullOrEmpty(this.oldData.title_name))
                                         log.log_act_type = 1;
                                     else
                                         log.log_act_type = 3;
-                                    log.log_new_value = this.title_name.ToString();
+                                    log.log_new_value = this.df_title_name ?? "";
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = key;
                                     log.log_time = DateTime.Now;
@@ -332,7 +332,7 @@ namespace AlnoVex
                 ClsValdaren_db1.ClsAudit_actions act;
                 ClsValdaren_db1.ClsAudit_logs log;
                 System.Collections.ArrayList primeKeysAndValues_for_log = new System.Collections.ArrayList();
-                long key = 0;
+                long key = this.df_title_id;
                 System.Data.SqlClient.SqlParameter param;
                 System.Collections.ArrayList currTransactionParameters = new System.Collections.ArrayList();
                 System.IO.MemoryStream memStream = new System.IO.MemoryStream();
@@ -403,14 +403,14 @@ namespace AlnoVex
                                     act.GetRecord("act_table_name='titles' AND act_column_name='title_name'", out act);
                                     log = new ClsValdaren_db1.ClsAudit_logs();
                                     log.log_act_key = act.act_key;
-                                    if (df_title_name.ToString() == "")
+                                    if (string.IsNullOrEmpty(df_title_name))
                                         log.log_act_type = 2;
                                     else
-                                        if (this.oldData.title_name.ToString() == "")
+                                        if (string.IsNullOrEmpty(this.oldData.title_name))
                                         log.log_act_type = 1;
                                     else
                                         log.log_act_type = 3;
-                                    log.log_new_value = this.title_name.ToString();
+                                    log.log_new_value = this.df_title_name ?? "";
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = key;
                                     log.log_time = DateTime.Now;
