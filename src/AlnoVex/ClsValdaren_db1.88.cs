@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using System.Data;
+using System.Globalization;
 
 
 namespace AlnoVex
@@ -91,7 +92,7 @@ namespace AlnoVex
                     if (ship_date_changed)
                     {
                         column_names += "ship_date,";
-                        values += "N'" + ship_date + "',";
+                        values += "N'" + ship_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
 
                         if (ship_date_changed)
                             if (audit)
@@ -157,7 +158,7 @@ namespace AlnoVex
                     if (ship_cost_changed)
                     {
                         column_names += "ship_cost,";
-                        values += "N'" + ship_cost + "',";
+                        values += "N'" + ship_cost.ToString(CultureInfo.InvariantCulture) + "',";
 
                         if (ship_cost_changed)
                             if (audit)
@@ -264,7 +265,7 @@ namespace AlnoVex
                     if (ship_date_changed)
                     {
                         column_names += "ship_date,";
-                        values += "N'" + ship_date.ToString() + "',";
+                        values += "N'" + ship_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
 
                         if (ship_date_changed)
                             if (audit)
@@ -330,7 +331,7 @@ namespace AlnoVex
                     if (ship_cost_changed)
                     {
                         column_names += "ship_cost,";
-                        values += "N'" + ship_cost.ToString() + "',";
+                        values += "N'" + ship_cost.ToString(CultureInfo.InvariantCulture) + "',";
 
                         if (ship_cost_changed)
                             if (audit)
