@@ -206,7 +206,7 @@ namespace AlnoVex
                     if (item_dealer_price_changed)
                     {
                         commandKeys += "item_dealer_price,";
-                        commandValues += "N'" + item_dealer_price?.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
+                        commandValues += (item_dealer_price == null ? "NULL" : "N'" + item_dealer_price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'") + ",";
                         if (item_dealer_price_changed)
                         {
                             if (audit)
@@ -310,7 +310,7 @@ namespace AlnoVex
                     if (item_image_changed)
                     {
                         commandKeys += "item_image,";
-                        commandValues += "N'" + item_image.ToString().Replace("'", "''") + "',";
+                        commandValues += (item_image == null ? "NULL" : "N'" + item_image.ToString().Replace("'", "''") + "'") + ",";
                         if (item_image_changed)
                         {
                             if (audit)
@@ -336,7 +336,7 @@ namespace AlnoVex
                     if (item_isGroup_changed)
                     {
                         commandKeys += "item_isGroup,";
-                        commandValues += "N'" + item_isGroup.ToString().Replace("'", "''") + "',";
+                        commandValues += (item_isGroup == null ? "NULL" : "N'" + item_isGroup.ToString().Replace("'", "''") + "'") + ",";
                         if (item_isGroup_changed)
                         {
                             if (audit)
@@ -362,7 +362,7 @@ namespace AlnoVex
                     if (item_BarCode_changed)
                     {
                         commandKeys += "item_BarCode,";
-                        commandValues += "N'" + item_BarCode.ToString().Replace("'", "''") + "',";
+                        commandValues += (item_BarCode == null ? "NULL" : "N'" + item_BarCode.ToString().Replace("'", "''") + "'") + ",";
                         if (item_BarCode_changed)
                         {
                             if (audit)

@@ -613,7 +613,7 @@ namespace AlnoVex
 					if (item_dealer_price_changed)
 					{
 						sqlCols += "item_dealer_price" + ",";
-						sqlVals += "N'" + item_dealer_price?.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
+						sqlVals += (item_dealer_price == null ? "NULL" : "N'" + item_dealer_price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'") + ",";
 						if (item_dealer_price_changed)
 						{					
 							if (ClsValdaren_db1.audit)
@@ -721,7 +721,7 @@ namespace AlnoVex
 					if (item_image_changed)
 					{
 						sqlCols += "item_image" + ",";
-						sqlVals += "N'" + item_image + "',";
+						sqlVals += (item_image == null ? "NULL" : "N'" + item_image + "'") + ",";
 						if (item_image_changed)
 						{					
 							if (ClsValdaren_db1.audit)
@@ -748,7 +748,7 @@ namespace AlnoVex
 					if (item_isGroup_changed)
 					{
 						sqlCols += "item_isGroup" + ",";
-						sqlVals += "N'" + item_isGroup + "',";
+						sqlVals += (item_isGroup == null ? "NULL" : "N'" + item_isGroup + "'") + ",";
 						if (item_isGroup_changed)
 						{					
 							if (ClsValdaren_db1.audit)
@@ -775,7 +775,7 @@ namespace AlnoVex
 					if (item_BarCode_changed)
 					{
 						sqlCols += "item_BarCode" + ",";
-						sqlVals += "N'" + item_BarCode + "',";
+						sqlVals += (item_BarCode == null ? "NULL" : "N'" + item_BarCode + "'") + ",";
 						if (item_BarCode_changed)
 						{					
 							if (ClsValdaren_db1.audit)

@@ -443,7 +443,7 @@ namespace AlnoVex
                     if (item_dealer_price_changed)
                     {
 
-                        listFields += "item_dealer_price=N'" + df_item_dealer_price?.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
+                        listFields += "item_dealer_price=" + (df_item_dealer_price == null ? "NULL" : "N'" + df_item_dealer_price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'") + ",";
                         if (ClsValdaren_db1.audit)
                             if (audit_item)
                                 if (audit_item_dealer_price)
@@ -551,7 +551,7 @@ namespace AlnoVex
                     if (item_image_changed)
                     {
 
-                        listFields += "item_image=N'" + df_item_image.ToString() + "',";
+                        listFields += "item_image=" + (df_item_image == null ? "NULL" : "N'" + df_item_image.ToString() + "'") + ",";
                         if (ClsValdaren_db1.audit)
                             if (audit_item)
                                 if (audit_item_image)
@@ -578,7 +578,7 @@ namespace AlnoVex
                     if (item_isGroup_changed)
                     {
 
-                        listFields += "item_isGroup=N'" + df_item_isGroup.ToString() + "',";
+                        listFields += "item_isGroup=" + (df_item_isGroup == null ? "NULL" : "N'" + df_item_isGroup.ToString() + "'") + ",";
                         if (ClsValdaren_db1.audit)
                             if (audit_item)
                                 if (audit_item_isGroup)
@@ -605,7 +605,7 @@ namespace AlnoVex
                     if (item_BarCode_changed)
                     {
 
-                        listFields += "item_BarCode=N'" + df_item_BarCode.ToString() + "',";
+                        listFields += "item_BarCode=" + (df_item_BarCode == null ? "NULL" : "N'" + df_item_BarCode.ToString() + "'") + ",";
                         if (ClsValdaren_db1.audit)
                             if (audit_item)
                                 if (audit_item_BarCode)

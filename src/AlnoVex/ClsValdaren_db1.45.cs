@@ -162,7 +162,7 @@ namespace AlnoVex
                     }
                     if (this.item_dealer_price_changed)
                     {
-                        fields += "item_dealer_price=N'" + this.df_item_dealer_price?.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
+                        fields += "item_dealer_price=" + (this.df_item_dealer_price == null ? "NULL" : "N'" + this.df_item_dealer_price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'") + ",";
                         if (ClsValdaren_db1.audit && audit_item && this.audit_item_dealer_price)
                         {
                             audit_actions = new ClsValdaren_db1.ClsAudit_actions();
@@ -245,7 +245,7 @@ namespace AlnoVex
                     }
                     if (this.item_image_changed)
                     {
-                        fields += "item_image=N'" + this.df_item_image + "',";
+                        fields += "item_image=" + (this.df_item_image == null ? "NULL" : "N'" + this.df_item_image + "'") + ",";
                         if (ClsValdaren_db1.audit && audit_item && this.audit_item_image)
                         {
                             audit_actions = new ClsValdaren_db1.ClsAudit_actions();
@@ -265,7 +265,7 @@ namespace AlnoVex
                     }
                     if (this.item_isGroup_changed)
                     {
-                        fields += "item_isGroup=N'" + this.df_item_isGroup + "',";
+                        fields += "item_isGroup=" + (this.df_item_isGroup == null ? "NULL" : "N'" + this.df_item_isGroup + "'") + ",";
                         if (ClsValdaren_db1.audit && audit_item && this.audit_item_isGroup)
                         {
                             audit_actions = new ClsValdaren_db1.ClsAudit_actions();
@@ -285,7 +285,7 @@ namespace AlnoVex
                     }
                     if (this.item_BarCode_changed)
                     {
-                        fields += "item_BarCode=N'" + this.df_item_BarCode + "',";
+                        fields += "item_BarCode=" + (this.df_item_BarCode == null ? "NULL" : "N'" + this.df_item_BarCode + "'") + ",";
                         if (ClsValdaren_db1.audit && audit_item && this.audit_item_BarCode)
                         {
                             audit_actions = new ClsValdaren_db1.ClsAudit_actions();
