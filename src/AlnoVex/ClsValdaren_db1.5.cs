@@ -85,7 +85,7 @@ namespace AlnoVex
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
                                         _log.log_act_type = 1; // insert type
-                                        _log.log_new_value = Account_Symbol.ToString();
+                                        _log.log_new_value = Account_Symbol ?? "";
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
                                         _logList.Add(_log);
@@ -113,7 +113,7 @@ namespace AlnoVex
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
                                         _log.log_act_type = 1; // insert type
-                                        _log.log_new_value = Account_Name.ToString();
+                                        _log.log_new_value = Account_Name ?? "";
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
                                         _logList.Add(_log);
@@ -141,7 +141,7 @@ namespace AlnoVex
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
                                         _log.log_act_type = 1; // insert type
-                                        _log.log_new_value = Account_Description.ToString();
+                                        _log.log_new_value = Account_Description ?? "";
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
                                         _logList.Add(_log);
@@ -155,7 +155,7 @@ namespace AlnoVex
                         _rows += "Account_Parent,";
                         // The parent value is embedded as a Unicode literal, so
                         // Account_Parent.ToString() must give the stored key form.
-                        _val += "N'" + Account_Parent.ToString() + "',";
+                        _val += Account_Parent == null ? "NULL," : "N'" + Account_Parent.ToString() + "',";
                         if (Account_Parent_changed) // create audit log transaction
                         {
                             if (audit)
@@ -183,7 +183,7 @@ namespace AlnoVex
                         _rows += "Account_Current_Amount,";
                         // The amount goes into the statement as text, so its ToString form must be
                         // something the database can convert to the column type.
-                        _val += "N'" + Account_Current_Amount.ToString() + "',";
+                        _val += "N'" + Account_Current_Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                         if (Account_Current_Amount_changed) // create audit log transaction
                         {
                             if (audit)
@@ -235,7 +235,7 @@ namespace AlnoVex
                     if (Account_Type_changed)
                     {
                         _rows += "Account_Type,";
-                        _val += "N'" + Account_Type.ToString() + "',";
+                        _val += Account_Type == null ? "NULL," : "N'" + Account_Type.ToString() + "',";
                         if (Account_Type_changed) // create audit log transaction
                         {
                             if (audit)
@@ -261,7 +261,7 @@ namespace AlnoVex
                     if (Account_Entity_changed)
                     {
                         _rows += "Account_Entity,";
-                        _val += "N'" + Account_Entity.ToString() + "',";
+                        _val += Account_Entity == null ? "NULL," : "N'" + Account_Entity.ToString() + "',";
                         if (Account_Entity_changed) // create audit log transaction
                         {
                             if (audit)
@@ -289,7 +289,7 @@ namespace AlnoVex
                         _rows += "Account_Date,";
                         // The date goes in as the text ToString produces, so the database must be
                         // able to parse that format.
-                        _val += "N'" + Account_Date.ToString() + "',";
+                        _val += Account_Date == null ? "NULL," : "N'" + Account_Date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                         if (Account_Date_changed) // create audit log transaction
                         {
                             if (audit)
@@ -484,7 +484,7 @@ namespace AlnoVex
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
                                         _log.log_act_type = 1; // insert type
-                                        _log.log_new_value = Account_Symbol.ToString();
+                                        _log.log_new_value = Account_Symbol ?? "";
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
                                         _logList.Add(_log);
@@ -512,7 +512,7 @@ namespace AlnoVex
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
                                         _log.log_act_type = 1; // insert type
-                                        _log.log_new_value = Account_Name.ToString();
+                                        _log.log_new_value = Account_Name ?? "";
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
                                         _logList.Add(_log);
@@ -540,7 +540,7 @@ namespace AlnoVex
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
                                         _log.log_act_type = 1; // insert type
-                                        _log.log_new_value = Account_Description.ToString();
+                                        _log.log_new_value = Account_Description ?? "";
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
                                         _logList.Add(_log);
@@ -554,7 +554,7 @@ namespace AlnoVex
                         _rows += "Account_Parent,";
                         // The parent value is embedded as a Unicode literal in the queued
                         // statement.
-                        _val += "N'" + Account_Parent.ToString() + "',";
+                        _val += Account_Parent == null ? "NULL," : "N'" + Account_Parent.ToString() + "',";
                         if (Account_Parent_changed) // create audit log transaction
                         {
                             if (audit)
@@ -582,7 +582,7 @@ namespace AlnoVex
                         _rows += "Account_Current_Amount,";
                         // The amount is embedded as text, so its ToString form must be convertible
                         // by the database when the batch runs.
-                        _val += "N'" + Account_Current_Amount.ToString() + "',";
+                        _val += "N'" + Account_Current_Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                         if (Account_Current_Amount_changed) // create audit log transaction
                         {
                             if (audit)
@@ -634,7 +634,7 @@ namespace AlnoVex
                     if (Account_Type_changed)
                     {
                         _rows += "Account_Type,";
-                        _val += "N'" + Account_Type.ToString() + "',";
+                        _val += Account_Type == null ? "NULL," : "N'" + Account_Type.ToString() + "',";
                         if (Account_Type_changed) // create audit log transaction
                         {
                             if (audit)
@@ -660,7 +660,7 @@ namespace AlnoVex
                     if (Account_Entity_changed)
                     {
                         _rows += "Account_Entity,";
-                        _val += "N'" + Account_Entity.ToString() + "',";
+                        _val += Account_Entity == null ? "NULL," : "N'" + Account_Entity.ToString() + "',";
                         if (Account_Entity_changed) // create audit log transaction
                         {
                             if (audit)
@@ -688,7 +688,7 @@ namespace AlnoVex
                         _rows += "Account_Date,";
                         // The date is embedded as the text ToString produces, so the database must
                         // parse that format when the batch runs.
-                        _val += "N'" + Account_Date.ToString() + "',";
+                        _val += Account_Date == null ? "NULL," : "N'" + Account_Date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                         if (Account_Date_changed) // create audit log transaction
                         {
                             if (audit)
