@@ -145,7 +145,7 @@ namespace AlnoVex
                                         log = new ClsAudit_logs();
                                         log.log_act_key = tabActions.act_key;
                                         log.log_act_type = 1;
-                                        log.log_new_value = lut_name.ToString();
+                                        log.log_new_value = lut_name ?? "";
                                         log.log_user_id = auditUserId;
                                         log.log_time = System.DateTime.Now;
                                         auditLogs.Add(log);
@@ -173,7 +173,7 @@ namespace AlnoVex
                                         log = new ClsAudit_logs();
                                         log.log_act_key = tabActions.act_key;
                                         log.log_act_type = 1;
-                                        log.log_new_value = lut_desc.ToString();
+                                        log.log_new_value = lut_desc ?? "";
                                         log.log_user_id = auditUserId;
                                         log.log_time = System.DateTime.Now;
                                         auditLogs.Add(log);
@@ -323,7 +323,7 @@ namespace AlnoVex
                                         log = new ClsAudit_logs();
                                         log.log_act_key = tabActions.act_key;
                                         log.log_act_type = 1;
-                                        log.log_new_value = lut_name.ToString();
+                                        log.log_new_value = lut_name ?? "";
                                         log.log_user_id = auditUserId;
                                         log.log_time = System.DateTime.Now;
                                         auditLogs.Add(log);
@@ -351,7 +351,7 @@ namespace AlnoVex
                                         log = new ClsAudit_logs();
                                         log.log_act_key = tabActions.act_key;
                                         log.log_act_type = 1;
-                                        log.log_new_value = lut_desc.ToString();
+                                        log.log_new_value = lut_desc ?? "";
                                         log.log_user_id = auditUserId;
                                         log.log_time = System.DateTime.Now;
                                         auditLogs.Add(log);
@@ -732,16 +732,16 @@ namespace AlnoVex
                                     tabActions.GetRecord("act_table_name='lookup_titles' AND act_column_name='lut_name'", out tabActions);
                                     log = new ClsAudit_logs();
                                     log.log_act_key = tabActions.act_key;
-                                    if (df_lut_name.ToString() == "")
+                                    if ((df_lut_name ?? "") == "")
                                         log.log_act_type = 2;
                                     else
                                     {
-                                        if (oldData.lut_name.ToString() == "")
+                                        if ((oldData.lut_name ?? "") == "")
                                             log.log_act_type = 1;
                                         else
                                             log.log_act_type = 3;
                                     }
-                                    log.log_new_value = lut_name.ToString();
+                                    log.log_new_value = lut_name ?? "";
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = upRecId;
                                     log.log_time = System.DateTime.Now;
@@ -765,16 +765,16 @@ namespace AlnoVex
                                     tabActions.GetRecord("act_table_name='lookup_titles' AND act_column_name='lut_desc'", out tabActions);
                                     log = new ClsAudit_logs();
                                     log.log_act_key = tabActions.act_key;
-                                    if (df_lut_desc.ToString() == "")
+                                    if ((df_lut_desc ?? "") == "")
                                         log.log_act_type = 2;
                                     else
                                     {
-                                        if (oldData.lut_desc.ToString() == "")
+                                        if ((oldData.lut_desc ?? "") == "")
                                             log.log_act_type = 1;
                                         else
                                             log.log_act_type = 3;
                                     }
-                                    log.log_new_value = lut_desc.ToString();
+                                    log.log_new_value = lut_desc ?? "";
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = upRecId;
                                     log.log_time = System.DateTime.Now;
