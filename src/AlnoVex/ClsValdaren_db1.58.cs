@@ -175,14 +175,14 @@ namespace AlnoVex
                                     act.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_name'", out act);
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
-                                    if (df_luv_name.ToString() == "")
+                                    if ((df_luv_name ?? "") == "")
                                         log.log_act_type = 2;
                                     else
-                                        if (oldData.luv_name.ToString() == "")
+                                        if ((oldData.luv_name ?? "") == "")
                                         log.log_act_type = 1;
                                     else
                                         log.log_act_type = 3;
-                                    log.log_new_value = luv_name.ToString();
+                                    log.log_new_value = luv_name ?? "";
 
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = rec_ID;
@@ -204,14 +204,14 @@ namespace AlnoVex
                                     act.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_desc'", out act);
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
-                                    if (df_luv_desc.ToString() == "")
+                                    if ((df_luv_desc ?? "") == "")
                                         log.log_act_type = 2;
                                     else
-                                        if (oldData.luv_desc.ToString() == "")
+                                        if ((oldData.luv_desc ?? "") == "")
                                         log.log_act_type = 1;
                                     else
                                         log.log_act_type = 3;
-                                    log.log_new_value = luv_desc.ToString();
+                                    log.log_new_value = luv_desc ?? "";
 
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = rec_ID;
