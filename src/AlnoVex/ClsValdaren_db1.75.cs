@@ -120,7 +120,10 @@ namespace AlnoVex
 						ResetChangesFlags();
 					}
 					else
+					{
+						dataReader.Close();
 						throw new Exception("Record not found");
+					}
 
 					dataReader.Close();
 					return true;
