@@ -187,7 +187,7 @@ namespace AlnoVex
 
 				if(ship_cost_changed == true)
 				{
-					colNames += ("ship_cost=N'" + df_ship_cost.ToString() + "',");
+					colNames += ("ship_cost=N'" + df_ship_cost.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',");
 
 					if(audit)
 					{
@@ -451,7 +451,7 @@ namespace AlnoVex
 
 				if(ship_cost_changed == true)
 				{
-					colNames += ("ship_cost=N'" + df_ship_cost.ToString() + "',");
+					colNames += ("ship_cost=N'" + df_ship_cost.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',");
 
 					if(audit)
 					{

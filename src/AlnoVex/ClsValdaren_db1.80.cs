@@ -124,6 +124,7 @@ namespace AlnoVex
 				{
 					if(!GetRecord(recordsReader, out firstRecord))
 					{
+						recordsReader.Close();
 						throw new Exception("Error in Get function");
 					}
 					recordsReader.Close();
@@ -143,6 +144,7 @@ namespace AlnoVex
 				{
 					if(!GetRecord(recordsReader, out firstRecord))
 					{
+						recordsReader.Close();
 						throw new Exception("Error in Get function");
 					}
 					recordsReader.Close();
@@ -162,6 +164,7 @@ namespace AlnoVex
 				{
 					if(!GetRecord(recordsReader, out lastRecord))
 					{
+						recordsReader.Close();
 						throw new Exception("Error in Get function");
 					}
 					recordsReader.Close();
@@ -181,6 +184,7 @@ namespace AlnoVex
 				{
 					if(!GetRecord(recordsReader, out lastRecord))
 					{
+						recordsReader.Close();
 						throw new Exception("Error in Get function");
 					}
 					recordsReader.Close();
@@ -309,7 +313,7 @@ namespace AlnoVex
 					if(ship_cost_changed)
 					{
 						sqlCommandStrCols+="ship_cost,";
-						sqlCommandStrVals+="N'"+ship_cost.ToString()+"',";
+						sqlCommandStrVals+="N'"+ship_cost.ToString(System.Globalization.CultureInfo.InvariantCulture)+"',";
 						if(ship_cost_changed)
 						{
 							if(audit)
@@ -516,7 +520,7 @@ namespace AlnoVex
 					if(ship_cost_changed)
 					{
 						sqlCommandStrCols+="ship_cost,";
-						sqlCommandStrVals+="N'"+ship_cost.ToString()+"',";
+						sqlCommandStrVals+="N'"+ship_cost.ToString(System.Globalization.CultureInfo.InvariantCulture)+"',";
 						if(ship_cost_changed)
 						{
 							if(audit)

@@ -546,7 +546,7 @@ namespace AlnoVex {
 							} else ship_cost=0;
 							oldData.ship_cost=ship_cost;
 							ResetChangesFlags();
-						} else throw new Exception("Record not found"); 
+						} else { dr.Close(); throw new Exception("Record not found"); } 
 						dr.Close();
 						return true;
 						}
