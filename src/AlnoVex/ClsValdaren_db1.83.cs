@@ -417,19 +417,18 @@ namespace AlnoVex
 
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
-                                    // ToString is called on the df_ value with no null check, so
-                                    // the comparison expects that value to be set whenever the
-                                    // column is audited.
-                                    if (this.df_supp_name.ToString() == "")
+                                    // A null new or old value counts as empty, as in
+                                    // UpdateSqlCommands.
+                                    if (string.IsNullOrEmpty(this.df_supp_name))
                                         log.log_act_type = 2;
                                     else
                                     {
-                                        if (oldData.supp_name.ToString() == "")
+                                        if (string.IsNullOrEmpty(oldData.supp_name))
                                             log.log_act_type = 1;
                                         else
                                             log.log_act_type = 3;
                                     }
-                                    log.log_new_value = this.supp_name.ToString();
+                                    log.log_new_value = this.supp_name ?? "";
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = campoidentity;
                                     log.log_time = DateTime.Now;
@@ -463,16 +462,16 @@ namespace AlnoVex
 
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
-                                    if (this.df_supp_phone1.ToString() == "")
+                                    if (string.IsNullOrEmpty(this.df_supp_phone1))
                                         log.log_act_type = 2;
                                     else
                                     {
-                                        if (oldData.supp_phone1.ToString() == "")
+                                        if (string.IsNullOrEmpty(oldData.supp_phone1))
                                             log.log_act_type = 1;
                                         else
                                             log.log_act_type = 3;
                                     }
-                                    log.log_new_value = this.supp_phone1.ToString();
+                                    log.log_new_value = this.supp_phone1 ?? "";
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = campoidentity;
                                     log.log_time = DateTime.Now;
@@ -506,16 +505,16 @@ namespace AlnoVex
 
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
-                                    if (this.df_supp_phone2.ToString() == "")
+                                    if (string.IsNullOrEmpty(this.df_supp_phone2))
                                         log.log_act_type = 2;
                                     else
                                     {
-                                        if (oldData.supp_phone2.ToString() == "")
+                                        if (string.IsNullOrEmpty(oldData.supp_phone2))
                                             log.log_act_type = 1;
                                         else
                                             log.log_act_type = 3;
                                     }
-                                    log.log_new_value = this.supp_phone2.ToString();
+                                    log.log_new_value = this.supp_phone2 ?? "";
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = campoidentity;
                                     log.log_time = DateTime.Now;
@@ -549,16 +548,16 @@ namespace AlnoVex
 
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
-                                    if (this.df_supp_address.ToString() == "")
+                                    if (string.IsNullOrEmpty(this.df_supp_address))
                                         log.log_act_type = 2;
                                     else
                                     {
-                                        if (oldData.supp_address.ToString() == "")
+                                        if (string.IsNullOrEmpty(oldData.supp_address))
                                             log.log_act_type = 1;
                                         else
                                             log.log_act_type = 3;
                                     }
-                                    log.log_new_value = this.supp_address.ToString();
+                                    log.log_new_value = this.supp_address ?? "";
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = campoidentity;
                                     log.log_time = DateTime.Now;
@@ -592,16 +591,16 @@ namespace AlnoVex
 
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
-                                    if (this.df_supp_contactName.ToString() == "")
+                                    if (string.IsNullOrEmpty(this.df_supp_contactName))
                                         log.log_act_type = 2;
                                     else
                                     {
-                                        if (oldData.supp_contactName.ToString() == "")
+                                        if (string.IsNullOrEmpty(oldData.supp_contactName))
                                             log.log_act_type = 1;
                                         else
                                             log.log_act_type = 3;
                                     }
-                                    log.log_new_value = this.supp_contactName.ToString();
+                                    log.log_new_value = this.supp_contactName ?? "";
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = campoidentity;
                                     log.log_time = DateTime.Now;
@@ -635,16 +634,16 @@ namespace AlnoVex
 
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
-                                    if (this.df_supp_contactPhone.ToString() == "")
+                                    if (string.IsNullOrEmpty(this.df_supp_contactPhone))
                                         log.log_act_type = 2;
                                     else
                                     {
-                                        if (oldData.supp_contactPhone.ToString() == "")
+                                        if (string.IsNullOrEmpty(oldData.supp_contactPhone))
                                             log.log_act_type = 1;
                                         else
                                             log.log_act_type = 3;
                                     }
-                                    log.log_new_value = this.supp_contactPhone.ToString();
+                                    log.log_new_value = this.supp_contactPhone ?? "";
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = campoidentity;
                                     log.log_time = DateTime.Now;
@@ -678,16 +677,16 @@ namespace AlnoVex
 
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
-                                    if (this.df_supp_contactAddress.ToString() == "")
+                                    if (string.IsNullOrEmpty(this.df_supp_contactAddress))
                                         log.log_act_type = 2;
                                     else
                                     {
-                                        if (oldData.supp_contactAddress.ToString() == "")
+                                        if (string.IsNullOrEmpty(oldData.supp_contactAddress))
                                             log.log_act_type = 1;
                                         else
                                             log.log_act_type = 3;
                                     }
-                                    log.log_new_value = this.supp_contactAddress.ToString();
+                                    log.log_new_value = this.supp_contactAddress ?? "";
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = campoidentity;
                                     log.log_time = DateTime.Now;
@@ -721,16 +720,16 @@ namespace AlnoVex
 
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
-                                    if (this.df_supp_contactEmail.ToString() == "")
+                                    if (string.IsNullOrEmpty(this.df_supp_contactEmail))
                                         log.log_act_type = 2;
                                     else
                                     {
-                                        if (oldData.supp_contactEmail.ToString() == "")
+                                        if (string.IsNullOrEmpty(oldData.supp_contactEmail))
                                             log.log_act_type = 1;
                                         else
                                             log.log_act_type = 3;
                                     }
-                                    log.log_new_value = this.supp_contactEmail.ToString();
+                                    log.log_new_value = this.supp_contactEmail ?? "";
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = campoidentity;
                                     log.log_time = DateTime.Now;
