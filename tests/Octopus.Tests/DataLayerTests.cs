@@ -103,6 +103,29 @@ namespace Octopus.Tests
         }
 
         [Fact]
+        public void ValdarenAddAndUpdateWriteAFractionWhateverTheCulture()
+        {
+            // A comma-decimal culture: double.ToString() would give 12,5, which the server can't convert to FLOAT.
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var shipment = new ClsValdaren_db1.ClsShipment { ship_id = 903, ship_date = new DateTime(2026, 12, 5), ship_destination = 1, ship_supplier = 1, ship_cost = 12.5 };
+                Assert.True(shipment.Add());
+                var read = new ClsValdaren_db1.ClsShipment(903);
+                Assert.True(read.GetRecord());
+                Assert.Equal(12.5, read.ship_cost);
+
+                read.ship_cost = 7.25;
+                Assert.True(read.Update());
+                Assert.True(read.GetRecord());
+                Assert.Equal(7.25, read.ship_cost);
+                Assert.True(read.Delete());
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        [Fact]
         public void ValdarenGetRecordOfAMissingKeyReleasesItsConnection()
         {
             // More misses than the connection pool's 100 connections: a reader left open keeps its connection.
