@@ -432,7 +432,7 @@ namespace AlnoVex
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_actions.act_key;
                                         audit_log.log_act_type = 1;
-                                        audit_log.log_new_value = image.ToString();
+                                        audit_log.log_new_value = image == null ? "" : image.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
 
@@ -445,7 +445,7 @@ namespace AlnoVex
                     if (date_changed)
                     {
                         sqlColumns += "date,";
-                        sqlValues += "N'" + date.ToString() + "',";
+                        sqlValues += "N'" + date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                         if (date_changed)
                         {
                             if (audit)
@@ -488,7 +488,7 @@ namespace AlnoVex
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_actions.act_key;
                                         audit_log.log_act_type = 1;
-                                        audit_log.log_new_value = trans.ToString();
+                                        audit_log.log_new_value = trans == null ? "" : trans.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
 
@@ -651,7 +651,7 @@ namespace AlnoVex
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_actions.act_key;
                                         audit_log.log_act_type = 1;
-                                        audit_log.log_new_value = image.ToString();
+                                        audit_log.log_new_value = image == null ? "" : image.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
 
@@ -664,7 +664,7 @@ namespace AlnoVex
                     if (date_changed)
                     {
                         sqlColumns += "date,";
-                        sqlValues += "N'" + date.ToString() + "',";
+                        sqlValues += "N'" + date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                         if (date_changed)
                         {
                             if (audit)
@@ -707,7 +707,7 @@ namespace AlnoVex
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_actions.act_key;
                                         audit_log.log_act_type = 1;
-                                        audit_log.log_new_value = trans.ToString();
+                                        audit_log.log_new_value = trans == null ? "" : trans.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
 

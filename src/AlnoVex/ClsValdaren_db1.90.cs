@@ -166,7 +166,7 @@ namespace AlnoVex
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
 
-                                    if (df_image.ToString() == "null")
+                                    if (df_image == null)
                                     {
                                         auditLog.log_act_type = (byte)ClsValdaren.DBActionType.Delete;
                                     }
@@ -181,7 +181,7 @@ namespace AlnoVex
                                             auditLog.log_act_type = (byte)ClsValdaren.DBActionType.Update;
                                         }
                                     }
-                                    auditLog.log_new_value = image.ToString();
+                                    auditLog.log_new_value = image == null ? "" : image.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recordId;
                                     auditLog.log_time = DateTime.Now;
@@ -196,7 +196,7 @@ namespace AlnoVex
                     // date field
                     if (date_changed)
                     {
-                        sqlFields = sqlFields + "date=N'" + df_date.ToString() + "',";
+                        sqlFields = sqlFields + "date=N'" + df_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                         if (audit)
                         {
                             if (audit_transactions)
@@ -253,7 +253,7 @@ namespace AlnoVex
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
 
-                                    if (df_trans.ToString() == "")
+                                    if ((df_trans == null ? "" : df_trans.ToString()) == "")
                                     {
                                         auditLog.log_act_type = (byte)ClsValdaren.DBActionType.Delete;
                                     }
@@ -268,7 +268,7 @@ namespace AlnoVex
                                             auditLog.log_act_type = (byte)ClsValdaren.DBActionType.Update;
                                         }
                                     }
-                                    auditLog.log_new_value = trans.ToString();
+                                    auditLog.log_new_value = trans == null ? "" : trans.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recordId;
                                     auditLog.log_time = DateTime.Now;
@@ -471,7 +471,7 @@ namespace AlnoVex
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
 
-                                    if (df_image.ToString() == "null")
+                                    if (df_image == null)
                                     {
                                         auditLog.log_act_type = (byte)ClsValdaren.DBActionType.Delete;
                                     }
@@ -486,7 +486,7 @@ namespace AlnoVex
                                             auditLog.log_act_type = (byte)ClsValdaren.DBActionType.Update;
                                         }
                                     }
-                                    auditLog.log_new_value = image.ToString();
+                                    auditLog.log_new_value = image == null ? "" : image.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recordId;
                                     auditLog.log_time = DateTime.Now;
@@ -499,7 +499,7 @@ namespace AlnoVex
                     // date field
                     if (date_changed)
                     {
-                        sqlFields = sqlFields + "date=N'" + df_date.ToString() + "',";
+                        sqlFields = sqlFields + "date=N'" + df_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                         if (audit)
                         {
                             if (audit_transactions)
@@ -554,7 +554,7 @@ namespace AlnoVex
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
 
-                                    if (df_trans.ToString() == "")
+                                    if ((df_trans == null ? "" : df_trans.ToString()) == "")
                                     {
                                         auditLog.log_act_type = (byte)ClsValdaren.DBActionType.Delete;
                                     }
@@ -569,7 +569,7 @@ namespace AlnoVex
                                             auditLog.log_act_type = (byte)ClsValdaren.DBActionType.Update;
                                         }
                                     }
-                                    auditLog.log_new_value = trans.ToString();
+                                    auditLog.log_new_value = trans == null ? "" : trans.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recordId;
                                     auditLog.log_time = DateTime.Now;
