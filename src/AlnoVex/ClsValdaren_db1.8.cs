@@ -627,7 +627,7 @@ namespace AlnoVex
 					if(An_Amount_changed)
 					{
 						strColumns += "An_Amount,";
-						strValues += "N'" + An_Amount.ToString() + "',";
+						strValues += (An_Amount.HasValue ? "N'" + An_Amount.ToString() + "'" : "NULL") + ",";
 
 
 						if(An_Amount_changed)
@@ -810,7 +810,7 @@ namespace AlnoVex
 					if(An_Amount_changed)
 					{
 						strColumns += "An_Amount,";
-						strValues += "N'" + An_Amount.ToString() + "',";
+						strValues += (An_Amount.HasValue ? "N'" + An_Amount.ToString() + "'" : "NULL") + ",";
 
 
 						if(An_Amount_changed)

@@ -340,7 +340,7 @@ namespace AlnoVex
                     }
                     if (An_Amount_changed)
                     {
-                        sqlLine += "An_Amount=N'" + df_An_Amount.ToString() + "',";
+                        sqlLine += "An_Amount=" + (df_An_Amount.HasValue ? "N'" + df_An_Amount.ToString() + "'" : "NULL") + ",";
                         if (audit)
                         {
                             if (audit_Account_Notes)
@@ -517,7 +517,7 @@ namespace AlnoVex
                     }
                     if (An_Amount_changed)
                     {
-                        sqlLine += "An_Amount=N'" + df_An_Amount.ToString() + "',";
+                        sqlLine += "An_Amount=" + (df_An_Amount.HasValue ? "N'" + df_An_Amount.ToString() + "'" : "NULL") + ",";
                         if (audit)
                         {
                             if (audit_Account_Notes)
