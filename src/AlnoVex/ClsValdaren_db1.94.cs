@@ -375,7 +375,7 @@ namespace AlnoVex
 					if (ori_item_discount_changed)
 					{
 						footprintFields += "ori_item_discount,";
-						footprintValues += "N'"+ori_item_discount.ToString()+"',"; 
+						footprintValues += (ori_item_discount == null) ? "NULL," : "N'"+ori_item_discount.ToString()+"',"; 
 						if (ori_item_discount_changed)
 						{
 							if (audit)
@@ -403,7 +403,7 @@ namespace AlnoVex
 					if (ori_item_cost_changed)
 					{
 						footprintFields += "ori_item_cost,";
-						footprintValues += "N'"+ori_item_cost.ToString()+"',"; 
+						footprintValues += (ori_item_cost == null) ? "NULL," : "N'"+ori_item_cost.ToString()+"',"; 
 						if (ori_item_cost_changed)
 						{
 							if (audit)
@@ -691,7 +691,7 @@ namespace AlnoVex
 					if (ori_item_discount_changed)
 					{
 						footprintFields += "ori_item_discount,";
-						footprintValues += "N'"+ori_item_discount.ToString()+"',"; 
+						footprintValues += (ori_item_discount == null) ? "NULL," : "N'"+ori_item_discount.ToString()+"',"; 
 						if (ori_item_discount_changed)
 						{
 							if (audit)
@@ -719,7 +719,7 @@ namespace AlnoVex
 					if (ori_item_cost_changed)
 					{
 						footprintFields += "ori_item_cost,";
-						footprintValues += "N'"+ori_item_cost.ToString()+"',"; 
+						footprintValues += (ori_item_cost == null) ? "NULL," : "N'"+ori_item_cost.ToString()+"',"; 
 						if (ori_item_cost_changed)
 						{
 							if (audit)
