@@ -744,19 +744,19 @@ namespace AlnoVex
             }
 
             /// <summary>
-            /// Every value is bound as NVarChar text, and null is sent as an empty string, not
-            /// DBNull. The server converts the text to each column's type.
+            /// Every value is bound as NVarChar text, and null is sent as DBNull. The server
+            /// converts the text to each column's type.
             /// </summary>
             private static SqlParameter ItemTextParameter(string name, object value)
             {
                 SqlParameter parameter = new SqlParameter(name, SqlDbType.NVarChar);
-                parameter.Value = value == null ? "" : value.ToString();
+                parameter.Value = value == null ? (object)DBNull.Value : value.ToString();
                 return parameter;
             }
 
             /// <summary>
             /// Doubles single quotes so a value can sit inside '...' in SQL text. Null becomes an
-            /// empty string, as in ItemTextParameter.
+            /// empty string.
             /// </summary>
             private static string ItemTextLiteral(object value)
             {

@@ -142,7 +142,7 @@ namespace AlnoVex
                     }
                     if (ori_item_discount_changed)
                     {
-                        updates += "ori_item_discount=N'" + df_ori_item_discount.ToString() + "',";
+                        updates += (df_ori_item_discount == null) ? "ori_item_discount=NULL," : "ori_item_discount=N'" + df_ori_item_discount.ToString() + "',";
                         if (ClsValdaren_db1.audit)
                             if (audit_triggered_order_items)
                                 if (audit_ori_item_discount)
@@ -163,7 +163,7 @@ namespace AlnoVex
                     }
                     if (ori_item_cost_changed)
                     {
-                        updates += "ori_item_cost=N'" + df_ori_item_cost.ToString() + "',";
+                        updates += (df_ori_item_cost == null) ? "ori_item_cost=NULL," : "ori_item_cost=N'" + df_ori_item_cost.ToString() + "',";
                         if (ClsValdaren_db1.audit)
                             if (audit_triggered_order_items)
                                 if (audit_ori_item_cost)
