@@ -325,7 +325,7 @@ namespace AlnoVex
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
                                         audit_log.log_act_type = 1;
-                                        audit_log.log_new_value = log_new_value.ToString();
+                                        audit_log.log_new_value = log_new_value ?? "";
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
                                         auditActions.Add(audit_log);
@@ -339,7 +339,7 @@ namespace AlnoVex
                     if (log_time_changed)
                     {
                         columns += "log_time,";
-                        values += "N'" + log_time.ToString() + "',";
+                        values += "N'" + log_time.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                         ///////////////////////////////////////////////////////////////////
                         if (log_time_changed)
                         {
@@ -568,7 +568,7 @@ namespace AlnoVex
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
                                         audit_log.log_act_type = 1;
-                                        audit_log.log_new_value = log_new_value.ToString();
+                                        audit_log.log_new_value = log_new_value ?? "";
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
                                         auditActions.Add(audit_log);
@@ -582,7 +582,7 @@ namespace AlnoVex
                     if (log_time_changed)
                     {
                         columns += "log_time,";
-                        values += "N'" + log_time.ToString() + "',";
+                        values += "N'" + log_time.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                         ///////////////////////////////////////////////////////////////////
                         if (log_time_changed)
                         {
