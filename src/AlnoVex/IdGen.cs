@@ -523,7 +523,7 @@ namespace AlnoVex
             newId = -1;
             ClsValdaren_db1.ClsIdregistery idr;
 
-            bool old_replicationActive;
+            bool old_replicationActive = ClsValdaren_db1.ClsIdregistery.replicationActive;
             try
             {
                 if (!ClsValdaren_db1.ClsIdregistery.Functions.GetRecord(
@@ -583,8 +583,7 @@ namespace AlnoVex
                 {
                     throw new Exception("Id update error");
                 }
-                // Not reached when GetRecord or Update throws, so the flag then stays off until
-                // something else sets it.
+                // When GetRecord or Update throws, the catch below restores the flag instead.
                 ClsValdaren_db1.ClsIdregistery.replicationActive = old_replicationActive;//return repl state
 
                 // Only the transactions row is read back from the database before the spare check;
@@ -597,12 +596,16 @@ namespace AlnoVex
                 // After one failed refill, disableSpareRefill stays true for the life of the
                 // process and no further refill is tried for any table.
                 if (idr.spare_start == 0 && !disableSpareRefill)
-                    disableSpareRefill = !ReloadSpareIds(tableName);
+                {
+                    try { disableSpareRefill = !ReloadSpareIds(tableName); }
+                    catch (Exception refillEx) { LogError(refillEx); }
+                }
 
                 return true;
             }
             catch (Exception ex)
             {
+                ClsValdaren_db1.ClsIdregistery.replicationActive = old_replicationActive;
                 LogError(ex);
             }
             return false;
