@@ -431,7 +431,10 @@ namespace AlnoVex
                             ResetChangesFlags();
                         }
                         else
+                        {
+                            dr.Close();
                             throw (new System.Exception("Record not found"));
+                        }
 
                         dr.Close();
 
