@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data.SqlClient;
 using System.IO;
 using System.Data;
+using System.Globalization;
 using GenericDBEngine;
 using System.Windows.Forms;
 
@@ -320,7 +321,7 @@ namespace AlnoVex
                     }
                     if (order_date_changed)
                     {
-                        setValues += "order_date=N'" + df_order_date.ToString() + "',";
+                        setValues += "order_date=N'" + df_order_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                         if (audit)
                         {
                             if (audit_order)
@@ -349,7 +350,7 @@ namespace AlnoVex
                     }
                     if (order_discount_changed)
                     {
-                        setValues += "order_discount=N'" + df_order_discount.ToString() + "',";
+                        setValues += "order_discount=N'" + df_order_discount.ToString(CultureInfo.InvariantCulture) + "',";
                         if (audit)
                         {
                             if (audit_order)
@@ -378,7 +379,7 @@ namespace AlnoVex
                     }
                     if (order_price_changed)
                     {
-                        setValues += "order_price=N'" + df_order_price.ToString() + "',";
+                        setValues += "order_price=N'" + df_order_price.ToString(CultureInfo.InvariantCulture) + "',";
                         if (audit)
                         {
                             if (audit_order)
@@ -600,7 +601,7 @@ namespace AlnoVex
                     }
                     if (order_date_changed)
                     {
-                        setValues += "order_date=N'" + df_order_date.ToString() + "',";
+                        setValues += "order_date=N'" + df_order_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                         if (audit)
                         {
                             if (audit_order)
@@ -629,7 +630,7 @@ namespace AlnoVex
                     }
                     if (order_discount_changed)
                     {
-                        setValues += "order_discount=N'" + df_order_discount.ToString() + "',";
+                        setValues += "order_discount=N'" + df_order_discount.ToString(CultureInfo.InvariantCulture) + "',";
                         if (audit)
                         {
                             if (audit_order)
@@ -658,7 +659,7 @@ namespace AlnoVex
                     }
                     if (order_price_changed)
                     {
-                        setValues += "order_price=N'" + df_order_price.ToString() + "',";
+                        setValues += "order_price=N'" + df_order_price.ToString(CultureInfo.InvariantCulture) + "',";
                         if (audit)
                         {
                             if (audit_order)
