@@ -471,6 +471,7 @@ namespace AlnoVex
                         }
                         else
                         {
+                            sqlReader.Close();
                             throw new Exception("Record not found");
                         }
                         sqlReader.Close();
