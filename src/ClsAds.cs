@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using GenericDBEngine;
 using System.IO;
+using System.Globalization;
 
 
 public static partial class ClsFenmevik
@@ -168,13 +169,13 @@ public static partial class ClsFenmevik
                 if (ads_startdate_changed)
                 {
                     strColumnNames += "ads_startdate,";
-                    strColumnValues += "N'" + ads_startdate + "',";
+                    strColumnValues += ads_startdate == null ? "NULL," : "N'" + ads_startdate.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                 }
                 
                 if (ads_expiredate_changed)
                 {
                     strColumnNames += "ads_expiredate,";
-                    strColumnValues += "N'" + ads_expiredate + "',";
+                    strColumnValues += ads_expiredate == null ? "NULL," : "N'" + ads_expiredate.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                 }
                 
                 if (ads_linketo_market_id_changed)
@@ -315,13 +316,13 @@ public static partial class ClsFenmevik
                 if (ads_startdate_changed)
                 {
                     strColumnNames += "ads_startdate,";
-                    strColumnValues += "N'" + ads_startdate + "',";
+                    strColumnValues += ads_startdate == null ? "NULL," : "N'" + ads_startdate.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                 }
                 
                 if (ads_expiredate_changed)
                 {
                     strColumnNames += "ads_expiredate,";
-                    strColumnValues += "N'" + ads_expiredate + "',";
+                    strColumnValues += ads_expiredate == null ? "NULL," : "N'" + ads_expiredate.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                 }
                 
                 if (ads_linketo_market_id_changed)
@@ -560,7 +561,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        temp += "ads_startdate=N'" + df_ads_startdate + "',";
+                        temp += "ads_startdate=N'" + df_ads_startdate.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 
@@ -572,7 +573,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        temp += "ads_expiredate=N'" + df_ads_expiredate + "',";
+                        temp += "ads_expiredate=N'" + df_ads_expiredate.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 
@@ -789,7 +790,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        temp += "ads_startdate=N'" + df_ads_startdate + "',";
+                        temp += "ads_startdate=N'" + df_ads_startdate.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 
@@ -801,7 +802,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        temp += "ads_expiredate=N'" + df_ads_expiredate + "',";
+                        temp += "ads_expiredate=N'" + df_ads_expiredate.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 
