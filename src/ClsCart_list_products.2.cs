@@ -38,7 +38,7 @@ public static partial class ClsFenmevik
                 if (cartpr_price_on_add_changed)
                 {
                     colNames += "cartpr_price_on_add,";
-                    values +=  "N'" + cartpr_price_on_add.ToString() + "',";
+                    values +=  cartpr_price_on_add.HasValue ? "N'" + cartpr_price_on_add.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'," : "NULL,";
                 }
                 if (cartpr_qty_changed)
                 {
@@ -152,7 +152,7 @@ public static partial class ClsFenmevik
                     if (df_cartpr_price_on_add == null)
                         colNames += "cartpr_price_on_add=null,";
                     else
-                        colNames += "cartpr_price_on_add=N'" + df_cartpr_price_on_add.ToString() + "',";
+                        colNames += "cartpr_price_on_add=N'" + df_cartpr_price_on_add.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
                 if (cartpr_qty_changed)
                 {
@@ -241,7 +241,7 @@ public static partial class ClsFenmevik
                     if (df_cartpr_price_on_add == null)
                         colNames += "cartpr_price_on_add=null,";
                     else
-                        colNames += "cartpr_price_on_add=N'" + df_cartpr_price_on_add.ToString() + "',";
+                        colNames += "cartpr_price_on_add=N'" + df_cartpr_price_on_add.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
                 if (cartpr_qty_changed)
                 {
