@@ -315,8 +315,10 @@ public static partial class ClsFenmevik {
 
                         this.ResetChangesFlags();
                     }
-                    else
+                    else {
+                        dr.Close();
                         throw (new System.Exception("Record not found"));
+                    }
                     dr.Close();
                     return true;
                 }
@@ -737,7 +739,7 @@ public static partial class ClsFenmevik {
 
                 if (cartpr_price_on_add_changed) {
                     cols_list += "cartpr_price_on_add,";
-                    vals_list +=  "N'" + this.cartpr_price_on_add.ToString() + "',";
+                    vals_list +=  this.cartpr_price_on_add.HasValue ? "N'" + this.cartpr_price_on_add.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'," : "NULL,";
                 }
 
                 if (cartpr_qty_changed) {
