@@ -423,7 +423,7 @@ public static partial class ClsFenmevik
 
 				if(cu_date_changed)
 				{
-					s+= "cu_date=N'" + df_cu_date.ToString() + "',";
+					s+= "cu_date=N'" + df_cu_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 				}
 
 				if(s=="")
@@ -556,7 +556,7 @@ public static partial class ClsFenmevik
 
 				if(cu_date_changed)
 				{
-					s+= "cu_date=N'" + df_cu_date.ToString() + "',";
+					s+= "cu_date=N'" + df_cu_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 				}
 
 				if(s=="")
