@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Collections;
+using System.Globalization;
 using System.Windows.Forms;
 using GenericDBEngine;
 
@@ -311,7 +312,7 @@ public static partial class ClsFenmevik
 			try
 			{
 		   		condition=" WHERE ";
-		   		condition=condition + "d_start_date='" + df_d_start_date.ToString() + "' AND ";
+		   		condition=condition + "d_start_date='" + df_d_start_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "' AND ";
 		   		condition=condition + "d_market_id='" + df_d_market_id.ToString() + "' AND ";
 		   		
 		   		condition=condition.Substring(0,condition.Length-5);//remove the last " AND " in "conditions"
@@ -368,7 +369,10 @@ public static partial class ClsFenmevik
 
 					}
 					else
+					{
+						dr.Close();
 						throw new Exception("Record not found");
+					}
 					dr.Close();
 					return true;
 				}
@@ -396,7 +400,7 @@ public static partial class ClsFenmevik
 
 	   		
 	   		condition=" WHERE ";
-	   		condition=condition + "d_start_date='" + df_d_start_date.ToString() + "' AND ";
+	   		condition=condition + "d_start_date='" + df_d_start_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "' AND ";
 	   		condition=condition + "d_market_id='" + df_d_market_id.ToString() + "' AND ";
 	   		
 	   		condition=condition.Substring(0,condition.Length-5);//remove the last " AND " in "conditions"

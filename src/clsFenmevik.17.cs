@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Windows.Forms;
 
 public static partial class ClsFenmevik
@@ -594,13 +595,13 @@ public static partial class ClsFenmevik
             if (d_start_date_changed)
             {
                 colNames = colNames + "d_start_date,";
-                colValues = colValues + "N'" + d_start_date.ToString() + "',";
+                colValues = colValues + "N'" + d_start_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "',";
             }
 
             if (d_end_date_changed)
             {
                 colNames = colNames + "d_end_date,";
-                colValues = colValues + "N'" + d_end_date.ToString() + "',";
+                colValues = colValues + (d_end_date == null ? "null," : "N'" + d_end_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',");
             }
 
             if (d_market_id_changed)
@@ -667,13 +668,13 @@ public static partial class ClsFenmevik
             if (d_start_date_changed)
             {
                 colNames = colNames + "d_start_date,";
-                colValues = colValues + "N'" + d_start_date.ToString() + "',";
+                colValues = colValues + "N'" + d_start_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "',";
             }
 
             if (d_end_date_changed)
             {
                 colNames = colNames + "d_end_date,";
-                colValues = colValues + "N'" + d_end_date.ToString() + "',";
+                colValues = colValues + (d_end_date == null ? "null," : "N'" + d_end_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',");
             }
 
             if (d_market_id_changed)
@@ -724,7 +725,7 @@ public static partial class ClsFenmevik
 
     public bool Delete()
     {
-        string sqlCmd = "DELETE FROM [crawler_logs] WHERE d_start_date='" + d_start_date.ToString() + "' AND d_market_id='" + d_market_id.ToString() + "' AND ";
+        string sqlCmd = "DELETE FROM [crawler_logs] WHERE d_start_date='" + d_start_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "' AND d_market_id='" + d_market_id.ToString() + "' AND ";
         sqlCmd = sqlCmd.Substring(0, sqlCmd.Length - 5);
 
         try
@@ -744,7 +745,7 @@ public static partial class ClsFenmevik
 
     public bool DeleteSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
     {
-        string sqlCmd = "DELETE FROM [crawler_logs] WHERE d_start_date='" + d_start_date.ToString() + "' AND d_market_id='" + d_market_id.ToString() + "' AND ";
+        string sqlCmd = "DELETE FROM [crawler_logs] WHERE d_start_date='" + d_start_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "' AND d_market_id='" + d_market_id.ToString() + "' AND ";
         sqlCmd = sqlCmd.Substring(0, sqlCmd.Length - 5);
 
         try
@@ -773,7 +774,7 @@ public static partial class ClsFenmevik
 
             if (d_start_date_changed)
             {
-                values = values + "d_start_date=N'" + df_d_start_date.ToString() + "',";
+                values = values + "d_start_date=N'" + df_d_start_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "',";
             }
             if (d_end_date_changed)
             {
@@ -783,7 +784,7 @@ public static partial class ClsFenmevik
                 }
                 else
                 {
-                    values = values + "d_end_date=N'" + df_d_end_date.ToString() + "',";
+                    values = values + "d_end_date=N'" + df_d_end_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                 }
             }
             if (d_market_id_changed)
@@ -821,7 +822,7 @@ public static partial class ClsFenmevik
                 sqlCmd = sqlCmd.Substring(0, sqlCmd.Length - 1); //the last ch
 
             string str_where = " WHERE ";
-            str_where = str_where + "d_start_date='" + df_d_start_date.ToString() + "' AND ";
+            str_where = str_where + "d_start_date='" + df_d_start_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "' AND ";
             str_where = str_where + "d_market_id='" + df_d_market_id.ToString() + "' AND ";
             str_where = str_where.Substring(0, str_where.Length - 5);
 
@@ -865,7 +866,7 @@ public static partial class ClsFenmevik
 
             if (d_start_date_changed)
             {
-                values = values + "d_start_date=N'" + df_d_start_date.ToString() + "',";
+                values = values + "d_start_date=N'" + df_d_start_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "',";
             }
             if (d_end_date_changed)
             {
@@ -875,7 +876,7 @@ public static partial class ClsFenmevik
                 }
                 else
                 {
-                    values = values + "d_end_date=N'" + df_d_end_date.ToString() + "',";
+                    values = values + "d_end_date=N'" + df_d_end_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                 }
             }
             if (d_market_id_changed)
@@ -913,7 +914,7 @@ public static partial class ClsFenmevik
                 sqlCmd = sqlCmd.Substring(0, sqlCmd.Length - 1); //the last ch
 
             string str_where = " WHERE ";
-            str_where = str_where + "d_start_date='" + df_d_start_date.ToString() + "' AND ";
+            str_where = str_where + "d_start_date='" + df_d_start_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "' AND ";
             str_where = str_where + "d_market_id='" + df_d_market_id.ToString() + "' AND ";
             str_where = str_where.Substring(0, str_where.Length - 5);
 
