@@ -183,7 +183,10 @@ public static partial class ClsFenmevik
                         this.ResetChangesFlags();
                     }
                     else
+                    {
+                        dr.Close();
                         throw new Exception("Record not found");
+                    }
                     // Close data reader
                     dr.Close();
                     return true;
