@@ -72,7 +72,7 @@ public static partial class ClsFenmevik
         if (itlog_logdate_changed)
         {
                     columnNames += "itlog_logdate,";
-                    values = values + "N'" + itlog_logdate.ToString() + "',";
+                    values = values + "N'" + itlog_logdate.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
         }
 
         if (itlog_desc_changed)
@@ -154,7 +154,7 @@ public static partial class ClsFenmevik
         if (itlog_logdate_changed)
         {
                     columnNames += "itlog_logdate,";
-                    values = values + "N'" + itlog_logdate.ToString() + "',";
+                    values = values + "N'" + itlog_logdate.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
         }
 
         if (itlog_desc_changed)
@@ -270,7 +270,7 @@ public static partial class ClsFenmevik
 
         if (itlog_logdate_changed)
         {
-                            values = values + "itlog_logdate=N'" + df_itlog_logdate.ToString() + "',";
+                            values = values + "itlog_logdate=N'" + df_itlog_logdate.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
         }
 
         if (itlog_desc_changed)
@@ -360,7 +360,7 @@ public static partial class ClsFenmevik
 
         if (itlog_logdate_changed)
         {
-                            values = values + "itlog_logdate=N'" + df_itlog_logdate.ToString() + "',";
+                            values = values + "itlog_logdate=N'" + df_itlog_logdate.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
         }
 
         if (itlog_desc_changed)
