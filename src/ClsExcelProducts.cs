@@ -225,7 +225,7 @@ public static partial class ClsFenmevik
 			        ColumnValueStatement = ColumnValueStatement + "ep_price=null,";
                 }
                 else
-			        ColumnValueStatement = ColumnValueStatement + "ep_price=N'" + df_ep_price.ToString() + "',";
+			        ColumnValueStatement = ColumnValueStatement + "ep_price=N'" + Convert.ToString(df_ep_price, System.Globalization.CultureInfo.InvariantCulture) + "',";
 	        }
 	        
 	        
@@ -605,7 +605,7 @@ public static partial class ClsFenmevik
 			        ColumnValueStatement = ColumnValueStatement + "ep_price=null,";
                 }
                 else
-			        ColumnValueStatement = ColumnValueStatement + "ep_price=N'" + df_ep_price.ToString() + "',";
+			        ColumnValueStatement = ColumnValueStatement + "ep_price=N'" + Convert.ToString(df_ep_price, System.Globalization.CultureInfo.InvariantCulture) + "',";
 	        }
 	        
 	        

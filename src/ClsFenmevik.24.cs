@@ -305,7 +305,7 @@ public static partial class ClsFenmevik
                 if (ep_price_changed)
                 {
                     col_names += "ep_price,";
-                    col_values += "N'" + ep_price.ToString() + "'" + ",";
+                    col_values += "N'" + Convert.ToString(ep_price, System.Globalization.CultureInfo.InvariantCulture) + "'" + ",";
                 }
                 if (ep_arabicName_changed)
                 {
@@ -498,7 +498,7 @@ public static partial class ClsFenmevik
                 if (ep_price_changed)
                 {
                     col_names += "ep_price,";
-                    col_values += "N'" + ep_price.ToString() + "'" + ",";
+                    col_values += "N'" + Convert.ToString(ep_price, System.Globalization.CultureInfo.InvariantCulture) + "'" + ",";
                 }
                 if (ep_arabicName_changed)
                 {
