@@ -59,16 +59,16 @@ public static partial class ClsFenmevik
 
 				if(this.ep_Barcode_changed) { str += "ep_Barcode,"; values += "@ep_Barcode,"; tempParameters.Add(new SqlParameter("@ep_Barcode", ep_Barcode ?? "")); }
 				if(this.ep_englishName_changed) { str += "ep_englishName,"; values += "@ep_englishName,"; tempParameters.Add(new SqlParameter("@ep_englishName", ep_englishName ?? "")); }
-				if(this.ep_price_changed) { str += "ep_price,"; values += "@ep_price,"; tempParameters.Add(new SqlParameter("@ep_price", ep_price.ToString())); }
+				if(this.ep_price_changed) { str += "ep_price,"; values += "@ep_price,"; tempParameters.Add(new SqlParameter("@ep_price", (object)ep_price ?? DBNull.Value)); }
 				if(this.ep_arabicName_changed) { str += "ep_arabicName,"; values += "@ep_arabicName,"; tempParameters.Add(new SqlParameter("@ep_arabicName", ep_arabicName ?? "")); }
-				if(this.ep_supp_id_changed) { str += "ep_supp_id,"; values += "@ep_supp_id,"; tempParameters.Add(new SqlParameter("@ep_supp_id", ep_supp_id.ToString())); }
-				if(this.ep_Item_Type_changed) { str += "ep_Item_Type,"; values += "@ep_Item_Type,"; tempParameters.Add(new SqlParameter("@ep_Item_Type", ep_Item_Type.ToString())); }
-				if(this.ep_product_changed) { str += "ep_product,"; values += "@ep_product,"; tempParameters.Add(new SqlParameter("@ep_product", ep_product.ToString())); }
-				if(this.ep_size_changed) { str += "ep_size,"; values += "@ep_size,"; tempParameters.Add(new SqlParameter("@ep_size", ep_size.ToString())); }
-				if(this.ep_status_changed) { str += "ep_status,"; values += "@ep_status,"; tempParameters.Add(new SqlParameter("@ep_status", ep_status.ToString())); }
-				if(this.ep_Item_id_changed) { str += "ep_Item_id,"; values += "@ep_Item_id,"; tempParameters.Add(new SqlParameter("@ep_Item_id", ep_Item_id.ToString())); }
-				if(this.ep_market_changed) { str += "ep_market,"; values += "@ep_market,"; tempParameters.Add(new SqlParameter("@ep_market", ep_market.ToString())); }
-				if(this.ep_category_changed) { str += "ep_category,"; values += "@ep_category,"; tempParameters.Add(new SqlParameter("@ep_category", ep_category.ToString())); }
+				if(this.ep_supp_id_changed) { str += "ep_supp_id,"; values += "@ep_supp_id,"; tempParameters.Add(new SqlParameter("@ep_supp_id", (object)ep_supp_id ?? DBNull.Value)); }
+				if(this.ep_Item_Type_changed) { str += "ep_Item_Type,"; values += "@ep_Item_Type,"; tempParameters.Add(new SqlParameter("@ep_Item_Type", (object)ep_Item_Type ?? DBNull.Value)); }
+				if(this.ep_product_changed) { str += "ep_product,"; values += "@ep_product,"; tempParameters.Add(new SqlParameter("@ep_product", (object)ep_product ?? DBNull.Value)); }
+				if(this.ep_size_changed) { str += "ep_size,"; values += "@ep_size,"; tempParameters.Add(new SqlParameter("@ep_size", (object)ep_size ?? DBNull.Value)); }
+				if(this.ep_status_changed) { str += "ep_status,"; values += "@ep_status,"; tempParameters.Add(new SqlParameter("@ep_status", (object)ep_status ?? DBNull.Value)); }
+				if(this.ep_Item_id_changed) { str += "ep_Item_id,"; values += "@ep_Item_id,"; tempParameters.Add(new SqlParameter("@ep_Item_id", (object)ep_Item_id ?? DBNull.Value)); }
+				if(this.ep_market_changed) { str += "ep_market,"; values += "@ep_market,"; tempParameters.Add(new SqlParameter("@ep_market", (object)ep_market ?? DBNull.Value)); }
+				if(this.ep_category_changed) { str += "ep_category,"; values += "@ep_category,"; tempParameters.Add(new SqlParameter("@ep_category", (object)ep_category ?? DBNull.Value)); }
 
 				// Return true if no changes exist in the current object
 				if (str == "")

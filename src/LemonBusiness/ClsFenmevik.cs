@@ -503,7 +503,7 @@ using System.Windows.Forms;
                     if (ep_price_changed)
                     {
                         names += "ep_price,";
-                        values += "N'" + ep_price + "',";
+                        values += ep_price == null ? "NULL," : "N'" + Convert.ToString(ep_price, System.Globalization.CultureInfo.InvariantCulture) + "',";
                     }
                     if (ep_arabicName_changed)
                     {
@@ -513,42 +513,42 @@ using System.Windows.Forms;
                     if (ep_supp_id_changed)
                     {
                         names += "ep_supp_id,";
-                        values += "N'" + ep_supp_id + "',";
+                        values += ep_supp_id == null ? "NULL," : "N'" + ep_supp_id + "',";
                     }
                     if (ep_Item_Type_changed)
                     {
                         names += "ep_Item_Type,";
-                        values += "N'" + ep_Item_Type + "',";
+                        values += ep_Item_Type == null ? "NULL," : "N'" + ep_Item_Type + "',";
                     }
                     if (ep_product_changed)
                     {
                         names += "ep_product,";
-                        values += "N'" + ep_product + "',";
+                        values += ep_product == null ? "NULL," : "N'" + ep_product + "',";
                     }
                     if (ep_size_changed)
                     {
                         names += "ep_size,";
-                        values += "N'" + ep_size + "',";
+                        values += ep_size == null ? "NULL," : "N'" + ep_size + "',";
                     }
                     if (ep_status_changed)
                     {
                         names += "ep_status,";
-                        values += "N'" + ep_status + "',";
+                        values += ep_status == null ? "NULL," : "N'" + ep_status + "',";
                     }
                     if (ep_Item_id_changed)
                     {
                         names += "ep_Item_id,";
-                        values += "N'" + ep_Item_id + "',";
+                        values += ep_Item_id == null ? "NULL," : "N'" + ep_Item_id + "',";
                     }
                     if (ep_market_changed)
                     {
                         names += "ep_market,";
-                        values += "N'" + ep_market + "',";
+                        values += ep_market == null ? "NULL," : "N'" + ep_market + "',";
                     }
                     if (ep_category_changed)
                     {
                         names += "ep_category,";
-                        values += "N'" + ep_category + "',";
+                        values += ep_category == null ? "NULL," : "N'" + ep_category + "',";
                     }
 
                     if (names == "") return true;
