@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Windows.Forms;
 using GenericDBEngine;
 #endregion
@@ -547,7 +548,10 @@ public static partial class ClsFenmevik
                         ResetChangesFlags();
                     }
                     else
+                    {
+                        dr.Close();
                         throw new Exception("Record not found");
+                    }
                     dr.Close();
                     return (true);
                 }
@@ -766,21 +770,21 @@ public static partial class ClsFenmevik
         //Get Next
         public bool GetNext(string colName, string cmpValue, out ClsAudit_logs nextRecord)
         {
-            return (this.GetRecord(colName + ">'" + cmpValue + "' ORDER BY " + colName, out nextRecord));
+            return (this.GetRecord(colName + ">'" + cmpValue?.Replace("'", "''") + "' ORDER BY " + colName, out nextRecord));
         }
         public bool GetNext(string colName, string cmpValue, string sqlCondition, out ClsAudit_logs nextRecord)
         {
-            return (this.GetRecord(colName + ">'" + cmpValue + "' AND " + sqlCondition + " ORDER BY " + colName, out nextRecord));
+            return (this.GetRecord(colName + ">'" + cmpValue?.Replace("'", "''") + "' AND " + sqlCondition + " ORDER BY " + colName, out nextRecord));
         }
 
         //Get Previous
         public bool GetPrevious(string colName, string cmpValue, out ClsAudit_logs prevRecord)
         {
-            return (this.GetRecord(colName + "<'" + cmpValue + "' ORDER BY " + colName + " DESC", out prevRecord));
+            return (this.GetRecord(colName + "<'" + cmpValue?.Replace("'", "''") + "' ORDER BY " + colName + " DESC", out prevRecord));
         }
         public bool GetPrevious(string colName, string cmpValue, string sqlCondition, out ClsAudit_logs prevRecord)
         {
-            return (this.GetRecord(colName + "<'" + cmpValue + "' AND " + sqlCondition + " ORDER BY " + colName + " DESC", out prevRecord));
+            return (this.GetRecord(colName + "<'" + cmpValue?.Replace("'", "''") + "' AND " + sqlCondition + " ORDER BY " + colName + " DESC", out prevRecord));
         }
 
         //Get First record
@@ -890,7 +894,7 @@ public static partial class ClsFenmevik
                 if (log_time_changed)
                 {
                     fields += "log_time,";
-                    values += "N'" + log_time.ToString() + "',";
+                    values += "N'" + log_time.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                 }
 
 

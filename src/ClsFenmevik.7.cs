@@ -108,7 +108,7 @@ public static partial class ClsFenmevik {
                 
                 if (this.log_time_changed) {
                     allFields += "log_time,";
-                    allValues += "N\'" + this.log_time.ToString() + "\',";
+                    allValues += "N\'" + this.log_time.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "\',";
                 }
                 
                 if (allFields == "")
@@ -247,7 +247,7 @@ public static partial class ClsFenmevik {
 
                 if (this.log_time_changed)
                 {
-                    allFields += "log_time=N\'" + this.df_log_time.ToString() + "\',";
+                    allFields += "log_time=N\'" + this.df_log_time.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "\',";
                 }
 
                 if (allFields == "")
@@ -348,7 +348,7 @@ public static partial class ClsFenmevik {
 
                 if (this.log_time_changed)
                 {
-                    allFields += "log_time=N\'" + this.df_log_time.ToString() + "\',";
+                    allFields += "log_time=N\'" + this.df_log_time.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "\',";
                 }
 
                 if (allFields == "")
