@@ -471,7 +471,7 @@ public static partial class ClsFenmevik
                 if (brendis_status_sent_date_changed)
                 {
                     columns += "brendis_status_sent_date,";
-                    values += "N'" + brendis_status_sent_date.ToString() + "',";
+                    values += "N'" + brendis_status_sent_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
             }
             {
@@ -485,14 +485,14 @@ public static partial class ClsFenmevik
                 if (brendis_acknowledgement_date_changed)
                 {
                     columns += "brendis_acknowledgement_date,";
-                    values += "N'" + brendis_acknowledgement_date.ToString() + "',";
+                    values += brendis_acknowledgement_date == null ? "null," : "N'" + brendis_acknowledgement_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
             }
             {
                 if (brendis_status_changed)
                 {
                     columns += "brendis_status,";
-                    values += "N'" + brendis_status.ToString() + "',";
+                    values += brendis_status == null ? "null," : "N'" + brendis_status.ToString() + "',";
                 }
             }
 
@@ -567,7 +567,7 @@ public static partial class ClsFenmevik
                 if (brendis_status_sent_date_changed)
                 {
                     columns += "brendis_status_sent_date,";
-                    values += "N'" + brendis_status_sent_date.ToString() + "',";
+                    values += "N'" + brendis_status_sent_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
             }
             {
@@ -581,14 +581,14 @@ public static partial class ClsFenmevik
                 if (brendis_acknowledgement_date_changed)
                 {
                     columns += "brendis_acknowledgement_date,";
-                    values += "N'" + brendis_acknowledgement_date.ToString() + "',";
+                    values += brendis_acknowledgement_date == null ? "null," : "N'" + brendis_acknowledgement_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
             }
             {
                 if (brendis_status_changed)
                 {
                     columns += "brendis_status,";
-                    values += "N'" + brendis_status.ToString() + "',";
+                    values += brendis_status == null ? "null," : "N'" + brendis_status.ToString() + "',";
                 }
             }
 
@@ -698,7 +698,7 @@ public static partial class ClsFenmevik
             }
             if (brendis_status_sent_date_changed)
             {
-                sqlCommand += "brendis_status_sent_date=N'" + df_brendis_status_sent_date.ToString() + "',";
+                sqlCommand += "brendis_status_sent_date=N'" + df_brendis_status_sent_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
             }
             if (brendis_acknowledgement_status_changed)
             {
@@ -712,7 +712,7 @@ public static partial class ClsFenmevik
                 }
                 else
                 {
-                    sqlCommand += "brendis_acknowledgement_date=N'" + df_brendis_acknowledgement_date + "',";
+                    sqlCommand += "brendis_acknowledgement_date=N'" + df_brendis_acknowledgement_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
             }
             if (brendis_status_changed)
@@ -796,7 +796,7 @@ public static partial class ClsFenmevik
             }
             if (brendis_status_sent_date_changed)
             {
-                sqlCommand += "brendis_status_sent_date=N'" + df_brendis_status_sent_date.ToString() + "',";
+                sqlCommand += "brendis_status_sent_date=N'" + df_brendis_status_sent_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
             }
             if (brendis_acknowledgement_status_changed)
             {
@@ -810,7 +810,7 @@ public static partial class ClsFenmevik
                 }
                 else
                 {
-                    sqlCommand += "brendis_acknowledgement_date=N'" + df_brendis_acknowledgement_date + "',";
+                    sqlCommand += "brendis_acknowledgement_date=N'" + df_brendis_acknowledgement_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
             }
             if (brendis_status_changed)
