@@ -1131,6 +1131,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
+                        dr.Close();
                         throw new Exception("Record not found");
                     }
 
