@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Windows.Forms;
 using GenericDBEngine;
 
@@ -329,6 +330,7 @@ public static partial class ClsFenmevik
 					}
 					else
 					{
+						sqlDataReader.Close();
 						throw new Exception("Record not found");
 					}
 					sqlDataReader.Close();
@@ -889,9 +891,7 @@ public static partial class ClsFenmevik
 					text2 = string.Concat(new string[]
 					{
 						text2,
-						"N'",
-						this.categ_update_date.ToString(),
-						"',"
+						this.categ_update_date.HasValue ? "N'" + this.categ_update_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "'," : "NULL,"
 					});
 				}
 				if (text3 == "")
@@ -1006,7 +1006,7 @@ public static partial class ClsFenmevik
 				if (this.categ_update_date_changed)
 				{
 					text3 += "categ_update_date,";
-					text2 = text2 + "N'" + this.categ_update_date.ToString() + "',";
+					text2 = text2 + (this.categ_update_date.HasValue ? "N'" + this.categ_update_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "'," : "NULL,");
 				}
 				if (text3 == "")
 				{
