@@ -104,7 +104,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        set += "categ_update_date=N'" + df_categ_update_date.ToString() + "',";
+                        set += "categ_update_date=N'" + df_categ_update_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 if (set == "")
@@ -235,7 +235,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        set += "categ_update_date=N'" + df_categ_update_date.ToString() + "',";
+                        set += "categ_update_date=N'" + df_categ_update_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 if (set == "")
@@ -940,7 +940,11 @@ public static partial class ClsFenmevik
                         oldData.ctsett_status = ctsett_status;
                         ResetChangesFlags();
                     }
-                    else throw new Exception("Record not found");
+                    else
+                    {
+                        sqlData.Close();
+                        throw new Exception("Record not found");
+                    }
                     sqlData.Close();
                     return true;
                 }
