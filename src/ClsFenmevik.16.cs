@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 
 public static partial class ClsFenmevik
 {
@@ -332,7 +333,10 @@ oldData.cu_message=cu_message;if (!Convert.IsDBNull(dr["cu_date"]))
 oldData.cu_date=cu_date;				ResetChangesFlags();
 				 }
 				else
+				{
+					dr.Close();
 					throw new Exception("Record not found");
+				}
             dr.Close();
 			return true;
 			}
@@ -695,7 +699,7 @@ string insertStatement2 = "";
    if (cu_date_changed)
    {
          insertStatement2 +="cu_date,";
-         insertStatement0 += "N'" + cu_date.ToString() + "',";
+         insertStatement0 += "N'" + cu_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
    }
             if (insertStatement2 == "")
             {
@@ -775,7 +779,7 @@ string insertStatement2 = "";
    if (cu_date_changed)
    {
          insertStatement2 +="cu_date,";
-         insertStatement0 += "N'" + cu_date.ToString() + "',";
+         insertStatement0 += "N'" + cu_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
    }
             if (insertStatement2 == "")
             {
