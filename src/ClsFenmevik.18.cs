@@ -393,7 +393,10 @@ public static partial class ClsFenmevik
                         ResetChangesFlags();
                     }  
                     else
+                    {
+                        sqlDataReader.Close();
                         throw new Exception("Record not found");
+                    }
                     sqlDataReader.Close();
                     return true;
                 }
