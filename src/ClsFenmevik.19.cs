@@ -548,7 +548,7 @@ public partial class ClsCrawlerprocessUI
                             Replicate(insertSql);
                         else
                             Replicate(insertSql, parameters);
-                if (!sqlEngine.GetTopRecordID  ("[CrawlerprocessUI]", "uip_id", ref df_uip_id))
+                if (parameters.Count != 0 && !sqlEngine.GetTopRecordID  ("[CrawlerprocessUI]", "uip_id", ref df_uip_id))
                     throw new System.Exception("Error in Add function, can't read id");
                 return (true);
                 }
