@@ -197,10 +197,11 @@ public static partial class ClsFenmevik
                 condition = condition.Substring(0, condition.Length - 5);
 
                 string sqlText = "SELECT * FROM [temp_Search_word_excel_products]" + condition;
+                SqlDataReader dataReader = null;
                 try
                 {
                     SqlEngine sqlEngine = new SqlEngine(ClsFenmevik.connectionString);
-                    if (sqlEngine.ReadData(sqlText, out SqlDataReader dataReader) == false) throw new Exception("Error in Get function");
+                    if (sqlEngine.ReadData(sqlText, out dataReader) == false) throw new Exception("Error in Get function");
                     if (dataReader.Read())
                     {
                         //Primary Keys & Columns
@@ -220,6 +221,7 @@ public static partial class ClsFenmevik
                 }
                 catch (Exception error)
                 {
+                    if (dataReader != null) dataReader.Close();
                     if (debugMode) MessageBox.Show(error.Message);
                     if (ClsFenmevik.debugExceptionsMode) throw error;
                 }
