@@ -242,7 +242,7 @@ using System.Drawing;
                     }
                 if (date_changed) {
 				col_names += "date,";
-				values += "N'" + date.ToString() + "',";
+				values += "N'" + date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     }
                 if (trans_changed) {
 				col_names += "trans,";
@@ -254,7 +254,7 @@ using System.Drawing;
                     }
                 if (serverDate_changed) {
 				col_names += "serverDate,";
-				values += "N'" + serverDate.ToString() + "',";
+				values += "N'" + serverDate.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     }
                 if (br_id_changed) {
 				col_names += "br_id,";
@@ -327,7 +327,7 @@ using System.Drawing;
                     }
                 if (date_changed) {
 				col_names += "date,";
-				values += "N'" + date.ToString() + "',";
+				values += "N'" + date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     }
                 if (trans_changed) {
 				col_names += "trans,";
@@ -339,7 +339,7 @@ using System.Drawing;
                     }
                 if (serverDate_changed) {
 				col_names += "serverDate,";
-				values += "N'" + serverDate.ToString() + "',";
+				values += "N'" + serverDate.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     }
                 if (br_id_changed) {
 				col_names += "br_id,";
@@ -458,7 +458,7 @@ using System.Drawing;
 					}
 					else
 					{
-						newsql += "date=N'" + this.df_date.ToString() + "',";
+						newsql += "date=N'" + this.df_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 					}
 				}
                 if (trans_changed)
@@ -491,7 +491,7 @@ using System.Drawing;
 					}
 					else
 					{
-						newsql += "serverDate=N'" + this.df_serverDate.ToString() + "',";
+						newsql += "serverDate=N'" + this.df_serverDate.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 					}
 				}
                 if (br_id_changed)
@@ -594,7 +594,7 @@ using System.Drawing;
 					}
 					else
 					{
-						newsql += "date=N'" + this.df_date.ToString() + "',";
+						newsql += "date=N'" + this.df_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 					}
 				}
                 if (trans_changed)
@@ -627,7 +627,7 @@ using System.Drawing;
 					}
 					else
 					{
-						newsql += "serverDate=N'" + this.df_serverDate.ToString() + "',";
+						newsql += "serverDate=N'" + this.df_serverDate.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 					}
 				}
                 if (br_id_changed)
