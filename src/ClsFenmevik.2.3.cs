@@ -407,6 +407,7 @@ public static partial class ClsFenmevik
 					}
 					else
 					{
+						sqlDataReader.Close(); 
 						throw new Exception("Record not found");
 					}
 					sqlDataReader.Close(); 
