@@ -812,6 +812,8 @@ namespace AlnoVex
 							else
 								Replicate(sqlCommand, alCommands);
 					// End Replicate
+					foreach(ClsAudit_logs al in auditAL)
+						al.Add();
 					return true;
 					
 				}

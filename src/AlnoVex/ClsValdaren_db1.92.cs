@@ -292,9 +292,11 @@ namespace AlnoVex
                             else
                                 ClsValdaren_db1.ReplicateSqlCommands(sqlCommand, sqlParameters, ref transactions, ref parameters);
 
+                    foreach (ClsValdaren_db1.ClsAudit_logs logr in AuditLogs)
+                        logr.AddSqlCommands(ref transactions, ref parameters);
 
-                    // Reaching here means the insert is queued, and any replicated copy was
-                    // appended after it in the same lists.
+                    // Reaching here means the insert is queued, and any replicated copy and audit
+                    // entries were appended after it in the same lists.
                     return true;
                 }
                 catch (Exception ex)
