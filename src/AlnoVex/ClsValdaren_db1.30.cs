@@ -141,16 +141,16 @@ namespace AlnoVex
 
                                     log = new ClsAudit_logs();
                                     log.log_act_key = actRecord.act_key;
-                                    if (df_Cheque_Number.ToString() == "")
+                                    if ((df_Cheque_Number ?? "") == "")
                                     {
                                         log.log_act_type = 2;
                                     }
                                     else
                                     {
-                                        if (oldData.Cheque_Number.ToString() == "") log.log_act_type = 1; else log.log_act_type = 3;
+                                        if ((oldData.Cheque_Number ?? "") == "") log.log_act_type = 1; else log.log_act_type = 3;
                                     }
 
-                                    log.log_new_value = Cheque_Number.ToString();
+                                    log.log_new_value = Cheque_Number ?? "";
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = rec_id;
                                     log.log_time = DateTime.Now;
@@ -367,16 +367,16 @@ namespace AlnoVex
 
                                     log = new ClsAudit_logs();
                                     log.log_act_key = actRecord.act_key;
-                                    if (df_Cheque_Number.ToString() == "")
+                                    if ((df_Cheque_Number ?? "") == "")
                                     {
                                         log.log_act_type = 2;
                                     }
                                     else
                                     {
-                                        if (oldData.Cheque_Number.ToString() == "") log.log_act_type = 1; else log.log_act_type = 3;
+                                        if ((oldData.Cheque_Number ?? "") == "") log.log_act_type = 1; else log.log_act_type = 3;
                                     }
 
-                                    log.log_new_value = Cheque_Number.ToString();
+                                    log.log_new_value = Cheque_Number ?? "";
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = rec_id;
                                     log.log_time = DateTime.Now;

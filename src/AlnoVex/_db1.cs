@@ -340,7 +340,7 @@ namespace AlnoVex
 			                        oAudit_log = new ClsAudit_logs();
 			                        oAudit_log.log_act_key = oAudit_action.act_key;
 				                    oAudit_log.log_act_type = 1; // add action
-	                                oAudit_log.log_new_value = Cheque_Number.ToString();
+	                                oAudit_log.log_new_value = Cheque_Number ?? "";
                                     oAudit_log.log_user_id = auditUserId;
                                     oAudit_log.log_time = DateTime.Now;
                                     logs.Add(oAudit_log);
@@ -518,7 +518,7 @@ namespace AlnoVex
 			                        oAudit_log = new ClsAudit_logs();
 			                        oAudit_log.log_act_key = oAudit_action.act_key;
 				                    oAudit_log.log_act_type = 1; // add action
-	                                oAudit_log.log_new_value = Cheque_Number.ToString();
+	                                oAudit_log.log_new_value = Cheque_Number ?? "";
                                     oAudit_log.log_user_id = auditUserId;
                                     oAudit_log.log_time = DateTime.Now;
                                     logs.Add(oAudit_log);
