@@ -464,7 +464,7 @@ namespace AlnoVex
 					if (acc_Debit_amount_changed)
 					{
 						strCols += "acc_Debit_amount,";
-						strVals += "N'" + acc_Debit_amount + "',";
+						strVals += "N'" + acc_Debit_amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
 						if(acc_Debit_amount_changed)
 						{
 							if (audit && audit_accounts && audit_acc_Debit_amount)
@@ -486,7 +486,7 @@ namespace AlnoVex
 					if (acc_Credit_amount_changed)
 					{
 						strCols += "acc_Credit_amount,";
-						strVals += "N'" + acc_Credit_amount + "',";
+						strVals += "N'" + acc_Credit_amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
 						if(acc_Credit_amount_changed)
 						{
 							if (audit && audit_accounts && audit_acc_Credit_amount)
@@ -552,7 +552,7 @@ namespace AlnoVex
 					if (acc_date_changed)
 					{
 						strCols += "acc_date,";
-						strVals += "N'" + acc_date + "',";
+						strVals += "N'" + acc_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 						if(acc_date_changed)
 						{
 							if (audit && audit_accounts && audit_acc_date)

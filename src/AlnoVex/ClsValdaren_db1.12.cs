@@ -34,8 +34,8 @@ namespace AlnoVex
                     // Each column block follows the same rule: it adds its name to sqlColumns and
                     // its value to sqlValues in the same order. This keeps the two lists
                     // position-matched. Non-string columns are written inline as N'...' literals
-                    // (NULL for a null nullable column), using the value's ToString() under the
-                    // current culture.
+                    // (NULL for a null nullable column), using the value's ToString() (invariant
+                    // culture for the amounts and the date).
                     if (acc_id_changed)
                     {
                         sqlColumns += "acc_id,";
@@ -182,9 +182,7 @@ namespace AlnoVex
                     if (acc_Debit_amount_changed)
                     {
                         sqlColumns += "acc_Debit_amount,";
-                        // ToString() follows the current culture, so the decimal separator in this
-                        // literal depends on the machine's regional settings.
-                        sqlValues += "N'" + acc_Debit_amount.ToString() + "',";
+                        sqlValues += "N'" + acc_Debit_amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                         if (acc_Debit_amount_changed)
                         {
                             if (audit)
@@ -210,7 +208,7 @@ namespace AlnoVex
                     if (acc_Credit_amount_changed)
                     {
                         sqlColumns += "acc_Credit_amount,";
-                        sqlValues += "N'" + acc_Credit_amount.ToString() + "',";
+                        sqlValues += "N'" + acc_Credit_amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                         if (acc_Credit_amount_changed)
                         {
                             if (audit)
@@ -288,9 +286,7 @@ namespace AlnoVex
                     if (acc_date_changed)
                     {
                         sqlColumns += "acc_date,";
-                        // The date literal also uses the current culture's format. The server must
-                        // be able to parse that text back into the column's type.
-                        sqlValues += "N'" + acc_date.ToString() + "',";
+                        sqlValues += "N'" + acc_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                         if (acc_date_changed)
                         {
                             if (audit)
@@ -543,12 +539,11 @@ namespace AlnoVex
             {
                 ClsAudit_actions thisActions;
                 ClsAudit_logs thisLog;
-                long logRecID = 0;
+                long logRecID = df_acc_id;
                 ArrayList logs = new ArrayList();
                 // Every audited column gets a delete entry, whatever its change flag says. Each
-                // entry has an empty new value and a record id of logRecID, which stays 0 in this
-                // method. The entries are only collected here and are stored after the delete
-                // succeeds.
+                // entry has an empty new value and the record's key as record id. The entries are
+                // only collected here and are stored after the delete succeeds.
                 if (audit)
                 {
                     if (audit_accounts)

@@ -50,7 +50,7 @@ public static partial class ClsValdaren_db1
 				ClsAudit_logs audit_logs;
 
                 ArrayList auditRecords = new ArrayList();
-                long auditRecId = 0;
+                long auditRecId = df_acc_id;
 				SqlParameter parameter;
 				ArrayList inparameters = new ArrayList();
 
@@ -191,7 +191,7 @@ public static partial class ClsValdaren_db1
 				}
 				if (acc_Debit_amount_changed)
 				{
-					condition = condition + "acc_Debit_amount=N'" + df_acc_Debit_amount.ToString() + "',";
+					condition = condition + "acc_Debit_amount=N'" + df_acc_Debit_amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
 								if (audit)
 								{
 									if (audit_accounts)
@@ -216,7 +216,7 @@ public static partial class ClsValdaren_db1
 				}
 				if (acc_Credit_amount_changed)
 				{
-					condition = condition + "acc_Credit_amount=N'" + df_acc_Credit_amount.ToString() + "',";
+					condition = condition + "acc_Credit_amount=N'" + df_acc_Credit_amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
 								if (audit)
 								{
 									if (audit_accounts)
@@ -291,7 +291,7 @@ public static partial class ClsValdaren_db1
 				}
 				if (acc_date_changed)
 				{
-					condition = condition + "acc_date=N'" + df_acc_date.ToString() + "',";
+					condition = condition + "acc_date=N'" + df_acc_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 								if (audit)
 								{
 									if (audit_accounts)

@@ -31,7 +31,7 @@ public bool DeleteSqlCommands(ref ArrayList transactions, ref ArrayList paramete
 #region audit
 ClsAudit_actions audit_act;
 ClsAudit_logs audit_log;
-long audit_rec_id = 0;
+long audit_rec_id = df_acc_id;
 ArrayList auditLogs = new ArrayList();
 // In a delete, every audited column gets a type-2 log entry with an empty new value. Each entry
 // needs the global audit switch, the table switch and the column switch to all be on.
@@ -51,8 +51,6 @@ if (ClsValdaren_db1.audit)
                 audit_log.log_user_id = auditUserId;
                 audit_log.log_new_value = "";
                 audit_log.log_time = DateTime.Now;
-                // audit_rec_id stays 0 through this method, so every delete log entry has record
-                // id 0.
                 audit_log.log_rec_id = audit_rec_id;
                 auditLogs.Add(audit_log);
 
@@ -360,7 +358,7 @@ public bool Update()
 ClsAudit_actions audit_act;
 ClsAudit_logs audit_log;
 ArrayList auditLogs = new ArrayList();
-long audit_rec_id = 0;
+long audit_rec_id = df_acc_id;
 #endregion
 #region SqlParameter parameter
 SqlParameter parameter;
@@ -402,8 +400,6 @@ if (ClsValdaren_db1.audit)
                 // action type use df_acc_id.
                 audit_log.log_new_value = acc_id.ToString();
                 audit_log.log_user_id = auditUserId;
-                // audit_rec_id is always 0 here; every log row from this method carries record id
-                // 0.
                 audit_log.log_rec_id = audit_rec_id;
                 audit_log.log_time = DateTime.Now;
                 auditLogs.Add(audit_log);
@@ -546,7 +542,7 @@ if (ClsValdaren_db1.audit)
 }
 if (acc_Debit_amount_changed)
 {
-    setClause += "acc_Debit_amount=N'" + df_acc_Debit_amount.ToString() + "',";
+    setClause += "acc_Debit_amount=N'" + df_acc_Debit_amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
 #region audit
 if (ClsValdaren_db1.audit)
     if (audit_accounts)
@@ -577,7 +573,7 @@ if (ClsValdaren_db1.audit)
 }
 if (acc_Credit_amount_changed)
 {
-    setClause += "acc_Credit_amount=N'" + df_acc_Credit_amount.ToString() + "',";
+    setClause += "acc_Credit_amount=N'" + df_acc_Credit_amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
 #region audit
 if (ClsValdaren_db1.audit)
     if (audit_accounts)
@@ -670,7 +666,7 @@ if (ClsValdaren_db1.audit)
 }
 if (acc_date_changed)
 {
-    setClause += "acc_date=N'" + df_acc_date.ToString() + "',";
+    setClause += "acc_date=N'" + df_acc_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 #region audit
 if (ClsValdaren_db1.audit)
     if (audit_accounts)
