@@ -1,7 +1,9 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Octopus.Forms.Notifications;
 using Xunit;
@@ -118,6 +120,37 @@ namespace Octopus.Tests
             Assert.Equal(2, places.Length);
             Assert.Contains(places, p => p.adsplace_market_id == Metro);
             Assert.Contains(places, p => p.adsplace_pl_id == productLine);
+        }
+
+        [Fact]
+        public void NewAdKeepsItsDatesWhateverTheCulture()
+        {
+            // Under en-GB, 5 December is 05/12/2033, which the server reads as 12 May.
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+            try
+            {
+                long productLine = MakeProductLine(Unique("شركة الإعلان"));
+                string text = Unique("إعلان بتاريخ");
+                using (var form = new FormAds())
+                {
+                    form.Show();
+                    Find<TextBox>(form, "txtMsgAr").Text = text;
+                    Find<DateTimePicker>(form, "dtpStart").Value = new DateTime(2033, 12, 5);
+                    Find<DateTimePicker>(form, "dtpExpire").Value = new DateTime(2033, 12, 6);
+                    var shown = MessageBoxes.Answer(() =>
+                    {
+                        AddPlace(form, ProductLine, productLine);
+                        Find<Button>(form, "btnSave").PerformClick();
+                    });
+                    Assert.Equal(new[] { "تم حفظ الإعلان بنجاح" }, shown);
+                }
+                Assert.True(ClsAds.Functions.GetRecords("ads_msg_ar = N'" + text + "'", out ArrayList ads));
+                var ad = Assert.Single(ads.Cast<ClsAds>());
+                Assert.Equal(new DateTime(2033, 12, 5), ad.ads_startdate);
+                Assert.Equal(new DateTime(2033, 12, 6), ad.ads_expiredate);
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
 
         [Fact]
