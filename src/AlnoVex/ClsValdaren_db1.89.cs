@@ -488,7 +488,7 @@ namespace AlnoVex
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_actions.act_key;
                                         audit_log.log_act_type = 1;
-                                        audit_log.log_new_value = trans == null ? "" : trans.ToString();
+                                        audit_log.log_new_value = trans ?? "";
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
 
@@ -707,7 +707,7 @@ namespace AlnoVex
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_actions.act_key;
                                         audit_log.log_act_type = 1;
-                                        audit_log.log_new_value = trans == null ? "" : trans.ToString();
+                                        audit_log.log_new_value = trans ?? "";
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
 

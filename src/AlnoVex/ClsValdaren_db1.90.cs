@@ -253,7 +253,7 @@ namespace AlnoVex
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
 
-                                    if ((df_trans == null ? "" : df_trans.ToString()) == "")
+                                    if ((df_trans ?? "") == "")
                                     {
                                         auditLog.log_act_type = (byte)ClsValdaren.DBActionType.Delete;
                                     }
@@ -268,7 +268,7 @@ namespace AlnoVex
                                             auditLog.log_act_type = (byte)ClsValdaren.DBActionType.Update;
                                         }
                                     }
-                                    auditLog.log_new_value = trans == null ? "" : trans.ToString();
+                                    auditLog.log_new_value = trans ?? "";
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recordId;
                                     auditLog.log_time = DateTime.Now;
@@ -554,7 +554,7 @@ namespace AlnoVex
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
 
-                                    if ((df_trans == null ? "" : df_trans.ToString()) == "")
+                                    if ((df_trans ?? "") == "")
                                     {
                                         auditLog.log_act_type = (byte)ClsValdaren.DBActionType.Delete;
                                     }
@@ -569,7 +569,7 @@ namespace AlnoVex
                                             auditLog.log_act_type = (byte)ClsValdaren.DBActionType.Update;
                                         }
                                     }
-                                    auditLog.log_new_value = trans == null ? "" : trans.ToString();
+                                    auditLog.log_new_value = trans ?? "";
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recordId;
                                     auditLog.log_time = DateTime.Now;
