@@ -119,7 +119,10 @@ public static partial class ClsFenmevik
                         ResetChangesFlags();
                     }
                     else
+                    {
+                        SqlDataReader.Close();
                         throw new Exception("Record not found");
+                    }
                     SqlDataReader.Close();
                     return true;
                 }
