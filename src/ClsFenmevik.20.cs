@@ -507,7 +507,10 @@ static public partial class ClsFenmevik
 
                     }
                     else
+                    {
+                        dr.Close();
                         throw new Exception("Record not found");
+                    }
 
                     dr.Close();
 
