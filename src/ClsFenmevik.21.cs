@@ -98,7 +98,7 @@ public static partial class ClsFenmevik
                 if (this.emp_birthdate_changed == true)
                 {
                     features = features + "emp_birthdate" + (",");
-                    values = values + "N'" + emp_birthdate.ToString() + "'" + ",";
+                    values = values + (emp_birthdate == null ? "null" : "N'" + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyy-MM-dd'T'HH:mm:ss.fff}", emp_birthdate) + "'") + ",";
                 }
 
                 if (this.emp_image_changed == true)
@@ -236,7 +236,7 @@ public static partial class ClsFenmevik
                 if (this.emp_birthdate_changed == true)
                 {
                     features = features + "emp_birthdate" + (",");
-                    values = values + "N'" + emp_birthdate.ToString() + "'" + ",";
+                    values = values + (emp_birthdate == null ? "null" : "N'" + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyy-MM-dd'T'HH:mm:ss.fff}", emp_birthdate) + "'") + ",";
                 }
 
                 if (this.emp_image_changed == true)
@@ -467,7 +467,7 @@ public static partial class ClsFenmevik
                         updateSession = updateSession + "emp_birthdate=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_birthdate=N'" + df_emp_birthdate.ToString() + "'" + ",";
+                        updateSession = updateSession + "emp_birthdate=N'" + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyy-MM-dd'T'HH:mm:ss.fff}", df_emp_birthdate) + "'" + ",";
                 }
 
                 if (this.emp_image_changed == true)
@@ -659,7 +659,7 @@ public static partial class ClsFenmevik
                         updateSession = updateSession + "emp_birthdate=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_birthdate=N'" + df_emp_birthdate.ToString() + "'" + ",";
+                        updateSession = updateSession + "emp_birthdate=N'" + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyy-MM-dd'T'HH:mm:ss.fff}", df_emp_birthdate) + "'" + ",";
                 }
 
                 if (this.emp_image_changed == true)
