@@ -384,7 +384,10 @@ public static partial class ClsFenmevik
                         this.ResetChangesFlags();
                     }
                     else
+                    {
+                        Data.Close();
                         throw new Exception("Record not found");
+                    }
                     Data.Close();
                     return true;
                 }
