@@ -268,7 +268,10 @@ public static partial class ClsFenmevik
 					ResetChangesFlags();
 				}
 				else
-					throw new Exception("Record not found"); ;
+				{
+					dr.Close();
+					throw new Exception("Record not found");
+				}
 
 				dr.Close();
 				return true;
@@ -701,35 +704,35 @@ public static partial class ClsFenmevik
 				if (ep_img_groupid_changed)
 				{
 					fieldsList += "ep_img_groupid,";
-					valuesList += "N'" + ep_img_groupid.ToString() + "',";
+					valuesList += (ep_img_groupid == null ? "NULL," : "N'" + ep_img_groupid.ToString() + "',");
 				}
 
 				
 				if (ep_img_size_changed)
 				{
 					fieldsList += "ep_img_size,";
-					valuesList += "N'" + ep_img_size.ToString() + "',";
+					valuesList += (ep_img_size == null ? "NULL," : "N'" + ep_img_size.ToString() + "',");
 				}
 
 				
 				if (ep_img_primary_changed)
 				{
 					fieldsList += "ep_img_primary,";
-					valuesList += "N'" + ep_img_primary.ToString() + "',";
+					valuesList += (ep_img_primary == null ? "NULL," : "N'" + ep_img_primary.ToString() + "',");
 				}
 
 				
 				if (ep_img_uploaded_changed)
 				{
 					fieldsList += "ep_img_uploaded,";
-					valuesList += "N'" + ep_img_uploaded.ToString() + "',";
+					valuesList += (ep_img_uploaded == null ? "NULL," : "N'" + ep_img_uploaded.ToString() + "',");
 				}
 
 				
 				if (ep_img_updatedate_changed)
 				{
 					fieldsList += "ep_img_updatedate,";
-					valuesList += "N'" + ep_img_updatedate.ToString() + "',";
+					valuesList += (ep_img_updatedate == null ? "NULL," : "N'" + ep_img_updatedate.Value.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',");
 				}
 
 				
