@@ -57,11 +57,11 @@ public static partial class ClsFenmevik
                 if (ep_img_id_changed) { SqlStr1 += "ep_img_id,"; SqlStr2 = SqlStr2 + "N'" + ep_img_id.ToString() + "',"; }
                 if (ep_img_epid_changed) { SqlStr1 += "ep_img_epid,"; SqlStr2 = SqlStr2 + "N'" + ep_img_epid.ToString() + "',"; }
                 if (ep_img_path_changed) { SqlStr1 += "ep_img_path,"; SqlStr2 = SqlStr2 + "N'" + (ep_img_path ?? "").Replace("'", "''") + "',"; }
-                if (ep_img_groupid_changed) { SqlStr1 += "ep_img_groupid,"; SqlStr2 = SqlStr2 + "N'" + ep_img_groupid.ToString() + "',"; }
-                if (ep_img_size_changed) { SqlStr1 += "ep_img_size,"; SqlStr2 = SqlStr2 + "N'" + ep_img_size.ToString() + "',"; }
-                if (ep_img_primary_changed) { SqlStr1 += "ep_img_primary,"; SqlStr2 = SqlStr2 + "N'" + ep_img_primary.ToString() + "',"; }
-                if (ep_img_uploaded_changed) { SqlStr1 += "ep_img_uploaded,"; SqlStr2 = SqlStr2 + "N'" + ep_img_uploaded.ToString() + "',"; }
-                if (ep_img_updatedate_changed) { SqlStr1 += "ep_img_updatedate,"; SqlStr2 = SqlStr2 + "N'" + ep_img_updatedate.ToString() + "',"; }
+                if (ep_img_groupid_changed) { SqlStr1 += "ep_img_groupid,"; SqlStr2 = SqlStr2 + (ep_img_groupid == null ? "NULL," : "N'" + ep_img_groupid.ToString() + "',"); }
+                if (ep_img_size_changed) { SqlStr1 += "ep_img_size,"; SqlStr2 = SqlStr2 + (ep_img_size == null ? "NULL," : "N'" + ep_img_size.ToString() + "',"); }
+                if (ep_img_primary_changed) { SqlStr1 += "ep_img_primary,"; SqlStr2 = SqlStr2 + (ep_img_primary == null ? "NULL," : "N'" + ep_img_primary.ToString() + "',"); }
+                if (ep_img_uploaded_changed) { SqlStr1 += "ep_img_uploaded,"; SqlStr2 = SqlStr2 + (ep_img_uploaded == null ? "NULL," : "N'" + ep_img_uploaded.ToString() + "',"); }
+                if (ep_img_updatedate_changed) { SqlStr1 += "ep_img_updatedate,"; SqlStr2 = SqlStr2 + (ep_img_updatedate == null ? "NULL," : "N'" + ep_img_updatedate.Value.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',"); }
 
                 if (SqlStr1 == null)
                     return true;
@@ -180,7 +180,7 @@ public static partial class ClsFenmevik
                 if (ep_img_size_changed) { if (df_ep_img_size == null) { SqlStr += "ep_img_size=null,"; } else { SqlStr = SqlStr + "ep_img_size=N'" + df_ep_img_size.ToString() + "',"; } }
                 if (ep_img_primary_changed) { if (df_ep_img_primary == null) { SqlStr += "ep_img_primary=null,"; } else { SqlStr = SqlStr + "ep_img_primary=N'" + df_ep_img_primary.ToString() + "',"; } }
                 if (ep_img_uploaded_changed) { if (df_ep_img_uploaded == null) { SqlStr += "ep_img_uploaded=null,"; } else { SqlStr = SqlStr + "ep_img_uploaded=N'" + df_ep_img_uploaded.ToString() + "',"; } }
-                if (ep_img_updatedate_changed) { if (df_ep_img_updatedate == null) { SqlStr += "ep_img_updatedate=null,"; } else { SqlStr = SqlStr + "ep_img_updatedate=N'" + df_ep_img_updatedate.ToString() + "',"; } }
+                if (ep_img_updatedate_changed) { if (df_ep_img_updatedate == null) { SqlStr += "ep_img_updatedate=null,"; } else { SqlStr = SqlStr + "ep_img_updatedate=N'" + df_ep_img_updatedate.Value.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',"; } }
 
                 if (SqlStr == "") return true;
 
@@ -251,7 +251,7 @@ public static partial class ClsFenmevik
                 if (ep_img_size_changed) { if (df_ep_img_size == null) { SqlStr += "ep_img_size=null,"; } else { SqlStr = SqlStr + "ep_img_size=N'" + df_ep_img_size.ToString() + "',"; } }
                 if (ep_img_primary_changed) { if (df_ep_img_primary == null) { SqlStr += "ep_img_primary=null,"; } else { SqlStr = SqlStr + "ep_img_primary=N'" + df_ep_img_primary.ToString() + "',"; } }
                 if (ep_img_uploaded_changed) { if (df_ep_img_uploaded == null) { SqlStr += "ep_img_uploaded=null,"; } else { SqlStr = SqlStr + "ep_img_uploaded=N'" + df_ep_img_uploaded.ToString() + "',"; } }
-                if (ep_img_updatedate_changed) { if (df_ep_img_updatedate == null) { SqlStr += "ep_img_updatedate=null,"; } else { SqlStr = SqlStr + "ep_img_updatedate=N'" + df_ep_img_updatedate.ToString() + "',"; } }
+                if (ep_img_updatedate_changed) { if (df_ep_img_updatedate == null) { SqlStr += "ep_img_updatedate=null,"; } else { SqlStr = SqlStr + "ep_img_updatedate=N'" + df_ep_img_updatedate.Value.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',"; } }
 
                 if (SqlStr == "") return true;
 
