@@ -131,7 +131,11 @@ static public partial class ClsFenmevik
                         oldData.epv_pav_value_en = epv_pav_value_en;
                         ResetChangesFlags();
                     }
-                    else throw new Exception("Record not found");
+                    else
+                    {
+                        sqlDataReader.Close();
+                        throw new Exception("Record not found");
+                    }
                     sqlDataReader.Close();
                     return true;
                 }
