@@ -464,7 +464,10 @@ public static partial class ClsFenmevik
                     ResetChangesFlags();
 				}
 				else
+				{
+					dr.Close();
 					throw new Exception("Record not found");
+				}
 				dr.Close();
 				return true;
 			}
@@ -753,17 +756,17 @@ public static partial class ClsFenmevik
 				if (ag_Start_Age_changed)
 				{
 					strColNames += "ag_Start_Age,";
-					strValues += "N'" + ag_Start_Age.ToString() + "',";
+					strValues += (ag_Start_Age == null) ? "null," : "N'" + ag_Start_Age.ToString() + "',";
 				}
 				if (ag_End_Age_changed)
 				{
 					strColNames += "ag_End_Age,";
-					strValues += "N'" + ag_End_Age.ToString() + "',";
+					strValues += (ag_End_Age == null) ? "null," : "N'" + ag_End_Age.ToString() + "',";
 				}
 				if (ag_Status_changed)
 				{
 					strColNames += "ag_Status,";
-					strValues += "N'" + ag_Status.ToString() + "',";
+					strValues += (ag_Status == null) ? "null," : "N'" + ag_Status.ToString() + "',";
 				}
 
 				if (strColNames == "")
