@@ -212,8 +212,10 @@ public static partial class ClsFenmevik
                             this.img_p_id = null;
                         oldData.img_p_id = this.img_p_id;
                         this.ResetChangesFlags();
-                    } else
+                    } else {
+                        drd.Close();
                         throw new Exception("Record not found");
+                    }
                     drd.Close();
                     return true;
                 }
@@ -575,7 +577,7 @@ public static partial class ClsFenmevik
                     values = values.Substring(0, values.Length - 1);
                     QueryStr = "INSERT INTO [Image] (" + columns + ") VALUES (" + values + ") select @@identity";
                     if(parameters.Count == 0) {
-                        this.img_id = short.Parse(sqlEngine.ExecuteScalar(QueryStr).ToString());
+                        this.img_id = int.Parse(sqlEngine.ExecuteScalar(QueryStr).ToString());
                         if(this.img_id <= 0)
                             throw new Exception("Error in Add function, can not execute sql statement");
                     } else
@@ -592,7 +594,7 @@ public static partial class ClsFenmevik
                                 Replicate(QueryStr);
                             else
                                 Replicate(QueryStr, parameters);
-                    if(!sqlEngine.GetTopRecordID("[Image]", "img_id", ref df_img_id))
+                    if(parameters.Count != 0 && !sqlEngine.GetTopRecordID("[Image]", "img_id", ref df_img_id))
                         throw new Exception("Error in Add function, can't read id");
                     return true;
                 }
