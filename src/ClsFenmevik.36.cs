@@ -682,22 +682,22 @@ public partial class ClsItemTypeLogs
 
     public bool GetNext(string colName, string cmpValue, out ClsItemTypeLogs nextRecord)
     {
-        return GetRecord(colName + ">'" + cmpValue + "' ORDER BY " + colName, out nextRecord);
+        return GetRecord(colName + ">'" + cmpValue?.Replace("'", "''") + "' ORDER BY " + colName, out nextRecord);
     }
 
     public bool GetNext(string colName, string cmpValue, string sqlCondition, out ClsItemTypeLogs nextRecord)
     {
-        return GetRecord(colName + ">'" + cmpValue + "' AND " + sqlCondition + " ORDER BY " + colName, out nextRecord);
+        return GetRecord(colName + ">'" + cmpValue?.Replace("'", "''") + "' AND " + sqlCondition + " ORDER BY " + colName, out nextRecord);
     }
 
     public bool GetPrevious(string colName, string cmpValue, out ClsItemTypeLogs prevRecord)
     {
-        return GetRecord(colName + "<'" + cmpValue + "' ORDER BY " + colName + " DESC", out prevRecord);
+        return GetRecord(colName + "<'" + cmpValue?.Replace("'", "''") + "' ORDER BY " + colName + " DESC", out prevRecord);
     }
 
     public bool GetPrevious(string colName, string cmpValue, string sqlCondition, out ClsItemTypeLogs prevRecord)
     {
-        return GetRecord(colName + "<'" + cmpValue + "' AND " + sqlCondition + " ORDER BY " + colName + " DESC", out prevRecord);
+        return GetRecord(colName + "<'" + cmpValue?.Replace("'", "''") + "' AND " + sqlCondition + " ORDER BY " + colName + " DESC", out prevRecord);
     }
 
     public bool GetFirst(string colName, out ClsItemTypeLogs firstRecord)
