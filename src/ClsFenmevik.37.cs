@@ -5,6 +5,7 @@ using System.IO;
 using System.Collections;
 using GenericDBEngine;
 using System.Management;
+using System.Globalization;
 
 static public partial class ClsFenmevik
 {
@@ -89,7 +90,7 @@ static public partial class ClsFenmevik
 
             string where = " WHERE ";
             where += "emplog_emp_id='" + df_emplog_emp_id.ToString() + "' AND ";
-            where += "emplog_log_date='" + df_emplog_log_date.ToString() + "' AND ";
+            where += "emplog_log_date='" + df_emplog_log_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "' AND ";
             where = where.Substring(0, where.Length - 5);
 
             string sqlCommand = "SELECT * FROM [login_logs]" + where;
@@ -147,7 +148,10 @@ static public partial class ClsFenmevik
                     ResetChangesFlags();
                 }
                 else
+                {
+                    dataReader.Close();
                     throw (new Exception("Record not found"));
+                }
                 dataReader.Close();
                 return true;
             }
@@ -166,7 +170,7 @@ static public partial class ClsFenmevik
 
             string where = " WHERE ";
             where += "emplog_emp_id='" + df_emplog_emp_id.ToString() + "' AND ";
-            where += "emplog_log_date='" + df_emplog_log_date.ToString() + "' AND ";
+            where += "emplog_log_date='" + df_emplog_log_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "' AND ";
             where = where.Substring(0, where.Length - 5);
             login_logs = new ClsLogin_logs(df_emplog_emp_id, df_emplog_log_date);
 
@@ -394,22 +398,22 @@ static public partial class ClsFenmevik
 
         public bool GetNext(string colName, string cmpValue, out ClsLogin_logs nextRecord)
         {
-            return GetRecord(colName + ">'" + cmpValue + "' ORDER BY " + colName, out nextRecord);
+            return GetRecord(colName + ">'" + cmpValue?.Replace("'", "''") + "' ORDER BY " + colName, out nextRecord);
         }
 
         public bool GetNext(string colName, string cmpValue, string sqlCondition, out ClsLogin_logs nextRecord)
         {
-            return GetRecord(colName + ">'" + cmpValue + "' AND " + sqlCondition+ " ORDER BY " + colName, out nextRecord);
+            return GetRecord(colName + ">'" + cmpValue?.Replace("'", "''") + "' AND " + sqlCondition+ " ORDER BY " + colName, out nextRecord);
         }
 
         public bool GetPrevious(string colName, string cmpValue, out ClsLogin_logs prevRecord)
         {
-            return GetRecord(colName + "<'" + cmpValue + "' ORDER BY " + colName + " DESC", out prevRecord);
+            return GetRecord(colName + "<'" + cmpValue?.Replace("'", "''") + "' ORDER BY " + colName + " DESC", out prevRecord);
         }
 
         public bool GetPrevious(string colName, string cmpValue, string sqlCondition, out ClsLogin_logs prevRecord)
         {
-            return GetRecord(colName + "<'" + cmpValue + "' AND " + sqlCondition + " ORDER BY " + colName + " DESC", out prevRecord);
+            return GetRecord(colName + "<'" + cmpValue?.Replace("'", "''") + "' AND " + sqlCondition + " ORDER BY " + colName + " DESC", out prevRecord);
         }
 
         public bool GetFirst(string colName, out ClsLogin_logs firstRecord)
@@ -493,7 +497,7 @@ static public partial class ClsFenmevik
                 if (emplog_log_date_changed)
                 {
                     fields += "emplog_log_date,";
-                    value += "N'" + emplog_log_date.ToString() + "',";
+                    value += "N'" + emplog_log_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "',";
                 }
                 if (emplog_status_changed)
                 {
@@ -503,7 +507,7 @@ static public partial class ClsFenmevik
                 if (emplog_last_active_changed)
                 {
                     fields += "emplog_last_active,";
-                    value += "N'" + emplog_last_active.ToString() + "',";
+                    value += emplog_last_active == null ? "NULL," : "N'" + emplog_last_active.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                 }
                 if (fields == "")
                     return true;
@@ -577,7 +581,7 @@ static public partial class ClsFenmevik
                 if (emplog_log_date_changed)
                 {
                     fields += "emplog_log_date,";
-                    value += "N'" + emplog_log_date.ToString() + "',";
+                    value += "N'" + emplog_log_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "',";
                 }
                 if (emplog_status_changed)
                 {
@@ -587,7 +591,7 @@ static public partial class ClsFenmevik
                 if (emplog_last_active_changed)
                 {
                     fields += "emplog_last_active,";
-                    value += "N'" + emplog_last_active.ToString() + "',";
+                    value += emplog_last_active == null ? "NULL," : "N'" + emplog_last_active.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                 }
                 if (fields == "")
                     return true;
@@ -626,7 +630,7 @@ static public partial class ClsFenmevik
 
         public bool Delete()
         {
-            string sqlCommand = "DELETE FROM [login_logs] WHERE emplog_emp_id='" + emplog_emp_id.ToString() + "' AND emplog_log_date='" + emplog_log_date.ToString() + "' AND ";
+            string sqlCommand = "DELETE FROM [login_logs] WHERE emplog_emp_id='" + emplog_emp_id.ToString() + "' AND emplog_log_date='" + emplog_log_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "' AND ";
             sqlCommand = sqlCommand.Substring(0, sqlCommand.Length - 5);
 
             try
@@ -651,7 +655,7 @@ static public partial class ClsFenmevik
 
         public bool DeleteSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
         {
-            string sqlCommand = "DELETE FROM [login_logs] WHERE emplog_emp_id='" + emplog_emp_id.ToString() + "' AND emplog_log_date='" + emplog_log_date.ToString() + "' AND ";
+            string sqlCommand = "DELETE FROM [login_logs] WHERE emplog_emp_id='" + emplog_emp_id.ToString() + "' AND emplog_log_date='" + emplog_log_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "' AND ";
             sqlCommand = sqlCommand.Substring(0, sqlCommand.Length - 5);
 
             try
@@ -719,7 +723,7 @@ static public partial class ClsFenmevik
                     if (df_emplog_log_date == null)
                         colName += "emplog_log_date=null,";
                     else
-                        colName += "emplog_log_date=N'" + df_emplog_log_date.ToString() + "',";
+                        colName += "emplog_log_date=N'" + df_emplog_log_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "',";
                 }
                 if (emplog_status_changed)
                 {
@@ -733,7 +737,7 @@ static public partial class ClsFenmevik
                     if (df_emplog_last_active == null)
                         colName += "emplog_last_active=null,";
                     else
-                        colName += "emplog_last_active=N'" + df_emplog_last_active.ToString() + "',";
+                        colName += "emplog_last_active=N'" + df_emplog_last_active.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                 }
                 if (colName == "")
                     return true;
@@ -742,7 +746,7 @@ static public partial class ClsFenmevik
                     sqlCommand = sqlCommand.Substring(0, sqlCommand.Length - 1);
                 string where = " WHERE ";
                 where += "emplog_emp_id='" + df_emplog_emp_id.ToString() + "' AND ";
-                where += "emplog_log_date='" + df_emplog_log_date.ToString() + "' AND ";
+                where += "emplog_log_date='" + df_emplog_log_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "' AND ";
                 where = where.Substring(0, where.Length - 5);
                 sqlCommand += where;
 
