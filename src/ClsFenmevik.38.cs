@@ -5,6 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using GenericDBEngine;
+using System.Globalization;
 
 public static partial class ClsFenmevik
 {
@@ -392,7 +393,7 @@ public static partial class ClsFenmevik
                     if (df_emplog_log_date == null)
                     { newVals += "emplog_log_date=null,"; }
                     else
-                    { newVals += "emplog_log_date=N'" + df_emplog_log_date.ToString() + "',"; }
+                    { newVals += "emplog_log_date=N'" + df_emplog_log_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "',"; }
                 }
 
 
@@ -412,7 +413,7 @@ public static partial class ClsFenmevik
                     if (!df_emplog_last_active.HasValue)
                     { newVals += "emplog_last_active=null,"; }
                     else
-                    { newVals += "emplog_last_active=N'" + df_emplog_last_active.ToString() + "',"; }
+                    { newVals += "emplog_last_active=N'" + df_emplog_last_active.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',"; }
                 }
 
 
@@ -429,7 +430,7 @@ public static partial class ClsFenmevik
 
                 condition += "emplog_emp_id='" + df_emplog_emp_id.ToString() + "' AND ";
 
-                condition += "emplog_log_date='" + df_emplog_log_date.ToString() + "' AND ";
+                condition += "emplog_log_date='" + df_emplog_log_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "' AND ";
 
 
                 //remove AND from the end 
