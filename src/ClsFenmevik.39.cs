@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using GenericDBEngine;
@@ -510,7 +511,7 @@ public static partial class ClsFenmevik
                 if (lua_date_changed)
                 {
                     sqlCols += "lua_date,";
-                    sqlValue += "N'" + lua_date + "',";
+                    sqlValue += "N'" + lua_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                 }
                 if (lua_scan_gtin_changed)
                 {
@@ -525,32 +526,32 @@ public static partial class ClsFenmevik
                 if (lua_category_id_changed)
                 {
                     sqlCols += "lua_category_id,";
-                    sqlValue += "N'" + lua_category_id + "',";
+                    sqlValue += (lua_category_id == null ? "NULL" : "N'" + lua_category_id + "'") + ",";
                 }
                 if (lua_ep_id_changed)
                 {
                     sqlCols += "lua_ep_id,";
-                    sqlValue += "N'" + lua_ep_id + "',";
+                    sqlValue += (lua_ep_id == null ? "NULL" : "N'" + lua_ep_id + "'") + ",";
                 }
                 if (lua_brand_id_changed)
                 {
                     sqlCols += "lua_brand_id,";
-                    sqlValue += "N'" + lua_brand_id + "',";
+                    sqlValue += (lua_brand_id == null ? "NULL" : "N'" + lua_brand_id + "'") + ",";
                 }
                 if (lua_not_id_changed)
                 {
                     sqlCols += "lua_not_id,";
-                    sqlValue += "N'" + lua_not_id + "',";
+                    sqlValue += (lua_not_id == null ? "NULL" : "N'" + lua_not_id + "'") + ",";
                 }
                 if (lua_ads_id_changed)
                 {
                     sqlCols += "lua_ads_id,";
-                    sqlValue += "N'" + lua_ads_id + "',";
+                    sqlValue += (lua_ads_id == null ? "NULL" : "N'" + lua_ads_id + "'") + ",";
                 }
                 if (lua_market_id_changed)
                 {
                     sqlCols += "lua_market_id,";
-                    sqlValue += "N'" + lua_market_id + "',";
+                    sqlValue += (lua_market_id == null ? "NULL" : "N'" + lua_market_id + "'") + ",";
                 }
                 if (sqlCols == "")
                     return true; //nothing to add
@@ -624,7 +625,7 @@ public static partial class ClsFenmevik
                 if (lua_date_changed)
                 {
                     sqlCols += "lua_date,";
-                    sqlValue += "N'" + lua_date + "',";
+                    sqlValue += "N'" + lua_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                 }
                 if (lua_scan_gtin_changed)
                 {
@@ -639,32 +640,32 @@ public static partial class ClsFenmevik
                 if (lua_category_id_changed)
                 {
                     sqlCols += "lua_category_id,";
-                    sqlValue += "N'" + lua_category_id + "',";
+                    sqlValue += (lua_category_id == null ? "NULL" : "N'" + lua_category_id + "'") + ",";
                 }
                 if (lua_ep_id_changed)
                 {
                     sqlCols += "lua_ep_id,";
-                    sqlValue += "N'" + lua_ep_id + "',";
+                    sqlValue += (lua_ep_id == null ? "NULL" : "N'" + lua_ep_id + "'") + ",";
                 }
                 if (lua_brand_id_changed)
                 {
                     sqlCols += "lua_brand_id,";
-                    sqlValue += "N'" + lua_brand_id + "',";
+                    sqlValue += (lua_brand_id == null ? "NULL" : "N'" + lua_brand_id + "'") + ",";
                 }
                 if (lua_not_id_changed)
                 {
                     sqlCols += "lua_not_id,";
-                    sqlValue += "N'" + lua_not_id + "',";
+                    sqlValue += (lua_not_id == null ? "NULL" : "N'" + lua_not_id + "'") + ",";
                 }
                 if (lua_ads_id_changed)
                 {
                     sqlCols += "lua_ads_id,";
-                    sqlValue += "N'" + lua_ads_id + "',";
+                    sqlValue += (lua_ads_id == null ? "NULL" : "N'" + lua_ads_id + "'") + ",";
                 }
                 if (lua_market_id_changed)
                 {
                     sqlCols += "lua_market_id,";
-                    sqlValue += "N'" + lua_market_id + "',";
+                    sqlValue += (lua_market_id == null ? "NULL" : "N'" + lua_market_id + "'") + ",";
                 }
                 if (sqlCols == "")
                     return true; //nothing to add
