@@ -67,19 +67,19 @@ public static partial class ClsFenmevik
                 if (ag_Start_Age_changed)
                 {
                     columnNames += "ag_Start_Age,";
-                    valueList += "N'" + ag_Start_Age.ToString() + "',";
+                    valueList += (ag_Start_Age == null) ? "null," : "N'" + ag_Start_Age.ToString() + "',";
                 }
 
                 if (ag_End_Age_changed)
                 {
                     columnNames += "ag_End_Age,";
-                    valueList += "N'" + ag_End_Age.ToString() + "',";
+                    valueList += (ag_End_Age == null) ? "null," : "N'" + ag_End_Age.ToString() + "',";
                 }
 
                 if (ag_Status_changed)
                 {
                     columnNames += "ag_Status,";
-                    valueList += "N'" + ag_Status.ToString() + "',";
+                    valueList += (ag_Status == null) ? "null," : "N'" + ag_Status.ToString() + "',";
                 }
 
                 if (columnNames == "")
