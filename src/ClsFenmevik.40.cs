@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Windows.Forms;
 using GenericDBEngine;
 
@@ -157,7 +158,7 @@ public static partial class ClsFenmevik
                         }
                         else
                         {
-                            strFieldSet += "lua_date=N'" + df_lua_date.ToString() + "',";
+                            strFieldSet += "lua_date=N'" + df_lua_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                         }
                     }
 
@@ -401,7 +402,7 @@ public static partial class ClsFenmevik
                         }
                         else
                         {
-                            strFieldSet += "lua_date=N'" + df_lua_date.ToString() + "',";
+                            strFieldSet += "lua_date=N'" + df_lua_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                         }
                     }
 
