@@ -247,7 +247,7 @@ public static partial class ClsFenmevik
 						oldData.lut_status = lut_status;
 						ResetChangesFlags();
 					}
-					else throw new Exception("Record not found");
+					else { dr.Close(); throw new Exception("Record not found"); }
 					dr.Close();
 					return true;
 				}
