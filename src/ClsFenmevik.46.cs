@@ -142,47 +142,47 @@
                     if (markpr_updated_date_changed)
                     {
                         Sql_Columns += "markpr_updated_date,";
-                        Sql_Values += "N'" + markpr_updated_date.ToString() + "',";
+                        Sql_Values += (markpr_updated_date == null) ? "null," : ("N'" + markpr_updated_date.ToString() + "',");
                     }
                     if (markpr_current_price_changed)
                     {
                         Sql_Columns += "markpr_current_price,";
-                        Sql_Values += "N'" + markpr_current_price.ToString() + "',";
+                        Sql_Values += (markpr_current_price == null) ? "null," : ("N'" + markpr_current_price.ToString() + "',");
                     }
                     if (markpr_is_disc_changed)
                     {
                         Sql_Columns += "markpr_is_disc,";
-                        Sql_Values += "N'" + markpr_is_disc.ToString() + "',";
+                        Sql_Values += (markpr_is_disc == null) ? "null," : ("N'" + markpr_is_disc.ToString() + "',");
                     }
                     if (markpr_price_before_disc_changed)
                     {
                         Sql_Columns += "markpr_price_before_disc,";
-                        Sql_Values += "N'" + markpr_price_before_disc.ToString() + "',";
+                        Sql_Values += (markpr_price_before_disc == null) ? "null," : ("N'" + markpr_price_before_disc.ToString() + "',");
                     }
                     if (markpr_expiry_date_changed)
                     {
                         Sql_Columns += "markpr_expiry_date,";
-                        Sql_Values += "N'" + markpr_expiry_date.ToString() + "',";
+                        Sql_Values += (markpr_expiry_date == null) ? "null," : ("N'" + markpr_expiry_date.ToString() + "',");
                     }
                     if (markpr_status_changed)
                     {
                         Sql_Columns += "markpr_status,";
-                        Sql_Values += "N'" + markpr_status.ToString() + "',";
+                        Sql_Values += (markpr_status == null) ? "null," : ("N'" + markpr_status.ToString() + "',");
                     }
                     if (markpr_p_id_changed)
                     {
                         Sql_Columns += "markpr_p_id,";
-                        Sql_Values += "N'" + markpr_p_id.ToString() + "',";
+                        Sql_Values += (markpr_p_id == null) ? "null," : ("N'" + markpr_p_id.ToString() + "',");
                     }
                     if (markpr_prf_id_changed)
                     {
                         Sql_Columns += "markpr_prf_id,";
-                        Sql_Values += "N'" + markpr_prf_id.ToString() + "',";
+                        Sql_Values += (markpr_prf_id == null) ? "null," : ("N'" + markpr_prf_id.ToString() + "',");
                     }
                     if (markpr_location_id_changed)
                     {
                         Sql_Columns += "markpr_location_id,";
-                        Sql_Values += "N'" + markpr_location_id.ToString() + "',";
+                        Sql_Values += (markpr_location_id == null) ? "null," : ("N'" + markpr_location_id.ToString() + "',");
                     }
                     if (Sql_Columns == "")
                         return true;
@@ -248,47 +248,47 @@
                     if (markpr_updated_date_changed)
                     {
                         Sql_Columns += "markpr_updated_date,";
-                        Sql_Values += "N'" + markpr_updated_date.ToString() + "',";
+                        Sql_Values += (markpr_updated_date == null) ? "null," : ("N'" + markpr_updated_date.ToString() + "',");
                     }
                     if (markpr_current_price_changed)
                     {
                         Sql_Columns += "markpr_current_price,";
-                        Sql_Values += "N'" + markpr_current_price.ToString() + "',";
+                        Sql_Values += (markpr_current_price == null) ? "null," : ("N'" + markpr_current_price.ToString() + "',");
                     }
                     if (markpr_is_disc_changed)
                     {
                         Sql_Columns += "markpr_is_disc,";
-                        Sql_Values += "N'" + markpr_is_disc.ToString() + "',";
+                        Sql_Values += (markpr_is_disc == null) ? "null," : ("N'" + markpr_is_disc.ToString() + "',");
                     }
                     if (markpr_price_before_disc_changed)
                     {
                         Sql_Columns += "markpr_price_before_disc,";
-                        Sql_Values += "N'" + markpr_price_before_disc.ToString() + "',";
+                        Sql_Values += (markpr_price_before_disc == null) ? "null," : ("N'" + markpr_price_before_disc.ToString() + "',");
                     }
                     if (markpr_expiry_date_changed)
                     {
                         Sql_Columns += "markpr_expiry_date,";
-                        Sql_Values += "N'" + markpr_expiry_date.ToString() + "',";
+                        Sql_Values += (markpr_expiry_date == null) ? "null," : ("N'" + markpr_expiry_date.ToString() + "',");
                     }
                     if (markpr_status_changed)
                     {
                         Sql_Columns += "markpr_status,";
-                        Sql_Values += "N'" + markpr_status.ToString() + "',";
+                        Sql_Values += (markpr_status == null) ? "null," : ("N'" + markpr_status.ToString() + "',");
                     }
                     if (markpr_p_id_changed)
                     {
                         Sql_Columns += "markpr_p_id,";
-                        Sql_Values += "N'" + markpr_p_id.ToString() + "',";
+                        Sql_Values += (markpr_p_id == null) ? "null," : ("N'" + markpr_p_id.ToString() + "',");
                     }
                     if (markpr_prf_id_changed)
                     {
                         Sql_Columns += "markpr_prf_id,";
-                        Sql_Values += "N'" + markpr_prf_id.ToString() + "',";
+                        Sql_Values += (markpr_prf_id == null) ? "null," : ("N'" + markpr_prf_id.ToString() + "',");
                     }
                     if (markpr_location_id_changed)
                     {
                         Sql_Columns += "markpr_location_id,";
-                        Sql_Values += "N'" + markpr_location_id.ToString() + "',";
+                        Sql_Values += (markpr_location_id == null) ? "null," : ("N'" + markpr_location_id.ToString() + "',");
                     }
                     if (Sql_Columns == "")
                         return true;
