@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using GenericDBEngine;
@@ -342,22 +343,22 @@ public static partial class ClsFenmevik
 					if (mpi_p_price_changed == true)
 					{
 						fieldNames += "mpi_p_price,";
-						fieldValues += "N'" + mpi_p_price + "',";
+						fieldValues += mpi_p_price == null ? "NULL," : "N'" + mpi_p_price + "',";
 					}
 					if (mpi_Creation_date_changed == true)
 					{
 						fieldNames += "mpi_Creation_date,";
-						fieldValues += "N'" + mpi_Creation_date + "',";
+						fieldValues += mpi_Creation_date == null ? "NULL," : "N'" + ((DateTime)mpi_Creation_date).ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
 					}
 					if (mpi_Last_updatedate_changed == true)
 					{
 						fieldNames += "mpi_Last_updatedate,";
-						fieldValues += "N'" + mpi_Last_updatedate + "',";
+						fieldValues += mpi_Last_updatedate == null ? "NULL," : "N'" + ((DateTime)mpi_Last_updatedate).ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
 					}
 					if (mpi_discount_price_changed == true)
 					{
 						fieldNames += "mpi_discount_price,";
-						fieldValues += "N'" + mpi_discount_price + "',";
+						fieldValues += mpi_discount_price == null ? "NULL," : "N'" + mpi_discount_price + "',";
 					}
 					if (mpi_status_changed == true)
 					{
@@ -441,22 +442,22 @@ public static partial class ClsFenmevik
 					if (mpi_p_price_changed == true)
 					{
 						fieldNames += "mpi_p_price,";
-						fieldValues += "N'" + mpi_p_price + "',";
+						fieldValues += mpi_p_price == null ? "NULL," : "N'" + mpi_p_price + "',";
 					}
 					if (mpi_Creation_date_changed == true)
 					{
 						fieldNames += "mpi_Creation_date,";
-						fieldValues += "N'" + mpi_Creation_date + "',";
+						fieldValues += mpi_Creation_date == null ? "NULL," : "N'" + ((DateTime)mpi_Creation_date).ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
 					}
 					if (mpi_Last_updatedate_changed == true)
 					{
 						fieldNames += "mpi_Last_updatedate,";
-						fieldValues += "N'" + mpi_Last_updatedate + "',";
+						fieldValues += mpi_Last_updatedate == null ? "NULL," : "N'" + ((DateTime)mpi_Last_updatedate).ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
 					}
 					if (mpi_discount_price_changed == true)
 					{
 						fieldNames += "mpi_discount_price,";
-						fieldValues += "N'" + mpi_discount_price + "',";
+						fieldValues += mpi_discount_price == null ? "NULL," : "N'" + mpi_discount_price + "',";
 					}
 					if (mpi_status_changed == true)
 					{

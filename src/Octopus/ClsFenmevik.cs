@@ -61,14 +61,14 @@
                             updates += "mpi_Creation_date=null,";
                         }
                         else
-                            updates += "mpi_Creation_date=N'" + mpi_Creation_date + "',";
+                            updates += "mpi_Creation_date=N'" + mpi_Creation_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     if (mpi_Last_updatedate_changed)
                         if (mpi_Last_updatedate == null)
                         {
                             updates += "mpi_Last_updatedate=null,";
                         }
                         else
-                            updates += "mpi_Last_updatedate=N'" + mpi_Last_updatedate + "',";
+                            updates += "mpi_Last_updatedate=N'" + mpi_Last_updatedate.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     if (mpi_discount_price_changed)
                         if (mpi_discount_price == null)
                         {
@@ -181,14 +181,14 @@
                             updates += "mpi_Creation_date=null,";
                         }
                         else
-                            updates += "mpi_Creation_date=N'" + mpi_Creation_date + "',";
+                            updates += "mpi_Creation_date=N'" + mpi_Creation_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     if (mpi_Last_updatedate_changed)
                         if (mpi_Last_updatedate == null)
                         {
                             updates += "mpi_Last_updatedate=null,";
                         }
                         else
-                            updates += "mpi_Last_updatedate=N'" + mpi_Last_updatedate + "',";
+                            updates += "mpi_Last_updatedate=N'" + mpi_Last_updatedate.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     if (mpi_discount_price_changed)
                         if (mpi_discount_price == null)
                         {
