@@ -85,7 +85,10 @@ public static partial class ClsFenmevik
 						
 					}
 					else
+					{
+						reader.Close();
 						throw new Exception("Record not found");
+					}
 					reader.Close();
 					return true;
 				}
@@ -462,11 +465,11 @@ public static partial class ClsFenmevik
 			try
 			{
 				if (search_log_user_id_changed) {strCol += "search_log_user_id,"; strVal += "N'" + search_log_user_id.ToString() + "',";}
-				if (search_log_word_changed) {strCol += "search_log_word,"; strVal += "N'" + search_log_word?.Replace("'", "''") + "',";}
-				if (search_log_date_changed) {strCol += "search_log_date,"; strVal += "N'" + search_log_date.ToString() + "',";}
-				if (search_log_category_id_changed) {strCol += "search_log_category_id,"; strVal += "N'" + search_log_category_id.ToString() + "',";}
-				if (search_log_brand_id_changed) {strCol += "search_log_brand_id,"; strVal += "N'" + search_log_brand_id.ToString() + "',";}
-				if (search_log_status_changed) {strCol += "search_log_status,"; strVal += "N'" + search_log_status.ToString() + "',";}
+				if (search_log_word_changed) {strCol += "search_log_word,"; strVal += (search_log_word == null) ? "null," : "N'" + search_log_word.Replace("'", "''") + "',";}
+				if (search_log_date_changed) {strCol += "search_log_date,"; strVal += "N'" + search_log_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";}
+				if (search_log_category_id_changed) {strCol += "search_log_category_id,"; strVal += (search_log_category_id == null) ? "null," : "N'" + search_log_category_id.ToString() + "',";}
+				if (search_log_brand_id_changed) {strCol += "search_log_brand_id,"; strVal += (search_log_brand_id == null) ? "null," : "N'" + search_log_brand_id.ToString() + "',";}
+				if (search_log_status_changed) {strCol += "search_log_status,"; strVal += (search_log_status == null) ? "null," : "N'" + search_log_status.ToString() + "',";}
 
 				if (strCol=="") return true;
 				strCol = strCol.Substring(0, strCol.Length-1);
@@ -496,7 +499,7 @@ public static partial class ClsFenmevik
 					else
 						Replicate(str, parameters);
 				}
-				if (!sqlEngine.GetTopRecordID("[AllUserSearchLogs]", "search_log_identity", ref df_search_log_identity)) throw new Exception ("Error in Add function, can't read id");
+				if (parameters.Count!=0 && !sqlEngine.GetTopRecordID("[AllUserSearchLogs]", "search_log_identity", ref df_search_log_identity)) throw new Exception ("Error in Add function, can't read id");
 			    return true;
 			}
 			catch (Exception e)
@@ -524,11 +527,11 @@ public static partial class ClsFenmevik
 			{            			
 
 				if (search_log_user_id_changed) {strCol += "search_log_user_id,"; strVal += "N'" + search_log_user_id.ToString() + "',";}
-				if (search_log_word_changed) {strCol += "search_log_word,"; strVal += "N'" + search_log_word?.Replace("'", "''") + "',";}
-				if (search_log_date_changed) {strCol += "search_log_date,"; strVal += "N'" + search_log_date.ToString() + "',";}
-				if (search_log_category_id_changed) {strCol += "search_log_category_id,"; strVal += "N'" + search_log_category_id.ToString() + "',";}
-				if (search_log_brand_id_changed) {strCol += "search_log_brand_id,"; strVal += "N'" + search_log_brand_id.ToString() + "',";}
-				if (search_log_status_changed) {strCol += "search_log_status,"; strVal += "N'" + search_log_status.ToString() + "',";}
+				if (search_log_word_changed) {strCol += "search_log_word,"; strVal += (search_log_word == null) ? "null," : "N'" + search_log_word.Replace("'", "''") + "',";}
+				if (search_log_date_changed) {strCol += "search_log_date,"; strVal += "N'" + search_log_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";}
+				if (search_log_category_id_changed) {strCol += "search_log_category_id,"; strVal += (search_log_category_id == null) ? "null," : "N'" + search_log_category_id.ToString() + "',";}
+				if (search_log_brand_id_changed) {strCol += "search_log_brand_id,"; strVal += (search_log_brand_id == null) ? "null," : "N'" + search_log_brand_id.ToString() + "',";}
+				if (search_log_status_changed) {strCol += "search_log_status,"; strVal += (search_log_status == null) ? "null," : "N'" + search_log_status.ToString() + "',";}
 
 				if (strCol=="") return true;
 				strCol = strCol.Substring(0, strCol.Length-1);
@@ -648,7 +651,7 @@ public static partial class ClsFenmevik
 				}
 				if (search_log_date_changed)
 				{
-					tmpVal += "search_log_date=N'" + df_search_log_date.ToString() + "',";
+					tmpVal += "search_log_date=N'" + df_search_log_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 				}
 				if (search_log_category_id_changed)
 				{
@@ -756,7 +759,7 @@ public static partial class ClsFenmevik
 				}
 				if (search_log_date_changed)
 				{
-					tmpVal += "search_log_date=N'" + df_search_log_date.ToString() + "',";
+					tmpVal += "search_log_date=N'" + df_search_log_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 				}
 				if (search_log_category_id_changed)
 				{
