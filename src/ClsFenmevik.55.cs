@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Windows.Forms;
 using GenericDBEngine;
 
@@ -224,17 +225,17 @@ public static partial class ClsFenmevik
 			if( page_subcateg_id_changed )
 			{
 				colL += "page_subcateg_id,";
-				colR += "N'"+ page_subcateg_id.ToString () + "',";
+				colR += (page_subcateg_id == null ? "null," : "N'"+ page_subcateg_id.ToString () + "',");
 			}
 			if( page_categ_id_changed )
 			{
 				colL += "page_categ_id,";
-				colR += "N'"+ page_categ_id.ToString () + "',";
+				colR += (page_categ_id == null ? "null," : "N'"+ page_categ_id.ToString () + "',");
 			}
 			if( page_update_date_changed )
 			{
 				colL += "page_update_date,";
-				colR += "N'"+ page_update_date.ToString () + "',";
+				colR += (page_update_date == null ? "null," : "N'"+ page_update_date.Value.ToString ("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture) + "',");
 			}
 
 			if(colL == "") return true;
@@ -299,17 +300,17 @@ public static partial class ClsFenmevik
             if( page_subcateg_id_changed )
             {
                 colL += "page_subcateg_id,";
-                colR += "N'"+ page_subcateg_id.ToString () + "',";
+                colR += (page_subcateg_id == null ? "null," : "N'"+ page_subcateg_id.ToString () + "',");
             }
             if( page_categ_id_changed )
             {
                 colL += "page_categ_id,";
-                colR += "N'"+ page_categ_id.ToString () + "',";
+                colR += (page_categ_id == null ? "null," : "N'"+ page_categ_id.ToString () + "',");
             }
             if( page_update_date_changed )
             {
                 colL += "page_update_date,";
-                colR += "N'"+ page_update_date.ToString () + "',";
+                colR += (page_update_date == null ? "null," : "N'"+ page_update_date.Value.ToString ("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture) + "',");
             }
       
             if(colL == "")
@@ -456,7 +457,7 @@ public static partial class ClsFenmevik
 				}
 				else
 				{
-					colStr += "page_update_date=N'"+ df_page_update_date.ToString () + "',";
+					colStr += "page_update_date=N'"+ df_page_update_date.Value.ToString ("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
 				}
 			}
 			if( colStr == "")
@@ -559,7 +560,7 @@ public static partial class ClsFenmevik
 				}
 				else
 				{
-					colStr += "page_update_date=N'"+ df_page_update_date.ToString () + "',";
+					colStr += "page_update_date=N'"+ df_page_update_date.Value.ToString ("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
 				}
 			}
 			if( colStr == "")
