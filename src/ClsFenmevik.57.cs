@@ -208,11 +208,10 @@ public static partial class ClsFenmevik
                         Product.p_IDinSite = null;
                     Product.oldData.p_IDinSite = Product.p_IDinSite;
 
-                    // Dates also round-trip through text, so they parse under the current
-                    // culture's date format, and any fraction of a second finer than that text
-                    // shows is lost.
+                    // Dates are converted from the column value itself rather than through text,
+                    // so any fraction of a second is kept.
                     if (!Convert.IsDBNull(dr["p_last_ipdate_date"]))
-                        Product.p_last_ipdate_date = Convert.ToDateTime(dr["p_last_ipdate_date"].ToString());
+                        Product.p_last_ipdate_date = Convert.ToDateTime(dr["p_last_ipdate_date"]);
                     else
                         Product.p_last_ipdate_date = null;
                     Product.oldData.p_last_ipdate_date = Product.p_last_ipdate_date;
@@ -300,13 +299,13 @@ public static partial class ClsFenmevik
                     Product.oldData.p_pricebefore_discount = Product.p_pricebefore_discount;
 
                     if (!Convert.IsDBNull(dr["p_discount_startdate"]))
-                        Product.p_discount_startdate = Convert.ToDateTime(dr["p_discount_startdate"].ToString());
+                        Product.p_discount_startdate = Convert.ToDateTime(dr["p_discount_startdate"]);
                     else
                         Product.p_discount_startdate = null;
                     Product.oldData.p_discount_startdate = Product.p_discount_startdate;
 
                     if (!Convert.IsDBNull(dr["p_discount_expirydate"]))
-                        Product.p_discount_expirydate = Convert.ToDateTime(dr["p_discount_expirydate"].ToString());
+                        Product.p_discount_expirydate = Convert.ToDateTime(dr["p_discount_expirydate"]);
                     else
                         Product.p_discount_expirydate = null;
                     Product.oldData.p_discount_expirydate = Product.p_discount_expirydate;

@@ -142,7 +142,7 @@ public static partial class ClsFenmevik
 					Product.oldData.p_IDinSite = Product.p_IDinSite;
 					if (!Convert.IsDBNull(reader["p_last_ipdate_date"]))
 					{
-						Product.p_last_ipdate_date = Convert.ToDateTime(reader["p_last_ipdate_date"].ToString());
+						Product.p_last_ipdate_date = Convert.ToDateTime(reader["p_last_ipdate_date"]);
 					}
 					else
 						Product.p_last_ipdate_date = null;
@@ -240,14 +240,14 @@ public static partial class ClsFenmevik
 					Product.oldData.p_pricebefore_discount = Product.p_pricebefore_discount;
 					if (!Convert.IsDBNull(reader["p_discount_startdate"]))
 					{
-						Product.p_discount_startdate = Convert.ToDateTime(reader["p_discount_startdate"].ToString());
+						Product.p_discount_startdate = Convert.ToDateTime(reader["p_discount_startdate"]);
 					}
 					else
 						Product.p_discount_startdate = null;
 					Product.oldData.p_discount_startdate = Product.p_discount_startdate;
 					if (!Convert.IsDBNull(reader["p_discount_expirydate"]))
 					{
-						Product.p_discount_expirydate = Convert.ToDateTime(reader["p_discount_expirydate"].ToString());
+						Product.p_discount_expirydate = Convert.ToDateTime(reader["p_discount_expirydate"]);
 					}
 					else
 						Product.p_discount_expirydate = null;

@@ -166,10 +166,9 @@ public static partial class ClsFenmevik
                             product.oldData.p_IDinSite = product.p_IDinSite;
                             if (!Convert.IsDBNull(dr["p_last_ipdate_date"]))
                             {
-                                // Dates go through their string form, so the culture's date format
-                                // must round-trip. A day/month order that fails to parse throws,
-                                // and the whole load returns false.
-                                product.p_last_ipdate_date = Convert.ToDateTime(dr["p_last_ipdate_date"].ToString());
+                                // Dates are converted from the column value itself rather than
+                                // through text, so any fraction of a second is kept.
+                                product.p_last_ipdate_date = Convert.ToDateTime(dr["p_last_ipdate_date"]);
                             }
                             else
                                 product.p_last_ipdate_date = null;
@@ -269,14 +268,14 @@ public static partial class ClsFenmevik
                             product.oldData.p_pricebefore_discount = product.p_pricebefore_discount;
                             if (!Convert.IsDBNull(dr["p_discount_startdate"]))
                             {
-                                product.p_discount_startdate = Convert.ToDateTime(dr["p_discount_startdate"].ToString());
+                                product.p_discount_startdate = Convert.ToDateTime(dr["p_discount_startdate"]);
                             }
                             else
                                 product.p_discount_startdate = null;
                             product.oldData.p_discount_startdate = product.p_discount_startdate;
                             if (!Convert.IsDBNull(dr["p_discount_expirydate"]))
                             {
-                                product.p_discount_expirydate = Convert.ToDateTime(dr["p_discount_expirydate"].ToString());
+                                product.p_discount_expirydate = Convert.ToDateTime(dr["p_discount_expirydate"]);
                             }
                             else
                                 product.p_discount_expirydate = null;

@@ -133,7 +133,7 @@ public static partial class ClsFenmevik
                     Product.oldData.p_IDinSite = Product.p_IDinSite;
 
                     if (!Convert.IsDBNull(r["p_last_ipdate_date"]))
-                        Product.p_last_ipdate_date = Convert.ToDateTime(r["p_last_ipdate_date"].ToString());
+                        Product.p_last_ipdate_date = Convert.ToDateTime(r["p_last_ipdate_date"]);
                     else
                         Product.p_last_ipdate_date = null;
                     Product.oldData.p_last_ipdate_date = Product.p_last_ipdate_date;
@@ -217,13 +217,13 @@ public static partial class ClsFenmevik
                     Product.oldData.p_pricebefore_discount = Product.p_pricebefore_discount;
 
                     if (!Convert.IsDBNull(r["p_discount_startdate"]))
-                        Product.p_discount_startdate = Convert.ToDateTime(r["p_discount_startdate"].ToString());
+                        Product.p_discount_startdate = Convert.ToDateTime(r["p_discount_startdate"]);
                     else
                         Product.p_discount_startdate = null;
                     Product.oldData.p_discount_startdate = Product.p_discount_startdate;
 
                     if (!Convert.IsDBNull(r["p_discount_expirydate"]))
-                        Product.p_discount_expirydate = Convert.ToDateTime(r["p_discount_expirydate"].ToString());
+                        Product.p_discount_expirydate = Convert.ToDateTime(r["p_discount_expirydate"]);
                     else
                         Product.p_discount_expirydate = null;
                     Product.oldData.p_discount_expirydate = Product.p_discount_expirydate;
@@ -368,7 +368,7 @@ public static partial class ClsFenmevik
                         oldData.p_IDinSite = p_IDinSite;
 
                         if (!Convert.IsDBNull(r["p_last_ipdate_date"]))
-                            p_last_ipdate_date = Convert.ToDateTime(r["p_last_ipdate_date"].ToString());
+                            p_last_ipdate_date = Convert.ToDateTime(r["p_last_ipdate_date"]);
                         else
                             p_last_ipdate_date = null;
                         oldData.p_last_ipdate_date = p_last_ipdate_date;
@@ -452,13 +452,13 @@ public static partial class ClsFenmevik
                         oldData.p_pricebefore_discount = p_pricebefore_discount;
 
                         if (!Convert.IsDBNull(r["p_discount_startdate"]))
-                            p_discount_startdate = Convert.ToDateTime(r["p_discount_startdate"].ToString());
+                            p_discount_startdate = Convert.ToDateTime(r["p_discount_startdate"]);
                         else
                             p_discount_startdate = null;
                         oldData.p_discount_startdate = p_discount_startdate;
 
                         if (!Convert.IsDBNull(r["p_discount_expirydate"]))
-                            p_discount_expirydate = Convert.ToDateTime(r["p_discount_expirydate"].ToString());
+                            p_discount_expirydate = Convert.ToDateTime(r["p_discount_expirydate"]);
                         else
                             p_discount_expirydate = null;
                         oldData.p_discount_expirydate = p_discount_expirydate;
