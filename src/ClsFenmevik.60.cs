@@ -5,6 +5,7 @@ using System.Collections;
 using System.IO;
 using System.Windows.Forms;
 using System.Data;
+using System.Globalization;
 
 public static partial class ClsFenmevik
 {
@@ -148,7 +149,7 @@ public static partial class ClsFenmevik
                         tempClsProduct.oldData.p_IDinSite = tempClsProduct.p_IDinSite;
 						if (!Convert.IsDBNull(tempDataReader["p_last_ipdate_date"]))
                         {
-                            tempClsProduct.p_last_ipdate_date = Convert.ToDateTime(tempDataReader["p_last_ipdate_date"].ToString());
+                            tempClsProduct.p_last_ipdate_date = Convert.ToDateTime(tempDataReader["p_last_ipdate_date"]);
                         }
                         else
                             tempClsProduct.p_last_ipdate_date = null;
@@ -246,14 +247,14 @@ public static partial class ClsFenmevik
                         tempClsProduct.oldData.p_pricebefore_discount = tempClsProduct.p_pricebefore_discount;
 						if (!Convert.IsDBNull(tempDataReader["p_discount_startdate"]))
                         {
-                            tempClsProduct.p_discount_startdate = Convert.ToDateTime(tempDataReader["p_discount_startdate"].ToString());
+                            tempClsProduct.p_discount_startdate = Convert.ToDateTime(tempDataReader["p_discount_startdate"]);
                         }
                         else
                             tempClsProduct.p_discount_startdate = null;
                         tempClsProduct.oldData.p_discount_startdate = tempClsProduct.p_discount_startdate;
 						if (!Convert.IsDBNull(tempDataReader["p_discount_expirydate"]))
                         {
-                            tempClsProduct.p_discount_expirydate = Convert.ToDateTime(tempDataReader["p_discount_expirydate"].ToString());
+                            tempClsProduct.p_discount_expirydate = Convert.ToDateTime(tempDataReader["p_discount_expirydate"]);
                         }
                         else
                             tempClsProduct.p_discount_expirydate = null;
@@ -370,7 +371,7 @@ public static partial class ClsFenmevik
                 }
                 if (p_price_changed) {
                     colPart += "p_price,";
-                    valPart += "N'" + p_price.ToString() + "',";
+                    valPart += p_price == null ? "NULL," : "N'" + p_price.Value.ToString(CultureInfo.InvariantCulture) + "',";
                 }
                 if (P_priceString_changed) {
                     colPart += "P_priceString,";
@@ -418,7 +419,7 @@ public static partial class ClsFenmevik
                 }
                 if (p_last_ipdate_date_changed) {
                     colPart += "p_last_ipdate_date,";
-                    valPart += "N'" + p_last_ipdate_date.ToString() + "',";
+                    valPart += p_last_ipdate_date == null ? "NULL," : "N'" + p_last_ipdate_date.Value.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                 }
                 if (p_status_changed) {
                     colPart += "p_status,";
@@ -470,15 +471,15 @@ public static partial class ClsFenmevik
                 }
                 if (p_pricebefore_discount_changed) {
                     colPart += "p_pricebefore_discount,";
-                    valPart += "N'" + p_pricebefore_discount.ToString() + "',";
+                    valPart += p_pricebefore_discount == null ? "NULL," : "N'" + p_pricebefore_discount.Value.ToString(CultureInfo.InvariantCulture) + "',";
                 }
                 if (p_discount_startdate_changed) {
                     colPart += "p_discount_startdate,";
-                    valPart += "N'" + p_discount_startdate.ToString() + "',";
+                    valPart += p_discount_startdate == null ? "NULL," : "N'" + p_discount_startdate.Value.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                 }
                 if (p_discount_expirydate_changed) {
                     colPart += "p_discount_expirydate,";
-                    valPart += "N'" + p_discount_expirydate.ToString() + "',";
+                    valPart += p_discount_expirydate == null ? "NULL," : "N'" + p_discount_expirydate.Value.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                 }
                 if (p_discount_priceString_changed) {
                     colPart += "p_discount_priceString,";
@@ -572,7 +573,7 @@ public static partial class ClsFenmevik
                 }
                 if (p_price_changed) {
                     colPart += "p_price,";
-                    valPart += "N'" + p_price.ToString() + "',";
+                    valPart += p_price == null ? "NULL," : "N'" + p_price.Value.ToString(CultureInfo.InvariantCulture) + "',";
                 }
                 if (P_priceString_changed) {
                     colPart += "P_priceString,";
@@ -620,7 +621,7 @@ public static partial class ClsFenmevik
                 }
                 if (p_last_ipdate_date_changed) {
                     colPart += "p_last_ipdate_date,";
-                    valPart += "N'" + p_last_ipdate_date.ToString() + "',";
+                    valPart += p_last_ipdate_date == null ? "NULL," : "N'" + p_last_ipdate_date.Value.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                 }
                 if (p_status_changed) {
                     colPart += "p_status,";
@@ -672,15 +673,15 @@ public static partial class ClsFenmevik
                 }
                 if (p_pricebefore_discount_changed) {
                     colPart += "p_pricebefore_discount,";
-                    valPart += "N'" + p_pricebefore_discount.ToString() + "',";
+                    valPart += p_pricebefore_discount == null ? "NULL," : "N'" + p_pricebefore_discount.Value.ToString(CultureInfo.InvariantCulture) + "',";
                 }
                 if (p_discount_startdate_changed) {
                     colPart += "p_discount_startdate,";
-                    valPart += "N'" + p_discount_startdate.ToString() + "',";
+                    valPart += p_discount_startdate == null ? "NULL," : "N'" + p_discount_startdate.Value.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                 }
                 if (p_discount_expirydate_changed) {
                     colPart += "p_discount_expirydate,";
-                    valPart += "N'" + p_discount_expirydate.ToString() + "',";
+                    valPart += p_discount_expirydate == null ? "NULL," : "N'" + p_discount_expirydate.Value.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                 }
                 if (p_discount_priceString_changed) {
                     colPart += "p_discount_priceString,";

@@ -121,10 +121,10 @@ public static partial class ClsFenmevik
                 if (p_title_eng_changed) { if (df_p_title_eng == null) uUpdateText += "p_title_eng=null,"; else { uParam = new SqlParameter("@p_title_eng", df_p_title_eng); uParamCol.Add(uParam); uUpdateText += "p_title_eng=@p_title_eng,"; } }
                 if (p_title_ar_changed) { if (df_p_title_ar == null) uUpdateText += "p_title_ar=null,"; else { uParam = new SqlParameter("@p_title_ar", df_p_title_ar); uParamCol.Add(uParam); uUpdateText += "p_title_ar=@p_title_ar,"; } }
                 if (p_code_changed) { if (df_p_code == null) uUpdateText += "p_code=null,"; else { uParam = new SqlParameter("@p_code", df_p_code); uParamCol.Add(uParam); uUpdateText += "p_code=@p_code,"; } }
-                // Numeric and date columns are inlined as N'...' text from ToString, and the
-                // server converts that text to the column type. For example, a price of 12.5 gives
-                // "p_price=N'12.5'," under a culture that uses a dot as the decimal separator.
-                if (p_price_changed) { if (df_p_price == null) uUpdateText += "p_price=null,"; else uUpdateText += "p_price=N'" + df_p_price.ToString() + "',"; }
+                // Numeric and date columns are inlined as N'...' text, and the server converts
+                // that text to the column type. For example, a price of 12.5 gives
+                // "p_price=N'12.5',"; decimals and dates are written in invariant form.
+                if (p_price_changed) { if (df_p_price == null) uUpdateText += "p_price=null,"; else uUpdateText += "p_price=N'" + df_p_price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',"; }
                 if (P_priceString_changed) { if (df_P_priceString == null) uUpdateText += "P_priceString=null,"; else { uParam = new SqlParameter("@P_priceString", df_P_priceString); uParamCol.Add(uParam); uUpdateText += "P_priceString=@P_priceString,"; } }
                 if (p_url_changed) { if (df_p_url == null) uUpdateText += "p_url=null,"; else { uParam = new SqlParameter("@p_url", df_p_url); uParamCol.Add(uParam); uUpdateText += "p_url=@p_url,"; } }
                 if (p_subcateg_id_changed) { if (df_p_subcateg_id == null) uUpdateText += "p_subcateg_id=null,"; else uUpdateText += "p_subcateg_id=N'" + df_p_subcateg_id.ToString() + "',"; }
@@ -136,9 +136,9 @@ public static partial class ClsFenmevik
                 if (p_SKU_changed) { if (df_p_SKU == null) uUpdateText += "p_SKU=null,"; else { uParam = new SqlParameter("@p_SKU", df_p_SKU); uParamCol.Add(uParam); uUpdateText += "p_SKU=@p_SKU,"; } }
                 if (p_Model_changed) { if (df_p_Model == null) uUpdateText += "p_Model=null,"; else { uParam = new SqlParameter("@p_Model", df_p_Model); uParamCol.Add(uParam); uUpdateText += "p_Model=@p_Model,"; } }
                 if (p_IDinSite_changed) { if (df_p_IDinSite == null) uUpdateText += "p_IDinSite=null,"; else uUpdateText += "p_IDinSite=N'" + df_p_IDinSite.ToString() + "',"; }
-                // The date text here is DateTime.ToString in the current culture, so the server
-                // must be able to read that format.
-                if (p_last_ipdate_date_changed) { if (df_p_last_ipdate_date == null) uUpdateText += "p_last_ipdate_date=null,"; else uUpdateText += "p_last_ipdate_date=N'" + df_p_last_ipdate_date.ToString() + "',"; }
+                // The date text here is ISO 8601, which the server reads the same under every
+                // date format setting.
+                if (p_last_ipdate_date_changed) { if (df_p_last_ipdate_date == null) uUpdateText += "p_last_ipdate_date=null,"; else uUpdateText += "p_last_ipdate_date=N'" + df_p_last_ipdate_date.Value.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',"; }
                 if (p_status_changed) { if (df_p_status == null) uUpdateText += "p_status=null,"; else uUpdateText += "p_status=N'" + df_p_status.ToString() + "',"; }
                 if (p_ChkDifferentItem_changed) { if (df_p_ChkDifferentItem == null) uUpdateText += "p_ChkDifferentItem=null,"; else { uParam = new SqlParameter("@p_ChkDifferentItem", df_p_ChkDifferentItem); uParamCol.Add(uParam); uUpdateText += "p_ChkDifferentItem=@p_ChkDifferentItem,"; } }
                 if (p_market_id_changed) { if (df_p_market_id == null) uUpdateText += "p_market_id=null,"; else uUpdateText += "p_market_id=N'" + df_p_market_id.ToString() + "',"; }
@@ -151,9 +151,9 @@ public static partial class ClsFenmevik
                 if (p_seller_en_changed) { if (df_p_seller_en == null) uUpdateText += "p_seller_en=null,"; else { uParam = new SqlParameter("@p_seller_en", df_p_seller_en); uParamCol.Add(uParam); uUpdateText += "p_seller_en=@p_seller_en,"; } }
                 if (p_seller_ar_changed) { if (df_p_seller_ar == null) uUpdateText += "p_seller_ar=null,"; else { uParam = new SqlParameter("@p_seller_ar", df_p_seller_ar); uParamCol.Add(uParam); uUpdateText += "p_seller_ar=@p_seller_ar,"; } }
                 if (p_Is_shiped_changed) { if (df_p_Is_shiped == null) uUpdateText += "p_Is_shiped=null,"; else uUpdateText += "p_Is_shiped=N'" + df_p_Is_shiped.ToString() + "',"; }
-                if (p_pricebefore_discount_changed) { if (df_p_pricebefore_discount == null) uUpdateText += "p_pricebefore_discount=null,"; else uUpdateText += "p_pricebefore_discount=N'" + df_p_pricebefore_discount.ToString() + "',"; }
-                if (p_discount_startdate_changed) { if (df_p_discount_startdate == null) uUpdateText += "p_discount_startdate=null,"; else uUpdateText += "p_discount_startdate=N'" + df_p_discount_startdate.ToString() + "',"; }
-                if (p_discount_expirydate_changed) { if (df_p_discount_expirydate == null) uUpdateText += "p_discount_expirydate=null,"; else uUpdateText += "p_discount_expirydate=N'" + df_p_discount_expirydate.ToString() + "',"; }
+                if (p_pricebefore_discount_changed) { if (df_p_pricebefore_discount == null) uUpdateText += "p_pricebefore_discount=null,"; else uUpdateText += "p_pricebefore_discount=N'" + df_p_pricebefore_discount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',"; }
+                if (p_discount_startdate_changed) { if (df_p_discount_startdate == null) uUpdateText += "p_discount_startdate=null,"; else uUpdateText += "p_discount_startdate=N'" + df_p_discount_startdate.Value.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',"; }
+                if (p_discount_expirydate_changed) { if (df_p_discount_expirydate == null) uUpdateText += "p_discount_expirydate=null,"; else uUpdateText += "p_discount_expirydate=N'" + df_p_discount_expirydate.Value.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',"; }
                 if (p_discount_priceString_changed) { if (df_p_discount_priceString == null) uUpdateText += "p_discount_priceString=null,"; else { uParam = new SqlParameter("@p_discount_priceString", df_p_discount_priceString); uParamCol.Add(uParam); uUpdateText += "p_discount_priceString=@p_discount_priceString,"; } }
                 // With no changed flags, nothing is sent and oldData, the flags and replication
                 // are all left untouched.
@@ -270,7 +270,7 @@ public static partial class ClsFenmevik
                 if (p_title_eng_changed) { if (df_p_title_eng == null) uUpdateText += "p_title_eng=null,"; else { uParam = new SqlParameter("@p_title_eng", df_p_title_eng); uParamCol.Add(uParam); uUpdateText += "p_title_eng=@p_title_eng,"; } }
                 if (p_title_ar_changed) { if (df_p_title_ar == null) uUpdateText += "p_title_ar=null,"; else { uParam = new SqlParameter("@p_title_ar", df_p_title_ar); uParamCol.Add(uParam); uUpdateText += "p_title_ar=@p_title_ar,"; } }
                 if (p_code_changed) { if (df_p_code == null) uUpdateText += "p_code=null,"; else { uParam = new SqlParameter("@p_code", df_p_code); uParamCol.Add(uParam); uUpdateText += "p_code=@p_code,"; } }
-                if (p_price_changed) { if (df_p_price == null) uUpdateText += "p_price=null,"; else uUpdateText += "p_price=N'" + df_p_price.ToString() + "',"; }
+                if (p_price_changed) { if (df_p_price == null) uUpdateText += "p_price=null,"; else uUpdateText += "p_price=N'" + df_p_price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',"; }
                 if (P_priceString_changed) { if (df_P_priceString == null) uUpdateText += "P_priceString=null,"; else { uParam = new SqlParameter("@P_priceString", df_P_priceString); uParamCol.Add(uParam); uUpdateText += "P_priceString=@P_priceString,"; } }
                 if (p_url_changed) { if (df_p_url == null) uUpdateText += "p_url=null,"; else { uParam = new SqlParameter("@p_url", df_p_url); uParamCol.Add(uParam); uUpdateText += "p_url=@p_url,"; } }
                 if (p_subcateg_id_changed) { if (df_p_subcateg_id == null) uUpdateText += "p_subcateg_id=null,"; else uUpdateText += "p_subcateg_id=N'" + df_p_subcateg_id.ToString() + "',"; }
@@ -282,7 +282,7 @@ public static partial class ClsFenmevik
                 if (p_SKU_changed) { if (df_p_SKU == null) uUpdateText += "p_SKU=null,"; else { uParam = new SqlParameter("@p_SKU", df_p_SKU); uParamCol.Add(uParam); uUpdateText += "p_SKU=@p_SKU,"; } }
                 if (p_Model_changed) { if (df_p_Model == null) uUpdateText += "p_Model=null,"; else { uParam = new SqlParameter("@p_Model", df_p_Model); uParamCol.Add(uParam); uUpdateText += "p_Model=@p_Model,"; } }
                 if (p_IDinSite_changed) { if (df_p_IDinSite == null) uUpdateText += "p_IDinSite=null,"; else uUpdateText += "p_IDinSite=N'" + df_p_IDinSite.ToString() + "',"; }
-                if (p_last_ipdate_date_changed) { if (df_p_last_ipdate_date == null) uUpdateText += "p_last_ipdate_date=null,"; else uUpdateText += "p_last_ipdate_date=N'" + df_p_last_ipdate_date.ToString() + "',"; }
+                if (p_last_ipdate_date_changed) { if (df_p_last_ipdate_date == null) uUpdateText += "p_last_ipdate_date=null,"; else uUpdateText += "p_last_ipdate_date=N'" + df_p_last_ipdate_date.Value.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',"; }
                 if (p_status_changed) { if (df_p_status == null) uUpdateText += "p_status=null,"; else uUpdateText += "p_status=N'" + df_p_status.ToString() + "',"; }
                 if (p_ChkDifferentItem_changed) { if (df_p_ChkDifferentItem == null) uUpdateText += "p_ChkDifferentItem=null,"; else { uParam = new SqlParameter("@p_ChkDifferentItem", df_p_ChkDifferentItem); uParamCol.Add(uParam); uUpdateText += "p_ChkDifferentItem=@p_ChkDifferentItem,"; } }
                 if (p_market_id_changed) { if (df_p_market_id == null) uUpdateText += "p_market_id=null,"; else uUpdateText += "p_market_id=N'" + df_p_market_id.ToString() + "',"; }
@@ -295,9 +295,9 @@ public static partial class ClsFenmevik
                 if (p_seller_en_changed) { if (df_p_seller_en == null) uUpdateText += "p_seller_en=null,"; else { uParam = new SqlParameter("@p_seller_en", df_p_seller_en); uParamCol.Add(uParam); uUpdateText += "p_seller_en=@p_seller_en,"; } }
                 if (p_seller_ar_changed) { if (df_p_seller_ar == null) uUpdateText += "p_seller_ar=null,"; else { uParam = new SqlParameter("@p_seller_ar", df_p_seller_ar); uParamCol.Add(uParam); uUpdateText += "p_seller_ar=@p_seller_ar,"; } }
                 if (p_Is_shiped_changed) { if (df_p_Is_shiped == null) uUpdateText += "p_Is_shiped=null,"; else uUpdateText += "p_Is_shiped=N'" + df_p_Is_shiped.ToString() + "',"; }
-                if (p_pricebefore_discount_changed) { if (df_p_pricebefore_discount == null) uUpdateText += "p_pricebefore_discount=null,"; else uUpdateText += "p_pricebefore_discount=N'" + df_p_pricebefore_discount.ToString() + "',"; }
-                if (p_discount_startdate_changed) { if (df_p_discount_startdate == null) uUpdateText += "p_discount_startdate=null,"; else uUpdateText += "p_discount_startdate=N'" + df_p_discount_startdate.ToString() + "',"; }
-                if (p_discount_expirydate_changed) { if (df_p_discount_expirydate == null) uUpdateText += "p_discount_expirydate=null,"; else uUpdateText += "p_discount_expirydate=N'" + df_p_discount_expirydate.ToString() + "',"; }
+                if (p_pricebefore_discount_changed) { if (df_p_pricebefore_discount == null) uUpdateText += "p_pricebefore_discount=null,"; else uUpdateText += "p_pricebefore_discount=N'" + df_p_pricebefore_discount.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',"; }
+                if (p_discount_startdate_changed) { if (df_p_discount_startdate == null) uUpdateText += "p_discount_startdate=null,"; else uUpdateText += "p_discount_startdate=N'" + df_p_discount_startdate.Value.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',"; }
+                if (p_discount_expirydate_changed) { if (df_p_discount_expirydate == null) uUpdateText += "p_discount_expirydate=null,"; else uUpdateText += "p_discount_expirydate=N'" + df_p_discount_expirydate.Value.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',"; }
                 if (p_discount_priceString_changed) { if (df_p_discount_priceString == null) uUpdateText += "p_discount_priceString=null,"; else { uParam = new SqlParameter("@p_discount_priceString", df_p_discount_priceString); uParamCol.Add(uParam); uUpdateText += "p_discount_priceString=@p_discount_priceString,"; } }
                 // With nothing changed, nothing is queued, so the two lists stay aligned.
                 if (uUpdateText == "") return true;
