@@ -251,7 +251,10 @@ public static partial class ClsFenmevik
                         this.ResetChangesFlags();
                     }
                     else
+                    {
+                        tbl.Close();
                         throw new Exception("Record not found");
+                    }
 
                     tbl.Close();
                     return true;
