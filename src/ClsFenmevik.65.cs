@@ -621,7 +621,10 @@ public static partial class ClsFenmevik
 					ResetChangesFlags();
 				}
 				else
-					throw new Exception("Record not found");			
+				{
+					dr.Close();
+					throw new Exception("Record not found");
+				}
 
 				dr.Close();
 
