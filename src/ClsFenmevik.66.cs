@@ -313,7 +313,10 @@ public static partial class ClsFenmevik
                     if (productAttributesRdr.Read())
                         ReadFields(productAttributesRdr, this);
                     else
+                    {
+                        productAttributesRdr.Close();
                         throw new Exception("Record not found");
+                    }
 
                     productAttributesRdr.Close();
 
