@@ -473,7 +473,7 @@ public static partial class ClsFenmevik
                         // Reset changes flags
                         ResetChangesFlags();
                     }
-                    else throw new Exception("Record not found");
+                    else { dr.Close(); throw new Exception("Record not found"); }
                     dr.Close();
                     return true;
                 }
