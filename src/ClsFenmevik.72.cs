@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Collections;
+using System.Globalization;
 using System.Windows.Forms;
 using GenericDBEngine;
 
@@ -143,7 +144,7 @@ public static partial class ClsFenmevik
                 if (pl_uom_value_changed)
                 {
                     columns += "pl_uom_value,";
-                    columnsValues += "N'" + pl_uom_value.ToString() + "',";
+                    columnsValues += "N'" + Convert.ToString(pl_uom_value, CultureInfo.InvariantCulture) + "',";
                 }
                 if (pl_uom_luv_id_changed)
                 {
@@ -315,7 +316,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        setClauses += "pl_uom_value=N'" + df_pl_uom_value.ToString() + "',";
+                        setClauses += "pl_uom_value=N'" + Convert.ToString(df_pl_uom_value, CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 if (pl_uom_luv_id_changed)
@@ -474,7 +475,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        setClauses += "pl_uom_value=N'" + df_pl_uom_value.ToString() + "',";
+                        setClauses += "pl_uom_value=N'" + Convert.ToString(df_pl_uom_value, CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 if (pl_uom_luv_id_changed)

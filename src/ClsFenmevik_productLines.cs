@@ -858,7 +858,7 @@ public static partial class ClsFenmevik{
 				if(pl_uom_value_changed)
 				{
 					namePart += "pl_uom_value,";
-					valPart += "N'" + pl_uom_value+ "',";	
+					valPart += "N'" + Convert.ToString(pl_uom_value, System.Globalization.CultureInfo.InvariantCulture) + "',";	
 				}
 
 				if(pl_uom_luv_id_changed)
