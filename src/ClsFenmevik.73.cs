@@ -177,7 +177,10 @@ public static partial class ClsFenmevik
                     ResetChangesFlags();
                 }
                 else
+                {
+                    dr.Close();
                     throw new Exception("Record not found");
+                }
 
                 dr.Close();
                 return true;
@@ -479,7 +482,7 @@ public static partial class ClsFenmevik
                 if (rpl_date_changed)
                 {
                     sTemp2 = sTemp2 + "rpl_date,";
-                    sTemp1 = sTemp1 + "N'" + rpl_date.ToString() + "',";
+                    sTemp1 = sTemp1 + "N'" + rpl_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
                 if (rpl_status_changed)
                 {
@@ -551,7 +554,7 @@ public static partial class ClsFenmevik
                 if (rpl_date_changed)
                 {
                     sTemp2 = sTemp2 + "rpl_date,";
-                    sTemp1 = sTemp1 + "N'" + rpl_date.ToString() + "',";
+                    sTemp1 = sTemp1 + "N'" + rpl_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
                 if (rpl_status_changed)
                 {
@@ -677,7 +680,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        set = set + "rpl_date=N'" + df_rpl_date.ToString() + "',";
+                        set = set + "rpl_date=N'" + df_rpl_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 if (rpl_status_changed)
@@ -769,7 +772,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        set = set + "rpl_date=N'" + df_rpl_date.ToString() + "',";
+                        set = set + "rpl_date=N'" + df_rpl_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 if (rpl_status_changed)
