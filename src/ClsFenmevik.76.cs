@@ -212,7 +212,10 @@ public static partial class ClsFenmevik
                         ResetChangesFlags();
                     }
                     else
+                    {
+                        dr.Close();
                         throw new Exception("Record not found");
+                    }
                     dr.Close();
                     return true;
                 }
@@ -564,7 +567,7 @@ public static partial class ClsFenmevik
                 if (rpr_expdate_changed)
                 {
                     sql_field += "rpr_expdate,";
-                    sql_val += "N'" + rpr_expdate.ToString() + "',";
+                    sql_val += "N'" + rpr_expdate.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
 
                 if (rpr_verification_code_changed)
@@ -596,8 +599,21 @@ public static partial class ClsFenmevik
                     if (rpr_id <= 0)
                         throw new Exception("Error in Add function, can not execute sql statement");
                 }
-                else if (!sqlEngine.NonQueryCommand(sql_str, param_list))
-                    throw new Exception("Error in Add function, can not execute sql statement");
+                else
+                {
+                    using (SqlConnection conn = new SqlConnection(connectionString))
+                    using (SqlCommand cmd = new SqlCommand(sql_str, conn))
+                    {
+                        foreach (SqlParameter p in param_list)
+                            cmd.Parameters.Add(p);
+                        conn.Open();
+                        rpr_id = long.Parse(cmd.ExecuteScalar().ToString());
+                        cmd.Parameters.Clear();
+                    }
+
+                    if (rpr_id <= 0)
+                        throw new Exception("Error in Add function, can not execute sql statement");
+                }
                 oldData.rpr_id = rpr_id;
 
                 oldData.rpr_webuser_id = rpr_webuser_id;
@@ -617,7 +633,7 @@ public static partial class ClsFenmevik
                         else
                             Replicate(sql_str, param_list);
 
-                if (!sqlEngine.GetTopRecordID("[ResetPasswordRequests]", "rpr_id", ref df_rpr_id))
+                if (rpr_id <= 0 && !sqlEngine.GetTopRecordID("[ResetPasswordRequests]", "rpr_id", ref df_rpr_id))
                     throw new Exception("Error in Add function, can't read id");
 
                 return true;
@@ -652,7 +668,7 @@ public static partial class ClsFenmevik
                 if (rpr_expdate_changed)
                 {
                     sql_field += "rpr_expdate,";
-                    sql_val += "N'" + rpr_expdate.ToString() + "',";
+                    sql_val += "N'" + rpr_expdate.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
 
                 if (rpr_verification_code_changed)
@@ -795,7 +811,7 @@ public static partial class ClsFenmevik
                     if (df_rpr_expdate == null)
                         set_str += "rpr_expdate=null,";
                     else
-                        set_str += "rpr_expdate=N'" + df_rpr_expdate.ToString() + "',";
+                        set_str += "rpr_expdate=N'" + df_rpr_expdate.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 
                 if (rpr_verification_code_changed)
                     if (df_rpr_verification_code == null)
