@@ -294,7 +294,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        setUpdate += "rpr_expdate=N'" + df_rpr_expdate + "',";
+                        setUpdate += "rpr_expdate=N'" + df_rpr_expdate.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 if (rpr_verification_code_changed)
