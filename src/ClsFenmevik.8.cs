@@ -83,7 +83,10 @@ public static partial class ClsFenmevik
                     this.ResetChangesFlags();
                 }
                 else
+                {
+                    dataReader.Close();
                     throw new Exception("Record not found");
+                }
                 dataReader.Close();
                 return true;
             }
@@ -466,22 +469,22 @@ public static partial class ClsFenmevik
                 if (this.br_phone1_changed)
                 {
                     columnsStr += "br_phone1,";
-                    valuesStr += "N'" + this.br_phone1.ToString() + "',";
+                    valuesStr += this.br_phone1 == null ? "null," : "N'" + this.br_phone1.ToString() + "',";
                 }
                 if (this.br_phone2_changed)
                 {
                     columnsStr += "br_phone2,";
-                    valuesStr += "N'" + this.br_phone2.ToString() + "',";
+                    valuesStr += this.br_phone2 == null ? "null," : "N'" + this.br_phone2.ToString() + "',";
                 }
                 if (this.br_manager_changed)
                 {
                     columnsStr += "br_manager,";
-                    valuesStr += "N'" + this.br_manager.ToString() + "',";
+                    valuesStr += this.br_manager == null ? "null," : "N'" + this.br_manager.ToString() + "',";
                 }
                 if (this.br_Computer_changed)
                 {
                     columnsStr += "br_Computer,";
-                    valuesStr += "N'" + this.br_Computer.ToString() + "',";
+                    valuesStr += this.br_Computer == null ? "null," : "N'" + this.br_Computer.ToString() + "',";
                 }
                 if (this.br_Seed_changed)
                 {
@@ -573,22 +576,22 @@ public static partial class ClsFenmevik
                 if (this.br_phone1_changed)
                 {
                     columnsStr += "br_phone1,";
-                    valuesStr += "N'" + this.br_phone1.ToString() + "',";
+                    valuesStr += this.br_phone1 == null ? "null," : "N'" + this.br_phone1.ToString() + "',";
                 }
                 if (this.br_phone2_changed)
                 {
                     columnsStr += "br_phone2,";
-                    valuesStr += "N'" + this.br_phone2.ToString() + "',";
+                    valuesStr += this.br_phone2 == null ? "null," : "N'" + this.br_phone2.ToString() + "',";
                 }
                 if (this.br_manager_changed)
                 {
                     columnsStr += "br_manager,";
-                    valuesStr += "N'" + this.br_manager.ToString() + "',";
+                    valuesStr += this.br_manager == null ? "null," : "N'" + this.br_manager.ToString() + "',";
                 }
                 if (this.br_Computer_changed)
                 {
                     columnsStr += "br_Computer,";
-                    valuesStr += "N'" + this.br_Computer.ToString() + "',";
+                    valuesStr += this.br_Computer == null ? "null," : "N'" + this.br_Computer.ToString() + "',";
                 }
                 if (this.br_Seed_changed)
                 {
