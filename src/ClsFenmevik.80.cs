@@ -115,7 +115,10 @@ public static partial class ClsFenmevik
                         this.ResetChangesFlags();
                     }
                     else
+                    {
+                        reader.Close();
                         throw new Exception("Record not found");
+                    }
 
                     reader.Close();
                 }
