@@ -2,6 +2,7 @@ using GenericDBEngine;
 using System;
 using System.Collections;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Windows.Forms;
 
 public static partial class ClsFenmevik
@@ -309,6 +310,7 @@ public static partial class ClsFenmevik
 					}
 					else
 					{
+						dr.Close();
 						throw new Exception("Record not found");
 					}
 					dr.Close();
@@ -727,7 +729,7 @@ public static partial class ClsFenmevik
 				if (subcateg_update_date_changed)
 				{
 					cols += "subcateg_update_date,";
-					values += "N'" + subcateg_update_date.ToString() + "',";
+					values += subcateg_update_date.HasValue ? "N'" + subcateg_update_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "'," : "NULL,";
 				}
 				if (subcateg_status_changed)
 				{
@@ -767,7 +769,7 @@ public static partial class ClsFenmevik
 						Replicate(sql);
 					else
 						Replicate(sql, parameters);
-				if (!sqlEngine.GetTopRecordID("[SubCategory]", "subcateg_id", ref df_subcateg_id))
+				if (parameters.Count != 0 && !sqlEngine.GetTopRecordID("[SubCategory]", "subcateg_id", ref df_subcateg_id))
 					throw new Exception("Error in Add function, can't read id");
 				return true;
 			}
@@ -815,7 +817,7 @@ public static partial class ClsFenmevik
 				if (subcateg_update_date_changed)
 				{
 					cols += "subcateg_update_date,";
-					values += "N'" + subcateg_update_date.ToString() + "',";
+					values += subcateg_update_date.HasValue ? "N'" + subcateg_update_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "'," : "NULL,";
 				}
 				if (subcateg_status_changed)
 				{

@@ -80,7 +80,7 @@ public static partial class ClsFenmevik
                     if (df_subcateg_update_date == null)
                         updateFields += "subcateg_update_date=null,";
                     else
-                        updateFields += "subcateg_update_date=N'" + df_subcateg_update_date + "',";
+                        updateFields += "subcateg_update_date=N'" + df_subcateg_update_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
                 if (subcateg_status_changed)
                 {
@@ -192,7 +192,7 @@ public static partial class ClsFenmevik
                     if (df_subcateg_update_date == null)
                         updateFields += "subcateg_update_date=null,";
                     else
-                        updateFields += "subcateg_update_date=N'" + df_subcateg_update_date + "',";
+                        updateFields += "subcateg_update_date=N'" + df_subcateg_update_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
                 if (subcateg_status_changed)
                 {
