@@ -144,7 +144,10 @@ public static partial class ClsFenmevik
 
                     }
                     else
+                    {
+                        dr.Close();
                         throw new Exception("Record not found");
+                    }
                     dr.Close();
 
                     return true;
@@ -516,7 +519,7 @@ public static partial class ClsFenmevik
                 if (myECParameters.Count == 0)
                 {
                     // without byte arrays
-                    s_id = Int16.Parse(sqlEngine.ExecuteScalar(SqlQuery).ToString());
+                    s_id = Int32.Parse(sqlEngine.ExecuteScalar(SqlQuery).ToString());
                     if (s_id <= 0)
                         throw new Exception("Error in Add function, can not execute sql statement");
                 }
