@@ -638,7 +638,10 @@ public static partial class ClsFenmevik
                         ResetChangesFlags();
                     }
                     else
+                    {
+                        dr.Close();
                         throw new Exception("Record not found");
+                    }
 
                     // Close data Reader
                     dr.Close();
