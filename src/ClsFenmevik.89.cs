@@ -200,7 +200,10 @@ public static partial class ClsFenmevik
                 ResetChangesFlags();
             }
             else
+            {
+                dr.Close();
                 throw new Exception("Record not found");
+            }
             dr.Close();
             return true;
         }
@@ -475,7 +478,7 @@ public static partial class ClsFenmevik
       if (this.uedl_last_update_date_changed)
       {
         sqlColumns += "uedl_last_update_date,";
-        sqlValues += "N'" + df_uedl_last_update_date.ToString()+ "',";
+        sqlValues += df_uedl_last_update_date == null ? "null," : "N'" + SqlDateText(df_uedl_last_update_date)+ "',";
       }
       if (this.uedl_status_changed)
       {
@@ -537,7 +540,7 @@ public static partial class ClsFenmevik
       if (this.uedl_last_update_date_changed)
       {
         sqlColumns += "uedl_last_update_date,";
-        sqlValues += "N'" + df_uedl_last_update_date.ToString()+ "',";
+        sqlValues += df_uedl_last_update_date == null ? "null," : "N'" + SqlDateText(df_uedl_last_update_date)+ "',";
       }
       if (this.uedl_status_changed)
       {
@@ -644,7 +647,7 @@ public static partial class ClsFenmevik
           if (df_uedl_last_update_date == null)
             changedColumns += "uedl_last_update_date=null,";
           else
-            changedColumns += "uedl_last_update_date=N'" + df_uedl_last_update_date.ToString() + "',";
+            changedColumns += "uedl_last_update_date=N'" + SqlDateText(df_uedl_last_update_date) + "',";
         }
         if (this.uedl_status_changed)
         {
@@ -711,7 +714,7 @@ public static partial class ClsFenmevik
           if (df_uedl_last_update_date == null)
             changedColumns += "uedl_last_update_date=null,";
           else
-            changedColumns += "uedl_last_update_date=N'" + df_uedl_last_update_date.ToString() + "',";
+            changedColumns += "uedl_last_update_date=N'" + SqlDateText(df_uedl_last_update_date) + "',";
         }
         if (this.uedl_status_changed)
         {
@@ -748,6 +751,11 @@ public static partial class ClsFenmevik
         if (debugExceptionsMode) throw e;
       }
       return false;
+    }
+
+    private static string SqlDateText(DateTime? value)
+    {
+      return value.HasValue ? value.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) : "";
     }
 
   #endregion base functions
