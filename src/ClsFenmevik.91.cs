@@ -2,6 +2,7 @@ using System;
 using Octopus;
 using System.Data.SqlClient;
 using System.Collections;
+using System.Globalization;
 
 public static partial class ClsFenmevik
 {
@@ -62,7 +63,7 @@ public static partial class ClsFenmevik
 			if (search_log_date_changed)
 			{
 				columns += "search_log_date,";
-				values += "N'"+search_log_date.ToString()+"',";
+				values += "N'"+search_log_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)+"',";
 			}				
 			if (columns == "")
 			{
@@ -137,7 +138,7 @@ public static partial class ClsFenmevik
 			if (search_log_date_changed)
 			{
 				columns += "search_log_date,";
-				values += "N'"+search_log_date.ToString()+"',";
+				values += "N'"+search_log_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)+"',";
 			}				
 			if (columns == "")
 			{
@@ -283,7 +284,7 @@ public static partial class ClsFenmevik
 				}
 				else
 				{
-					update += "search_log_date=N'"+df_search_log_date.ToString()+"',";
+					update += "search_log_date=N'"+df_search_log_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)+"',";
 				}
 			}
 			if (update == "")
@@ -394,7 +395,7 @@ public static partial class ClsFenmevik
 				}
 				else
 				{
-					update += "search_log_date=N'"+df_search_log_date.ToString()+"',";
+					update += "search_log_date=N'"+df_search_log_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)+"',";
 				}
 			}
 			if (update == "")
