@@ -2,6 +2,7 @@ using GenericDBEngine;
 using System;
 using System.Data.SqlClient;
 using System.Collections;
+using System.Globalization;
 using System.Windows.Forms;
 
 public static partial class ClsFenmevik
@@ -580,7 +581,7 @@ public static partial class ClsFenmevik
 				if (ucartl_is_default_changed == true)
 				{
 					sqlColumns += "ucartl_is_default,";
-					sqlValues += "N'" +ucartl_is_default.ToString() + "',";
+					sqlValues += ucartl_is_default.HasValue ? "N'" + ucartl_is_default.ToString() + "'," : "NULL,";
 				}
 				if (ucartl_notes_changed == true)
 				{
@@ -590,12 +591,12 @@ public static partial class ClsFenmevik
 				if (ucartl_creation_date_changed == true)
 				{
 					sqlColumns += "ucartl_creation_date,";
-					sqlValues += "N'" +ucartl_creation_date.ToString() + "',";
+					sqlValues += ucartl_creation_date.HasValue ? "N'" + ucartl_creation_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "'," : "NULL,";
 				}
 				if (ucartl_status_changed == true)
 				{
 					sqlColumns += "ucartl_status,";
-					sqlValues += "N'" +ucartl_status.ToString() + "',";
+					sqlValues += ucartl_status.HasValue ? "N'" + ucartl_status.ToString() + "'," : "NULL,";
 				}
 				if (sqlColumns == "")
 					return true;
@@ -675,7 +676,7 @@ public static partial class ClsFenmevik
 				if (ucartl_is_default_changed == true)
 				{
 					sqlColumns += "ucartl_is_default,";
-					sqlValues += "N'" +ucartl_is_default.ToString() + "',";
+					sqlValues += ucartl_is_default.HasValue ? "N'" + ucartl_is_default.ToString() + "'," : "NULL,";
 				}
 				if (ucartl_notes_changed == true)
 				{
@@ -685,12 +686,12 @@ public static partial class ClsFenmevik
 				if (ucartl_creation_date_changed == true)
 				{
 					sqlColumns += "ucartl_creation_date,";
-					sqlValues += "N'" +ucartl_creation_date.ToString() + "',";
+					sqlValues += ucartl_creation_date.HasValue ? "N'" + ucartl_creation_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "'," : "NULL,";
 				}
 				if (ucartl_status_changed == true)
 				{
 					sqlColumns += "ucartl_status,";
-					sqlValues += "N'" +ucartl_status.ToString() + "',";
+					sqlValues += ucartl_status.HasValue ? "N'" + ucartl_status.ToString() + "'," : "NULL,";
 				}
 				if (sqlColumns == "")
 					return true;

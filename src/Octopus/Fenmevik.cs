@@ -426,7 +426,7 @@
         }
           else
           {
-            updateFields += "ucartl_creation_date=N'" + df_ucartl_creation_date.ToString() + "',";
+            updateFields += "ucartl_creation_date=N'" + df_ucartl_creation_date.Value.ToString( "yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture ) + "',";
         }
         }
         if( ucartl_status_changed )
@@ -546,7 +546,7 @@
         }
           else
           {
-            updateFields += "ucartl_creation_date=N'" + df_ucartl_creation_date.ToString() + "',";
+            updateFields += "ucartl_creation_date=N'" + df_ucartl_creation_date.Value.ToString( "yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture ) + "',";
         }
         }
         if( ucartl_status_changed )
