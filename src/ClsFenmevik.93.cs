@@ -27,7 +27,7 @@ public static partial class ClsFenmevik
         {
             string sqlCMD;
             SqlEngine sqlEngine;
-            SqlDataReader sqlDataReader;
+            SqlDataReader sqlDataReader = null;
 
             #region Create SQL Command
             bool status;
@@ -79,6 +79,10 @@ oldData.wufp_viewed_count=wufp_viewed_count;
                     if (debugMode)      { System.Windows.Forms.MessageBox.Show(ex.Message); }
                     if (debugExceptionsMode){ throw ex; }
                     return false;
+                }
+                finally
+                {
+                    if (sqlDataReader != null) { sqlDataReader.Close(); }
                 }
             #endregion
             }
