@@ -465,7 +465,10 @@ public static partial class ClsFenmevik
                         ResetChangesFlags();
                 }
                     else
+                    {
+                        reader.Close();
                         throw (new Exception("Record not found"));
+                    }
 
                     reader.Close();
                     return true;
