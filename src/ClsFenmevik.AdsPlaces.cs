@@ -541,7 +541,10 @@ public static partial class ClsFenmevik
 					ResetChangesFlags();					//update state of changed flags of the data members
 				}
 				else
+				{
+					dr.Close();												//close the reader
 					throw new Exception("Record not found");
+				}
 
 
 				dr.Close();												//close the reader
