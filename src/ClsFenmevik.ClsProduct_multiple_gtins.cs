@@ -342,12 +342,12 @@ public static partial class ClsFenmevik
 				if (pmg_p_id_changed)
 				{
 					theColumns += "pmg_p_id,";
-					theValues += "N'" + pmg_p_id.ToString() + "',";
+					theValues += pmg_p_id == null ? "null," : "N'" + pmg_p_id.ToString() + "',";
 				}
 				if (pmg_prf_id_changed)
 				{
 					theColumns += "pmg_prf_id,";
-					theValues += "N'" + pmg_prf_id.ToString() + "',";
+					theValues += pmg_prf_id == null ? "null," : "N'" + pmg_prf_id.ToString() + "',";
 				}
 				if (pmg_gtin_changed)
 				{
@@ -383,7 +383,7 @@ public static partial class ClsFenmevik
                             ClsFenmevik.Replicate(sqlCommandString,sqlParameters);
                 #endregion
                 // also read the Added row identity value
-                if (!ClsFenmevik.sqlEngine.GetTopRecordID("[product_multiple_gtins]", "pmg_id", ref df_pmg_id))
+                if (sqlParameters.Count != 0 && !ClsFenmevik.sqlEngine.GetTopRecordID("[product_multiple_gtins]", "pmg_id", ref df_pmg_id))
                     throw new Exception("Error in Add function, can't read id");
 				return true;
             }
@@ -411,12 +411,12 @@ public static partial class ClsFenmevik
                 if (pmg_p_id_changed)
                 {
                     theColumns += "pmg_p_id,";
-                    theValues += "N'" + pmg_p_id.ToString() + "',";
+                    theValues += pmg_p_id == null ? "null," : "N'" + pmg_p_id.ToString() + "',";
                 }
                 if (pmg_prf_id_changed)
                 {
                     theColumns += "pmg_prf_id,";
-                    theValues += "N'" + pmg_prf_id.ToString() + "',";
+                    theValues += pmg_prf_id == null ? "null," : "N'" + pmg_prf_id.ToString() + "',";
                 }
                 if (pmg_gtin_changed)
                 {
