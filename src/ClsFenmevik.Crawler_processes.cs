@@ -288,17 +288,16 @@ public static partial class ClsFenmevik
             {
                 // Only columns whose changed flag is set are inserted; the others are left to
                 // database defaults. Dates and numbers are embedded as N'...' literals built from
-                // ToString(), so their text depends on the current culture. A null nullable value
-                // becomes N'', an empty string.
+                // ToString(), dates in an invariant ISO form. A null nullable value becomes NULL.
                 if (crpr_start_date_changed)
                 {
                     cmdInsertColumnsText += "crpr_start_date,";
-                    cmdInsertValuesText += "N'" + crpr_start_date.ToString() + "',";
+                    cmdInsertValuesText += "N'" + crpr_start_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
                 if (crpr_end_date_changed)
                 {
                     cmdInsertColumnsText += "crpr_end_date,";
-                    cmdInsertValuesText += "N'" + crpr_end_date.ToString() + "',";
+                    cmdInsertValuesText += (crpr_end_date.HasValue ? "N'" + crpr_end_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "'" : "null") + ",";
                 }
                 if (crpr_mac_address_changed)
                 {
@@ -319,32 +318,32 @@ public static partial class ClsFenmevik
                 if (crpr_current_market_changed)
                 {
                     cmdInsertColumnsText += "crpr_current_market,";
-                    cmdInsertValuesText += "N'" + crpr_current_market.ToString() + "',";
+                    cmdInsertValuesText += (crpr_current_market.HasValue ? "N'" + crpr_current_market.ToString() + "'" : "null") + ",";
                 }
                 if (crpr_current_categ_id_changed)
                 {
                     cmdInsertColumnsText += "crpr_current_categ_id,";
-                    cmdInsertValuesText += "N'" + crpr_current_categ_id.ToString() + "',";
+                    cmdInsertValuesText += (crpr_current_categ_id.HasValue ? "N'" + crpr_current_categ_id.ToString() + "'" : "null") + ",";
                 }
                 if (crpr_current_sub_categ_id_changed)
                 {
                     cmdInsertColumnsText += "crpr_current_sub_categ_id,";
-                    cmdInsertValuesText += "N'" + crpr_current_sub_categ_id.ToString() + "',";
+                    cmdInsertValuesText += (crpr_current_sub_categ_id.HasValue ? "N'" + crpr_current_sub_categ_id.ToString() + "'" : "null") + ",";
                 }
                 if (crpr_current_date_changed)
                 {
                     cmdInsertColumnsText += "crpr_current_date,";
-                    cmdInsertValuesText += "N'" + crpr_current_date.ToString() + "',";
+                    cmdInsertValuesText += (crpr_current_date.HasValue ? "N'" + crpr_current_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "'" : "null") + ",";
                 }
                 if (crpr_status_changed)
                 {
                     cmdInsertColumnsText += "crpr_status,";
-                    cmdInsertValuesText += "N'" + crpr_status.ToString() + "',";
+                    cmdInsertValuesText += (crpr_status.HasValue ? "N'" + crpr_status.ToString() + "'" : "null") + ",";
                 }
                 if (crpr_current_location_changed)
                 {
                     cmdInsertColumnsText += "crpr_current_location,";
-                    cmdInsertValuesText += "N'" + crpr_current_location.ToString() + "',";
+                    cmdInsertValuesText += (crpr_current_location.HasValue ? "N'" + crpr_current_location.ToString() + "'" : "null") + ",";
                 }
                 // If nothing was set, no row is inserted and the call still reports success.
                 if (cmdInsertColumnsText == "") return true;
@@ -430,12 +429,12 @@ public static partial class ClsFenmevik
                 if (crpr_start_date_changed)
                 {
                     cmdInsertColumnsText += "crpr_start_date,";
-                    cmdInsertValuesText += "N'" + crpr_start_date.ToString() + "',";
+                    cmdInsertValuesText += "N'" + crpr_start_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
                 if (crpr_end_date_changed)
                 {
                     cmdInsertColumnsText += "crpr_end_date,";
-                    cmdInsertValuesText += "N'" + crpr_end_date.ToString() + "',";
+                    cmdInsertValuesText += (crpr_end_date.HasValue ? "N'" + crpr_end_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "'" : "null") + ",";
                 }
                 if (crpr_mac_address_changed)
                 {
@@ -454,32 +453,32 @@ public static partial class ClsFenmevik
                 if (crpr_current_market_changed)
                 {
                     cmdInsertColumnsText += "crpr_current_market,";
-                    cmdInsertValuesText += "N'" + crpr_current_market.ToString() + "',";
+                    cmdInsertValuesText += (crpr_current_market.HasValue ? "N'" + crpr_current_market.ToString() + "'" : "null") + ",";
                 }
                 if (crpr_current_categ_id_changed)
                 {
                     cmdInsertColumnsText += "crpr_current_categ_id,";
-                    cmdInsertValuesText += "N'" + crpr_current_categ_id.ToString() + "',";
+                    cmdInsertValuesText += (crpr_current_categ_id.HasValue ? "N'" + crpr_current_categ_id.ToString() + "'" : "null") + ",";
                 }
                 if (crpr_current_sub_categ_id_changed)
                 {
                     cmdInsertColumnsText += "crpr_current_sub_categ_id,";
-                    cmdInsertValuesText += "N'" + crpr_current_sub_categ_id.ToString() + "',";
+                    cmdInsertValuesText += (crpr_current_sub_categ_id.HasValue ? "N'" + crpr_current_sub_categ_id.ToString() + "'" : "null") + ",";
                 }
                 if (crpr_current_date_changed)
                 {
                     cmdInsertColumnsText += "crpr_current_date,";
-                    cmdInsertValuesText += "N'" + crpr_current_date.ToString() + "',";
+                    cmdInsertValuesText += (crpr_current_date.HasValue ? "N'" + crpr_current_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "'" : "null") + ",";
                 }
                 if (crpr_status_changed)
                 {
                     cmdInsertColumnsText += "crpr_status,";
-                    cmdInsertValuesText += "N'" + crpr_status.ToString() + "',";
+                    cmdInsertValuesText += (crpr_status.HasValue ? "N'" + crpr_status.ToString() + "'" : "null") + ",";
                 }
                 if (crpr_current_location_changed)
                 {
                     cmdInsertColumnsText += "crpr_current_location,";
-                    cmdInsertValuesText += "N'" + crpr_current_location.ToString() + "',";
+                    cmdInsertValuesText += (crpr_current_location.HasValue ? "N'" + crpr_current_location.ToString() + "'" : "null") + ",";
                 }
                 if (cmdInsertColumnsText == "") return true;
 
@@ -622,12 +621,12 @@ public static partial class ClsFenmevik
                 string cmdUpdText = "";
                 // Update reads the df_ fields, not the public properties, and only writes columns
                 // whose changed flag is set. A null df_ value writes SQL NULL; other values are
-                // embedded as N'...' text built from ToString().
+                // embedded as N'...' text built from ToString(), dates in an invariant ISO form.
                 if (crpr_start_date_changed)
                 {
                     if (df_crpr_start_date != null)
                     {
-                        cmdUpdText += "crpr_start_date=N'" + df_crpr_start_date.ToString() + "',";
+                        cmdUpdText += "crpr_start_date=N'" + df_crpr_start_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     }
                     else
                     {
@@ -638,7 +637,7 @@ public static partial class ClsFenmevik
                 {
                     if (df_crpr_end_date != null)
                     {
-                        cmdUpdText += "crpr_end_date=N'" + df_crpr_end_date.ToString() + "',";
+                        cmdUpdText += "crpr_end_date=N'" + df_crpr_end_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     }
                     else
                     {
@@ -710,7 +709,7 @@ public static partial class ClsFenmevik
                 {                    
                     if (df_crpr_current_date != null)
                     {
-                        cmdUpdText += "crpr_current_date=N'" + df_crpr_current_date.ToString() + "',";
+                        cmdUpdText += "crpr_current_date=N'" + df_crpr_current_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     }
                     else
                     {
@@ -827,7 +826,7 @@ public static partial class ClsFenmevik
                 {
                     if (df_crpr_start_date != null)
                     {
-                        cmdUpdText += "crpr_start_date=N'" + df_crpr_start_date.ToString() + "',";
+                        cmdUpdText += "crpr_start_date=N'" + df_crpr_start_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     }
                     else
                     {
@@ -838,7 +837,7 @@ public static partial class ClsFenmevik
                 {
                     if (df_crpr_end_date != null)
                     {
-                        cmdUpdText += "crpr_end_date=N'" + df_crpr_end_date.ToString() + "',";
+                        cmdUpdText += "crpr_end_date=N'" + df_crpr_end_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     }
                     else
                     {
@@ -908,7 +907,7 @@ public static partial class ClsFenmevik
                 {
                     if (df_crpr_current_date != null)
                     {
-                        cmdUpdText += "crpr_current_date=N'" + df_crpr_current_date.ToString() + "',";
+                        cmdUpdText += "crpr_current_date=N'" + df_crpr_current_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     }
                     else
                     {
