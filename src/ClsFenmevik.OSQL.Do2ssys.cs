@@ -3,6 +3,7 @@ using System.IO;
 using System.Collections;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Windows.Forms;
 
 public static partial class ClsFenmevik
@@ -364,7 +365,7 @@ public static partial class ClsFenmevik
                 if (this.w_user_LastActiveDate_changed)
                 {
                     subStmt = subStmt + "w_user_LastActiveDate,";
-                    subVal = subVal + "N'" + w_user_LastActiveDate.ToString() + "',";
+                    subVal = subVal + "N'" + w_user_LastActiveDate.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                 }
                 if (subStmt == "")
                     return (true);
@@ -414,7 +415,7 @@ public static partial class ClsFenmevik
                             ClsFenmevik.Replicate(sqlStatement, parms);
                     }
                 }
-                if (!ClsFenmevik.sqlEngine.GetTopRecordID("[web_users]", "w_user_id",
+                if (parms.Count != 0 && !ClsFenmevik.sqlEngine.GetTopRecordID("[web_users]", "w_user_id",
                     ref df_w_user_id))
                     throw new Exception("Error in Add function, can't read id");
                 return (true);
@@ -536,7 +537,7 @@ public static partial class ClsFenmevik
                 if (this.w_user_LastActiveDate_changed)
                 {
                     subStmt = subStmt + "w_user_LastActiveDate,";
-                    subVal = subVal + "N'" + w_user_LastActiveDate.ToString() + "',";
+                    subVal = subVal + "N'" + w_user_LastActiveDate.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                 }
                 if (subStmt == "")
                     return (true);
@@ -847,7 +848,7 @@ public static partial class ClsFenmevik
                 }
                 if (this.w_user_LastActiveDate_changed)
                 {
-                    subCmd = subCmd + "w_user_LastActiveDate=N'" + df_w_user_LastActiveDate.ToString() + "',";
+                    subCmd = subCmd + "w_user_LastActiveDate=N'" + df_w_user_LastActiveDate.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                 }
                 if (subCmd == "")
                     return (true);

@@ -267,7 +267,7 @@ using System.Management;
                     }
                     if (w_user_LastActiveDate_changed)
                     {
-                        str += "w_user_LastActiveDate" + "=N'" + df_w_user_LastActiveDate.ToString() + "'" + ",";
+                        str += "w_user_LastActiveDate" + "=N'" + df_w_user_LastActiveDate.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "'" + ",";
 
                     }
                     if (str == "")
