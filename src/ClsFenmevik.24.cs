@@ -305,7 +305,7 @@ public static partial class ClsFenmevik
                 if (ep_price_changed)
                 {
                     col_names += "ep_price,";
-                    col_values += "N'" + Convert.ToString(ep_price, System.Globalization.CultureInfo.InvariantCulture) + "'" + ",";
+                    col_values += (ep_price == null ? "NULL" : "N'" + Convert.ToString(ep_price, System.Globalization.CultureInfo.InvariantCulture) + "'") + ",";
                 }
                 if (ep_arabicName_changed)
                 {
@@ -317,42 +317,42 @@ public static partial class ClsFenmevik
                 if (ep_supp_id_changed)
                 {
                     col_names += "ep_supp_id,";
-                    col_values += "N'" + ep_supp_id.ToString() + "'" + ",";
+                    col_values += (ep_supp_id == null ? "NULL" : "N'" + ep_supp_id.ToString() + "'") + ",";
                 }
                 if (ep_Item_Type_changed)
                 {
                     col_names += "ep_Item_Type,";
-                    col_values += "N'" + ep_Item_Type.ToString() + "'" + ",";
+                    col_values += (ep_Item_Type == null ? "NULL" : "N'" + ep_Item_Type.ToString() + "'") + ",";
                 }
                 if (ep_product_changed)
                 {
                     col_names += "ep_product,";
-                    col_values += "N'" + ep_product.ToString() + "'" + ",";
+                    col_values += (ep_product == null ? "NULL" : "N'" + ep_product.ToString() + "'") + ",";
                 }
                 if (ep_size_changed)
                 {
                     col_names += "ep_size,";
-                    col_values += "N'" + ep_size.ToString() + "'" + ",";
+                    col_values += (ep_size == null ? "NULL" : "N'" + ep_size.ToString() + "'") + ",";
                 }
                 if (ep_status_changed)
                 {
                     col_names += "ep_status,";
-                    col_values += "N'" + ep_status.ToString() + "'" + ",";
+                    col_values += (ep_status == null ? "NULL" : "N'" + ep_status.ToString() + "'") + ",";
                 }
                 if (ep_Item_id_changed)
                 {
                     col_names += "ep_Item_id,";
-                    col_values += "N'" + ep_Item_id.ToString() + "'" + ",";
+                    col_values += (ep_Item_id == null ? "NULL" : "N'" + ep_Item_id.ToString() + "'") + ",";
                 }
                 if (ep_market_changed)
                 {
                     col_names += "ep_market,";
-                    col_values += "N'" + ep_market.ToString() + "'" + ",";
+                    col_values += (ep_market == null ? "NULL" : "N'" + ep_market.ToString() + "'") + ",";
                 }
                 if (ep_category_changed)
                 {
                     col_names += "ep_category,";
-                    col_values += "N'" + ep_category.ToString() + "'" + ",";
+                    col_values += (ep_category == null ? "NULL" : "N'" + ep_category.ToString() + "'") + ",";
                 }
                 if (ep_brand_en_changed)
                 {
@@ -364,12 +364,12 @@ public static partial class ClsFenmevik
                 if (ep_has_similerproducts_changed)
                 {
                     col_names += "ep_has_similerproducts,";
-                    col_values += "N'" + ep_has_similerproducts.ToString() + "'" + ",";
+                    col_values += (ep_has_similerproducts == null ? "NULL" : "N'" + ep_has_similerproducts.ToString() + "'") + ",";
                 }
                 if (ep_productLine_changed)
                 {
                     col_names += "ep_productLine,";
-                    col_values += "N'" + ep_productLine.ToString() + "'" + ",";
+                    col_values += (ep_productLine == null ? "NULL" : "N'" + ep_productLine.ToString() + "'") + ",";
                 }
                 if (ep_description_changed)
                 {
@@ -381,32 +381,32 @@ public static partial class ClsFenmevik
                 if (ep_numberOfUnites_changed)
                 {
                     col_names += "ep_numberOfUnites,";
-                    col_values += "N'" + ep_numberOfUnites.ToString() + "'" + ",";
+                    col_values += (ep_numberOfUnites == null ? "NULL" : "N'" + ep_numberOfUnites.ToString() + "'") + ",";
                 }
                 if (ep_isOffer_changed)
                 {
                     col_names += "ep_isOffer,";
-                    col_values += "N'" + ep_isOffer.ToString() + "'" + ",";
+                    col_values += (ep_isOffer == null ? "NULL" : "N'" + ep_isOffer.ToString() + "'") + ",";
                 }
                 if (ep_isBundle_changed)
                 {
                     col_names += "ep_isBundle,";
-                    col_values += "N'" + ep_isBundle.ToString() + "'" + ",";
+                    col_values += (ep_isBundle == null ? "NULL" : "N'" + ep_isBundle.ToString() + "'") + ",";
                 }
                 if (ep_parentID_changed)
                 {
                     col_names += "ep_parentID,";
-                    col_values += "N'" + ep_parentID.ToString() + "'" + ",";
+                    col_values += (ep_parentID == null ? "NULL" : "N'" + ep_parentID.ToString() + "'") + ",";
                 }
                 if (ep_offer_quantity_changed)
                 {
                     col_names += "ep_offer_quantity,";
-                    col_values += "N'" + ep_offer_quantity.ToString() + "'" + ",";
+                    col_values += (ep_offer_quantity == null ? "NULL" : "N'" + ep_offer_quantity.ToString() + "'") + ",";
                 }
                 if (ep_disable_pr_inapp_changed)
                 {
                     col_names += "ep_disable_pr_inapp,";
-                    col_values += "N'" + ep_disable_pr_inapp.ToString() + "'" + ",";
+                    col_values += (ep_disable_pr_inapp == null ? "NULL" : "N'" + ep_disable_pr_inapp.ToString() + "'") + ",";
                 }
                 if (col_names == "")
                     return true;
@@ -498,7 +498,7 @@ public static partial class ClsFenmevik
                 if (ep_price_changed)
                 {
                     col_names += "ep_price,";
-                    col_values += "N'" + Convert.ToString(ep_price, System.Globalization.CultureInfo.InvariantCulture) + "'" + ",";
+                    col_values += (ep_price == null ? "NULL" : "N'" + Convert.ToString(ep_price, System.Globalization.CultureInfo.InvariantCulture) + "'") + ",";
                 }
                 if (ep_arabicName_changed)
                 {
@@ -510,42 +510,42 @@ public static partial class ClsFenmevik
                 if (ep_supp_id_changed)
                 {
                     col_names += "ep_supp_id,";
-                    col_values += "N'" + ep_supp_id.ToString() + "'" + ",";
+                    col_values += (ep_supp_id == null ? "NULL" : "N'" + ep_supp_id.ToString() + "'") + ",";
                 }
                 if (ep_Item_Type_changed)
                 {
                     col_names += "ep_Item_Type,";
-                    col_values += "N'" + ep_Item_Type.ToString() + "'" + ",";
+                    col_values += (ep_Item_Type == null ? "NULL" : "N'" + ep_Item_Type.ToString() + "'") + ",";
                 }
                 if (ep_product_changed)
                 {
                     col_names += "ep_product,";
-                    col_values += "N'" + ep_product.ToString() + "'" + ",";
+                    col_values += (ep_product == null ? "NULL" : "N'" + ep_product.ToString() + "'") + ",";
                 }
                 if (ep_size_changed)
                 {
                     col_names += "ep_size,";
-                    col_values += "N'" + ep_size.ToString() + "'" + ",";
+                    col_values += (ep_size == null ? "NULL" : "N'" + ep_size.ToString() + "'") + ",";
                 }
                 if (ep_status_changed)
                 {
                     col_names += "ep_status,";
-                    col_values += "N'" + ep_status.ToString() + "'" + ",";
+                    col_values += (ep_status == null ? "NULL" : "N'" + ep_status.ToString() + "'") + ",";
                 }
                 if (ep_Item_id_changed)
                 {
                     col_names += "ep_Item_id,";
-                    col_values += "N'" + ep_Item_id.ToString() + "'" + ",";
+                    col_values += (ep_Item_id == null ? "NULL" : "N'" + ep_Item_id.ToString() + "'") + ",";
                 }
                 if (ep_market_changed)
                 {
                     col_names += "ep_market,";
-                    col_values += "N'" + ep_market.ToString() + "'" + ",";
+                    col_values += (ep_market == null ? "NULL" : "N'" + ep_market.ToString() + "'") + ",";
                 }
                 if (ep_category_changed)
                 {
                     col_names += "ep_category,";
-                    col_values += "N'" + ep_category.ToString() + "'" + ",";
+                    col_values += (ep_category == null ? "NULL" : "N'" + ep_category.ToString() + "'") + ",";
                 }
                 if (ep_brand_en_changed)
                 {
@@ -557,12 +557,12 @@ public static partial class ClsFenmevik
                 if (ep_has_similerproducts_changed)
                 {
                     col_names += "ep_has_similerproducts,";
-                    col_values += "N'" + ep_has_similerproducts.ToString() + "'" + ",";
+                    col_values += (ep_has_similerproducts == null ? "NULL" : "N'" + ep_has_similerproducts.ToString() + "'") + ",";
                 }
                 if (ep_productLine_changed)
                 {
                     col_names += "ep_productLine,";
-                    col_values += "N'" + ep_productLine.ToString() + "'" + ",";
+                    col_values += (ep_productLine == null ? "NULL" : "N'" + ep_productLine.ToString() + "'") + ",";
                 }
                 if (ep_description_changed)
                 {
@@ -574,32 +574,32 @@ public static partial class ClsFenmevik
                 if (ep_numberOfUnites_changed)
                 {
                     col_names += "ep_numberOfUnites,";
-                    col_values += "N'" + ep_numberOfUnites.ToString() + "'" + ",";
+                    col_values += (ep_numberOfUnites == null ? "NULL" : "N'" + ep_numberOfUnites.ToString() + "'") + ",";
                 }
                 if (ep_isOffer_changed)
                 {
                     col_names += "ep_isOffer,";
-                    col_values += "N'" + ep_isOffer.ToString() + "'" + ",";
+                    col_values += (ep_isOffer == null ? "NULL" : "N'" + ep_isOffer.ToString() + "'") + ",";
                 }
                 if (ep_isBundle_changed)
                 {
                     col_names += "ep_isBundle,";
-                    col_values += "N'" + ep_isBundle.ToString() + "'" + ",";
+                    col_values += (ep_isBundle == null ? "NULL" : "N'" + ep_isBundle.ToString() + "'") + ",";
                 }
                 if (ep_parentID_changed)
                 {
                     col_names += "ep_parentID,";
-                    col_values += "N'" + ep_parentID.ToString() + "'" + ",";
+                    col_values += (ep_parentID == null ? "NULL" : "N'" + ep_parentID.ToString() + "'") + ",";
                 }
                 if (ep_offer_quantity_changed)
                 {
                     col_names += "ep_offer_quantity,";
-                    col_values += "N'" + ep_offer_quantity.ToString() + "'" + ",";
+                    col_values += (ep_offer_quantity == null ? "NULL" : "N'" + ep_offer_quantity.ToString() + "'") + ",";
                 }
                 if (ep_disable_pr_inapp_changed)
                 {
                     col_names += "ep_disable_pr_inapp,";
-                    col_values += "N'" + ep_disable_pr_inapp.ToString() + "'" + ",";
+                    col_values += (ep_disable_pr_inapp == null ? "NULL" : "N'" + ep_disable_pr_inapp.ToString() + "'") + ",";
                 }
                 if (col_names == "")
                     return true;
