@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Octopus.Classes;
 using Octopus.Forms;
@@ -58,6 +60,32 @@ namespace Octopus.Tests
                 Assert.Equal(added.emp_id, edited.emp_id);
                 Assert.Equal("0100", edited.emp_mobile);
             }
+        }
+
+        [Fact]
+        public void NewEmployeeKeepsHisBirthDateWhateverTheCulture()
+        {
+            // Under en-GB, 5 December is 05/12/1990, which the server reads as 12 May.
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+            try
+            {
+                string name = "موظف " + Guid.NewGuid().ToString("N").Substring(0, 8);
+                using (var form = new FormEmployee())
+                {
+                    form.Show();
+                    Find<TextBox>(form, "txtName").Text = name;
+                    Find<TextBox>(form, "txtLogin").Text = name;
+                    Find<TextBox>(form, "txtPassword").Text = "secret";
+                    Find<ComboBox>(form, "cmbTitle").SelectedValue = 3;
+                    var birthdate = Find<DateTimePicker>(form, "dtpBirthdate");
+                    birthdate.Checked = true;
+                    birthdate.Value = new DateTime(1990, 12, 5);
+                    Assert.True(form.SaveEmployee(out string message), message);
+                }
+                Assert.Equal(new DateTime(1990, 12, 5), Read(name).emp_birthdate);
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
 
         [Fact]
