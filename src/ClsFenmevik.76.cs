@@ -592,28 +592,10 @@ public static partial class ClsFenmevik
 
                 sql_str = "INSERT INTO [ResetPasswordRequests] (" + sql_field + ") VALUES (" + sql_val + ") select @@identity";
 
-                if (param_list.Count == 0)
-                {
-                    rpr_id = long.Parse(sqlEngine.ExecuteScalar(sql_str).ToString());
+                rpr_id = long.Parse(sqlEngine.ExecuteScalar(sql_str, param_list).ToString());
 
-                    if (rpr_id <= 0)
-                        throw new Exception("Error in Add function, can not execute sql statement");
-                }
-                else
-                {
-                    using (SqlConnection conn = new SqlConnection(connectionString))
-                    using (SqlCommand cmd = new SqlCommand(sql_str, conn))
-                    {
-                        foreach (SqlParameter p in param_list)
-                            cmd.Parameters.Add(p);
-                        conn.Open();
-                        rpr_id = long.Parse(cmd.ExecuteScalar().ToString());
-                        cmd.Parameters.Clear();
-                    }
-
-                    if (rpr_id <= 0)
-                        throw new Exception("Error in Add function, can not execute sql statement");
-                }
+                if (rpr_id <= 0)
+                    throw new Exception("Error in Add function, can not execute sql statement");
                 oldData.rpr_id = rpr_id;
 
                 oldData.rpr_webuser_id = rpr_webuser_id;
@@ -632,9 +614,6 @@ public static partial class ClsFenmevik
                             Replicate(sql_str);
                         else
                             Replicate(sql_str, param_list);
-
-                if (rpr_id <= 0 && !sqlEngine.GetTopRecordID("[ResetPasswordRequests]", "rpr_id", ref df_rpr_id))
-                    throw new Exception("Error in Add function, can't read id");
 
                 return true;
             }

@@ -111,13 +111,23 @@ namespace GenericDBEngine
 
         public object ExecuteScalar(string sql)
         {
+            return ExecuteScalar(sql, null);
+        }
+
+        public object ExecuteScalar(string sql, ArrayList sqlParameters)
+        {
             try
             {
                 using (SqlConnection connection = new SqlConnection(ConnectionString))
                 using (SqlCommand command = new SqlCommand(sql, connection))
                 {
+                    if (sqlParameters != null)
+                        foreach (SqlParameter parameter in sqlParameters)
+                            command.Parameters.Add(parameter);
                     connection.Open();
-                    return command.ExecuteScalar();
+                    object result = command.ExecuteScalar();
+                    command.Parameters.Clear();
+                    return result;
                 }
             }
             catch (Exception ex)
