@@ -478,7 +478,7 @@ public static partial class ClsFenmevik
       if (this.uedl_last_update_date_changed)
       {
         sqlColumns += "uedl_last_update_date,";
-        sqlValues += df_uedl_last_update_date == null ? "null," : "N'" + SqlDateText(df_uedl_last_update_date)+ "',";
+        sqlValues += df_uedl_last_update_date == null ? "null," : "N'" + SqlDateText(df_uedl_last_update_date.Value)+ "',";
       }
       if (this.uedl_status_changed)
       {
@@ -540,7 +540,7 @@ public static partial class ClsFenmevik
       if (this.uedl_last_update_date_changed)
       {
         sqlColumns += "uedl_last_update_date,";
-        sqlValues += df_uedl_last_update_date == null ? "null," : "N'" + SqlDateText(df_uedl_last_update_date)+ "',";
+        sqlValues += df_uedl_last_update_date == null ? "null," : "N'" + SqlDateText(df_uedl_last_update_date.Value)+ "',";
       }
       if (this.uedl_status_changed)
       {
@@ -647,7 +647,7 @@ public static partial class ClsFenmevik
           if (df_uedl_last_update_date == null)
             changedColumns += "uedl_last_update_date=null,";
           else
-            changedColumns += "uedl_last_update_date=N'" + SqlDateText(df_uedl_last_update_date) + "',";
+            changedColumns += "uedl_last_update_date=N'" + SqlDateText(df_uedl_last_update_date.Value) + "',";
         }
         if (this.uedl_status_changed)
         {
@@ -714,7 +714,7 @@ public static partial class ClsFenmevik
           if (df_uedl_last_update_date == null)
             changedColumns += "uedl_last_update_date=null,";
           else
-            changedColumns += "uedl_last_update_date=N'" + SqlDateText(df_uedl_last_update_date) + "',";
+            changedColumns += "uedl_last_update_date=N'" + SqlDateText(df_uedl_last_update_date.Value) + "',";
         }
         if (this.uedl_status_changed)
         {
@@ -753,9 +753,9 @@ public static partial class ClsFenmevik
       return false;
     }
 
-    private static string SqlDateText(DateTime? value)
+    private static string SqlDateText(DateTime value)
     {
-      return value.HasValue ? value.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) : "";
+      return value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture);
     }
 
   #endregion base functions
