@@ -36,17 +36,24 @@ namespace Octopus.Tests
             return employee;
         }
 
+        /// <summary>The employee screen, shown, with a new employee's required fields filled.</summary>
+        static FormEmployee NewEmployeeForm(string name)
+        {
+            var form = new FormEmployee();
+            form.Show();
+            Find<TextBox>(form, "txtName").Text = name;
+            Find<TextBox>(form, "txtLogin").Text = name;
+            Find<TextBox>(form, "txtPassword").Text = "secret";
+            Find<ComboBox>(form, "cmbTitle").SelectedValue = 3;
+            return form;
+        }
+
         [Fact]
         public void AddThenEditEmployee()
         {
             string name = "موظف " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            using (var form = new FormEmployee())
+            using (var form = NewEmployeeForm(name))
             {
-                form.Show();
-                Find<TextBox>(form, "txtName").Text = name;
-                Find<TextBox>(form, "txtLogin").Text = name;
-                Find<TextBox>(form, "txtPassword").Text = "secret";
-                Find<ComboBox>(form, "cmbTitle").SelectedValue = 3;
                 Assert.True(form.SaveEmployee(out string message), message);
 
                 var added = Read(name);
@@ -71,13 +78,8 @@ namespace Octopus.Tests
             try
             {
                 string name = "موظف " + Guid.NewGuid().ToString("N").Substring(0, 8);
-                using (var form = new FormEmployee())
+                using (var form = NewEmployeeForm(name))
                 {
-                    form.Show();
-                    Find<TextBox>(form, "txtName").Text = name;
-                    Find<TextBox>(form, "txtLogin").Text = name;
-                    Find<TextBox>(form, "txtPassword").Text = "secret";
-                    Find<ComboBox>(form, "cmbTitle").SelectedValue = 3;
                     var birthdate = Find<DateTimePicker>(form, "dtpBirthdate");
                     birthdate.Checked = true;
                     birthdate.Value = new DateTime(1990, 12, 5);
