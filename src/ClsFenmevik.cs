@@ -164,7 +164,7 @@ public static partial class ClsFenmevik
 
                     ResetChangesFlags();
                 }
-                else throw new Exception("Record not found");
+                else { reader.Close(); throw new Exception("Record not found"); }
                 reader.Close();
                 return true;
             }
