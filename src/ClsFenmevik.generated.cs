@@ -5,6 +5,7 @@ using GenericDBEngine;
 using System.Collections;
 using System.Windows.Forms;
 using System.IO;
+using System.Globalization;
 
 public static partial class ClsFenmevik
 {
@@ -451,7 +452,10 @@ public static partial class ClsFenmevik
                         ResetChangesFlags();
                     }
                     else
+                    {
+                        dr.Close();
                         throw new System.Exception("Record not found");
+                    }
 
                     dr.Close();
                     return true;
@@ -750,7 +754,7 @@ public static partial class ClsFenmevik
                 if (this.niplg_date_changed)
                 {
                     sFields += "niplg_date,";
-                    sValues += "N'" + this.niplg_date.ToString() + "',";
+                    sValues += this.niplg_date.HasValue ? "N'" + this.niplg_date.Value.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture) + "'," : "NULL,";
                 }
                 if (this.niplg_description_changed)
                 {
