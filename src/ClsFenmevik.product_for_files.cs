@@ -245,22 +245,23 @@ public static partial class ClsFenmevik
             {
                 if (prf_id_changed) { strcommand2 += "prf_id,"; strcommand1 = strcommand1 + "N'" + prf_id.ToString() + "',"; }
                 if (prf_market_id_changed) { strcommand2 += "prf_market_id,"; strcommand1 = strcommand1 + "N'" + prf_market_id.ToString() + "',"; }
-                if (prf_barcode_changed) { strcommand2 += "prf_barcode,"; strcommand1 = strcommand1 + "N'" + EscapeSqlValue(prf_barcode) + "',"; }
-                if (prf_name_ar_changed) { strcommand2 += "prf_name_ar,"; strcommand1 = strcommand1 + "N'" + EscapeSqlValue(prf_name_ar) + "',"; }
-                if (prf_name_en_changed) { strcommand2 += "prf_name_en,"; strcommand1 = strcommand1 + "N'" + EscapeSqlValue(prf_name_en) + "',"; }
-                if (prf_item_size_changed) { strcommand2 += "prf_item_size,"; strcommand1 = strcommand1 + "N'" + EscapeSqlValue(prf_item_size) + "',"; }
-                if (prf_price_changed) { strcommand2 += "prf_price,"; strcommand1 = strcommand1 + "N'" + prf_price.ToString() + "',"; }
-                if (prf_internalMarketProductID_changed) { strcommand2 += "prf_internalMarketProductID,"; strcommand1 = strcommand1 + "N'" + EscapeSqlValue(prf_internalMarketProductID) + "',"; }
-                if (prf_per_pakage_changed) { strcommand2 += "prf_per_pakage,"; strcommand1 = strcommand1 + "N'" + EscapeSqlValue(prf_per_pakage) + "',"; }
-                if (prf_notes_changed) { strcommand2 += "prf_notes,"; strcommand1 = strcommand1 + "N'" + EscapeSqlValue(prf_notes) + "',"; }
-                if (prf_creation_date_changed) { strcommand2 += "prf_creation_date,"; strcommand1 = strcommand1 + "N'" + prf_creation_date.ToString() + "',"; }
-                if (prf_last_update_date_changed) { strcommand2 += "prf_last_update_date,"; strcommand1 = strcommand1 + "N'" + prf_last_update_date.ToString() + "',"; }
-                if (prf_product_sys_id_changed) { strcommand2 += "prf_product_sys_id,"; strcommand1 = strcommand1 + "N'" + prf_product_sys_id.ToString() + "',"; }
-                if (prf_checkDifrentitem_changed) { strcommand2 += "prf_checkDifrentitem,"; strcommand1 = strcommand1 + "N'" + prf_checkDifrentitem.ToString() + "',"; }
-                if (prf_status_changed) { strcommand2 += "prf_status,"; strcommand1 = strcommand1 + "N'" + prf_status.ToString() + "',"; }
-                if (prf_orignal_price_changed) { strcommand2 += "prf_orignal_price,"; strcommand1 = strcommand1 + "N'" + prf_orignal_price.ToString() + "',"; }
-                if (prf_discount_startdate_changed) { strcommand2 += "prf_discount_startdate,"; strcommand1 = strcommand1 + "N'" + prf_discount_startdate.ToString() + "',"; }
-                if (prf_discountenddate_changed) { strcommand2 += "prf_discountenddate,"; strcommand1 = strcommand1 + "N'" + prf_discountenddate.ToString() + "',"; }
+                if (prf_barcode_changed) { strcommand2 += "prf_barcode,"; strcommand1 = strcommand1 + (prf_barcode == null ? "NULL" : "N'" + EscapeSqlValue(prf_barcode) + "'") + ","; }
+                if (prf_name_ar_changed) { strcommand2 += "prf_name_ar,"; strcommand1 = strcommand1 + (prf_name_ar == null ? "NULL" : "N'" + EscapeSqlValue(prf_name_ar) + "'") + ","; }
+                if (prf_name_en_changed) { strcommand2 += "prf_name_en,"; strcommand1 = strcommand1 + (prf_name_en == null ? "NULL" : "N'" + EscapeSqlValue(prf_name_en) + "'") + ","; }
+                if (prf_item_size_changed) { strcommand2 += "prf_item_size,"; strcommand1 = strcommand1 + (prf_item_size == null ? "NULL" : "N'" + EscapeSqlValue(prf_item_size) + "'") + ","; }
+                if (prf_price_changed) { strcommand2 += "prf_price,"; strcommand1 = strcommand1 + (prf_price == null ? "NULL" : "N'" + prf_price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'") + ","; }
+                if (prf_internalMarketProductID_changed) { strcommand2 += "prf_internalMarketProductID,"; strcommand1 = strcommand1 + (prf_internalMarketProductID == null ? "NULL" : "N'" + EscapeSqlValue(prf_internalMarketProductID) + "'") + ","; }
+                if (prf_per_pakage_changed) { strcommand2 += "prf_per_pakage,"; strcommand1 = strcommand1 + (prf_per_pakage == null ? "NULL" : "N'" + EscapeSqlValue(prf_per_pakage) + "'") + ","; }
+                if (prf_notes_changed) { strcommand2 += "prf_notes,"; strcommand1 = strcommand1 + (prf_notes == null ? "NULL" : "N'" + EscapeSqlValue(prf_notes) + "'") + ","; }
+                // Dates go to the whole second, as before: MarketHelper's out-of-stock pass compares them with whole-second crawl times.
+                if (prf_creation_date_changed) { strcommand2 += "prf_creation_date,"; strcommand1 = strcommand1 + (prf_creation_date == null ? "NULL" : "N'" + prf_creation_date.Value.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'") + ","; }
+                if (prf_last_update_date_changed) { strcommand2 += "prf_last_update_date,"; strcommand1 = strcommand1 + (prf_last_update_date == null ? "NULL" : "N'" + prf_last_update_date.Value.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'") + ","; }
+                if (prf_product_sys_id_changed) { strcommand2 += "prf_product_sys_id,"; strcommand1 = strcommand1 + (prf_product_sys_id == null ? "NULL" : "N'" + prf_product_sys_id.ToString() + "'") + ","; }
+                if (prf_checkDifrentitem_changed) { strcommand2 += "prf_checkDifrentitem,"; strcommand1 = strcommand1 + (prf_checkDifrentitem == null ? "NULL" : "N'" + prf_checkDifrentitem.ToString() + "'") + ","; }
+                if (prf_status_changed) { strcommand2 += "prf_status,"; strcommand1 = strcommand1 + (prf_status == null ? "NULL" : "N'" + prf_status.ToString() + "'") + ","; }
+                if (prf_orignal_price_changed) { strcommand2 += "prf_orignal_price,"; strcommand1 = strcommand1 + (prf_orignal_price == null ? "NULL" : "N'" + prf_orignal_price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'") + ","; }
+                if (prf_discount_startdate_changed) { strcommand2 += "prf_discount_startdate,"; strcommand1 = strcommand1 + (prf_discount_startdate == null ? "NULL" : "N'" + prf_discount_startdate.Value.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'") + ","; }
+                if (prf_discountenddate_changed) { strcommand2 += "prf_discountenddate,"; strcommand1 = strcommand1 + (prf_discountenddate == null ? "NULL" : "N'" + prf_discountenddate.Value.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'") + ","; }
 
                 if (strcommand2 == "") return true;
                 strcommand2 = strcommand2.Substring(0, strcommand2.Length - 1);
@@ -320,22 +321,22 @@ public static partial class ClsFenmevik
             {
                 if (prf_id_changed) { strcommand2 += "prf_id,"; strcommand1 = strcommand1 + "N'" + prf_id.ToString() + "',"; }
                 if (prf_market_id_changed) { strcommand2 += "prf_market_id,"; strcommand1 = strcommand1 + "N'" + prf_market_id.ToString() + "',"; }
-                if (prf_barcode_changed) { strcommand2 += "prf_barcode,"; strcommand1 = strcommand1 + "N'" + EscapeSqlValue(prf_barcode) + "',"; }
-                if (prf_name_ar_changed) { strcommand2 += "prf_name_ar,"; strcommand1 = strcommand1 + "N'" + EscapeSqlValue(prf_name_ar) + "',"; }
-                if (prf_name_en_changed) { strcommand2 += "prf_name_en,"; strcommand1 = strcommand1 + "N'" + EscapeSqlValue(prf_name_en) + "',"; }
-                if (prf_item_size_changed) { strcommand2 += "prf_item_size,"; strcommand1 = strcommand1 + "N'" + EscapeSqlValue(prf_item_size) + "',"; }
-                if (prf_price_changed) { strcommand2 += "prf_price,"; strcommand1 = strcommand1 + "N'" + prf_price.ToString() + "',"; }
-                if (prf_internalMarketProductID_changed) { strcommand2 += "prf_internalMarketProductID,"; strcommand1 = strcommand1 + "N'" + EscapeSqlValue(prf_internalMarketProductID) + "',"; }
-                if (prf_per_pakage_changed) { strcommand2 += "prf_per_pakage,"; strcommand1 = strcommand1 + "N'" + EscapeSqlValue(prf_per_pakage) + "',"; }
-                if (prf_notes_changed) { strcommand2 += "prf_notes,"; strcommand1 = strcommand1 + "N'" + EscapeSqlValue(prf_notes) + "',"; }
-                if (prf_creation_date_changed) { strcommand2 += "prf_creation_date,"; strcommand1 = strcommand1 + "N'" + prf_creation_date.ToString() + "',"; }
-                if (prf_last_update_date_changed) { strcommand2 += "prf_last_update_date,"; strcommand1 = strcommand1 + "N'" + prf_last_update_date.ToString() + "',"; }
-                if (prf_product_sys_id_changed) { strcommand2 += "prf_product_sys_id,"; strcommand1 = strcommand1 + "N'" + prf_product_sys_id.ToString() + "',"; }
-                if (prf_checkDifrentitem_changed) { strcommand2 += "prf_checkDifrentitem,"; strcommand1 = strcommand1 + "N'" + prf_checkDifrentitem.ToString() + "',"; }
-                if (prf_status_changed) { strcommand2 += "prf_status,"; strcommand1 = strcommand1 + "N'" + prf_status.ToString() + "',"; }
-                if (prf_orignal_price_changed) { strcommand2 += "prf_orignal_price,"; strcommand1 = strcommand1 + "N'" + prf_orignal_price.ToString() + "',"; }
-                if (prf_discount_startdate_changed) { strcommand2 += "prf_discount_startdate,"; strcommand1 = strcommand1 + "N'" + prf_discount_startdate.ToString() + "',"; }
-                if (prf_discountenddate_changed) { strcommand2 += "prf_discountenddate,"; strcommand1 = strcommand1 + "N'" + prf_discountenddate.ToString() + "',"; }
+                if (prf_barcode_changed) { strcommand2 += "prf_barcode,"; strcommand1 = strcommand1 + (prf_barcode == null ? "NULL" : "N'" + EscapeSqlValue(prf_barcode) + "'") + ","; }
+                if (prf_name_ar_changed) { strcommand2 += "prf_name_ar,"; strcommand1 = strcommand1 + (prf_name_ar == null ? "NULL" : "N'" + EscapeSqlValue(prf_name_ar) + "'") + ","; }
+                if (prf_name_en_changed) { strcommand2 += "prf_name_en,"; strcommand1 = strcommand1 + (prf_name_en == null ? "NULL" : "N'" + EscapeSqlValue(prf_name_en) + "'") + ","; }
+                if (prf_item_size_changed) { strcommand2 += "prf_item_size,"; strcommand1 = strcommand1 + (prf_item_size == null ? "NULL" : "N'" + EscapeSqlValue(prf_item_size) + "'") + ","; }
+                if (prf_price_changed) { strcommand2 += "prf_price,"; strcommand1 = strcommand1 + (prf_price == null ? "NULL" : "N'" + prf_price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'") + ","; }
+                if (prf_internalMarketProductID_changed) { strcommand2 += "prf_internalMarketProductID,"; strcommand1 = strcommand1 + (prf_internalMarketProductID == null ? "NULL" : "N'" + EscapeSqlValue(prf_internalMarketProductID) + "'") + ","; }
+                if (prf_per_pakage_changed) { strcommand2 += "prf_per_pakage,"; strcommand1 = strcommand1 + (prf_per_pakage == null ? "NULL" : "N'" + EscapeSqlValue(prf_per_pakage) + "'") + ","; }
+                if (prf_notes_changed) { strcommand2 += "prf_notes,"; strcommand1 = strcommand1 + (prf_notes == null ? "NULL" : "N'" + EscapeSqlValue(prf_notes) + "'") + ","; }
+                if (prf_creation_date_changed) { strcommand2 += "prf_creation_date,"; strcommand1 = strcommand1 + (prf_creation_date == null ? "NULL" : "N'" + prf_creation_date.Value.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'") + ","; }
+                if (prf_last_update_date_changed) { strcommand2 += "prf_last_update_date,"; strcommand1 = strcommand1 + (prf_last_update_date == null ? "NULL" : "N'" + prf_last_update_date.Value.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'") + ","; }
+                if (prf_product_sys_id_changed) { strcommand2 += "prf_product_sys_id,"; strcommand1 = strcommand1 + (prf_product_sys_id == null ? "NULL" : "N'" + prf_product_sys_id.ToString() + "'") + ","; }
+                if (prf_checkDifrentitem_changed) { strcommand2 += "prf_checkDifrentitem,"; strcommand1 = strcommand1 + (prf_checkDifrentitem == null ? "NULL" : "N'" + prf_checkDifrentitem.ToString() + "'") + ","; }
+                if (prf_status_changed) { strcommand2 += "prf_status,"; strcommand1 = strcommand1 + (prf_status == null ? "NULL" : "N'" + prf_status.ToString() + "'") + ","; }
+                if (prf_orignal_price_changed) { strcommand2 += "prf_orignal_price,"; strcommand1 = strcommand1 + (prf_orignal_price == null ? "NULL" : "N'" + prf_orignal_price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'") + ","; }
+                if (prf_discount_startdate_changed) { strcommand2 += "prf_discount_startdate,"; strcommand1 = strcommand1 + (prf_discount_startdate == null ? "NULL" : "N'" + prf_discount_startdate.Value.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'") + ","; }
+                if (prf_discountenddate_changed) { strcommand2 += "prf_discountenddate,"; strcommand1 = strcommand1 + (prf_discountenddate == null ? "NULL" : "N'" + prf_discountenddate.Value.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'") + ","; }
 
                 if (strcommand2 == "") return true;
                 strcommand2 = strcommand2.Substring(0, strcommand2.Length - 1);
@@ -498,7 +499,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        tmpString = tmpString + "prf_price=N'" + df_prf_price.ToString() + "',";
+                        tmpString = tmpString + "prf_price=N'" + df_prf_price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 if (prf_internalMarketProductID_changed)
@@ -542,7 +543,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        tmpString = tmpString + "prf_creation_date=N'" + df_prf_creation_date.ToString() + "',";
+                        tmpString = tmpString + "prf_creation_date=N'" + df_prf_creation_date.Value.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 if (prf_last_update_date_changed)
@@ -553,7 +554,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        tmpString = tmpString + "prf_last_update_date=N'" + df_prf_last_update_date.ToString() + "',";
+                        tmpString = tmpString + "prf_last_update_date=N'" + df_prf_last_update_date.Value.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 if (prf_product_sys_id_changed)
@@ -597,7 +598,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        tmpString = tmpString + "prf_orignal_price=N'" + df_prf_orignal_price.ToString() + "',";
+                        tmpString = tmpString + "prf_orignal_price=N'" + df_prf_orignal_price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 if (prf_discount_startdate_changed)
@@ -608,7 +609,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        tmpString = tmpString + "prf_discount_startdate=N'" + df_prf_discount_startdate.ToString() + "',";
+                        tmpString = tmpString + "prf_discount_startdate=N'" + df_prf_discount_startdate.Value.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 if (prf_discountenddate_changed)
@@ -619,7 +620,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        tmpString = tmpString + "prf_discountenddate=N'" + df_prf_discountenddate.ToString() + "',";
+                        tmpString = tmpString + "prf_discountenddate=N'" + df_prf_discountenddate.Value.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "',";
                     }
                 }
 
