@@ -417,7 +417,10 @@ public static partial class ClsFenmevik
                     ResetChangesFlags();
                 }
                 else
+                {
+                    dataReader.Close();
                     throw new Exception("Record not found");
+                }
                 dataReader.Close();
                 return true;
             }
