@@ -310,7 +310,10 @@ public static partial class ClsFenmevik
 						ResetChangesFlags();
 					}
 					else
+					{
+						dr.Close();
 						throw (new System.Exception("Record not found"));
+					}
 
 					dr.Close();
 					return true;
@@ -629,7 +632,7 @@ public static partial class ClsFenmevik
 
 				if (parameters.Count == 0)
 				{
-					market_Location_id = short.Parse(sqlEngine.ExecuteScalar(commandString).ToString());
+					market_Location_id = int.Parse(sqlEngine.ExecuteScalar(commandString).ToString());
 					if (market_Location_id <= 0)
 					  throw (new System.Exception("Error in Add function, can not execute sql statement"));
 				}
