@@ -270,7 +270,10 @@ public static partial class ClsFenmevik
                         this.ResetChangesFlags();
                     }
                     else
+                    {
+                        dataReader.Close();
                         throw new Exception("Record not found");
+                    }
 
                     dataReader.Close();
                     return true;
