@@ -2,6 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Data;
 using System.Collections;
+using System.Globalization;
 using System.Windows.Forms;
 using GenericDBEngine;
 
@@ -71,67 +72,67 @@ public static partial class ClsFenmevik
                 if (markprh_changed_date_changed)
                 {
                     fixedDataNames += "markprh_changed_date,";
-                    fixedDataValues += "N'" + markprh_changed_date.ToString() + "',";
+                    fixedDataValues += "N'" + markprh_changed_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "',";
                 }
 
                 if (markprh_old_changed)
                 {
                     fixedDataNames += "markprh_old,";
-                    fixedDataValues += "N'" + markprh_old.ToString() + "',";
+                    fixedDataValues += markprh_old == null ? "null," : "N'" + markprh_old.Value.ToString(CultureInfo.InvariantCulture) + "',";
                 }
 
                 if (markprh_new_changed)
                 {
                     fixedDataNames += "markprh_new,";
-                    fixedDataValues += "N'" + markprh_new.ToString() + "',";
+                    fixedDataValues += markprh_new == null ? "null," : "N'" + markprh_new.Value.ToString(CultureInfo.InvariantCulture) + "',";
                 }
 
                 if (markprh_is_disc_changed)
                 {
                     fixedDataNames += "markprh_is_disc,";
-                    fixedDataValues += "N'" + markprh_is_disc.ToString() + "',";
+                    fixedDataValues += markprh_is_disc == null ? "null," : "N'" + markprh_is_disc.ToString() + "',";
                 }
 
                 if (markprh_price_before_disk_changed)
                 {
                     fixedDataNames += "markprh_price_before_disk,";
-                    fixedDataValues += "N'" + markprh_price_before_disk.ToString() + "',";
+                    fixedDataValues += markprh_price_before_disk == null ? "null," : "N'" + markprh_price_before_disk.Value.ToString(CultureInfo.InvariantCulture) + "',";
                 }
 
                 if (markprh_expiry_date_changed)
                 {
                     fixedDataNames += "markprh_expiry_date,";
-                    fixedDataValues += "N'" + markprh_expiry_date.ToString() + "',";
+                    fixedDataValues += markprh_expiry_date == null ? "null," : "N'" + markprh_expiry_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                 }
 
                 if (markpr_status_changed)
                 {
                     fixedDataNames += "markpr_status,";
-                    fixedDataValues += "N'" + markpr_status.ToString() + "',";
+                    fixedDataValues += markpr_status == null ? "null," : "N'" + markpr_status.ToString() + "',";
                 }
 
                 if (markprh_emp_id_changed)
                 {
                     fixedDataNames += "markprh_emp_id,";
-                    fixedDataValues += "N'" + markprh_emp_id.ToString() + "',";
+                    fixedDataValues += markprh_emp_id == null ? "null," : "N'" + markprh_emp_id.ToString() + "',";
                 }
 
                 if (markprh_p_id_changed)
                 {
                     fixedDataNames += "markprh_p_id,";
-                    fixedDataValues += "N'" + markprh_p_id.ToString() + "',";
+                    fixedDataValues += markprh_p_id == null ? "null," : "N'" + markprh_p_id.ToString() + "',";
                 }
 
                 if (markprh_prf_id_changed)
                 {
                     fixedDataNames += "markprh_prf_id,";
-                    fixedDataValues += "N'" + markprh_prf_id.ToString() + "',";
+                    fixedDataValues += markprh_prf_id == null ? "null," : "N'" + markprh_prf_id.ToString() + "',";
                 }
 
                 if (markprh_location_id_changed)
                 {
                     fixedDataNames += "markprh_location_id,";
-                    fixedDataValues += "N'" + markprh_location_id.ToString() + "',";
+                    fixedDataValues += markprh_location_id == null ? "null," : "N'" + markprh_location_id.ToString() + "',";
                 }
 
                 if (fixedDataNames == "")
@@ -202,7 +203,7 @@ public static partial class ClsFenmevik
             string sqlCommand = "DELETE FROM [market_products_prices_hist] WHERE " +
                 "markprh_pr_id='" + markprh_pr_id.ToString() + "' AND " +
                 "markprh_market_id='" + markprh_market_id.ToString() + "' AND " +
-                "markprh_changed_date='" + markprh_changed_date.ToString() + "' AND ";
+                "markprh_changed_date='" + markprh_changed_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "' AND ";
             sqlCommand = sqlCommand.Substring(0, sqlCommand.Length - 5);
             
             try
@@ -239,7 +240,7 @@ public static partial class ClsFenmevik
             string sqlCommand = "DELETE FROM [market_products_prices_hist] WHERE " +
             "markprh_pr_id='" + markprh_pr_id.ToString() + "' AND " +
             "markprh_market_id='" + markprh_market_id.ToString() + "' AND " +
-            "markprh_changed_date='" + markprh_changed_date.ToString() + "' AND ";
+            "markprh_changed_date='" + markprh_changed_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "' AND ";
             sqlCommand = sqlCommand.Substring(0, sqlCommand.Length - 5);
             try
             {
@@ -313,7 +314,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        fixedData += "markprh_changed_date=N'" + df_markprh_changed_date.ToString() + "',";
+                        fixedData += "markprh_changed_date=N'" + df_markprh_changed_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 if (markprh_old_changed)
@@ -324,7 +325,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        fixedData += "markprh_old=N'" + df_markprh_old.ToString() + "',";
+                        fixedData += "markprh_old=N'" + df_markprh_old.Value.ToString(CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 if (markprh_new_changed)
@@ -335,7 +336,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        fixedData += "markprh_new=N'" + df_markprh_new.ToString() + "',";
+                        fixedData += "markprh_new=N'" + df_markprh_new.Value.ToString(CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 if (markprh_is_disc_changed)
@@ -357,7 +358,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        fixedData += "markprh_price_before_disk=N'" + df_markprh_price_before_disk.ToString() + "',";
+                        fixedData += "markprh_price_before_disk=N'" + df_markprh_price_before_disk.Value.ToString(CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 if (markprh_expiry_date_changed)
@@ -368,7 +369,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        fixedData += "markprh_expiry_date=N'" + df_markprh_expiry_date.ToString() + "',";
+                        fixedData += "markprh_expiry_date=N'" + df_markprh_expiry_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 if (markpr_status_changed)
@@ -440,7 +441,7 @@ public static partial class ClsFenmevik
                     condition = " WHERE ";
                     condition = condition + "markprh_pr_id='" + df_markprh_pr_id.ToString() + "' AND ";
                     condition = condition + "markprh_market_id='" + df_markprh_market_id.ToString() + "' AND ";
-                    condition = condition + "markprh_changed_date='" + df_markprh_changed_date.ToString() + "' AND ";
+                    condition = condition + "markprh_changed_date='" + df_markprh_changed_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "' AND ";
                     condition = condition.Substring(0, condition.Length - 5);
                     sqlCommand = sqlCommand + condition;
 
@@ -536,7 +537,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        fixedData += "markprh_changed_date=N'" + df_markprh_changed_date.ToString() + "',";
+                        fixedData += "markprh_changed_date=N'" + df_markprh_changed_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 if (markprh_old_changed)
@@ -547,7 +548,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        fixedData += "markprh_old=N'" + df_markprh_old.ToString() + "',";
+                        fixedData += "markprh_old=N'" + df_markprh_old.Value.ToString(CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 if (markprh_new_changed)
@@ -558,7 +559,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        fixedData += "markprh_new=N'" + df_markprh_new.ToString() + "',";
+                        fixedData += "markprh_new=N'" + df_markprh_new.Value.ToString(CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 if (markprh_is_disc_changed)
@@ -580,7 +581,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        fixedData += "markprh_price_before_disk=N'" + df_markprh_price_before_disk.ToString() + "',";
+                        fixedData += "markprh_price_before_disk=N'" + df_markprh_price_before_disk.Value.ToString(CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 if (markprh_expiry_date_changed)
@@ -591,7 +592,7 @@ public static partial class ClsFenmevik
                     }
                     else
                     {
-                        fixedData += "markprh_expiry_date=N'" + df_markprh_expiry_date.ToString() + "',";
+                        fixedData += "markprh_expiry_date=N'" + df_markprh_expiry_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                     }
                 }
                 if (markpr_status_changed)
@@ -663,7 +664,7 @@ public static partial class ClsFenmevik
                     condition = " WHERE ";
                     condition = condition + "markprh_pr_id='" + df_markprh_pr_id.ToString() + "' AND ";
                     condition = condition + "markprh_market_id='" + df_markprh_market_id.ToString() + "' AND ";
-                    condition = condition + "markprh_changed_date='" + df_markprh_changed_date.ToString() + "' AND ";
+                    condition = condition + "markprh_changed_date='" + df_markprh_changed_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "' AND ";
                     condition = condition.Substring(0, condition.Length - 5);
                     sqlCommand = sqlCommand + condition;
 
