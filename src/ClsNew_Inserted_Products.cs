@@ -297,6 +297,7 @@ public static partial class ClsFenmevik
                 }
                     else
                     {
+                        dr.Close();
                         throw new Exception("Record not found");
                     }
                     dr.Close();
@@ -581,22 +582,22 @@ public static partial class ClsFenmevik
         //
         public bool GetNext(string colName, string cmpValue, out ClsNew_Inserted_Products nextRecord)
         {
-            return GetRecord(colName + ">'" + cmpValue + "' ORDER BY " + colName, out nextRecord);
+            return GetRecord(colName + ">'" + cmpValue?.Replace("'", "''") + "' ORDER BY " + colName, out nextRecord);
         }
 
         public bool GetNext(string colName, string cmpValue, string sqlCondition, out ClsNew_Inserted_Products nextRecord)
         {
-            return GetRecord(colName + ">'" + cmpValue + "' AND " + sqlCondition + " ORDER BY " + colName, out nextRecord);
+            return GetRecord(colName + ">'" + cmpValue?.Replace("'", "''") + "' AND " + sqlCondition + " ORDER BY " + colName, out nextRecord);
         }
 
         public bool GetPrevious(string colName, string cmpValue, out ClsNew_Inserted_Products prevRecord)
         {
-            return GetRecord(colName + "<'" + cmpValue + "' ORDER BY " + colName + " DESC", out prevRecord);
+            return GetRecord(colName + "<'" + cmpValue?.Replace("'", "''") + "' ORDER BY " + colName + " DESC", out prevRecord);
         }
 
         public bool GetPrevious(string colName, string cmpValue, string sqlCondition, out ClsNew_Inserted_Products prevRecord)
         {
-            return GetRecord(colName + "<'" + cmpValue + "' AND " + sqlCondition + " ORDER BY " + colName + " DESC", out prevRecord);
+            return GetRecord(colName + "<'" + cmpValue?.Replace("'", "''") + "' AND " + sqlCondition + " ORDER BY " + colName + " DESC", out prevRecord);
         }
 
         public bool GetFirst(string colName, out ClsNew_Inserted_Products firstRecord)
@@ -734,7 +735,7 @@ public static partial class ClsFenmevik
                 /////
                 ///// READ DATA FOR IDENTITY VALUE
                 /////
-                if (!sqlEngine.GetTopRecordID("[New_Inserted_Products]", "id", ref df_id))
+                if (sql_array.Count != 0 && !sqlEngine.GetTopRecordID("[New_Inserted_Products]", "id", ref df_id))
                     throw new Exception("Error in Add function, can't read id");
 
                 return true;
