@@ -320,7 +320,10 @@ public static partial class ClsFenmevik
                     ResetChangesFlags();
                 }
                 else
+                {
+                    dr.Close();
                     throw new Exception("Record not found");
+                }
                 dr.Close();
 
                 return true;
@@ -648,7 +651,7 @@ public static partial class ClsFenmevik
                 if (notlog_date_changed)
                 {
                     columnNames += "notlog_date,";
-                    columnValues += "N'" + notlog_date + "',";
+                    columnValues += "N'" + notlog_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
                 if (notlog_status_changed)
                 {
@@ -684,7 +687,7 @@ public static partial class ClsFenmevik
                     else
                         Replicate(sqlCommandString, arraylist);
 
-                if (!sqlEngine.GetTopRecordID("[Notification_Logs]", "notlog_id", ref df_notlog_id))
+                if (arraylist.Count != 0 && !sqlEngine.GetTopRecordID("[Notification_Logs]", "notlog_id", ref df_notlog_id))
                     throw new Exception("Error in Add function, can't read id");
                 return true;
 

@@ -57,7 +57,7 @@ public static partial class ClsFenmevik
 				if(notlog_date_changed)
 				{
 					column_names_string += "notlog_date,";
-					record_values_string += "N'"+notlog_date+"',";
+					record_values_string += "N'"+notlog_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture)+"',";
 				}
 			
 				if(notlog_status_changed)
@@ -191,7 +191,7 @@ public static partial class ClsFenmevik
 						new_record_values += "notlog_date" + "=null,";
 					}
 					else
-						new_record_values += "notlog_date" + "=N'"+df_notlog_date+"',";
+						new_record_values += "notlog_date" + "=N'"+df_notlog_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture)+"',";
 				}
 			
 				if(notlog_status_changed)
@@ -280,7 +280,7 @@ public static partial class ClsFenmevik
                         new_record_values += "notlog_date" + "=null,";
                     }
                     else
-                        new_record_values += "notlog_date" + "=N'" + df_notlog_date + "',";
+                        new_record_values += "notlog_date" + "=N'" + df_notlog_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
 
                 if (notlog_status_changed)
