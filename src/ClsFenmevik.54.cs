@@ -64,12 +64,12 @@ public static partial class ClsFenmevik
         if (not_duration_start_date_changed)
         {
           cln+="not_duration_start_date,";
-          values+="N'"+not_duration_start_date.ToString()+"',";
+          values+=not_duration_start_date==null ? "NULL," : "N'"+not_duration_start_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture)+"',";
         }
         if (not_duration_end_date_changed)
         {
           cln+="not_duration_end_date,";
-          values+="N'"+not_duration_end_date.ToString()+"',";
+          values+=not_duration_end_date==null ? "NULL," : "N'"+not_duration_end_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture)+"',";
         }
         if (not_frequency_status_luv_id_changed)
         {
@@ -223,12 +223,12 @@ public static partial class ClsFenmevik
         if (not_duration_start_date_changed)
         {
           cln+="not_duration_start_date,";
-          values+="N'"+not_duration_start_date.ToString()+"',";
+          values+=not_duration_start_date==null ? "NULL," : "N'"+not_duration_start_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture)+"',";
         }
         if (not_duration_end_date_changed)
         {
           cln+="not_duration_end_date,";
-          values+="N'"+not_duration_end_date.ToString()+"',";
+          values+=not_duration_end_date==null ? "NULL," : "N'"+not_duration_end_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture)+"',";
         }
         if (not_frequency_status_luv_id_changed)
         {
@@ -448,14 +448,14 @@ public static partial class ClsFenmevik
           if (df_not_duration_start_date== null)
             cln += "not_duration_start_date=null,";
           else
-            cln+="not_duration_start_date=N'"+df_not_duration_start_date.ToString()+"',";
+            cln+="not_duration_start_date=N'"+df_not_duration_start_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture)+"',";
         }
         if (not_duration_end_date_changed)
         {
           if (df_not_duration_end_date== null)
             cln += "not_duration_end_date=null,";
           else
-            cln+="not_duration_end_date=N'"+df_not_duration_end_date.ToString()+"',";
+            cln+="not_duration_end_date=N'"+df_not_duration_end_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture)+"',";
         }
         if (not_frequency_status_luv_id_changed)
         {

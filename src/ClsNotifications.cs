@@ -142,7 +142,7 @@ public bool UpdateSqlCommands(ref ArrayList transactions,ref ArrayList parameter
 					}
 					else
 					{
-					SqlCommand_ += "not_duration_start_date=N'" + df_not_duration_start_date.ToString() + "',";
+					SqlCommand_ += "not_duration_start_date=N'" + df_not_duration_start_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 					}
 				}
 					
@@ -155,7 +155,7 @@ public bool UpdateSqlCommands(ref ArrayList transactions,ref ArrayList parameter
 					}
 					else
 					{
-					SqlCommand_ += "not_duration_end_date=N'" + df_not_duration_end_date.ToString() + "',";
+					SqlCommand_ += "not_duration_end_date=N'" + df_not_duration_end_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 					}
 				}
 					

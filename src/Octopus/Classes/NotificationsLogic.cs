@@ -283,7 +283,7 @@ namespace Octopus.Classes
                 // notifications lying wholly inside the chosen dates; only the date part of each
                 // picker is used.
                 if (DateStatus.Checked)
-                    NotificationQuery += "  and notif.not_duration_start_date >= '" + not_start_duration.Value.Date + "'  and notif.not_duration_end_date <= '" + not_end_duration.Value.Date + "'";
+                    NotificationQuery += "  and notif.not_duration_start_date >= '" + not_start_duration.Value.Date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "'  and notif.not_duration_end_date <= '" + not_end_duration.Value.Date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "'";
                 // Rows with status 0 are always left out.
                 NotificationQuery += " and notif.not_status !=0 \n";
                 NotificationQuery += " order by notif_type" ;
