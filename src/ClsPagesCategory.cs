@@ -332,7 +332,7 @@ public static partial class ClsFenmevik
 
                         ResetChangesFlags();
                     }
-                    else throw new Exception("Record not found");
+                    else { dr.Close(); throw new Exception("Record not found"); }
                     dr.Close();
                     return true;
                 }
