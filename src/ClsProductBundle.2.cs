@@ -403,17 +403,17 @@ public static partial class ClsFenmevik
                 if (this.pb_quntity_changed)
                 {
                     fieldsString += "pb_quntity,";
-                    valuesString += "N'" + this.pb_quntity.ToString() + "',";
+                    valuesString += this.pb_quntity == null ? "null," : "N'" + this.pb_quntity.ToString() + "',";
                 }
                 if (this.pb_childlevel_luv_id_changed)
                 {
                     fieldsString += "pb_childlevel_luv_id,";
-                    valuesString += "N'" + this.pb_childlevel_luv_id.ToString() + "',";
+                    valuesString += this.pb_childlevel_luv_id == null ? "null," : "N'" + this.pb_childlevel_luv_id.ToString() + "',";
                 }
                 if (this.pb_childlevel_title_id_changed)
                 {
                     fieldsString += "pb_childlevel_title_id,";
-                    valuesString += "N'" + this.pb_childlevel_title_id.ToString() + "',";
+                    valuesString += this.pb_childlevel_title_id == null ? "null," : "N'" + this.pb_childlevel_title_id.ToString() + "',";
                 }
                 if (this.pb_status_changed)
                 {
@@ -423,7 +423,7 @@ public static partial class ClsFenmevik
                 if (this.pb_dominant_changed)
                 {
                     fieldsString += "pb_dominant,";
-                    valuesString += "N'" + this.pb_dominant.ToString() + "',";
+                    valuesString += this.pb_dominant == null ? "null," : "N'" + this.pb_dominant.ToString() + "',";
                 }
 
                 //Do not execute statement if no changes were made
@@ -505,17 +505,17 @@ public static partial class ClsFenmevik
                 if (this.pb_quntity_changed)
                 {
                     fieldsString += "pb_quntity,";
-                    valuesString += "N'" + this.pb_quntity.ToString() + "',";
+                    valuesString += this.pb_quntity == null ? "null," : "N'" + this.pb_quntity.ToString() + "',";
                 }
                 if (this.pb_childlevel_luv_id_changed)
                 {
                     fieldsString += "pb_childlevel_luv_id,";
-                    valuesString += "N'" + this.pb_childlevel_luv_id.ToString() + "',";
+                    valuesString += this.pb_childlevel_luv_id == null ? "null," : "N'" + this.pb_childlevel_luv_id.ToString() + "',";
                 }
                 if (this.pb_childlevel_title_id_changed)
                 {
                     fieldsString += "pb_childlevel_title_id,";
-                    valuesString += "N'" + this.pb_childlevel_title_id.ToString() + "',";
+                    valuesString += this.pb_childlevel_title_id == null ? "null," : "N'" + this.pb_childlevel_title_id.ToString() + "',";
                 }
                 if (this.pb_status_changed)
                 {
@@ -525,7 +525,7 @@ public static partial class ClsFenmevik
                 if (this.pb_dominant_changed)
                 {
                     fieldsString += "pb_dominant,";
-                    valuesString += "N'" + this.pb_dominant.ToString() + "',";
+                    valuesString += this.pb_dominant == null ? "null," : "N'" + this.pb_dominant.ToString() + "',";
                 }
 
                 //Do not execute statement if no changes were made
