@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.Data.SqlClient;
+using System.Globalization;
 
 public static partial class ClsFenmevik
 {
@@ -350,47 +351,47 @@ public static partial class ClsFenmevik
 				if(pfh_p_id_changed == true)
 				{
 					sqlColumns += "pfh_p_id,";
-					sqlValues += "N'" + pfh_p_id.ToString() + "',";
+					sqlValues += (pfh_p_id == null) ? "null," : "N'" + pfh_p_id.ToString() + "',";
 				}
 				if(pfh_prf_id_changed == true)
 				{
 					sqlColumns += "pfh_prf_id,";
-					sqlValues += "N'" + pfh_prf_id.ToString() + "',";
+					sqlValues += (pfh_prf_id == null) ? "null," : "N'" + pfh_prf_id.ToString() + "',";
 				}
 				if(pfh_market_id_changed == true)
 				{
 					sqlColumns += "pfh_market_id,";
-					sqlValues += "N'" + pfh_market_id.ToString() + "',";
+					sqlValues += (pfh_market_id == null) ? "null," : "N'" + pfh_market_id.ToString() + "',";
 				}
 				if(pfh_new_price_changed == true)
 				{
 					sqlColumns += "pfh_new_price,";
-					sqlValues += "N'" + pfh_new_price.ToString() + "',";
+					sqlValues += (pfh_new_price == null) ? "null," : "N'" + pfh_new_price.Value.ToString(CultureInfo.InvariantCulture) + "',";
 				}
 				if(pfh_old_price_changed == true)
 				{
 					sqlColumns += "pfh_old_price,";
-					sqlValues += "N'" + pfh_old_price.ToString() + "',";
+					sqlValues += (pfh_old_price == null) ? "null," : "N'" + pfh_old_price.Value.ToString(CultureInfo.InvariantCulture) + "',";
 				}
 				if(pfh_change_date_changed == true)
 				{
 					sqlColumns += "pfh_change_date,";
-					sqlValues += "N'" + pfh_change_date.ToString() + "',";
+					sqlValues += (pfh_change_date == null) ? "null," : "N'" + pfh_change_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
 				}
 				if(pfh_market_location_id_changed == true)
 				{
 					sqlColumns += "pfh_market_location_id,";
-					sqlValues += "N'" + pfh_market_location_id.ToString() + "',";
+					sqlValues += (pfh_market_location_id == null) ? "null," : "N'" + pfh_market_location_id.ToString() + "',";
 				}
 				if(pfh_discount_price_changed == true)
 				{
 					sqlColumns += "pfh_discount_price,";
-					sqlValues += "N'" + pfh_discount_price.ToString() + "',";
+					sqlValues += (pfh_discount_price == null) ? "null," : "N'" + pfh_discount_price.Value.ToString(CultureInfo.InvariantCulture) + "',";
 				}
 				if(pfh_status_changed == true)
 				{
 					sqlColumns += "pfh_status,";
-					sqlValues += "N'" + pfh_status.ToString() + "',";
+					sqlValues += (pfh_status == null) ? "null," : "N'" + pfh_status.ToString() + "',";
 				}
 				if(sqlColumns == "")
 					return true;
@@ -458,47 +459,47 @@ public static partial class ClsFenmevik
 				if(pfh_p_id_changed == true)
 				{
 					sqlColumns += "pfh_p_id,";
-					sqlValues += "N'" + pfh_p_id.ToString() + "',";
+					sqlValues += (pfh_p_id == null) ? "null," : "N'" + pfh_p_id.ToString() + "',";
 				}
 				if(pfh_prf_id_changed == true)
 				{
 					sqlColumns += "pfh_prf_id,";
-					sqlValues += "N'" + pfh_prf_id.ToString() + "',";
+					sqlValues += (pfh_prf_id == null) ? "null," : "N'" + pfh_prf_id.ToString() + "',";
 				}
 				if(pfh_market_id_changed == true)
 				{
 					sqlColumns += "pfh_market_id,";
-					sqlValues += "N'" + pfh_market_id.ToString() + "',";
+					sqlValues += (pfh_market_id == null) ? "null," : "N'" + pfh_market_id.ToString() + "',";
 				}
 				if(pfh_new_price_changed == true)
 				{
 					sqlColumns += "pfh_new_price,";
-					sqlValues += "N'" + pfh_new_price.ToString() + "',";
+					sqlValues += (pfh_new_price == null) ? "null," : "N'" + pfh_new_price.Value.ToString(CultureInfo.InvariantCulture) + "',";
 				}
 				if(pfh_old_price_changed == true)
 				{
 					sqlColumns += "pfh_old_price,";
-					sqlValues += "N'" + pfh_old_price.ToString() + "',";
+					sqlValues += (pfh_old_price == null) ? "null," : "N'" + pfh_old_price.Value.ToString(CultureInfo.InvariantCulture) + "',";
 				}
 				if(pfh_change_date_changed == true)
 				{
 					sqlColumns += "pfh_change_date,";
-					sqlValues += "N'" + pfh_change_date.ToString() + "',";
+					sqlValues += (pfh_change_date == null) ? "null," : "N'" + pfh_change_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
 				}
 				if(pfh_market_location_id_changed == true)
 				{
 					sqlColumns += "pfh_market_location_id,";
-					sqlValues += "N'" + pfh_market_location_id.ToString() + "',";
+					sqlValues += (pfh_market_location_id == null) ? "null," : "N'" + pfh_market_location_id.ToString() + "',";
 				}
 				if(pfh_discount_price_changed == true)
 				{
 					sqlColumns += "pfh_discount_price,";
-					sqlValues += "N'" + pfh_discount_price.ToString() + "',";
+					sqlValues += (pfh_discount_price == null) ? "null," : "N'" + pfh_discount_price.Value.ToString(CultureInfo.InvariantCulture) + "',";
 				}
 				if(pfh_status_changed == true)
 				{
 					sqlColumns += "pfh_status,";
-					sqlValues += "N'" + pfh_status.ToString() + "',";
+					sqlValues += (pfh_status == null) ? "null," : "N'" + pfh_status.ToString() + "',";
 				}
 				if(sqlColumns == "")
 					return true;
@@ -645,7 +646,7 @@ public static partial class ClsFenmevik
 					}
 					else
 					{
-					sqlChanges += "pfh_new_price=N'" + df_pfh_new_price.ToString() + "',";
+					sqlChanges += "pfh_new_price=N'" + df_pfh_new_price.Value.ToString(CultureInfo.InvariantCulture) + "',";
 					}
 				}
 				if(pfh_old_price_changed == true)
@@ -656,7 +657,7 @@ public static partial class ClsFenmevik
 					}
 					else
 					{
-					sqlChanges += "pfh_old_price=N'" + df_pfh_old_price.ToString() + "',";
+					sqlChanges += "pfh_old_price=N'" + df_pfh_old_price.Value.ToString(CultureInfo.InvariantCulture) + "',";
 					}
 				}
 				if(pfh_change_date_changed == true)
@@ -667,7 +668,7 @@ public static partial class ClsFenmevik
 					}
 					else
 					{
-					sqlChanges += "pfh_change_date=N'" + df_pfh_change_date.ToString() + "',";
+					sqlChanges += "pfh_change_date=N'" + df_pfh_change_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
 					}
 				}
 				if(pfh_market_location_id_changed == true)
@@ -689,7 +690,7 @@ public static partial class ClsFenmevik
 					}
 					else
 					{
-					sqlChanges += "pfh_discount_price=N'" + df_pfh_discount_price.ToString() + "',";
+					sqlChanges += "pfh_discount_price=N'" + df_pfh_discount_price.Value.ToString(CultureInfo.InvariantCulture) + "',";
 					}
 				}
 				if(pfh_status_changed == true)
@@ -807,7 +808,7 @@ public static partial class ClsFenmevik
 					}
 					else
 					{
-					sqlChanges += "pfh_new_price=N'" + df_pfh_new_price.ToString() + "',";
+					sqlChanges += "pfh_new_price=N'" + df_pfh_new_price.Value.ToString(CultureInfo.InvariantCulture) + "',";
 					}
 				}
 				if(pfh_old_price_changed == true)
@@ -818,7 +819,7 @@ public static partial class ClsFenmevik
 					}
 					else
 					{
-					sqlChanges += "pfh_old_price=N'" + df_pfh_old_price.ToString() + "',";
+					sqlChanges += "pfh_old_price=N'" + df_pfh_old_price.Value.ToString(CultureInfo.InvariantCulture) + "',";
 					}
 				}
 				if(pfh_change_date_changed == true)
@@ -829,7 +830,7 @@ public static partial class ClsFenmevik
 					}
 					else
 					{
-					sqlChanges += "pfh_change_date=N'" + df_pfh_change_date.ToString() + "',";
+					sqlChanges += "pfh_change_date=N'" + df_pfh_change_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
 					}
 				}
 				if(pfh_market_location_id_changed == true)
@@ -851,7 +852,7 @@ public static partial class ClsFenmevik
 					}
 					else
 					{
-					sqlChanges += "pfh_discount_price=N'" + df_pfh_discount_price.ToString() + "',";
+					sqlChanges += "pfh_discount_price=N'" + df_pfh_discount_price.Value.ToString(CultureInfo.InvariantCulture) + "',";
 					}
 				}
 				if(pfh_status_changed == true)
