@@ -60,7 +60,7 @@ public static partial class ClsFenmevik
                     if (df_prf_price == null)
                         updateClause += "prf_price=null,";
                     else
-                        updateClause += "prf_price=N'" + df_prf_price.ToString() + "',";
+                        updateClause += "prf_price=N'" + df_prf_price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
                 if (prf_internalMarketProductID_changed)
                 {
@@ -88,14 +88,14 @@ public static partial class ClsFenmevik
                     if (df_prf_creation_date == null)
                         updateClause += "prf_creation_date=null,";
                     else
-                        updateClause += "prf_creation_date=N'" + df_prf_creation_date.ToString() + "',";
+                        updateClause += "prf_creation_date=N'" + df_prf_creation_date.Value.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
                 if (prf_last_update_date_changed)
                 {
                     if (df_prf_last_update_date == null)
                         updateClause += "prf_last_update_date=null,";
                     else
-                        updateClause += "prf_last_update_date=N'" + df_prf_last_update_date.ToString() + "',";
+                        updateClause += "prf_last_update_date=N'" + df_prf_last_update_date.Value.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
                 if (prf_product_sys_id_changed)
                 {
@@ -123,21 +123,21 @@ public static partial class ClsFenmevik
                     if (df_prf_orignal_price == null)
                         updateClause += "prf_orignal_price=null,";
                     else
-                        updateClause += "prf_orignal_price=N'" + df_prf_orignal_price.ToString() + "',";
+                        updateClause += "prf_orignal_price=N'" + df_prf_orignal_price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
                 if (prf_discount_startdate_changed)
                 {
                     if (df_prf_discount_startdate == null)
                         updateClause += "prf_discount_startdate=null,";
                     else
-                        updateClause += "prf_discount_startdate=N'" + df_prf_discount_startdate.ToString() + "',";
+                        updateClause += "prf_discount_startdate=N'" + df_prf_discount_startdate.Value.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
                 if (prf_discountenddate_changed)
                 {
                     if (df_prf_discountenddate == null)
                         updateClause += "prf_discountenddate=null,";
                     else
-                        updateClause += "prf_discountenddate=N'" + df_prf_discountenddate.ToString() + "',";
+                        updateClause += "prf_discountenddate=N'" + df_prf_discountenddate.Value.ToString("yyyy-MM-dd'T'HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
 
                 if (updateClause == "") return true;
@@ -408,7 +408,7 @@ public static partial class ClsFenmevik
                 ClsProduct_for_files product_for_files;
                 string str = "SELECT * FROM [product_for_files]";
                 str += " WHERE " + condition;
-                System.Data.SqlClient.SqlDataReader r;
+                System.Data.SqlClient.SqlDataReader r = null;
                 try
                 {
                     if (!ClsFenmevik.sqlEngine.ReadData(str, out r)) throw new Exception("Error in Get function");
@@ -531,6 +531,7 @@ public static partial class ClsFenmevik
                 }
                 catch (Exception exception)
                 {
+                    if (r != null && !r.IsClosed) r.Close();
                     if (ClsFenmevik.debugMode) System.Windows.Forms.MessageBox.Show(exception.Message);
                     if (ClsFenmevik.debugExceptionsMode) throw exception; else return false;
                 }
@@ -543,7 +544,7 @@ public static partial class ClsFenmevik
                 product_for_filesRecords = new System.Collections.ArrayList();
                 ClsProduct_for_files product_for_files;
                 string str = "SELECT * FROM [product_for_files]";
-                System.Data.SqlClient.SqlDataReader r;
+                System.Data.SqlClient.SqlDataReader r = null;
                 try
                 {
                     if (!ClsFenmevik.sqlEngine.ReadData(str, out r)) throw new Exception("Error in Get function");
@@ -667,6 +668,7 @@ public static partial class ClsFenmevik
                 }
                 catch (Exception exception)
                 {
+                    if (r != null && !r.IsClosed) r.Close();
                     if (ClsFenmevik.debugMode) System.Windows.Forms.MessageBox.Show(exception.Message);
                     if (ClsFenmevik.debugExceptionsMode) throw exception; else return false;
                 }
