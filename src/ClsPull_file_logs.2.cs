@@ -87,13 +87,13 @@ public static partial class ClsFenmevik
                 {
                     if (df_pfl_pulldate == null) setStr += "pfl_pulldate=null,";
 
-                    else setStr += "pfl_pulldate=N'" + df_pfl_pulldate.ToString() + "',";
+                    else setStr += "pfl_pulldate=N'" + df_pfl_pulldate.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
                 if (pfl_fileLastModifiedDate_changed)
                 {
                     if (df_pfl_fileLastModifiedDate == null) setStr += "pfl_fileLastModifiedDate=null,";
 
-                    else setStr += "pfl_fileLastModifiedDate=N'" + df_pfl_fileLastModifiedDate.ToString() + "',";
+                    else setStr += "pfl_fileLastModifiedDate=N'" + df_pfl_fileLastModifiedDate.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                 }
                 if (pfl_productcount_changed)
                 {
@@ -129,7 +129,7 @@ public static partial class ClsFenmevik
 
                 whereStr += "pfl_market_id='" + df_pfl_market_id.ToString() + "' AND ";
 
-                whereStr += "pfl_pulldate='" + df_pfl_pulldate.ToString() + "' AND ";
+                whereStr += "pfl_pulldate='" + df_pfl_pulldate.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "' AND ";
                 
                 whereStr = whereStr.Substring(0, whereStr.Length - 5);                
 
