@@ -31,7 +31,7 @@
 	            string sqlCondition = " WHERE ";
 	            sqlCondition += "pfl_filename='" + EscapeSqlText(this.df_pfl_filename) + "' AND ";
 	            sqlCondition += "pfl_market_id='" + this.df_pfl_market_id.ToString() + "' AND ";
-	            sqlCondition += "pfl_pulldate='" + this.df_pfl_pulldate.ToString() + "' AND ";
+	            sqlCondition += "pfl_pulldate='" + this.df_pfl_pulldate.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "' AND ";
 	            sqlCondition = sqlCondition.Substring(0, sqlCondition.Length - 5);
 	            Pull_file_logs = new ClsPull_file_logs(this.df_pfl_filename, this.df_pfl_market_id, this.df_pfl_pulldate);
 	            #endregion
@@ -516,13 +516,13 @@
 	                if (pfl_pulldate_changed)
 	                {
 	                    sqlCols += "pfl_pulldate,";
-	                    sqlValues += "N'" + pfl_pulldate.ToString() + "',";
+	                    sqlValues += "N'" + pfl_pulldate.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "',";
 	                }
 
 	                if (pfl_fileLastModifiedDate_changed)
 	                {
 	                    sqlCols += "pfl_fileLastModifiedDate,";
-	                    sqlValues += "N'" + pfl_fileLastModifiedDate.ToString() + "',";
+	                    sqlValues += pfl_fileLastModifiedDate == null ? "NULL," : "N'" + pfl_fileLastModifiedDate.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 	                }
 
 	                if (pfl_productcount_changed)
@@ -638,13 +638,13 @@
 	                if (pfl_pulldate_changed)
 	                {
 	                    sqlCols += "pfl_pulldate,";
-	                    sqlValues += "N'" + pfl_pulldate.ToString() + "',";
+	                    sqlValues += "N'" + pfl_pulldate.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "',";
 	                }
 
 	                if (pfl_fileLastModifiedDate_changed)
 	                {
 	                    sqlCols += "pfl_fileLastModifiedDate,";
-	                    sqlValues += "N'" + pfl_fileLastModifiedDate.ToString() + "',";
+	                    sqlValues += pfl_fileLastModifiedDate == null ? "NULL," : "N'" + pfl_fileLastModifiedDate.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 	                }
 
 	                if (pfl_productcount_changed)
@@ -720,7 +720,7 @@
 	            string sqlCommand = "DELETE FROM [Pull_file_logs] WHERE " +
 	                                       "pfl_filename='" + EscapeSqlText(pfl_filename) + "' AND " +
 	                                       "pfl_market_id='" + pfl_market_id.ToString() + "' AND " +
-	                                       "pfl_pulldate='" + pfl_pulldate.ToString() + "' AND ";
+	                                       "pfl_pulldate='" + pfl_pulldate.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "' AND ";
 
 	            sqlCommand = sqlCommand.Substring(0, sqlCommand.Length - 5);
 
@@ -754,7 +754,7 @@
 	            string sqlCommand = "DELETE FROM [Pull_file_logs] WHERE " +
 	                                       "pfl_filename='" + EscapeSqlText(pfl_filename) + "' AND " +
 	                                       "pfl_market_id='" + pfl_market_id.ToString() + "' AND " +
-	                                       "pfl_pulldate='" + pfl_pulldate.ToString() + "' AND ";
+	                                       "pfl_pulldate='" + pfl_pulldate.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "' AND ";
 
 	            sqlCommand = sqlCommand.Substring(0, sqlCommand.Length - 5);
 
@@ -842,7 +842,7 @@
 	                    }
 	                    else
 	                    {
-	                        sqlCols += "pfl_pulldate=N'" + df_pfl_pulldate.ToString() + "',";
+	                        sqlCols += "pfl_pulldate=N'" + df_pfl_pulldate.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "',";
 	                    }
 	                }
 
@@ -854,7 +854,7 @@
 	                    }
 	                    else
 	                    {
-	                        sqlCols += "pfl_fileLastModifiedDate=N'" + df_pfl_fileLastModifiedDate.ToString() + "',";
+	                        sqlCols += "pfl_fileLastModifiedDate=N'" + df_pfl_fileLastModifiedDate.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 	                    }
 	                }
 
@@ -909,7 +909,7 @@
 	                string sqlCondition = " WHERE ";
 	                sqlCondition += "pfl_filename='" + EscapeSqlText(df_pfl_filename) + "' AND ";
 	                sqlCondition += "pfl_market_id='" + df_pfl_market_id.ToString() + "' AND ";
-	                sqlCondition += "pfl_pulldate='" + df_pfl_pulldate.ToString() + "' AND ";
+	                sqlCondition += "pfl_pulldate='" + df_pfl_pulldate.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "' AND ";
 	                sqlCondition = sqlCondition.Substring(0, sqlCondition.Length - 5);
 
 	                sqlCommand += sqlCondition;

@@ -378,7 +378,7 @@ public static partial class ClsFenmevik
 				string condition = " WHERE ";
 				condition = condition + "pfl_filename='" + (df_pfl_filename ?? "").Replace("'", "''") + "' AND ";
 				condition = condition + "pfl_market_id='" + df_pfl_market_id + "' AND ";
-				condition = condition + "pfl_pulldate='" + df_pfl_pulldate + "' AND ";
+				condition = condition + "pfl_pulldate='" + df_pfl_pulldate.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "' AND ";
 
 				condition = condition.Substring(0, condition.Length - 5);
 				string query = "SELECT * FROM [Pull_file_logs]" + condition;
@@ -450,7 +450,10 @@ public static partial class ClsFenmevik
 
 					}
 					else
+					{
+						dr.Close();
 						throw new Exception("Record not found");
+					}
 
 					dr.Close();
 					return true;
