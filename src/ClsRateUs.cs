@@ -391,7 +391,12 @@ public static partial class ClsFenmevik
 
                         this.ResetChangesFlags();
                     }
-                    else throw new Exception("Record not found");
+                    else
+                    {
+                        dr.Close();
+
+                        throw new Exception("Record not found");
+                    }
 
                     dr.Close();
 
