@@ -362,12 +362,12 @@ public static partial class ClsFenmevik
                 if (definition_changed)
                 {
                     columnsString += "definition,";
-                    valuesString += "@img_" + name.ToString() + ",";
+                    valuesString += "@img_definition,";
                     
                     if (definition != null) definition.Save(imageStream, ImageFormat.Bmp);
                     imageBuffer = imageStream.ToArray();
 
-                    oneParameter = new SqlParameter("@img_" + name.ToString(), SqlDbType.Image, imageBuffer.Length, "definition");
+                    oneParameter = new SqlParameter("@img_definition", SqlDbType.Image, imageBuffer.Length, "definition");
                     oneParameter.Value = imageBuffer;
                     parameters.Add(oneParameter);
                     
@@ -383,7 +383,7 @@ public static partial class ClsFenmevik
 
                 if (parameters.Count == 0)
                 {
-                    diagram_id = (short.Parse((sqlEngine.ExecuteScalar(AddString)).ToString()));
+                    diagram_id = (int.Parse((sqlEngine.ExecuteScalar(AddString)).ToString()));
                     if (diagram_id <= 0)
                         throw new System.Exception("Error in Add function, can not execute sql statement");
                 }
@@ -453,12 +453,12 @@ public static partial class ClsFenmevik
                 if (definition_changed)
                 {
                     columnsString += "definition,";
-                    valuesString += "@img_" + name.ToString() + ",";
+                    valuesString += "@img_definition,";
 
                     if (definition != null) definition.Save(imageStream, ImageFormat.Bmp);
                     imageBuffer = imageStream.ToArray();
 
-                    oneParameter = new SqlParameter("@img_" + name.ToString(), SqlDbType.Image, imageBuffer.Length, "definition");
+                    oneParameter = new SqlParameter("@img_definition", SqlDbType.Image, imageBuffer.Length, "definition");
                     oneParameter.Value = imageBuffer;
                     oneParameters.Add(oneParameter);
 
@@ -604,12 +604,12 @@ public static partial class ClsFenmevik
 
                 if (definition_changed)
                 {
-                    updateValuesString += "definition=@img_" + name.ToString() + ",";
+                    updateValuesString += "definition=@img_definition,";
                     
                     if (definition != null) definition.Save(imageStream, ImageFormat.Bmp);
                     imageBuffer = imageStream.ToArray();
 
-                    oneParameter = new SqlParameter("@img_" + name.ToString(), SqlDbType.Image, imageBuffer.Length, "definition");
+                    oneParameter = new SqlParameter("@img_definition", SqlDbType.Image, imageBuffer.Length, "definition");
                     oneParameter.Value = imageBuffer;
                     parameters.Add(oneParameter);
                     
@@ -711,12 +711,12 @@ public static partial class ClsFenmevik
 
                 if (definition_changed)
                 {
-                    updateValuesString += "definition=@img_" + name.ToString() + ",";
+                    updateValuesString += "definition=@img_definition,";
 
                     if (definition != null) definition.Save(imageStream, ImageFormat.Bmp);
                     imageBuffer = imageStream.ToArray();
 
-                    oneParameter = new SqlParameter("@img_" + name.ToString(), SqlDbType.Image, imageBuffer.Length, "definition");
+                    oneParameter = new SqlParameter("@img_definition", SqlDbType.Image, imageBuffer.Length, "definition");
                     oneParameter.Value = imageBuffer;
                     oneParameters.Add(oneParameter);
 
