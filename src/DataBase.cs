@@ -436,7 +436,7 @@ public partial class ClsMarketColumns_number
                         // reset the changed flags
                         ResetChangesFlags();
                     }
-                    else throw new Exception("Record not found");
+                    else { dr.Close(); throw new Exception("Record not found"); }
                     dr.Close();
                     return true;
                 }
