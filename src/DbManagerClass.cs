@@ -105,7 +105,10 @@ return false;
 						ResetChangesFlags();
 					}
 					else
+					{
+						dr.Close();
 						throw new Exception("Record not found");
+					}
 					dr.Close();
 					return true;
 				}
