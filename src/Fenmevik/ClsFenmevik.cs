@@ -233,7 +233,7 @@
 					if (rupt_date_changed)
 					{
 						tempColNames = tempColNames + "rupt_date,";
-						tempColValues = tempColValues + "N'" + this.rupt_date + "',";
+						tempColValues = tempColValues + "N'" + this.rupt_date.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 					}
 					if (status_changed)
 					{
@@ -266,7 +266,7 @@
 								Replicate(tempSQLCommand);
 							else
 								Replicate(tempSQLCommand, tempParameters);
-					if (!sqlEngine.GetTopRecordID("[ResetUserPasswordTokens]", "rupt_user_identity", ref df_rupt_user_identity))
+					if (tempParameters.Count != 0 && !sqlEngine.GetTopRecordID("[ResetUserPasswordTokens]", "rupt_user_identity", ref df_rupt_user_identity))
 						throw (new System.Exception("Error in Add function, can't read id"));
 					return true;
 				}
@@ -301,7 +301,7 @@
 					if (rupt_date_changed)
 					{
 						tempColNames = tempColNames + "rupt_date,";
-						tempColValues = tempColValues + "N'" + this.rupt_date + "',";
+						tempColValues = tempColValues + "N'" + this.rupt_date.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 					}
 					if (status_changed)
 					{
@@ -416,7 +416,7 @@
 							tempColsAndValues = tempColsAndValues + "rupt_date=null,";
 						}
 						else
-							tempColsAndValues = tempColsAndValues + "rupt_date=N'" + df_rupt_date + "',";
+							tempColsAndValues = tempColsAndValues + "rupt_date=N'" + this.rupt_date.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 					}
 					if (status_changed)
 					{
@@ -501,7 +501,7 @@
 							tempColsAndValues = tempColsAndValues + "rupt_date=null,";
 						}
 						else
-							tempColsAndValues = tempColsAndValues + "rupt_date=N'" + df_rupt_date + "',";
+							tempColsAndValues = tempColsAndValues + "rupt_date=N'" + this.rupt_date.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 					}
 					if (status_changed)
 					{
