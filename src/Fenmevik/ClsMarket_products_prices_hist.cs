@@ -4,6 +4,7 @@ using System.Data.Sql;
 using System.Windows.Forms;
 using System.IO;
 using System.Collections;
+using System.Globalization;
 
 
     public static partial class ClsFenmevik //we re making many partial declarations of the same class for better overview
@@ -17,7 +18,7 @@ using System.Collections;
                     string propertyStr = " WHERE ";
                     propertyStr = propertyStr + "markprh_pr_id='" + df_markprh_pr_id.ToString() + "' AND ";
                     propertyStr = propertyStr + "markprh_market_id='" + df_markprh_market_id.ToString() + "' AND ";
-                    propertyStr = propertyStr + "markprh_changed_date='" + df_markprh_changed_date.ToString() + "' AND ";
+                    propertyStr = propertyStr + "markprh_changed_date='" + df_markprh_changed_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "' AND ";
 
                     propertyStr = propertyStr.Substring(0, propertyStr.Length - 5);
                     string sqlCommandStr = "SELECT * FROM [market_products_prices_hist]" + propertyStr;
@@ -138,7 +139,10 @@ using System.Collections;
                             ResetChangesFlags();
                         }
                         else
+                        {
+                            dr.Close();
                             throw new Exception("Record not found");
+                        }
                         dr.Close();
                         return true;
                     }
@@ -164,7 +168,7 @@ using System.Collections;
                 string propertyStr = " WHERE ";
                 propertyStr = propertyStr + "markprh_pr_id='" + df_markprh_pr_id.ToString() + "' AND ";
                 propertyStr = propertyStr + "markprh_market_id='" + df_markprh_market_id.ToString() + "' AND ";
-                propertyStr = propertyStr + "markprh_changed_date='" + df_markprh_changed_date.ToString() + "' AND ";
+                propertyStr = propertyStr + "markprh_changed_date='" + df_markprh_changed_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "' AND ";
 
                 propertyStr = propertyStr.Substring(0, propertyStr.Length - 5);
 
@@ -673,67 +677,67 @@ using System.Collections;
                     if (markprh_changed_date_changed)
                     {
                         propertyStr += "markprh_changed_date,";
-                        valuesStr = valuesStr + "N'" + markprh_changed_date.ToString() + "',";
+                        valuesStr = valuesStr + "N'" + markprh_changed_date.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "',";
                     }
 
                     if (markprh_old_changed)
                     {
                         propertyStr += "markprh_old,";
-                        valuesStr = valuesStr + "N'" + markprh_old.ToString() + "',";
+                        valuesStr = valuesStr + (markprh_old.HasValue ? "N'" + markprh_old.Value.ToString(CultureInfo.InvariantCulture) + "'," : "NULL,");
                     }
 
                     if (markprh_new_changed)
                     {
                         propertyStr += "markprh_new,";
-                        valuesStr = valuesStr + "N'" + markprh_new.ToString() + "',";
+                        valuesStr = valuesStr + (markprh_new.HasValue ? "N'" + markprh_new.Value.ToString(CultureInfo.InvariantCulture) + "'," : "NULL,");
                     }
 
                     if (markprh_is_disc_changed)
                     {
                         propertyStr += "markprh_is_disc,";
-                        valuesStr = valuesStr + "N'" + markprh_is_disc.ToString() + "',";
+                        valuesStr = valuesStr + (markprh_is_disc.HasValue ? "N'" + markprh_is_disc.ToString() + "'," : "NULL,");
                     }
 
                     if (markprh_price_before_disk_changed)
                     {
                         propertyStr += "markprh_price_before_disk,";
-                        valuesStr = valuesStr + "N'" + markprh_price_before_disk.ToString() + "',";
+                        valuesStr = valuesStr + (markprh_price_before_disk.HasValue ? "N'" + markprh_price_before_disk.Value.ToString(CultureInfo.InvariantCulture) + "'," : "NULL,");
                     }
 
                     if (markprh_expiry_date_changed)
                     {
                         propertyStr += "markprh_expiry_date,";
-                        valuesStr = valuesStr + "N'" + markprh_expiry_date.ToString() + "',";
+                        valuesStr = valuesStr + (markprh_expiry_date.HasValue ? "N'" + markprh_expiry_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "'," : "NULL,");
                     }
 
                     if (markpr_status_changed)
                     {
                         propertyStr += "markpr_status,";
-                        valuesStr = valuesStr + "N'" + markpr_status.ToString() + "',";
+                        valuesStr = valuesStr + (markpr_status.HasValue ? "N'" + markpr_status.ToString() + "'," : "NULL,");
                     }
 
                     if (markprh_emp_id_changed)
                     {
                         propertyStr += "markprh_emp_id,";
-                        valuesStr = valuesStr + "N'" + markprh_emp_id.ToString() + "',";
+                        valuesStr = valuesStr + (markprh_emp_id.HasValue ? "N'" + markprh_emp_id.ToString() + "'," : "NULL,");
                     }
 
                     if (markprh_p_id_changed)
                     {
                         propertyStr += "markprh_p_id,";
-                        valuesStr = valuesStr + "N'" + markprh_p_id.ToString() + "',";
+                        valuesStr = valuesStr + (markprh_p_id.HasValue ? "N'" + markprh_p_id.ToString() + "'," : "NULL,");
                     }
 
                     if (markprh_prf_id_changed)
                     {
                         propertyStr += "markprh_prf_id,";
-                        valuesStr = valuesStr + "N'" + markprh_prf_id.ToString() + "',";
+                        valuesStr = valuesStr + (markprh_prf_id.HasValue ? "N'" + markprh_prf_id.ToString() + "'," : "NULL,");
                     }
 
                     if (markprh_location_id_changed)
                     {
                         propertyStr += "markprh_location_id,";
-                        valuesStr = valuesStr + "N'" + markprh_location_id.ToString() + "',";
+                        valuesStr = valuesStr + (markprh_location_id.HasValue ? "N'" + markprh_location_id.ToString() + "'," : "NULL,");
                     }
 
                     if (propertyStr == "") return true; //no properties were changed
