@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.IO;
 
     public static partial class ClsFenmevik
@@ -118,7 +119,7 @@ using System.IO;
                     if (pllog_logdate_changed)
                     {
                         strFields += "pllog_logdate,";
-                        strValues += "N'" + pllog_logdate.ToString() + "',";
+                        strValues += "N'" + pllog_logdate.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                     }
 
                     if (pllog_desc_changed)
@@ -218,7 +219,7 @@ using System.IO;
                     if (pllog_logdate_changed)
                     {
                         strFields += "pllog_logdate,";
-                        strValues += "N'" + pllog_logdate.ToString() + "',";
+                        strValues += "N'" + pllog_logdate.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                     }
 
                     if (pllog_desc_changed)
@@ -387,7 +388,7 @@ using System.IO;
                         }
                         else
                         {
-                            strUpdate = strUpdate + "pllog_logdate" + "=N'" + df_pllog_logdate.ToString() + "',";
+                            strUpdate = strUpdate + "pllog_logdate" + "=N'" + df_pllog_logdate.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                         }
                     }
                     if (pllog_desc_changed)
@@ -520,7 +521,7 @@ using System.IO;
                         }
                         else
                         {
-                            strUpdate = strUpdate + "pllog_logdate" + "=N'" + df_pllog_logdate.ToString() + "',";
+                            strUpdate = strUpdate + "pllog_logdate" + "=N'" + df_pllog_logdate.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", CultureInfo.InvariantCulture) + "',";
                         }
                     }
                     if (pllog_desc_changed)
