@@ -201,7 +201,10 @@ using GenericDBEngine;
 
                         }
                         else
+                        {
+                            dr.Close();
                             throw new Exception("Record not found");
+                        }
                         dr.Close();
 
                         return true;
