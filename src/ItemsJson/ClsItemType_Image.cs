@@ -399,7 +399,10 @@
                         ResetChangesFlags();
                     }
                     else
+                    {
+                        dr.Close();
                         throw new Exception("Record not found");
+                    }
 
                     dr.Close(); // Always close the SqlDataReader object ASAP to release database resources
                     return true;
