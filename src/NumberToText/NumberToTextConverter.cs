@@ -65,10 +65,9 @@ namespace NumberToText
     public static string CurrencyToText(decimal Number, string Currency, string CurrencyFraction)
     {
       // The "00.00" format rounds to two decimals and always gives at least two whole digits, e.g.
-      // 5.678 becomes "05.68". The split expects '.' as the decimal separator; with any other
-      // separator only one part comes back, reading the fraction throws, and the fraction text
-      // stays empty.
-      string[] IntegerFloat = Number.ToString("00.00").Split('.');
+      // 5.678 becomes "05.68". The invariant culture keeps '.' as the decimal separator that the
+      // split expects.
+      string[] IntegerFloat = Number.ToString("00.00", CultureInfo.InvariantCulture).Split('.');
       string IntegerText = ConvertNumberToText(IntegerFloat[0]);
       string FloatText = "";
       try
