@@ -81,7 +81,7 @@ namespace Octopus.BusinessLogic.BusinessLogicGlobal
                     // This caps the retries at five; each retry passes the newly renewed token and
                     // counts up by one.
                     if (resendHits < 5)
-                        return SendRestPostRequest(resource, _refreshedToken, method, body, ++resendHits);
+                        return SendRestPostRequest(resource, "Bearer " + _refreshedToken, method, body, ++resendHits);
                     else
                         return "";
                 }
