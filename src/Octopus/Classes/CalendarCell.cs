@@ -38,11 +38,10 @@ namespace Octopus.Classes
                 else
                 {
                     DateTime d = DateTime.Now;
-                    // The parse is used only as a check. The cast that follows still needs the
-                    // stored value to actually be a DateTime, so a parsable string throws and ends
-                    // up in the catch block.
+                    // A stored DateTime is used as it is; a parsable string is shown as the parsed
+                    // date.
                     if (DateTime.TryParse(this.Value.ToString(), out d))
-                        ctl.Value = (DateTime)this.Value;
+                        ctl.Value = this.Value is DateTime ? (DateTime)this.Value : d;
                     else
                         ctl.Value = (DateTime)this.DefaultNewRowValue;
                 }
