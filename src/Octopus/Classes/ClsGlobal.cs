@@ -72,6 +72,10 @@ namespace Octopus.Classes
             // columns by position.
             return " select top 1 id , m_id , price , lastupdatedate , CountPrice , ProductSource ,LocationId ,p_disc  from ( ";
         }
+        static string WrapUnionBranch(string branchQuery, string alias)
+        {
+            return " select * from ( " + branchQuery + " \n ) " + alias + " ";
+        }
         static string GetBaseSelectWhenSelectFromProduct()
         {
 
@@ -191,8 +195,8 @@ on multiple.mpi_p_id = p_id and multiple.mpi_market_id = p_market_id ";
 
             // Each branch keeps its own top(1) and order by inside parentheses, so at most three
             // candidate rows reach the outer ordering.
-            var FullQuery = BaseSelect + WbsiteQuery +  " \n \n \n  UNION \n \n \n " + InstaShopQuery + " \n \n \n  UNION \n \n \n "
-            + filesQuery +  " \n " +orderby ; 
+            var FullQuery = BaseSelect + WrapUnionBranch(WbsiteQuery, "w") +  " \n \n \n  UNION \n \n \n " + WrapUnionBranch(InstaShopQuery, "i") + " \n \n \n  UNION \n \n \n "
+            + WrapUnionBranch(filesQuery, "f") +  " \n " +orderby ; 
 
             return FullQuery    ; 
         }
@@ -212,7 +216,7 @@ on multiple.mpi_p_id = p_id and multiple.mpi_market_id = p_market_id ";
 
             // Unlike the website variant, no separator comes before orderby; the closing
             // parenthesis and the leading spaces in that string keep the SQL valid.
-            var FullQuery = BaseSelectQuery + InstaShopQuery + " \n \n \n  UNION \n \n \n " + filesQuery + orderby;
+            var FullQuery = BaseSelectQuery + WrapUnionBranch(InstaShopQuery, "i") + " \n \n \n  UNION \n \n \n " + WrapUnionBranch(filesQuery, "f") + orderby;
             return FullQuery; 
 
         }
@@ -242,8 +246,8 @@ on multiple.mpi_p_id = p_id and multiple.mpi_market_id = p_market_id ";
             var Select1 = BaseSelectWhenUnionBetweenWebsiteAndFiles();
             var  Orderby2 = OrderingWhenUnionBetweenWebsiteAndFiles();
 
-            var FullQuery = Select1 + ProductQuery +
-                 " \n \n \n  UNION \n \n \n " + filesQuery + " \n  \n " + Orderby2;
+            var FullQuery = Select1 + WrapUnionBranch(ProductQuery, "p1") +
+                 " \n \n \n  UNION \n \n \n " + WrapUnionBranch(filesQuery, "f") + " \n  \n " + Orderby2;
 
 
             return FullQuery; 
