@@ -275,6 +275,8 @@ namespace Octopus.Classes
         /// </summary>
         public static void Save_product_value(int excel_product_id,int pav_pl_id,long pav_luv_id,string selectedvalue, string product_value, ArrayList transaction, ArrayList parameters)
         {
+            int transactionStart = transaction.Count;
+            int parametersStart = parameters.Count;
             try
             {
                         
@@ -322,6 +324,10 @@ namespace Octopus.Classes
             }
             catch (Exception ex)
             {
+                if (transaction.Count > transactionStart)
+                    transaction.RemoveRange(transactionStart, transaction.Count - transactionStart);
+                if (parameters.Count > parametersStart)
+                    parameters.RemoveRange(parametersStart, parameters.Count - parametersStart);
                 ClsFenmevik.LogError(ex, "Error in Save_product_value");
                 MessageBox.Show("حدث خطأ اثناء الحفظ");
             }
