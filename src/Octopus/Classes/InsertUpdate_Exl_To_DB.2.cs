@@ -5,6 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -61,7 +62,7 @@ namespace Octopus.Classes
                 // Finds an earlier pull for this market and format whose recorded file date is
                 // later than this file's last write time. A match means a newer file was already
                 // imported, so this one may overwrite newer prices with older ones.
-                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime}' " +
+                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                                                       $"and pfl_format = {format_pulling_type} and pfl_market_id = {market_id}", out pull_logs);
 
                 if (pull_logs != null)
@@ -96,6 +97,7 @@ namespace Octopus.Classes
                 // The start and end times come from the server clock, so the logged duration is
                 // not skewed by the client's clock.
                 DateTime start_pulling_date = CGlobal.GetServerDateTime();
+                server_date_time = start_pulling_date;
 
                 foreach (DataRow row in ExcelsheetData.Rows)
                 {
@@ -411,7 +413,7 @@ namespace Octopus.Classes
 
                 FileInfo fileInfo = new FileInfo(path);
                 ClsPull_file_logs pull_logs = new ClsPull_file_logs();
-                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime}' " +
+                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                                                     $"and pfl_format = {format_pulling_type} and pfl_market_id = {market_id}", out pull_logs);
 
                 if (pull_logs != null)
@@ -427,6 +429,7 @@ namespace Octopus.Classes
 
 
                 DateTime start_pulling_date = CGlobal.GetServerDateTime();
+                server_date_time = start_pulling_date;
 
                 for (int i = 0; i < ExcelsheetData.Rows.Count; i++)
                 {
@@ -569,7 +572,7 @@ namespace Octopus.Classes
 
                 FileInfo fileInfo = new FileInfo(path);
                 ClsPull_file_logs pull_logs = new ClsPull_file_logs();
-                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime}' " +
+                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                                                       $"and pfl_format = {format_pulling_type} and pfl_market_id = {market_id}", out pull_logs);
 
                 if (pull_logs != null)
@@ -585,6 +588,7 @@ namespace Octopus.Classes
 
 
                 DateTime start_pulling_date = CGlobal.GetServerDateTime();
+                server_date_time = start_pulling_date;
 
 
                 foreach (DataRow row in ExcelsheetData.Rows)
@@ -736,7 +740,7 @@ namespace Octopus.Classes
 
                 FileInfo fileInfo = new FileInfo(path);
                 ClsPull_file_logs pull_logs = new ClsPull_file_logs();
-                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime}' " +
+                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                                                       $"and pfl_format = {format_pulling_type} and pfl_market_id = {market_id}", out pull_logs);
 
                 if (pull_logs != null)
@@ -752,6 +756,7 @@ namespace Octopus.Classes
 
 
                 DateTime start_pulling_date = CGlobal.GetServerDateTime();
+                server_date_time = start_pulling_date;
 
                 foreach (DataRow row in ExcelsheetData.Rows)
                 {
