@@ -6,6 +6,7 @@ using Excel = Microsoft.Office.Interop.Excel;
 using static ClsFenmevik;
 using GenericGUI;
 using System.Data;
+using System.Globalization;
 
 namespace Octopus.Classes
 {  
@@ -40,7 +41,7 @@ namespace Octopus.Classes
 
                 ClsPull_file_logs pullLog = new ClsPull_file_logs();
 
-                ClsPull_file_logs.Functions.GetRecord("pfl_fileLastModifiedDate > '" + file.LastWriteTime + "' " +
+                ClsPull_file_logs.Functions.GetRecord("pfl_fileLastModifiedDate > '" + file.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "' " +
                     "and pfl_format = " + format + " and pfl_market_id = " + market_id, out pullLog);
 
                 if (pullLog != null)
@@ -56,6 +57,7 @@ namespace Octopus.Classes
 
                 }
                 DateTime start = CGlobal.GetServerDateTime();
+                dtsys = start;
                 for (var r = index.Row; r < ExcelsheetData.Rows.Count; r++)
                 {
                     ClsProduct_for_files proObj = new ClsProduct_for_files();
@@ -173,7 +175,7 @@ namespace Octopus.Classes
 
                 ClsPull_file_logs pullLog = new ClsPull_file_logs();
 
-                ClsPull_file_logs.Functions.GetRecord("pfl_fileLastModifiedDate > '" + file.LastWriteTime + "' " +
+                ClsPull_file_logs.Functions.GetRecord("pfl_fileLastModifiedDate > '" + file.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "' " +
                     "and pfl_format = " + format + " and pfl_market_id = " + market_id, out pullLog);
 
                 if (pullLog != null)
@@ -191,6 +193,7 @@ namespace Octopus.Classes
 
 
                 DateTime start = CGlobal.GetServerDateTime();
+                dtsys = start;
                 for (var r = 0; r < ExcelsheetData.Rows.Count; r++)
                 {
                     ClsProduct_for_files proObj = new ClsProduct_for_files();
@@ -209,7 +212,13 @@ namespace Octopus.Classes
 
                     string priceTobeConvert = ValidatePrice(ss);
 
-                    proObj.prf_price = decimal.Parse(priceTobeConvert);
+                    decimal price;
+                    if (decimal.TryParse(priceTobeConvert, out price))
+                        proObj.prf_price = price;
+                    else
+                    {
+                        s_error += "حدث خطأ اثناء سحب ورقة عمل " + sheetName + "\n" + string.Format("تاكد ان سعر السلعة صحيح في الصف رقم( {0} )", r + 1) + "\n\n"; continue;
+                    }
                     proObj.prf_market_id = market_id;
                     proObj.prf_barcode = ExcelsheetData.Rows[r].ItemArray.GetValue(0).ToString();
 
@@ -284,7 +293,7 @@ namespace Octopus.Classes
 
                 ClsProduct_for_files clsP = new ClsProduct_for_files();
                 ClsProduct_for_files.Functions.GetRecord(string.Format("prf_product_sys_id  ={0} and prf_market_id = {1} ", ExcelproductId, marketId) +
-                    string.Format("and prf_price is not null and prf_last_update_date > '{0}' order by prf_price asc", dtsys), out clsP);
+                    string.Format(CultureInfo.InvariantCulture, "and prf_price is not null and prf_last_update_date > '{0:yyyy-MM-ddTHH:mm:ss.fff}' order by prf_price asc", dtsys), out clsP);
 
                 if (clsP != null)
                 {
@@ -354,7 +363,7 @@ namespace Octopus.Classes
 
                 ClsPull_file_logs pullLog = new ClsPull_file_logs();
 
-                ClsPull_file_logs.Functions.GetRecord("pfl_fileLastModifiedDate > '" + file.LastWriteTime + "' " +
+                ClsPull_file_logs.Functions.GetRecord("pfl_fileLastModifiedDate > '" + file.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "' " +
                     "and pfl_format = " + format + " and pfl_market_id = " + market_id, out pullLog);
 
                 if (pullLog != null)
@@ -370,6 +379,7 @@ namespace Octopus.Classes
                 }
 
                 DateTime start = CGlobal.GetServerDateTime();
+                startDate = start;
                 for (var r = 0; r < ExcelsheetData.Rows.Count; r++)
                 {
                     ClsProduct_for_files proObj = new ClsProduct_for_files();
@@ -482,7 +492,7 @@ namespace Octopus.Classes
 
                 ClsPull_file_logs pullLog = new ClsPull_file_logs();
 
-                ClsPull_file_logs.Functions.GetRecord("pfl_fileLastModifiedDate > '" + file.LastWriteTime + "' " +
+                ClsPull_file_logs.Functions.GetRecord("pfl_fileLastModifiedDate > '" + file.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "' " +
                     "and pfl_format = " + format + " and pfl_market_id = " + market_id, out pullLog);
 
                 if (pullLog != null)
@@ -498,6 +508,7 @@ namespace Octopus.Classes
                 }
 
                 DateTime start = CGlobal.GetServerDateTime();
+                dtsys = start;
                 for (var r = 0; r < ExcelsheetData.Rows.Count; r++)
                 {
                     ClsProduct_for_files proObj = new ClsProduct_for_files();
@@ -521,7 +532,13 @@ namespace Octopus.Classes
                     string ss = ClsGlobal.toDbString(ExcelsheetData.Rows[r].ItemArray.GetValue(7).ToString());
 
                     priceTobeConvert = ValidatePrice(ss);
-                    proObj.prf_price = decimal.Parse(priceTobeConvert);
+                    decimal parsedPrice;
+                    if (decimal.TryParse(priceTobeConvert, out parsedPrice))
+                        proObj.prf_price = parsedPrice;
+                    else
+                    {
+                        s_error += "حدث خطأ اثناء سحب ورقة عمل " + sheetName + "\n" + string.Format("تاكد ان سعر السلعة صحيح في الصف رقم( {0} )", r + 1) + "\n\n"; continue;
+                    }
 
                     proObj.prf_barcode = ClsGlobal.toDbString(ExcelsheetData.Rows[r].ItemArray.GetValue(3).ToString());
 
@@ -533,7 +550,7 @@ namespace Octopus.Classes
                         decimal price = 0;
                         if (decimal.TryParse(ExcelsheetData.Rows[r].ItemArray.GetValue(7).ToString().Trim(), out price))
                         {
-                            dbObj.prf_price = price;
+                            proObj.prf_price = price;
                         }
                         else
                         {
@@ -616,7 +633,7 @@ namespace Octopus.Classes
 
                 ClsPull_file_logs pullLog = new ClsPull_file_logs();
 
-                ClsPull_file_logs.Functions.GetRecord("pfl_fileLastModifiedDate > '" + file.LastWriteTime + "' " +
+                ClsPull_file_logs.Functions.GetRecord("pfl_fileLastModifiedDate > '" + file.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "' " +
                     "and pfl_format = " + format + " and pfl_market_id = " + market_id, out pullLog);
 
                 if (pullLog != null)
@@ -632,6 +649,7 @@ namespace Octopus.Classes
                 }
 
                 DateTime start = CGlobal.GetServerDateTime();
+                dtsys = start;
                 for (var r = 0; r < ExcelsheetData.Rows.Count; r++)
                 {
                     ClsProduct_for_files proObj = new ClsProduct_for_files();
