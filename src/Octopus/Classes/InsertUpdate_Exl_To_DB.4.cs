@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -43,7 +44,7 @@ namespace Octopus.Classes
                 // later than this file's means a newer file was already pulled. The user is then
                 // asked whether to go on. The format value is part of this key, so it must match
                 // the value passed to LogPullingSheets below.
-                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{files_path.LastWriteTime}' " +
+                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{files_path.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                     $"and pfl_format = {format} and pfl_market_id = {market_id}", out pull_LogFile);
                 if (pull_LogFile != null)
                 {
@@ -57,6 +58,7 @@ namespace Octopus.Classes
                         return "";
                 }
                 DateTime StartPulling_time = CGlobal.GetServerDateTime();
+                _serverTime = StartPulling_time;
                 #region 
                 for (int i = 0; i < ExcelsheetData.Rows.Count; i++)
                 {
@@ -186,7 +188,7 @@ namespace Octopus.Classes
 
                 FileInfo files_path = new FileInfo(path);
                 ClsPull_file_logs pull_LogFile = new ClsPull_file_logs();
-                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{files_path.LastWriteTime}' " +
+                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{files_path.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                     $"and pfl_format = {format} and pfl_market_id = {market_id}", out pull_LogFile);
                 if (pull_LogFile != null)
                 {
@@ -200,6 +202,7 @@ namespace Octopus.Classes
                         return "";
                 }
                 DateTime StartPulling_time = CGlobal.GetServerDateTime();
+                _serverTime = StartPulling_time;
                 for (int i = 0; i < ExcelsheetData.Rows.Count; i++)
                 {
                     ClsProduct_for_files product = new ClsProduct_for_files();
@@ -398,7 +401,7 @@ namespace Octopus.Classes
         }
         /// <summary>
         /// Completes the caller's condition, which must end with "AND ", using the market product
-        /// code as a contains match. A null or empty code matches only stored rows that have no
+        /// code as an exact match. A null or empty code matches only stored rows that have no
         /// code. GetRecord fills marketProduct from the first match, or with null when nothing
         /// matches.
         /// </summary>
@@ -406,7 +409,7 @@ namespace Octopus.Classes
         {
             if (!string.IsNullOrEmpty(internalMarketProductID))
             {
-                productCondition += $" prf_internalMarketProductID like '%" + internalMarketProductID.Replace("'", "''") + "%'";
+                productCondition += $" prf_internalMarketProductID = '" + internalMarketProductID.Replace("'", "''") + "'";
                 ClsProduct_for_files.Functions.GetRecord(productCondition, out marketProduct);
             }
             else
@@ -447,7 +450,7 @@ namespace Octopus.Classes
                     format = 3;
                 FileInfo files_path = new FileInfo(path);
                 ClsPull_file_logs pull_LogFile = new ClsPull_file_logs();
-                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{files_path.LastWriteTime}' " +
+                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{files_path.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                     $"and pfl_format = {format} and pfl_market_id = {market_id}", out pull_LogFile);
                 if (pull_LogFile != null)
                 {
@@ -461,6 +464,7 @@ namespace Octopus.Classes
                         return "";
                 }
                 DateTime StartPulling_time = CGlobal.GetServerDateTime();
+                _serverTime = StartPulling_time;
                 foreach (DataRow ExcelsheetData_row in ExcelsheetData.Rows)
                 {
                     ClsProduct_for_files product = new ClsProduct_for_files();
@@ -478,7 +482,7 @@ namespace Octopus.Classes
                             product.prf_internalMarketProductID = ExcelsheetData_row["Item"].ToString();
                         }
                     }
-                    else if (ExcelsheetData_row["الصنف"] != null)
+                    else if (itemdescription_column != null)
                     {
                         // For the الصنف layout, the name is built from the الشركة, الصنف and الوزن
                         // cells joined by single spaces.
@@ -644,7 +648,7 @@ namespace Octopus.Classes
 
                 FileInfo files_path = new FileInfo(path);
                 ClsPull_file_logs pull_LogFile = new ClsPull_file_logs();
-                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{files_path.LastWriteTime}' " +
+                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{files_path.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                     $"and pfl_format = {format} and pfl_market_id = {market_id}", out pull_LogFile);
                 if (pull_LogFile != null)
                 {
@@ -658,6 +662,7 @@ namespace Octopus.Classes
                         return "";
                 }
                 DateTime StartPulling_time = CGlobal.GetServerDateTime();
+                _serverTime = StartPulling_time;
                 for (int i = 0; i < ExcelsheetData.Rows.Count; i++)
                 {
                     ClsProduct_for_files product = new ClsProduct_for_files();
