@@ -2,6 +2,7 @@ using static ClsFenmevik;
 using System;
 using System.Collections.Concurrent;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.IO;
 using System.Windows.Forms;
@@ -32,7 +33,7 @@ namespace Octopus.Classes
 
 
                 //هل الملف تم سحبه سابقا
-                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{f.LastWriteTime}' " +
+                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{f.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                     $"and pfl_format = {source} and pfl_market_id = {market_id}", out ClsPull_file_logs clspullfile);
 
                 if (clspullfile != null)
@@ -46,6 +47,7 @@ namespace Octopus.Classes
                 #endregion
 
                 DateTime pullStartDate = CGlobal.GetServerDateTime();
+                date = pullStartDate;
                 for (int k = 0; k < ExcelsheetData.Rows.Count; k++)
                 {
                     #region fill pro
@@ -127,7 +129,7 @@ namespace Octopus.Classes
                 #region حفظ الملف للمراقبة
                 
                 //هل الملف تم سحبه سابقا
-                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{f.LastWriteTime}' " +
+                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{f.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                     $"and pfl_format = {source} and pfl_market_id = {market_id}", out ClsPull_file_logs clspullfile);
 
                 if (clspullfile != null)
@@ -142,6 +144,7 @@ namespace Octopus.Classes
                 #endregion
 
                 DateTime pullStartDate = CGlobal.GetServerDateTime();
+                date = pullStartDate;
                 for (int k = 0; k < ExcelsheetData.Rows.Count; k++)
                 {
                     #region fill pro
@@ -232,7 +235,7 @@ namespace Octopus.Classes
                 #region حفظ الملف للمراقبة
 
                 //هل الملف تم سحبه سابقا
-                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{f.LastWriteTime}' " +
+                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{f.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                     $"and pfl_format = {source} and pfl_market_id = {market_id}", out ClsPull_file_logs clspullfile);
 
                 if (clspullfile != null)
@@ -247,6 +250,7 @@ namespace Octopus.Classes
                 #endregion
 
                 DateTime pullStartDate = CGlobal.GetServerDateTime();
+                date = pullStartDate;
                 for (int k = 0; k < ExcelsheetData.Rows.Count; k++)
                 {
                     #region fill pro
