@@ -2,6 +2,7 @@ using Fenmevik.ElasticsearchAPI;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -137,12 +138,13 @@ namespace Octopus.Classes
         /// <param name="endCrawldate">نهاية السحب الحالي</param>
         private static void UpdateOutOfStockProducts(int MarketId, DateTime startCrawldate, DateTime endCrawldate)
         {
-            string query = string.Format(@"update product_for_files 
+            // The start is cut to whole seconds, as product dates are stored to the whole second.
+            string query = string.Format(CultureInfo.InvariantCulture, @"update product_for_files 
  set prf_status = 1 
   , prf_price = null   
 where prf_market_id = {0} 
-  and ( prf_last_update_date not between '{1}' and '{2}' 
-  or prf_creation_date  not between '{1}' and '{2}') ", MarketId, startCrawldate, endCrawldate);
+  and ( prf_last_update_date is null or prf_last_update_date not between '{1:yyyy-MM-ddTHH:mm:ss}' and '{2:yyyy-MM-ddTHH:mm:ss.fff}' ) 
+  and prf_creation_date  not between '{1:yyyy-MM-ddTHH:mm:ss}' and '{2:yyyy-MM-ddTHH:mm:ss.fff}' ", MarketId, startCrawldate, endCrawldate);
             
             if (ClsFenmevik.sqlEngine.NonQueryCommand(query))
                 ClsFenmevik.LogError("Update Out Of Stock Success");
@@ -220,7 +222,7 @@ where prf_market_id = {0}
 
                 FileInfo fi = new FileInfo(path);
                 ClsFenmevik.ClsPull_file_logs pull_log = new ClsFenmevik.ClsPull_file_logs();
-                ClsFenmevik.ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fi.LastWriteTime}' " +
+                ClsFenmevik.ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fi.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                                     $"and pfl_format = {iFormat} and pfl_market_id = {market_id}", out pull_log);
                 if (pull_log != null)
                 {
@@ -235,6 +237,7 @@ where prf_market_id = {0}
                 }
 
                 DateTime startCrawDate = CGlobal.GetServerDateTime();
+                serverGetDate = startCrawDate;
                 foreach (DataRow row in ExcelsheetData.Rows)
                 {
                     ClsFenmevik.ClsProduct_for_files ProductNew = new ClsFenmevik.ClsProduct_for_files();
@@ -334,7 +337,7 @@ where prf_market_id = {0}
 
                 FileInfo fi = new FileInfo(path);
                 ClsFenmevik.ClsPull_file_logs pull_log = new ClsFenmevik.ClsPull_file_logs();
-                ClsFenmevik.ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fi.LastWriteTime}' " +
+                ClsFenmevik.ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fi.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                                     $"and pfl_format = {iFormat} and pfl_market_id = {market_id}", out pull_log);
                 if (pull_log != null)
                 {
@@ -348,6 +351,7 @@ where prf_market_id = {0}
                         return "";
                 }
                 DateTime startCrawDate = CGlobal.GetServerDateTime();
+                serverGetDate = startCrawDate;
                 foreach (DataRow row in ExcelsheetData.Rows)
                 {
                     ClsFenmevik.ClsProduct_for_files ProductNew = new ClsFenmevik.ClsProduct_for_files();
@@ -444,7 +448,7 @@ where prf_market_id = {0}
 
                 FileInfo fi = new FileInfo(path);
                 ClsFenmevik.ClsPull_file_logs pull_log = new ClsFenmevik.ClsPull_file_logs();
-                ClsFenmevik.ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fi.LastWriteTime}' " +
+                ClsFenmevik.ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fi.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                                     $"and pfl_format = {iFormat} and pfl_market_id = {market_id}", out pull_log);
                 if (pull_log != null)
                 {
@@ -458,6 +462,7 @@ where prf_market_id = {0}
                         return "";
                 }
                 DateTime startCrawDate = CGlobal.GetServerDateTime();
+                serverGetDate = startCrawDate;
                 for (int i = cell.Row; i < ExcelsheetData.Rows.Count; i++)
                 {
                     ClsFenmevik.ClsProduct_for_files ProductNew = new ClsFenmevik.ClsProduct_for_files();
