@@ -503,7 +503,10 @@ using DataTable = System.Data.DataTable;
 
                         }
                         else
+                        {
+                            dr.Close();
                             throw new Exception("Record not found");
+                        }
 
                         dr.Close();
 
