@@ -6,6 +6,7 @@ namespace Octopus
     using System.Data.SqlClient;
     using System.Drawing;
     using System.Drawing.Imaging;
+    using System.Globalization;
     using System.IO;
     using System.Windows.Forms;
     using GenericDBEngine;
@@ -846,6 +847,7 @@ namespace Octopus
                         }
                         else
                         {
+                            dr.Close();
                             throw (new Exception("Record not found"));
                         }
                         dr.Close();
@@ -1808,7 +1810,7 @@ namespace Octopus
                     if (br_name_changed)
                     {
                         tmpCommandString +=
-                            @"br_name=N'" + EscapeSql(df_br_name) + @"',";
+                            (df_br_name == null ? @"br_name=null," : @"br_name=N'" + EscapeSql(df_br_name) + @"',");
                     }//if br_name_changed
 
                     // br_reposit
@@ -1827,31 +1829,31 @@ namespace Octopus
                     if (br_address_changed)
                     {
                         tmpCommandString +=
-                            @"br_address=N'" + EscapeSql(df_br_address) + @"',";
+                            (df_br_address == null ? @"br_address=null," : @"br_address=N'" + EscapeSql(df_br_address) + @"',");
                     }//if br_address_changed
                      // br_phone1
                     if (br_phone1_changed)
                     {
                         tmpCommandString +=
-                            @"br_phone1=N'" + df_br_phone1 + @"',";
+                            (df_br_phone1 == null ? @"br_phone1=null," : @"br_phone1=N'" + df_br_phone1 + @"',");
                     }//if br_phone1_changed
                      // br_phone2
                     if (br_phone2_changed)
                     {
                         tmpCommandString +=
-                            @"br_phone2=N'" + df_br_phone2 + @"',";
+                            (df_br_phone2 == null ? @"br_phone2=null," : @"br_phone2=N'" + df_br_phone2 + @"',");
                     }//if br_phone2_changed
                      // br_manager
                     if (br_manager_changed)
                     {
                         tmpCommandString +=
-                            @"br_manager=N'" + df_br_manager + @"',";
+                            (df_br_manager == null ? @"br_manager=null," : @"br_manager=N'" + df_br_manager + @"',");
                     }//if br_manager_changed
                      // br_Computer
                     if (br_Computer_changed)
                     {
                         tmpCommandString +=
-                            @"br_Computer=N'" + df_br_Computer + @"',";
+                            (df_br_Computer == null ? @"br_Computer=null," : @"br_Computer=N'" + df_br_Computer + @"',");
                     }//if br_Computer_changed
                     if (tmpCommandString == "")
                         return true;
@@ -2559,6 +2561,7 @@ namespace Octopus
                         }
                         else
                         {
+                            dr.Close();
                             throw (new Exception("Record not found"));
                         }
                         dr.Close();
@@ -3718,6 +3721,7 @@ namespace Octopus
                         }
                         else
                         {
+                            dr.Close();
                             throw (new Exception("Record not found"));
                         }
                         dr.Close();
@@ -4075,7 +4079,7 @@ namespace Octopus
                     if (parameters.Count == 0)
                     {
                         // if no image field was updated
-                        id = short.Parse(sqlEngine.ExecuteScalar(commandString).ToString());
+                        id = long.Parse(sqlEngine.ExecuteScalar(commandString).ToString());
                         if (id <= 0)
                             throw (new Exception("Error in Add function, can not execute sql statement"));
                     }
@@ -5174,6 +5178,7 @@ namespace Octopus
                         }
                         else
                         {
+                            dr.Close();
                             throw (new Exception("Record not found"));
                         }
                         dr.Close();
@@ -5638,7 +5643,7 @@ namespace Octopus
                     if (date_changed)
                     {
                         names += @"date,";
-                        values += @"N'" + date + @"',";
+                        values += @"N'" + date.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + @"',";
                     }//if date_changed 
                      // trans
                     if (trans_changed)
@@ -5656,7 +5661,7 @@ namespace Octopus
                     if (serverDate_changed)
                     {
                         names += @"serverDate,";
-                        values += @"N'" + serverDate + @"',";
+                        values += @"N'" + serverDate.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + @"',";
                     }//if serverDate_changed 
                      // br_id
                     if (br_id_changed)
@@ -5747,7 +5752,7 @@ namespace Octopus
                     if (date_changed)
                     {
                         names += @"date,";
-                        values += @"N'" + date + @"',";
+                        values += @"N'" + date.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + @"',";
                     }//if date_changed 
                      // trans
                     if (trans_changed)
@@ -5765,7 +5770,7 @@ namespace Octopus
                     if (serverDate_changed)
                     {
                         names += @"serverDate,";
-                        values += @"N'" + serverDate + @"',";
+                        values += @"N'" + serverDate.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + @"',";
                     }//if serverDate_changed 
                      // br_id
                     if (br_id_changed)
@@ -5920,7 +5925,7 @@ namespace Octopus
                         else
                         {
                             tmpCommandString +=
-                                @"date=N'" + df_date.ToString() + @"',";
+                                @"date=N'" + df_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + @"',";
                         }
                     }//if date_changed
                      // trans
@@ -5959,7 +5964,7 @@ namespace Octopus
                         else
                         {
                             tmpCommandString +=
-                                @"serverDate=N'" + df_serverDate.ToString() + @"',";
+                                @"serverDate=N'" + df_serverDate.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + @"',";
                         }
                     }//if serverDate_changed
                      // br_id
@@ -6064,7 +6069,7 @@ namespace Octopus
                     if (date_changed)
                     {
                         tmpCommandString +=
-                                @"date=N'" + df_date.ToString() + @"',";
+                                @"date=N'" + df_date.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + @"',";
                     }//if date_changed
                      // trans
                     if (trans_changed)
@@ -6082,7 +6087,7 @@ namespace Octopus
                     if (serverDate_changed)
                     {
                         tmpCommandString +=
-                                @"serverDate=N'" + df_serverDate.ToString() + @"',";
+                                @"serverDate=N'" + df_serverDate.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + @"',";
                     }//if serverDate_changed
                      // br_id
                     if (br_id_changed)
