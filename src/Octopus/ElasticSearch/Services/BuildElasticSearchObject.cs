@@ -28,7 +28,7 @@ namespace Octopus.ElasticSearch.Services
         /// Characters stripped from the text before the wildcard search builds one query_string
         /// term per word.
         /// </summary>
-        static string _specialCharacters = "\"\\|!#$%&/()=?»«@£§€{}-;<>_,";
+        static string _specialCharacters = "\"\\|!#$%&/()=?»«@£§€{}-;<>_,+[]^~*:";
         static string _specialCharacters2 = "\\\"/*-+_@&$#%";
          
         /// <summary>
