@@ -116,26 +116,28 @@ namespace Octopus.ElasticSearch.Services
         {
             // First constructing the memory variables that we will use to hold the ids needed in the query
             string FirstVariableCreator = @"Declare @elastic_products table( 
-                                     id int identity not null,
+                                     id int not null,
                                      p_id bigint ) ";
             // Two separate table variables are used because the ids refer to two different product
-            // tables. The identity column records insertion order, and the final result is sorted
-            // on it.
+            // tables. The id column records the position in the input list, and the final result
+            // is sorted on it.
             string SecondVariableCreator = @"Declare @elastic_prf table( 
-                                     id int  identity not null,
+                                     id int not null,
                                      p_id bigint ) ";
 
             // The string that will hold the id insertions
             string Variables = "";
+            int position = 0;
             // The order of the list sets the order of the rows returned. A product with both ids
             // set is inserted into both tables. An empty list yields empty tables, so the query
             // returns no rows.
             foreach (ElasticProductModel product in products)
             {
+                position++;
                 if (product.pr_id != null)
-                    Variables += string.Format("insert into @elastic_products values({0})\n", product.pr_id);
+                    Variables += string.Format("insert into @elastic_products values({0}, {1})\n", position, product.pr_id);
                 if (product.prf_id != null)
-                    Variables += string.Format("insert into @elastic_prf values({0})\n", product.prf_id);
+                    Variables += string.Format("insert into @elastic_prf values({0}, {1})\n", position, product.prf_id);
             }
             string sql = "";
             // The first part of the sql query which will bring the products added by excel rdf engine
