@@ -104,7 +104,8 @@ join branch on emp_worksin = br_id where 1=2", out ds);
             for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
             {
                 DataRow row = ds.Tables[0].Rows[i];
-                if (CGlobal.tiffdb.employee.Select("emp_id=" + ds.Tables[0].Rows[i]["emp_id"].ToString()).Length == 0)
+                DataRow[] found = CGlobal.tiffdb.employee.Select("emp_id=" + ds.Tables[0].Rows[i]["emp_id"].ToString());
+                if (found.Length == 0)
                 {
                     _noChange = true;
                     TiffDB.employeeRow empr = (TiffDB.employeeRow)(CGlobal.tiffdb.employee.NewRow());
@@ -116,6 +117,7 @@ join branch on emp_worksin = br_id where 1=2", out ds);
                     empr.emp_mobile = ds.Tables[0].Rows[i]["emp_mobile"].ToString();
                     empr.emp_name = ds.Tables[0].Rows[i]["emp_name"].ToString();
                     empr.emp_pwd = ds.Tables[0].Rows[i]["emp_pwd"].ToString();
+                    empr.emp_title = (int)ds.Tables[0].Rows[i]["emp_title"];
                     empr.emp_worksin = long.Parse(ds.Tables[0].Rows[i]["emp_worksin"].ToString());
                     CGlobal.tiffdb.employee.Rows.Add(empr);
                     // Accepting the new row leaves it Unchanged. Views built with
@@ -123,13 +125,13 @@ join branch on emp_worksin = br_id where 1=2", out ds);
                     CGlobal.tiffdb.employee.Rows[CGlobal.tiffdb.employee.Rows.Count - 1].AcceptChanges();
                     continue;
                 }
-                else if (row["emp_id"].Equals(CGlobal.tiffdb.employee.Rows[i]["emp_id"]))
+                else
                 {
                     for (int j = 0; j < row.ItemArray.Length; j++)
                     {
                         // Values are compared by position and as strings, so DBNull and an empty
                         // string count as equal.
-                        if (!row.ItemArray.GetValue(j).ToString().Equals(CGlobal.tiffdb.employee.Rows[i].ItemArray.GetValue(j).ToString()))
+                        if (!row.ItemArray.GetValue(j).ToString().Equals(found[0].ItemArray.GetValue(j).ToString()))
                         {
                             _noChange = true;
                             TiffDB.employeeRow empr =
@@ -145,7 +147,7 @@ join branch on emp_worksin = br_id where 1=2", out ds);
                             empr.emp_worksin = long.Parse(ds.Tables[0].Rows[i]["emp_worksin"].ToString());
                             // Accepting keeps the refreshed row Unchanged, so it stays visible to
                             // Unchanged-only views.
-                            CGlobal.tiffdb.employee.Rows[i].AcceptChanges();
+                            found[0].AcceptChanges();
                             break;
                         }
                     }
