@@ -75,7 +75,8 @@ namespace Octopus.Forms.Items
                     if (!string.IsNullOrEmpty(txt_productid.Text))
                     {
                         ClsExcelproducts.Functions.GetRecord("ep_id = " + long.Parse(txt_productid.Text), out EPtemp);
-                        Producttemp.ep_id = EPtemp.ep_id;
+                        if (EPtemp != null)
+                            Producttemp.ep_id = EPtemp.ep_id;
                     }
                     // The remembered id is looked up after the id text box, so a record found here
                     // replaces the one found above.
