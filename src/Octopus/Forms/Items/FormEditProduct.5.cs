@@ -195,20 +195,32 @@ namespace Octopus.Forms.Items
                                 Fill_combo_of_Excelproduct(ep.ep_id);
                                 loadcombo_attributevalue();
 
-                                // This second pass assigns values in the order the records are
-                                // returned, not in attribute order, and overrides what
-                                // Fill_combo_of_Excelproduct just selected. Cases 3 to 8 set
-                                // SelectedItem to the record object rather than SelectedValue to
-                                // its value. There is no case for cb_value9.
+                                // This second pass assigns values in the same attribute order and
+                                // with the same status rule as Fill_combo_of_Excelproduct.
+                                // There is no case for cb_value9.
                                 ArrayList arrayList = new ArrayList();
                                 ClsExcelProductValues clsExcelProduct = new ClsExcelProductValues();
-                                ClsExcelProductValues.Functions.GetRecords(string.Format(" epv_ep_id = {0}", ep.ep_id), out arrayList);
+                                string valuesFilter = string.Format(" epv_ep_id = {0} and epv_pav_pl_id = {1} ", ep.ep_id, ep.ep_productLine);
+                                if (!(ep.ep_isOffer == Octopus.Classes.ClsGlobal.OfferType.NewSize.GetHashCode() || ep.ep_isBundle == Octopus.Classes.ClsGlobal.OfferType.Bundle.GetHashCode()))
+                                    valuesFilter += string.Format(" and ([status] is null or [status] = {0}) ", (int)ClsGlobal.offerStatus.IsNotOffer);
+                                ClsExcelProductValues.Functions.GetRecords(valuesFilter, out arrayList);
 
                                 List<ClsExcelProductValues> list = arrayList.Cast<ClsExcelProductValues>().ToList();
 
+                                string attrQuery = "select * from productAttributes pr \n" +
+                                " inner join lookup_values look on look.luv_title_id = pr.pa_title_id \n" +
+                                " and look.luv_id = pr.pa_luv_id \n " +
+                                $"where pa_pl_id = {ep.ep_productLine} and look.luv_title_id = 4 \n" +
+                                " order by look.luv_name";
+                                DataTable attrTable = new DataTable();
+                                sqlEngine.ReadData(attrQuery, out attrTable);
+                                List<ClsProductAttributes> orderedAttributes = Getorderingproductattributelist(attrTable);
+
                                 int counter = 1;
-                                foreach (var item in list)
+                                foreach (var attribute in orderedAttributes)
                                 {
+                                    var item = list.FirstOrDefault(v => v.epv_pav_luv_id == attribute.pa_luv_id);
+                                    if (item != null)
                                     switch (counter)
                                     {
                                         case 1:
@@ -225,38 +237,38 @@ namespace Octopus.Forms.Items
                                             break;
                                         case 3:
                                             {
-                                                cb_value3.SelectedItem = item;
+                                                cb_value3.SelectedValue = item.epv_pav_value;
 
                                             }
                                             break;
                                         case 4:
                                             {
-                                                cb_value4.SelectedItem = item;
+                                                cb_value4.SelectedValue = item.epv_pav_value;
 
                                             }
                                             break;
                                         case 5:
                                             {
-                                                cb_value5.SelectedItem = item;
+                                                cb_value5.SelectedValue = item.epv_pav_value;
 
                                             }
                                             break;
                                         case 6:
                                             {
-                                                cb_value6.SelectedItem = item;
+                                                cb_value6.SelectedValue = item.epv_pav_value;
 
                                             }
                                             break;
                                         case 7:
                                             {
-                                                cb_value7.SelectedItem = item;
+                                                cb_value7.SelectedValue = item.epv_pav_value;
 
                                             }
                                             break;
                                         case 8:
 
                                             {
-                                                cb_value8.SelectedItem = item;
+                                                cb_value8.SelectedValue = item.epv_pav_value;
                                             }
                                             break;
                                     }
