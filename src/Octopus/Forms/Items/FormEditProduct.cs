@@ -21,7 +21,7 @@ namespace Octopus.Forms.Items
             sqlEngine.ReadData(sqlStr9, ref arr22);
 
             chb_cat_ex.DisplayMember = "categname";
-            chb_cat_ex.ValueMember = " categ_id";
+            chb_cat_ex.ValueMember = "categ_id";
             chb_cat_ex.DataSource = arr22;
         }
         public void loading_brand_ex()
@@ -32,8 +32,8 @@ namespace Octopus.Forms.Items
 
             sqlEngine.ReadData(sqlStr9, ref arr22);
 
-            chb_brand_ex.DisplayMember = "p_brand_ar";
-            chb_brand_ex.ValueMember = " p_id";
+            chb_brand_ex.DisplayMember = "brand name";
+            chb_brand_ex.ValueMember = "p_id";
             chb_brand_ex.DataSource = arr22;
         }
 
