@@ -498,7 +498,7 @@ namespace Octopus.Forms.Items
             // SQL Server accepts OFFSET/FETCH only after ORDER BY, and ImportDataToElasticEngine
             // appends that clause to this text. The query must therefore end with its ORDER BY and
             // no semicolon.
-            var query2 = $"select *,Row_number() over(order by ProductId) as index_id from products_cte order by ProductId ";
+            var query2 = $"select *,Row_number() over(order by ProductId, IdStatus) as index_id from products_cte order by ProductId, IdStatus ";
 
             return query1 + "\n" + query2;
         }
