@@ -161,21 +161,21 @@ namespace Octopus.Forms.Items
                            -- inner join Category c on p.p_categ_id = c.categ_id
                            inner join Image i on i.img_p_id = p.p_id
                            inner join Market on market_id = p_market_id 
-                           where p.p_id = " + (!IsNotExcelprod ? clsProduct.p_id.ToString() + @" or p.p_code = '" + clsProduct.p_code + @"'
+                           where p.p_id = " + (IsNotExcelprod ? clsProduct.p_id.ToString() + (string.IsNullOrEmpty(clsProduct.p_code) ? "" : " or p.p_code = '" + clsProduct.p_code.Replace("'", "''") + "'") + (ClsExcelproduct == null ? "" : @"
                            union all
                            select 0, 'Uploaded', epi.ep_img_path, ep.ep_Barcode
                            FROM  excelproducts ep
 	                       inner join excelproducts_images epi on epi.ep_img_epid = ep.ep_id
-                           where (" + (ClsExcelproduct.ep_id.ToString() != "" ? @"  ep.ep_id = " + ClsExcelproduct.ep_id.ToString() + " or " : "") + " ep.ep_Barcode = '" + ClsExcelproduct.ep_Barcode + @"') 
-                           and epi.ep_img_path not in (select img_localName from Image)" : _WebID.ToString());
+                           where ( ep.ep_id = " + ClsExcelproduct.ep_id.ToString() + (string.IsNullOrEmpty(ClsExcelproduct.ep_Barcode) ? "" : " or ep.ep_Barcode = '" + ClsExcelproduct.ep_Barcode.Replace("'", "''") + "'") + @") 
+                           and epi.ep_img_path not in (select img_localName from Image)") : _WebID.ToString());
             }
             else
             {
 
                 ClsExcelproduct = new ClsFenmevik.ClsExcelproducts(_excelproductid);
                 ClsExcelproduct.GetRecord();
-                sql = @" select * from (select p_img.img_localName, ep_img.ep_img_size , p_img.img_id , ep_img_groupid from[Image] as p_img " + $@"inner join Product pr on pr.p_id = p_img.img_p_id and(p_excelproduct_id = {ClsExcelproduct.ep_id} OR p_code = '{ClsExcelproduct.ep_Barcode?.Replace("'", "''")}') " + $@"left join  excelproducts_images ep_img on ep_img_path = p_img.img_localName " + $@"left join excelproducts ep  on ep_img.ep_img_epid = ep.ep_id and(ep.ep_id = {ClsExcelproduct.ep_id}) " +
-                                @"where img_localName not in (select excelproducts_images.ep_img_path  from excelproducts_images " + $@"where excelproducts_images.ep_img_epid = {ClsExcelproduct.ep_id} ) " + $@"union select excelproducts_images.ep_img_path , excelproducts_images.ep_img_size , excelproducts_images.ep_img_id , excelproducts_images.ep_img_groupid " + $@"from excelproducts_images where excelproducts_images.ep_img_epid = {ClsExcelproduct.ep_id})  images " + @"order by images.ep_img_groupid";
+                sql = @" select * from (select p_img.img_id, ep_img.ep_img_size , p_img.img_localName , ep_img_groupid from[Image] as p_img " + $@"inner join Product pr on pr.p_id = p_img.img_p_id and(p_excelproduct_id = {ClsExcelproduct.ep_id} OR p_code = '{ClsExcelproduct.ep_Barcode?.Replace("'", "''")}') " + $@"left join  excelproducts_images ep_img on ep_img_path = p_img.img_localName " + $@"left join excelproducts ep  on ep_img.ep_img_epid = ep.ep_id and(ep.ep_id = {ClsExcelproduct.ep_id}) " +
+                                @"where img_localName not in (select excelproducts_images.ep_img_path  from excelproducts_images " + $@"where excelproducts_images.ep_img_epid = {ClsExcelproduct.ep_id} ) " + $@"union select excelproducts_images.ep_img_id , excelproducts_images.ep_img_size , excelproducts_images.ep_img_path , excelproducts_images.ep_img_groupid " + $@"from excelproducts_images where excelproducts_images.ep_img_epid = {ClsExcelproduct.ep_id})  images " + @"order by images.ep_img_groupid";
             }
             lstlvImagesPath = new List<string>();
             lstlvImageMarket = new List<string>();
@@ -254,7 +254,7 @@ namespace Octopus.Forms.Items
                     foreach (var item in product_image_lst)
                     {
                         int pos = lstlvImagesPath.IndexOf(item.ep_img_path);
-                        CheckedImages[pos] = true;
+                        if (pos >= 0) CheckedImages[pos] = true;
                     }
                 }
             }
@@ -327,6 +327,7 @@ namespace Octopus.Forms.Items
                     foreach (var item in product_image_lst)
                     {
                         int pos = lstlvImagesPath.IndexOf(item.ep_img_path);
+                        if (pos < 0) continue;
                         if (!CheckedImages[pos])
                         {
                             if (lstlvImageMarket[pos] == "Uploaded")
