@@ -108,6 +108,8 @@ namespace Octopus.Forms.Items
                     if (curVal == 1)
                     {
                         string cellValStr = "";
+                        bool confirmed = false;
+                        bool clearUoM = false;
                         // The last grid row is left out of the scan, so only filled rows are
                         // checked.
                         for (int a = 0; a < DgvAttributesValues.Rows.Count - 1; a++)
@@ -191,7 +193,7 @@ namespace Octopus.Forms.Items
                             // the outcome for the whole column. An empty value moves on to the
                             // next row. If no row is blocked and none holds a value, the uncheck
                             // goes through unchanged.
-                            if (!string.IsNullOrEmpty(cellValStr))
+                            if (!string.IsNullOrEmpty(cellValStr) && !confirmed)
                             {
 
                                 DialogResult result1 = MessageBox.Show("  حذف هذه المواصفة [ " + modelView.df_luv_name
@@ -204,6 +206,7 @@ namespace Octopus.Forms.Items
                                     , MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                                 if (result1 == DialogResult.OK)
                                 {
+                                    confirmed = true;
 
                                    bool istWeight= rdbtnWeight.Checked;
                                    bool rdbnPieceNo = rdbtnPiecesNo.Checked;
@@ -231,14 +234,10 @@ namespace Octopus.Forms.Items
                                             if (result11 == DialogResult.OK)
                                             {
 
-                                                txtProductLineUoM.Text = "";
-                                                comBoxProductLineUoM.SelectedIndex = 0;
-                                                rdbtnWeight.Checked = false;
-                                                rdbtnPiecesNo.Checked = false;
+                                                clearUoM = true;
 
 
                                                 e.NewValue = e.NewValue;
-                                                return;
                                             }
                                             else
                                             {
@@ -252,7 +251,6 @@ namespace Octopus.Forms.Items
                                     else
                                     {
                                         e.NewValue = e.NewValue;
-                                        return;
                                     }
                                 }
                                 else
@@ -267,6 +265,13 @@ namespace Octopus.Forms.Items
                             }
 
 
+                        }
+                        if (clearUoM)
+                        {
+                            txtProductLineUoM.Text = "";
+                            comBoxProductLineUoM.SelectedIndex = 0;
+                            rdbtnWeight.Checked = false;
+                            rdbtnPiecesNo.Checked = false;
                         }
                     }
                 }
@@ -298,11 +303,11 @@ namespace Octopus.Forms.Items
         {
             try
             {
-                if (e.KeyChar == Keys.F2.GetHashCode())
+                if (e.KeyChar == Keys.F2.GetHashCode() && char.IsControl(e.KeyChar))
                 {
                     this.btnEditValue.PerformClick();
                 }
-                if (e.KeyChar == Keys.Delete.GetHashCode())
+                if (e.KeyChar == Keys.Delete.GetHashCode() && char.IsControl(e.KeyChar))
                 {
                     this.btnDeleteValue.PerformClick();
                 }
