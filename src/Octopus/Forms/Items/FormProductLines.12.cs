@@ -529,11 +529,11 @@ namespace Octopus.Forms.Items
                     string newValueToCheckIfCellCurrent = DgvAttributesValues.Rows[e.RowIndex].Cells[e.ColumnIndex].Value == null ? "" : DgvAttributesValues.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString(); ;
                     // The predicate reads txtboxCurrentCellOldValueAR before the next lines
                     // overwrite it, so it matches against the old value left by the previously
-                    // clicked cell. If more than one entry matches, SingleOrDefault throws and the
+                    // clicked cell, only when that was this same cell. If more than one entry matches, SingleOrDefault throws and the
                     // outer catch reports the error.
-                    EditiedCells editiedCell = editiedCells.Where(cell => cell.NewValueAr == (currentCell.Value == null ? "" : currentCell.Value.ToString().Contains(offer) ? currentCell.Value.ToString().Replace(offer, "").Trim() : currentCell.Value.ToString().Trim())
+                    EditiedCells editiedCell = editiedCells.Where(cell => (cell.NewValueAr == (currentCell.Value == null ? "" : currentCell.Value.ToString().Contains(offer) ? currentCell.Value.ToString().Replace(offer, "").Trim() : currentCell.Value.ToString().Trim())
                     ||
-                    cell.oldValueAr == txtboxCurrentCellOldValueAR.Text && cell.columnName == columnName)
+                    cell.oldValueAr == txtboxCurrentCellOldValueAR.Text && e.RowIndex == RowIndex && e.ColumnIndex == columnIndex) && cell.columnName == columnName)
                         .SingleOrDefault();
 
                     if (editiedCell == null)
@@ -698,10 +698,10 @@ namespace Octopus.Forms.Items
                         // does not. The query is lazy: Count() and each FirstOrDefault() walk the
                         // folder tree again.
                         var checkFileimage = System.IO.Directory.EnumerateFiles(Folder_Path, "*", System.IO.SearchOption.AllDirectories)
-                      .Select(System.IO.Path.GetFileName).Where(x => x.StartsWith(imgNameEn.Trim() + ".") || x.StartsWith(imgNameAr.Trim() + "."));
+                      .Where(x => System.IO.Path.GetFileName(x).StartsWith(imgNameEn.Trim() + ".") || System.IO.Path.GetFileName(x).StartsWith(imgNameAr.Trim() + "."));
                         if (checkFileimage.Count()>0)
                         {
-                            var filename = checkFileimage.FirstOrDefault();
+                            var filename = System.IO.Path.GetFileName(checkFileimage.FirstOrDefault());
                             GetFallowedPath = Path.Combine(Folder_Path, checkFileimage.FirstOrDefault());
                             // File.Copy does not overwrite, so an earlier copy in the temp folder
                             // is deleted first. The image form then works on the copy, not on the
