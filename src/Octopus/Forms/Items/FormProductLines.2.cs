@@ -692,7 +692,7 @@ namespace Octopus.Forms.Items
 
                             if (ResultNode == null)
                             {
-                                if (treeViewProductLines.SelectedNode.Parent == null)
+                                if (treeViewProductLines.SelectedNode.NextNode != null || treeViewProductLines.SelectedNode.Parent == null)
                                     ResultNode = treeViewProductLines.SelectedNode.NextNode;
                                 else
                                     ResultNode = treeViewProductLines.SelectedNode.Parent.NextNode;
