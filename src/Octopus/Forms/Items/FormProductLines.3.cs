@@ -87,18 +87,18 @@ namespace Octopus.Forms.Items
                         if (string.IsNullOrEmpty(TxtArName.Text) || ( string.IsNullOrEmpty(TxtEnName.Text) && prod_line.pl_EnName != null 
                             && !string.IsNullOrEmpty(prod_line.pl_EnName.Trim() )))
                         {
-                            // pl_EnName.Trim() is called on the stored record here. If the Arabic
-                            // box is empty and the stored English name is null, this line throws.
+                            // The stored English name may be null here, so it is trimmed only
+                            // when present.
                             MessageBox.Show(" غير مسموح لهذا المستخدم  [ " + SharedData.currentEmployee.emp_name +
                                 " ]  بإجراء عملية مسح اسم الشركة / المنتج  [ " + prod_line.pl_name.Trim() +
-                                " / " + prod_line.pl_EnName.Trim()
+                                " / " + prod_line.pl_EnName?.Trim()
                                 + "  ] ", CGlobal.ErrorMessages.Error,
                        MessageBoxButtons.OK, MessageBoxIcon.Hand,
                         MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
                             // Put the stored names back into the text boxes so the user's clearing
                             // is undone before returning false.
                             TxtArName.Text = prod_line.pl_name.Trim();
-                            TxtEnName.Text = prod_line.pl_EnName.Trim();
+                            TxtEnName.Text = prod_line.pl_EnName?.Trim();
                             TxtEnName.Focus();
                             bol = false;
                             return bol;
