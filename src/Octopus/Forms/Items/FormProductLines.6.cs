@@ -146,7 +146,7 @@ namespace Octopus.Forms.Items
                     {
                         productlinelogs.pllog_desc =
                             " إضافة كلمة بحث باللغة العربية من   [ " + oldPllSugWordAr.Trim() + " ]   الى  [ " +
-                            newPllSugWordAr.Trim() + " ]   تعديل كلمة بحث باللغة الانجليزية    من  [ " +
+                            (newPllSugWordAr ?? "").Trim() + " ]   تعديل كلمة بحث باللغة الانجليزية    من  [ " +
                             oldPllSugWordEn + " ]  الى  [ " + newPllSugWordEn + " ]  للمنتج  [ " +
                             ClsGlobal.toDbString(clsProductLines.pl_name.Trim()) + " ] ";
                         messageLog = messageLog + productlinelogs.pllog_desc;
