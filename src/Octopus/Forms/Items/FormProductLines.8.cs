@@ -140,6 +140,7 @@ namespace Octopus.Forms.Items
                                       MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                                         arabicCell.Style.BackColor = Color.DeepSkyBlue;
                                         englishCell.Style.BackColor = Color.DeepSkyBlue;
+                                        return;
                                     }
                                 }
                             }
