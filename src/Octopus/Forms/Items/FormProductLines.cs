@@ -546,7 +546,7 @@ namespace Octopus.Forms.Items
                     // Storekeepers are refused before any command is prepared.
                     if (ClsGlobal.SharedData.currentEmployee.emp_title == ClsGlobal.EmployeeRuls.Storekeeper.GetHashCode())
                     {
-                        MessageBox.Show("لا يمكنك لهذا المستخدم   [ " + ClsGlobal.SharedData.currentEmployee.emp_name + " ] مسح هذه الشركة / المنتج  [ " + selectedProductLines.pl_name.Trim() + " / " +  selectedProductLines.pl_EnName.Trim() + " ] ", CGlobal.ErrorMessages.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        MessageBox.Show("لا يمكنك لهذا المستخدم   [ " + ClsGlobal.SharedData.currentEmployee.emp_name + " ] مسح هذه الشركة / المنتج  [ " + selectedProductLines.pl_name.Trim() + " / " +  selectedProductLines.pl_EnName?.Trim() + " ] ", CGlobal.ErrorMessages.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         return;
                     }
 
