@@ -185,7 +185,7 @@ namespace Octopus.Forms.Items
             // Single quotes are doubled to keep the name inside the N'' literal, and a null name
             // is searched as an empty string. Both sides go through AdjustArabicText so that the
             // comparison works on the adjusted forms.
-            var condationprod = " dbo.AdjustArabicText(prf_name_ar) like dbo.AdjustArabicText(N'" + (product.prf_name_ar ?? "").Replace("'", "''") + "') \n  "
+            var condationprod = " dbo.AdjustArabicText(prf_name_ar) = dbo.AdjustArabicText(N'" + (product.prf_name_ar ?? "").Replace("'", "''") + "') \n  "
               + $" And prf_market_id = {product.prf_market_id}  ";
             Markets.MarketHelper.CheckAndGetIfProductForFilesExistInDb(null, condationprod, out p);
             var date = CGlobal.GetServerDateTime();

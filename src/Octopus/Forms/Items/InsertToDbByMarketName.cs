@@ -231,7 +231,7 @@ namespace Octopus.Forms.Items
             {
                 using (SqlConnection connection = new SqlConnection(ClsFenmevik.ConnectionString))
                 using (SqlCommand command = new SqlCommand("SELECT COUNT(*) FROM product_for_files " +
-                    "WHERE dbo.AdjustArabicText(prf_name_ar) LIKE dbo.AdjustArabicText(@name) AND prf_market_id = @market_id", connection))
+                    "WHERE dbo.AdjustArabicText(prf_name_ar) = dbo.AdjustArabicText(@name) AND prf_market_id = @market_id", connection))
                 {
                     command.Parameters.Add("@name", SqlDbType.NVarChar, 4000);
                     command.Parameters.AddWithValue("@market_id", market.MarketId);
