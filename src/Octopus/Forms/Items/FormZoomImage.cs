@@ -68,8 +68,10 @@ namespace Octopus.Forms.Items
             // PictureBox objects are shared, so the new locations still apply to the controls
             // added afterwards.
             pics = pics.OrderByDescending(x => x.Height).ToList();
-            // Starting at 1 lets the tallest image keep the location it was given while loading.
+            // The tallest image is placed at the top, and the loop starts at 1 after it.
             // Each later image goes directly below the one before it in height order.
+            if (pics.Count > 0)
+                pics[0].Location = new Point(this.Width / 2 - 50, 0);
             for (int i = 1; i < pics.Count; i++)
             {
                 Point position = new Point(this.Width / 2 - 50, pics[i - 1].Location.Y);
