@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -50,7 +51,7 @@ namespace Octopus.Markets
                 ClsPull_file_logs ClsPull_file_logs = new ClsPull_file_logs();
                 // A log entry with a later modified date for this market and format means this
                 // file is older than one already imported.
-                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{f.LastWriteTime}' " + $"and pfl_format = {dataSource} and pfl_market_id = {market_id}", out ClsPull_file_logs); //نفس الملف موجد في اللوج
+                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{f.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " + $"and pfl_format = {dataSource} and pfl_market_id = {market_id}", out ClsPull_file_logs); //نفس الملف موجد في اللوج
                 if (ClsPull_file_logs != null)
                 {
                     DialogResult Result = MessageBox.Show("هذا الملف الذي تريد سحبه هو ملف قديم \n هل تريد استكمال السحب ؟", "تحذير", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
@@ -81,6 +82,10 @@ namespace Octopus.Markets
                 {
                     ArrayList transaction = new ArrayList();
                     ArrayList parameters = new ArrayList();
+                    int addedBefore = addedProducts;
+                    int updatedBefore = updatedProducts;
+                    int linkedBefore = linkedProducts;
+                    int priceChangeBefore = pricechangecount;
                     // The parallel loop blocks until every row in the batch is done, so the
                     // transaction lists are complete before they are committed.
                     Task.Run(() =>
@@ -165,10 +170,17 @@ namespace Octopus.Markets
                         });
                     }).GetAwaiter().GetResult();
 
-                    // A failed batch is only logged; later batches still run and the counters
-                    // still include its rows.
+                    // A failed batch is logged and its rows are taken out of the counters; later
+                    // batches still run.
                     if (!DoTransactions(transaction, parameters))
+                    {
                         LogError("************ Error in transaction ****************");
+                        addedProducts = addedBefore;
+                        updatedProducts = updatedBefore;
+                        linkedProducts = linkedBefore;
+                        pricechangecount = priceChangeBefore;
+                        specificMarket_UserMessag += "حدث خطأ اثناء حفظ دفعة من ورقة عمل " + sheetName + "\n\n";
+                    }
 
                     // EpIds builds up across batches, so each call also includes ids from earlier
                     // batches.
