@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 using System.Collections;
@@ -31,7 +32,7 @@ namespace Octopus.Markets
                 FileInfo fileInfo = new FileInfo(path);
                 var ClsTempPull_file_logsNotNewer = new ClsPull_file_logs();
                 ClsPull_file_logs.Functions.GetRecord(
-                    $"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime}' " +
+                    $"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                     $"and pfl_format = {Format} and pfl_market_id = {market_id}",
                     out ClsTempPull_file_logsNotNewer);
                 if (ClsTempPull_file_logsNotNewer != null)
@@ -65,6 +66,10 @@ namespace Octopus.Markets
                     ArrayList Transaction = new ArrayList();
                     ArrayList parameters = new ArrayList();
                     List<int> EpIds = new List<int>();
+                    int addedBefore = addedProducts;
+                    int updatedBefore = updatedProducts;
+                    int linkedBefore = linkedProducts;
+                    int priceChangeBefore = pricechangecount;
                     Task.Run(() =>
                     {
                         Parallel.ForEach(chunks.AsEnumerable(), item =>
@@ -81,7 +86,10 @@ namespace Octopus.Markets
                             }
                             else
                             {
-                                specificMarket_UserMessag += $"حدث خطأ اثناء سحب ورقة عمل {sheetName}" + "\n" + $"تاكد ان سعر السلعة صحيح في الصف رقم( {Count + 1} )" + "\n\n";
+                                lock (_locker)
+                                {
+                                    specificMarket_UserMessag += $"حدث خطأ اثناء سحب ورقة عمل {sheetName}" + "\n" + $"تاكد ان سعر السلعة صحيح في الصف رقم( {Count + 1} )" + "\n\n";
+                                }
                                 return;
                             }
                             item_.prf_market_id = market_id;
@@ -97,7 +105,7 @@ namespace Octopus.Markets
                             if (ProductInDB != null && ProductInDB.prf_product_sys_id.HasValue)
                             {
                                 item_.prf_product_sys_id = ProductInDB.prf_product_sys_id;
-                                linkedProducts++;
+                                lock (_locker) linkedProducts++;
                             }
 
                             if (ProductInDB != null)
@@ -122,7 +130,14 @@ namespace Octopus.Markets
                     }).GetAwaiter().GetResult();
 
                     if (!ClsFenmevik.DoTransactions(Transaction, parameters))
+                    {
                         ClsFenmevik.LogError("************* Error in transaction ***************");
+                        addedProducts = addedBefore;
+                        updatedProducts = updatedBefore;
+                        linkedProducts = linkedBefore;
+                        pricechangecount = priceChangeBefore;
+                        specificMarket_UserMessag += "حدث خطأ اثناء حفظ دفعة من ورقة عمل " + sheetName + "\n\n";
+                    }
                     MarketHelper.UpdateMarketProductPrice(market_id, EpIds);
                 }
 
