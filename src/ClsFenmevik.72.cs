@@ -129,37 +129,37 @@ public static partial class ClsFenmevik
                 if (pl_prim_type_changed)
                 {
                     columns += "pl_prim_type,";
-                    columnsValues += "N'" + pl_prim_type.ToString() + "',";
+                    columnsValues += pl_prim_type == null ? "NULL," : "N'" + pl_prim_type.ToString() + "',";
                 }
                 if (pl_sec_type_changed)
                 {
                     columns += "pl_sec_type,";
-                    columnsValues += "N'" + pl_sec_type.ToString() + "',";
+                    columnsValues += pl_sec_type == null ? "NULL," : "N'" + pl_sec_type.ToString() + "',";
                 }
                 if (pl_parent_changed)
                 {
                     columns += "pl_parent,";
-                    columnsValues += "N'" + pl_parent.ToString() + "',";
+                    columnsValues += pl_parent == null ? "NULL," : "N'" + pl_parent.ToString() + "',";
                 }
                 if (pl_uom_value_changed)
                 {
                     columns += "pl_uom_value,";
-                    columnsValues += "N'" + Convert.ToString(pl_uom_value, CultureInfo.InvariantCulture) + "',";
+                    columnsValues += pl_uom_value == null ? "NULL," : "N'" + Convert.ToString(pl_uom_value, CultureInfo.InvariantCulture) + "',";
                 }
                 if (pl_uom_luv_id_changed)
                 {
                     columns += "pl_uom_luv_id,";
-                    columnsValues += "N'" + pl_uom_luv_id.ToString() + "',";
+                    columnsValues += pl_uom_luv_id == null ? "NULL," : "N'" + pl_uom_luv_id.ToString() + "',";
                 }
                 if (pl_uom_luv_title_id_changed)
                 {
                     columns += "pl_uom_luv_title_id,";
-                    columnsValues += "N'" + pl_uom_luv_title_id.ToString() + "',";
+                    columnsValues += pl_uom_luv_title_id == null ? "NULL," : "N'" + pl_uom_luv_title_id.ToString() + "',";
                 }
                 if (status_changed)
                 {
                     columns += "status,";
-                    columnsValues += "N'" + status.ToString() + "',";
+                    columnsValues += status == null ? "NULL," : "N'" + status.ToString() + "',";
                 }
                 if (columns == "")
                 {

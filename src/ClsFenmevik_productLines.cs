@@ -335,7 +335,7 @@ public static partial class ClsFenmevik{
 
 						ResetChangesFlags();
 					} // IF dr. Read()
-					else throw new Exception("Record not found");
+					else { dr.Close(); throw new Exception("Record not found"); }
 					dr.Close();
 					return true;
 				}
@@ -840,43 +840,43 @@ public static partial class ClsFenmevik{
 				if(pl_prim_type_changed)
 				{
 					namePart += "pl_prim_type,";
-					valPart += "N'" + pl_prim_type+ "',";	
+					valPart += pl_prim_type == null ? "NULL," : "N'" + pl_prim_type+ "',";	
 				}
 
 				if(pl_sec_type_changed)
 				{
 					namePart += "pl_sec_type,";
-					valPart += "N'" + pl_sec_type+ "',";	
+					valPart += pl_sec_type == null ? "NULL," : "N'" + pl_sec_type+ "',";	
 				}
 
 				if(pl_parent_changed)
 				{
 					namePart += "pl_parent,";
-					valPart += "N'" + pl_parent+ "',";	
+					valPart += pl_parent == null ? "NULL," : "N'" + pl_parent+ "',";	
 				}
 
 				if(pl_uom_value_changed)
 				{
 					namePart += "pl_uom_value,";
-					valPart += "N'" + Convert.ToString(pl_uom_value, System.Globalization.CultureInfo.InvariantCulture) + "',";	
+					valPart += pl_uom_value == null ? "NULL," : "N'" + Convert.ToString(pl_uom_value, System.Globalization.CultureInfo.InvariantCulture) + "',";	
 				}
 
 				if(pl_uom_luv_id_changed)
 				{
 					namePart += "pl_uom_luv_id,";
-					valPart += "N'" + pl_uom_luv_id+ "',";	
+					valPart += pl_uom_luv_id == null ? "NULL," : "N'" + pl_uom_luv_id+ "',";	
 				}
 
 				if(pl_uom_luv_title_id_changed)
 				{
 					namePart += "pl_uom_luv_title_id,";
-					valPart += "N'" + pl_uom_luv_title_id+ "',";	
+					valPart += pl_uom_luv_title_id == null ? "NULL," : "N'" + pl_uom_luv_title_id+ "',";	
 				}
 
 				if(status_changed)
 				{
 					namePart += "status,";
-					valPart += "N'" + status+ "',";	
+					valPart += status == null ? "NULL," : "N'" + status+ "',";	
 				}
 				if(namePart == "") return true;
 
