@@ -1,3 +1,5 @@
+using System.Globalization;
+using System.Threading;
 using NumberToText;
 using Xunit;
 
@@ -19,6 +21,19 @@ namespace Octopus.Tests
         public void AmountIsSpelledWithItsCurrencyAndFraction()
         {
             Assert.Equal("ألف و مائتان و خمسون جنيه و خمسة و سبعون قرش", NumberToTextConverter.CurrencyToText(1250.75m, "جنيه", "قرش"));
+        }
+
+        [Fact]
+        public void AmountIsSpelledTheSameWhateverTheCulture()
+        {
+            // Under de-DE the decimal separator is a comma: 1250.75 is 1250,75.
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal("ألف و مائتان و خمسون جنيه و خمسة و سبعون قرش", NumberToTextConverter.CurrencyToText(1250.75m, "جنيه", "قرش"));
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
 
         [Fact]
