@@ -98,5 +98,23 @@ namespace Octopus.Tests
             Assert.Equal((40m, 14), (Convert.ToDecimal(Product(first)["prf_price"]), Convert.ToInt32(Product(first)["prf_market_id"])));
             Assert.Equal(35.25m, Convert.ToDecimal(Product(second)["prf_price"]));
         }
+
+        [Fact]
+        public void ANewNameWithAPercentSignLeavesTheNameItMatchesAsAPatternAlone()
+        {
+            string suffix = Guid.NewGuid().ToString("N").Substring(0, 8);
+            string full = "حليب 3.5% دسم " + suffix, low = "حليب 3% دسم " + suffix;
+            string file = PriceFile("khair zaman.xlsx", Format5, new[] { full, "M1", "30", "" }, new[] { low, "M2", "28", "" });
+
+            string summary = FixWrongNames(file, wrongNames =>
+            {
+                NotificationTests.Find<CheckBox>(wrongNames, "ch_newproduct").Checked = true;
+                NotificationTests.Find<Button>(wrongNames, "btn_save").PerformClick();
+            });
+
+            Assert.Contains("تم اضافة ( 2 ) سلعة", summary);
+            Assert.Equal(30m, Convert.ToDecimal(Product(full)?["prf_price"]));
+            Assert.Equal(28m, Convert.ToDecimal(Product(low)?["prf_price"]));
+        }
     }
 }
