@@ -246,6 +246,15 @@ namespace Octopus.Tests
                 Select(form, product);
                 Assert.Equal("عصير " + key, Find<TextBox>(form, "txt_word_sug_ar").Text);
 
+                // Clearing only the Arabic word still saves the English one.
+                Find<TextBox>(form, "txt_word_sug_ar").Text = "";
+                Find<TextBox>(form, "txt_word_sug_en").Text = "Drink " + key;
+                Assert.Contains(Save(form), s => s.Contains(" تم "));
+                ClsProducteline_keywords.Functions.GetRecord("plkw_sug_plid = " + product, out keywords);
+                Assert.Equal("Drink " + key, keywords.plkw_sug_word_en);
+
+                Select(form, brand);
+                Select(form, product);
                 Find<TextBox>(form, "txt_word_sug_ar").Text = "";
                 Find<TextBox>(form, "txt_word_sug_en").Text = "";
                 Assert.Contains(Save(form), s => s.Contains(" تم "));
@@ -276,6 +285,26 @@ namespace Octopus.Tests
                 Assert.Equal(second.ToString(), tree.SelectedNode.Name);
                 Find<Button>(form, "btnPrv").PerformClick();
                 Assert.Equal(first.ToString(), tree.SelectedNode.Name);
+            }
+        }
+
+        [Fact]
+        public void NextMovesFromAMatchWithChildrenToItsNextMatchingSibling()
+        {
+            string key = Key();
+            long company = NewLine("شركة بحث " + key, "Search Company " + key, null);
+            long first = NewLine("ماركة بحث " + key, "Search Brand " + key, company);
+            // A product of the first brand that the search text does not find.
+            string other = Key();
+            NewLine("منتج " + other, "Product " + other, first);
+            long second = NewLine("ماركة بحث ثانية " + key, "Second Search Brand " + key, company);
+            using (var form = Open())
+            {
+                var tree = Find<TreeView>(form, "treeViewProductLines");
+                Find<TextBox>(form, "txtSearch").Text = key;
+                Select(form, first);
+                Find<Button>(form, "btnNext").PerformClick();
+                Assert.Equal(second.ToString(), tree.SelectedNode.Name);
             }
         }
 
