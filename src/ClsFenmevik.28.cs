@@ -947,7 +947,7 @@ public static partial class ClsFenmevik
 
                         ResetChangesFlags();
                     }//if(dr.Read())
-                    else throw new Exception("Record not found");
+                    else { dr.Close(); throw new Exception("Record not found"); }
                     dr.Close();
                     return true;
                 }

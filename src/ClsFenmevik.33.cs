@@ -391,7 +391,7 @@ public static partial class ClsFenmevik
                         this.oldData.type_order = type_order;
                         ResetChangesFlags();
                     }
-                    else { throw new Exception("Record not found"); }//If record not found, throw exception
+                    else { dr.Close(); throw new Exception("Record not found"); }//If record not found, throw exception
                     dr.Close();
                     return true;
                 }

@@ -177,7 +177,10 @@ public static partial class ClsFenmevik
 						ResetChangesFlags();
 					}
 					else
+					{
+						dr.Close();
 						throw new Exception("Record not found");
+					}
 					
 					dr.Close();
 					return true;

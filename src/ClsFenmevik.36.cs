@@ -472,7 +472,10 @@ public partial class ClsItemTypeLogs
                     ResetChangesFlags();
                 }
                 else
+                {
+                    dr.Close();
                     throw new Exception("Record not found");
+                }
                 dr.Close();
                 return true;
             }

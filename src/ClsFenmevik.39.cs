@@ -96,7 +96,10 @@ public static partial class ClsFenmevik
                         ResetChangesFlags();
                     }
                     else
+                    {
+                        result.Close();
                         throw new Exception("Record not found");
+                    }
 
                     result.Close();
                     return true;

@@ -493,7 +493,10 @@ public static partial class ClsFenmevik
                                         ResetChangesFlags();
                                 }
                                 else
+                                {
+                                        dr.Close();
                                         throw new Exception("Record not found");
+                                }
 
                                 //close the reader
                                 dr.Close();

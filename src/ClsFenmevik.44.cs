@@ -89,7 +89,10 @@ public static partial class ClsFenmevik
                         ResetChangesFlags();
                     }
                     else
+                    {
+                        DataReader.Close();
                         throw new System.Exception("Record not found");
+                    }
 
                     DataReader.Close();
                     return true;

@@ -50,7 +50,7 @@ public static partial class ClsFenmevik
 						oldData.mpi_status = mpi_status;
 						ResetChangesFlags();
 					}
-					else throw new Exception("Record not found");
+					else { sqlReader.Close(); throw new Exception("Record not found"); }
 					sqlReader.Close();
 					return true;
 				}

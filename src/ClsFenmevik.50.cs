@@ -592,7 +592,10 @@ public static partial class ClsFenmevik
 
                 }
                 else
+                {
+                    drResult.Close();
                     throw(new Exception("Record not found"));
+                }
                 drResult.Close();
 
                 return true;

@@ -994,6 +994,7 @@ public static partial class ClsFenmevik
                     }//91
                     else
                     {//44
+                        dr.Close();
                         throw new Exception("Record not found");
                     }//44
 

@@ -713,7 +713,10 @@ public static partial class ClsFenmevik
                     }
 
                     else
+                    {
+                        dr.Close();
                         throw new Exception("Record not found");
+                    }
                     dr.Close();
                     return true;
                 }

@@ -166,7 +166,10 @@ public static partial class ClsFenmevik
 						ResetChangesFlags();
 					}
 					else
+					{
+						dbReader.Close();
 						throw (new Exception("Record not found"));
+					}
 					dbReader.Close();
 					return true;
 				}

@@ -199,7 +199,10 @@ public static partial class ClsFenmevik
                         ResetChangesFlags();
                     }
                     else
+                    {
+                        dr.Close();
                         throw new Exception("Record not found");
+                    }
 
                     dr.Close();
 

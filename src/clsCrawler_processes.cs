@@ -560,7 +560,10 @@ public static partial class ClsFenmevik
                     this.ResetChangesFlags();
                 }
                 else
+                {
+                    dr.Close();
                     throw new System.Exception("Record not found");
+                }
 
                 dr.Close();
 

@@ -471,7 +471,10 @@ public static partial class ClsFenmevik
                         ResetChangesFlags();
                     }
                     else 
+                    {
+                        r.Close();
                         throw new Exception("Record not found");
+                    }
                     r.Close();
 
                     return true;

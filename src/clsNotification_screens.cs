@@ -314,7 +314,10 @@ public static partial class ClsFenmevik
 						this.ResetChangesFlags();
 					}
 					else
+					{
+						dr.Close();
 						throw new Exception("Record not found");
+					}
                 
 					dr.Close();
 

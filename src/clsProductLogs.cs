@@ -364,7 +364,10 @@ public static partial class ClsFenmevik
                     ResetChangesFlags();
                 }
                 else // no record
+                {
+                    dr.Close();
                     throw new Exception("Record not found");
+                }
                 dr.Close();
 
                 return true;

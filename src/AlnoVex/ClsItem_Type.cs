@@ -156,6 +156,7 @@ namespace AlnoVex
 
 	                }
                     else {
+                        dr.Close();
                         throw new Exception("Record not found");
 	                }
                     dr.Close();

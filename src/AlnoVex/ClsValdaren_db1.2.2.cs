@@ -384,8 +384,11 @@ namespace AlnoVex
 							ResetChangesFlags();
 						}
 						else
+						{
 							// We did not succeed to read the record from the db
+							dr.Close();
 							throw new System.Exception("Record not found");
+						}
 
 						dr.Close();
 

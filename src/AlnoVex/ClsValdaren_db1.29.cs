@@ -745,7 +745,10 @@ namespace AlnoVex
                             ResetChangesFlags();
                         }
                         else
+                        {
+                            dr.Close();
                             throw new Exception("Record not found");
+                        }
                         dr.Close();
                         return true;
                     }

@@ -61,7 +61,10 @@ namespace AlnoVex
 							ResetChangesFlags();
 						}
 						else
+						{
+							resultsReader.Close();
 							throw new Exception("Record not found");
+						}
 						resultsReader.Close();
 						return true;
 					}

@@ -1000,7 +1000,10 @@ namespace AlnoVex
 
                         }
                         else
+                        {
+                            dr.Close();
                             throw new Exception("Record not found");
+                        }
                         dr.Close();
 
                         return true;

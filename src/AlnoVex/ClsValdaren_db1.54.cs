@@ -664,7 +664,7 @@ namespace AlnoVex
 							oldData.lut_status=lut_status;
 							ResetChangesFlags();
 						}
-						else throw new Exception("Record not found");
+						else { dr.Close(); throw new Exception("Record not found"); }
 						dr.Close();
 						return true;
 					}

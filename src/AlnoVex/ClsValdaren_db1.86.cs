@@ -206,7 +206,10 @@ namespace AlnoVex
                             ResetChangesFlags();
                         }
                         else
+                        {
+                            dr.Close();
                             throw new Exception("Record not found");
+                        }
                         dr.Close();
                         return true;
                     }

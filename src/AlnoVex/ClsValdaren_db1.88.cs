@@ -1046,7 +1046,10 @@ namespace AlnoVex
                             ResetChangesFlags();
                         }
                         else
+                        {
+                            dr.Close();
                             throw new Exception("Record not found");
+                        }
 
                         dr.Close();
                         return true;

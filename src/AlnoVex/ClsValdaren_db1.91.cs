@@ -157,7 +157,7 @@ namespace AlnoVex
 							oldData.Modified_Rows = Modified_Rows;
 							ResetChangesFlags();
 						}
-						else	throw new Exception("Record not found");
+						else { reader.Close(); throw new Exception("Record not found"); }
 						reader.Close();
 						return true;
 						

@@ -144,7 +144,10 @@ namespace AlnoVex
                             ResetChangesFlags();
                         }
                         else
+                        {
+                            sqlDataRead.Close();
                             throw new Exception("Record not found");
+                        }
                         sqlDataRead.Close();
                         return true;
                     }
