@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 using System.Collections;
@@ -36,7 +37,7 @@ namespace Octopus.Markets
                 FileInfo fileInfo = new FileInfo(path);
                 var ClsTempPull_file_logsNotNewer = new ClsPull_file_logs();
 
-                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime}' " +
+                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                                                      $"and pfl_format = {Format} and pfl_market_id = {market_id}",
                     out ClsTempPull_file_logsNotNewer);
 
@@ -61,6 +62,10 @@ namespace Octopus.Markets
                     ArrayList Transaction = new ArrayList();
                     ArrayList parameters = new ArrayList();
                     List<int> EpIds = new List<int>();
+                    int addedBefore = addedProducts;
+                    int updatedBefore = updatedProducts;
+                    int linkedBefore = linkedProducts;
+                    int priceChangeBefore = productChangedPrice;
                     Task.Run(() =>
                     {
                         Parallel.ForEach(chunks.AsEnumerable(), item =>
@@ -78,7 +83,10 @@ namespace Octopus.Markets
                             }
                             else
                             {
-                                specificMarket_UserMessag += $"حدث خطأ اثناء سحب ورقة عمل {sheetName}" + "\n" + $"تاكد ان سعر السلعة صحيح في الصف رقم( {Count + 1} )" + "\n\n";
+                                lock (IdLock)
+                                {
+                                    specificMarket_UserMessag += $"حدث خطأ اثناء سحب ورقة عمل {sheetName}" + "\n" + $"تاكد ان سعر السلعة صحيح في الصف رقم( {Count + 1} )" + "\n\n";
+                                }
                                 return;
                             }
                             item_.prf_market_id = market_id;
@@ -90,14 +98,14 @@ namespace Octopus.Markets
                             if (ProductInDB != null && ProductInDB.prf_product_sys_id.HasValue)
                             {
                                 item_.prf_product_sys_id = ProductInDB.prf_product_sys_id;
-                                linkedProducts++;
+                                lock (IdLock) linkedProducts++;
                             }
 
 
                             if (ProductInDB != null)
                             {
                                 if (ProductInDB.prf_price != item_.prf_price)
-                                    productChangedPrice++;
+                                    lock (IdLock) productChangedPrice++;
 
                                 lock (IdLock)
                                 {
@@ -120,6 +128,11 @@ namespace Octopus.Markets
                     if (!ClsFenmevik.DoTransactions(Transaction, parameters))
                     {
                         ClsFenmevik.LogError("**************** Transaction error **************");
+                        addedProducts = addedBefore;
+                        updatedProducts = updatedBefore;
+                        linkedProducts = linkedBefore;
+                        productChangedPrice = priceChangeBefore;
+                        specificMarket_UserMessag += "حدث خطأ اثناء حفظ دفعة من ورقة عمل " + sheetName + "\n\n";
                     }
 
                     MarketHelper.UpdateMarketProductPrice(market_id, EpIds);
@@ -166,7 +179,7 @@ $"تم سحب ( {(addedProducts + updatedProducts)} )" + "سلعة من ورقة
                 DataTable dtExcelDto = MarketHelper.CheckUniquenessDataInExcelFile(ExcelsheetData, "AR_Description").GetAwaiter().GetResult();
                 FileInfo fileInfo = new FileInfo(path);
                 var ClsTempPull_file_logsNotNewer = new ClsPull_file_logs();
-                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime}' " +
+                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                                                       $"and pfl_format = {Format} and pfl_market_id = {market_id}",
                     out ClsTempPull_file_logsNotNewer);
 
@@ -190,6 +203,10 @@ $"تم سحب ( {(addedProducts + updatedProducts)} )" + "سلعة من ورقة
                 {
                     ArrayList Transaction = new ArrayList();
                     ArrayList parameters = new ArrayList();
+                    int addedBefore = addedProducts;
+                    int updatedBefore = updatedProducts;
+                    int linkedBefore = linkedProducts;
+                    int priceChangeBefore = pricechangecount;
                     Task.Run(() =>
                     {
                         Parallel.ForEach(chunks.AsEnumerable(), item =>
@@ -208,7 +225,10 @@ $"تم سحب ( {(addedProducts + updatedProducts)} )" + "سلعة من ورقة
                             }
                             else
                             {
-                                specificMarket_UserMessag += $"حدث خطأ اثناء سحب ورقة عمل {sheetName}" + "\n" + $"تاكد ان سعر السلعة(KHZ_Price) صحيح في الصف رقم( {Count + 1} )" + "\n\n";
+                                lock (IdLock)
+                                {
+                                    specificMarket_UserMessag += $"حدث خطأ اثناء سحب ورقة عمل {sheetName}" + "\n" + $"تاكد ان سعر السلعة(KHZ_Price) صحيح في الصف رقم( {Count + 1} )" + "\n\n";
+                                }
                                 return;
                             }
                             item_.prf_market_id = market_id;
@@ -234,13 +254,13 @@ $"تم سحب ( {(addedProducts + updatedProducts)} )" + "سلعة من ورقة
                             if (ProductInDB != null && ProductInDB.prf_product_sys_id.HasValue)
                             {
                                 item_.prf_product_sys_id = ProductInDB.prf_product_sys_id;
-                                linkedProducts++;
+                                lock (IdLock) linkedProducts++;
                             }
 
                             if (ProductInDB != null)
                             {
                                 if (ProductInDB.prf_price != item_.prf_price)
-                                    pricechangecount++;
+                                    lock (IdLock) pricechangecount++;
 
                                 lock (IdLock)
                                 {
@@ -264,6 +284,11 @@ $"تم سحب ( {(addedProducts + updatedProducts)} )" + "سلعة من ورقة
                     if (!ClsFenmevik.DoTransactions(Transaction, parameters))
                     {
                         ClsFenmevik.LogError("*************** Error in transaction ***************");
+                        addedProducts = addedBefore;
+                        updatedProducts = updatedBefore;
+                        linkedProducts = linkedBefore;
+                        pricechangecount = priceChangeBefore;
+                        specificMarket_UserMessag += "حدث خطأ اثناء حفظ دفعة من ورقة عمل " + sheetName + "\n\n";
                     }
                     MarketHelper.UpdateMarketProductPrice(market_id, EpIds);
                 }

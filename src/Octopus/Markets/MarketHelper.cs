@@ -10,6 +10,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
@@ -247,18 +248,18 @@ namespace Octopus.Markets
 
         private static void UpdateOutOfStockProducts(int MarketId, DateTime startCrawldate, DateTime endCrawldate)
         {
-            // Dates are formatted with the machine's culture inside the literal, so the server
-            // must read them the same way. Every product of the market whose effective last change
-            // (update date, else creation date) falls outside the crawl window is set to status 1
-            // with a null price.
+            // Dates are written invariant and to the whole second, as product dates are stored, so
+            // the server reads the same window whatever the machine's culture. Every product of the
+            // market whose effective last change (update date, else creation date) falls outside
+            // the crawl window is set to status 1 with a null price.
             string UpdateQuery = $@" 
 update product_for_files 
                set prf_status = 1 , prf_price = null  
                 where prf_market_id = {MarketId}
                 and ((case when prf_last_update_date is not null then
-                prf_last_update_date else prf_creation_date end ) < '{startCrawldate}' 
+                prf_last_update_date else prf_creation_date end ) < '{startCrawldate.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture)}' 
 			   or (case when prf_last_update_date is not null then
-               prf_last_update_date else prf_creation_date end ) > '{endCrawldate}') ";
+               prf_last_update_date else prf_creation_date end ) > '{endCrawldate.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture)}') ";
 
             if (sqlEngine.NonQueryCommand(UpdateQuery))
                 LogError("Update Out Of Stock Success");

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -55,7 +56,7 @@ namespace Octopus.Markets
                 // Finds any earlier import for this market and format whose file was modified
                 // later than this one, meaning the file on disk is older than data already
                 // imported.
-                ClsFenmevik.ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime}' " +
+                ClsFenmevik.ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                                                       $"and pfl_format = {fileFormat} and pfl_market_id = {market_id}", out file);
                 if (file != null)
                 {
@@ -83,6 +84,10 @@ namespace Octopus.Markets
                         ArrayList parameters = new ArrayList();
 
                         List<int> EpIds = new List<int>();
+                        var addedBefore = addedProducts;
+                        var updatedBefore = updatedProducts;
+                        var linkedBefore = relatedProducts;
+                        var priceChangeBefore = pricechangecount;
                         // The blocking wait keeps the chunks in order: the transaction runs only
                         // after every row of this chunk has been handled.
                         Task.Run(() =>
@@ -108,13 +113,14 @@ namespace Octopus.Markets
                                 }
                                 else
                                 {
-                                    // This append runs outside the lock, so with parallel rows it
-                                    // can race with other writers of the message; Count also gives
-                                    // no exact row number under parallel order.
-                                    specificMarket_UserMessag =
-                        $"{specificMarket_UserMessag}حدث خطأ اثناء سحب ورقة عمل {sheetName}\n" +
-                        $"تاكد ان سعر السلعة(KHZ_Price) صحيح في الصف رقم( {Count + 1} )" +
-                        "\n\n";
+                                    // Count gives no exact row number under parallel order.
+                                    lock (_IdLock)
+                                    {
+                                        specificMarket_UserMessag =
+                            $"{specificMarket_UserMessag}حدث خطأ اثناء سحب ورقة عمل {sheetName}\n" +
+                            $"تاكد ان سعر السلعة(KHZ_Price) صحيح في الصف رقم( {Count + 1} )" +
+                            "\n\n";
+                                    }
                                     return;
                                 }
                                 productnew.prf_market_id = market_id;
@@ -148,9 +154,7 @@ namespace Octopus.Markets
                                 if (product != null && product.prf_product_sys_id.HasValue)
                                 {
                                     productnew.prf_product_sys_id = product.prf_product_sys_id;
-                                    // Incremented outside the lock, so concurrent rows can lose
-                                    // counts.
-                                    relatedProducts++;
+                                    lock (_IdLock) relatedProducts++;
                                 }
 
                                 if (product != null)
@@ -178,9 +182,17 @@ namespace Octopus.Markets
 
                             });
                         }).GetAwaiter().GetResult();
-                        // A failed chunk is only logged; later chunks still run and the counters
-                        // already include its rows.
-                        if (!ClsFenmevik.DoTransactions(transaction, parameters)) ClsFenmevik.LogError("************ Error in transactions **************");
+                        // A failed chunk is logged and its rows are taken out of the counters;
+                        // later chunks still run.
+                        if (!ClsFenmevik.DoTransactions(transaction, parameters))
+                        {
+                            ClsFenmevik.LogError("************ Error in transactions **************");
+                            addedProducts = addedBefore;
+                            updatedProducts = updatedBefore;
+                            relatedProducts = linkedBefore;
+                            pricechangecount = priceChangeBefore;
+                            specificMarket_UserMessag += "حدث خطأ اثناء حفظ دفعة من ورقة عمل " + sheetName + "\n\n";
+                        }
                         // Refreshes the indexed market prices for the products SaveProduct
                         // collected in this chunk.
                         MarketHelper.UpdateMarketProductPrice(market_id, EpIds);
@@ -241,7 +253,7 @@ namespace Octopus.Markets
                 #region "Check File's LastDateModified" Logs in DB
                 var fileInfo = new System.IO.FileInfo(path);
                 var file = new ClsFenmevik.ClsPull_file_logs();
-                ClsFenmevik.ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime}' " +
+                ClsFenmevik.ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                                                       $"and pfl_format = {fileFormat} and pfl_market_id = {market_id}", out file);
                 if (file != null)
                 {
@@ -277,6 +289,10 @@ namespace Octopus.Markets
                     ArrayList transaction = new ArrayList();
                     ArrayList parameters = new ArrayList();
                     List<int> EpIds = new List<int>();
+                    var addedBefore = addedProducts;
+                    var updatedBefore = updatedProducts;
+                    var linkedBefore = linkedProducts;
+                    var priceChangeBefore = pricechangecount;
                     Task.Run(() =>
                     {
                         Parallel.ForEach(table.AsEnumerable(), item =>
@@ -297,10 +313,13 @@ namespace Octopus.Markets
                             }
                             else
                             {
-                                specificMarket_UserMessag =
-                                   $"{specificMarket_UserMessag}حدث خطأ اثناء سحب ورقة عمل {sheetName}\n" +
-                                    $"تاكد ان سعر السلعة صحيح في الصف رقم( {Count + 1} )" +
-                                   "\n\n";
+                                lock (_IdLock)
+                                {
+                                    specificMarket_UserMessag =
+                                       $"{specificMarket_UserMessag}حدث خطأ اثناء سحب ورقة عمل {sheetName}\n" +
+                                        $"تاكد ان سعر السلعة صحيح في الصف رقم( {Count + 1} )" +
+                                       "\n\n";
+                                }
                                 return;
                             }
                             productnew.prf_market_id = market_id;
@@ -325,9 +344,7 @@ namespace Octopus.Markets
                             if (product != null && product.prf_product_sys_id.HasValue)
                             {
                                 productnew.prf_product_sys_id = product.prf_product_sys_id;
-                                // Incremented outside the lock, so concurrent rows can lose
-                                // counts.
-                                linkedProducts++;
+                                lock (_IdLock) linkedProducts++;
                             }
 
                             if (product != null)
@@ -355,7 +372,14 @@ namespace Octopus.Markets
                         });
                     }).GetAwaiter().GetResult();
                     if (!ClsFenmevik.DoTransactions(transaction, parameters))
+                    {
                         ClsFenmevik.LogError("************* Error in transaction ***************");
+                        addedProducts = addedBefore;
+                        updatedProducts = updatedBefore;
+                        linkedProducts = linkedBefore;
+                        pricechangecount = priceChangeBefore;
+                        specificMarket_UserMessag += "حدث خطأ اثناء حفظ دفعة من ورقة عمل " + sheetName + "\n\n";
+                    }
                     MarketHelper.UpdateMarketProductPrice(market_id, EpIds);
                 }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -46,7 +47,7 @@ namespace Octopus.Markets
 
                 var fileInfo = new System.IO.FileInfo(path);
                 var file = new ClsFenmevik.ClsPull_file_logs();
-                ClsFenmevik.ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime}' " +
+                ClsFenmevik.ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                                                       $"and pfl_format = {fileFormat} and pfl_market_id = {market_id}",
                     out file);
                 if (file != null)
@@ -71,6 +72,10 @@ namespace Octopus.Markets
                     var transaction = new ArrayList();
                     var parameters = new ArrayList();
                     var EpIds = new List<int>();
+                    var addedBefore = addedProducts;
+                    var updatedBefore = updatedProducts;
+                    var linkedBefore = relatedProducts;
+                    var priceChangeBefore = pricechangecount;
                     Task.Run(() =>
                     {
                         Parallel.ForEach(table.AsEnumerable(), item =>
@@ -91,10 +96,13 @@ namespace Octopus.Markets
                             }
                             else
                             {
-                                specificMarket_UserMessag =
-                                    $"{specificMarket_UserMessag}حدث خطأ اثناء سحب ورقة عمل {sheetName}\n" +
-                                    $"تاكد ان سعر السلعة صحيح في الصف رقم( {Count + 1} )" +
-                                    "\n\n";
+                                lock (_IdLock)
+                                {
+                                    specificMarket_UserMessag =
+                                        $"{specificMarket_UserMessag}حدث خطأ اثناء سحب ورقة عمل {sheetName}\n" +
+                                        $"تاكد ان سعر السلعة صحيح في الصف رقم( {Count + 1} )" +
+                                        "\n\n";
+                                }
                                 return;
                             }
 
@@ -130,9 +138,7 @@ namespace Octopus.Markets
                             if (product != null && product.prf_product_sys_id.HasValue)
                             {
                                 productnew.prf_product_sys_id = product.prf_product_sys_id;
-                                // Incremented outside the lock, so concurrent rows can lose
-                                // counts.
-                                relatedProducts++;
+                                lock (_IdLock) relatedProducts++;
                             }
 
                             if (product != null)
@@ -161,9 +167,16 @@ namespace Octopus.Markets
                         });
                     }).GetAwaiter().GetResult();
                     // Here a failed transaction shows a message box instead of being logged, and
-                    // the import still goes on.
+                    // its rows are taken out of the counters; the import still goes on.
                     if (!ClsFenmevik.DoTransactions(transaction, parameters))
+                    {
                         MessageBox.Show("************ Error in transactions **************");
+                        addedProducts = addedBefore;
+                        updatedProducts = updatedBefore;
+                        relatedProducts = linkedBefore;
+                        pricechangecount = priceChangeBefore;
+                        specificMarket_UserMessag += "حدث خطأ اثناء حفظ دفعة من ورقة عمل " + sheetName + "\n\n";
+                    }
                     MarketHelper.UpdateMarketProductPrice(market_id, EpIds);
                 }
 

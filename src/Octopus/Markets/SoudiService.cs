@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -51,7 +52,7 @@ namespace Octopus.Markets
 
                 var fileInfo = new System.IO.FileInfo(path);
                 var file = new ClsFenmevik.ClsPull_file_logs();
-                ClsFenmevik.ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime}' " +
+                ClsFenmevik.ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                                                       $"and pfl_format = {fileFormat} and pfl_market_id = {market_id}",
                     out file);
                 if (file != null)
@@ -75,6 +76,10 @@ namespace Octopus.Markets
                         var transaction = new ArrayList();
                         var parameters = new ArrayList();
                         var EpIds = new List<int>();
+                        var addedBefore = addedProducts;
+                        var updatedBefore = updatedProducts;
+                        var linkedBefore = relatedProducts;
+                        var priceChangeBefore = pricechangecount;
                         Task.Run(() =>
                         {
                             Parallel.ForEach(table.AsEnumerable(), item =>
@@ -91,10 +96,13 @@ namespace Octopus.Markets
                                     productnew.prf_price = cashPrice;
                                 else
                                 {
-                                    specificMarket_UserMessag =
-                                        $"{specificMarket_UserMessag}حدث خطأ اثناء سحب ورقة عمل {sheetName}\n" +
-                                        $"تاكد ان سعر السلعة صحيح في الصف رقم( {Count + 1} )" +
-                                        "\n\n";
+                                    lock (obj)
+                                    {
+                                        specificMarket_UserMessag =
+                                            $"{specificMarket_UserMessag}حدث خطأ اثناء سحب ورقة عمل {sheetName}\n" +
+                                            $"تاكد ان سعر السلعة صحيح في الصف رقم( {Count + 1} )" +
+                                            "\n\n";
+                                    }
                                     return;
                                 }
 
@@ -118,16 +126,14 @@ namespace Octopus.Markets
                                 if (product != null && product.prf_product_sys_id.HasValue)
                                 {
                                     productnew.prf_product_sys_id = product.prf_product_sys_id;
-                                    relatedProducts++;
+                                    lock (obj) relatedProducts++;
                                 }
 
                                 if (product != null)
                                 {
-                                    // Here the price comparison and its counter run outside the
-                                    // lock, unlike the other importers.
                                     if (product.prf_price != productnew.prf_price)
                                     {
-                                        pricechangecount++;
+                                        lock (obj) pricechangecount++;
                                     }
                                     lock (obj)
                                     {
@@ -151,6 +157,11 @@ namespace Octopus.Markets
                         if (!ClsFenmevik.DoTransactions(transaction,parameters))
                         {
                             ClsFenmevik.LogError("**************** Transaction error **************");
+                            addedProducts = addedBefore;
+                            updatedProducts = updatedBefore;
+                            relatedProducts = linkedBefore;
+                            pricechangecount = priceChangeBefore;
+                            specificMarket_UserMessag += "حدث خطأ اثناء حفظ دفعة من ورقة عمل " + sheetName + "\n\n";
                         }
                         MarketHelper.UpdateMarketProductPrice(market_id, EpIds);
                     }

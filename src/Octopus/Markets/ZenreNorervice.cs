@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 using System.Collections;
@@ -32,7 +33,7 @@ namespace Octopus.Markets
                 FileInfo fileInfo = new FileInfo(path);
                 var ClsTempPull_file_logsNotNewer = new ClsPull_file_logs();
 
-                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime}' " +
+                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                                                      $"and pfl_format = {Format} and pfl_market_id = {market_id}",
                     out ClsTempPull_file_logsNotNewer);
 
@@ -58,6 +59,10 @@ namespace Octopus.Markets
                     ArrayList Transaction = new ArrayList();
                     ArrayList parameters = new ArrayList();
                     List<int> EpIds = new List<int>();
+                    int addedBefore = addedProducts;
+                    int updatedBefore = updatedProducts;
+                    int linkedBefore = relatedProducts;
+                    int priceChangeBefore = pricechangecount;
                     Task.Run(() =>
                     {
                         Parallel.ForEach(chunks.AsEnumerable(), item =>
@@ -73,7 +78,10 @@ namespace Octopus.Markets
                             }
                             else
                             {
-                                specificMarket_UserMessag += $"حدث خطأ اثناء سحب ورقة عمل {sheetName}" + "\n" + $"تاكد ان سعر السلعة صحيح في الصف رقم( {Count + 1} )" + "\n\n";
+                                lock (_IdLock)
+                                {
+                                    specificMarket_UserMessag += $"حدث خطأ اثناء سحب ورقة عمل {sheetName}" + "\n" + $"تاكد ان سعر السلعة صحيح في الصف رقم( {Count + 1} )" + "\n\n";
+                                }
                                 return;
                             }
 
@@ -90,7 +98,7 @@ namespace Octopus.Markets
                             if (ProductInDB != null && ProductInDB.prf_product_sys_id.HasValue)
                             {
                                 item_.prf_product_sys_id = ProductInDB.prf_product_sys_id;
-                                relatedProducts++;
+                                lock (_IdLock) relatedProducts++;
                             }
 
                             if (ProductInDB != null)
@@ -118,7 +126,14 @@ namespace Octopus.Markets
                     }).GetAwaiter().GetResult();
 
                     if (!ClsFenmevik.DoTransactions(Transaction, parameters))
+                    {
                         ClsFenmevik.LogError("************ Error in transactions **************");
+                        addedProducts = addedBefore;
+                        updatedProducts = updatedBefore;
+                        relatedProducts = linkedBefore;
+                        pricechangecount = priceChangeBefore;
+                        specificMarket_UserMessag += "حدث خطأ اثناء حفظ دفعة من ورقة عمل " + sheetName + "\n\n";
+                    }
                     MarketHelper.UpdateMarketProductPrice(market_id, EpIds);
                 }
                 DateTime endDate = CGlobal.GetServerDateTime();
