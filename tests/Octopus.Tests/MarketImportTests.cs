@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -141,6 +142,36 @@ namespace Octopus.Tests
 
             string found = ElasticOperation.GetDataFromElastic(ElasticOperation.GetElasticClient(), added);
             Assert.Contains(newRow["prf_id"].ToString(), found.Split(','));
+        }
+
+        [Fact]
+        public void AFullFileImportedUnderADayFirstCultureKeepsItsProductsInStock()
+        {
+            // Under en-GB the crawl window and the file date are day-first text, which the server
+            // reads month first or not at all.
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+            try
+            {
+                string kept = Unique("زيت كريستال"), added = Unique("مكرونة الملكة"), missing = Unique("ملح الصفا");
+                AddProduct(14, kept, "G1", 40);
+                AddProduct(14, missing, "G9", 7);
+                string file = PriceFile("khair zaman full gb.xlsx", Format5,
+                    new[] { kept, "G1", "42.5", "" }, new[] { added, "G2", "18", "" });
+
+                var (_, summary) = Import(file, KhairZaman5);
+
+                Assert.Contains("تم سحب ( 2 )", summary);
+                foreach (var (name, price) in new[] { (kept, 42.5m), (added, 18m) })
+                {
+                    DataRow row = Product(name);
+                    Assert.NotEqual(1, row["prf_status"] is DBNull ? 0 : Convert.ToInt32(row["prf_status"]));
+                    Assert.Equal(price, Convert.ToDecimal(row["prf_price"]));
+                }
+                DataRow missingRow = Product(missing);
+                Assert.Equal((1, DBNull.Value), (Convert.ToInt32(missingRow["prf_status"]), missingRow["prf_price"]));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
         }
 
         [Fact]
