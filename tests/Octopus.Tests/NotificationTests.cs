@@ -3,9 +3,11 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Octopus.Forms.Notifications;
 using Xunit;
@@ -168,6 +170,34 @@ namespace Octopus.Tests
             Assert.True(read.GetRecord());
             Assert.Equal(edited, read.not_msg_ar);
             Assert.Equal(new Dictionary<long, byte?> { { Home, 0 }, { PopUp, 1 } }, ScreensOf(id));
+        }
+
+        [Fact]
+        public void EditedNotificationKeepsItsDatesWhateverTheCulture()
+        {
+            long id = MakeNotification(Unique("إشعار بتاريخ"), 31, DateTime.Today, DateTime.Today.AddDays(3));
+            var start = new DateTime(DateTime.Today.Year + 1, 12, 5);
+            // Under en-GB, 5 December is 05/12, which the server reads as 12 May.
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+            try
+            {
+                using (var form = new FormNotification())
+                {
+                    form.Show();
+                    form.LoadNotification(id);
+                    Find<DateTimePicker>(form, "dtpStart").Value = start;
+                    Find<DateTimePicker>(form, "dtpEnd").Value = start.AddDays(1);
+
+                    var shown = MessageBoxes.Answer(() => Find<Button>(form, "btnSave").PerformClick());
+
+                    Assert.Equal(new[] { "تم تعديل الإشعار بنجاح" }, shown);
+                }
+                var read = new ClsNotifications(id);
+                Assert.True(read.GetRecord());
+                Assert.Equal(start, read.not_duration_start_date);
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
 
         [Fact]
