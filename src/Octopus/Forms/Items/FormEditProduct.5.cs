@@ -207,14 +207,7 @@ namespace Octopus.Forms.Items
 
                                 List<ClsExcelProductValues> list = arrayList.Cast<ClsExcelProductValues>().ToList();
 
-                                string attrQuery = "select * from productAttributes pr \n" +
-                                " inner join lookup_values look on look.luv_title_id = pr.pa_title_id \n" +
-                                " and look.luv_id = pr.pa_luv_id \n " +
-                                $"where pa_pl_id = {ep.ep_productLine} and look.luv_title_id = 4 \n" +
-                                " order by look.luv_name";
-                                DataTable attrTable = new DataTable();
-                                sqlEngine.ReadData(attrQuery, out attrTable);
-                                List<ClsProductAttributes> orderedAttributes = Getorderingproductattributelist(attrTable);
+                                List<ClsProductAttributes> orderedAttributes = OrderedAttributesOfLine(ep.ep_productLine.Value, out _);
 
                                 int counter = 1;
                                 foreach (var attribute in orderedAttributes)

@@ -196,15 +196,7 @@ namespace Octopus.Forms.Items
             tb_itemType.Text = GetItemTypeName(sonProduct.pl_prim_type);
             txt_pl_sectype.Text = GetItemTypeName(sonProduct.pl_sec_type);
 
-            DataTable dataTable = ParameterizedQuery.Read("select * from productAttributes pr \n" +
-                " inner join lookup_values look on look.luv_title_id = pr.pa_title_id \n" +
-                " and look.luv_id = pr.pa_luv_id \n " +
-                "where pa_pl_id = @pl_id and look.luv_title_id = @title_id \n" +
-                " order by look.luv_name",
-                new SqlParameter("@pl_id", pl_id),
-                new SqlParameter("@title_id", ClsGlobal.LookUpTitles.attributes.GetHashCode()));
-
-            List<ClsProductAttributes> productAttributes = Getorderingproductattributelist(dataTable);
+            List<ClsProductAttributes> productAttributes = OrderedAttributesOfLine(pl_id, out DataTable dataTable);
             for (int i = 0; i < productAttributes.Count && i < valueCombos.Length; i++)
             {
                 string attributeName = dataTable.Rows.Cast<DataRow>()
@@ -212,6 +204,22 @@ namespace Octopus.Forms.Items
                     .Select(row => row["luv_name"].ToString()).FirstOrDefault();
                 loading_Productvalue(valueCombos[i], valueLabels[i], pl_id.ToString(), productAttributes[i].pa_luv_id.ToString(), attributeName);
             }
+        }
+
+        /// <summary>
+        /// The attributes of a product line (productAttributes joined to lookup_values), in the
+        /// order of the value combos; dataTable holds the rows read.
+        /// </summary>
+        private List<ClsProductAttributes> OrderedAttributesOfLine(long pl_id, out DataTable dataTable)
+        {
+            dataTable = ParameterizedQuery.Read("select * from productAttributes pr \n" +
+                " inner join lookup_values look on look.luv_title_id = pr.pa_title_id \n" +
+                " and look.luv_id = pr.pa_luv_id \n " +
+                "where pa_pl_id = @pl_id and look.luv_title_id = @title_id \n" +
+                " order by look.luv_name",
+                new SqlParameter("@pl_id", pl_id),
+                new SqlParameter("@title_id", ClsGlobal.LookUpTitles.attributes.GetHashCode()));
+            return Getorderingproductattributelist(dataTable);
         }
 
         private static string GetItemTypeName(long? type_id)
