@@ -31,10 +31,9 @@ internal static class Replication {
     /// <returns>returns true if succesful and false if not</returns>
     public static bool Replicate(string sqlString) {
         try {
-            // The two-argument overload catches its own exceptions and returns false, so this path
-            // returns true even when the insert fails.
-            Replicate(sqlString, null);
-            return true;
+            // The two-argument overload catches its own exceptions and returns false, so its result
+            // is passed on to the caller.
+            return Replicate(sqlString, null);
         } catch {
             return false;
         }
@@ -100,7 +99,7 @@ internal static class Replication {
                 transactions.Add("INSERT INTO transactions (id,trans,date) VALUES(" + nextId + ",'" + sqlString.Replace("'", "''") + "','" + DateTime.Now.ToString(DateTimeFormat) + "')");
                 parameters.Add(new ArrayList());
             }
-        } catch (Exception) { }
+        } catch (Exception) { throw; }
     }
 
     #endregion Methods
