@@ -331,9 +331,10 @@ namespace Sellelor
                                     obj2 = text8;
                                     text8 = string.Concat(new object[] { obj2, table.Columns[num16].ColumnName, "=''", Convert.ToString(this._updates[num15][table.Columns[num16].ColumnName]).Replace("'", "''''"), "''" });
                                 }
-                                else if (table.Columns[0].DataType == Type.GetType("System.Byte[]"))
+                                else if (table.Columns[num16].DataType == Type.GetType("System.Byte[]"))
                                 {
-                                    text8 = text8 + this.ToChar((byte[])this._updates[num15][table.Columns[0].ToString()]) + ",";
+                                    text8 = text8 + ((text8 == "") ? "" : " , ");
+                                    text8 = text8 + table.Columns[num16].ColumnName + "=" + this.ToChar((byte[])this._updates[num15][table.Columns[num16].ToString()]);
                                 }
                                 else if ((table.TableName == "item") && (table.Columns[num16].ColumnName == "item_count"))
                                 {
@@ -439,20 +440,30 @@ namespace Sellelor
                     for (int num13 = 0; num13 < rowArray2.Length; num13++)
                     {
                         string str4 = rowArray2[num13].RowError.ToString() + table.TableName;
+                        MessageBox.Show(str4);
                     }
                 }
                 str = str + this.TimeStamp(table.TableName + ": Done with updates");
                 for (int num2 = this._added.Count - 1; num2 >= 0; num2--)
                 {
-                    this._added[num2].Row.AcceptChanges();
+                    if (!this._added[num2].Row.HasErrors)
+                    {
+                        this._added[num2].Row.AcceptChanges();
+                    }
                 }
                 for (int num3 = this._deleted.Count - 1; num3 >= 0; num3--)
                 {
-                    this._deleted[num3].Row.AcceptChanges();
+                    if (!this._deleted[num3].Row.HasErrors)
+                    {
+                        this._deleted[num3].Row.AcceptChanges();
+                    }
                 }
                 for (int num4 = this._updates.Count - 1; num4 >= 0; num4--)
                 {
-                    this._updates[num4].Row.AcceptChanges();
+                    if (!this._updates[num4].Row.HasErrors)
+                    {
+                        this._updates[num4].Row.AcceptChanges();
+                    }
                 }
             }
         }
@@ -541,9 +552,15 @@ namespace Sellelor
                 process1.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
                 process1.Start();
                 process1.WaitForExit();
+                if (process1.ExitCode != 0)
+                {
+                    throw new Exception("Unable to store registry value " + TableName);
+                }
             }
-            catch
+            catch (Exception exception)
             {
+                MessageBox.Show(exception.Message);
+                throw;
             }
         }
 
