@@ -439,32 +439,32 @@ public static partial class ClsFenmevik
 				if (adsplace_ads_id_changed)
 				{
 					text3 += "adsplace_ads_id,";
-					text2 = text2 + "N'" + adsplace_ads_id + "',";
+					text2 = text2 + (adsplace_ads_id.HasValue ? "N'" + adsplace_ads_id + "'" : "null") + ",";
 				}
 				if (adsplace_pl_id_changed)
 				{
 					text3 += "adsplace_pl_id,";
-					text2 = text2 + "N'" + adsplace_pl_id + "',";
+					text2 = text2 + (adsplace_pl_id.HasValue ? "N'" + adsplace_pl_id + "'" : "null") + ",";
 				}
 				if (adsplace_ep_id_changed)
 				{
 					text3 += "adsplace_ep_id,";
-					text2 = text2 + "N'" + adsplace_ep_id + "',";
+					text2 = text2 + (adsplace_ep_id.HasValue ? "N'" + adsplace_ep_id + "'" : "null") + ",";
 				}
 				if (adsplace_market_id_changed)
 				{
 					text3 += "adsplace_market_id,";
-					text2 = text2 + "N'" + adsplace_market_id + "',";
+					text2 = text2 + (adsplace_market_id.HasValue ? "N'" + adsplace_market_id + "'" : "null") + ",";
 				}
 				if (adsplace_type_id_changed)
 				{
 					text3 += "adsplace_type_id,";
-					text2 = text2 + "N'" + adsplace_type_id + "',";
+					text2 = text2 + (adsplace_type_id.HasValue ? "N'" + adsplace_type_id + "'" : "null") + ",";
 				}
 				if (adsplace_status_changed)
 				{
 					text3 += "adsplace_status,";
-					text2 = text2 + "N'" + adsplace_status + "',";
+					text2 = text2 + (adsplace_status.HasValue ? "N'" + adsplace_status + "'" : "null") + ",";
 				}
 				if (text3 == "")
 				{
@@ -535,32 +535,32 @@ public static partial class ClsFenmevik
 				if (adsplace_ads_id_changed)
 				{
 					text3 += "adsplace_ads_id,";
-					text2 = text2 + "N'" + adsplace_ads_id + "',";
+					text2 = text2 + (adsplace_ads_id.HasValue ? "N'" + adsplace_ads_id + "'" : "null") + ",";
 				}
 				if (adsplace_pl_id_changed)
 				{
 					text3 += "adsplace_pl_id,";
-					text2 = text2 + "N'" + adsplace_pl_id + "',";
+					text2 = text2 + (adsplace_pl_id.HasValue ? "N'" + adsplace_pl_id + "'" : "null") + ",";
 				}
 				if (adsplace_ep_id_changed)
 				{
 					text3 += "adsplace_ep_id,";
-					text2 = text2 + "N'" + adsplace_ep_id + "',";
+					text2 = text2 + (adsplace_ep_id.HasValue ? "N'" + adsplace_ep_id + "'" : "null") + ",";
 				}
 				if (adsplace_market_id_changed)
 				{
 					text3 += "adsplace_market_id,";
-					text2 = text2 + "N'" + adsplace_market_id + "',";
+					text2 = text2 + (adsplace_market_id.HasValue ? "N'" + adsplace_market_id + "'" : "null") + ",";
 				}
 				if (adsplace_type_id_changed)
 				{
 					text3 += "adsplace_type_id,";
-					text2 = text2 + "N'" + adsplace_type_id + "',";
+					text2 = text2 + (adsplace_type_id.HasValue ? "N'" + adsplace_type_id + "'" : "null") + ",";
 				}
 				if (adsplace_status_changed)
 				{
 					text3 += "adsplace_status,";
-					text2 = text2 + "N'" + adsplace_status + "',";
+					text2 = text2 + (adsplace_status.HasValue ? "N'" + adsplace_status + "'" : "null") + ",";
 				}
 				if (text3 == "")
 				{
