@@ -613,13 +613,13 @@ public static partial class ClsFenmevik
             if (d_newproduct_changed)
             {
                 colNames = colNames + "d_newproduct,";
-                colValues = colValues + "N'" + d_newproduct.ToString() + "',";
+                colValues = colValues + (d_newproduct == null ? "null," : "N'" + d_newproduct.ToString() + "',");
             }
 
             if (d_updatedproduct_changed)
             {
                 colNames = colNames + "d_updatedproduct,";
-                colValues = colValues + "N'" + d_updatedproduct.ToString() + "',";
+                colValues = colValues + (d_updatedproduct == null ? "null," : "N'" + d_updatedproduct.ToString() + "',");
             }
 
             if (colNames == "")
@@ -686,13 +686,13 @@ public static partial class ClsFenmevik
             if (d_newproduct_changed)
             {
                 colNames = colNames + "d_newproduct,";
-                colValues = colValues + "N'" + d_newproduct.ToString() + "',";
+                colValues = colValues + (d_newproduct == null ? "null," : "N'" + d_newproduct.ToString() + "',");
             }
 
             if (d_updatedproduct_changed)
             {
                 colNames = colNames + "d_updatedproduct,";
-                colValues = colValues + "N'" + d_updatedproduct.ToString() + "',";
+                colValues = colValues + (d_updatedproduct == null ? "null," : "N'" + d_updatedproduct.ToString() + "',");
             }
 
             if (colNames == "")
