@@ -143,7 +143,7 @@ namespace Microsoft.Office.Interop.Excel
 
         public _Worksheet this[object index]
         {
-            get { return _workbook.Sheet((string)index); }
+            get { return _workbook.Sheet(index as string ?? _workbook.Book.Worksheet((int)index).Name); }
         }
     }
 

@@ -456,18 +456,18 @@ and prf_market_id = {marketId}";
                                     .Select(z => new Octopus.Models.DataTableGrouping()
                                     {
                                         Count = z.Count(),
-                                        Name = z.Key.ToString(),
+                                        Name = z.Key?.ToString(),
                                     }).ToList();
 
             // CopyToDataTable throws when no unique row remains.
-            var rightDataTable = productAsListOfDataRow.Where(row => !duplicatedData.Select(x => x.Name).Contains(row[ColumnName])).CopyToDataTable();
+            var rightDataTable = productAsListOfDataRow.Where(row => !duplicatedData.Select(x => x.Name).Contains(row.Field<string>(ColumnName))).CopyToDataTable();
 
 
             if (duplicatedData.Count > 0)
             {
                 // Sorting by the key places each group of duplicates together in the exported
                 // sheet.
-                var duplicateDataTable = productAsListOfDataRow.Where(row => duplicatedData.Select(x => x.Name).Contains(row[ColumnName]))
+                var duplicateDataTable = productAsListOfDataRow.Where(row => duplicatedData.Select(x => x.Name).Contains(row.Field<string>(ColumnName)))
                     .OrderBy(c => c.Field<string>(ColumnName)).CopyToDataTable();
 
                 MessageBox.Show("يوجد تكرار في هذا الملف سيتم سحب السلع الصحيحة و نسخ الداتا المتكررة في ملف اخر برجاء المراجعة والمحاولة مرة اخري", "تحذير", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
@@ -504,7 +504,7 @@ and prf_market_id = {marketId}";
                     Microsoft.Office.Interop.Excel._Workbook wBook = excelApp.Workbooks.Add(Type.Missing);
                     Microsoft.Office.Interop.Excel._Worksheet wSheet = null;
                     excelApp.Visible = false;
-                    wSheet = wBook.Sheets["Sheet1"];
+                    wSheet = wBook.Sheets[1];
                     wSheet = wBook.ActiveSheet;
 
                     wSheet.DisplayRightToLeft = false;
