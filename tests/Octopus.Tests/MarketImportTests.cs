@@ -215,6 +215,13 @@ namespace Octopus.Tests
                 Assert.Equal(new[] { "D2", "D3" }, new[] { sheet.Cell(5, 2).GetString(), sheet.Cell(6, 2).GetString() });
                 Assert.Equal(repeated, sheet.Cell(6, 1).GetString());
             }
+
+            // Two rows without a name are duplicates of each other too.
+            string named = Unique("فول مدمس");
+            file = PriceFile("khair zaman 2.xlsx", Format5, new[] { named, "D4", "20", "" }, new[] { "", "D5", "25", "" }, new[] { "", "D6", "26", "" });
+            summary = Import(file, KhairZaman5, dialog => ChooseFile(dialog, Path.Combine(Path.GetDirectoryName(file), "duplicates.xlsx"))).Summary;
+            Assert.Contains("تم سحب ( 1 )", summary);
+            Assert.NotNull(Product(named));
         }
 
         [Fact]
