@@ -26,6 +26,26 @@ namespace Octopus.Tests
             return table;
         }
 
+        /// <summary>
+        /// Runs FullUpdate as branch 1 of several, with the next transaction id the registry counter plus 1.
+        /// boot.stt, beside the program that runs (here the test runner), holds each character's code doubled.
+        /// </summary>
+        static void FullUpdate(SqlDataAdapter adapter, DataTable table, long counter)
+        {
+            string boot = Path.Combine(Application.StartupPath, "boot.stt");
+            File.WriteAllBytes(boot, "multi\n1\n\n\n\n\n1,1,999999999999999".Select(c => (byte)(c * 2)).ToArray());
+            using (var key = Registry.LocalMachine.CreateSubKey(@"Software\Tiffany"))
+                key.SetValue("transactions", counter.ToString());
+            try
+            {
+                new Sellelor.SQLDataAdapter(adapter).FullUpdate(table);
+            }
+            finally
+            {
+                File.Delete(boot);
+            }
+        }
+
         [Fact]
         public void FullUpdateSavesAndLogsAddedDeletedAndChangedRows()
         {
@@ -38,13 +58,6 @@ namespace Octopus.Tests
             connection.Open();
             new SqlCommand("INSERT INTO titles (title_id, title_level, title_name) VALUES (" + deleted + ", 4, N'مؤقت'), (" + changed + ", 4, N'كاشير')", connection).ExecuteNonQuery();
             connection.Close();
-
-            // This client is branch 1 of several; the next transaction id is the registry counter plus 1.
-            // boot.stt, beside the program that runs (here the test runner), holds each character's code doubled.
-            string boot = Path.Combine(Application.StartupPath, "boot.stt");
-            File.WriteAllBytes(boot, "multi\n1\n\n\n\n\n1,1,999999999999999".Select(c => (byte)(c * 2)).ToArray());
-            using (var key = Registry.LocalMachine.CreateSubKey(@"Software\Tiffany"))
-                key.SetValue("transactions", counter.ToString());
 
             var adapter = new SqlDataAdapter("SELECT title_id, title_level, title_name FROM titles WHERE title_id IN (" + deleted + ", " + changed + ")", connection);
             adapter.InsertCommand = new SqlCommand("INSERT INTO titles (title_id, title_level, title_name) VALUES (@title_id, @title_level, @title_name)", connection);
@@ -62,14 +75,7 @@ namespace Octopus.Tests
             table.Rows.Add(added, 4, "O'Brien");
             table.Rows.Find(deleted).Delete();
             table.Rows.Find(changed)["title_name"] = "كاشير أول";
-            try
-            {
-                new Sellelor.SQLDataAdapter(adapter).FullUpdate(table);
-            }
-            finally
-            {
-                File.Delete(boot);
-            }
+            FullUpdate(adapter, table, counter);
 
             Assert.Null(table.GetChanges());
             var titles = Query("SELECT title_id, title_name FROM titles WHERE title_id IN (" + added + ", " + deleted + ", " + changed + ") ORDER BY title_id").Rows;
@@ -89,6 +95,32 @@ namespace Octopus.Tests
             Assert.Equal(3, Query("SELECT Transaction_Id FROM Replicated_Branches_Transactions WHERE Branch_Id = " + branchId + " AND Transaction_Id IN (" + ids + ")").Rows.Count);
             using (var key = Registry.LocalMachine.OpenSubKey(@"Software\Tiffany"))
                 Assert.Equal((counter + 3).ToString(), key.GetValue("transactions"));
+        }
+
+        [Fact]
+        public void AChangedImageIsLoggedWithItsColumnAndBytes()
+        {
+            long counter = 950000000000L + new Random().Next(1, 1000000) * 10L, typeId = 700000 + new Random().Next(1, 1000000);
+            var connection = new SqlConnection(CGlobal.ConnectionString);
+            connection.Open();
+            var insert = new SqlCommand("INSERT INTO Item_Type (type_id, type, type_image) VALUES (" + typeId + ", N'صور', @image)", connection);
+            insert.Parameters.Add("@image", SqlDbType.Image).Value = new byte[] { 1 };
+            insert.ExecuteNonQuery();
+            connection.Close();
+            var adapter = new SqlDataAdapter("SELECT type_id, type_image FROM Item_Type WHERE type_id = " + typeId, connection);
+            adapter.UpdateCommand = new SqlCommand("UPDATE Item_Type SET type_image = @type_image WHERE type_id = @type_id", connection);
+            adapter.UpdateCommand.Parameters.Add("@type_image", SqlDbType.Image, 0, "type_image");
+            adapter.UpdateCommand.Parameters.Add("@type_id", SqlDbType.BigInt, 0, "type_id");
+            var table = new DataTable("Item_Type");
+            adapter.Fill(table);
+            table.PrimaryKey = new[] { table.Columns["type_id"] };
+            table.Rows[0]["type_image"] = new byte[] { 0xAB, 0xCD };
+            FullUpdate(adapter, table, counter);
+
+            // The row goes again, so the item type images job does not meet bytes that are no picture.
+            object image = Query("SELECT type_image FROM Item_Type WHERE type_id = " + typeId + "; DELETE FROM Item_Type WHERE type_id = " + typeId).Rows[0][0];
+            Assert.Equal(new byte[] { 0xAB, 0xCD }, image);
+            Assert.Equal("UPDATE [Item_Type] SET type_image=0xABCD WHERE type_id=" + typeId, Query("SELECT trans FROM transactions WHERE id = " + (counter + 1)).Rows[0][0]);
         }
     }
 }
