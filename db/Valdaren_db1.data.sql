@@ -106,7 +106,7 @@ INSERT INTO [config_settings] ([ctsett_id], [ctsett_name], [ctsett_value], [ctse
 GO
 
 -- Lookup titles read by fixed id (ClsGlobal.LookUpTitles and the notification forms):
---   1 UnitOfMeasure, 3 Imagesize, 4 attributes (FormEditProduct.5.cs reads luv_title_id = 4),
+--   1 UnitOfMeasure, 3 Imagesize, 4 attributes (FormEditProduct.Buttons.cs reads luv_title_id = 4),
 --   5 notification types, 6 notification frequency, 7 users groups of a notification,
 --   8 offer types of a notification (markets, companies), 9 locations of a notification
 INSERT INTO [lookup_titles] ([lut_id], [lut_name], [lut_desc], [lut_status]) VALUES (1, N'وحدة القياس', N'UnitOfMeasure', 1)

@@ -1,453 +1,997 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace Octopus.Forms.Items
 {
-    partial class FormProductLines
+  public partial class FormProductLines : Form
+  {
+    private void InitializeComponent()
     {
-        public void SaveKeyWordsArEnProductLine(System.Collections.ArrayList trans, System.Collections.ArrayList transparam, ref string messageLog)
-        {
-            if (this.treeViewItemTypes.SelectedNode == null)
-                return;
-            if (!pnlProductLineDetails.Enabled)
-                return;
-
-
-
-                long prid = int.Parse(treeViewProductLines.SelectedNode.Name.ToString());
-                ClsFenmevik.ClsProductLines clsProductLines = new ClsFenmevik.ClsProductLines(prid);
-                clsProductLines.GetRecord();
-
-
-            #region سلعة
-            //سلعة
-            //اضافة كلمة البحث السلع الى جدول كلمات سلعة
-            if (!string.IsNullOrWhiteSpace(txt_word_sug_ar.Text) || !string.IsNullOrWhiteSpace(txt_word_sug_en.Text))
-            {
-                ClsFenmevik.ClsProducteline_keywords w_prod_sug = new ClsFenmevik.ClsProducteline_keywords();
-                w_prod_sug.plkw_sug_plid = int.Parse(treeViewProductLines.SelectedNode.Name.ToString());
-                if (!string.IsNullOrWhiteSpace(txt_word_sug_ar.Text))
-                    w_prod_sug.plkw_sug_word_ar = Octopus.Classes.ClsGlobal.toDbString(txt_word_sug_ar.Text);
-                if (!string.IsNullOrWhiteSpace(txt_word_sug_en.Text))
-                    w_prod_sug.plkw_sug_word_en = Octopus.Classes.ClsGlobal.toDbString(txt_word_sug_en.Text);
-                w_prod_sug.plkw_sug_status = (byte)1;
-
-                txt_itemword2_ar.Enabled = false;
-                txt_itemtype2_en.Enabled = false;
-                //جلب السجل اذا كان موجود قم بتحديثها او اضافه سجل جديد
-                ClsFenmevik.ClsProducteline_keywords read_product_sug = new ClsFenmevik.ClsProducteline_keywords();
-               
-                    ClsFenmevik.ClsProducteline_keywords.Functions.GetRecord("[plkw_sug_plid] = " + string.Format("'{0}'", int.Parse(treeViewProductLines.SelectedNode.Name.ToString())), out read_product_sug);
-                if (read_product_sug != null)
-                {
-                    w_prod_sug.UpdateSqlCommands(ref trans, ref transparam);
-
-                    UpdateKeyWordProductLineSearchLog(clsProductLines, w_prod_sug, ref trans, ref transparam, ref messageLog);
-                }
-                else
-                {
-                    w_prod_sug.AddSqlCommands(ref trans, ref transparam);
-                    UpdateKeyWordProductLineSearchLog(clsProductLines, w_prod_sug, ref trans, ref transparam, ref messageLog);
-
-                }
-
-            }
-            else
-            {
-                delete_productline_keyword_record(treeViewProductLines.SelectedNode.Name.ToString(), clsProductLines, ref trans, ref transparam, ref messageLog);
-            }
-
-
-            #endregion
-
-            #region نوع سلعة
-            if (treeViewItemTypes.SelectedNode.Level == 2)
-            {
-                //نوع السلع
-
-                //اضافة كلمات البحث إلى جدول كلمات سواجيست
-                if (!string.IsNullOrWhiteSpace(txt_ar_worditem.Text) || !string.IsNullOrWhiteSpace(txt_en_wordItem.Text))
-                {
-                    ClsFenmevik.ClsItemtype_keywords w_itemty_sug = new ClsFenmevik.ClsItemtype_keywords();
-                    w_itemty_sug.itkw_sug_itemid = int.Parse(treeViewItemTypes.SelectedNode.Name.ToString());
-                    if (!string.IsNullOrWhiteSpace(txt_ar_worditem.Text))
-                        w_itemty_sug.itkw_sug_word_ar = Octopus.Classes.ClsGlobal.toDbString(txt_ar_worditem.Text);
-                    if (!string.IsNullOrWhiteSpace(txt_en_wordItem.Text))
-                        w_itemty_sug.itkw_sug_word_en = Octopus.Classes.ClsGlobal.toDbString(txt_en_wordItem.Text);
-                    w_itemty_sug.itkw_sug_status = (byte)1;
-
-                    //جلب السجل اذا كان موجود قم بتحديثها او اضافه سجل جديد
-                    ClsFenmevik.ClsItemtype_keywords read_itemy_sug = new ClsFenmevik.ClsItemtype_keywords();
-                   
-                        ClsFenmevik.ClsItemtype_keywords.Functions.GetRecord(" " + ClsFenmevik.ClsItemtype_keywords.Column_Names.itkw_sug_itemid + " = " + string.Format(" '{0}'", int.Parse(treeViewItemTypes.SelectedNode.Name.ToString())), out read_itemy_sug);
-                    if (read_itemy_sug != null)
-                    {
-                        w_itemty_sug.UpdateSqlCommands(ref trans, ref transparam);
-                        UpdateKeyWordSearchItemTypeLog(prid, ref trans, ref transparam, ref messageLog);
-
-                    }
-                    else
-                    {
-                        w_itemty_sug.AddSqlCommands(ref trans, ref transparam);
-                        UpdateKeyWordSearchItemTypeLog(prid, ref trans, ref transparam, ref messageLog);
-                    }
-                }
-                else
-                {
-                    delete_item_keyword_record(treeViewItemTypes.SelectedNode.Name.ToString(), clsProductLines, ref trans, ref transparam, ref messageLog);
-                }
-
-            }
-
-
-                #endregion
-            }
-
-        private void refresh_itemtype_Click_1(object sender, System.EventArgs e)
-        {
-            try
-            {
-
-
-                TreeNode selectedNode = treeViewItemTypes.SelectedNode;
-
-                if (selectedNode == null)
-                {
-                    return;
-                }
-                if (treeViewItemTypes.SelectedNode.Level == 2)
-                {
-                    //نوع السلع
-                    ClsFenmevik.ClsItemtype_keywords r_itemty_sug = new ClsFenmevik.ClsItemtype_keywords();
-                    ClsFenmevik.ClsItemtype_keywords.Functions.GetRecord(ClsFenmevik.ClsItemtype_keywords.Column_Names.itkw_sug_itemid + " = " + string.Format("'{0}'", int.Parse(treeViewItemTypes.SelectedNode.Name.ToString())), out r_itemty_sug);
-
-                    if (r_itemty_sug != null)
-                    {
-                        txt_en_wordItem.Text = r_itemty_sug.itkw_sug_word_en;
-                        txt_ar_worditem.Text = r_itemty_sug.itkw_sug_word_ar;
-                    }
-                    else
-                    {
-
-                        txt_en_wordItem.Text = string.Empty;
-                        txt_ar_worditem.Text = string.Empty;
-                        txt_itemword2_ar.Text = string.Empty;
-                        txt_itemtype2_en.Text = string.Empty;
-                    }
-                }
-            }
-            catch (System.Exception ex)
-            {
-                ClsFenmevik.LogError(ex);
-                MessageBox.Show("حدث خطأ أثناء تحديث الشاشة", CGlobal.ErrorMessages.Error, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-            }
-        }
-
-        private void btn_del_word_Click(object sender, System.EventArgs e)
-        {
-            string methodRes = "";
-            System.Collections.ArrayList lines_trs = new System.Collections.ArrayList(), trans_param = new System.Collections.ArrayList();
-            try
-            {
-
-                long prid = int.Parse(treeViewProductLines.SelectedNode.Name.ToString());
-                TreeNode selectedNode = treeViewItemTypes.SelectedNode;
-
-                if (selectedNode == null)
-                {
-                    return;
-                }
-
-                //نوع سلعة
-                ClsFenmevik.ClsItemtype_keywords itm_sug = new ClsFenmevik.ClsItemtype_keywords();
-                ClsFenmevik.ClsItemtype_keywords.Functions.GetRecord(" " + ClsFenmevik.ClsItemtype_keywords.Column_Names.itkw_sug_itemid + " = " + string.Format("'{0}'", int.Parse(treeViewItemTypes.SelectedNode.Name.ToString())), out itm_sug);
-
-                ClsFenmevik.ClsProductLines clsProductLines = new ClsFenmevik.ClsProductLines(long.Parse(treeViewProductLines.SelectedNode.Name.ToString()));
-                clsProductLines.GetRecord();
-
-                if (itm_sug != null)
-                {
-                    DialogResult rs = MessageBox.Show(" هل انت متاكد من الحذف؟", "سؤال", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                    if (rs == DialogResult.OK)
-                    {
-                        txt_en_wordItem.Text = itm_sug.itkw_sug_word_en;
-                        txt_ar_worditem.Text = itm_sug.itkw_sug_word_ar;
-
-                        itm_sug.DeleteSqlCommands(ref lines_trs, ref trans_param);
-                        DeleteKeyWordSearchLog(clsProductLines, itm_sug, ref lines_trs, ref trans_param, ref methodRes);
-
-                        if (ClsFenmevik.DoTransactions(lines_trs, trans_param))
-                        {
-
-
-                            System.Windows.Forms.MessageBox.Show(" تم "+methodRes, "تم المسح", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                            //فتح شاشة نوع السلع لعرض التغير
-                            refresh_itemtype_Click_1(sender, e);
-                            
-                        }
-                        else
-                            System.Windows.Forms.MessageBox.Show(" لم يتم  "+ methodRes, CGlobal.ErrorMessages.Error, MessageBoxButtons.OK,
-                                MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                    }
-                    else return;
-                }
-
-
-            }
-            catch (System.Exception ex)
-            {
-                ClsFenmevik.LogError(ex);
-                System.Windows.Forms.MessageBox.Show("حدث خطأ اثناء الحذف", ex.Message);
-            }
-        }
-
-        private void treeViewItemTypes_AfterSelect_1(object sender, System.Windows.Forms.TreeViewEventArgs e)
-        {
-            try
-            {
-                txt_ar_worditem.Text = string.Empty;
-                txt_en_wordItem.Text = string.Empty;
-
-                //نوع سلعة
-                if (treeViewItemTypes.SelectedNode.Level == 2)
-                {
-                    txt_itemword2_ar.Enabled = false;
-                    txt_itemtype2_en.Enabled = false;
-
-
-                    ClsFenmevik.ClsItemtype_keywords r_itemty_sug = new ClsFenmevik.ClsItemtype_keywords();
-                    ClsFenmevik.ClsItemtype_keywords.Functions.GetRecord(" " + ClsFenmevik.ClsItemtype_keywords.Column_Names.itkw_sug_itemid + " = " + string.Format("'{0}'", int.Parse(treeViewItemTypes.SelectedNode.Name.ToString())), out r_itemty_sug);
-
-                    if (r_itemty_sug != null)
-                    {
-                        txt_ar_worditem.Text = r_itemty_sug.itkw_sug_word_ar;
-                        txt_en_wordItem.Text = r_itemty_sug.itkw_sug_word_en;
-                        txt_ar_worditem.Enabled = true;
-                        txt_en_wordItem.Enabled = true;
-                    }
-                    else
-                    {
-                        txt_ar_worditem.Text = string.Empty;
-                        txt_en_wordItem.Text = string.Empty;
-                        txt_ar_worditem.Enabled = true;
-                        txt_en_wordItem.Enabled = true;
-                    }
-                }
-                else
-                {
-                    txt_ar_worditem.Enabled = false;
-                    txt_en_wordItem.Enabled = false;
-                }
-
-            }
-            catch (System.Exception ex)
-            {
-                 ClsFenmevik.LogError(ex);
-                MessageBox.Show("حدث خطأ أثناء تحديد نوع السلعة1", CGlobal.ErrorMessages.Error, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-            }
-        }
-
-
-        private void btn_del_prod_Click(object sender, System.EventArgs e)
-        {
-
-            
-
-
-                try
-                {
-                    string methodRes = "";
-                    long prid = int.Parse(treeViewProductLines.SelectedNode.Name.ToString());
-                System.Collections.ArrayList lines_trs = new System.Collections.ArrayList(), trans_param = new System.Collections.ArrayList();
-
-                    TreeNode selectedNode = treeViewProductLines.SelectedNode;
-
-                    if (selectedNode == null)
-                    {
-                        return;
-                    }
-                    //المنتجات2
-                    if (treeViewProductLines.SelectedNode.Level == 2)
-                    {
-                        try
-                        {
-                            //سلع
-                            ClsFenmevik.ClsProducteline_keywords p_prod_k = new ClsFenmevik.ClsProducteline_keywords();
-                            ClsFenmevik.ClsProducteline_keywords.Functions.GetRecord(ClsFenmevik.ClsProducteline_keywords.Column_Names.plkw_sug_plid + " = " + string.Format("'{0}'", int.Parse(treeViewProductLines.SelectedNode.Name.ToString())), out p_prod_k);
-
-                        ClsFenmevik.ClsProductLines clsProductLines = new ClsFenmevik.ClsProductLines(long.Parse(treeViewProductLines.SelectedNode.Name.ToString()));
-                        clsProductLines.GetRecord();
-
-
-                        if (p_prod_k != null)
-                        {
-                            DialogResult rs = MessageBox.Show("هل انت متاكد من الحذف", "سؤال ", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                                if (rs == DialogResult.OK)
-                                {
-                                    txt_word_sug_ar.Text = p_prod_k.plkw_sug_word_ar;
-                                    txt_word_sug_en.Text = p_prod_k.plkw_sug_word_en;
-
-                               
-                                        p_prod_k.DeleteSqlCommands(ref lines_trs, ref trans_param);
-                                        DeleteKeyWordProductSearchLog(clsProductLines, p_prod_k, ref lines_trs, ref trans_param, ref methodRes);
-
-                                    if (ClsFenmevik.DoTransactions(lines_trs, trans_param))
-                                    {
-
-                                        MessageBox.Show("  تم "+ methodRes, "تم الحذف", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                                            //فتح شاشة المنتجات لعرض التغير
-                                            btn_refresh_productline_Click(sender, e);
-
-                                        }
-                                        else
-                                        MessageBox.Show(" لم يتم " + methodRes, CGlobal.ErrorMessages.Error, MessageBoxButtons.OK,
-                                            MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                                }
-                                else return;
-                        }
-                        else
-                        {
-                            MessageBox.Show("لا يوجد كلمات بحث للحذف", "معلومة", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                        }
-                        }
-                        catch (System.Exception ex)
-                        {
-                             ClsFenmevik.LogError(ex);
-                            MessageBox.Show("حدث خطأ أثناء الحذف", ex.Message);
-                        }
-                    }
-                }
-                catch (System.Exception ex)
-                {
-                     ClsFenmevik.LogError(ex);
-                    MessageBox.Show("حدث خطأ أثناء حذف المنتج", CGlobal.ErrorMessages.Error, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                }
-            }
-
-
-        
-
-
-
-
-
-
-        private void treeViewItemTypes2_AfterSelect(object sender, TreeViewEventArgs e)
-        {
-            try
-            {
-                txt_itemword2_ar.Text = string.Empty;
-                txt_itemtype2_en.Text = string.Empty;
-                //نوع سلعة
-                if (treeViewItemTypes2.SelectedNode.Level == 2)
-                {
-
-                    
-
-
-                    ClsFenmevik.ClsItemtype_keywords r_itemty_sug = new ClsFenmevik.ClsItemtype_keywords();
-                    ClsFenmevik.ClsItemtype_keywords.Functions.GetRecord("[itkw_sug_itemid] = " + string.Format("'{0}'", int.Parse(treeViewItemTypes2.SelectedNode.Name.ToString())), out r_itemty_sug);
-
-                    if (r_itemty_sug != null)
-                    {
-                        txt_itemword2_ar.Text = r_itemty_sug.itkw_sug_word_ar;
-                        txt_itemtype2_en.Text = r_itemty_sug.itkw_sug_word_en;
-                    }
-                    else
-                        return;
-                }
-                else
-                {
-                    txt_itemword2_ar.Text = string.Empty;
-                    txt_itemtype2_en.Text = string.Empty;
-                    txt_itemword2_ar.Enabled = false;
-                    txt_itemtype2_en.Enabled = false;
-                    return;
-                }
-            }
-            catch (System.Exception ex)
-            {
-                ClsFenmevik.LogError(ex);
-                MessageBox.Show("حدث خطأ أثناءتحديد نوع السلع2 من شجرة أنواع السلع2", CGlobal.ErrorMessages.Error, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-            }
-        }
-
-        private void btn_refresh_productline_Click(object sender, System.EventArgs e)
-        {
-            try
-            {
-
-
-                TreeNode selectedNode = treeViewProductLines.SelectedNode;
-
-                if (selectedNode == null)
-                {
-                    return;
-                }
-                //سلع2
-                if (treeViewProductLines.SelectedNode.Level == 2)
-                {
-                    //سلع
-                    ClsFenmevik.ClsProducteline_keywords r_prod_sug = new ClsFenmevik.ClsProducteline_keywords();
-                    ClsFenmevik.ClsProducteline_keywords.Functions.GetRecord("[plkw_sug_plid] = " + string.Format("'{0}'", int.Parse(treeViewProductLines.SelectedNode.Name.ToString())), out r_prod_sug);
-                    if (r_prod_sug != null)
-                    {
-                        txt_word_sug_ar.Text = r_prod_sug.plkw_sug_word_ar;
-                        txt_word_sug_en.Text = r_prod_sug.plkw_sug_word_en;
-                    }
-                    else
-                    {
-                        txt_word_sug_ar.Text = string.Empty;
-                        txt_word_sug_en.Text = string.Empty;
-                    }
-                }
-
-            }
-            catch (System.Exception ex)
-            {
-                ClsFenmevik.LogError(ex);
-                MessageBox.Show("حدث خطأ أثناء الضغط على زر تحديث الشاشة", CGlobal.ErrorMessages.Error, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-            }
-        }
-
-        private void treeViewItemTypes2_AfterExpand(object sender, TreeViewEventArgs e)
-        {
-            int width = treeViewItemTypes2.ClientSize.Width;
-            if (e.Node.Nodes != null)
-            {
-                foreach (TreeNode node in e.Node.Nodes)
-                {
-                    width = Math.Max(width, node.Bounds.Right);
-                }
-            }
-            treeViewItemTypes2.ClientSize = new Size(width, treeViewItemTypes2.ClientSize.Height);
-        }
-
-        private void DgvAttributesValues_DataError(object sender, DataGridViewDataErrorEventArgs e)
-        {
-        }
-
-        private void ButtonSaveAttributes_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                BtnSaveAttributes.Visible = false;
-                if (treeViewProductLines.SelectedNode == null && string.IsNullOrEmpty(txtProductLineName.Text))
-                {
-                    System.Windows.Forms.MessageBox.Show(" تم تحديث الشاشة");
-                }
-                else
-                {
-                    HoldAttributesAndValues();
-                }
-            }
-            catch (Exception ex)
-            {
-                ClsFenmevik.LogError(ex);
-                MessageBox.Show(" حدث خطأ أثناء حفظ بيانات الشركة أو المنتج", CGlobal.ErrorMessages.Error, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-            }
-            finally { BtnSaveAttributes.Visible = true; }
-        }
+      this.components = new Container();
+      ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof (FormProductLines));
+      DataGridViewCellStyle gridViewCellStyle1 = new DataGridViewCellStyle();
+      DataGridViewCellStyle gridViewCellStyle2 = new DataGridViewCellStyle();
+      this.pnlHost = new Panel();
+      this.gbProductLineBasicInfo = new GroupBox();
+      this.imageList3 = new ImageList(this.components);
+      this.lblLastReviewedDate = new Label();
+      this.imageList1 = new ImageList(this.components);
+      this.treeViewProductLines = new TreeView();
+      this.IL_16 = new ImageList(this.components);
+      this.gbProductLineArandEnName = new GroupBox();
+      this.TxtEnName = new TextBox();
+      this.TxtArName = new TextBox();
+      this.lblProductLineEnName = new Label();
+      this.lblProductLineArName = new Label();
+      this.gbProductLineName = new GroupBox();
+      this.label2 = new Label();
+      this.txtProductLineName = new TextBox();
+      this.imageListIcons = new ImageList(this.components);
+      this.label9 = new Label();
+      this.txtSearch = new TextBox();
+      this.imageList2 = new ImageList(this.components);
+      this.pnlProductLineDetails = new Panel();
+      this.gbInfoItemType2 = new GroupBox();
+      this.treeViewItemTypes2 = new TreeView();
+      this.label11 = new Label();
+      this.txtSearch3 = new TextBox();
+      this.gbSearchKeywordItemType2 = new GroupBox();
+      this.label4 = new Label();
+      this.label7 = new Label();
+      this.txt_itemtype2_en = new TextBox();
+      this.txt_itemword2_ar = new TextBox();
+      this.label17 = new Label();
+      this.label16 = new Label();
+      this.gbInfoItemType1 = new GroupBox();
+      this.gbSearchKeywordItemType1 = new GroupBox();
+      this.lblItemTypeArSearch = new Label();
+      this.lblItemTypeEnSearch = new Label();
+      this.txt_en_wordItem = new TextBox();
+      this.txt_ar_worditem = new TextBox();
+      this.treeViewItemTypes = new TreeView();
+      this.label10 = new Label();
+      this.txtSearch2 = new TextBox();
+      this.gbAttributesAndValues = new GroupBox();
+      this.cbMakeCellForOffer = new CheckBox();
+      this.panel1 = new Panel();
+      this.panel3 = new Panel();
+      this.label1 = new Label();
+      this.panel2 = new Panel();
+      this.label6 = new Label();
+      this.panel4 = new Panel();
+      this.label3 = new Label();
+      this.lblChooseCellFirstInDGV = new Label();
+      this.DgvAttributesValues = new DataGridView();
+      this.lblDgvAttributesValuesName = new Label();
+      this.CblAttributes = new CheckedListBox();
+      this.label5 = new Label();
+      this.gbUoM = new GroupBox();
+      this.rdbtnWeight = new RadioButton();
+      this.rdbtnPiecesNo = new RadioButton();
+      this.comBoxProductLineUoM = new ComboBox();
+      this.txtProductLineUoM = new TextBox();
+      this.TxtCellContent = new TextBox();
+      this.txtboxCurrentCellOldValueAR = new TextBox();
+      this.gbSearchKeyWordsForProductLine = new GroupBox();
+      this.lblProductLineEnSearch = new Label();
+      this.lblProductLineArSearch = new Label();
+      this.txt_word_sug_en = new TextBox();
+      this.txt_word_sug_ar = new TextBox();
+      this.toolTip1 = new ToolTip(this.components);
+      this.btn_addbrandimage = new Button();
+      this.btnSeachProductAttributeValues = new Button();
+      this.btnAdd = new Button();
+      this.btnRefresh3TreeViews = new Button();
+      this.btnCleareTreeViewProductLine = new Button();
+      this.btnPrv = new Button();
+      this.btnNext = new Button();
+      this.btnInfoProductLine = new Button();
+      this.btn_addproduct = new Button();
+      this.btnShowProductLineLogs = new Button();
+      this.btnDlt = new Button();
+      this.BtnSaveAttributes = new Button();
+      this.btnCancel = new Button();
+      this.btn_refresh = new Button();
+      this.btn_del_word = new Button();
+      this.btnEditValue = new Button();
+      this.btnDeleteValue = new Button();
+      this.BtnSaveCell = new Button();
+      this.btnAddValue = new Button();
+      this.btn_refresh_productline = new Button();
+      this.btn_del_prod = new Button();
+      this.pnlHost.SuspendLayout();
+      this.gbProductLineBasicInfo.SuspendLayout();
+      this.gbProductLineArandEnName.SuspendLayout();
+      this.gbProductLineName.SuspendLayout();
+      this.pnlProductLineDetails.SuspendLayout();
+      this.gbInfoItemType2.SuspendLayout();
+      this.gbSearchKeywordItemType2.SuspendLayout();
+      this.gbInfoItemType1.SuspendLayout();
+      this.gbSearchKeywordItemType1.SuspendLayout();
+      this.gbAttributesAndValues.SuspendLayout();
+      this.panel1.SuspendLayout();
+      ((ISupportInitialize) this.DgvAttributesValues).BeginInit();
+      this.gbUoM.SuspendLayout();
+      this.gbSearchKeyWordsForProductLine.SuspendLayout();
+      this.SuspendLayout();
+      this.pnlHost.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+      this.pnlHost.BackColor = Color.Transparent;
+      this.pnlHost.Controls.Add((Control) this.gbProductLineBasicInfo);
+      this.pnlHost.Controls.Add((Control) this.btnInfoProductLine);
+      this.pnlHost.Controls.Add((Control) this.btn_addproduct);
+      this.pnlHost.Controls.Add((Control) this.btnShowProductLineLogs);
+      this.pnlHost.Controls.Add((Control) this.btnDlt);
+      this.pnlHost.Controls.Add((Control) this.BtnSaveAttributes);
+      this.pnlHost.Controls.Add((Control) this.pnlProductLineDetails);
+      this.pnlHost.Controls.Add((Control) this.gbSearchKeyWordsForProductLine);
+      this.pnlHost.Location = new Point(-65, 3);
+      this.pnlHost.Name = "pnlHost";
+      this.pnlHost.Size = new Size(1282, 615);
+      this.pnlHost.TabIndex = 32;
+      this.gbProductLineBasicInfo.Controls.Add((Control) this.btn_addbrandimage);
+      this.gbProductLineBasicInfo.Controls.Add((Control) this.lblLastReviewedDate);
+      this.gbProductLineBasicInfo.Controls.Add((Control) this.btnSeachProductAttributeValues);
+      this.gbProductLineBasicInfo.Controls.Add((Control) this.treeViewProductLines);
+      this.gbProductLineBasicInfo.Controls.Add((Control) this.gbProductLineArandEnName);
+      this.gbProductLineBasicInfo.Controls.Add((Control) this.gbProductLineName);
+      this.gbProductLineBasicInfo.Controls.Add((Control) this.btnAdd);
+      this.gbProductLineBasicInfo.Controls.Add((Control) this.btnRefresh3TreeViews);
+      this.gbProductLineBasicInfo.Controls.Add((Control) this.label9);
+      this.gbProductLineBasicInfo.Controls.Add((Control) this.btnCleareTreeViewProductLine);
+      this.gbProductLineBasicInfo.Controls.Add((Control) this.txtSearch);
+      this.gbProductLineBasicInfo.Controls.Add((Control) this.btnPrv);
+      this.gbProductLineBasicInfo.Controls.Add((Control) this.btnNext);
+      this.gbProductLineBasicInfo.Location = new Point(797, 3);
+      this.gbProductLineBasicInfo.Name = "gbProductLineBasicInfo";
+      this.gbProductLineBasicInfo.Size = new Size(372, 432);
+      this.gbProductLineBasicInfo.TabIndex = 31;
+      this.gbProductLineBasicInfo.TabStop = false;
+      this.gbProductLineBasicInfo.Text = "الشركة /المنتج";
+      this.imageList3.ImageStream = (ImageListStreamer) componentResourceManager.GetObject("imageList3.ImageStream");
+      this.imageList3.TransparentColor = Color.Transparent;
+      this.imageList3.Images.SetKeyName(0, "reload.png");
+      this.imageList3.Images.SetKeyName(1, "delete32.ico");
+      this.imageList3.Images.SetKeyName(2, "Save32.ico");
+      this.imageList3.Images.SetKeyName(3, "logs32.ico");
+      this.imageList3.Images.SetKeyName(4, "AddImage32.ico");
+      this.imageList3.Images.SetKeyName(5, "Info24.ico");
+      this.lblLastReviewedDate.Anchor = AnchorStyles.Right;
+      this.lblLastReviewedDate.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.lblLastReviewedDate.Location = new Point(8, 345);
+      this.lblLastReviewedDate.Name = "lblLastReviewedDate";
+      this.lblLastReviewedDate.Size = new Size(341, 21);
+      this.lblLastReviewedDate.TabIndex = 18;
+      this.lblLastReviewedDate.Text = "تاريخ المراجعة :  ";
+      this.imageList1.ImageStream = (ImageListStreamer) componentResourceManager.GetObject("imageList1.ImageStream");
+      this.imageList1.TransparentColor = Color.Transparent;
+      this.imageList1.Images.SetKeyName(0, "delete.ico");
+      this.imageList1.Images.SetKeyName(1, "first.ico");
+      this.imageList1.Images.SetKeyName(2, "last.ico");
+      this.imageList1.Images.SetKeyName(3, "new.ico");
+      this.imageList1.Images.SetKeyName(4, "next.ico");
+      this.imageList1.Images.SetKeyName(5, "previous.ico");
+      this.imageList1.Images.SetKeyName(6, "save.ico");
+      this.imageList1.Images.SetKeyName(7, "reload.png");
+      this.imageList1.Images.SetKeyName(8, "close.ico");
+      this.imageList1.Images.SetKeyName(9, "Cash_Add.png");
+      this.imageList1.Images.SetKeyName(10, "moneybag.ico");
+      this.imageList1.Images.SetKeyName(11, "edit.ico");
+      this.imageList1.Images.SetKeyName(12, "delete.ico");
+      this.imageList1.Images.SetKeyName(13, "add.ico");
+      this.imageList1.Images.SetKeyName(14, "info.ico");
+      this.imageList1.Images.SetKeyName(15, "changes.png");
+      this.imageList1.Images.SetKeyName(16, "redo.png");
+      this.imageList1.Images.SetKeyName(17, "clean.png");
+      this.imageList1.Images.SetKeyName(18, "Save16.ico");
+      this.imageList1.Images.SetKeyName(19, "Save32.ico");
+      this.imageList1.Images.SetKeyName(20, "logs32.ico");
+      this.imageList1.Images.SetKeyName(21, "delete24.ico");
+      this.imageList1.Images.SetKeyName(22, "Info24.ico");
+      this.imageList1.Images.SetKeyName(23, "find24.ico");
+      this.treeViewProductLines.AllowDrop = true;
+      this.treeViewProductLines.Anchor = AnchorStyles.Right;
+      this.treeViewProductLines.BackColor = SystemColors.Window;
+      this.treeViewProductLines.CausesValidation = false;
+      this.treeViewProductLines.Font = new Font("Tahoma", 10f);
+      this.treeViewProductLines.HideSelection = false;
+      this.treeViewProductLines.HotTracking = true;
+      this.treeViewProductLines.ImageIndex = 0;
+      this.treeViewProductLines.ImageList = this.IL_16;
+      this.treeViewProductLines.Location = new Point(5, 50);
+      this.treeViewProductLines.Name = "treeViewProductLines";
+      this.treeViewProductLines.RightToLeftLayout = true;
+      this.treeViewProductLines.SelectedImageIndex = 0;
+      this.treeViewProductLines.Size = new Size(352, 143);
+      this.treeViewProductLines.TabIndex = 1;
+      this.treeViewProductLines.TabStop = false;
+      this.treeViewProductLines.AfterLabelEdit += new NodeLabelEditEventHandler(this.TreeViewItemTypes_AfterLabelEdit);
+      this.treeViewProductLines.AfterSelect += new TreeViewEventHandler(this.TreeViewItemTypes_AfterSelect);
+      this.treeViewProductLines.KeyPress += new KeyPressEventHandler(this.treeViewProductLines_KeyPress);
+      this.IL_16.ImageStream = (ImageListStreamer) componentResourceManager.GetObject("IL_16.ImageStream");
+      this.IL_16.TransparentColor = Color.Transparent;
+      this.IL_16.Images.SetKeyName(0, "");
+      this.IL_16.Images.SetKeyName(1, "privious.png");
+      this.IL_16.Images.SetKeyName(2, "next.png");
+      this.gbProductLineArandEnName.Controls.Add((Control) this.TxtEnName);
+      this.gbProductLineArandEnName.Controls.Add((Control) this.TxtArName);
+      this.gbProductLineArandEnName.Controls.Add((Control) this.lblProductLineEnName);
+      this.gbProductLineArandEnName.Controls.Add((Control) this.lblProductLineArName);
+      this.gbProductLineArandEnName.Location = new Point(7, 304);
+      this.gbProductLineArandEnName.Name = "gbProductLineArandEnName";
+      this.gbProductLineArandEnName.Size = new Size(352, 119);
+      this.gbProductLineArandEnName.TabIndex = 31;
+      this.gbProductLineArandEnName.TabStop = false;
+      this.gbProductLineArandEnName.Text = "تعديل اسم  (عربي/انجليزي)ل شركة /منتج ";
+      this.TxtEnName.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+      this.TxtEnName.Location = new Point(4, 91);
+      this.TxtEnName.Name = "TxtEnName";
+      this.TxtEnName.Size = new Size(248, 20);
+      this.TxtEnName.TabIndex = 15;
+      this.TxtArName.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+      this.TxtArName.Location = new Point(4, 67);
+      this.TxtArName.Name = "TxtArName";
+      this.TxtArName.Size = new Size(248, 20);
+      this.TxtArName.TabIndex = 3;
+      this.lblProductLineEnName.Anchor = AnchorStyles.Right;
+      this.lblProductLineEnName.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.lblProductLineEnName.Location = new Point(262, 92);
+      this.lblProductLineEnName.Name = "lblProductLineEnName";
+      this.lblProductLineEnName.Size = new Size(85, 19);
+      this.lblProductLineEnName.TabIndex = 14;
+      this.lblProductLineEnName.Text = "الإسم بالانجليزي";
+      this.lblProductLineArName.Anchor = AnchorStyles.Right;
+      this.lblProductLineArName.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.lblProductLineArName.Location = new Point(271, 69);
+      this.lblProductLineArName.Name = "lblProductLineArName";
+      this.lblProductLineArName.Size = new Size(74, 19);
+      this.lblProductLineArName.TabIndex = 3;
+      this.lblProductLineArName.Text = "الإسم بالعربي";
+      this.gbProductLineName.Controls.Add((Control) this.label2);
+      this.gbProductLineName.Controls.Add((Control) this.txtProductLineName);
+      this.gbProductLineName.Location = new Point(7, 235);
+      this.gbProductLineName.Name = "gbProductLineName";
+      this.gbProductLineName.Size = new Size(352, 63);
+      this.gbProductLineName.TabIndex = 31;
+      this.gbProductLineName.TabStop = false;
+      this.gbProductLineName.Text = "إضافة الشركة/المنتج فى المستوى الأول";
+      this.label2.Anchor = AnchorStyles.Right;
+      this.label2.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.label2.Location = new Point(242, 35);
+      this.label2.Name = "label2";
+      this.label2.Size = new Size(106, 19);
+      this.label2.TabIndex = 16;
+      this.label2.Text = "إسم الشركة / المنتج";
+      this.txtProductLineName.Anchor = AnchorStyles.Right;
+      this.txtProductLineName.Location = new Point(5, 35);
+      this.txtProductLineName.MaxLength = 120;
+      this.txtProductLineName.Name = "txtProductLineName";
+      this.txtProductLineName.Size = new Size(232, 20);
+      this.txtProductLineName.TabIndex = 1;
+      this.imageListIcons.ImageStream = (ImageListStreamer) componentResourceManager.GetObject("imageListIcons.ImageStream");
+      this.imageListIcons.TransparentColor = Color.Transparent;
+      this.imageListIcons.Images.SetKeyName(0, "refresh.ico");
+      this.imageListIcons.Images.SetKeyName(1, "ItemType.ico");
+      this.imageListIcons.Images.SetKeyName(2, "Write.ico");
+      this.imageListIcons.Images.SetKeyName(3, "Delete.ico");
+      this.imageListIcons.Images.SetKeyName(4, "correct.ico");
+      this.label9.Anchor = AnchorStyles.Right;
+      this.label9.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.label9.Location = new Point(319, 22);
+      this.label9.Name = "label9";
+      this.label9.Size = new Size(39, 22);
+      this.label9.TabIndex = 3;
+      this.label9.Text = "بحث";
+      this.txtSearch.Anchor = AnchorStyles.Right;
+      this.txtSearch.Location = new Point(116, 22);
+      this.txtSearch.Margin = new Padding(3, 2, 3, 2);
+      this.txtSearch.Name = "txtSearch";
+      this.txtSearch.Size = new Size(199, 20);
+      this.txtSearch.TabIndex = 17;
+      this.txtSearch.TextChanged += new EventHandler(this.txtSearch_TextChanged);
+      this.txtSearch.KeyUp += new KeyEventHandler(this.txtSearch_KeyUp);
+      this.imageList2.ImageStream = (ImageListStreamer) componentResourceManager.GetObject("imageList2.ImageStream");
+      this.imageList2.TransparentColor = Color.Transparent;
+      this.imageList2.Images.SetKeyName(0, "delete32.ico");
+      this.imageList2.Images.SetKeyName(1, "logs32.ico");
+      this.imageList2.Images.SetKeyName(2, "Save32.ico");
+      this.imageList2.Images.SetKeyName(3, "Toolbar - Info.ico");
+      this.imageList2.Images.SetKeyName(4, "table_delete.ico");
+      this.imageList2.Images.SetKeyName(5, "find32.ico");
+      this.pnlProductLineDetails.Controls.Add((Control) this.gbInfoItemType2);
+      this.pnlProductLineDetails.Controls.Add((Control) this.gbInfoItemType1);
+      this.pnlProductLineDetails.Controls.Add((Control) this.gbAttributesAndValues);
+      this.pnlProductLineDetails.Controls.Add((Control) this.BtnSaveCell);
+      this.pnlProductLineDetails.Controls.Add((Control) this.TxtCellContent);
+      this.pnlProductLineDetails.Controls.Add((Control) this.txtboxCurrentCellOldValueAR);
+      this.pnlProductLineDetails.Controls.Add((Control) this.btnAddValue);
+      this.pnlProductLineDetails.Location = new Point(10, 9);
+      this.pnlProductLineDetails.Name = "pnlProductLineDetails";
+      this.pnlProductLineDetails.Size = new Size(783, 558);
+      this.pnlProductLineDetails.TabIndex = 13;
+      this.gbInfoItemType2.Controls.Add((Control) this.treeViewItemTypes2);
+      this.gbInfoItemType2.Controls.Add((Control) this.label11);
+      this.gbInfoItemType2.Controls.Add((Control) this.txtSearch3);
+      this.gbInfoItemType2.Controls.Add((Control) this.gbSearchKeywordItemType2);
+      this.gbInfoItemType2.Controls.Add((Control) this.btnCancel);
+      this.gbInfoItemType2.Location = new Point(13, 3);
+      this.gbInfoItemType2.Name = "gbInfoItemType2";
+      this.gbInfoItemType2.Size = new Size(379, 267);
+      this.gbInfoItemType2.TabIndex = 32;
+      this.gbInfoItemType2.TabStop = false;
+      this.gbInfoItemType2.Text = "أنواع السلع 2";
+      this.treeViewItemTypes2.AllowDrop = true;
+      this.treeViewItemTypes2.Anchor = AnchorStyles.None;
+      this.treeViewItemTypes2.BackColor = SystemColors.Window;
+      this.treeViewItemTypes2.Font = new Font("Tahoma", 10f);
+      this.treeViewItemTypes2.HideSelection = false;
+      this.treeViewItemTypes2.HotTracking = true;
+      this.treeViewItemTypes2.ImageIndex = 0;
+      this.treeViewItemTypes2.ImageList = this.IL_16;
+      this.treeViewItemTypes2.LabelEdit = true;
+      this.treeViewItemTypes2.Location = new Point(7, 40);
+      this.treeViewItemTypes2.MinimumSize = new Size(367, 124);
+      this.treeViewItemTypes2.Name = "treeViewItemTypes2";
+      this.treeViewItemTypes2.RightToLeftLayout = true;
+      this.treeViewItemTypes2.SelectedImageIndex = 0;
+      this.treeViewItemTypes2.Size = new Size(367, 135);
+      this.treeViewItemTypes2.TabIndex = 11;
+      this.treeViewItemTypes2.TabStop = false;
+      this.treeViewItemTypes2.AfterExpand += new TreeViewEventHandler(this.treeViewItemTypes2_AfterExpand);
+      this.treeViewItemTypes2.AfterSelect += new TreeViewEventHandler(this.treeViewItemTypes2_AfterSelect);
+      this.label11.Anchor = AnchorStyles.None;
+      this.label11.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.label11.Location = new Point(341, 17);
+      this.label11.Name = "label11";
+      this.label11.Size = new Size(28, 15);
+      this.label11.TabIndex = 3;
+      this.label11.Text = "بحث";
+      this.txtSearch3.Anchor = AnchorStyles.None;
+      this.txtSearch3.Location = new Point(8, 16);
+      this.txtSearch3.Margin = new Padding(3, 2, 3, 2);
+      this.txtSearch3.Name = "txtSearch3";
+      this.txtSearch3.Size = new Size(326, 20);
+      this.txtSearch3.TabIndex = 19;
+      this.txtSearch3.TextChanged += new EventHandler(this.txtSearch3_TextChanged);
+      this.gbSearchKeywordItemType2.Anchor = AnchorStyles.None;
+      this.gbSearchKeywordItemType2.Controls.Add((Control) this.label4);
+      this.gbSearchKeywordItemType2.Controls.Add((Control) this.label7);
+      this.gbSearchKeywordItemType2.Controls.Add((Control) this.txt_itemtype2_en);
+      this.gbSearchKeywordItemType2.Controls.Add((Control) this.txt_itemword2_ar);
+      this.gbSearchKeywordItemType2.Controls.Add((Control) this.label17);
+      this.gbSearchKeywordItemType2.Controls.Add((Control) this.label16);
+      this.gbSearchKeywordItemType2.Font = new Font("Tahoma", 8.25f);
+      this.gbSearchKeywordItemType2.Location = new Point(45, 179);
+      this.gbSearchKeywordItemType2.Name = "gbSearchKeywordItemType2";
+      this.gbSearchKeywordItemType2.Size = new Size(326, 76);
+      this.gbSearchKeywordItemType2.TabIndex = 24;
+      this.gbSearchKeywordItemType2.TabStop = false;
+      this.gbSearchKeywordItemType2.Text = "كلمات البحث لأنواع السلع 2";
+      this.label4.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+      this.label4.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.label4.Location = new Point(247, 18);
+      this.label4.Name = "label4";
+      this.label4.Size = new Size(75, 19);
+      this.label4.TabIndex = 19;
+      this.label4.Text = "الكلمة بالعربي";
+      this.label7.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+      this.label7.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.label7.Location = new Point(234, 44);
+      this.label7.Name = "label7";
+      this.label7.Size = new Size(88, 19);
+      this.label7.TabIndex = 20;
+      this.label7.Text = "الكلمة بالإنجليزي";
+      this.txt_itemtype2_en.Location = new Point(4, 43);
+      this.txt_itemtype2_en.Name = "txt_itemtype2_en";
+      this.txt_itemtype2_en.Size = new Size(230, 21);
+      this.txt_itemtype2_en.TabIndex = 3;
+      this.txt_itemword2_ar.Location = new Point(4, 16);
+      this.txt_itemword2_ar.Name = "txt_itemword2_ar";
+      this.txt_itemword2_ar.Size = new Size(230, 21);
+      this.txt_itemword2_ar.TabIndex = 2;
+      this.label17.AutoSize = true;
+      this.label17.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.label17.Location = new Point(374, 73);
+      this.label17.Name = "label17";
+      this.label17.Size = new Size(40, 13);
+      this.label17.TabIndex = 1;
+      this.label17.Text = "English";
+      this.label16.AutoSize = true;
+      this.label16.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.label16.Location = new Point(381, 36);
+      this.label16.Name = "label16";
+      this.label16.Size = new Size(33, 13);
+      this.label16.TabIndex = 0;
+      this.label16.Text = "عربي";
+      this.gbInfoItemType1.Controls.Add((Control) this.gbSearchKeywordItemType1);
+      this.gbInfoItemType1.Controls.Add((Control) this.treeViewItemTypes);
+      this.gbInfoItemType1.Controls.Add((Control) this.label10);
+      this.gbInfoItemType1.Controls.Add((Control) this.txtSearch2);
+      this.gbInfoItemType1.Location = new Point(390, 3);
+      this.gbInfoItemType1.Name = "gbInfoItemType1";
+      this.gbInfoItemType1.Size = new Size(380, 267);
+      this.gbInfoItemType1.TabIndex = 31;
+      this.gbInfoItemType1.TabStop = false;
+      this.gbInfoItemType1.Text = "أنواع السلع 1";
+      this.gbSearchKeywordItemType1.Anchor = AnchorStyles.None;
+      this.gbSearchKeywordItemType1.Controls.Add((Control) this.lblItemTypeArSearch);
+      this.gbSearchKeywordItemType1.Controls.Add((Control) this.lblItemTypeEnSearch);
+      this.gbSearchKeywordItemType1.Controls.Add((Control) this.txt_en_wordItem);
+      this.gbSearchKeywordItemType1.Controls.Add((Control) this.txt_ar_worditem);
+      this.gbSearchKeywordItemType1.Controls.Add((Control) this.btn_refresh);
+      this.gbSearchKeywordItemType1.Controls.Add((Control) this.btn_del_word);
+      this.gbSearchKeywordItemType1.Font = new Font("Tahoma", 8.25f);
+      this.gbSearchKeywordItemType1.Location = new Point(8, 178);
+      this.gbSearchKeywordItemType1.Name = "gbSearchKeywordItemType1";
+      this.gbSearchKeywordItemType1.Size = new Size(364, 76);
+      this.gbSearchKeywordItemType1.TabIndex = 22;
+      this.gbSearchKeywordItemType1.TabStop = false;
+      this.gbSearchKeywordItemType1.Text = "كلمات البحث لأنواع السلع 1";
+      this.lblItemTypeArSearch.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+      this.lblItemTypeArSearch.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.lblItemTypeArSearch.Location = new Point(285, 20);
+      this.lblItemTypeArSearch.Name = "lblItemTypeArSearch";
+      this.lblItemTypeArSearch.Size = new Size(75, 19);
+      this.lblItemTypeArSearch.TabIndex = 17;
+      this.lblItemTypeArSearch.Text = "الكلمة بالعربي";
+      this.lblItemTypeEnSearch.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+      this.lblItemTypeEnSearch.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.lblItemTypeEnSearch.Location = new Point(273, 46);
+      this.lblItemTypeEnSearch.Name = "lblItemTypeEnSearch";
+      this.lblItemTypeEnSearch.Size = new Size(88, 19);
+      this.lblItemTypeEnSearch.TabIndex = 18;
+      this.lblItemTypeEnSearch.Text = "الكلمة بالإنجليزي";
+      this.txt_en_wordItem.Location = new Point(6, 46);
+      this.txt_en_wordItem.Name = "txt_en_wordItem";
+      this.txt_en_wordItem.Size = new Size(267, 21);
+      this.txt_en_wordItem.TabIndex = 3;
+      this.txt_ar_worditem.Location = new Point(6, 18);
+      this.txt_ar_worditem.Name = "txt_ar_worditem";
+      this.txt_ar_worditem.Size = new Size(267, 21);
+      this.txt_ar_worditem.TabIndex = 2;
+      this.treeViewItemTypes.AllowDrop = true;
+      this.treeViewItemTypes.Anchor = AnchorStyles.None;
+      this.treeViewItemTypes.BackColor = SystemColors.Window;
+      this.treeViewItemTypes.Font = new Font("Tahoma", 10f);
+      this.treeViewItemTypes.HideSelection = false;
+      this.treeViewItemTypes.HotTracking = true;
+      this.treeViewItemTypes.ImageIndex = 0;
+      this.treeViewItemTypes.ImageList = this.IL_16;
+      this.treeViewItemTypes.LabelEdit = true;
+      this.treeViewItemTypes.Location = new Point(9, 40);
+      this.treeViewItemTypes.Name = "treeViewItemTypes";
+      this.treeViewItemTypes.RightToLeftLayout = true;
+      this.treeViewItemTypes.SelectedImageIndex = 0;
+      this.treeViewItemTypes.Size = new Size(367, 135);
+      this.treeViewItemTypes.TabIndex = 9;
+      this.treeViewItemTypes.TabStop = false;
+      this.treeViewItemTypes.AfterSelect += new TreeViewEventHandler(this.treeViewItemTypes_AfterSelect_1);
+      this.label10.Anchor = AnchorStyles.None;
+      this.label10.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.label10.Location = new Point(338, 16);
+      this.label10.Name = "label10";
+      this.label10.Size = new Size(35, 18);
+      this.label10.TabIndex = 3;
+      this.label10.Text = "بحث";
+      this.txtSearch2.Anchor = AnchorStyles.None;
+      this.txtSearch2.Location = new Point(9, 17);
+      this.txtSearch2.Margin = new Padding(3, 2, 3, 2);
+      this.txtSearch2.Name = "txtSearch2";
+      this.txtSearch2.Size = new Size(326, 20);
+      this.txtSearch2.TabIndex = 18;
+      this.txtSearch2.TextChanged += new EventHandler(this.txtSearch2_TextChanged);
+      this.gbAttributesAndValues.Controls.Add((Control) this.cbMakeCellForOffer);
+      this.gbAttributesAndValues.Controls.Add((Control) this.panel1);
+      this.gbAttributesAndValues.Controls.Add((Control) this.lblChooseCellFirstInDGV);
+      this.gbAttributesAndValues.Controls.Add((Control) this.DgvAttributesValues);
+      this.gbAttributesAndValues.Controls.Add((Control) this.lblDgvAttributesValuesName);
+      this.gbAttributesAndValues.Controls.Add((Control) this.CblAttributes);
+      this.gbAttributesAndValues.Controls.Add((Control) this.label5);
+      this.gbAttributesAndValues.Controls.Add((Control) this.gbUoM);
+      this.gbAttributesAndValues.Controls.Add((Control) this.btnEditValue);
+      this.gbAttributesAndValues.Controls.Add((Control) this.btnDeleteValue);
+      this.gbAttributesAndValues.Font = new Font("Tahoma", 9f);
+      this.gbAttributesAndValues.Location = new Point(17, 272);
+      this.gbAttributesAndValues.Name = "gbAttributesAndValues";
+      this.gbAttributesAndValues.Size = new Size(751, 274);
+      this.gbAttributesAndValues.TabIndex = 30;
+      this.gbAttributesAndValues.TabStop = false;
+      this.gbAttributesAndValues.Text = "المواصفات و القيم";
+      this.cbMakeCellForOffer.AutoSize = true;
+      this.cbMakeCellForOffer.Enabled = false;
+      this.cbMakeCellForOffer.Location = new Point(381, 190);
+      this.cbMakeCellForOffer.Name = "cbMakeCellForOffer";
+      this.cbMakeCellForOffer.Size = new Size(175, 18);
+      this.cbMakeCellForOffer.TabIndex = 184;
+      this.cbMakeCellForOffer.Text = "حدد هذه الخلية كقيمة للعرض";
+      this.cbMakeCellForOffer.UseVisualStyleBackColor = true;
+      this.cbMakeCellForOffer.Click += new EventHandler(this.cbMakeCellForOffer_Click);
+      this.panel1.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+      this.panel1.Controls.Add((Control) this.panel3);
+      this.panel1.Controls.Add((Control) this.label1);
+      this.panel1.Controls.Add((Control) this.panel2);
+      this.panel1.Controls.Add((Control) this.label6);
+      this.panel1.Controls.Add((Control) this.panel4);
+      this.panel1.Controls.Add((Control) this.label3);
+      this.panel1.Location = new Point(8, 192);
+      this.panel1.Margin = new Padding(3, 2, 3, 2);
+      this.panel1.Name = "panel1";
+      this.panel1.Size = new Size(271, 37);
+      this.panel1.TabIndex = 183;
+      this.panel3.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+      this.panel3.BackColor = Color.Red;
+      this.panel3.Location = new Point(131, 23);
+      this.panel3.Margin = new Padding(3, 2, 3, 2);
+      this.panel3.Name = "panel3";
+      this.panel3.Size = new Size(9, 8);
+      this.panel3.TabIndex = 20;
+      this.label1.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+      this.label1.AutoSize = true;
+      this.label1.Font = new Font("Tahoma", 7.2f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.label1.Location = new Point(38, 20);
+      this.label1.Name = "label1";
+      this.label1.Size = new Size(88, 12);
+      this.label1.TabIndex = 21;
+      this.label1.Text = "Delete لحذف الخلية";
+      this.panel2.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+      this.panel2.BackColor = Color.DeepSkyBlue;
+      this.panel2.Location = new Point(257, 23);
+      this.panel2.Margin = new Padding(3, 2, 3, 2);
+      this.panel2.Name = "panel2";
+      this.panel2.Size = new Size(9, 8);
+      this.panel2.TabIndex = 18;
+      this.label6.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+      this.label6.AutoSize = true;
+      this.label6.Font = new Font("Tahoma", 7.2f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.label6.Location = new Point(176, 21);
+      this.label6.Name = "label6";
+      this.label6.Size = new Size(75, 12);
+      this.label6.TabIndex = 19;
+      this.label6.Text = "F2 لتعديل الخلية";
+      this.panel4.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+      this.panel4.BackColor = Color.SpringGreen;
+      this.panel4.Location = new Point(273, 8);
+      this.panel4.Margin = new Padding(3, 2, 3, 2);
+      this.panel4.Name = "panel4";
+      this.panel4.Size = new Size(9, 8);
+      this.panel4.TabIndex = 16;
+      this.label3.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+      this.label3.AutoSize = true;
+      this.label3.Font = new Font("Tahoma", 7.2f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.label3.Location = new Point(38, 5);
+      this.label3.Name = "label3";
+      this.label3.Size = new Size(229, 12);
+      this.label3.TabIndex = 17;
+      this.label3.Text = "لإضافة خلية جديدة بالضغط مرتين علي الخلية الفارغة";
+      this.lblChooseCellFirstInDGV.AutoSize = true;
+      this.lblChooseCellFirstInDGV.Location = new Point(12, 15);
+      this.lblChooseCellFirstInDGV.Name = "lblChooseCellFirstInDGV";
+      this.lblChooseCellFirstInDGV.Size = new Size(202, 14);
+      this.lblChooseCellFirstInDGV.TabIndex = 30;
+      this.lblChooseCellFirstInDGV.Text = "يجب اختيار الخلية أولا للتعديل أو المسح";
+      this.DgvAttributesValues.Anchor = AnchorStyles.None;
+      this.DgvAttributesValues.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+      this.DgvAttributesValues.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.DisplayedCells;
+      this.DgvAttributesValues.BackgroundColor = SystemColors.ControlLightLight;
+      gridViewCellStyle1.Alignment = DataGridViewContentAlignment.MiddleLeft;
+      gridViewCellStyle1.BackColor = Color.Lavender;
+      gridViewCellStyle1.Font = new Font("Tahoma", 9f);
+      gridViewCellStyle1.ForeColor = SystemColors.WindowText;
+      gridViewCellStyle1.NullValue = (object) null;
+      gridViewCellStyle1.SelectionBackColor = SystemColors.HotTrack;
+      gridViewCellStyle1.SelectionForeColor = SystemColors.HighlightText;
+      gridViewCellStyle1.WrapMode = DataGridViewTriState.True;
+      this.DgvAttributesValues.ColumnHeadersDefaultCellStyle = gridViewCellStyle1;
+      this.DgvAttributesValues.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+      this.DgvAttributesValues.Location = new Point(9, 35);
+      this.DgvAttributesValues.MultiSelect = false;
+      this.DgvAttributesValues.Name = "DgvAttributesValues";
+      gridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleLeft;
+      gridViewCellStyle2.BackColor = Color.Lavender;
+      gridViewCellStyle2.Font = new Font("Tahoma", 9f);
+      gridViewCellStyle2.ForeColor = SystemColors.WindowText;
+      gridViewCellStyle2.SelectionBackColor = SystemColors.Highlight;
+      gridViewCellStyle2.SelectionForeColor = SystemColors.HighlightText;
+      gridViewCellStyle2.WrapMode = DataGridViewTriState.True;
+      this.DgvAttributesValues.RowHeadersDefaultCellStyle = gridViewCellStyle2;
+      this.DgvAttributesValues.RowHeadersWidth = 43;
+      this.DgvAttributesValues.RowTemplate.Height = 23;
+      this.DgvAttributesValues.SelectionMode = DataGridViewSelectionMode.CellSelect;
+      this.DgvAttributesValues.Size = new Size(548, 153);
+      this.DgvAttributesValues.TabIndex = 1;
+      this.DgvAttributesValues.CellBeginEdit += new DataGridViewCellCancelEventHandler(this.DgvAttributesValues_CellBeginEdit);
+      this.DgvAttributesValues.CellClick += new DataGridViewCellEventHandler(this.DgvAttributesValues_CellClick);
+      this.DgvAttributesValues.CellEndEdit += new DataGridViewCellEventHandler(this.DgvAttributesValues_CellEndEdit);
+      this.DgvAttributesValues.CellEnter += new DataGridViewCellEventHandler(this.DgvAttributesValues_CellEnter);
+      this.DgvAttributesValues.CellErrorTextChanged += new DataGridViewCellEventHandler(this.DgvAttributesValues_CellErrorTextChanged);
+      this.DgvAttributesValues.CellLeave += new DataGridViewCellEventHandler(this.DgvAttributesValues_CellLeave);
+      this.DgvAttributesValues.CellValidating += new DataGridViewCellValidatingEventHandler(this.DgvAttributesValues_CellValidating);
+      this.DgvAttributesValues.ColumnAdded += new DataGridViewColumnEventHandler(this.DgvAttributesValues_ColumnAdded);
+      this.DgvAttributesValues.CurrentCellDirtyStateChanged += new EventHandler(this.DgvAttributesValues_CurrentCellDirtyStateChanged);
+      this.DgvAttributesValues.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.DgvAttributesValues_DataBindingComplete);
+      this.DgvAttributesValues.DataError += new DataGridViewDataErrorEventHandler(this.DgvAttributesValues_DataError);
+      this.DgvAttributesValues.EditingControlShowing += new DataGridViewEditingControlShowingEventHandler(this.DgvAttributesValues_EditingControlShowing);
+      this.DgvAttributesValues.RowsAdded += new DataGridViewRowsAddedEventHandler(this.DgvAttributesValues_RowsAdded);
+      this.DgvAttributesValues.KeyDown += new KeyEventHandler(this.DgvAttributesValues_KeyDown);
+      this.DgvAttributesValues.KeyPress += new KeyPressEventHandler(this.DgvAttributesValues_KeyPress);
+      this.DgvAttributesValues.Leave += new EventHandler(this.DgvAttributesValues_Leave);
+      this.lblDgvAttributesValuesName.AutoSize = true;
+      this.lblDgvAttributesValuesName.Location = new Point(444, 15);
+      this.lblDgvAttributesValuesName.Name = "lblDgvAttributesValuesName";
+      this.lblDgvAttributesValuesName.Size = new Size(110, 14);
+      this.lblDgvAttributesValuesName.TabIndex = 29;
+      this.lblDgvAttributesValuesName.Text = "تحديد قيم المواصفات";
+      this.CblAttributes.Anchor = AnchorStyles.None;
+      this.CblAttributes.FormattingEnabled = true;
+      this.CblAttributes.Location = new Point(579, 38);
+      this.CblAttributes.Name = "CblAttributes";
+      this.CblAttributes.Size = new Size(159, 157);
+      this.CblAttributes.TabIndex = 0;
+      this.CblAttributes.ItemCheck += new ItemCheckEventHandler(this.CblAttributes_ItemCheck);
+      this.CblAttributes.SelectedIndexChanged += new EventHandler(this.CblAttributes_SelectedIndexChanged);
+      this.CblAttributes.SelectedValueChanged += new EventHandler(this.CblAttributes_SelectedValueChanged);
+      this.label5.Anchor = AnchorStyles.None;
+      this.label5.AutoSize = true;
+      this.label5.Font = new Font("Tahoma", 8f);
+      this.label5.Location = new Point(652, 18);
+      this.label5.Name = "label5";
+      this.label5.Size = new Size(83, 13);
+      this.label5.TabIndex = 10;
+      this.label5.Text = "اختيار المواصفات";
+      this.label5.TextAlign = ContentAlignment.MiddleLeft;
+      this.gbUoM.Anchor = AnchorStyles.None;
+      this.gbUoM.Controls.Add((Control) this.rdbtnWeight);
+      this.gbUoM.Controls.Add((Control) this.rdbtnPiecesNo);
+      this.gbUoM.Controls.Add((Control) this.comBoxProductLineUoM);
+      this.gbUoM.Controls.Add((Control) this.txtProductLineUoM);
+      this.gbUoM.Font = new Font("Tahoma", 8.25f);
+      this.gbUoM.Location = new Point(299, 218);
+      this.gbUoM.Name = "gbUoM";
+      this.gbUoM.Size = new Size(439, 49);
+      this.gbUoM.TabIndex = 23;
+      this.gbUoM.TabStop = false;
+      this.gbUoM.Text = "وحدة القياس المنتج( يجب اختيار الوزن أو عدد الوحدات)";
+      this.rdbtnWeight.AutoSize = true;
+      this.rdbtnWeight.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.rdbtnWeight.Location = new Point(43, 11);
+      this.rdbtnWeight.Name = "rdbtnWeight";
+      this.rdbtnWeight.Size = new Size(47, 17);
+      this.rdbtnWeight.TabIndex = 27;
+      this.rdbtnWeight.TabStop = true;
+      this.rdbtnWeight.Text = "الوزن";
+      this.rdbtnWeight.UseVisualStyleBackColor = true;
+      this.rdbtnWeight.CheckedChanged += new EventHandler(this.rdbtnPLUOM_CheckedChanged);
+      this.rdbtnPiecesNo.AutoSize = true;
+      this.rdbtnPiecesNo.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.rdbtnPiecesNo.Location = new Point(8, 28);
+      this.rdbtnPiecesNo.Name = "rdbtnPiecesNo";
+      this.rdbtnPiecesNo.Size = new Size(82, 17);
+      this.rdbtnPiecesNo.TabIndex = 28;
+      this.rdbtnPiecesNo.TabStop = true;
+      this.rdbtnPiecesNo.Text = "عدد الوحدات";
+      this.rdbtnPiecesNo.UseVisualStyleBackColor = true;
+      this.rdbtnPiecesNo.CheckedChanged += new EventHandler(this.rdbtnPLUOM_CheckedChanged);
+      this.comBoxProductLineUoM.Enabled = false;
+      this.comBoxProductLineUoM.FormattingEnabled = true;
+      this.comBoxProductLineUoM.Location = new Point(98, 17);
+      this.comBoxProductLineUoM.Name = "comBoxProductLineUoM";
+      this.comBoxProductLineUoM.Size = new Size(161, 21);
+      this.comBoxProductLineUoM.TabIndex = 4;
+      this.txtProductLineUoM.Location = new Point(272, 17);
+      this.txtProductLineUoM.MaxLength = 120;
+      this.txtProductLineUoM.Name = "txtProductLineUoM";
+      this.txtProductLineUoM.ReadOnly = true;
+      this.txtProductLineUoM.Size = new Size(155, 21);
+      this.txtProductLineUoM.TabIndex = 3;
+      this.txtProductLineUoM.KeyPress += new KeyPressEventHandler(this.txtProductLineMoU_KeyPress);
+      this.TxtCellContent.Anchor = AnchorStyles.None;
+      this.TxtCellContent.CausesValidation = false;
+      this.TxtCellContent.Location = new Point(-18, 638);
+      this.TxtCellContent.Name = "TxtCellContent";
+      this.TxtCellContent.Size = new Size(242, 20);
+      this.TxtCellContent.TabIndex = 2;
+      this.TxtCellContent.Visible = false;
+      this.TxtCellContent.TextChanged += new EventHandler(this.TxtCellContent_TextChanged);
+      this.TxtCellContent.KeyPress += new KeyPressEventHandler(this.TxtCellContent_KeyPress);
+      this.txtboxCurrentCellOldValueAR.Location = new Point(93, 536);
+      this.txtboxCurrentCellOldValueAR.Name = "txtboxCurrentCellOldValueAR";
+      this.txtboxCurrentCellOldValueAR.ReadOnly = true;
+      this.txtboxCurrentCellOldValueAR.Size = new Size(21, 20);
+      this.txtboxCurrentCellOldValueAR.TabIndex = 28;
+      this.txtboxCurrentCellOldValueAR.Visible = false;
+      this.gbSearchKeyWordsForProductLine.AccessibleRole = AccessibleRole.TitleBar;
+      this.gbSearchKeyWordsForProductLine.Anchor = AnchorStyles.Right;
+      this.gbSearchKeyWordsForProductLine.Controls.Add((Control) this.lblProductLineEnSearch);
+      this.gbSearchKeyWordsForProductLine.Controls.Add((Control) this.lblProductLineArSearch);
+      this.gbSearchKeyWordsForProductLine.Controls.Add((Control) this.txt_word_sug_en);
+      this.gbSearchKeyWordsForProductLine.Controls.Add((Control) this.txt_word_sug_ar);
+      this.gbSearchKeyWordsForProductLine.Controls.Add((Control) this.btn_refresh_productline);
+      this.gbSearchKeyWordsForProductLine.Controls.Add((Control) this.btn_del_prod);
+      this.gbSearchKeyWordsForProductLine.Font = new Font("Tahoma", 8.25f);
+      this.gbSearchKeyWordsForProductLine.Location = new Point(799, 441);
+      this.gbSearchKeyWordsForProductLine.Name = "gbSearchKeyWordsForProductLine";
+      this.gbSearchKeyWordsForProductLine.Size = new Size(372, 85);
+      this.gbSearchKeyWordsForProductLine.TabIndex = 23;
+      this.gbSearchKeyWordsForProductLine.TabStop = false;
+      this.gbSearchKeyWordsForProductLine.Text = "كلمات البحث للشركات والمنتجات";
+      this.lblProductLineEnSearch.Anchor = AnchorStyles.Right;
+      this.lblProductLineEnSearch.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.lblProductLineEnSearch.Location = new Point(269, 52);
+      this.lblProductLineEnSearch.Name = "lblProductLineEnSearch";
+      this.lblProductLineEnSearch.Size = new Size(94, 19);
+      this.lblProductLineEnSearch.TabIndex = 17;
+      this.lblProductLineEnSearch.Text = "الكلمة بالإنجليزي";
+      this.lblProductLineArSearch.Anchor = AnchorStyles.Right;
+      this.lblProductLineArSearch.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
+      this.lblProductLineArSearch.Location = new Point(287, 21);
+      this.lblProductLineArSearch.Name = "lblProductLineArSearch";
+      this.lblProductLineArSearch.Size = new Size(76, 19);
+      this.lblProductLineArSearch.TabIndex = 17;
+      this.lblProductLineArSearch.Text = "الكلمة بالعربي";
+      this.txt_word_sug_en.Location = new Point(4, 54);
+      this.txt_word_sug_en.Name = "txt_word_sug_en";
+      this.txt_word_sug_en.Size = new Size(248, 21);
+      this.txt_word_sug_en.TabIndex = 3;
+      this.txt_word_sug_ar.Location = new Point(4, 21);
+      this.txt_word_sug_ar.Name = "txt_word_sug_ar";
+      this.txt_word_sug_ar.Size = new Size(248, 21);
+      this.txt_word_sug_ar.TabIndex = 2;
+      this.btn_addbrandimage.Anchor = AnchorStyles.Right;
+      this.btn_addbrandimage.ImageIndex = 4;
+      this.btn_addbrandimage.ImageList = this.imageList3;
+      this.btn_addbrandimage.Location = new Point(148, 199);
+      this.btn_addbrandimage.Name = "btn_addbrandimage";
+      this.btn_addbrandimage.Size = new Size(35, 30);
+      this.btn_addbrandimage.TabIndex = 33;
+      this.toolTip1.SetToolTip((Control) this.btn_addbrandimage, "بحث في قيم المواصفات");
+      this.btn_addbrandimage.UseVisualStyleBackColor = true;
+      this.btn_addbrandimage.Click += new EventHandler(this.btn_addbrandimage_Click);
+      this.btnSeachProductAttributeValues.Anchor = AnchorStyles.Right;
+      this.btnSeachProductAttributeValues.ImageKey = "find24.ico";
+      this.btnSeachProductAttributeValues.ImageList = this.imageList1;
+      this.btnSeachProductAttributeValues.Location = new Point(187, 199);
+      this.btnSeachProductAttributeValues.Name = "btnSeachProductAttributeValues";
+      this.btnSeachProductAttributeValues.Size = new Size(35, 30);
+      this.btnSeachProductAttributeValues.TabIndex = 32;
+      this.toolTip1.SetToolTip((Control) this.btnSeachProductAttributeValues, "بحث في قيم المواصفات");
+      this.btnSeachProductAttributeValues.UseVisualStyleBackColor = true;
+      this.btnSeachProductAttributeValues.Click += new EventHandler(this.btnSeachProductAttributeValues_Click);
+      this.btnAdd.Anchor = AnchorStyles.Right;
+      this.btnAdd.ImageIndex = 13;
+      this.btnAdd.ImageList = this.imageList1;
+      this.btnAdd.Location = new Point(319, 198);
+      this.btnAdd.Name = "btnAdd";
+      this.btnAdd.Size = new Size(35, 30);
+      this.btnAdd.TabIndex = 2;
+      this.toolTip1.SetToolTip((Control) this.btnAdd, "شركة/منتج جديد");
+      this.btnAdd.UseVisualStyleBackColor = true;
+      this.btnAdd.Click += new EventHandler(this.BtnAdd_Click);
+      this.btnRefresh3TreeViews.Anchor = AnchorStyles.Right;
+      this.btnRefresh3TreeViews.ImageIndex = 0;
+      this.btnRefresh3TreeViews.ImageList = this.imageListIcons;
+      this.btnRefresh3TreeViews.Location = new Point(273, 198);
+      this.btnRefresh3TreeViews.Name = "btnRefresh3TreeViews";
+      this.btnRefresh3TreeViews.Size = new Size(35, 30);
+      this.btnRefresh3TreeViews.TabIndex = 5;
+      this.toolTip1.SetToolTip((Control) this.btnRefresh3TreeViews, "تحديث القوائم من قاعدة البيانات");
+      this.btnRefresh3TreeViews.UseVisualStyleBackColor = true;
+      this.btnRefresh3TreeViews.Click += new EventHandler(this.btnRefresh3TreeViews_Click);
+      this.btnCleareTreeViewProductLine.Anchor = AnchorStyles.Right;
+      this.btnCleareTreeViewProductLine.ImageIndex = 17;
+      this.btnCleareTreeViewProductLine.ImageList = this.imageList1;
+      this.btnCleareTreeViewProductLine.Location = new Point(228, 198);
+      this.btnCleareTreeViewProductLine.Name = "btnCleareTreeViewProductLine";
+      this.btnCleareTreeViewProductLine.Size = new Size(35, 30);
+      this.btnCleareTreeViewProductLine.TabIndex = 16;
+      this.toolTip1.SetToolTip((Control) this.btnCleareTreeViewProductLine, "تفريغ جميع الحقول");
+      this.btnCleareTreeViewProductLine.UseVisualStyleBackColor = true;
+      this.btnCleareTreeViewProductLine.Click += new EventHandler(this.btnCleareTreeViewProductLine_Click);
+      this.btnPrv.Anchor = AnchorStyles.Right;
+      this.btnPrv.ImageIndex = 1;
+      this.btnPrv.ImageList = this.imageList1;
+      this.btnPrv.Location = new Point(60, 21);
+      this.btnPrv.Margin = new Padding(3, 2, 3, 2);
+      this.btnPrv.Name = "btnPrv";
+      this.btnPrv.Size = new Size(52, 21);
+      this.btnPrv.TabIndex = 22;
+      this.toolTip1.SetToolTip((Control) this.btnPrv, "السابق");
+      this.btnPrv.UseVisualStyleBackColor = true;
+      this.btnPrv.Click += new EventHandler(this.btnPrv_Click);
+      this.btnNext.Anchor = AnchorStyles.Right;
+      this.btnNext.ImageIndex = 2;
+      this.btnNext.ImageList = this.imageList1;
+      this.btnNext.Location = new Point(8, 21);
+      this.btnNext.Margin = new Padding(3, 2, 3, 2);
+      this.btnNext.Name = "btnNext";
+      this.btnNext.Size = new Size(49, 21);
+      this.btnNext.TabIndex = 21;
+      this.toolTip1.SetToolTip((Control) this.btnNext, "التالي");
+      this.btnNext.UseVisualStyleBackColor = true;
+      this.btnNext.Click += new EventHandler(this.btnNext_Click);
+      this.btnInfoProductLine.ImageKey = "Toolbar - Info.ico";
+      this.btnInfoProductLine.ImageList = this.imageList2;
+      this.btnInfoProductLine.Location = new Point(43, -14);
+      this.btnInfoProductLine.Name = "btnInfoProductLine";
+      this.btnInfoProductLine.Size = new Size(40, 40);
+      this.btnInfoProductLine.TabIndex = 31;
+      this.toolTip1.SetToolTip((Control) this.btnInfoProductLine, "معلومات عن هذه الشاشة");
+      this.btnInfoProductLine.UseVisualStyleBackColor = true;
+      this.btnInfoProductLine.Click += new EventHandler(this.btnInfoProductLine_Click);
+      this.btn_addproduct.Anchor = AnchorStyles.None;
+      this.btn_addproduct.ImageKey = "ItemType.ico";
+      this.btn_addproduct.ImageList = this.imageListIcons;
+      this.btn_addproduct.Location = new Point(944, 527);
+      this.btn_addproduct.Name = "btn_addproduct";
+      this.btn_addproduct.Size = new Size(40, 40);
+      this.btn_addproduct.TabIndex = 24;
+      this.toolTip1.SetToolTip((Control) this.btn_addproduct, "إضافة منتج جديد");
+      this.btn_addproduct.UseVisualStyleBackColor = true;
+      this.btn_addproduct.Click += new EventHandler(this.btn_addproduct_Click);
+      this.btnShowProductLineLogs.Anchor = AnchorStyles.Right;
+      this.btnShowProductLineLogs.ImageKey = "logs32.ico";
+      this.btnShowProductLineLogs.ImageList = this.imageList2;
+      this.btnShowProductLineLogs.Location = new Point(897, 527);
+      this.btnShowProductLineLogs.Name = "btnShowProductLineLogs";
+      this.btnShowProductLineLogs.Size = new Size(40, 40);
+      this.btnShowProductLineLogs.TabIndex = 24;
+      this.toolTip1.SetToolTip((Control) this.btnShowProductLineLogs, "عرض التغييرات");
+      this.btnShowProductLineLogs.UseVisualStyleBackColor = true;
+      this.btnShowProductLineLogs.Click += new EventHandler(this.ShowProductLineLogs_Click);
+      this.btnDlt.Anchor = AnchorStyles.Right;
+      this.btnDlt.ImageKey = "delete32.ico";
+      this.btnDlt.ImageList = this.imageList2;
+      this.btnDlt.Location = new Point(850, 527);
+      this.btnDlt.Name = "btnDlt";
+      this.btnDlt.Size = new Size(40, 40);
+      this.btnDlt.TabIndex = 4;
+      this.toolTip1.SetToolTip((Control) this.btnDlt, "حذف");
+      this.btnDlt.UseVisualStyleBackColor = true;
+      this.btnDlt.Click += new EventHandler(this.BtnDlt_Click);
+      this.BtnSaveAttributes.Anchor = AnchorStyles.Right;
+      this.BtnSaveAttributes.ImageKey = "Save32.ico";
+      this.BtnSaveAttributes.ImageList = this.imageList2;
+      this.BtnSaveAttributes.Location = new Point(803, 527);
+      this.BtnSaveAttributes.Name = "BtnSaveAttributes";
+      this.BtnSaveAttributes.Size = new Size(40, 40);
+      this.BtnSaveAttributes.TabIndex = 7;
+      this.toolTip1.SetToolTip((Control) this.BtnSaveAttributes, "حفظ الانواع والمواصفات");
+      this.BtnSaveAttributes.UseVisualStyleBackColor = true;
+      this.BtnSaveAttributes.Click += new EventHandler(this.ButtonSaveAttributes_Click);
+      this.btnCancel.ImageKey = "table_delete.ico";
+      this.btnCancel.ImageList = this.imageList2;
+      this.btnCancel.Location = new Point(3, 185);
+      this.btnCancel.Margin = new Padding(3, 2, 3, 2);
+      this.btnCancel.Name = "btnCancel";
+      this.btnCancel.Size = new Size(35, 35);
+      this.btnCancel.TabIndex = 20;
+      this.toolTip1.SetToolTip((Control) this.btnCancel, "الغاء أنواع السلع 2");
+      this.btnCancel.UseVisualStyleBackColor = true;
+      this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
+      this.btn_refresh.ImageIndex = 0;
+      this.btn_refresh.ImageList = this.imageListIcons;
+      this.btn_refresh.Location = new Point(6, 11);
+      this.btn_refresh.Name = "btn_refresh";
+      this.btn_refresh.Size = new Size(35, 30);
+      this.btn_refresh.TabIndex = 5;
+      this.toolTip1.SetToolTip((Control) this.btn_refresh, "تحديث");
+      this.btn_refresh.UseVisualStyleBackColor = true;
+      this.btn_refresh.Visible = false;
+      this.btn_refresh.Click += new EventHandler(this.refresh_itemtype_Click_1);
+      this.btn_del_word.ImageKey = "delete24.ico";
+      this.btn_del_word.ImageList = this.imageList1;
+      this.btn_del_word.Location = new Point(6, 44);
+      this.btn_del_word.Name = "btn_del_word";
+      this.btn_del_word.Size = new Size(35, 30);
+      this.btn_del_word.TabIndex = 6;
+      this.toolTip1.SetToolTip((Control) this.btn_del_word, "حذف");
+      this.btn_del_word.UseVisualStyleBackColor = true;
+      this.btn_del_word.Visible = false;
+      this.btn_del_word.Click += new EventHandler(this.btn_del_word_Click);
+      this.btnEditValue.ImageIndex = 11;
+      this.btnEditValue.ImageList = this.imageList1;
+      this.btnEditValue.Location = new Point(62, 234);
+      this.btnEditValue.Name = "btnEditValue";
+      this.btnEditValue.Size = new Size(35, 35);
+      this.btnEditValue.TabIndex = 26;
+      this.toolTip1.SetToolTip((Control) this.btnEditValue, "فتح الخليه لتعديل قيمة المواصفه");
+      this.btnEditValue.UseVisualStyleBackColor = true;
+      this.btnEditValue.Click += new EventHandler(this.btnEditValue_Click);
+      this.btnDeleteValue.ImageKey = "delete24.ico";
+      this.btnDeleteValue.ImageList = this.imageList1;
+      this.btnDeleteValue.Location = new Point(13, 234);
+      this.btnDeleteValue.Name = "btnDeleteValue";
+      this.btnDeleteValue.Size = new Size(35, 35);
+      this.btnDeleteValue.TabIndex = 25;
+      this.toolTip1.SetToolTip((Control) this.btnDeleteValue, "مسح قيمة المواصفه");
+      this.btnDeleteValue.UseVisualStyleBackColor = true;
+      this.btnDeleteValue.Click += new EventHandler(this.btnDeleteValue_Click);
+      this.BtnSaveCell.Anchor = AnchorStyles.None;
+      this.BtnSaveCell.CausesValidation = false;
+      this.BtnSaveCell.ImageIndex = 4;
+      this.BtnSaveCell.ImageList = this.imageListIcons;
+      this.BtnSaveCell.Location = new Point(-70, 631);
+      this.BtnSaveCell.Name = "BtnSaveCell";
+      this.BtnSaveCell.Size = new Size(35, 30);
+      this.BtnSaveCell.TabIndex = 3;
+      this.toolTip1.SetToolTip((Control) this.BtnSaveCell, "حفظ تعديل خلية");
+      this.BtnSaveCell.UseVisualStyleBackColor = true;
+      this.BtnSaveCell.Visible = false;
+      this.BtnSaveCell.Click += new EventHandler(this.BtnSaveCell_Click);
+      this.btnAddValue.ImageIndex = 13;
+      this.btnAddValue.ImageList = this.imageList1;
+      this.btnAddValue.Location = new Point(89, 534);
+      this.btnAddValue.Name = "btnAddValue";
+      this.btnAddValue.Size = new Size(30, 30);
+      this.btnAddValue.TabIndex = 27;
+      this.toolTip1.SetToolTip((Control) this.btnAddValue, "اضافة قيمة جديدة");
+      this.btnAddValue.UseVisualStyleBackColor = true;
+      this.btnAddValue.Visible = false;
+      this.btn_refresh_productline.ImageIndex = 0;
+      this.btn_refresh_productline.ImageList = this.imageListIcons;
+      this.btn_refresh_productline.Location = new Point(7, 15);
+      this.btn_refresh_productline.Name = "btn_refresh_productline";
+      this.btn_refresh_productline.Size = new Size(35, 30);
+      this.btn_refresh_productline.TabIndex = 5;
+      this.toolTip1.SetToolTip((Control) this.btn_refresh_productline, "تحديث");
+      this.btn_refresh_productline.UseVisualStyleBackColor = true;
+      this.btn_refresh_productline.Visible = false;
+      this.btn_refresh_productline.Click += new EventHandler(this.btn_refresh_productline_Click);
+      this.btn_del_prod.ImageKey = "delete24.ico";
+      this.btn_del_prod.ImageList = this.imageList1;
+      this.btn_del_prod.Location = new Point(7, 50);
+      this.btn_del_prod.Name = "btn_del_prod";
+      this.btn_del_prod.Size = new Size(35, 30);
+      this.btn_del_prod.TabIndex = 4;
+      this.toolTip1.SetToolTip((Control) this.btn_del_prod, "حذف");
+      this.btn_del_prod.UseVisualStyleBackColor = true;
+      this.btn_del_prod.Visible = false;
+      this.btn_del_prod.Click += new EventHandler(this.btn_del_prod_Click);
+      this.AutoScaleMode = AutoScaleMode.None;
+      this.AutoScroll = true;
+      this.BackColor = SystemColors.HighlightText;
+      this.ClientSize = new Size(1297, 597);
+      this.ControlBox = false;
+      this.Controls.Add((Control) this.pnlHost);
+      this.FormBorderStyle = FormBorderStyle.None;
+      this.Icon = (Icon) componentResourceManager.GetObject("$this.Icon");
+      this.KeyPreview = true;
+      this.MaximizeBox = false;
+      this.MinimizeBox = false;
+      this.Name = nameof (FormProductLines);
+      this.RightToLeft = RightToLeft.Yes;
+      this.RightToLeftLayout = true;
+      this.ShowInTaskbar = false;
+      this.Text = "خطوط الانتاج";
+      this.Load += new EventHandler(this.FormProductLines_Load);
+      this.KeyDown += new KeyEventHandler(this.FormProductLines_KeyDown);
+      this.pnlHost.ResumeLayout(false);
+      this.gbProductLineBasicInfo.ResumeLayout(false);
+      this.gbProductLineBasicInfo.PerformLayout();
+      this.gbProductLineArandEnName.ResumeLayout(false);
+      this.gbProductLineArandEnName.PerformLayout();
+      this.gbProductLineName.ResumeLayout(false);
+      this.gbProductLineName.PerformLayout();
+      this.pnlProductLineDetails.ResumeLayout(false);
+      this.pnlProductLineDetails.PerformLayout();
+      this.gbInfoItemType2.ResumeLayout(false);
+      this.gbInfoItemType2.PerformLayout();
+      this.gbSearchKeywordItemType2.ResumeLayout(false);
+      this.gbSearchKeywordItemType2.PerformLayout();
+      this.gbInfoItemType1.ResumeLayout(false);
+      this.gbInfoItemType1.PerformLayout();
+      this.gbSearchKeywordItemType1.ResumeLayout(false);
+      this.gbSearchKeywordItemType1.PerformLayout();
+      this.gbAttributesAndValues.ResumeLayout(false);
+      this.gbAttributesAndValues.PerformLayout();
+      this.panel1.ResumeLayout(false);
+      this.panel1.PerformLayout();
+      ((ISupportInitialize) this.DgvAttributesValues).EndInit();
+      this.gbUoM.ResumeLayout(false);
+      this.gbUoM.PerformLayout();
+      this.gbSearchKeyWordsForProductLine.ResumeLayout(false);
+      this.gbSearchKeyWordsForProductLine.PerformLayout();
+      this.ResumeLayout(false);
     }
+  }
 }
