@@ -18,22 +18,22 @@ namespace Octopus.Classes
         private string insert_bim8(string sheetName, int market_id, DataTable ExcelsheetData, string path)
         {
             string Result = string.Empty;
-            int notchanged = 0, sheetProCount1 = 0, sheetProCount2 = 0, count = 1;
-            string m = "";
+            int addedProducts = 0, sheetProCount1 = 0, sheetProCount2 = 0, count = 1;
+            string column = "";
             int pricesChanged = 0;
             int source;
             CGlobal.sqlEngine.ReadDate("SELECT GETDATE()", out DateTime date);
 
             try
             {
-                System.IO.FileInfo f = new System.IO.FileInfo(path);
+                System.IO.FileInfo fileInfo = new System.IO.FileInfo(path);
 
                 #region حفظ الملف للمراقبة
                 source = 2;
 
 
                 //هل الملف تم سحبه سابقا
-                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{f.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
+                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                     $"and pfl_format = {source} and pfl_market_id = {market_id}", out ClsPull_file_logs clspullfile);
 
                 if (clspullfile != null)
@@ -80,24 +80,24 @@ namespace Octopus.Classes
                     {
                         pro.prf_id = ms.prf_id;
                         pro.prf_last_update_date = date;
-                        Result += UpdateOrAddProduct(ms, pro, ref count, ref sheetProCount2, ref notchanged); //update
+                        Result += UpdateOrAddProduct(ms, pro, ref count, ref sheetProCount2, ref addedProducts); //update
                     }
                     else
                     {
                         pro.prf_id = (int)CGlobal.GetNextId(Table_Names.product_for_files);
                         pro.prf_creation_date = date;
-                        Result += UpdateOrAddProduct(ms, pro, ref count, ref sheetProCount2, ref notchanged);//add
+                        Result += UpdateOrAddProduct(ms, pro, ref count, ref sheetProCount2, ref addedProducts);//add
 
                     }
 
                 }
                 DateTime pullEndDate = CGlobal.GetServerDateTime();
 
-                if (!LogPullingSheets(path, market_id, sheetProCount2 + notchanged, pricesChanged + notchanged, source, pullStartDate, pullEndDate))
+                if (!LogPullingSheets(path, market_id, sheetProCount2 + addedProducts, pricesChanged + addedProducts, source, pullStartDate, pullEndDate))
                 {
                     Result += "حدث خطأ اثناء حفظ بيانات الملف";
                 }
-                Result += $"تم سحب( {sheetProCount2 + notchanged} )" + "سلعة من ورقة عمل( " + sheetName + $" )\n   تم اضافة( {notchanged} ) سلعة" +
+                Result += $"تم سحب( {sheetProCount2 + addedProducts} )" + "سلعة من ورقة عمل( " + sheetName + $" )\n   تم اضافة( {addedProducts} ) سلعة" +
 
                     $"\n   تم تعديل( {sheetProCount2} ) سلعة ** منهم( {sheetProCount1} ) سلعة مربوطة" +
                     $"\nتم تعديل اسعار ({pricesChanged}) سلعة\n";
@@ -105,7 +105,7 @@ namespace Octopus.Classes
             catch (Exception ex)
             {
                 count++;
-                MessageBox.Show("Error in Row " + count.ToString() + "Column " + m);
+                MessageBox.Show("Error in Row " + count.ToString() + "Column " + column);
                 MessageBox.Show("حدث خطأ في الحفظ برجاء المحاولة مرة اخري");
                 ClsFenmevik.LogError(ex);
             }
@@ -115,8 +115,8 @@ namespace Octopus.Classes
         public string Insert_Cazyon12(string sheetName, int market_id, DataTable ExcelsheetData, string path)
         {
             string Result = string.Empty;
-            int notchanged = 0, sheetProCount1 = 0, sheetProCount2 = 0, count = 1;
-            string m = "";
+            int addedProducts = 0, sheetProCount1 = 0, sheetProCount2 = 0, count = 1;
+            string column = "";
             int pricesChanged = 0;
             int source;
             CGlobal.sqlEngine.ReadDate("SELECT GETDATE() ", out DateTime date);
@@ -124,12 +124,12 @@ namespace Octopus.Classes
             {
                 source = 3;
 
-                System.IO.FileInfo f = new System.IO.FileInfo(path);
+                System.IO.FileInfo fileInfo = new System.IO.FileInfo(path);
 
                 #region حفظ الملف للمراقبة
                 
                 //هل الملف تم سحبه سابقا
-                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{f.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
+                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                     $"and pfl_format = {source} and pfl_market_id = {market_id}", out ClsPull_file_logs clspullfile);
 
                 if (clspullfile != null)
@@ -188,22 +188,22 @@ namespace Octopus.Classes
                     {
                         pro.prf_id = ms.prf_id;
                         pro.prf_last_update_date = date;
-                        Result += UpdateOrAddProduct(ms, pro, ref count, ref sheetProCount2, ref notchanged); //update
+                        Result += UpdateOrAddProduct(ms, pro, ref count, ref sheetProCount2, ref addedProducts); //update
                     }
                     else
                     {
                         pro.prf_id = (int)CGlobal.GetNextId(Table_Names.product_for_files);
                         pro.prf_creation_date = date;
-                        Result += UpdateOrAddProduct(ms, pro, ref count, ref sheetProCount2, ref notchanged);//add
+                        Result += UpdateOrAddProduct(ms, pro, ref count, ref sheetProCount2, ref addedProducts);//add
 
                     }
                 }
                 DateTime pullEndDate = CGlobal.GetServerDateTime();
-                if (!LogPullingSheets(path, market_id, sheetProCount2 + notchanged, pricesChanged + notchanged, source, pullStartDate, pullEndDate))
+                if (!LogPullingSheets(path, market_id, sheetProCount2 + addedProducts, pricesChanged + addedProducts, source, pullStartDate, pullEndDate))
                 {
                     Result += "حدث خطأ اثناء حفظ بيانات الملف";
                 }
-                Result += $"تم سحب ( {sheetProCount2 + notchanged} )" + "سلعة من ورقة عمل ( " + sheetName + $" )\n   تم اضافة ( {notchanged} ) سلعة" +
+                Result += $"تم سحب ( {sheetProCount2 + addedProducts} )" + "سلعة من ورقة عمل ( " + sheetName + $" )\n   تم اضافة ( {addedProducts} ) سلعة" +
 
                     $"\n   تم تعديل ( {sheetProCount2} ) سلعة ** منهم  ( {sheetProCount1} ) سلعة مربوطة سابقا" +
                     $"\nتم تعديل اسعار ({pricesChanged}) سلعة\n";
@@ -211,7 +211,7 @@ namespace Octopus.Classes
             catch (Exception ex)
             {
                 count++;
-                MessageBox.Show("Error in Row " + count.ToString() + " Column " + m);
+                MessageBox.Show("Error in Row " + count.ToString() + " Column " + column);
                 MessageBox.Show("حدث خطأ في الحفظ برجاء المحاولة مرة اخري");
                 ClsFenmevik.LogError(ex);
             }
@@ -220,8 +220,8 @@ namespace Octopus.Classes
         public string Insert_Cazyon9(string sheetName, int market_id, DataTable ExcelsheetData, string path)
         {
             string Result = string.Empty;
-            int notchanged = 0, sheetProCount1 = 0, sheetProCount2 = 0, count = 1;
-            string m = "";
+            int addedProducts = 0, sheetProCount1 = 0, sheetProCount2 = 0, count = 1;
+            string column = "";
             int pricesChanged = 0;
             int source;
             CGlobal.sqlEngine.ReadDate("SELECT GETDATE() ", out DateTime date);
@@ -230,12 +230,12 @@ namespace Octopus.Classes
                 source = 1;
 
 
-                System.IO.FileInfo f = new System.IO.FileInfo(path);
+                System.IO.FileInfo fileInfo = new System.IO.FileInfo(path);
 
                 #region حفظ الملف للمراقبة
 
                 //هل الملف تم سحبه سابقا
-                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{f.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
+                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " +
                     $"and pfl_format = {source} and pfl_market_id = {market_id}", out ClsPull_file_logs clspullfile);
 
                 if (clspullfile != null)
@@ -298,29 +298,29 @@ namespace Octopus.Classes
                     {
                         pro.prf_id = ms.prf_id;
                         pro.prf_last_update_date = date;
-                        Result += UpdateOrAddProduct(ms, pro, ref count, ref sheetProCount2, ref notchanged); //update
+                        Result += UpdateOrAddProduct(ms, pro, ref count, ref sheetProCount2, ref addedProducts); //update
                     }
                     else
                     {
                         pro.prf_id = (int)CGlobal.GetNextId(Table_Names.product_for_files);
                         pro.prf_creation_date = date;
-                        Result += UpdateOrAddProduct(ms, pro, ref count, ref sheetProCount2, ref notchanged);//add
+                        Result += UpdateOrAddProduct(ms, pro, ref count, ref sheetProCount2, ref addedProducts);//add
 
                     }
                 }
                 DateTime pullEndDate = CGlobal.GetServerDateTime();
-                if (!LogPullingSheets(path, market_id, sheetProCount2 + notchanged, pricesChanged + notchanged, source, pullStartDate, pullEndDate))
+                if (!LogPullingSheets(path, market_id, sheetProCount2 + addedProducts, pricesChanged + addedProducts, source, pullStartDate, pullEndDate))
                 {
                     Result += "حدث خطأ اثناء حفظ بيانات الملف";
                 }
-                Result += $"تم سحب ( {sheetProCount2 + notchanged} )" + "سلعة من ورقة عمل ( " + sheetName + $" )\n   تم اضافة ( {notchanged} ) سلعة" +
+                Result += $"تم سحب ( {sheetProCount2 + addedProducts} )" + "سلعة من ورقة عمل ( " + sheetName + $" )\n   تم اضافة ( {addedProducts} ) سلعة" +
                     $"\n   تم تعديل ( {sheetProCount2} ) سلعة ** منهم  ( {sheetProCount1} ) سلعة مربوطة سابقا" +
                     $"\nتم تعديل اسعار ({pricesChanged}) سلعة\n";
             }
             catch (Exception ex)
             {
                 count++;
-                MessageBox.Show("Error in Row " + count.ToString() + " Column " + m);
+                MessageBox.Show("Error in Row " + count.ToString() + " Column " + column);
                 MessageBox.Show("حدث خطأ في الحفظ برجاء المحاولة مرة اخري");
                 ClsFenmevik.LogError(ex);
             }
@@ -386,7 +386,7 @@ namespace Octopus.Classes
             string Result = string.Empty;
             try
             {
-                int sheetProCount2 = 0, notchanged = 0, sheetProCount1 = 0, count = 0, pricesChanged = 0;
+                int sheetProCount2 = 0, addedProducts = 0, sheetProCount1 = 0, count = 0, pricesChanged = 0;
                 CellIndex current = new CellIndex() { Row = 3, Column = 3 };
                 CellIndex start = new CellIndex() { Row = 3, Column = 3 };
                 CellIndex end = new CellIndex() { Row = ExcelsheetData.Rows.Count, Column = 16 };
@@ -457,17 +457,17 @@ namespace Octopus.Classes
                             }
                             pro.prf_id = ms.prf_id;
                             pro.prf_last_update_date = date;
-                            Result += UpdateOrAddProduct(ms, pro, ref count, ref sheetProCount2, ref notchanged); //update
+                            Result += UpdateOrAddProduct(ms, pro, ref count, ref sheetProCount2, ref addedProducts); //update
                         }
                         else
                         {
                             pro.prf_id = (int)CGlobal.GetNextId(Table_Names.product_for_files);
                             pro.prf_creation_date = date;
-                            Result += UpdateOrAddProduct(null, pro, ref count, ref sheetProCount2, ref notchanged);//add
+                            Result += UpdateOrAddProduct(null, pro, ref count, ref sheetProCount2, ref addedProducts);//add
                         }
                     }
                 }
-                Result += $"تم سحب ( {notchanged + sheetProCount2} )" + "سلعة من ورقة عمل ( " + sheetName + $" )\n   تم اضافة ( {notchanged} ) سلعة" +
+                Result += $"تم سحب ( {addedProducts + sheetProCount2} )" + "سلعة من ورقة عمل ( " + sheetName + $" )\n   تم اضافة ( {addedProducts} ) سلعة" +
                     $"\n   تم تعديل ( {sheetProCount2} ) سلعة ** منهم  ( {sheetProCount1} ) سلعة مربوطة سابقا" +
                     $"\nتم تعديل اسعار ({pricesChanged}) سلعة\n";
             }
@@ -484,7 +484,7 @@ namespace Octopus.Classes
             string Result = string.Empty;
             try
             {
-                int sheetProCount2 = 0, notchanged = 0, sheetProCount1 = 0, pricesChanged = 0, count = 0;
+                int sheetProCount2 = 0, addedProducts = 0, sheetProCount1 = 0, pricesChanged = 0, count = 0;
                 int nameColumn = 1, sizeRow = 2, unitRow = 1, unitColumn = 3, marketColumn = 0;
                 CellIndex current = new CellIndex() { Row = 3, Column = 2 };
                 CellIndex start = new CellIndex() { Row = 3, Column = 2 };
@@ -560,17 +560,17 @@ namespace Octopus.Classes
                             }
                             pro.prf_id = ms.prf_id;
                             pro.prf_last_update_date = date;
-                            Result += UpdateOrAddProduct(ms, pro, ref count, ref sheetProCount2, ref notchanged); //update
+                            Result += UpdateOrAddProduct(ms, pro, ref count, ref sheetProCount2, ref addedProducts); //update
                         }
                         else
                         {
                             pro.prf_id = (int)CGlobal.GetNextId(Table_Names.product_for_files);
                             pro.prf_creation_date = date;
-                            Result += UpdateOrAddProduct(null, pro, ref count, ref sheetProCount2, ref notchanged);//add
+                            Result += UpdateOrAddProduct(null, pro, ref count, ref sheetProCount2, ref addedProducts);//add
                         }
                     }
                 }
-                Result += $"تم سحب ( {notchanged + sheetProCount2} )" + "سلعة من ورقة عمل ( " + sheetName + $" )\n   تم اضافة ( {notchanged} ) سلعة" +
+                Result += $"تم سحب ( {addedProducts + sheetProCount2} )" + "سلعة من ورقة عمل ( " + sheetName + $" )\n   تم اضافة ( {addedProducts} ) سلعة" +
                     $"\n   تم تعديل ( {sheetProCount2} ) سلعة ** منهم  ( {sheetProCount1} ) سلعة مربوطة سابقا" +
                     $"\nتم تعديل اسعار ({pricesChanged}) سلعة\n";
             }

@@ -31,7 +31,7 @@ namespace Octopus.Classes
             int updated_products = 0;
             int inserted_products = 0;
             int update_added_Products = 0;
-            string c = "";
+            string column = "";
             int priceChanges = 0;
             int format_pulling_type = 0;
 
@@ -236,7 +236,7 @@ namespace Octopus.Classes
                 // rolled back. The number shown is the saved count plus one, which is the row
                 // being processed only when no earlier row was skipped.
                 inserted_products += 1;
-                MessageBox.Show("Error in Row  = " + inserted_products.ToString() + " Column" + c);
+                MessageBox.Show("Error in Row  = " + inserted_products.ToString() + " Column" + column);
                 MessageBox.Show("حدث خطأ اثناء الحفظ برجاء المحاولة مرة اخري");
                 ClsFenmevik.LogError(ex);
             }
@@ -395,7 +395,7 @@ namespace Octopus.Classes
             int updated_products = 0;
             int inserted_products = 0;
             int update_added_Products = 0;
-            string c = "";
+            string column = "";
             int priceChanges = 0;
             int format_pulling_type = 0;
 
@@ -524,7 +524,7 @@ namespace Octopus.Classes
             catch (Exception ex)
             {
                 inserted_products += 1;
-                MessageBox.Show("Error in Row " + inserted_products.ToString() + " Column " + c);
+                MessageBox.Show("Error in Row " + inserted_products.ToString() + " Column " + column);
                 MessageBox.Show("حدث خطأ اثناء الحفظ برجاء المحاولة مرة اخري");
                 ClsFenmevik.LogError(ex);
             }
@@ -544,7 +544,7 @@ namespace Octopus.Classes
             int updated_products = 0;
             int inserted_products = 0;
             int update_added_Products = 0;
-            string c = "";
+            string column = "";
             int priceChanges = 0;
             int format_pulling_type = 0;
 
@@ -690,7 +690,7 @@ namespace Octopus.Classes
             {
                 inserted_products += 1;
 
-                MessageBox.Show("Error in Row  = " + inserted_products.ToString() + " Column" + c);
+                MessageBox.Show("Error in Row  = " + inserted_products.ToString() + " Column" + column);
                 MessageBox.Show("حدث خطأ اثناء الحفظ برجاء المحاولة مرة اخري");
                 ClsFenmevik.LogError(ex);
             }
@@ -711,7 +711,7 @@ namespace Octopus.Classes
             // i starts at 1 and is passed as Count below, so it ends at 1 plus the number of saved
             // products. The i + 1 in the error text is therefore the saved count plus two.
             int i = 1;
-            string c = "";
+            string column = "";
             int priceChanges = 0;
             int format_pulling_type = 0;
 

@@ -170,14 +170,14 @@ namespace Octopus.Classes
                 ArrayList db_products = new ArrayList();
                 DataColumn itemdescription_column = ExcelsheetData.Columns["AR_Description"];
                 DataColumn item_col = ExcelsheetData.Columns["item"];
-                DataColumn ExtDisposition_col = ExcelsheetData.Columns["Ext'd Description"];
+                DataColumn ExtDescription_col = ExcelsheetData.Columns["Ext'd Description"];
                 DataColumn linecode = ExcelsheetData.Columns["Linecode"];
                 // The order of these tests matters. A sheet with AR_Description is format 1 even
                 // if it also has item and Ext'd Description columns.
                 if (itemdescription_column != null) {
                     format = 1;
                 }
-                else if (ExtDisposition_col != null && item_col != null)
+                else if (ExtDescription_col != null && item_col != null)
                 {
                     format = 2;
                 }
@@ -212,7 +212,7 @@ namespace Octopus.Classes
                         product.prf_name_ar = ExcelsheetData.Rows[i]["AR_Description"].ToString();
                         product.prf_internalMarketProductID = ExcelsheetData.Rows[i]["Linecode"].ToString();
                     }
-                    else if (ExtDisposition_col != null && item_col != null)
+                    else if (ExtDescription_col != null && item_col != null)
                     {
                         product.prf_name_ar = ExcelsheetData.Rows[i]["Ext'd Description"].ToString();
                         product.prf_internalMarketProductID = ExcelsheetData.Rows[i]["item"].ToString();
@@ -442,9 +442,9 @@ namespace Octopus.Classes
 
                 ArrayList products = new ArrayList();
                 ArrayList db_products = new ArrayList();
-                DataColumn ExtDisposition = ExcelsheetData.Columns["Ext'd Description"];
+                DataColumn ExtDescription = ExcelsheetData.Columns["Ext'd Description"];
                 DataColumn itemdescription_column = ExcelsheetData.Columns["الصنف"];
-                if (ExtDisposition != null)
+                if (ExtDescription != null)
                     format = 2;
                 else if (itemdescription_column != null)
                     format = 3;
@@ -469,7 +469,7 @@ namespace Octopus.Classes
                 {
                     ClsProduct_for_files product = new ClsProduct_for_files();
                     ClsProduct_for_files existingProduct = new ClsProduct_for_files();
-                    if (ExtDisposition != null)
+                    if (ExtDescription != null)
                     {
                         product.prf_name_ar = ExcelsheetData_row["Ext'd Description"].ToString();
                         var itemlookup_col = ExcelsheetData.Columns["Item Lookup Code"];
@@ -503,7 +503,7 @@ namespace Octopus.Classes
                     foreach (DataColumn datacolumn in ExcelsheetData.Columns)
                     {
                         column = datacolumn.ColumnName;
-                        if(ExtDisposition != null)
+                        if(ExtDescription != null)
                             if (column == "Ext'd Description")
                                 product.prf_name_ar = ExcelsheetData_row["Ext'd Description"].ToString();
                         if (column == "Description")

@@ -15,7 +15,7 @@ namespace Octopus.Classes
             try
             {
                 int updateMount = 0, insertMount = 0;
-                int updateMount_take = 0, insertMount_take = 0, deference_take = 0;
+                int updateMount_take = 0, insertMount_take = 0, linked_take = 0;
 
                 ArrayList updateList = new ArrayList();
                 ArrayList insertList = new ArrayList();
@@ -92,7 +92,7 @@ namespace Octopus.Classes
                                 if (oldProduct != null && oldProduct.prf_product_sys_id != null)
                                 {
                                     tem_pro.prf_product_sys_id = oldProduct.prf_product_sys_id;
-                                    deference_take++;
+                                    linked_take++;
                                 }
 
                                 if (oldProduct != null)
@@ -120,7 +120,7 @@ namespace Octopus.Classes
                     }
                 }
                 result += (string.Format("تم سحب ( {0} )", insertMount_take + updateMount_take)) + "سلعة من ورقة عمل ( " + sheetName + " )"
-                            + (string.Format("\n   تم اضافة ( {0} ) سلعة", insertMount_take)) + (string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", updateMount_take, deference_take))
+                            + (string.Format("\n   تم اضافة ( {0} ) سلعة", insertMount_take)) + (string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", updateMount_take, linked_take))
                             + (string.Format("\nتم تعديل اسعار ({0}) سلعة\n", insertMount));
 
             }
@@ -138,7 +138,7 @@ namespace Octopus.Classes
             int updateMount = 0, insertMount = 0;
             try
             {
-                int updateMount_take = 0, insertMount_take = 0, deference_take = 0;
+                int updateMount_take = 0, insertMount_take = 0, linked_take = 0;
 
                 ArrayList updateList = new ArrayList();
                 ArrayList insertList = new ArrayList();
@@ -282,7 +282,7 @@ namespace Octopus.Classes
                                 if (oldProduct != null && oldProduct.prf_product_sys_id != null)
                                 {
                                     tem_pro.prf_product_sys_id = oldProduct.prf_product_sys_id;
-                                    deference_take++;
+                                    linked_take++;
                                 }
                                 if (oldProduct != null)
                                 {
@@ -309,7 +309,7 @@ namespace Octopus.Classes
                     }
                 }
                 result += (string.Format("تم سحب ( {0} )", insertMount + updateMount_take)) + "سلعة من ورقة عمل ( " + sheetName + " )"
-                            + (string.Format("\n   تم اضافة ( {0} ) سلعة", insertMount)) + (string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", updateMount_take, deference_take))
+                            + (string.Format("\n   تم اضافة ( {0} ) سلعة", insertMount)) + (string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", updateMount_take, linked_take))
                             + (string.Format("\nتم تعديل اسعار ({0}) سلعة\n", insertMount_take));
             }
             catch (Exception ex)
@@ -327,7 +327,7 @@ namespace Octopus.Classes
             try
             {
                 int updateMount = 0, insertMount = 0;
-                int updateMount_take = 0, insertMount_take = 0, deference_take = 0;
+                int updateMount_take = 0, insertMount_take = 0, linked_take = 0;
 
                 ArrayList updateList = new ArrayList();
                 ArrayList insertList = new ArrayList();
@@ -404,7 +404,7 @@ namespace Octopus.Classes
                                 if (oldProduct != null && oldProduct.prf_product_sys_id != null)
                                 {
                                     tem_pro.prf_product_sys_id = oldProduct.prf_product_sys_id;
-                                    deference_take++;
+                                    linked_take++;
                                 }
 
 
@@ -433,7 +433,7 @@ namespace Octopus.Classes
                     }
                 }
                 result = result + (string.Format("تم سحب ( {0} )", insertMount_take + updateMount_take)) + "سلعة من ورقة عمل ( " + sheetName + " )"
-                            + (string.Format("\n   تم اضافة ( {0} ) سلعة", insertMount_take)) + (string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", updateMount_take, deference_take))
+                            + (string.Format("\n   تم اضافة ( {0} ) سلعة", insertMount_take)) + (string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", updateMount_take, linked_take))
                             + (string.Format("\nتم تعديل اسعار ({0}) سلعة \n", insertMount));
             }
             catch (Exception ex)
@@ -450,7 +450,7 @@ namespace Octopus.Classes
             try
             {
                 int updateMount = 0, insertMount = 0;
-                int updateMount_take = 0, insertMount_take = 0, deference_take = 0;
+                int updateMount_take = 0, insertMount_take = 0, linked_take = 0;
 
                 ArrayList updateList = new ArrayList();
                 ArrayList insertList = new ArrayList();
@@ -537,7 +537,7 @@ namespace Octopus.Classes
                                 if (oldProduct != null && oldProduct.prf_product_sys_id != null)
                                 {
                                     tem_pro.prf_product_sys_id = oldProduct.prf_product_sys_id;
-                                    deference_take++;
+                                    linked_take++;
                                 }
                                 if (oldProduct != null)
                                 {
@@ -564,7 +564,7 @@ namespace Octopus.Classes
                     }
                 }
                 result = result + (string.Format("تم سحب ( {0} )", updateMount_take + updateMount)) + "سلعة من ورقة عمل ( " + sheetName + " )"
-                            + (string.Format("\n   تم اضافة ( {0} ) سلعة", updateMount_take)) + (string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", updateMount, deference_take))
+                            + (string.Format("\n   تم اضافة ( {0} ) سلعة", updateMount_take)) + (string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", updateMount, linked_take))
                             + (string.Format("\nتم تعديل اسعار ({0}) سلعة\n", insertMount_take));
             }
             catch (Exception ex)
@@ -581,7 +581,7 @@ namespace Octopus.Classes
             try
             {
                 int updateMount = 0, insertMount = 0;
-                int updateMount_take = 0, insertMount_take = 0, deference_take = 0;
+                int updateMount_take = 0, insertMount_take = 0, linked_take = 0;
 
                 ArrayList updateList = new ArrayList();
                 ArrayList insertList = new ArrayList();
@@ -653,7 +653,7 @@ namespace Octopus.Classes
                                 if (oldProduct != null && oldProduct.prf_product_sys_id != null)
                                 {
                                     tem_pro.prf_product_sys_id = oldProduct.prf_product_sys_id;
-                                    deference_take++;
+                                    linked_take++;
                                 }
                                 if (oldProduct != null)
                                 {
@@ -680,7 +680,7 @@ namespace Octopus.Classes
                     }
                 }
                 result = result + (string.Format("تم سحب ( {0} )", updateMount_take + updateMount)) + "سلعة من ورقة عمل ( " + sheetName + " )"
-                            + (string.Format("\n   تم اضافة ( {0} ) سلعة", updateMount_take)) + (string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", updateMount, deference_take))
+                            + (string.Format("\n   تم اضافة ( {0} ) سلعة", updateMount_take)) + (string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", updateMount, linked_take))
                             + (string.Format("\nتم تعديل اسعار ({0}) سلعة\n", insertMount_take));
             }
             catch (Exception ex)

@@ -23,7 +23,7 @@ namespace Octopus.Classes
             string res = string.Empty;
             try
             {
-                int excelMarket_subItemCount = 0, market_new_InsertedProducts_count = 0, market_ExistProduct_updatedPrice_count = 0;
+                int excelMarket_subItemCount = 0, market_new_InsertedProducts_count = 0, market_linkedProducts_count = 0;
                 ArrayList market_oldDB_AllActiveproducts_currentMarket_CodingSystemIDs = new ArrayList();
                 ArrayList market_excelSheet_AllActiveproducts_currentMarket_CodingSystemIDs = new ArrayList();
 
@@ -31,7 +31,7 @@ namespace Octopus.Classes
                 CellIndex lastIndex = new CellIndex { Row = 3, Column = 3 };
                 CellIndex endIndex = new CellIndex { Row = ExcelsheetData.Rows.Count, Column = 10 };
 
-                int arabicProductName_Index = 2;
+                int marketName_RowIndex = 2;
                 int arPro_Name_EN_Index = 2;
                 int price_Index = 1;
                 int linkIndex = 3;
@@ -62,7 +62,7 @@ namespace Octopus.Classes
                                 prodact_onFaileSheet.prf_name_ar = prodact_onFaileSheet.prf_name_ar.Replace("'", "''");
 
 
-                                string marketName = ExcelsheetData.Rows[arabicProductName_Index].ItemArray.GetValue(startIndex.Column).ToString().Trim();
+                                string marketName = ExcelsheetData.Rows[marketName_RowIndex].ItemArray.GetValue(startIndex.Column).ToString().Trim();
                                 if (marketName == "هايبر وان  زايد")
                                 {
                                     marketName = "هايبر وان زايد";
@@ -81,7 +81,7 @@ namespace Octopus.Classes
                                 if (prodact_fromDB != null && prodact_fromDB.prf_product_sys_id.HasValue)
                                 {
                                     prodact_onFaileSheet.prf_product_sys_id = prodact_fromDB.prf_product_sys_id;
-                                    market_ExistProduct_updatedPrice_count++;
+                                    market_linkedProducts_count++;
                                 }
                                 if (prodact_fromDB != null)
                                 {
@@ -108,7 +108,7 @@ namespace Octopus.Classes
 
                 res += string.Format(@"تم سحب ( {0} )", excelMarket_subItemCount+ market_new_InsertedProducts_count) + @"سلعة من ورقة عمل ( " + sheetName
                                   + @" )" + string.Format("\n   تم اضافة ( {0} ) سلعة", market_new_InsertedProducts_count)
-                                  + string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", excelMarket_subItemCount, market_ExistProduct_updatedPrice_count)
+                                  + string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", excelMarket_subItemCount, market_linkedProducts_count)
                                   + string.Format("\nتم تعديل اسعار ({0}) سلعة\n", count_priceChange);
             }
             catch (Exception ex)
@@ -126,7 +126,7 @@ namespace Octopus.Classes
             string res = string.Empty;
             try
             {
-                int excelMarket_subItemCount = 0, market_new_InsertedProducts_count = 0, market_ExistProduct_updatedPrice_count = 0;
+                int excelMarket_subItemCount = 0, market_new_InsertedProducts_count = 0, market_linkedProducts_count = 0;
                 ArrayList market_oldDB_AllActiveproducts_currentMarket_CodingSystemIDs = new ArrayList();
                 ArrayList market_excelSheet_AllActiveproducts_currentMarket_CodingSystemIDs = new ArrayList();
 
@@ -134,7 +134,7 @@ namespace Octopus.Classes
                 CellIndex lastIndex = new CellIndex { Row = 3, Column = 3 };
                 CellIndex endIndex = new CellIndex { Row = ExcelsheetData.Rows.Count, Column = 10 };
 
-                int arabicProductName_Index = 2;
+                int marketName_RowIndex = 2;
                 int arPro_Name_EN_Index = 2;
                 int price_Index = 1;
                 int linkIndex = 3;
@@ -187,7 +187,7 @@ namespace Octopus.Classes
                                 if (prodact_fromDB != null && prodact_fromDB.prf_product_sys_id.HasValue)
                                 {
                                     prodact_onFaileSheet.prf_product_sys_id = prodact_fromDB.prf_product_sys_id;
-                                    market_ExistProduct_updatedPrice_count++;
+                                    market_linkedProducts_count++;
                                 }
                                 if (prodact_fromDB != null)
                                 {
@@ -214,7 +214,7 @@ namespace Octopus.Classes
 
                 res += string.Format(@"تم سحب ( {0} )", excelMarket_subItemCount + market_new_InsertedProducts_count) + @"سلعة من ورقة عمل ( " + sheetName
                                   + @" )" + string.Format("\n   تم اضافة ( {0} ) سلعة", market_new_InsertedProducts_count)
-                                  + string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", excelMarket_subItemCount, market_ExistProduct_updatedPrice_count)
+                                  + string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", excelMarket_subItemCount, market_linkedProducts_count)
                                   + string.Format("\nتم تعديل اسعار ({0}) سلعة\n", priceChange_count);
             }
             catch (Exception ex)
@@ -232,7 +232,7 @@ namespace Octopus.Classes
             string res = string.Empty;
             try
             {
-                int excelMarket_subItemCount = 0, market_new_InsertedProducts_count = 0, market_ExistProduct_updatedPrice_count = 0;
+                int excelMarket_subItemCount = 0, market_new_InsertedProducts_count = 0, market_linkedProducts_count = 0;
                 int count_priceChange = 0;
                 ArrayList market_oldDB_AllActiveproducts_currentMarket_CodingSystemIDs = new ArrayList();
                 ArrayList market_excelSheet_AllActiveproducts_currentMarket_CodingSystemIDs = new ArrayList();
@@ -241,7 +241,7 @@ namespace Octopus.Classes
                 CellIndex lastIndex = new CellIndex { Row = 3, Column = 4 };
                 CellIndex endIndex = new CellIndex { Row = ExcelsheetData.Rows.Count, Column = 16 };
 
-                int arabicProductName_Index = 2;
+                int marketName_RowIndex = 2;
                 int arPro_Name_EN_Index = 2;
                 int price_Index = 1;
                 int linkIndex = 3;
@@ -275,7 +275,7 @@ namespace Octopus.Classes
                                                                                        ExcelsheetData.Rows[startIndex.Row].ItemArray.GetValue(3).ToString().Trim();
                                 prodact_onFaileSheet.prf_name_ar = ClsGlobal.toDbString(prodact_onFaileSheet.prf_name_ar);
                                 //get market name from index 2
-                                string marketName = ExcelsheetData.Rows[arabicProductName_Index].ItemArray.GetValue(startIndex.Column).ToString().Trim();
+                                string marketName = ExcelsheetData.Rows[marketName_RowIndex].ItemArray.GetValue(startIndex.Column).ToString().Trim();
                                 if (marketName == "هايبر وان  زايد")
                                 {
                                     marketName = "هايبر وان زايد";
@@ -295,7 +295,7 @@ namespace Octopus.Classes
                                 if (prodact_fromDB != null && prodact_fromDB.prf_product_sys_id.HasValue)
                                 {
                                     prodact_onFaileSheet.prf_product_sys_id = prodact_fromDB.prf_product_sys_id;
-                                    market_ExistProduct_updatedPrice_count++;
+                                    market_linkedProducts_count++;
                                 }
                                 if (prodact_fromDB != null)
                                 {
@@ -322,7 +322,7 @@ namespace Octopus.Classes
 
                 res += string.Format(@"تم سحب ( {0} )", excelMarket_subItemCount + market_new_InsertedProducts_count) + @"سلعة من ورقة عمل ( " + sheetName
                                   + @" )" + string.Format("\n   تم اضافة ( {0} ) سلعة", market_new_InsertedProducts_count)
-                                  + string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", excelMarket_subItemCount, market_ExistProduct_updatedPrice_count)
+                                  + string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", excelMarket_subItemCount, market_linkedProducts_count)
                                   + string.Format("\nتم تعديل اسعار ({0}) سلعة\n", count_priceChange);
             }
             catch (Exception ex)
@@ -378,17 +378,17 @@ namespace Octopus.Classes
 
         #endregion
 
-        internal static void hk(string filename, ref DateTime discountstartdate,ref DateTime discountenddate)
+        internal static void GetStartDateAndEndDateForDiscount(string filename, ref DateTime discountstartdate,ref DateTime discountenddate)
         {
-            string[] sss = filename.Split(',');
-            DateTime _discountstartdate;
+            string[] fileNameParts = filename.Split(',');
+            DateTime parsedDate;
             List<DateTime> date_list = new List<DateTime>();
 
-            for (int i = 0; i < sss.Count(); i++)
+            for (int i = 0; i < fileNameParts.Count(); i++)
             {
-                if (DateTime.TryParse(sss[i].Trim(), out _discountstartdate))
+                if (DateTime.TryParse(fileNameParts[i].Trim(), out parsedDate))
                 {
-                    date_list.Add(_discountstartdate);
+                    date_list.Add(parsedDate);
                 }
             }
 
@@ -403,7 +403,7 @@ namespace Octopus.Classes
         /// </summary>
         private static void DatesForDiscountPriceType(string fileName, ref DateTime discountStartDate, ref DateTime discountEndDate)
         {
-            hk(fileName, ref discountStartDate, ref discountEndDate);
+            GetStartDateAndEndDateForDiscount(fileName, ref discountStartDate, ref discountEndDate);
         }
     }
 }

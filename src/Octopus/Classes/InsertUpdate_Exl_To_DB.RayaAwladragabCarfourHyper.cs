@@ -28,7 +28,7 @@ namespace Octopus.Classes
             int priceChanged = 0;
             int format = 0;
             CellIndex index = new CellIndex { Row = 3 };
-            string msg = "";
+            string column = "";
 
             try
             {
@@ -63,10 +63,10 @@ namespace Octopus.Classes
                     ClsProduct_for_files proObj = new ClsProduct_for_files();
                     ClsProduct_for_files dbObj = new ClsProduct_for_files();
 
-                    string ss = ExcelsheetData.Rows[r].ItemArray.GetValue(4).ToString();
+                    string priceText = ExcelsheetData.Rows[r].ItemArray.GetValue(4).ToString();
 
 
-                    string priceTobeConvert = ValidatePrice(ss);
+                    string priceTobeConvert = ValidatePrice(priceText);
                     decimal price;
                     decimal.TryParse(priceTobeConvert, out price);
                     if (price != decimal.Zero)
@@ -161,7 +161,7 @@ namespace Octopus.Classes
             int congregationAdd = 0;
             int rowNum = 1;
             int priceChanged = 0;
-            string msg = "";
+            string column = "";
             int format = 0;
             try
             {
@@ -207,10 +207,10 @@ namespace Octopus.Classes
                                       string.Format(" And prf_market_id = {0} AND ", market_id);
                     GetMarketProduct(null, whereCon, out dbObj);
 
-                    string ss = ExcelsheetData.Rows[r].ItemArray.GetValue(3).ToString();
+                    string priceText = ExcelsheetData.Rows[r].ItemArray.GetValue(3).ToString();
 
 
-                    string priceTobeConvert = ValidatePrice(ss);
+                    string priceTobeConvert = ValidatePrice(priceText);
 
                     decimal price;
                     if (decimal.TryParse(priceTobeConvert, out price))
@@ -393,9 +393,9 @@ namespace Octopus.Classes
                     GetMarketProduct(null, whereCon, out dbObj);
 
 
-                    string ss = ExcelsheetData.Rows[r].ItemArray.GetValue(1).ToString();
+                    string priceText = ExcelsheetData.Rows[r].ItemArray.GetValue(1).ToString();
 
-                    priceTobeConvert = ValidatePrice(ss);
+                    priceTobeConvert = ValidatePrice(priceText);
 
 
                     decimal price;
@@ -476,7 +476,7 @@ namespace Octopus.Classes
             int congregationUpdates = 0;
             int congregationAdd = 0;
             int rowNum = 1;
-            string msg = "";
+            string column = "";
             int priceChanged = 0;
             int format = 0;
             DateTime dtsys;
@@ -529,9 +529,9 @@ namespace Octopus.Classes
 
                     string priceTobeConvert;
 
-                    string ss = ClsGlobal.toDbString(ExcelsheetData.Rows[r].ItemArray.GetValue(7).ToString());
+                    string priceText = ClsGlobal.toDbString(ExcelsheetData.Rows[r].ItemArray.GetValue(7).ToString());
 
-                    priceTobeConvert = ValidatePrice(ss);
+                    priceTobeConvert = ValidatePrice(priceText);
                     decimal parsedPrice;
                     if (decimal.TryParse(priceTobeConvert, out parsedPrice))
                         proObj.prf_price = parsedPrice;
@@ -599,7 +599,7 @@ namespace Octopus.Classes
                 ClsFenmevik.LogError(ex);
 
                 rowNum++;
-                MessageBox.Show("Error in Row  " + rowNum.ToString() + " Column " + msg);
+                MessageBox.Show("Error in Row  " + rowNum.ToString() + " Column " + column);
                 MessageBox.Show("الرجاءادخال الملف  بالفورمات الصحيحة");
                 throw ex;
             }
@@ -618,7 +618,7 @@ namespace Octopus.Classes
             int congregationUpdates = 0;
             int congregationAdd = 0;
             int rowNum = 0;
-            string msg = "";
+            string column = "";
             int priceChanged = 0;
             int format = 0;
             DateTime dtsys;
@@ -746,7 +746,7 @@ namespace Octopus.Classes
             {
 
                 rowNum++;
-                MessageBox.Show("Error in Row " + rowNum.ToString() + " Column " + msg);
+                MessageBox.Show("Error in Row " + rowNum.ToString() + " Column " + column);
                 MessageBox.Show("حدث خطأ اثناء الحفظ برجاء المحاولة مرة اخري");
                 ClsFenmevik.LogError(ex);
 
