@@ -82,16 +82,16 @@ namespace Octopus
         /// <summary>
         /// The crawler that fetches one web product again (FormEditProduct).
         /// </summary>
-        public static CrawlerFenmevikEnginDLL.FenmevikCrawlerEngin dce
+        public static CrawlerFenmevikEnginDLL.FenmevikCrawlerEngin CrawlerEngine
         {
             get
             {
-                if (_dce == null)
-                    _dce = new CrawlerFenmevikEnginDLL.FenmevikCrawlerEngin(ConnectionString, GarvolinServerConnectionString, CrawlerImageBasePath);
-                return _dce;
+                if (_crawlerEngine == null)
+                    _crawlerEngine = new CrawlerFenmevikEnginDLL.FenmevikCrawlerEngin(ConnectionString, GarvolinServerConnectionString, CrawlerImageBasePath);
+                return _crawlerEngine;
             }
         }
-        private static CrawlerFenmevikEnginDLL.FenmevikCrawlerEngin _dce;
+        private static CrawlerFenmevikEnginDLL.FenmevikCrawlerEngin _crawlerEngine;
 
         #region Ids, settings, database
         public static string GetConnectionString()

@@ -77,7 +77,7 @@ namespace Octopus.Classes
                     excelprod.AddSqlCommands(ref transaction, ref parameters);
                 }
                 List<int> ListOfMarketds = new List<int>();
-                List<long> listproductfromfile = new List<long>();
+                List<long> webProductIds = new List<long>();
                 foreach (var p in WebProduct_lst)
                 {
                     // Any value other than "0" links the web product to this excel product. "0"
@@ -88,7 +88,7 @@ namespace Octopus.Classes
                     
                         p.p_excelproduct_id = excel_product_id;
                         ListOfMarketds.Add(p.p_market_id.GetValueOrDefault());
-                        listproductfromfile.Add(p.p_id);
+                        webProductIds.Add(p.p_id);
                         // Only a non-empty barcode overwrites the web product's code, so an empty
                         // spreadsheet barcode never blanks an existing one.
                         if (excelprod.ep_Barcode!=null && excelprod.ep_Barcode!="")
@@ -212,8 +212,8 @@ namespace Octopus.Classes
         private static void DeleteProductPrices(ArrayList list)
 
         {
-            var row = list.Cast<ClsMarket_products_prices>().ToList();
-            foreach (var p in row)
+            var prices = list.Cast<ClsMarket_products_prices>().ToList();
+            foreach (var p in prices)
             {
                 p.Delete();
             }

@@ -36,10 +36,10 @@ namespace Octopus.Classes
 
             List<ClsLookup_values> results = arrData.Cast<ClsLookup_values>().ToList();
 
-            ClsLookup_values usr = new ClsLookup_values();
-            usr.luv_id = -1;
-            usr.luv_name = str;
-            results.Insert(0, usr);
+            ClsLookup_values placeholder = new ClsLookup_values();
+            placeholder.luv_id = -1;
+            placeholder.luv_name = str;
+            results.Insert(0, placeholder);
             comb.DataSource = results;
             comb.DisplayMember = ClsLookup_values.Column_Names.luv_name;
             comb.ValueMember = ClsLookup_values.Column_Names.luv_id;
@@ -54,10 +54,10 @@ namespace Octopus.Classes
             comb.DataSource = null;
             List<ClsLookup_values> results = new List<ClsLookup_values>();
 
-            ClsLookup_values usr = new ClsLookup_values();
-            usr.luv_id = -1;
-            usr.luv_name = str;
-            results.Insert(0, usr);
+            ClsLookup_values placeholder = new ClsLookup_values();
+            placeholder.luv_id = -1;
+            placeholder.luv_name = str;
+            results.Insert(0, placeholder);
             comb.DataSource = results;
             comb.DisplayMember = ClsLookup_values.Column_Names.luv_name;
             comb.ValueMember = ClsLookup_values.Column_Names.luv_id;

@@ -35,9 +35,9 @@ namespace Octopus.Markets
             int updatedProducts = 0;
             int addedProducts = 0;
             int Count = 0;
-            string e = "";
+            string ColumnName = "";
             int pricechangecount = 0;
-            int dataSource = 1;
+            int Format = 1;
 
             DateTime ServerDate = CGlobal.GetServerDateTime();
 
@@ -47,12 +47,12 @@ namespace Octopus.Markets
             {
                 // Rows are checked for duplicate "Product Name" values before import.
                 var dataTable = MarketHelper.CheckUniquenessDataInExcelFile(ExcelsheetData, "Product Name").GetAwaiter().GetResult();
-                FileInfo f = new FileInfo(path);
-                ClsPull_file_logs ClsPull_file_logs = new ClsPull_file_logs();
+                FileInfo fileInfo = new FileInfo(path);
+                ClsPull_file_logs ClsTempPull_file_logsNotNewer = new ClsPull_file_logs();
                 // A log entry with a later modified date for this market and format means this
                 // file is older than one already imported.
-                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{f.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " + $"and pfl_format = {dataSource} and pfl_market_id = {market_id}", out ClsPull_file_logs); //نفس الملف موجد في اللوج
-                if (ClsPull_file_logs != null)
+                ClsPull_file_logs.Functions.GetRecord($"pfl_fileLastModifiedDate > '{fileInfo.LastWriteTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture)}' " + $"and pfl_format = {Format} and pfl_market_id = {market_id}", out ClsTempPull_file_logsNotNewer); //نفس الملف موجد في اللوج
+                if (ClsTempPull_file_logsNotNewer != null)
                 {
                     DialogResult Result = MessageBox.Show("هذا الملف الذي تريد سحبه هو ملف قديم \n هل تريد استكمال السحب ؟", "تحذير", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
@@ -190,7 +190,7 @@ namespace Octopus.Markets
                 DateTime pullEndedAt = CGlobal.GetServerDateTime();
 
                 // A failed log write is added to the summary but does not stop the import.
-                if (!MarketHelper.LogFileInformations(path, market_id, addedProducts + updatedProducts, pricechangecount + addedProducts, dataSource, pullstartedAt, pullEndedAt))
+                if (!MarketHelper.LogFileInformations(path, market_id, addedProducts + updatedProducts, pricechangecount + addedProducts, Format, pullstartedAt, pullEndedAt))
                     specificMarket_UserMessag += "حدث خطأ اثناء حفظ بيانات الملف";
 
                 specificMarket_UserMessag += $"تم سحب ( {(addedProducts + updatedProducts)} )" + "سلعة من ورقة عمل ( " + sheetName + " )" + $"\n" +
@@ -203,7 +203,7 @@ namespace Octopus.Markets
             {
                 // Count holds rows handled so far, so adding one points at the row that failed.
                 Count++;
-                MessageBox.Show("Error in Row  = " + Count + " Column" + e);
+                MessageBox.Show("Error in Row  = " + Count + " Column" + ColumnName);
                 MessageBox.Show("حدث خطأ اثناء الحفظ برجاء المحاولة مرة اخري");
                 LogError(ex);
             }

@@ -511,38 +511,37 @@ and prf_market_id = {marketId}";
                     wSheet.Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
                     wSheet.Columns.AutoFit();
                     wSheet.Columns.ColumnWidth = 20;
-                    // The header row is written at row 4; despite the names, dmColIndex holds the
-                    // row and dmRowIndex the column.
-                    int dmColIndex = 4;
-                    int dmRowIndex = 1;
+                    // The header row is written at row 4.
+                    int sheetRow = 4;
+                    int sheetColumn = 1;
                     char dmColLetter = 'A';
 
 
                     foreach (System.Data.DataColumn dc in DT.Columns)
                     {
-                        string cellIndex = dmColLetter.ToString() + dmColIndex.ToString();
-                        wSheet.Cells[dmColIndex, dmRowIndex] = dc.ColumnName;
+                        string cellIndex = dmColLetter.ToString() + sheetRow.ToString();
+                        wSheet.Cells[sheetRow, sheetColumn] = dc.ColumnName;
                         wSheet.get_Range(cellIndex, cellIndex).BorderAround2(Type.Missing, Microsoft.Office.Interop.Excel.XlBorderWeight.xlThin, Microsoft.Office.Interop.Excel.XlColorIndex.xlColorIndexAutomatic, Type.Missing, Type.Missing);
                         dmColLetter++;
                         wSheet.get_Range(cellIndex, cellIndex).Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.LightGray);
-                        dmRowIndex++;
+                        sheetColumn++;
                     }
 
-                    dmColIndex++;
-                    int dmcolIndex2 = 1;
-                    int dmrowIndex2 = DT.Columns.Count;
+                    sheetRow++;
+                    int dataColumn = 1;
+                    int columnCount = DT.Columns.Count;
 
                     // Each data row goes one sheet row lower, starting at row 5; nulls are written
                     // as empty text.
                     foreach (System.Data.DataRow row in DT.Rows)
                     {
-                        dmcolIndex2 = 1;
-                        for (int i = 0; i < dmrowIndex2; i++)
+                        dataColumn = 1;
+                        for (int i = 0; i < columnCount; i++)
                         {
-                            wSheet.Cells[dmColIndex, dmcolIndex2] = row[i] != null && row[i] != DBNull.Value ? row[i] : "";
-                            dmcolIndex2++;
+                            wSheet.Cells[sheetRow, dataColumn] = row[i] != null && row[i] != DBNull.Value ? row[i] : "";
+                            dataColumn++;
                         }
-                        dmColIndex++;
+                        sheetRow++;
                     }
                     wBook.SaveAs(SFD.FileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                     wBook.Close(true);

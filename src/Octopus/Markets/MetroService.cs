@@ -60,11 +60,11 @@ namespace Octopus.Markets
                                                       $"and pfl_format = {fileFormat} and pfl_market_id = {market_id}", out file);
                 if (file != null)
                 {
-                    DialogResult result1 = System.Windows.Forms.MessageBox.Show("هذا الملف الذي تريد سحبه هو ملف قديم \n هل تريد استكمال السحب ؟",
+                    DialogResult canContinue = System.Windows.Forms.MessageBox.Show("هذا الملف الذي تريد سحبه هو ملف قديم \n هل تريد استكمال السحب ؟",
                         "تحذير", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
                         MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     // Cancel returns before any row is written; OK goes on with the import.
-                    if (result1 == DialogResult.Cancel)
+                    if (canContinue == DialogResult.Cancel)
                         return ("");
                 }
                 #endregion 
@@ -257,10 +257,10 @@ namespace Octopus.Markets
                                                       $"and pfl_format = {fileFormat} and pfl_market_id = {market_id}", out file);
                 if (file != null)
                 {
-                    DialogResult result1 = System.Windows.Forms.MessageBox.Show("هذا الملف الذي تريد سحبه هو ملف قديم \n هل تريد استكمال السحب ؟",
+                    DialogResult canContinue = System.Windows.Forms.MessageBox.Show("هذا الملف الذي تريد سحبه هو ملف قديم \n هل تريد استكمال السحب ؟",
                         "تحذير", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
                         MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                    if (result1 == DialogResult.Cancel)
+                    if (canContinue == DialogResult.Cancel)
                         return ("");
                 }
                 #endregion
@@ -304,9 +304,9 @@ namespace Octopus.Markets
                             #endregion
                             productnew.prf_internalMarketProductID = item["الكود"].ToString();
                             var priceString = item["السعر"].ToString().Trim();
-                            var cashPrice = MarketHelper.ValidatePrice(priceString);
+                            var validatedPrice = MarketHelper.ValidatePrice(priceString);
                             // Unlike Start5, the validated string is parsed without trimming.
-                            if (decimal.TryParse(cashPrice, out decimal realPrice))
+                            if (decimal.TryParse(validatedPrice, out decimal realPrice))
                             {
                                 if ((realPrice!= 0))
                                     productnew.prf_price = realPrice;

@@ -52,10 +52,10 @@ namespace Octopus.Markets
                     out file);
                 if (file != null)
                 {
-                    var result1 = MessageBox.Show("هذا الملف الذي تريد سحبه هو ملف قديم \n هل تريد استكمال السحب ؟",
+                    var canContinue = MessageBox.Show("هذا الملف الذي تريد سحبه هو ملف قديم \n هل تريد استكمال السحب ؟",
                         "تحذير", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
                         MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                    if (result1 == DialogResult.Cancel)
+                    if (canContinue == DialogResult.Cancel)
                         return "";
                 }
 

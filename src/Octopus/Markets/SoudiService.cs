@@ -15,7 +15,7 @@ namespace Octopus.Markets
     /// </summary>
     public class SoudiService
     {
-        private static readonly object obj = new object();
+        private static readonly object _IdLock = new object();
 
         public static String Start(string sheetName, int market_id, DataTable ExcelsheetData,
             string path)
@@ -57,10 +57,10 @@ namespace Octopus.Markets
                     out file);
                 if (file != null)
                 {
-                    var result1 = MessageBox.Show("هذا الملف الذي تريد سحبه هو ملف قديم \n هل تريد استكمال السحب ؟",
+                    var canContinue = MessageBox.Show("هذا الملف الذي تريد سحبه هو ملف قديم \n هل تريد استكمال السحب ؟",
                         "تحذير", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1,
                         MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                    if (result1 == DialogResult.Cancel)
+                    if (canContinue == DialogResult.Cancel)
                         return "";
                 }
 
@@ -96,7 +96,7 @@ namespace Octopus.Markets
                                     productnew.prf_price = cashPrice;
                                 else
                                 {
-                                    lock (obj)
+                                    lock (_IdLock)
                                     {
                                         specificMarket_UserMessag =
                                             $"{specificMarket_UserMessag}حدث خطأ اثناء سحب ورقة عمل {sheetName}\n" +
@@ -126,16 +126,16 @@ namespace Octopus.Markets
                                 if (product != null && product.prf_product_sys_id.HasValue)
                                 {
                                     productnew.prf_product_sys_id = product.prf_product_sys_id;
-                                    lock (obj) relatedProducts++;
+                                    lock (_IdLock) relatedProducts++;
                                 }
 
                                 if (product != null)
                                 {
                                     if (product.prf_price != productnew.prf_price)
                                     {
-                                        lock (obj) pricechangecount++;
+                                        lock (_IdLock) pricechangecount++;
                                     }
-                                    lock (obj)
+                                    lock (_IdLock)
                                     {
                                         specificMarket_UserMessag =
                                             $"{specificMarket_UserMessag}{MarketHelper.SaveProduct(product, productnew, ServerDate, ref Count, ref updatedProducts, ref addedProducts, ref transaction, ref parameters, ref EpIds)}";
@@ -143,7 +143,7 @@ namespace Octopus.Markets
                                 }
                                 else
                                 {
-                                    lock (obj)
+                                    lock (_IdLock)
                                     {
                                         specificMarket_UserMessag =
                                         $"{specificMarket_UserMessag}{MarketHelper.SaveProduct(null, productnew, ServerDate, ref Count, ref updatedProducts, ref addedProducts, ref transaction, ref parameters, ref EpIds)}";

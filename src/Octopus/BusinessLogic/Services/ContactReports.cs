@@ -20,15 +20,15 @@ namespace Octopus.BusinessLogic.Services
         {
 
             _configSettings = null;
-            // Reads the base API URL from the config_settings row whose id is the Token enum
-            // value; if that row is missing, the next line throws.
+            // Reads the API token (config_settings row APIConfigs.Token); if that row is
+            // missing, the next line throws.
             ClsFenmevik.ClsConfig_settings.Functions.GetRecord(string.Format(" ctsett_id={0}", CGlobal.APIConfigs.Token.GetHashCode()), out _configSettings);
 
-            string apiUrl = _configSettings.ctsett_description;
+            string token = _configSettings.ctsett_description;
             string route = "api/Contact/RatingStatistics";
             // Null dates are left out of the JSON, so an open range sends no bound.
             string jsondata = JsonConvert.SerializeObject(requestBody, new JsonSerializerSettings() { NullValueHandling = NullValueHandling.Ignore });
-            string content = HttpRequestGlobal.SendRestPostRequest(route, apiUrl, Method.POST, jsondata); 
+            string content = HttpRequestGlobal.SendRestPostRequest(route, token, Method.POST, jsondata); 
             var data = JsonConvert.DeserializeObject<RatingStatisitcsModel>(content);
             return data;
         }
@@ -39,10 +39,10 @@ namespace Octopus.BusinessLogic.Services
             _configSettings = null;
             ClsFenmevik.ClsConfig_settings.Functions.GetRecord(string.Format(" ctsett_id={0}", CGlobal.APIConfigs.Token.GetHashCode()), out _configSettings);
 
-            string apiUrl = _configSettings.ctsett_description;
+            string token = _configSettings.ctsett_description;
             string route = "api/Contact/ContactUsReport";
             string jsondata = JsonConvert.SerializeObject(requestBody, new JsonSerializerSettings() { NullValueHandling = NullValueHandling.Ignore });
-            string content = HttpRequestGlobal.SendRestPostRequest(route, apiUrl, Method.POST, jsondata); 
+            string content = HttpRequestGlobal.SendRestPostRequest(route, token, Method.POST, jsondata); 
             var jSon = JsonConvert.SerializeObject(content);
             // The service returns a bare list, which is wrapped in the report model here.
             var jsondataReport = JsonConvert.DeserializeObject<List<ContactReportModel>>(content);

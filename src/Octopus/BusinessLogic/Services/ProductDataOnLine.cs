@@ -29,10 +29,10 @@ namespace Octopus.BusinessLogic.Services
 
             _configSettings = null;
             ClsFenmevik.ClsConfig_settings.Functions.GetRecord(string.Format(" ctsett_id={0}", CGlobal.APIConfigs.Token.GetHashCode()), out _configSettings);
-            string apiUrl = _configSettings.ctsett_description;
+            string token = _configSettings.ctsett_description;
             // A GET request with no body.
             string route = $"api/v2/desktop/{productId}";
-            string content = HttpRequestGlobal.SendRestPostRequest(route, apiUrl, Method.GET);
+            string content = HttpRequestGlobal.SendRestPostRequest(route, token, Method.GET);
             var apiJson = JsonConvert.SerializeObject(content);
 
             var data = JsonConvert.DeserializeObject<ExcelProductAndAllLinkedProducts>(content);
@@ -48,9 +48,9 @@ namespace Octopus.BusinessLogic.Services
             _configSettings = null;
             ClsFenmevik.ClsConfig_settings.Functions.GetRecord(string.Format(" ctsett_id={0}", CGlobal.APIConfigs.Token.GetHashCode()), out _configSettings);
 
-            string apiUrl = _configSettings.ctsett_description;
+            string token = _configSettings.ctsett_description;
             string route = $"api/v2/desktop/webproducts/{productId}";
-            string content = HttpRequestGlobal.SendRestPostRequest(route, apiUrl, Method.GET);
+            string content = HttpRequestGlobal.SendRestPostRequest(route, token, Method.GET);
             var apiJson = JsonConvert.SerializeObject(content);
 
             var data = JsonConvert.DeserializeObject<List<MultiplePriceProducts>>(content);

@@ -19,9 +19,9 @@ namespace Octopus.BusinessLogic.Services
 
             _configSettings = null;
             ClsFenmevik.ClsConfig_settings.Functions.GetRecord(string.Format(" ctsett_id={0}", CGlobal.APIConfigs.Token.GetHashCode()), out _configSettings);
-            string apiUrl = _configSettings.ctsett_description;
+            string token = _configSettings.ctsett_description;
             string route = $"api/v2/slider/{sliderId}";
-            string content = HttpRequestGlobal.SendRestPostRequest(route, apiUrl, Method.GET ,"");
+            string content = HttpRequestGlobal.SendRestPostRequest(route, token, Method.GET ,"");
             var data = JsonConvert.DeserializeObject<SliderModel>(content);
             return data;
         }
@@ -34,11 +34,11 @@ namespace Octopus.BusinessLogic.Services
         {
             _configSettings = null;
             ClsFenmevik.ClsConfig_settings.Functions.GetRecord(string.Format(" ctsett_id={0}", CGlobal.APIConfigs.Token.GetHashCode()), out _configSettings);
-            string apiUrl = _configSettings.ctsett_description;
+            string token = _configSettings.ctsett_description;
             string route = $"api/v2/slider/{sliderId}";
             string jsondata = JsonConvert.SerializeObject(sliderUpdateRequest, new JsonSerializerSettings() { NullValueHandling = NullValueHandling.Ignore });
 
-            string content = HttpRequestGlobal.SendRestPostRequest(route, apiUrl, Method.PUT, jsondata);
+            string content = HttpRequestGlobal.SendRestPostRequest(route, token, Method.PUT, jsondata);
 
             var data = JsonConvert.DeserializeObject<SliderModel>(content);
             return data;

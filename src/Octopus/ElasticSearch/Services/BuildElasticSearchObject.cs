@@ -284,26 +284,26 @@ namespace Octopus.ElasticSearch.Services
         {
             // Special characters are removed first, so "coca-cola" becomes "cocacola" and gives a
             // single term.
-            String text1 = new String(text.Where(x => !_specialCharacters.Contains(x)).ToArray());
+            String cleanText = new String(text.Where(x => !_specialCharacters.Contains(x)).ToArray());
 
            
             // An empty separator array splits on whitespace. "red  apple" gives ["red", "apple"],
             // with no empty entries.
-            string[] brandNames = text1.Split(new char[0], StringSplitOptions.RemoveEmptyEntries);
+            string[] words = cleanText.Split(new char[0], StringSplitOptions.RemoveEmptyEntries);
 
-            List<ElasticMust> BrandArabicElasticShould = new List<ElasticMust>();
+            List<ElasticMust> arabicMust = new List<ElasticMust>();
 
-            List<ElasticMust> BrandEnglishElasticShould = new List<ElasticMust>();
+            List<ElasticMust> englishMust = new List<ElasticMust>();
 
             // Each word becomes a prefix query: "app" turns into "app*". All prefixes must match
             // within one language.
-            for (int i = 0; i < brandNames.Length; i++) {
+            for (int i = 0; i < words.Length; i++) {
                 ElasticMust elasticMustArabic = new ElasticMust
                 {
                     query_string = new Query_String
                     {
                         default_field = _arabicSearchColumn,
-                        query = brandNames[i] +"*",
+                        query = words[i] +"*",
                         analyze_wildcard = "true"
                     }
                 };
@@ -313,13 +313,13 @@ namespace Octopus.ElasticSearch.Services
                     query_string = new Query_String
                     {
                         default_field = _engishSearchColumn,
-                        query = brandNames[i] + "*",
+                        query = words[i] + "*",
                         analyze_wildcard = "true"
                     }
                 };
 
-                BrandArabicElasticShould.Add(elasticMustArabic);
-                BrandEnglishElasticShould.Add(elasticMustEnglish);
+                arabicMust.Add(elasticMustArabic);
+                englishMust.Add(elasticMustEnglish);
 
             }
 
@@ -336,7 +336,7 @@ namespace Octopus.ElasticSearch.Services
                         {
                             _bool= new ElasticBool
                             {
-                                must= BrandArabicElasticShould.ToArray()
+                                must= arabicMust.ToArray()
                             }
 
                         },
@@ -345,7 +345,7 @@ namespace Octopus.ElasticSearch.Services
 
                            _bool= new ElasticBool
                             {
-                             must=BrandEnglishElasticShould.ToArray()
+                             must=englishMust.ToArray()
                             }
 
 

@@ -234,15 +234,15 @@ namespace Octopus.ElasticSearch.Services
         /// <returns></returns>
         public static string TokenizeString(string str)
         {
-            foreach (string ls in ArabicDefiniteLetters)
+            foreach (string article in ArabicDefiniteLetters)
             {
                 // The length check keeps at least three letters after the article is removed, so
                 // short words are not cut down to stubs. Only the first matching article in array
                 // order is stripped. Because "ال" comes first, it is tested before the longer
                 // prefixes that begin with other letters.
-                if (str.StartsWith(ls) && (str.Length - ls.Length) > 2)
+                if (str.StartsWith(article) && (str.Length - article.Length) > 2)
                 {
-                    str = str.Substring(ls.Length);
+                    str = str.Substring(article.Length);
                     break;
                 }
             }

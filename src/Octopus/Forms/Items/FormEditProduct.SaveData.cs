@@ -568,7 +568,7 @@ namespace Octopus.Forms.Items
         {
             try
             {
-                var generalCrawler = CGlobal.dce;
+                var generalCrawler = CGlobal.CrawlerEngine;
                 // p_market_id must have a value, otherwise .Value throws and the catch block shows
                 // the error.
                 generalCrawler.StartUpdateSingleProduct(product.p_id, product.p_market_id.Value);

@@ -44,9 +44,9 @@ namespace Octopus.Markets.Elastic_Search
 
                 // Search returns at most 50 hits; documents without prf_id are skipped, so fewer
                 // IDs than hits can reach the database lookup.
-                var product = searchResults.Documents.Cast<ElasticProductModel>().ToList();
+                var products = searchResults.Documents.Cast<ElasticProductModel>().ToList();
                 List<long> ids = new List<long>();
-                foreach (var elasticProduct in product)
+                foreach (var elasticProduct in products)
                 {
                     if (elasticProduct.prf_id != null)
                         ids.Add(elasticProduct.prf_id.Value);
