@@ -135,7 +135,7 @@ namespace Octopus.Classes
                     // may still hold duplicates, which is harmless inside NOT IN.
                     foreach (int mark in listmarketid.Distinct())
                     {
-                        MarketsHelper.UpdateMarProPrice(EXproductid, mark, null, (long)ClsGlobal.SharedData.currentEmployee.emp_id);
+                        MarketsHelper.UpdateMarProPrice(EXproductid, mark, null, ClsGlobal.SharedData.currentEmployee.emp_id);
                     }
                     // The list is non-empty here, so the NOT IN clause never ends up empty.
                     string str = GetMarketIdsAsString(listmarketid);

@@ -51,7 +51,7 @@ namespace Octopus.Classes
                         MessageBoxButtons.OKCancel,
                         MessageBoxIcon.Warning,
                         MessageBoxDefaultButton.Button1,
-            (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+            MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     if (result == DialogResult.Cancel)
                         return "";
 
@@ -185,7 +185,7 @@ namespace Octopus.Classes
                     MessageBoxButtons.OKCancel,
                     MessageBoxIcon.Warning,
                      MessageBoxDefaultButton.Button1,
-   (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+   MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
                     if (result == DialogResult.Cancel)
                         return "";
@@ -306,7 +306,7 @@ namespace Octopus.Classes
                             string.Format(" and [markpr_pr_id] = {0}", clsP.prf_product_sys_id),
                             out markProprice);
 
-                    if (clsP.prf_price != (decimal)0)
+                    if (clsP.prf_price != 0)
                     {
                         result.markpr_updated_date = clsP.prf_last_update_date.HasValue ?
                                                     clsP.prf_last_update_date : clsP.prf_creation_date;
@@ -373,7 +373,7 @@ namespace Octopus.Classes
                         MessageBoxButtons.OKCancel,
                         MessageBoxIcon.Warning,
                         MessageBoxDefaultButton.Button1,
-                                (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                                MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     if (result == DialogResult.Cancel)
                         return "";
                 }
@@ -502,7 +502,7 @@ namespace Octopus.Classes
                         MessageBoxButtons.OKCancel,
                         MessageBoxIcon.Warning,
                         MessageBoxDefaultButton.Button1,
-                                (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                                MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     if (result == DialogResult.Cancel)
                         return "";
                 }
@@ -643,7 +643,7 @@ namespace Octopus.Classes
                         MessageBoxButtons.OKCancel,
                         MessageBoxIcon.Warning,
                         MessageBoxDefaultButton.Button1,
-                                (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                                MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     if (result == DialogResult.Cancel)
                         return "";
                 }

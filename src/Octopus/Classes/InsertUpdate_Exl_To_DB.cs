@@ -88,17 +88,17 @@ namespace Octopus.Classes
         private void InitializeElasticSearchConfigs()
         {
             ClsFenmevik.ClsConfig_settings set = new ClsFenmevik.ClsConfig_settings(
-                               byte.Parse(ElasticApi.BaseUrl.GetHashCode().ToString()));
+                               (byte)ElasticApi.BaseUrl);
             set.GetRecord();
             _elasticsearchConfigs = new ElasticsearchConfigs(set.ctsett_description);
 
             set = new ClsFenmevik.ClsConfig_settings(
-                               byte.Parse(ElasticApi.UserName.GetHashCode().ToString()));
+                               (byte)ElasticApi.UserName);
             set.GetRecord();
             _elasticsearchConfigs.UserName = Decryption(set.ctsett_description);
 
             set = new ClsFenmevik.ClsConfig_settings(
-                                  byte.Parse(ElasticApi.Password.GetHashCode().ToString()));
+                                  (byte)ElasticApi.Password);
             set.GetRecord();
             _elasticsearchConfigs.Password = Decryption(set.ctsett_description);
             _elasticsearchData = new ElasticsearchData(_elasticsearchConfigs);
