@@ -39,13 +39,12 @@ namespace Octopus.BusinessLogic
         {
             // The left join keeps products that have no images; counting img.ep_img_id gives 0 for
             // them.
-            string producctsQuery =
+            return
             string.Format(@"select ep.ep_id,ep_Barcode,ep_englishName,ep.ep_arabicName,count(img.ep_img_id) as imgcnt
                             from excelproducts ep
                             left join excelproducts_images img on ep.ep_id = img.ep_img_epid
                             where ep_productline = {0}
                             group by ep.ep_id,ep_Barcode,ep_englishName,ep.ep_arabicName",productLineId);
-            return producctsQuery;
         }
 
 

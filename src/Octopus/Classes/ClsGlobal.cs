@@ -53,8 +53,7 @@ namespace Octopus.Classes
         /// </summary>
         public string GetProductPriceQuery(long ExcelProductId , int MarketId)
         {
-            string WhereCondition = MarketFunction.Where(x=>x.Item1.GetHashCode() == MarketId).Select(e=>e.Item2(ExcelProductId,MarketId)).FirstOrDefault();
-            return WhereCondition;
+            return MarketFunction.Where(x=>x.Item1.GetHashCode() == MarketId).Select(e=>e.Item2(ExcelProductId,MarketId)).FirstOrDefault();
         }
         /// <summary>
         /// Closes the derived table opened by BaseSelectWhenUnionBetweenWebsiteAndFiles, so the two
@@ -81,10 +80,10 @@ namespace Octopus.Classes
 
             // Tags rows with ProductSource 1 and a zero location count so they line up with the
             // instashop and file branches.
-            string BaseSelect = "select top(1) p_id as id , p_market_id as m_id , p_price as price ,  \n" +
+            return "select top(1) p_id as id , p_market_id as m_id , p_price as price ,  \n" +
             " p_last_ipdate_date as lastupdatedate , 0 as CountPrice , 1 as  ProductSource , '' as  LocationId \n" +
             " ,(case when p_discount_priceString is not null then 1 else 0 end) as p_disc \n" +
-            "   from Product  "; return BaseSelect ;
+            "   from Product  ";
         } 
 
 
@@ -195,10 +194,8 @@ on multiple.mpi_p_id = p_id and multiple.mpi_market_id = p_market_id ";
 
             // Each branch keeps its own top(1) and order by inside parentheses, so at most three
             // candidate rows reach the outer ordering.
-            var FullQuery = BaseSelect + WrapUnionBranch(WbsiteQuery, "w") +  " \n \n \n  UNION \n \n \n " + WrapUnionBranch(InstaShopQuery, "i") + " \n \n \n  UNION \n \n \n "
+            return BaseSelect + WrapUnionBranch(WbsiteQuery, "w") +  " \n \n \n  UNION \n \n \n " + WrapUnionBranch(InstaShopQuery, "i") + " \n \n \n  UNION \n \n \n "
             + WrapUnionBranch(filesQuery, "f") +  " \n " +orderby ; 
-
-            return FullQuery    ; 
         }
         string GetQueryHieghPeriorityForInstaShopThenSheets(long ExcelProductId , int MarketId)
         {
@@ -216,8 +213,7 @@ on multiple.mpi_p_id = p_id and multiple.mpi_market_id = p_market_id ";
 
             // Unlike the website variant, no separator comes before orderby; the closing
             // parenthesis and the leading spaces in that string keep the SQL valid.
-            var FullQuery = BaseSelectQuery + WrapUnionBranch(InstaShopQuery, "i") + " \n \n \n  UNION \n \n \n " + WrapUnionBranch(filesQuery, "f") + orderby;
-            return FullQuery; 
+            return BaseSelectQuery + WrapUnionBranch(InstaShopQuery, "i") + " \n \n \n  UNION \n \n \n " + WrapUnionBranch(filesQuery, "f") + orderby;
 
         }
         /// <summary>
@@ -246,11 +242,8 @@ on multiple.mpi_p_id = p_id and multiple.mpi_market_id = p_market_id ";
             var Select1 = BaseSelectWhenUnionBetweenWebsiteAndFiles();
             var  Orderby2 = OrderingWhenUnionBetweenWebsiteAndFiles();
 
-            var FullQuery = Select1 + WrapUnionBranch(ProductQuery, "p1") +
+            return Select1 + WrapUnionBranch(ProductQuery, "p1") +
                  " \n \n \n  UNION \n \n \n " + WrapUnionBranch(filesQuery, "f") + " \n  \n " + Orderby2;
-
-
-            return FullQuery; 
         }
         string GetQueryForMetroWebSite(long ExcelProducId , int MarketId)
         {
@@ -261,8 +254,7 @@ on multiple.mpi_p_id = p_id and multiple.mpi_market_id = p_market_id ";
 
             var BaseSelectFromProduct = GetBaseSelectWhenSelectFromProduct();
 
-            string fullquery = BaseSelectFromProduct + " \n " + condition2 + "\n " + orderby;
-            return fullquery; 
+            return BaseSelectFromProduct + " \n " + condition2 + "\n " + orderby;
         }
 
         /// <summary>
@@ -281,8 +273,7 @@ on multiple.mpi_p_id = p_id and multiple.mpi_market_id = p_market_id ";
         /// </summary>
         string GetQueryForCarrfoure(long ExcelProductId, int Market_id)
         {
-            var InstaShopBase = GetQueryForJustInstaShop("", ExcelProductId, Market_id);
-            return InstaShopBase;
+            return GetQueryForJustInstaShop("", ExcelProductId, Market_id);
         }
 
     }
@@ -324,7 +315,6 @@ on multiple.mpi_p_id = p_id and multiple.mpi_market_id = p_market_id ";
             set
             {
                 _selectedobj = value;
-                var temp = _selectedobj.valueName;
                 pa_luv_id = _selectedobj.valueName;
             }
         }
@@ -364,10 +354,8 @@ on multiple.mpi_p_id = p_id and multiple.mpi_market_id = p_market_id ";
             DataTable Dt_ = new DataTable();
             try
             {
-                string strQry;
                 // ExcelId is concatenated in before formatting, so only {0} is left for pa_luv_id.
-                strQry = string.Format(Query, pa_luv_id);
-                ClsFenmevik.sqlEngine.ReadData(strQry, out Dt_);
+                ClsFenmevik.sqlEngine.ReadData(string.Format(Query, pa_luv_id), out Dt_);
 
                 BindingList<comboObj> tempcomboList = new BindingList<comboObj>();
 

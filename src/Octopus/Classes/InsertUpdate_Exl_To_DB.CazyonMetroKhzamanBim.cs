@@ -370,8 +370,7 @@ namespace Octopus.Classes
         private static string ValidatePrice(string pricevalue)
         {
             string _value = "";
-            string input = pricevalue;
-            foreach (var item in input)
+            foreach (var item in pricevalue)
             {
                 if (char.IsDigit(item) || item == '.')
                 {
@@ -386,7 +385,6 @@ namespace Octopus.Classes
         /// </summary>
         private string[] SpliteGitns(string gitins)
         {
-            string[] gitinsArray = null;
             try
             {
                 return gitins.Split(',');
@@ -394,7 +392,7 @@ namespace Octopus.Classes
             catch (Exception exx)
             {
                 LogError(exx);
-                return gitinsArray;
+                return null;
             }
 
 

@@ -52,8 +52,6 @@ namespace Octopus.Classes
                 {
                     for (current.Column = originalCell.Column; current.Column <= last.Column; current.Column++)
                     {
-                        object value = ExcelsheetData.Rows[current.Row].ItemArray.GetValue(current.Column);
-
                         if (!string.IsNullOrEmpty(ExcelsheetData.Rows[current.Row].ItemArray.GetValue(current.Column).ToString()))
                         {
                             ClsFenmevik.ClsProduct_for_files tem_pro = new ClsFenmevik.ClsProduct_for_files();

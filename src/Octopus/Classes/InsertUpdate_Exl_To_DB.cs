@@ -157,16 +157,13 @@ where prf_market_id = {0}
 
         public string Insertdata(string sheet, DataTable excelsheetData, string path)
         {
-            string msgs = string.Empty;
             string sheetName = sheet.Replace("$", "").Trim();
 
             var marketSheetsfunctionsList = InitializeMarketSheetsFunctions(excelsheetData);
 
 
-            msgs = marketSheetsfunctionsList.Where(x => x.Item1.GetHashCode() == Choosed_Market.market_id && x.Item2.GetHashCode() == Choosed_Market.column_numbers)
+            return marketSheetsfunctionsList.Where(x => x.Item1.GetHashCode() == Choosed_Market.market_id && x.Item2.GetHashCode() == Choosed_Market.column_numbers)
                                     .Select(e => e.Item3.Invoke(sheetName, Choosed_Market.market_id, excelsheetData, path)).FirstOrDefault();
-
-            return msgs;
         }
 
         private List<(ClsGlobal.marketName, ClsGlobal.MarketcolumnNumber, Func<string, int, DataTable, string, string>)> InitializeMarketSheetsFunctions(DataTable excelsheetData)

@@ -127,11 +127,10 @@ namespace Octopus.Markets
         public static List<DataTable> SpliteDataTableToList(DataTable SheetDataTable, int NumberOfRows)
         {
             // SpliteDataTableToList with number of rows in every row chunk
-            var sheetsChunks = SheetDataTable.AsEnumerable()
+            return SheetDataTable.AsEnumerable()
             .Select((row, index) => new { row, index })
             .GroupBy(x => x.index / NumberOfRows)
             .Select(g => g.Select(x => x.row).CopyToDataTable()).ToList();
-            return sheetsChunks;
         }
 
         public static string BuildProductConditionQuery(int market_id, ClsProduct_for_files NewProduct)
@@ -139,9 +138,8 @@ namespace Octopus.Markets
 
             // A null name yields contains(prf_name_ar, '""'), which full-text search may reject
             // rather than match nothing.
-            string productCondition = " contains(prf_name_ar, '\"" + NewProduct.prf_name_ar?.Replace("'", "''") + "\"') "
+            return " contains(prf_name_ar, '\"" + NewProduct.prf_name_ar?.Replace("'", "''") + "\"') "
                                      + string.Format("  And prf_market_id = {0} ", market_id);
-            return productCondition;
         }
 
         /// <summary>
@@ -273,10 +271,9 @@ update product_for_files
         public static string ValidatePrice(string pricevalue)
         {
             string joinedDigits = "";
-            string text = pricevalue;
-            for (int i = 0; i < text.Length; i++)
+            for (int i = 0; i < pricevalue.Length; i++)
             {
-                char ch = text[i];
+                char ch = pricevalue[i];
                 if (!char.IsDigit(ch) && ch != '.')
                 {
                     continue;
@@ -312,16 +309,14 @@ update product_for_files
         /// </summary>
         public static string[] SpliteGitns(string gitins)
         {
-            string[] strArray = null;
             try
             {
-                strArray = gitins.Split(',');
-                return strArray;
+                return gitins.Split(',');
             }
             catch (Exception ex)
             {
                 LogError(ex);
-                return strArray;
+                return null;
             }
         }
         /// <summary>

@@ -29,8 +29,7 @@ namespace Octopus.BusinessLogic.Services
             // Null dates are left out of the JSON, so an open range sends no bound.
             string jsondata = JsonConvert.SerializeObject(requestBody, new JsonSerializerSettings() { NullValueHandling = NullValueHandling.Ignore });
             string content = HttpRequestGlobal.SendRestPostRequest(route, token, Method.POST, jsondata); 
-            var data = JsonConvert.DeserializeObject<RatingStatisitcsModel>(content);
-            return data;
+            return JsonConvert.DeserializeObject<RatingStatisitcsModel>(content);
         }
 
         public ContactUsReportModel ContactReport(DateTimeFilter requestBody)
@@ -43,7 +42,6 @@ namespace Octopus.BusinessLogic.Services
             string route = "api/Contact/ContactUsReport";
             string jsondata = JsonConvert.SerializeObject(requestBody, new JsonSerializerSettings() { NullValueHandling = NullValueHandling.Ignore });
             string content = HttpRequestGlobal.SendRestPostRequest(route, token, Method.POST, jsondata); 
-            var jSon = JsonConvert.SerializeObject(content);
             // The service returns a bare list, which is wrapped in the report model here.
             var jsondataReport = JsonConvert.DeserializeObject<List<ContactReportModel>>(content);
             return new ContactUsReportModel() { ContactReport = jsondataReport };

@@ -33,11 +33,8 @@ namespace Octopus.BusinessLogic.Services
             // A GET request with no body.
             string route = $"api/v2/desktop/{productId}";
             string content = HttpRequestGlobal.SendRestPostRequest(route, token, Method.GET);
-            var apiJson = JsonConvert.SerializeObject(content);
 
-            var data = JsonConvert.DeserializeObject<ExcelProductAndAllLinkedProducts>(content);
-
-            return data;
+            return JsonConvert.DeserializeObject<ExcelProductAndAllLinkedProducts>(content);
         }
 
         /// <summary>
@@ -51,12 +48,8 @@ namespace Octopus.BusinessLogic.Services
             string token = _configSettings.ctsett_description;
             string route = $"api/v2/desktop/webproducts/{productId}";
             string content = HttpRequestGlobal.SendRestPostRequest(route, token, Method.GET);
-            var apiJson = JsonConvert.SerializeObject(content);
 
-            var data = JsonConvert.DeserializeObject<List<MultiplePriceProducts>>(content);
-
-
-            return data;
+            return JsonConvert.DeserializeObject<List<MultiplePriceProducts>>(content);
         }
 
        

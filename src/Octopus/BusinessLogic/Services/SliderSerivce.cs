@@ -22,8 +22,7 @@ namespace Octopus.BusinessLogic.Services
             string token = _configSettings.ctsett_description;
             string route = $"api/v2/slider/{sliderId}";
             string content = HttpRequestGlobal.SendRestPostRequest(route, token, Method.GET ,"");
-            var data = JsonConvert.DeserializeObject<SliderModel>(content);
-            return data;
+            return JsonConvert.DeserializeObject<SliderModel>(content);
         }
 
         /// <summary>
@@ -40,8 +39,7 @@ namespace Octopus.BusinessLogic.Services
 
             string content = HttpRequestGlobal.SendRestPostRequest(route, token, Method.PUT, jsondata);
 
-            var data = JsonConvert.DeserializeObject<SliderModel>(content);
-            return data;
+            return JsonConvert.DeserializeObject<SliderModel>(content);
         }
 
 

@@ -225,7 +225,7 @@ namespace Octopus.ElasticSearch.Services
          );
 
 
-            var searchBody = new ElasticSearchModel
+            return new ElasticSearchModel
             {
                 query = new ElasticQuery
                 {
@@ -236,8 +236,6 @@ namespace Octopus.ElasticSearch.Services
                 },
                 size = _searchSize
             };
-
-            return searchBody;
         }
 
         /// <summary>

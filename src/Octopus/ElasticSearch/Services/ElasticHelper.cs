@@ -216,7 +216,7 @@ namespace Octopus.ElasticSearch.Services
             // The brand lookup runs a database query for each product, so mapping many products
             // means one round trip per product.
             Brandname_ar = GetExcelProductBrand(product, out Brandname_en);
-            ElasticProductModel elasticProduct = new ElasticProductModel
+            return new ElasticProductModel
             {
                 ep_id = product.ep_id,
                 pr_brand_ar = Brandname_ar,
@@ -224,7 +224,6 @@ namespace Octopus.ElasticSearch.Services
                 pr_name_ar = product.ep_arabicName,
                 pr_name_en = product.ep_englishName
             };
-            return elasticProduct;
         }
 
         /// <summary>

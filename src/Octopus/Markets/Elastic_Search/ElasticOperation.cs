@@ -26,8 +26,7 @@ namespace Octopus.Markets.Elastic_Search
             // The index name is read again on every call, so each new client uses the current
             // database name as its default index.
             var settings = new ConnectionSettings(new Uri(BaseUrl)).DefaultIndex(dataBaseName);
-            var elasticsClient = new ElasticClient(settings);
-            return elasticsClient;
+            return new ElasticClient(settings);
         }
 
         public static string GetDataFromElastic(ElasticClient client, string productName)
@@ -52,8 +51,7 @@ namespace Octopus.Markets.Elastic_Search
                         ids.Add(elasticProduct.prf_id.Value);
                 }
 
-                var results = FenmevikData.GetproductforfileIds(ids);
-                return results;
+                return FenmevikData.GetproductforfileIds(ids);
 
             }
             catch (Exception ex)
@@ -110,10 +108,9 @@ namespace Octopus.Markets.Elastic_Search
                 request.AddHeader("Content-Type", "application/json");
                 request.AddJsonBody(productRecord);
 
-                var statusCode = _client.Execute(request).StatusCode;
                 // StatusCode is an enum, so its hash code is its numeric value; only 201 Created
                 // counts as success, so a 200 from an update returns false.
-                return statusCode.GetHashCode() == 201;
+                return _client.Execute(request).StatusCode.GetHashCode() == 201;
             }
             catch (Exception ex)
             {

@@ -38,7 +38,7 @@ namespace Octopus.BusinessLogic.Services.ProductLinkImage
         {
             // The same productId fills every {0} placeholder.
             var query = string.Format(_productImagesQuery, productId);
-            var result = await Task.Run(() =>
+            return await Task.Run(() =>
             {
                 // Opens its own engine for this background thread rather than using the shared
                 // one.
@@ -78,20 +78,17 @@ namespace Octopus.BusinessLogic.Services.ProductLinkImage
 
                             })
              ;
-
-            return result;
         }
 
         public async Task<ClsExcelproducts> GetProductInormation(long productId)
         {
-            var taskRes = await Task.Run(() => {
+            return await Task.Run(() => {
 
 
                 ClsExcelproducts res = new ClsExcelproducts(productId);
                 res.GetRecord(); 
                 return res; 
             });
-            return taskRes;
         } 
         /// <summary>
         /// Returns an (id, size) pair for each of the small, medium and big settings that exist;
