@@ -11,7 +11,7 @@ using System.Collections.Generic;
 namespace Octopus.BusinessLogic.Services
 {
     /// <summary>
-    /// Reads product data from the online server; each call reloads the base URL from
+    /// Reads product data from the online server; each call reloads the API token from
     /// config_settings.
     /// </summary>
     public class ProductDataOnLine : IProductDataOnLine
