@@ -15,7 +15,7 @@ namespace Octopus.Classes
             try
             {
                 int updateMount = 0, insertMount = 0;
-                int updateMount_take = 0, insertMount_take = 0, deference_take = 0;
+                int updateMount_take = 0, insertMount_take = 0, linked_take = 0;
 
                 ArrayList updateList = new ArrayList();
                 ArrayList insertList = new ArrayList();
@@ -52,8 +52,6 @@ namespace Octopus.Classes
                 {
                     for (current.Column = originalCell.Column; current.Column <= last.Column; current.Column++)
                     {
-                        object value = ExcelsheetData.Rows[current.Row].ItemArray.GetValue(current.Column);
-
                         if (!string.IsNullOrEmpty(ExcelsheetData.Rows[current.Row].ItemArray.GetValue(current.Column).ToString()))
                         {
                             ClsFenmevik.ClsProduct_for_files tem_pro = new ClsFenmevik.ClsProduct_for_files();
@@ -92,7 +90,7 @@ namespace Octopus.Classes
                                 if (oldProduct != null && oldProduct.prf_product_sys_id != null)
                                 {
                                     tem_pro.prf_product_sys_id = oldProduct.prf_product_sys_id;
-                                    deference_take++;
+                                    linked_take++;
                                 }
 
                                 if (oldProduct != null)
@@ -120,7 +118,7 @@ namespace Octopus.Classes
                     }
                 }
                 result += (string.Format("تم سحب ( {0} )", insertMount_take + updateMount_take)) + "سلعة من ورقة عمل ( " + sheetName + " )"
-                            + (string.Format("\n   تم اضافة ( {0} ) سلعة", insertMount_take)) + (string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", updateMount_take, deference_take))
+                            + (string.Format("\n   تم اضافة ( {0} ) سلعة", insertMount_take)) + (string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", updateMount_take, linked_take))
                             + (string.Format("\nتم تعديل اسعار ({0}) سلعة\n", insertMount));
 
             }
@@ -138,7 +136,7 @@ namespace Octopus.Classes
             int updateMount = 0, insertMount = 0;
             try
             {
-                int updateMount_take = 0, insertMount_take = 0, deference_take = 0;
+                int updateMount_take = 0, insertMount_take = 0, linked_take = 0;
 
                 ArrayList updateList = new ArrayList();
                 ArrayList insertList = new ArrayList();
@@ -282,7 +280,7 @@ namespace Octopus.Classes
                                 if (oldProduct != null && oldProduct.prf_product_sys_id != null)
                                 {
                                     tem_pro.prf_product_sys_id = oldProduct.prf_product_sys_id;
-                                    deference_take++;
+                                    linked_take++;
                                 }
                                 if (oldProduct != null)
                                 {
@@ -309,7 +307,7 @@ namespace Octopus.Classes
                     }
                 }
                 result += (string.Format("تم سحب ( {0} )", insertMount + updateMount_take)) + "سلعة من ورقة عمل ( " + sheetName + " )"
-                            + (string.Format("\n   تم اضافة ( {0} ) سلعة", insertMount)) + (string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", updateMount_take, deference_take))
+                            + (string.Format("\n   تم اضافة ( {0} ) سلعة", insertMount)) + (string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", updateMount_take, linked_take))
                             + (string.Format("\nتم تعديل اسعار ({0}) سلعة\n", insertMount_take));
             }
             catch (Exception ex)
@@ -327,7 +325,7 @@ namespace Octopus.Classes
             try
             {
                 int updateMount = 0, insertMount = 0;
-                int updateMount_take = 0, insertMount_take = 0, deference_take = 0;
+                int updateMount_take = 0, insertMount_take = 0, linked_take = 0;
 
                 ArrayList updateList = new ArrayList();
                 ArrayList insertList = new ArrayList();
@@ -404,7 +402,7 @@ namespace Octopus.Classes
                                 if (oldProduct != null && oldProduct.prf_product_sys_id != null)
                                 {
                                     tem_pro.prf_product_sys_id = oldProduct.prf_product_sys_id;
-                                    deference_take++;
+                                    linked_take++;
                                 }
 
 
@@ -433,7 +431,7 @@ namespace Octopus.Classes
                     }
                 }
                 result = result + (string.Format("تم سحب ( {0} )", insertMount_take + updateMount_take)) + "سلعة من ورقة عمل ( " + sheetName + " )"
-                            + (string.Format("\n   تم اضافة ( {0} ) سلعة", insertMount_take)) + (string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", updateMount_take, deference_take))
+                            + (string.Format("\n   تم اضافة ( {0} ) سلعة", insertMount_take)) + (string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", updateMount_take, linked_take))
                             + (string.Format("\nتم تعديل اسعار ({0}) سلعة \n", insertMount));
             }
             catch (Exception ex)
@@ -450,7 +448,7 @@ namespace Octopus.Classes
             try
             {
                 int updateMount = 0, insertMount = 0;
-                int updateMount_take = 0, insertMount_take = 0, deference_take = 0;
+                int updateMount_take = 0, insertMount_take = 0, linked_take = 0;
 
                 ArrayList updateList = new ArrayList();
                 ArrayList insertList = new ArrayList();
@@ -537,7 +535,7 @@ namespace Octopus.Classes
                                 if (oldProduct != null && oldProduct.prf_product_sys_id != null)
                                 {
                                     tem_pro.prf_product_sys_id = oldProduct.prf_product_sys_id;
-                                    deference_take++;
+                                    linked_take++;
                                 }
                                 if (oldProduct != null)
                                 {
@@ -564,7 +562,7 @@ namespace Octopus.Classes
                     }
                 }
                 result = result + (string.Format("تم سحب ( {0} )", updateMount_take + updateMount)) + "سلعة من ورقة عمل ( " + sheetName + " )"
-                            + (string.Format("\n   تم اضافة ( {0} ) سلعة", updateMount_take)) + (string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", updateMount, deference_take))
+                            + (string.Format("\n   تم اضافة ( {0} ) سلعة", updateMount_take)) + (string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", updateMount, linked_take))
                             + (string.Format("\nتم تعديل اسعار ({0}) سلعة\n", insertMount_take));
             }
             catch (Exception ex)
@@ -581,7 +579,7 @@ namespace Octopus.Classes
             try
             {
                 int updateMount = 0, insertMount = 0;
-                int updateMount_take = 0, insertMount_take = 0, deference_take = 0;
+                int updateMount_take = 0, insertMount_take = 0, linked_take = 0;
 
                 ArrayList updateList = new ArrayList();
                 ArrayList insertList = new ArrayList();
@@ -653,7 +651,7 @@ namespace Octopus.Classes
                                 if (oldProduct != null && oldProduct.prf_product_sys_id != null)
                                 {
                                     tem_pro.prf_product_sys_id = oldProduct.prf_product_sys_id;
-                                    deference_take++;
+                                    linked_take++;
                                 }
                                 if (oldProduct != null)
                                 {
@@ -680,7 +678,7 @@ namespace Octopus.Classes
                     }
                 }
                 result = result + (string.Format("تم سحب ( {0} )", updateMount_take + updateMount)) + "سلعة من ورقة عمل ( " + sheetName + " )"
-                            + (string.Format("\n   تم اضافة ( {0} ) سلعة", updateMount_take)) + (string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", updateMount, deference_take))
+                            + (string.Format("\n   تم اضافة ( {0} ) سلعة", updateMount_take)) + (string.Format("\n   تم تعديل ( {0} ) سلعة ** منهم  ( {1} ) سلعة مربوطة سابقا", updateMount, linked_take))
                             + (string.Format("\nتم تعديل اسعار ({0}) سلعة\n", insertMount_take));
             }
             catch (Exception ex)

@@ -88,17 +88,17 @@ namespace Octopus.Classes
         private void InitializeElasticSearchConfigs()
         {
             ClsFenmevik.ClsConfig_settings set = new ClsFenmevik.ClsConfig_settings(
-                               byte.Parse(ElasticApi.BaseUrl.GetHashCode().ToString()));
+                               (byte)ElasticApi.BaseUrl);
             set.GetRecord();
             _elasticsearchConfigs = new ElasticsearchConfigs(set.ctsett_description);
 
             set = new ClsFenmevik.ClsConfig_settings(
-                               byte.Parse(ElasticApi.UserName.GetHashCode().ToString()));
+                               (byte)ElasticApi.UserName);
             set.GetRecord();
             _elasticsearchConfigs.UserName = Decryption(set.ctsett_description);
 
             set = new ClsFenmevik.ClsConfig_settings(
-                                  byte.Parse(ElasticApi.Password.GetHashCode().ToString()));
+                                  (byte)ElasticApi.Password);
             set.GetRecord();
             _elasticsearchConfigs.Password = Decryption(set.ctsett_description);
             _elasticsearchData = new ElasticsearchData(_elasticsearchConfigs);
@@ -157,16 +157,13 @@ where prf_market_id = {0}
 
         public string Insertdata(string sheet, DataTable excelsheetData, string path)
         {
-            string msgs = string.Empty;
             string sheetName = sheet.Replace("$", "").Trim();
 
             var marketSheetsfunctionsList = InitializeMarketSheetsFunctions(excelsheetData);
 
 
-            msgs = marketSheetsfunctionsList.Where(x => x.Item1.GetHashCode() == Choosed_Market.market_id && x.Item2.GetHashCode() == Choosed_Market.column_numbers)
+            return marketSheetsfunctionsList.Where(x => x.Item1.GetHashCode() == Choosed_Market.market_id && x.Item2.GetHashCode() == Choosed_Market.column_numbers)
                                     .Select(e => e.Item3.Invoke(sheetName, Choosed_Market.market_id, excelsheetData, path)).FirstOrDefault();
-
-            return msgs;
         }
 
         private List<(ClsGlobal.marketName, ClsGlobal.MarketcolumnNumber, Func<string, int, DataTable, string, string>)> InitializeMarketSheetsFunctions(DataTable excelsheetData)

@@ -127,11 +127,10 @@ namespace Octopus.Markets
         public static List<DataTable> SpliteDataTableToList(DataTable SheetDataTable, int NumberOfRows)
         {
             // SpliteDataTableToList with number of rows in every row chunk
-            var sheetsChunks = SheetDataTable.AsEnumerable()
+            return SheetDataTable.AsEnumerable()
             .Select((row, index) => new { row, index })
             .GroupBy(x => x.index / NumberOfRows)
             .Select(g => g.Select(x => x.row).CopyToDataTable()).ToList();
-            return sheetsChunks;
         }
 
         public static string BuildProductConditionQuery(int market_id, ClsProduct_for_files NewProduct)
@@ -139,9 +138,8 @@ namespace Octopus.Markets
 
             // A null name yields contains(prf_name_ar, '""'), which full-text search may reject
             // rather than match nothing.
-            string productCondition = " contains(prf_name_ar, '\"" + NewProduct.prf_name_ar?.Replace("'", "''") + "\"') "
+            return " contains(prf_name_ar, '\"" + NewProduct.prf_name_ar?.Replace("'", "''") + "\"') "
                                      + string.Format("  And prf_market_id = {0} ", market_id);
-            return productCondition;
         }
 
         /// <summary>
@@ -273,10 +271,9 @@ update product_for_files
         public static string ValidatePrice(string pricevalue)
         {
             string joinedDigits = "";
-            string text = pricevalue;
-            for (int i = 0; i < text.Length; i++)
+            for (int i = 0; i < pricevalue.Length; i++)
             {
-                char ch = text[i];
+                char ch = pricevalue[i];
                 if (!char.IsDigit(ch) && ch != '.')
                 {
                     continue;
@@ -312,16 +309,14 @@ update product_for_files
         /// </summary>
         public static string[] SpliteGitns(string gitins)
         {
-            string[] strArray = null;
             try
             {
-                strArray = gitins.Split(',');
-                return strArray;
+                return gitins.Split(',');
             }
             catch (Exception ex)
             {
                 LogError(ex);
-                return strArray;
+                return null;
             }
         }
         /// <summary>
@@ -511,38 +506,37 @@ and prf_market_id = {marketId}";
                     wSheet.Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
                     wSheet.Columns.AutoFit();
                     wSheet.Columns.ColumnWidth = 20;
-                    // The header row is written at row 4; despite the names, dmColIndex holds the
-                    // row and dmRowIndex the column.
-                    int dmColIndex = 4;
-                    int dmRowIndex = 1;
+                    // The header row is written at row 4.
+                    int sheetRow = 4;
+                    int sheetColumn = 1;
                     char dmColLetter = 'A';
 
 
                     foreach (System.Data.DataColumn dc in DT.Columns)
                     {
-                        string cellIndex = dmColLetter.ToString() + dmColIndex.ToString();
-                        wSheet.Cells[dmColIndex, dmRowIndex] = dc.ColumnName;
+                        string cellIndex = dmColLetter.ToString() + sheetRow.ToString();
+                        wSheet.Cells[sheetRow, sheetColumn] = dc.ColumnName;
                         wSheet.get_Range(cellIndex, cellIndex).BorderAround2(Type.Missing, Microsoft.Office.Interop.Excel.XlBorderWeight.xlThin, Microsoft.Office.Interop.Excel.XlColorIndex.xlColorIndexAutomatic, Type.Missing, Type.Missing);
                         dmColLetter++;
                         wSheet.get_Range(cellIndex, cellIndex).Interior.Color = System.Drawing.ColorTranslator.ToOle(System.Drawing.Color.LightGray);
-                        dmRowIndex++;
+                        sheetColumn++;
                     }
 
-                    dmColIndex++;
-                    int dmcolIndex2 = 1;
-                    int dmrowIndex2 = DT.Columns.Count;
+                    sheetRow++;
+                    int dataColumn = 1;
+                    int columnCount = DT.Columns.Count;
 
                     // Each data row goes one sheet row lower, starting at row 5; nulls are written
                     // as empty text.
                     foreach (System.Data.DataRow row in DT.Rows)
                     {
-                        dmcolIndex2 = 1;
-                        for (int i = 0; i < dmrowIndex2; i++)
+                        dataColumn = 1;
+                        for (int i = 0; i < columnCount; i++)
                         {
-                            wSheet.Cells[dmColIndex, dmcolIndex2] = row[i] != null && row[i] != DBNull.Value ? row[i] : "";
-                            dmcolIndex2++;
+                            wSheet.Cells[sheetRow, dataColumn] = row[i] != null && row[i] != DBNull.Value ? row[i] : "";
+                            dataColumn++;
                         }
-                        dmColIndex++;
+                        sheetRow++;
                     }
                     wBook.SaveAs(SFD.FileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                     wBook.Close(true);

@@ -11,7 +11,7 @@ using System.Collections.Generic;
 namespace Octopus.BusinessLogic.Services
 {
     /// <summary>
-    /// Reads product data from the online server; each call reloads the base URL from
+    /// Reads product data from the online server; each call reloads the API token from
     /// config_settings.
     /// </summary>
     public class ProductDataOnLine : IProductDataOnLine
@@ -29,15 +29,12 @@ namespace Octopus.BusinessLogic.Services
 
             _configSettings = null;
             ClsFenmevik.ClsConfig_settings.Functions.GetRecord(string.Format(" ctsett_id={0}", CGlobal.APIConfigs.Token.GetHashCode()), out _configSettings);
-            string apiUrl = _configSettings.ctsett_description;
+            string token = _configSettings.ctsett_description;
             // A GET request with no body.
             string route = $"api/v2/desktop/{productId}";
-            string content = HttpRequestGlobal.SendRestPostRequest(route, apiUrl, Method.GET);
-            var apiJson = JsonConvert.SerializeObject(content);
+            string content = HttpRequestGlobal.SendRestPostRequest(route, token, Method.GET);
 
-            var data = JsonConvert.DeserializeObject<ExcelProductAndAllLinkedProducts>(content);
-
-            return data;
+            return JsonConvert.DeserializeObject<ExcelProductAndAllLinkedProducts>(content);
         }
 
         /// <summary>
@@ -48,15 +45,11 @@ namespace Octopus.BusinessLogic.Services
             _configSettings = null;
             ClsFenmevik.ClsConfig_settings.Functions.GetRecord(string.Format(" ctsett_id={0}", CGlobal.APIConfigs.Token.GetHashCode()), out _configSettings);
 
-            string apiUrl = _configSettings.ctsett_description;
+            string token = _configSettings.ctsett_description;
             string route = $"api/v2/desktop/webproducts/{productId}";
-            string content = HttpRequestGlobal.SendRestPostRequest(route, apiUrl, Method.GET);
-            var apiJson = JsonConvert.SerializeObject(content);
+            string content = HttpRequestGlobal.SendRestPostRequest(route, token, Method.GET);
 
-            var data = JsonConvert.DeserializeObject<List<MultiplePriceProducts>>(content);
-
-
-            return data;
+            return JsonConvert.DeserializeObject<List<MultiplePriceProducts>>(content);
         }
 
        

@@ -216,7 +216,7 @@ namespace Octopus.ElasticSearch.Services
             // The brand lookup runs a database query for each product, so mapping many products
             // means one round trip per product.
             Brandname_ar = GetExcelProductBrand(product, out Brandname_en);
-            ElasticProductModel elasticProduct = new ElasticProductModel
+            return new ElasticProductModel
             {
                 ep_id = product.ep_id,
                 pr_brand_ar = Brandname_ar,
@@ -224,7 +224,6 @@ namespace Octopus.ElasticSearch.Services
                 pr_name_ar = product.ep_arabicName,
                 pr_name_en = product.ep_englishName
             };
-            return elasticProduct;
         }
 
         /// <summary>
@@ -234,15 +233,15 @@ namespace Octopus.ElasticSearch.Services
         /// <returns></returns>
         public static string TokenizeString(string str)
         {
-            foreach (string ls in ArabicDefiniteLetters)
+            foreach (string article in ArabicDefiniteLetters)
             {
                 // The length check keeps at least three letters after the article is removed, so
                 // short words are not cut down to stubs. Only the first matching article in array
                 // order is stripped. Because "ال" comes first, it is tested before the longer
                 // prefixes that begin with other letters.
-                if (str.StartsWith(ls) && (str.Length - ls.Length) > 2)
+                if (str.StartsWith(article) && (str.Length - article.Length) > 2)
                 {
-                    str = str.Substring(ls.Length);
+                    str = str.Substring(article.Length);
                     break;
                 }
             }
