@@ -53,7 +53,7 @@ namespace AlnoVex
             }
         }
 
-        public static class ClsAud0_db1
+        public static class ClsAudit_db1
         {
             public enum ActionTypes { DoActionOnRecord_Mod_Ins = 1, DoActionOnRecord_Del = 2, DoActionOnRecord_Mod_Upd = 3 }
         }

@@ -19,7 +19,7 @@ namespace AlnoVex {
 					auditActionRecord.GetRecord($"act_table_name='branch' AND act_column_name='br_id'", out auditActionRecord);
 					auditLogRecord = new ClsAudit_logs();
 					auditLogRecord.log_act_key = auditActionRecord.act_key;
-					auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Del;
+					auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Del;
 					auditLogRecord.log_user_id = auditUserId;
 					auditLogRecord.log_new_value = "";
 					auditLogRecord.log_time = DateTime.Now;
@@ -33,7 +33,7 @@ namespace AlnoVex {
 					auditActionRecord.GetRecord($"act_table_name='branch' AND act_column_name='br_name'", out auditActionRecord);
 					auditLogRecord = new ClsAudit_logs();
 					auditLogRecord.log_act_key = auditActionRecord.act_key;
-					auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Del;
+					auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Del;
 					auditLogRecord.log_user_id = auditUserId;
 					auditLogRecord.log_new_value = "";
 					auditLogRecord.log_time = DateTime.Now;
@@ -47,7 +47,7 @@ namespace AlnoVex {
 					auditActionRecord.GetRecord($"act_table_name='branch' AND act_column_name='br_reposit'", out auditActionRecord);
 					auditLogRecord = new ClsAudit_logs();
 					auditLogRecord.log_act_key = auditActionRecord.act_key;
-					auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Del;
+					auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Del;
 					auditLogRecord.log_user_id = auditUserId;
 					auditLogRecord.log_new_value = "";
 					auditLogRecord.log_time = DateTime.Now;
@@ -61,7 +61,7 @@ namespace AlnoVex {
 					auditActionRecord.GetRecord($"act_table_name='branch' AND act_column_name='br_active'", out auditActionRecord);
 					auditLogRecord = new ClsAudit_logs();
 					auditLogRecord.log_act_key = auditActionRecord.act_key;
-					auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Del;
+					auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Del;
 					auditLogRecord.log_user_id = auditUserId;
 					auditLogRecord.log_new_value = "";
 					auditLogRecord.log_time = DateTime.Now;
@@ -75,7 +75,7 @@ namespace AlnoVex {
 					auditActionRecord.GetRecord($"act_table_name='branch' AND act_column_name='br_address'", out auditActionRecord);
 					auditLogRecord = new ClsAudit_logs();
 					auditLogRecord.log_act_key = auditActionRecord.act_key;
-					auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Del;
+					auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Del;
 					auditLogRecord.log_user_id = auditUserId;
 					auditLogRecord.log_new_value = "";
 					auditLogRecord.log_time = DateTime.Now;
@@ -89,7 +89,7 @@ namespace AlnoVex {
 					auditActionRecord.GetRecord($"act_table_name='branch' AND act_column_name='br_phone1'", out auditActionRecord);
 					auditLogRecord = new ClsAudit_logs();
 					auditLogRecord.log_act_key = auditActionRecord.act_key;
-					auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Del;
+					auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Del;
 					auditLogRecord.log_user_id = auditUserId;
 					auditLogRecord.log_new_value = "";
 					auditLogRecord.log_time = DateTime.Now;
@@ -103,7 +103,7 @@ namespace AlnoVex {
 					auditActionRecord.GetRecord($"act_table_name='branch' AND act_column_name='br_phone2'", out auditActionRecord);
 					auditLogRecord = new ClsAudit_logs();
 					auditLogRecord.log_act_key = auditActionRecord.act_key;
-					auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Del;
+					auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Del;
 					auditLogRecord.log_user_id = auditUserId;
 					auditLogRecord.log_new_value = "";
 					auditLogRecord.log_time = DateTime.Now;
@@ -117,7 +117,7 @@ namespace AlnoVex {
 					auditActionRecord.GetRecord($"act_table_name='branch' AND act_column_name='br_manager'", out auditActionRecord);
 					auditLogRecord = new ClsAudit_logs();
 					auditLogRecord.log_act_key = auditActionRecord.act_key;
-					auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Del;
+					auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Del;
 					auditLogRecord.log_user_id = auditUserId;
 					auditLogRecord.log_new_value = "";
 					auditLogRecord.log_time = DateTime.Now;
@@ -131,7 +131,7 @@ namespace AlnoVex {
 					auditActionRecord.GetRecord($"act_table_name='branch' AND act_column_name='br_Computer'", out auditActionRecord);
 					auditLogRecord = new ClsAudit_logs();
 					auditLogRecord.log_act_key = auditActionRecord.act_key;
-					auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Del;
+					auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Del;
 					auditLogRecord.log_user_id = auditUserId;
 					auditLogRecord.log_new_value = "";
 					auditLogRecord.log_time = DateTime.Now;
@@ -145,7 +145,7 @@ namespace AlnoVex {
 					auditActionRecord.GetRecord($"act_table_name='branch' AND act_column_name='br_Seed'", out auditActionRecord);
 					auditLogRecord = new ClsAudit_logs();
 					auditLogRecord.log_act_key = auditActionRecord.act_key;
-					auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Del;
+					auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Del;
 					auditLogRecord.log_user_id = auditUserId;
 					auditLogRecord.log_new_value = "";
 					auditLogRecord.log_time = DateTime.Now;
@@ -197,12 +197,12 @@ namespace AlnoVex {
 							auditLogRecord.log_act_key = auditActionRecord.act_key;
 
 							if(df_br_id.ToString() == "0")
-								auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Del;
+								auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Del;
 							else {
 								if(oldData.br_id.ToString() == "0")
-									auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Mod_Ins;
+									auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Mod_Ins;
 								else
-									auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Mod_Upd;
+									auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Mod_Upd;
 							}
 
 							auditLogRecord.log_new_value = br_id.ToString();
@@ -224,12 +224,12 @@ namespace AlnoVex {
 							auditLogRecord.log_act_key = auditActionRecord.act_key;
 
 							if((df_br_name ?? "").ToString() == "")
-								auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Del;
+								auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Del;
 							else {
 								if((oldData.br_name ?? "").ToString() == "")
-									auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Mod_Ins;
+									auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Mod_Ins;
 								else
-									auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Mod_Upd;
+									auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Mod_Upd;
 							}
 
 							auditLogRecord.log_new_value = (br_name ?? "").ToString();
@@ -250,12 +250,12 @@ namespace AlnoVex {
 							auditLogRecord.log_act_key = auditActionRecord.act_key;
 
 							if(df_br_reposit.ToString() == "0")
-								auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Del;
+								auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Del;
 							else {
 								if(oldData.br_reposit.ToString() == "0")
-									auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Mod_Ins;
+									auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Mod_Ins;
 								else
-									auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Mod_Upd;
+									auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Mod_Upd;
 							}
 
 							auditLogRecord.log_new_value = br_reposit.ToString();
@@ -276,12 +276,12 @@ namespace AlnoVex {
 							auditLogRecord.log_act_key = auditActionRecord.act_key;
 
 							if(df_br_active.ToString() == "0")
-								auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Del;
+								auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Del;
 							else {
 								if(oldData.br_active.ToString() == "0")
-									auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Mod_Ins;
+									auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Mod_Ins;
 								else
-									auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Mod_Upd;
+									auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Mod_Upd;
 							}
 
 							auditLogRecord.log_new_value = br_active.ToString();
@@ -303,12 +303,12 @@ namespace AlnoVex {
 							auditLogRecord.log_act_key = auditActionRecord.act_key;
 
 							if((df_br_address ?? "").ToString() == "")
-								auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Del;
+								auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Del;
 							else {
 								if((oldData.br_address ?? "").ToString() == "")
-									auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Mod_Ins;
+									auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Mod_Ins;
 								else
-									auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Mod_Upd;
+									auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Mod_Upd;
 							}
 
 							auditLogRecord.log_new_value = (br_address ?? "").ToString();
@@ -329,12 +329,12 @@ namespace AlnoVex {
 							auditLogRecord.log_act_key = auditActionRecord.act_key;
 
 							if(df_br_phone1.ToString() == "0")
-								auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Del;
+								auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Del;
 							else {
 								if(oldData.br_phone1.ToString() == "0")
-									auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Mod_Ins;
+									auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Mod_Ins;
 								else
-									auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Mod_Upd;
+									auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Mod_Upd;
 							}
 
 							auditLogRecord.log_new_value = br_phone1.ToString();
@@ -355,12 +355,12 @@ namespace AlnoVex {
 							auditLogRecord.log_act_key = auditActionRecord.act_key;
 
 							if(df_br_phone2.ToString() == "0")
-								auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Del;
+								auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Del;
 							else {
 								if(oldData.br_phone2.ToString() == "0")
-									auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Mod_Ins;
+									auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Mod_Ins;
 								else
-									auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Mod_Upd;
+									auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Mod_Upd;
 							}
 
 							auditLogRecord.log_new_value = br_phone2.ToString();
@@ -381,12 +381,12 @@ namespace AlnoVex {
 							auditLogRecord.log_act_key = auditActionRecord.act_key;
 
 							if(df_br_manager.ToString() == "0")
-								auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Del;
+								auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Del;
 							else {
 								if(oldData.br_manager.ToString() == "0")
-									auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Mod_Ins;
+									auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Mod_Ins;
 								else
-									auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Mod_Upd;
+									auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Mod_Upd;
 							}
 
 							auditLogRecord.log_new_value = br_manager.ToString();
@@ -407,12 +407,12 @@ namespace AlnoVex {
 							auditLogRecord.log_act_key = auditActionRecord.act_key;
 
 							if(df_br_Computer.ToString() == "0")
-								auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Del;
+								auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Del;
 							else {
 								if(oldData.br_Computer.ToString() == "0")
-									auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Mod_Ins;
+									auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Mod_Ins;
 								else
-									auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Mod_Upd;
+									auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Mod_Upd;
 							}
 
 							auditLogRecord.log_new_value = br_Computer.ToString();
@@ -433,12 +433,12 @@ namespace AlnoVex {
 							auditLogRecord.log_act_key = auditActionRecord.act_key;
 
 							if(df_br_Seed.ToString() == "0")
-								auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Del;
+								auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Del;
 							else {
 								if(oldData.br_Seed.ToString() == "0")
-									auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Mod_Ins;
+									auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Mod_Ins;
 								else
-									auditLogRecord.log_act_type = (byte)ClsAud0_db1.ActionTypes.DoActionOnRecord_Mod_Upd;
+									auditLogRecord.log_act_type = (byte)ClsAudit_db1.ActionTypes.DoActionOnRecord_Mod_Upd;
 							}
 
 							auditLogRecord.log_new_value = br_Seed.ToString();

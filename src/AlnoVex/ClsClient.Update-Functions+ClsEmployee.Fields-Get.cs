@@ -10,7 +10,7 @@ using GenericDBEngine;
 namespace AlnoVex
 {
     /// <summary>
-    /// Summary description for ClsJidi.
+    /// Summary description for ClsValdaren_db1.
     /// </summary>
     public static partial class ClsValdaren_db1 {
         public partial class ClsClient {

@@ -433,7 +433,7 @@ namespace AlnoVex
                 _newId = 0;
                 if (IsOctopus)
                 {
-                    if (!GetIdjdi(tableName, out _newId))
+                    if (!TakeNewId(tableName, out _newId))
                         throw new Exception("Id read error");
                 }
                 // Unlike the other overloads this one leaves 0 without reading the registry when
@@ -457,7 +457,7 @@ namespace AlnoVex
             try
             {
                 _newId = -1;
-                if (!GetIdjdi(tableName, out _newId))
+                if (!TakeNewId(tableName, out _newId))
                     throw new Exception("Id read error");
 
                 // The cast is unchecked, so ids above short.MaxValue wrap instead of failing.
@@ -479,7 +479,7 @@ namespace AlnoVex
 
             try
             {
-                if (!GetIdjdi(tableName, out _newId))
+                if (!TakeNewId(tableName, out _newId))
                     throw new Exception("Id read error");
 
                 // The cast is unchecked, so ids above int.MaxValue wrap instead of failing.
@@ -500,7 +500,7 @@ namespace AlnoVex
 
             try
             {
-                if (!GetIdjdi(tableName, out newId))
+                if (!TakeNewId(tableName, out newId))
                     throw new Exception("Id read error");
 
                 return true;
@@ -518,7 +518,7 @@ namespace AlnoVex
         /// row. Returns false and logs on any failure; newId may already hold the taken id even
         /// then.
         /// </summary>
-        private static bool GetIdjdi(string tableName, out long newId)
+        private static bool TakeNewId(string tableName, out long newId)
         {
             newId = -1;
             ClsValdaren_db1.ClsIdregistery idr;
