@@ -635,9 +635,9 @@ public static partial class ClsValdaren_db1
 					string query = "SELECT * FROM [accounts]";
 					query += " WHERE " + condition;
 
-					GenericDBEngine.SqlEngine GCE_ = new GenericDBEngine.SqlEngine(ClsValdaren_db1.connectionString);
+					GenericDBEngine.SqlEngine engine = new GenericDBEngine.SqlEngine(ClsValdaren_db1.connectionString);
 					SqlDataReader dr;
-					if (!GCE_.ReadData(query, out dr)) throw new Exception("Error in Get function");
+					if (!engine.ReadData(query, out dr)) throw new Exception("Error in Get function");
 
 					if (dr.Read())
 					{

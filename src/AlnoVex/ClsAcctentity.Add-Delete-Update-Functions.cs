@@ -1003,16 +1003,16 @@ public partial class ClsAcctentity
             String query = "SELECT * FROM [acctentity]";
             query += " WHERE " + condition;
 
-            SqlEngine sqlEngId0 = null;
+            SqlEngine engine = null;
             SqlDataReader dr = null;
 
             try
             {
                 // A new SqlEngine on connectionString is used here, while GetRecords uses the
                 // shared ClsValdaren_db1.sqlEngine.
-                sqlEngId0 = new SqlEngine(connectionString);
+                engine = new SqlEngine(connectionString);
 
-                if (!sqlEngId0.ReadData(query, out dr))
+                if (!engine.ReadData(query, out dr))
                     throw new Exception("Error in Get function");
 
                 if (dr.Read())

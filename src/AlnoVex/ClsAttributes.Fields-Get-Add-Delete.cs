@@ -317,7 +317,7 @@ namespace AlnoVex
             {
                 AttributesRecords = new ArrayList();
 
-                ClsAttributes df;
+                ClsAttributes attribute;
 
                 string sqlStatement = "SELECT * FROM [Attributes]";
                 sqlStatement += " WHERE " + condition;
@@ -331,28 +331,28 @@ namespace AlnoVex
 
                     while (dr.Read())
                     {
-                        df = new ClsAttributes();
+                        attribute = new ClsAttributes();
 
                         if (!Convert.IsDBNull(dr["attribute_id"]))
-                            df.attribute_id = Convert.ToInt64(dr["attribute_id"].ToString());
+                            attribute.attribute_id = Convert.ToInt64(dr["attribute_id"].ToString());
                         else
-                            df.attribute_id = 0;
-                        df.oldData.attribute_id = df.attribute_id;
+                            attribute.attribute_id = 0;
+                        attribute.oldData.attribute_id = attribute.attribute_id;
 
                         if (!Convert.IsDBNull(dr["attribute_name"]))
-                            df.attribute_name = Convert.ToString(dr["attribute_name"].ToString());
+                            attribute.attribute_name = Convert.ToString(dr["attribute_name"].ToString());
                         else
-                            df.attribute_name = null;
-                        df.oldData.attribute_name = df.attribute_name;
+                            attribute.attribute_name = null;
+                        attribute.oldData.attribute_name = attribute.attribute_name;
 
                         if (!Convert.IsDBNull(dr["attribute_status"]))
-                            df.attribute_status = Convert.ToInt32(dr["attribute_status"].ToString());
+                            attribute.attribute_status = Convert.ToInt32(dr["attribute_status"].ToString());
                         else
-                            df.attribute_status = 0;
-                        df.oldData.attribute_status = df.attribute_status;
+                            attribute.attribute_status = 0;
+                        attribute.oldData.attribute_status = attribute.attribute_status;
 
-                        df.ResetChangesFlags();
-                        AttributesRecords.Add(df);
+                        attribute.ResetChangesFlags();
+                        AttributesRecords.Add(attribute);
                     }
                     dr.Close();
                     return true;
@@ -370,7 +370,7 @@ namespace AlnoVex
             {
                 AttributesRecords = new ArrayList();
 
-                ClsAttributes df;
+                ClsAttributes attribute;
 
                 string sqlStatement = "SELECT * FROM [Attributes]";
                 SqlDataReader dr;
@@ -382,28 +382,28 @@ namespace AlnoVex
 
                     while (dr.Read())
                     {
-                        df = new ClsAttributes();
+                        attribute = new ClsAttributes();
 
                         if (!Convert.IsDBNull(dr["attribute_id"]))
-                            df.attribute_id = Convert.ToInt64(dr["attribute_id"].ToString());
+                            attribute.attribute_id = Convert.ToInt64(dr["attribute_id"].ToString());
                         else
-                            df.attribute_id = 0;
-                        df.oldData.attribute_id = df.attribute_id;
+                            attribute.attribute_id = 0;
+                        attribute.oldData.attribute_id = attribute.attribute_id;
 
                         if (!Convert.IsDBNull(dr["attribute_name"]))
-                            df.attribute_name = Convert.ToString(dr["attribute_name"].ToString());
+                            attribute.attribute_name = Convert.ToString(dr["attribute_name"].ToString());
                         else
-                            df.attribute_name = null;
-                        df.oldData.attribute_name = df.attribute_name;
+                            attribute.attribute_name = null;
+                        attribute.oldData.attribute_name = attribute.attribute_name;
 
                         if (!Convert.IsDBNull(dr["attribute_status"]))
-                            df.attribute_status = Convert.ToInt32(dr["attribute_status"].ToString());
+                            attribute.attribute_status = Convert.ToInt32(dr["attribute_status"].ToString());
                         else
-                            df.attribute_status = 0;
-                        df.oldData.attribute_status = df.attribute_status;
+                            attribute.attribute_status = 0;
+                        attribute.oldData.attribute_status = attribute.attribute_status;
 
-                        df.ResetChangesFlags();
-                        AttributesRecords.Add(df);
+                        attribute.ResetChangesFlags();
+                        AttributesRecords.Add(attribute);
                     }
                     dr.Close();
                     return true;
@@ -495,7 +495,7 @@ namespace AlnoVex
                 string sqlStatement;
                 string values = "";
                 string fieldName = string.Empty;
-                ClsAudit_actions df;
+                ClsAudit_actions auditAction;
                 ClsAudit_logs al;
                 ArrayList auditTransactions = new ArrayList();
 
@@ -517,11 +517,11 @@ namespace AlnoVex
                                 {
                                     if (audit_attribute_id)
                                     {
-                                        df = new ClsAudit_actions();
-                                        df.GetRecord("act_table_name='Attributes' AND act_column_name='attribute_id'", out df);
+                                        auditAction = new ClsAudit_actions();
+                                        auditAction.GetRecord("act_table_name='Attributes' AND act_column_name='attribute_id'", out auditAction);
                                         al = new ClsAudit_logs();
 
-                                        al.log_act_key = df.act_key;
+                                        al.log_act_key = auditAction.act_key;
                                         al.log_act_type = 1;
                                         al.log_new_value = attribute_id.ToString();
                                         al.log_user_id = ClsValdaren_db1.auditUserId;
@@ -548,11 +548,11 @@ namespace AlnoVex
                                 {
                                     if (audit_attribute_name)
                                     {
-                                        df = new ClsAudit_actions();
-                                        df.GetRecord("act_table_name='Attributes' AND act_column_name='attribute_name'", out df);
+                                        auditAction = new ClsAudit_actions();
+                                        auditAction.GetRecord("act_table_name='Attributes' AND act_column_name='attribute_name'", out auditAction);
                                         al = new ClsAudit_logs();
 
-                                        al.log_act_key = df.act_key;
+                                        al.log_act_key = auditAction.act_key;
                                         al.log_act_type = 1;
                                         al.log_new_value = attribute_name.ToString();
                                         al.log_user_id = ClsValdaren_db1.auditUserId;
@@ -577,11 +577,11 @@ namespace AlnoVex
                                 {
                                     if (audit_attribute_status)
                                     {
-                                        df = new ClsAudit_actions();
-                                        df.GetRecord("act_table_name='Attributes' AND act_column_name='attribute_status'", out df);
+                                        auditAction = new ClsAudit_actions();
+                                        auditAction.GetRecord("act_table_name='Attributes' AND act_column_name='attribute_status'", out auditAction);
                                         al = new ClsAudit_logs();
 
-                                        al.log_act_key = df.act_key;
+                                        al.log_act_key = auditAction.act_key;
                                         al.log_act_type = 1;
                                         al.log_new_value = attribute_status.ToString();
                                         al.log_user_id = ClsValdaren_db1.auditUserId;
@@ -647,7 +647,7 @@ namespace AlnoVex
                 string sqlStatement;
                 string values = "";
                 string fieldName = string.Empty;
-                ClsAudit_actions df;
+                ClsAudit_actions auditAction;
                 ClsAudit_logs al;
                 ArrayList auditTransactions = new ArrayList();
 
@@ -669,11 +669,11 @@ namespace AlnoVex
                                 {
                                     if (audit_attribute_id)
                                     {
-                                        df = new ClsAudit_actions();
-                                        df.GetRecord("act_table_name='Attributes' AND act_column_name='attribute_id'", out df);
+                                        auditAction = new ClsAudit_actions();
+                                        auditAction.GetRecord("act_table_name='Attributes' AND act_column_name='attribute_id'", out auditAction);
                                         al = new ClsAudit_logs();
 
-                                        al.log_act_key = df.act_key;
+                                        al.log_act_key = auditAction.act_key;
                                         al.log_act_type = 1;
                                         al.log_new_value = attribute_id.ToString();
                                         al.log_user_id = ClsValdaren_db1.auditUserId;
@@ -700,11 +700,11 @@ namespace AlnoVex
                                 {
                                     if (audit_attribute_name)
                                     {
-                                        df = new ClsAudit_actions();
-                                        df.GetRecord("act_table_name='Attributes' AND act_column_name='attribute_name'", out df);
+                                        auditAction = new ClsAudit_actions();
+                                        auditAction.GetRecord("act_table_name='Attributes' AND act_column_name='attribute_name'", out auditAction);
                                         al = new ClsAudit_logs();
 
-                                        al.log_act_key = df.act_key;
+                                        al.log_act_key = auditAction.act_key;
                                         al.log_act_type = 1;
                                         al.log_new_value = attribute_name.ToString();
                                         al.log_user_id = ClsValdaren_db1.auditUserId;
@@ -729,11 +729,11 @@ namespace AlnoVex
                                 {
                                     if (audit_attribute_status)
                                     {
-                                        df = new ClsAudit_actions();
-                                        df.GetRecord("act_table_name='Attributes' AND act_column_name='attribute_status'", out df);
+                                        auditAction = new ClsAudit_actions();
+                                        auditAction.GetRecord("act_table_name='Attributes' AND act_column_name='attribute_status'", out auditAction);
                                         al = new ClsAudit_logs();
 
-                                        al.log_act_key = df.act_key;
+                                        al.log_act_key = auditAction.act_key;
                                         al.log_act_type = 1;
                                         al.log_new_value = attribute_status.ToString();
                                         al.log_user_id = ClsValdaren_db1.auditUserId;
@@ -792,7 +792,7 @@ namespace AlnoVex
 
             public bool Delete()
             {
-                ClsAudit_actions df;
+                ClsAudit_actions auditAction;
                 ClsAudit_logs al;
                 long id = 0;
                 ArrayList auditTransactions = new ArrayList();
@@ -804,11 +804,11 @@ namespace AlnoVex
                     {
                         if (audit_attribute_id)
                         {
-                            df = new ClsAudit_actions();
-                            df.GetRecord("act_table_name='Attributes' AND act_column_name='attribute_id'", out df);
+                            auditAction = new ClsAudit_actions();
+                            auditAction.GetRecord("act_table_name='Attributes' AND act_column_name='attribute_id'", out auditAction);
                             al = new ClsAudit_logs();
 
-                            al.log_act_key = df.act_key;
+                            al.log_act_key = auditAction.act_key;
                             al.log_act_type = 2;
                             al.log_user_id = ClsValdaren_db1.auditUserId;
                             al.log_new_value = "";
@@ -825,11 +825,11 @@ namespace AlnoVex
                     {
                         if (audit_attribute_name)
                         {
-                            df = new ClsAudit_actions();
-                            df.GetRecord("act_table_name='Attributes' AND act_column_name='attribute_name'", out df);
+                            auditAction = new ClsAudit_actions();
+                            auditAction.GetRecord("act_table_name='Attributes' AND act_column_name='attribute_name'", out auditAction);
                             al = new ClsAudit_logs();
 
-                            al.log_act_key = df.act_key;
+                            al.log_act_key = auditAction.act_key;
                             al.log_act_type = 2;
                             al.log_user_id = ClsValdaren_db1.auditUserId;
                             al.log_new_value = "";
@@ -846,11 +846,11 @@ namespace AlnoVex
                     {
                         if (audit_attribute_status)
                         {
-                            df = new ClsAudit_actions();
-                            df.GetRecord("act_table_name='Attributes' AND act_column_name='attribute_status'", out df);
+                            auditAction = new ClsAudit_actions();
+                            auditAction.GetRecord("act_table_name='Attributes' AND act_column_name='attribute_status'", out auditAction);
                             al = new ClsAudit_logs();
 
-                            al.log_act_key = df.act_key;
+                            al.log_act_key = auditAction.act_key;
                             al.log_act_type = 2;
                             al.log_user_id = ClsValdaren_db1.auditUserId;
                             al.log_new_value = "";
@@ -862,19 +862,19 @@ namespace AlnoVex
                     }
                 }
 
-                string cond = "DELETE FROM [Attributes] WHERE attribute_id='" + attribute_id + "' AND ";
-                cond = cond.Substring(0, cond.Length - 5);
+                string deleteSql = "DELETE FROM [Attributes] WHERE attribute_id='" + attribute_id + "' AND ";
+                deleteSql = deleteSql.Substring(0, deleteSql.Length - 5);
 
                 try
                 {
-                    if (!sqlEngine.NonQueryCommand(cond))
+                    if (!sqlEngine.NonQueryCommand(deleteSql))
                         throw new Exception("Error in Delete function");
 
                     ResetChangesFlags();
 
                     if (ClsValdaren_db1.replicationActive)
                         if (ClsValdaren_db1.ClsAttributes.replicationActive)
-                            ClsValdaren_db1.Replicate(cond);
+                            ClsValdaren_db1.Replicate(deleteSql);
 
                     foreach (ClsAudit_logs audit in auditTransactions)
                     {
@@ -894,7 +894,7 @@ namespace AlnoVex
             }
             public bool DeleteSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
             {
-                ClsAudit_actions df;
+                ClsAudit_actions auditAction;
                 ClsAudit_logs al;
                 long id = 0;
                 ArrayList auditTransactions = new ArrayList();
@@ -906,11 +906,11 @@ namespace AlnoVex
                     {
                         if (audit_attribute_id)
                         {
-                            df = new ClsAudit_actions();
-                            df.GetRecord("act_table_name='Attributes' AND act_column_name='attribute_id'", out df);
+                            auditAction = new ClsAudit_actions();
+                            auditAction.GetRecord("act_table_name='Attributes' AND act_column_name='attribute_id'", out auditAction);
                             al = new ClsAudit_logs();
 
-                            al.log_act_key = df.act_key;
+                            al.log_act_key = auditAction.act_key;
                             al.log_act_type = 2;
                             al.log_user_id = ClsValdaren_db1.auditUserId;
                             al.log_new_value = "";
@@ -927,11 +927,11 @@ namespace AlnoVex
                     {
                         if (audit_attribute_name)
                         {
-                            df = new ClsAudit_actions();
-                            df.GetRecord("act_table_name='Attributes' AND act_column_name='attribute_name'", out df);
+                            auditAction = new ClsAudit_actions();
+                            auditAction.GetRecord("act_table_name='Attributes' AND act_column_name='attribute_name'", out auditAction);
                             al = new ClsAudit_logs();
 
-                            al.log_act_key = df.act_key;
+                            al.log_act_key = auditAction.act_key;
                             al.log_act_type = 2;
                             al.log_user_id = ClsValdaren_db1.auditUserId;
                             al.log_new_value = "";
@@ -948,11 +948,11 @@ namespace AlnoVex
                     {
                         if (audit_attribute_status)
                         {
-                            df = new ClsAudit_actions();
-                            df.GetRecord("act_table_name='Attributes' AND act_column_name='attribute_status'", out df);
+                            auditAction = new ClsAudit_actions();
+                            auditAction.GetRecord("act_table_name='Attributes' AND act_column_name='attribute_status'", out auditAction);
                             al = new ClsAudit_logs();
 
-                            al.log_act_key = df.act_key;
+                            al.log_act_key = auditAction.act_key;
                             al.log_act_type = 2;
                             al.log_user_id = ClsValdaren_db1.auditUserId;
                             al.log_new_value = "";
@@ -964,17 +964,17 @@ namespace AlnoVex
                     }
                 }
 
-                string cond = "DELETE FROM [Attributes] WHERE attribute_id='" + attribute_id + "' AND ";
-                cond = cond.Substring(0, cond.Length - 5);
+                string deleteSql = "DELETE FROM [Attributes] WHERE attribute_id='" + attribute_id + "' AND ";
+                deleteSql = deleteSql.Substring(0, deleteSql.Length - 5);
 
                 try
                 {
-                    transactions.Add(cond);
+                    transactions.Add(deleteSql);
                     parameters.Add(new ArrayList());
 
                     if (ClsValdaren_db1.replicationActive)
                         if (ClsValdaren_db1.ClsAttributes.replicationActive)
-                            ClsValdaren_db1.ReplicateSqlCommands(cond, ref transactions, ref parameters);
+                            ClsValdaren_db1.ReplicateSqlCommands(deleteSql, ref transactions, ref parameters);
 
                     foreach (ClsAudit_logs audit in auditTransactions)
                         audit.AddSqlCommands(ref transactions, ref parameters);

@@ -176,7 +176,7 @@ namespace AlnoVex
                 //Audit fill action information
                 ClsAudit_actions audit_action;
                 ClsAudit_logs audit_log;
-                System.Collections.ArrayList auditActions = new System.Collections.ArrayList();
+                System.Collections.ArrayList auditLogs = new System.Collections.ArrayList();
 
                 //Blob column (binary data)
                 System.Data.SqlClient.SqlParameter sqlBlobParameter;
@@ -208,7 +208,7 @@ namespace AlnoVex
                                         audit_log.log_new_value = log_act_key.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
-                                        auditActions.Add(audit_log);
+                                        auditLogs.Add(audit_log);
                                     }
                                 }
                             }
@@ -238,7 +238,7 @@ namespace AlnoVex
                                         audit_log.log_new_value = log_act_type.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
-                                        auditActions.Add(audit_log);
+                                        auditLogs.Add(audit_log);
                                     }
                                 }
                             }
@@ -268,7 +268,7 @@ namespace AlnoVex
                                         audit_log.log_new_value = log_user_id.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
-                                        auditActions.Add(audit_log);
+                                        auditLogs.Add(audit_log);
                                     }
                                 }
                             }
@@ -298,7 +298,7 @@ namespace AlnoVex
                                         audit_log.log_new_value = log_rec_id.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
-                                        auditActions.Add(audit_log);
+                                        auditLogs.Add(audit_log);
                                     }
                                 }
                             }
@@ -328,7 +328,7 @@ namespace AlnoVex
                                         audit_log.log_new_value = log_new_value ?? "";
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
-                                        auditActions.Add(audit_log);
+                                        auditLogs.Add(audit_log);
                                     }
                                 }
                             }
@@ -358,7 +358,7 @@ namespace AlnoVex
                                         audit_log.log_new_value = log_time.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
-                                        auditActions.Add(audit_log);
+                                        auditLogs.Add(audit_log);
                                     }
                                 }
                             }
@@ -419,7 +419,7 @@ namespace AlnoVex
                 //Audit fill action information
                 ClsAudit_actions audit_action;
                 ClsAudit_logs audit_log;
-                System.Collections.ArrayList auditActions = new System.Collections.ArrayList();
+                System.Collections.ArrayList auditLogs = new System.Collections.ArrayList();
 
                 //Blob column (binary data)
                 System.Data.SqlClient.SqlParameter sqlBlobParameter;
@@ -451,7 +451,7 @@ namespace AlnoVex
                                         audit_log.log_new_value = log_act_key.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
-                                        auditActions.Add(audit_log);
+                                        auditLogs.Add(audit_log);
                                     }
                                 }
                             }
@@ -481,7 +481,7 @@ namespace AlnoVex
                                         audit_log.log_new_value = log_act_type.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
-                                        auditActions.Add(audit_log);
+                                        auditLogs.Add(audit_log);
                                     }
                                 }
                             }
@@ -511,7 +511,7 @@ namespace AlnoVex
                                         audit_log.log_new_value = log_user_id.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
-                                        auditActions.Add(audit_log);
+                                        auditLogs.Add(audit_log);
                                     }
                                 }
                             }
@@ -541,7 +541,7 @@ namespace AlnoVex
                                         audit_log.log_new_value = log_rec_id.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
-                                        auditActions.Add(audit_log);
+                                        auditLogs.Add(audit_log);
                                     }
                                 }
                             }
@@ -571,7 +571,7 @@ namespace AlnoVex
                                         audit_log.log_new_value = log_new_value ?? "";
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
-                                        auditActions.Add(audit_log);
+                                        auditLogs.Add(audit_log);
                                     }
                                 }
                             }
@@ -601,7 +601,7 @@ namespace AlnoVex
                                         audit_log.log_new_value = log_time.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
-                                        auditActions.Add(audit_log);
+                                        auditLogs.Add(audit_log);
                                     }
                                 }
                             }

@@ -197,7 +197,7 @@ namespace AlnoVex
             public bool Update()
             {
                 string queryString = "UPDATE [branch_items] SET ";
-                ArrayList auditActions = new ArrayList();
+                ArrayList auditLogs = new ArrayList();
                 ClsAudit_actions auditAction; ClsAudit_logs auditLog;
                 long rec_id = 0; System.Data.SqlClient.SqlParameter p;
                 ArrayList parameters = new ArrayList();
@@ -228,7 +228,7 @@ namespace AlnoVex
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = rec_id;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
                                 }
                     }
                     if (bri_item_id_changed)
@@ -253,7 +253,7 @@ namespace AlnoVex
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = rec_id;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
                                 }
                     }
                     if (bri_item_count_changed)
@@ -278,7 +278,7 @@ namespace AlnoVex
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = rec_id;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
                                 }
                     }
                     if (queryFieldsPart == "")
@@ -307,10 +307,10 @@ namespace AlnoVex
                                 Replicate(queryString);
                             else
                                 Replicate(queryString, parameters);
-                    foreach (ClsAudit_logs auditAct in auditActions)
+                    foreach (ClsAudit_logs pendingLog in auditLogs)
                     {
                         System.Windows.Forms.Application.DoEvents();
-                        auditAct.Add();
+                        pendingLog.Add();
                     }
                     return true;
                 }
@@ -327,7 +327,7 @@ namespace AlnoVex
             public bool UpdateSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
             {
                 string queryString = "UPDATE [branch_items] SET ";
-                ArrayList auditActions = new ArrayList();
+                ArrayList auditLogs = new ArrayList();
                 ClsAudit_actions auditAction; ClsAudit_logs auditLog;
                 long rec_id = 0; System.Data.SqlClient.SqlParameter p;
                 ArrayList parameters2 = new ArrayList();
@@ -358,7 +358,7 @@ namespace AlnoVex
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = rec_id;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
                                 }
                     }
                     if (bri_item_id_changed)
@@ -383,7 +383,7 @@ namespace AlnoVex
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = rec_id;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
                                 }
                     }
                     if (bri_item_count_changed)
@@ -408,7 +408,7 @@ namespace AlnoVex
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = rec_id;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
                                 }
                     }
                     if (queryFieldsPart == "")
@@ -433,10 +433,10 @@ namespace AlnoVex
                                 ReplicateSqlCommands(queryString, ref transactions, ref parameters);
                             else
                                 ReplicateSqlCommands(queryString, parameters2, ref transactions, ref parameters);
-                    foreach (ClsAudit_logs auditAct in auditActions)
+                    foreach (ClsAudit_logs pendingLog in auditLogs)
                     {
                         System.Windows.Forms.Application.DoEvents();
-                        auditAct.AddSqlCommands(ref transactions, ref parameters);
+                        pendingLog.AddSqlCommands(ref transactions, ref parameters);
                     }
                     return true;
                 }

@@ -16,18 +16,18 @@ namespace AlnoVex
         {
             public bool GetRecord()
             {
-                string text;
+                string whereClause;
                 try
                 {
-                    text = " WHERE ";
-                    string text2 = text;
-                    text = text2 + "client_id='" + df_client_id + "' AND ";
-                    text = text.Substring(0, text.Length - 5);
-                    string text3 = "SELECT * FROM [client]" + text;
+                    whereClause = " WHERE ";
+                    string text2 = whereClause;
+                    whereClause = text2 + "client_id='" + df_client_id + "' AND ";
+                    whereClause = whereClause.Substring(0, whereClause.Length - 5);
+                    string query = "SELECT * FROM [client]" + whereClause;
                     try
                     {
                         SqlEngine sqlEngine = new SqlEngine(connectionString);
-                        if (!sqlEngine.ReadData(text3, out SqlDataReader sqlDataReader))
+                        if (!sqlEngine.ReadData(query, out SqlDataReader sqlDataReader))
                         {
                             throw new Exception("Error in Get function");
                         }
@@ -144,16 +144,16 @@ namespace AlnoVex
 
             public bool GetRecord(out ClsClient client)
             {
-                string text = " WHERE ";
-                string text2 = text;
-                text = text2 + "client_id='" + df_client_id + "' AND ";
-                text = text.Substring(0, text.Length - 5);
+                string whereClause = " WHERE ";
+                string text2 = whereClause;
+                whereClause = text2 + "client_id='" + df_client_id + "' AND ";
+                whereClause = whereClause.Substring(0, whereClause.Length - 5);
                 client = new ClsClient(df_client_id);
-                string s = "SELECT * FROM [client]" + text;
+                string query = "SELECT * FROM [client]" + whereClause;
                 try
                 {
                     SqlEngine sqlEngine = new SqlEngine(connectionString);
-                    if (!sqlEngine.ReadData(s, out SqlDataReader sqlDataReader))
+                    if (!sqlEngine.ReadData(query, out SqlDataReader sqlDataReader))
                     {
                         throw new Exception("Error in Get function");
                     }
@@ -258,12 +258,12 @@ namespace AlnoVex
             public bool GetRecords(string condition, out ArrayList clientRecords)
             {
                 clientRecords = new ArrayList();
-                string text = "SELECT * FROM [client]";
-                text = text + " WHERE " + condition;
+                string query = "SELECT * FROM [client]";
+                query = query + " WHERE " + condition;
                 SqlDataReader sqlDataReader;
                 try
                 {
-                    if (!sqlEngine.ReadData(text, out sqlDataReader))
+                    if (!sqlEngine.ReadData(query, out sqlDataReader))
                     {
                         throw new Exception("Error in Get function");
                     }
@@ -365,10 +365,10 @@ namespace AlnoVex
             public bool GetAll(out ArrayList clientRecords)
             {
                 clientRecords = new ArrayList();
-                string s = "SELECT * FROM [client]";
+                string query = "SELECT * FROM [client]";
                 try
                 {
-                    if (!sqlEngine.ReadData(s, out SqlDataReader sqlDataReader))
+                    if (!sqlEngine.ReadData(query, out SqlDataReader sqlDataReader))
                     {
                         throw new Exception("Error in Get function");
                     }
@@ -494,8 +494,8 @@ namespace AlnoVex
             public bool GetFirst(string colName, out ClsClient firstRecord)
             {
                 firstRecord = null;
-                string s = "SELECT * FROM [client] ORDER BY " + colName;
-                if (!sqlEngine.ReadData(s, out SqlDataReader dataReader))
+                string query = "SELECT * FROM [client] ORDER BY " + colName;
+                if (!sqlEngine.ReadData(query, out SqlDataReader dataReader))
                 {
                     return false;
                 }
@@ -510,8 +510,8 @@ namespace AlnoVex
             public bool GetFirst(string colName, string sqlCondition, out ClsClient firstRecord)
             {
                 firstRecord = null;
-                string s = "SELECT * FROM [client] WHERE " + sqlCondition + " ORDER BY " + colName;
-                if (!sqlEngine.ReadData(s, out SqlDataReader dataReader))
+                string query = "SELECT * FROM [client] WHERE " + sqlCondition + " ORDER BY " + colName;
+                if (!sqlEngine.ReadData(query, out SqlDataReader dataReader))
                 {
                     return false;
                 }
@@ -526,8 +526,8 @@ namespace AlnoVex
             public bool GetLast(string colName, out ClsClient lastRecord)
             {
                 lastRecord = null;
-                string s = "SELECT * FROM [client] ORDER BY " + colName + " DESC";
-                if (!sqlEngine.ReadData(s, out SqlDataReader dataReader))
+                string query = "SELECT * FROM [client] ORDER BY " + colName + " DESC";
+                if (!sqlEngine.ReadData(query, out SqlDataReader dataReader))
                 {
                     return false;
                 }
@@ -542,8 +542,8 @@ namespace AlnoVex
             public bool GetLast(string colName, string sqlCondition, out ClsClient lastRecord)
             {
                 lastRecord = null;
-                string s = "SELECT * FROM [client] WHERE " + sqlCondition + " ORDER BY " + colName + " DESC";
-                if (!sqlEngine.ReadData(s, out SqlDataReader dataReader))
+                string query = "SELECT * FROM [client] WHERE " + sqlCondition + " ORDER BY " + colName + " DESC";
+                if (!sqlEngine.ReadData(query, out SqlDataReader dataReader))
                 {
                     return false;
                 }
@@ -557,17 +557,17 @@ namespace AlnoVex
 
             public bool Add()
             {
-                string text;
-                string text2 = "";
-                string text3 = "";
-                ArrayList arrayList = new ArrayList();
+                string sqlCommand;
+                string columns = "";
+                string values = "";
+                ArrayList auditLogs = new ArrayList();
                 ArrayList parameters = new ArrayList();
                 try
                 {
                     if (client_id_changed)
                     {
-                        text2 += "client_id,";
-                        text3 = text3 + "N'" + client_id + "',";
+                        columns += "client_id,";
+                        values = values + "N'" + client_id + "',";
                         if (client_id_changed && audit && audit_client && audit_client_id)
                         {
                             ClsAudit_actions clsAudit_actions = new ClsAudit_actions();
@@ -578,13 +578,13 @@ namespace AlnoVex
                             clsAudit_logs.log_new_value = client_id.ToString();
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
-                            arrayList.Add(clsAudit_logs);
+                            auditLogs.Add(clsAudit_logs);
                         }
                     }
                     if (client_name_changed)
                     {
-                        text2 += "client_name,";
-                        text3 += "@client_name,";
+                        columns += "client_name,";
+                        values += "@client_name,";
                         parameters.Add(new SqlParameter("@client_name", client_name ?? ""));
                         if (client_name_changed && audit && audit_client && audit_client_name)
                         {
@@ -596,13 +596,13 @@ namespace AlnoVex
                             clsAudit_logs.log_new_value = client_name ?? "";
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
-                            arrayList.Add(clsAudit_logs);
+                            auditLogs.Add(clsAudit_logs);
                         }
                     }
                     if (client_phone1_changed)
                     {
-                        text2 += "client_phone1,";
-                        text3 += "@client_phone1,";
+                        columns += "client_phone1,";
+                        values += "@client_phone1,";
                         parameters.Add(new SqlParameter("@client_phone1", client_phone1 ?? ""));
                         if (client_phone1_changed && audit && audit_client && audit_client_phone1)
                         {
@@ -614,13 +614,13 @@ namespace AlnoVex
                             clsAudit_logs.log_new_value = client_phone1 ?? "";
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
-                            arrayList.Add(clsAudit_logs);
+                            auditLogs.Add(clsAudit_logs);
                         }
                     }
                     if (client_phone2_changed)
                     {
-                        text2 += "client_phone2,";
-                        text3 += "@client_phone2,";
+                        columns += "client_phone2,";
+                        values += "@client_phone2,";
                         parameters.Add(new SqlParameter("@client_phone2", client_phone2 ?? ""));
                         if (client_phone2_changed && audit && audit_client && audit_client_phone2)
                         {
@@ -632,13 +632,13 @@ namespace AlnoVex
                             clsAudit_logs.log_new_value = client_phone2 ?? "";
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
-                            arrayList.Add(clsAudit_logs);
+                            auditLogs.Add(clsAudit_logs);
                         }
                     }
                     if (client_mobile_changed)
                     {
-                        text2 += "client_mobile,";
-                        text3 += "@client_mobile,";
+                        columns += "client_mobile,";
+                        values += "@client_mobile,";
                         parameters.Add(new SqlParameter("@client_mobile", client_mobile ?? ""));
                         if (client_mobile_changed && audit && audit_client && audit_client_mobile)
                         {
@@ -650,13 +650,13 @@ namespace AlnoVex
                             clsAudit_logs.log_new_value = client_mobile ?? "";
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
-                            arrayList.Add(clsAudit_logs);
+                            auditLogs.Add(clsAudit_logs);
                         }
                     }
                     if (client_address_changed)
                     {
-                        text2 += "client_address,";
-                        text3 += "@client_address,";
+                        columns += "client_address,";
+                        values += "@client_address,";
                         parameters.Add(new SqlParameter("@client_address", client_address ?? ""));
                         if (client_address_changed && audit && audit_client && audit_client_address)
                         {
@@ -668,13 +668,13 @@ namespace AlnoVex
                             clsAudit_logs.log_new_value = client_address ?? "";
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
-                            arrayList.Add(clsAudit_logs);
+                            auditLogs.Add(clsAudit_logs);
                         }
                     }
                     if (client_email_changed)
                     {
-                        text2 += "client_email,";
-                        text3 += "@client_email,";
+                        columns += "client_email,";
+                        values += "@client_email,";
                         parameters.Add(new SqlParameter("@client_email", client_email ?? ""));
                         if (client_email_changed && audit && audit_client && audit_client_email)
                         {
@@ -686,13 +686,13 @@ namespace AlnoVex
                             clsAudit_logs.log_new_value = client_email ?? "";
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
-                            arrayList.Add(clsAudit_logs);
+                            auditLogs.Add(clsAudit_logs);
                         }
                     }
                     if (client_state_changed)
                     {
-                        text2 += "client_state,";
-                        text3 = text3 + "N'" + client_state + "',";
+                        columns += "client_state,";
+                        values = values + "N'" + client_state + "',";
                         if (client_state_changed && audit && audit_client && audit_client_state)
                         {
                             ClsAudit_actions clsAudit_actions = new ClsAudit_actions();
@@ -703,26 +703,26 @@ namespace AlnoVex
                             clsAudit_logs.log_new_value = client_state.ToString();
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
-                            arrayList.Add(clsAudit_logs);
+                            auditLogs.Add(clsAudit_logs);
                         }
                     }
-                    if (text2 == "")
+                    if (columns == "")
                     {
                         return true;
                     }
-                    text2 = text2.Substring(0, text2.Length - 1);
-                    text3 = text3.Substring(0, text3.Length - 1);
-                    text = "INSERT INTO [client] (" + text2 + ") VALUES (" + text3 + ")";
+                    columns = columns.Substring(0, columns.Length - 1);
+                    values = values.Substring(0, values.Length - 1);
+                    sqlCommand = "INSERT INTO [client] (" + columns + ") VALUES (" + values + ")";
                     if (parameters.Count == 0)
                     {
-                        if (!sqlEngine.NonQueryCommand(text))
+                        if (!sqlEngine.NonQueryCommand(sqlCommand))
                         {
                             throw new Exception("Error in Add function, can not execute sql statement");
                         }
                     }
                     else
                     {
-                        if (!sqlEngine.NonQueryCommand(text, parameters))
+                        if (!sqlEngine.NonQueryCommand(sqlCommand, parameters))
                         {
                             throw new Exception("Error in Add function, can not execute sql statement");
                         }
@@ -740,14 +740,14 @@ namespace AlnoVex
                     {
                         if (parameters.Count == 0)
                         {
-                            ClsValdaren_db1.Replicate(text);
+                            ClsValdaren_db1.Replicate(sqlCommand);
                         }
                         else
                         {
-                            ClsValdaren_db1.Replicate(text, parameters);
+                            ClsValdaren_db1.Replicate(sqlCommand, parameters);
                         }
                     }
-                    foreach (ClsAudit_logs item in arrayList)
+                    foreach (ClsAudit_logs item in auditLogs)
                     {
                         System.Windows.Forms.Application.DoEvents();
                         item.log_rec_id = df_client_id;

@@ -31,7 +31,7 @@ namespace AlnoVex
 				long rec_id = 0;
 				// Holds one pending audit log per tracked column. It stays empty when auditing is
 				// off, and then the delete runs with no log writes.
-				ArrayList logz = new ArrayList();
+				ArrayList logs = new ArrayList();
 				// The key is captured before the delete so every log entry points at the removed
 				// record.
 				rec_id = emp_id;
@@ -58,7 +58,7 @@ namespace AlnoVex
 							// slightly.
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -73,7 +73,7 @@ namespace AlnoVex
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -88,7 +88,7 @@ namespace AlnoVex
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -103,7 +103,7 @@ namespace AlnoVex
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -118,7 +118,7 @@ namespace AlnoVex
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -133,7 +133,7 @@ namespace AlnoVex
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -148,7 +148,7 @@ namespace AlnoVex
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -163,7 +163,7 @@ namespace AlnoVex
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -178,7 +178,7 @@ namespace AlnoVex
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -193,7 +193,7 @@ namespace AlnoVex
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -208,7 +208,7 @@ namespace AlnoVex
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -223,7 +223,7 @@ namespace AlnoVex
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				// The WHERE clause ends with " AND " so that further key conditions could be
 				// appended in the same form.
@@ -244,7 +244,7 @@ namespace AlnoVex
 					// Logs are written only after the delete succeeds, so a failed delete leaves
 					// no audit trail. If a log write throws, the row is already deleted and the
 					// method still returns false.
-					foreach (ClsAudit_logs log1 in logz)
+					foreach (ClsAudit_logs log1 in logs)
 					{
 						// Pumps the Windows Forms message queue between log inserts so the UI
 						// keeps responding during long audit runs.
@@ -276,7 +276,7 @@ namespace AlnoVex
 				long rec_id = 0;
 				// Logs are collected before the delete command is queued, then appended after it,
 				// so in the batch they run after the delete.
-				ArrayList logz = new ArrayList();
+				ArrayList logs = new ArrayList();
 				rec_id = emp_id;
 				if (audit == true)
 					if (audit_employee == true)
@@ -291,7 +291,7 @@ namespace AlnoVex
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -306,7 +306,7 @@ namespace AlnoVex
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -321,7 +321,7 @@ namespace AlnoVex
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -336,7 +336,7 @@ namespace AlnoVex
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -351,7 +351,7 @@ namespace AlnoVex
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -366,7 +366,7 @@ namespace AlnoVex
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -381,7 +381,7 @@ namespace AlnoVex
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -396,7 +396,7 @@ namespace AlnoVex
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -411,7 +411,7 @@ namespace AlnoVex
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -426,7 +426,7 @@ namespace AlnoVex
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -441,7 +441,7 @@ namespace AlnoVex
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -456,7 +456,7 @@ namespace AlnoVex
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				string sql = "DELETE FROM [employee] WHERE" + " emp_id='" + emp_id.ToString() + "' AND ";
 				sql = sql.Substring(0, sql.Length - 5);
@@ -471,7 +471,7 @@ namespace AlnoVex
 					// Replication commands are queued right after the delete and before the audit
 					// logs, so the batch order is delete, replication, logs.
 					if (ClsValdaren_db1.replicationActive == true) if (replicationActive == true) ReplicateSqlCommands(sql, ref transactions, ref parameters);
-					foreach (ClsAudit_logs log1 in logz)
+					foreach (ClsAudit_logs log1 in logs)
 					{
 						// Each log adds its own insert command and parameters to the same pair of
 						// lists, keeping them aligned.

@@ -541,8 +541,8 @@ namespace AlnoVex
             /// <returns>True: Record Added</returns>
             public Boolean Add()
             {
-                string s1 = "";
-                string s2 = "";
+                string values = "";
+                string columns = "";
                 string sqlStatement;
                 ArrayList aList = new ArrayList();
                 try
@@ -550,39 +550,39 @@ namespace AlnoVex
                     // insert fields to save attributes, at fild start_id, end_id, spare_start, spare_end, table_name, branch_id only
                     if (start_id_changed)
                     {
-                        s2 += "start_id,";
-                        s1 += "N'" + start_id.ToString() + "',";
+                        columns += "start_id,";
+                        values += "N'" + start_id.ToString() + "',";
                     }
                     if (end_id_changed)
                     {
-                        s2 += "end_id,";
-                        s1 += "N'" + end_id.ToString() + "',";
+                        columns += "end_id,";
+                        values += "N'" + end_id.ToString() + "',";
                     }
                     if (spare_start_changed)
                     {
-                        s2 += "spare_start,";
-                        s1 += "N'" + spare_start.ToString() + "',";
+                        columns += "spare_start,";
+                        values += "N'" + spare_start.ToString() + "',";
                     }
                     if (spare_end_changed)
                     {
-                        s2 += "spare_end,";
-                        s1 += "N'" + spare_end.ToString() + "',";
+                        columns += "spare_end,";
+                        values += "N'" + spare_end.ToString() + "',";
                     }
                     if (table_name_changed)
                     {
-                        s2 += "table_name,";
-                        s1 += "N'" + EscapeSql(table_name) + "',";
+                        columns += "table_name,";
+                        values += "N'" + EscapeSql(table_name) + "',";
                     }
                     if (branch_id_changed)
                     {
-                        s2 += "branch_id,";
-                        s1 += "N'" + branch_id.ToString() + "',";
+                        columns += "branch_id,";
+                        values += "N'" + branch_id.ToString() + "',";
                     }
-                    if (s2 == "")
+                    if (columns == "")
                         return true;
-                    s2 = s2.Substring(0, s2.Length - 1);
-                    s1 = s1.Substring(0, s1.Length - 1);
-                    sqlStatement = "INSERT INTO [idregistery] (" + s2 + ") VALUES (" + s1 + ")";
+                    columns = columns.Substring(0, columns.Length - 1);
+                    values = values.Substring(0, values.Length - 1);
+                    sqlStatement = "INSERT INTO [idregistery] (" + columns + ") VALUES (" + values + ")";
                     if (aList.Count == 0)
                     {
                         if (!ClsValdaren_db1.sqlEngine.NonQueryCommand(sqlStatement))
@@ -628,8 +628,8 @@ namespace AlnoVex
             /// <returns>True: Transactions and Parameters appended</returns>
             public Boolean AddSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
             {
-                string s1 = "";
-                string s2 = "";
+                string values = "";
+                string columns = "";
                 string sqlStatement;
                 ArrayList aList = new ArrayList();
                 try
@@ -637,39 +637,39 @@ namespace AlnoVex
                     // insert fields to save attributes, at fild start_id, end_id, spare_start, spare_end, table_name, branch_id only
                     if (start_id_changed)
                     {
-                        s2 += "start_id,";
-                        s1 += "N'" + start_id.ToString() + "',";
+                        columns += "start_id,";
+                        values += "N'" + start_id.ToString() + "',";
                     }
                     if (end_id_changed)
                     {
-                        s2 += "end_id,";
-                        s1 += "N'" + end_id.ToString() + "',";
+                        columns += "end_id,";
+                        values += "N'" + end_id.ToString() + "',";
                     }
                     if (spare_start_changed)
                     {
-                        s2 += "spare_start,";
-                        s1 += "N'" + spare_start.ToString() + "',";
+                        columns += "spare_start,";
+                        values += "N'" + spare_start.ToString() + "',";
                     }
                     if (spare_end_changed)
                     {
-                        s2 += "spare_end,";
-                        s1 += "N'" + spare_end.ToString() + "',";
+                        columns += "spare_end,";
+                        values += "N'" + spare_end.ToString() + "',";
                     }
                     if (table_name_changed)
                     {
-                        s2 += "table_name,";
-                        s1 += "N'" + EscapeSql(table_name) + "',";
+                        columns += "table_name,";
+                        values += "N'" + EscapeSql(table_name) + "',";
                     }
                     if (branch_id_changed)
                     {
-                        s2 += "branch_id,";
-                        s1 += "N'" + branch_id.ToString() + "',";
+                        columns += "branch_id,";
+                        values += "N'" + branch_id.ToString() + "',";
                     }
-                    if (s2 == "")
+                    if (columns == "")
                         return true;
-                    s2 = s2.Substring(0, s2.Length - 1);
-                    s1 = s1.Substring(0, s1.Length - 1);
-                    sqlStatement = "INSERT INTO [idregistery] (" + s2 + ") VALUES (" + s1 + ")";
+                    columns = columns.Substring(0, columns.Length - 1);
+                    values = values.Substring(0, values.Length - 1);
+                    sqlStatement = "INSERT INTO [idregistery] (" + columns + ") VALUES (" + values + ")";
                     transactions.Add(sqlStatement);
                     parameters.Add(aList);
                     // rebuild oldData and Reset Flags

@@ -665,12 +665,12 @@ namespace AlnoVex
                 recordId = df_Ii_Invoice_ID;
                 try
                 {
-                    string sEvCols = "";
+                    string setClause = "";
                     if (this.Ii_Invoice_ID_changed)
                     {
                         // SET values come from the df_ fields, while the audit entry below records
                         // the property value.
-                        sEvCols = sEvCols + "Ii_Invoice_ID=N'" + df_Ii_Invoice_ID.ToString() + "',";
+                        setClause = setClause + "Ii_Invoice_ID=N'" + df_Ii_Invoice_ID.ToString() + "',";
                         if (ClsValdaren_db1.audit)
                             if (audit_Invoice_Items)
                                 if (audit_Ii_Invoice_ID)
@@ -701,7 +701,7 @@ namespace AlnoVex
                     }
                     if (this.Ii_Item_ID_changed)
                     {
-                        sEvCols = sEvCols + "Ii_Item_ID=N'" + df_Ii_Item_ID.ToString() + "',";
+                        setClause = setClause + "Ii_Item_ID=N'" + df_Ii_Item_ID.ToString() + "',";
                         if (ClsValdaren_db1.audit)
                             if (audit_Invoice_Items)
                                 if (audit_Ii_Item_ID)
@@ -728,7 +728,7 @@ namespace AlnoVex
                     }
                     if (this.Ii_Quantity_changed)
                     {
-                        sEvCols = sEvCols + "Ii_Quantity=N'" + df_Ii_Quantity.ToString() + "',";
+                        setClause = setClause + "Ii_Quantity=N'" + df_Ii_Quantity.ToString() + "',";
                         if (ClsValdaren_db1.audit)
                             if (audit_Invoice_Items)
                                 if (audit_Ii_Quantity)
@@ -755,7 +755,7 @@ namespace AlnoVex
                     }
                     if (this.Ii_Price_changed)
                     {
-                        sEvCols = sEvCols + "Ii_Price=N'" + df_Ii_Price.ToString() + "',";
+                        setClause = setClause + "Ii_Price=N'" + df_Ii_Price.ToString() + "',";
                         if (ClsValdaren_db1.audit)
                             if (audit_Invoice_Items)
                                 if (audit_Ii_Price)
@@ -782,7 +782,7 @@ namespace AlnoVex
                     }
                     if (this.Ii_Discount_changed)
                     {
-                        sEvCols = sEvCols + "Ii_Discount=N'" + df_Ii_Discount.ToString() + "',";
+                        setClause = setClause + "Ii_Discount=N'" + df_Ii_Discount.ToString() + "',";
                         if (ClsValdaren_db1.audit)
                             if (audit_Invoice_Items)
                                 if (audit_Ii_Discount)
@@ -808,9 +808,9 @@ namespace AlnoVex
                                 }
                     }
                     // Nothing changed, so no statement is run and this counts as success.
-                    if (sEvCols == "")
+                    if (setClause == "")
                         return true;
-                    query = query + sEvCols;
+                    query = query + setClause;
                     // Strips the comma left by the last column, giving e.g. "SET Ii_Price=N'9.5'".
                     if (query[query.Length - 1] == ',') query = query.Substring(0, query.Length - 1);
                     string whereCond = " WHERE ";

@@ -314,7 +314,7 @@ public static partial class ClsValdaren_db1
 		{
 			InvoicesRecords = new ArrayList();
 
-			ClsInvoices ua;
+			ClsInvoices invoice;
 			string sql = "SELECT * FROM [Invoices]";
 
 			sql += " WHERE "+condition;
@@ -327,101 +327,101 @@ public static partial class ClsValdaren_db1
 
 				while (DR.Read())
 				{
-					ua = new ClsInvoices();
+					invoice = new ClsInvoices();
 					// load values from dB
 					if (System.Convert.IsDBNull(DR["In_Invoice_ID"]) == false)
 					{
-						ua.In_Invoice_ID = System.Convert.ToInt64(DR["In_Invoice_ID"].ToString());
+						invoice.In_Invoice_ID = System.Convert.ToInt64(DR["In_Invoice_ID"].ToString());
 					}
 					else 
 					{
-						ua.In_Invoice_ID = 0;
+						invoice.In_Invoice_ID = 0;
 					}
-					ua.oldData.In_Invoice_ID = ua.In_Invoice_ID;
+					invoice.oldData.In_Invoice_ID = invoice.In_Invoice_ID;
 
 					if (System.Convert.IsDBNull(DR["In_Branch_Number"]) == false)
 					{
-						ua.In_Branch_Number = System.Convert.ToInt64(DR["In_Branch_Number"].ToString());
+						invoice.In_Branch_Number = System.Convert.ToInt64(DR["In_Branch_Number"].ToString());
 					}
 					else 
 					{
-						ua.In_Branch_Number = 0;
+						invoice.In_Branch_Number = 0;
 					}
-					ua.oldData.In_Branch_Number = ua.In_Branch_Number;
+					invoice.oldData.In_Branch_Number = invoice.In_Branch_Number;
 
 					if (System.Convert.IsDBNull(DR["In_Number"]) == false)
 					{
-						ua.In_Number = System.Convert.ToInt64(DR["In_Number"].ToString());
+						invoice.In_Number = System.Convert.ToInt64(DR["In_Number"].ToString());
 					}
 					else 
 					{
-						ua.In_Number = 0;
+						invoice.In_Number = 0;
 					}
-					ua.oldData.In_Number = ua.In_Number;
+					invoice.oldData.In_Number = invoice.In_Number;
 
 					if (System.Convert.IsDBNull(DR["In_Serial"]) == false)
 					{
-						ua.In_Serial = System.Convert.ToInt64(DR["In_Serial"].ToString());
+						invoice.In_Serial = System.Convert.ToInt64(DR["In_Serial"].ToString());
 					}
 					else 
 					{
-						ua.In_Serial = 0;
+						invoice.In_Serial = 0;
 					}
-					ua.oldData.In_Serial = ua.In_Serial;
+					invoice.oldData.In_Serial = invoice.In_Serial;
 
 					if (System.Convert.IsDBNull(DR["In_Customer"]) == false)
 					{
-						ua.In_Customer = System.Convert.ToInt64(DR["In_Customer"].ToString());
+						invoice.In_Customer = System.Convert.ToInt64(DR["In_Customer"].ToString());
 					}
 					else 
 					{
-						ua.In_Customer = 0;
+						invoice.In_Customer = 0;
 					}
-					ua.oldData.In_Customer = ua.In_Customer;
+					invoice.oldData.In_Customer = invoice.In_Customer;
 
 					if (System.Convert.IsDBNull(DR["In_Date"]) == false)
 					{
-						ua.In_Date = System.Convert.ToDateTime(DR["In_Date"].ToString());
+						invoice.In_Date = System.Convert.ToDateTime(DR["In_Date"].ToString());
 					}
 					else 
 					{
-						ua.In_Date = DateTime.MinValue;
+						invoice.In_Date = DateTime.MinValue;
 					}
-					ua.oldData.In_Date = ua.In_Date;
+					invoice.oldData.In_Date = invoice.In_Date;
 
 					if (System.Convert.IsDBNull(DR["In_Description"]) == false)
 					{
-						ua.In_Description = System.Convert.ToString(DR["In_Description"].ToString());
+						invoice.In_Description = System.Convert.ToString(DR["In_Description"].ToString());
 					}
 					else 
 					{
-						ua.In_Description = null;
+						invoice.In_Description = null;
 					}
-					ua.oldData.In_Description = ua.In_Description;
+					invoice.oldData.In_Description = invoice.In_Description;
 
 					if (System.Convert.IsDBNull(DR["In_Status"]) == false)
 					{
-						ua.In_Status = System.Convert.ToInt32(DR["In_Status"].ToString());
+						invoice.In_Status = System.Convert.ToInt32(DR["In_Status"].ToString());
 					}
 					else 
 					{
-						ua.In_Status = 0;
+						invoice.In_Status = 0;
 					}
-					ua.oldData.In_Status = ua.In_Status;
+					invoice.oldData.In_Status = invoice.In_Status;
 
 					if (System.Convert.IsDBNull(DR["In_Type"]) == false)
 					{
-						ua.In_Type = System.Convert.ToInt16(DR["In_Type"].ToString());
+						invoice.In_Type = System.Convert.ToInt16(DR["In_Type"].ToString());
 					}
 					else 
 					{
-						ua.In_Type = 0;
+						invoice.In_Type = 0;
 					}
-					ua.oldData.In_Type = ua.In_Type;
+					invoice.oldData.In_Type = invoice.In_Type;
 
-					ua.ResetChangesFlags();
+					invoice.ResetChangesFlags();
 				
-					InvoicesRecords.Add(ua);
+					InvoicesRecords.Add(invoice);
 				}
 
 				DR.Close();
@@ -447,7 +447,7 @@ public static partial class ClsValdaren_db1
 		{
 			InvoicesRecords = new ArrayList();
 
-			ClsInvoices ua;
+			ClsInvoices invoice;
 			string sql = "SELECT * FROM [Invoices]";
 
 			SqlDataReader DR;
@@ -458,106 +458,106 @@ public static partial class ClsValdaren_db1
 
 				while (DR.Read())
 				{
-					ua = new ClsInvoices();
+					invoice = new ClsInvoices();
 					// load values from dB
 					if (System.Convert.IsDBNull(DR["In_Invoice_ID"]) == false)
 					{
-						ua.In_Invoice_ID = System.Convert.ToInt64(DR["In_Invoice_ID"].ToString());
+						invoice.In_Invoice_ID = System.Convert.ToInt64(DR["In_Invoice_ID"].ToString());
 					}
 					else 
 					{
-						ua.In_Invoice_ID = 0;
+						invoice.In_Invoice_ID = 0;
 					}
-					ua.oldData.In_Invoice_ID = ua.In_Invoice_ID;
+					invoice.oldData.In_Invoice_ID = invoice.In_Invoice_ID;
 
 					if (System.Convert.IsDBNull(DR["In_Branch_Number"]) == false)
 					{
-						ua.In_Branch_Number = System.Convert.ToInt64(DR["In_Branch_Number"].ToString());
+						invoice.In_Branch_Number = System.Convert.ToInt64(DR["In_Branch_Number"].ToString());
 					}
 					else 
 					{
-						ua.In_Branch_Number = 0;
+						invoice.In_Branch_Number = 0;
 					}
-					ua.oldData.In_Branch_Number = ua.In_Branch_Number;
+					invoice.oldData.In_Branch_Number = invoice.In_Branch_Number;
 
 					if (System.Convert.IsDBNull(DR["In_Number"]) == false)
 					{
-						ua.In_Number = System.Convert.ToInt64(DR["In_Number"].ToString());
+						invoice.In_Number = System.Convert.ToInt64(DR["In_Number"].ToString());
 					}
 					else 
 					{
-						ua.In_Number = 0;
+						invoice.In_Number = 0;
 					}
-					ua.oldData.In_Number = ua.In_Number;
+					invoice.oldData.In_Number = invoice.In_Number;
 
 					if (System.Convert.IsDBNull(DR["In_Serial"]) == false)
 					{
-						ua.In_Serial = System.Convert.ToInt64(DR["In_Serial"].ToString());
+						invoice.In_Serial = System.Convert.ToInt64(DR["In_Serial"].ToString());
 					}
 					else 
 					{
-						ua.In_Serial = 0;
+						invoice.In_Serial = 0;
 					}
-					ua.oldData.In_Serial = ua.In_Serial;
+					invoice.oldData.In_Serial = invoice.In_Serial;
 
 					if (System.Convert.IsDBNull(DR["In_Customer"]) == false)
 					{
-						ua.In_Customer = System.Convert.ToInt64(DR["In_Customer"].ToString());
+						invoice.In_Customer = System.Convert.ToInt64(DR["In_Customer"].ToString());
 					}
 					else 
 					{
-						ua.In_Customer = 0;
+						invoice.In_Customer = 0;
 					}
-					ua.oldData.In_Customer = ua.In_Customer;
+					invoice.oldData.In_Customer = invoice.In_Customer;
 
 					if (System.Convert.IsDBNull(DR["In_Date"]) == false)
 					{
-						ua.In_Date = System.Convert.ToDateTime(DR["In_Date"].ToString());
+						invoice.In_Date = System.Convert.ToDateTime(DR["In_Date"].ToString());
 					}
 					else 
 					{
-						ua.In_Date = DateTime.MinValue;
+						invoice.In_Date = DateTime.MinValue;
 					}
-					ua.oldData.In_Date = ua.In_Date;
+					invoice.oldData.In_Date = invoice.In_Date;
 
 					if (System.Convert.IsDBNull(DR["In_Description"]) == false)
 					{
-						ua.In_Description = System.Convert.ToString(DR["In_Description"].ToString());
+						invoice.In_Description = System.Convert.ToString(DR["In_Description"].ToString());
 					}
 					else 
 					{
-						ua.In_Description = null;
+						invoice.In_Description = null;
 					}
-					ua.oldData.In_Description = ua.In_Description;
+					invoice.oldData.In_Description = invoice.In_Description;
 
 					if (System.Convert.IsDBNull(DR["In_Status"]) == false)
 					{
-						ua.In_Status = System.Convert.ToInt32(DR["In_Status"].ToString());
+						invoice.In_Status = System.Convert.ToInt32(DR["In_Status"].ToString());
 					}
 					else 
 					{
-						ua.In_Status = 0;
+						invoice.In_Status = 0;
 					}
-					ua.oldData.In_Status = ua.In_Status;
+					invoice.oldData.In_Status = invoice.In_Status;
 
 					if (System.Convert.IsDBNull(DR["In_Type"]) == false)
 					{
-						ua.In_Type = System.Convert.ToInt16(DR["In_Type"].ToString());
+						invoice.In_Type = System.Convert.ToInt16(DR["In_Type"].ToString());
 					}
 					else 
 					{
-						ua.In_Type = 0;
+						invoice.In_Type = 0;
 					}
-					ua.oldData.In_Type = ua.In_Type;
+					invoice.oldData.In_Type = invoice.In_Type;
 
-					ua.ResetChangesFlags();
+					invoice.ResetChangesFlags();
 				
-					InvoicesRecords.Add(ua);
+					InvoicesRecords.Add(invoice);
 				}
 
 				DR.Close();
 				if (InvoicesRecords.Count == 0)
-					ua = null;
+					invoice = null;
 				return true;
 			}
 			catch(Exception exc) 

@@ -18,105 +18,105 @@ namespace AlnoVex
                 public static bool GetAll(out ArrayList itemRecords)
                 {
                     itemRecords = new ArrayList();
-                    ClsItem t;
+                    ClsItem item;
                     // Form the sql condition
-                    string cond = "SELECT * FROM [item]";
+                    string query = "SELECT * FROM [item]";
 
                     SqlDataReader dr;
 
                     try
                     {
                         // Get from the database
-                        if (!sqlEngine.ReadData(cond, out dr))
+                        if (!sqlEngine.ReadData(query, out dr))
                             throw new Exception("Error in Get function");
 
                         while (dr.Read())
                         {
-                            t = new ClsItem();
+                            item = new ClsItem();
                             if (!Convert.IsDBNull(dr["item_id"]))
-                                t.item_id = Convert.ToInt64(dr["item_id"].ToString());
+                                item.item_id = Convert.ToInt64(dr["item_id"].ToString());
                             else
-                                t.item_id = 0;
-                            t.oldData.item_id = t.item_id;
+                                item.item_id = 0;
+                            item.oldData.item_id = item.item_id;
                             if (!Convert.IsDBNull(dr["item_type"]))
-                                t.item_type = Convert.ToInt64(dr["item_type"].ToString());
+                                item.item_type = Convert.ToInt64(dr["item_type"].ToString());
                             else
-                                t.item_type = 0;
-                            t.oldData.item_type = t.item_type;
+                                item.item_type = 0;
+                            item.oldData.item_type = item.item_type;
                             if (!Convert.IsDBNull(dr["item_name"]))
-                                t.item_name = Convert.ToString(dr["item_name"].ToString());
+                                item.item_name = Convert.ToString(dr["item_name"].ToString());
                             else
-                                t.item_name = null;
-                            t.oldData.item_name = t.item_name;
+                                item.item_name = null;
+                            item.oldData.item_name = item.item_name;
                             if (!Convert.IsDBNull(dr["item_cost"]))
-                                t.item_cost = Convert.ToDouble(dr["item_cost"].ToString());
+                                item.item_cost = Convert.ToDouble(dr["item_cost"].ToString());
                             else
-                                t.item_cost = 0.0;
-                            t.oldData.item_cost = t.item_cost;
+                                item.item_cost = 0.0;
+                            item.oldData.item_cost = item.item_cost;
                             if (!Convert.IsDBNull(dr["item_price"]))
-                                t.item_price = Convert.ToDouble(dr["item_price"].ToString());
+                                item.item_price = Convert.ToDouble(dr["item_price"].ToString());
                             else
-                                t.item_price = 0.0;
-                            t.oldData.item_price = t.item_price;
+                                item.item_price = 0.0;
+                            item.oldData.item_price = item.item_price;
                             if (!Convert.IsDBNull(dr["item_dealer_price"]))
-                                t.item_dealer_price = Convert.ToDouble(dr["item_dealer_price"].ToString());
+                                item.item_dealer_price = Convert.ToDouble(dr["item_dealer_price"].ToString());
                             else
-                                t.item_dealer_price = null;
-                            t.oldData.item_dealer_price = t.item_dealer_price;
+                                item.item_dealer_price = null;
+                            item.oldData.item_dealer_price = item.item_dealer_price;
                             if (!Convert.IsDBNull(dr["item_count"]))
-                                t.item_count = Convert.ToInt32(dr["item_count"].ToString());
+                                item.item_count = Convert.ToInt32(dr["item_count"].ToString());
                             else
-                                t.item_count = 0;
-                            t.oldData.item_count = t.item_count;
+                                item.item_count = 0;
+                            item.oldData.item_count = item.item_count;
                             if (!Convert.IsDBNull(dr["item_supplier"]))
-                                t.item_supplier = Convert.ToInt64(dr["item_supplier"].ToString());
+                                item.item_supplier = Convert.ToInt64(dr["item_supplier"].ToString());
                             else
-                                t.item_supplier = 0;
-                            t.oldData.item_supplier = t.item_supplier;
+                                item.item_supplier = 0;
+                            item.oldData.item_supplier = item.item_supplier;
                             if (!Convert.IsDBNull(dr["item_active"]))
-                                t.item_active = Convert.ToByte(dr["item_active"].ToString());
+                                item.item_active = Convert.ToByte(dr["item_active"].ToString());
                             else
-                                t.item_active = 0;
-                            t.oldData.item_active = t.item_active;
+                                item.item_active = 0;
+                            item.oldData.item_active = item.item_active;
                             if (!Convert.IsDBNull(dr["item_image"]))
-                                t.item_image = Convert.ToInt64(dr["item_image"].ToString());
+                                item.item_image = Convert.ToInt64(dr["item_image"].ToString());
                             else
-                                t.item_image = null;
-                            t.oldData.item_image = t.item_image;
+                                item.item_image = null;
+                            item.oldData.item_image = item.item_image;
                             if (!Convert.IsDBNull(dr["item_isGroup"]))
-                                t.item_isGroup = Convert.ToByte(dr["item_isGroup"].ToString());
+                                item.item_isGroup = Convert.ToByte(dr["item_isGroup"].ToString());
                             else
-                                t.item_isGroup = null;
-                            t.oldData.item_isGroup = t.item_isGroup;
+                                item.item_isGroup = null;
+                            item.oldData.item_isGroup = item.item_isGroup;
                             if (!Convert.IsDBNull(dr["item_BarCode"]))
-                                t.item_BarCode = Convert.ToInt64(dr["item_BarCode"].ToString());
+                                item.item_BarCode = Convert.ToInt64(dr["item_BarCode"].ToString());
                             else
-                                t.item_BarCode = null;
-                            t.oldData.item_BarCode = t.item_BarCode;
+                                item.item_BarCode = null;
+                            item.oldData.item_BarCode = item.item_BarCode;
                             if (!Convert.IsDBNull(dr["item_Description"]))
-                                t.item_Description = Convert.ToString(dr["item_Description"].ToString());
+                                item.item_Description = Convert.ToString(dr["item_Description"].ToString());
                             else
-                                t.item_Description = null;
-                            t.oldData.item_Description = t.item_Description;
+                                item.item_Description = null;
+                            item.oldData.item_Description = item.item_Description;
                             if (!Convert.IsDBNull(dr["item_ReorderPoint"]))
-                                t.item_ReorderPoint = Convert.ToInt32(dr["item_ReorderPoint"].ToString());
+                                item.item_ReorderPoint = Convert.ToInt32(dr["item_ReorderPoint"].ToString());
                             else
-                                t.item_ReorderPoint = 0;
-                            t.oldData.item_ReorderPoint = t.item_ReorderPoint;
+                                item.item_ReorderPoint = 0;
+                            item.oldData.item_ReorderPoint = item.item_ReorderPoint;
                             if (!Convert.IsDBNull(dr["item_Discount"]))
-                                t.item_Discount = Convert.ToDouble(dr["item_Discount"].ToString());
+                                item.item_Discount = Convert.ToDouble(dr["item_Discount"].ToString());
                             else
-                                t.item_Discount = 0.0;
-                            t.oldData.item_Discount = t.item_Discount;
+                                item.item_Discount = 0.0;
+                            item.oldData.item_Discount = item.item_Discount;
 
-                            t.ResetChangesFlags();
+                            item.ResetChangesFlags();
                             // Add the value to ArrayList
-                            itemRecords.Add(t);
+                            itemRecords.Add(item);
                         }
                         // Close the DataReader
                         dr.Close();
                         if (itemRecords.Count == 0)
-                            t = null;
+                            item = null;
                         return true;
                     }
                     catch (Exception ex)
@@ -660,10 +660,10 @@ namespace AlnoVex
                 item_AddRemoveRecords = new ArrayList();
                 ClsItem_AddRemove item_AddRemove;
                 // Form the sql condition
-                string cond = "SELECT * FROM [item_AddRemove]";
+                string query = "SELECT * FROM [item_AddRemove]";
 
                 // Add any conditions needed
-                cond += " WHERE " + condition;
+                query += " WHERE " + condition;
 
                 SqlDataReader dr;
 
@@ -671,7 +671,7 @@ namespace AlnoVex
                 {
                     // Get from the database
 
-                    if (!sqlEngine.ReadData(cond, out dr))
+                    if (!sqlEngine.ReadData(query, out dr))
                         throw new Exception("Error in Get function");
 
                     while (dr.Read())
@@ -743,7 +743,7 @@ namespace AlnoVex
                 item_AddRemoveRecords = new ArrayList();
                 ClsItem_AddRemove item_AddRemove;
                 // Form the sql condition
-                string cond = "SELECT * FROM [item_AddRemove]";
+                string query = "SELECT * FROM [item_AddRemove]";
 
                 SqlDataReader dr;
 
@@ -751,7 +751,7 @@ namespace AlnoVex
                 {
                     // Get from the database
 
-                    if (!sqlEngine.ReadData(cond, out dr))
+                    if (!sqlEngine.ReadData(query, out dr))
                         throw new Exception("Error in Get function");
 
                     while (dr.Read())

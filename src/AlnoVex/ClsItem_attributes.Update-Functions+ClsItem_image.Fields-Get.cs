@@ -953,11 +953,11 @@ namespace AlnoVex
                 try
                 {
 
-                    string Id = " WHERE ";
-                    Id = Id + "image_id='" + df_image_id.ToString() + "' AND ";
+                    string whereClause = " WHERE ";
+                    whereClause = whereClause + "image_id='" + df_image_id.ToString() + "' AND ";
 
-                    Id = Id.Substring(0, Id.Length - 5);
-                    string SQLString = "SELECT * FROM [Item_image]" + Id;
+                    whereClause = whereClause.Substring(0, whereClause.Length - 5);
+                    string SQLString = "SELECT * FROM [Item_image]" + whereClause;
 
                     SqlEngine tempSqlEngine;
                     SqlDataReader dr;
@@ -1031,11 +1031,11 @@ namespace AlnoVex
 
             public bool GetRecord(out ClsItem_image Item_image)
             {
-                string Id = " WHERE ";
-                Id = Id + "image_id='" + df_image_id.ToString() + "' AND ";
+                string whereClause = " WHERE ";
+                whereClause = whereClause + "image_id='" + df_image_id.ToString() + "' AND ";
 
-                Id = Id.Substring(0, Id.Length - 5);
-                string SQLString = "SELECT * FROM [Item_image]" + Id;
+                whereClause = whereClause.Substring(0, whereClause.Length - 5);
+                string SQLString = "SELECT * FROM [Item_image]" + whereClause;
 
                 Item_image = new ClsItem_image(df_image_id);
 

@@ -395,10 +395,10 @@ namespace AlnoVex
             {
                 ClsAudit_actions audit_action;
                 ClsAudit_logs audit_log;
-                long audit_item_id = 0;
+                long audit_rec_id = 0;
                 ArrayList auditLogs = new ArrayList();
 
-                audit_item_id = (long)luv_id;
+                audit_rec_id = (long)luv_id;
 
                 if (audit)
                     if (audit_lookup_values)
@@ -412,7 +412,7 @@ namespace AlnoVex
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
-                            audit_log.log_rec_id = audit_item_id;
+                            audit_log.log_rec_id = audit_rec_id;
                             auditLogs.Add(audit_log);
                         }
 
@@ -428,7 +428,7 @@ namespace AlnoVex
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
-                            audit_log.log_rec_id = audit_item_id;
+                            audit_log.log_rec_id = audit_rec_id;
                             auditLogs.Add(audit_log);
                         }
 
@@ -444,7 +444,7 @@ namespace AlnoVex
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
-                            audit_log.log_rec_id = audit_item_id;
+                            audit_log.log_rec_id = audit_rec_id;
                             auditLogs.Add(audit_log);
                         }
 
@@ -460,7 +460,7 @@ namespace AlnoVex
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
-                            audit_log.log_rec_id = audit_item_id;
+                            audit_log.log_rec_id = audit_rec_id;
                             auditLogs.Add(audit_log);
                         }
 
@@ -476,7 +476,7 @@ namespace AlnoVex
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
-                            audit_log.log_rec_id = audit_item_id;
+                            audit_log.log_rec_id = audit_rec_id;
                             auditLogs.Add(audit_log);
                         }
 
@@ -513,11 +513,11 @@ namespace AlnoVex
             {
                 ClsAudit_actions audit_action;
                 ClsAudit_logs audit_log;
-                long audit_item_id = 0;
+                long audit_rec_id = 0;
 
                 ArrayList auditLogs = new ArrayList();
 
-                audit_item_id = (long)luv_id;
+                audit_rec_id = (long)luv_id;
 
                 if (audit)
                     if (audit_lookup_values)
@@ -531,7 +531,7 @@ namespace AlnoVex
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
-                            audit_log.log_rec_id = audit_item_id;
+                            audit_log.log_rec_id = audit_rec_id;
                             auditLogs.Add(audit_log);
                         }
 
@@ -547,7 +547,7 @@ namespace AlnoVex
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
-                            audit_log.log_rec_id = audit_item_id;
+                            audit_log.log_rec_id = audit_rec_id;
                             auditLogs.Add(audit_log);
                         }
 
@@ -563,7 +563,7 @@ namespace AlnoVex
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
-                            audit_log.log_rec_id = audit_item_id;
+                            audit_log.log_rec_id = audit_rec_id;
                             auditLogs.Add(audit_log);
                         }
 
@@ -579,7 +579,7 @@ namespace AlnoVex
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
-                            audit_log.log_rec_id = audit_item_id;
+                            audit_log.log_rec_id = audit_rec_id;
                             auditLogs.Add(audit_log);
                         }
 
@@ -595,7 +595,7 @@ namespace AlnoVex
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
-                            audit_log.log_rec_id = audit_item_id;
+                            audit_log.log_rec_id = audit_rec_id;
                             auditLogs.Add(audit_log);
                         }
 
@@ -631,13 +631,13 @@ namespace AlnoVex
                 ClsAudit_actions audit_action;
                 ClsAudit_logs audit_log;
                 ArrayList auditLogs = new ArrayList();
-                long audit_item_id = 0;
+                long audit_rec_id = 0;
 
                 SqlParameter prm;
                 ArrayList parameters = new ArrayList();
                 MemoryStream ms = new MemoryStream();
 
-                audit_item_id = (long)df_luv_id;
+                audit_rec_id = (long)df_luv_id;
 
                 try
                 {
@@ -658,7 +658,7 @@ namespace AlnoVex
                                     if (df_luv_id.ToString() == "0") audit_log.log_act_type = 2; else if (oldData.luv_id.ToString() == "0") audit_log.log_act_type = 1; else audit_log.log_act_type = 3;
                                     audit_log.log_new_value = luv_id.ToString();
                                     audit_log.log_user_id = auditUserId;
-                                    audit_log.log_rec_id = audit_item_id;
+                                    audit_log.log_rec_id = audit_rec_id;
                                     audit_log.log_time = DateTime.Now;
                                     auditLogs.Add(audit_log);
                                 }
@@ -678,7 +678,7 @@ namespace AlnoVex
                                     if (df_luv_title_id.ToString() == "0") audit_log.log_act_type = 2; else if (oldData.luv_title_id.ToString() == "0") audit_log.log_act_type = 1; else audit_log.log_act_type = 3;
                                     audit_log.log_new_value = luv_title_id.ToString();
                                     audit_log.log_user_id = auditUserId;
-                                    audit_log.log_rec_id = audit_item_id;
+                                    audit_log.log_rec_id = audit_rec_id;
                                     audit_log.log_time = DateTime.Now;
                                     auditLogs.Add(audit_log);
                                 }
@@ -701,7 +701,7 @@ namespace AlnoVex
                                     if ((df_luv_name ?? "").ToString() == "") audit_log.log_act_type = 2; else if ((oldData.luv_name ?? "").ToString() == "") audit_log.log_act_type = 1; else audit_log.log_act_type = 3;
                                     audit_log.log_new_value = (luv_name ?? "").ToString();
                                     audit_log.log_user_id = auditUserId;
-                                    audit_log.log_rec_id = audit_item_id;
+                                    audit_log.log_rec_id = audit_rec_id;
                                     audit_log.log_time = DateTime.Now;
                                     auditLogs.Add(audit_log);
                                 }
@@ -724,7 +724,7 @@ namespace AlnoVex
                                     if ((df_luv_desc ?? "") == "") audit_log.log_act_type = 2; else if ((oldData.luv_desc ?? "") == "") audit_log.log_act_type = 1; else audit_log.log_act_type = 3;
                                     audit_log.log_new_value = luv_desc ?? "";
                                     audit_log.log_user_id = auditUserId;
-                                    audit_log.log_rec_id = audit_item_id;
+                                    audit_log.log_rec_id = audit_rec_id;
                                     audit_log.log_time = DateTime.Now;
                                     auditLogs.Add(audit_log);
                                 }
@@ -744,7 +744,7 @@ namespace AlnoVex
                                     if (df_luv_status.ToString() == "0") audit_log.log_act_type = 2; else if (oldData.luv_status.ToString() == "0") audit_log.log_act_type = 1; else audit_log.log_act_type = 3;
                                     audit_log.log_new_value = luv_status.ToString();
                                     audit_log.log_user_id = auditUserId;
-                                    audit_log.log_rec_id = audit_item_id;
+                                    audit_log.log_rec_id = audit_rec_id;
                                     audit_log.log_time = DateTime.Now;
                                     auditLogs.Add(audit_log);
                                 }

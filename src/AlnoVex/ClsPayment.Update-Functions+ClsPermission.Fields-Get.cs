@@ -29,32 +29,32 @@ namespace AlnoVex
             {
                 var sqlString = "UPDATE [payment] SET ";
 
-                ClsAudit_actions aa;
+                ClsAudit_actions auditAction;
                 ClsAudit_logs al;
                 var auditRecords = new ArrayList();
                 var recId = (long)0;
 
-                var ite = new ArrayList();
+                var updateParameters = new ArrayList();
 
                 recId = df_pay_id;
 
                 try
                 {
-                    var un = "";
+                    var setClause = "";
 
                     if (pay_id_changed)
                     {
-                        un += "pay_id=N'" + df_pay_id + "',";
+                        setClause += "pay_id=N'" + df_pay_id + "',";
 
                         if (audit)
                             if (audit_payment)
                                 if (audit_pay_id)
                                 {
-                                    aa = new ClsAudit_actions();
-                                    aa.GetRecord("act_table_name='payment' AND act_column_name='pay_id'", out aa);
+                                    auditAction = new ClsAudit_actions();
+                                    auditAction.GetRecord("act_table_name='payment' AND act_column_name='pay_id'", out auditAction);
 
                                     al = new ClsAudit_logs();
-                                    al.log_act_key = aa.act_key;
+                                    al.log_act_key = auditAction.act_key;
 
                                     if (df_pay_id == 0) al.log_act_type = 2;
                                     else
@@ -76,18 +76,18 @@ namespace AlnoVex
 
                     if (pay_order_id_changed)
                     {
-                        un += "pay_order_id=N'" + df_pay_order_id + "',";
+                        setClause += "pay_order_id=N'" + df_pay_order_id + "',";
 
                         if (audit)
                             if (audit_payment)
                                 if (audit_pay_order_id)
                                 {
-                                    aa = new ClsAudit_actions();
-                                    aa.GetRecord("act_table_name='payment' AND act_column_name='pay_order_id'",
-                                        out aa);
+                                    auditAction = new ClsAudit_actions();
+                                    auditAction.GetRecord("act_table_name='payment' AND act_column_name='pay_order_id'",
+                                        out auditAction);
 
                                     al = new ClsAudit_logs();
-                                    al.log_act_key = aa.act_key;
+                                    al.log_act_key = auditAction.act_key;
 
                                     if (df_pay_order_id == 0) al.log_act_type = 2;
                                     else
@@ -109,17 +109,17 @@ namespace AlnoVex
 
                     if (pay_type_changed)
                     {
-                        un += "pay_type=N'" + df_pay_type + "',";
+                        setClause += "pay_type=N'" + df_pay_type + "',";
 
                         if (audit)
                             if (audit_payment)
                                 if (audit_pay_type)
                                 {
-                                    aa = new ClsAudit_actions();
-                                    aa.GetRecord("act_table_name='payment' AND act_column_name='pay_type'", out aa);
+                                    auditAction = new ClsAudit_actions();
+                                    auditAction.GetRecord("act_table_name='payment' AND act_column_name='pay_type'", out auditAction);
 
                                     al = new ClsAudit_logs();
-                                    al.log_act_key = aa.act_key;
+                                    al.log_act_key = auditAction.act_key;
 
                                     if (df_pay_type == 0) al.log_act_type = 2;
                                     else
@@ -141,17 +141,17 @@ namespace AlnoVex
 
                     if (pay_date_changed)
                     {
-                        un += "pay_date=N'" + df_pay_date + "',";
+                        setClause += "pay_date=N'" + df_pay_date + "',";
 
                         if (audit)
                             if (audit_payment)
                                 if (audit_pay_date)
                                 {
-                                    aa = new ClsAudit_actions();
-                                    aa.GetRecord("act_table_name='payment' AND act_column_name='pay_date'", out aa);
+                                    auditAction = new ClsAudit_actions();
+                                    auditAction.GetRecord("act_table_name='payment' AND act_column_name='pay_date'", out auditAction);
 
                                     al = new ClsAudit_logs();
-                                    al.log_act_key = aa.act_key;
+                                    al.log_act_key = auditAction.act_key;
 
                                     if (df_pay_date.ToString() == "1/1/0001 12:00:00 AM")
                                         al.log_act_type = 2;
@@ -174,18 +174,18 @@ namespace AlnoVex
 
                     if (pay_amount_changed)
                     {
-                        un += "pay_amount=N'" + df_pay_amount + "',";
+                        setClause += "pay_amount=N'" + df_pay_amount + "',";
 
                         if (audit)
                             if (audit_payment)
                                 if (audit_pay_amount)
                                 {
-                                    aa = new ClsAudit_actions();
-                                    aa.GetRecord("act_table_name='payment' AND act_column_name='pay_amount'",
-                                        out aa);
+                                    auditAction = new ClsAudit_actions();
+                                    auditAction.GetRecord("act_table_name='payment' AND act_column_name='pay_amount'",
+                                        out auditAction);
 
                                     al = new ClsAudit_logs();
-                                    al.log_act_key = aa.act_key;
+                                    al.log_act_key = auditAction.act_key;
 
                                     if (df_pay_amount == 0) al.log_act_type = 2;
                                     else
@@ -207,18 +207,18 @@ namespace AlnoVex
 
                     if (pay_status_changed)
                     {
-                        un += "pay_status=N'" + df_pay_status + "',";
+                        setClause += "pay_status=N'" + df_pay_status + "',";
 
                         if (audit)
                             if (audit_payment)
                                 if (audit_pay_status)
                                 {
-                                    aa = new ClsAudit_actions();
-                                    aa.GetRecord("act_table_name='payment' AND act_column_name='pay_status'",
-                                        out aa);
+                                    auditAction = new ClsAudit_actions();
+                                    auditAction.GetRecord("act_table_name='payment' AND act_column_name='pay_status'",
+                                        out auditAction);
 
                                     al = new ClsAudit_logs();
-                                    al.log_act_key = aa.act_key;
+                                    al.log_act_key = auditAction.act_key;
 
                                     if (df_pay_status == 0) al.log_act_type = 2;
                                     else
@@ -238,24 +238,24 @@ namespace AlnoVex
                     }
                     
 
-                    if (un == "")
+                    if (setClause == "")
                         return true;
 
-                    sqlString += un;
+                    sqlString += setClause;
 
                     if (sqlString[sqlString.Length - 1] == ',')
                         sqlString = sqlString.Substring(0,
                             sqlString.Length - 1);
 
-                    var w = " WHERE ";
-                    w += "pay_id='" + df_pay_id + "' AND ";
+                    var whereClause = " WHERE ";
+                    whereClause += "pay_id='" + df_pay_id + "' AND ";
 
-                    w = w.Substring(0, w.Length - 5);
+                    whereClause = whereClause.Substring(0, whereClause.Length - 5);
 
-                    sqlString += w;
+                    sqlString += whereClause;
 
                     transactions.Add(sqlString);
-                    parameters.Add(ite);
+                    parameters.Add(updateParameters);
 
                     oldData.pay_id = pay_id;
                     oldData.pay_order_id = pay_order_id;
@@ -268,16 +268,16 @@ namespace AlnoVex
 
                     if (ClsValdaren_db1.replicationActive)
                         if (replicationActive)
-                            if (ite.Count == 0)
+                            if (updateParameters.Count == 0)
                                 ReplicateSqlCommands(sqlString, ref transactions, ref parameters);
                             else
-                                ReplicateSqlCommands(sqlString, ite, ref transactions, ref parameters);
+                                ReplicateSqlCommands(sqlString, updateParameters, ref transactions, ref parameters);
 
-                    foreach (ClsAudit_logs audit12 in auditRecords)
+                    foreach (ClsAudit_logs auditLog in auditRecords)
                     {
                         Application.DoEvents();
 
-                        audit12.AddSqlCommands(ref transactions, ref parameters);
+                        auditLog.AddSqlCommands(ref transactions, ref parameters);
                     }
 
                     return true;

@@ -55,7 +55,7 @@ namespace AlnoVex
                 //audit fields
                 ClsAudit_actions auditAction;
                 ClsAudit_logs auditLog;
-                ArrayList auditActions = new ArrayList();
+                ArrayList auditLogs = new ArrayList();
 
                 try
                 {
@@ -98,7 +98,7 @@ namespace AlnoVex
                                         auditLog.log_user_id = auditUserId;
 
                                         auditLog.log_time = DateTime.Now;
-                                        auditActions.Add(auditLog);
+                                        auditLogs.Add(auditLog);
 
                                     }
                                 }
@@ -135,7 +135,7 @@ namespace AlnoVex
                                         auditLog.log_user_id = auditUserId;
 
                                         auditLog.log_time = DateTime.Now;
-                                        auditActions.Add(auditLog);
+                                        auditLogs.Add(auditLog);
 
                                     }
                                 }
@@ -174,7 +174,7 @@ namespace AlnoVex
                                         auditLog.log_user_id = auditUserId;
 
                                         auditLog.log_time = DateTime.Now;
-                                        auditActions.Add(auditLog);
+                                        auditLogs.Add(auditLog);
 
                                     }
                                 }
@@ -213,7 +213,7 @@ namespace AlnoVex
                                         auditLog.log_user_id = auditUserId;
 
                                         auditLog.log_time = DateTime.Now;
-                                        auditActions.Add(auditLog);
+                                        auditLogs.Add(auditLog);
 
                                     }
                                 }
@@ -251,7 +251,7 @@ namespace AlnoVex
                                         auditLog.log_user_id = auditUserId;
 
                                         auditLog.log_time = DateTime.Now;
-                                        auditActions.Add(auditLog);
+                                        auditLogs.Add(auditLog);
 
                                     }
                                 }
@@ -302,7 +302,7 @@ namespace AlnoVex
 
 
                     /*process auditing*/
-                    foreach (ClsAudit_logs auditLog2 in auditActions)
+                    foreach (ClsAudit_logs auditLog2 in auditLogs)
                     {
                         auditLog2.AddSqlCommands(ref transactions, ref parameters);
                     }
@@ -345,7 +345,7 @@ namespace AlnoVex
                 long recId = 0;
                 // Log entries are collected first and saved only after the DELETE succeeds, so a
                 // failed delete leaves no audit trail.
-                ArrayList auditActions = new ArrayList();
+                ArrayList auditLogs = new ArrayList();
 
                 /*Table_Name auditing*/
                 if (audit == true)
@@ -371,7 +371,7 @@ namespace AlnoVex
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
                             auditLog.log_rec_id = recId;
-                            auditActions.Add(auditLog);
+                            auditLogs.Add(auditLog);
 
                         }
 
@@ -399,7 +399,7 @@ namespace AlnoVex
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
                             auditLog.log_rec_id = recId;
-                            auditActions.Add(auditLog);
+                            auditLogs.Add(auditLog);
 
                         }
 
@@ -427,7 +427,7 @@ namespace AlnoVex
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
                             auditLog.log_rec_id = recId;
-                            auditActions.Add(auditLog);
+                            auditLogs.Add(auditLog);
 
                         }
 
@@ -455,7 +455,7 @@ namespace AlnoVex
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
                             auditLog.log_rec_id = recId;
-                            auditActions.Add(auditLog);
+                            auditLogs.Add(auditLog);
 
                         }
 
@@ -483,7 +483,7 @@ namespace AlnoVex
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
                             auditLog.log_rec_id = recId;
-                            auditActions.Add(auditLog);
+                            auditLogs.Add(auditLog);
 
                         }
 
@@ -514,12 +514,12 @@ namespace AlnoVex
 
 
                     /*process auditing*/
-                    foreach (ClsAudit_logs a in auditActions)
+                    foreach (ClsAudit_logs pendingLog in auditLogs)
                     {
                         // Lets the window process pending messages between audit writes so the
                         // interface stays responsive while several log rows are saved.
                         Application.DoEvents();
-                        a.Add();
+                        pendingLog.Add();
                     }
 
                     /*return true*/
@@ -555,7 +555,7 @@ namespace AlnoVex
                 long recId = 0;
                 // Collected entries become queued insert commands after the DELETE has been
                 // queued.
-                ArrayList auditActions = new ArrayList();
+                ArrayList auditLogs = new ArrayList();
 
                 /*Table_Name auditing*/
                 if (audit == true)
@@ -579,7 +579,7 @@ namespace AlnoVex
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
                             auditLog.log_rec_id = recId;
-                            auditActions.Add(auditLog);
+                            auditLogs.Add(auditLog);
 
                         }
 
@@ -607,7 +607,7 @@ namespace AlnoVex
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
                             auditLog.log_rec_id = recId;
-                            auditActions.Add(auditLog);
+                            auditLogs.Add(auditLog);
 
                         }
 
@@ -635,7 +635,7 @@ namespace AlnoVex
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
                             auditLog.log_rec_id = recId;
-                            auditActions.Add(auditLog);
+                            auditLogs.Add(auditLog);
 
                         }
 
@@ -663,7 +663,7 @@ namespace AlnoVex
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
                             auditLog.log_rec_id = recId;
-                            auditActions.Add(auditLog);
+                            auditLogs.Add(auditLog);
 
                         }
 
@@ -691,7 +691,7 @@ namespace AlnoVex
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
                             auditLog.log_rec_id = recId;
-                            auditActions.Add(auditLog);
+                            auditLogs.Add(auditLog);
 
                         }
 
@@ -720,7 +720,7 @@ namespace AlnoVex
 
 
                     /*process auditing*/
-                    foreach (ClsAudit_logs auditLog2 in auditActions)
+                    foreach (ClsAudit_logs auditLog2 in auditLogs)
                     {
                         // Audit inserts go after the DELETE and its replicated copy, so a batch
                         // runs the row change first and the log entries last.
@@ -764,7 +764,7 @@ namespace AlnoVex
                 // Every update log entry carries record id 0, because recId is never assigned in
                 // this method.
                 long recId = 0;
-                ArrayList auditActions = new ArrayList();
+                ArrayList auditLogs = new ArrayList();
 
                  
 
@@ -817,7 +817,7 @@ namespace AlnoVex
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recId;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
 
                                 }
 
@@ -860,7 +860,7 @@ namespace AlnoVex
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recId;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
 
                                 }
 
@@ -907,7 +907,7 @@ namespace AlnoVex
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recId;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
 
                                 }
 
@@ -950,7 +950,7 @@ namespace AlnoVex
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recId;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
 
                                 }
 
@@ -993,7 +993,7 @@ namespace AlnoVex
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recId;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
 
                                 }
 
@@ -1063,13 +1063,13 @@ namespace AlnoVex
             
 
                     /*process auditing*/
-                    foreach (ClsAudit_logs a in auditActions)
+                    foreach (ClsAudit_logs pendingLog in auditLogs)
                     {
                         // Audit rows are written only after the UPDATE has run and been
                         // replicated. If the UPDATE fails, the catch block is reached and no audit
                         // row is written.
                         Application.DoEvents();
-                        a.Add();
+                        pendingLog.Add();
                     }
                     /*return true*/
                     return true;
@@ -1105,7 +1105,7 @@ namespace AlnoVex
                 ClsAudit_logs auditLog;
                 // As in Update, every log entry gets record id 0.
                 long recId = 0;
-                ArrayList auditActions = new ArrayList();
+                ArrayList auditLogs = new ArrayList();
 
                  
 
@@ -1149,7 +1149,7 @@ namespace AlnoVex
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recId;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
 
                                 }
 
@@ -1192,7 +1192,7 @@ namespace AlnoVex
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recId;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
 
                                 }
 
@@ -1237,7 +1237,7 @@ namespace AlnoVex
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recId;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
 
                                 }
 
@@ -1280,7 +1280,7 @@ namespace AlnoVex
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recId;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
 
                                 }
 
@@ -1323,7 +1323,7 @@ namespace AlnoVex
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recId;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
 
                                 }
 
@@ -1382,7 +1382,7 @@ namespace AlnoVex
 
                      // Audit inserts are queued after the UPDATE and its replica, so they run in
                      // that order within the batch.
-                     foreach (ClsAudit_logs auditLog2 in auditActions)
+                     foreach (ClsAudit_logs auditLog2 in auditLogs)
                     {
                         Application.DoEvents();
                         auditLog2.AddSqlCommands(ref transactions, ref parameters);

@@ -799,7 +799,7 @@ namespace AlnoVex
                 ClsAudit_actions tmpActionsRecord;
                 ClsAudit_logs tmpLogRecord;
                 //array to hold the audit actions to be saved later
-                ArrayList auditActions = new ArrayList();
+                ArrayList auditLogs = new ArrayList();
 
 
                 ArrayList BLOB_parameters = new ArrayList();
@@ -829,7 +829,7 @@ namespace AlnoVex
                                         tmpLogRecord.log_new_value = rel_id.ToString();
                                         tmpLogRecord.log_user_id = auditUserId;
                                         tmpLogRecord.log_time = DateTime.Now;
-                                        auditActions.Add(tmpLogRecord);
+                                        auditLogs.Add(tmpLogRecord);
                                     }
                                 }
                             }
@@ -859,7 +859,7 @@ namespace AlnoVex
                                         tmpLogRecord.log_new_value = itemid.ToString();
                                         tmpLogRecord.log_user_id = auditUserId;
                                         tmpLogRecord.log_time = DateTime.Now;
-                                        auditActions.Add(tmpLogRecord);
+                                        auditLogs.Add(tmpLogRecord);
                                     }
                                 }
                             }
@@ -897,12 +897,12 @@ namespace AlnoVex
                             else
                                 Replicate(sqlString, BLOB_parameters);
 
-                    foreach (ClsAudit_logs auditAction in auditActions)
+                    foreach (ClsAudit_logs auditLog in auditLogs)
                     {
                         //update the record id
                         Application.DoEvents();
-                        auditAction.log_rec_id = df_rel_id;
-                        auditAction.Add();
+                        auditLog.log_rec_id = df_rel_id;
+                        auditLog.Add();
                     }
                     return true;
                 }
@@ -928,7 +928,7 @@ namespace AlnoVex
                 ClsAudit_actions tmpActionsRecord;
                 ClsAudit_logs tmpLogRecord;
                 //array to hold the audit actions to be saved later
-                ArrayList auditActions = new ArrayList();
+                ArrayList auditLogs = new ArrayList();
 
 
                 ArrayList BLOB_parameters = new ArrayList();
@@ -958,7 +958,7 @@ namespace AlnoVex
                                         tmpLogRecord.log_new_value = rel_id.ToString();
                                         tmpLogRecord.log_user_id = auditUserId;
                                         tmpLogRecord.log_time = DateTime.Now;
-                                        auditActions.Add(tmpLogRecord);
+                                        auditLogs.Add(tmpLogRecord);
                                     }
                                 }
                             }
@@ -988,7 +988,7 @@ namespace AlnoVex
                                         tmpLogRecord.log_new_value = itemid.ToString();
                                         tmpLogRecord.log_user_id = auditUserId;
                                         tmpLogRecord.log_time = DateTime.Now;
-                                        auditActions.Add(tmpLogRecord);
+                                        auditLogs.Add(tmpLogRecord);
                                     }
                                 }
                             }
@@ -1019,12 +1019,12 @@ namespace AlnoVex
                             else
                                 ReplicateSqlCommands(sqlString, BLOB_parameters, ref transactions, ref parameters);
 
-                    foreach (ClsAudit_logs auditAction in auditActions)
+                    foreach (ClsAudit_logs auditLog in auditLogs)
                     {
                         //update the record id
                         Application.DoEvents();
-                        auditAction.log_rec_id = df_rel_id;
-                        auditAction.AddSqlCommands(ref transactions, ref parameters);
+                        auditLog.log_rec_id = df_rel_id;
+                        auditLog.AddSqlCommands(ref transactions, ref parameters);
                     }
                     return true;
                 }
@@ -1047,7 +1047,7 @@ namespace AlnoVex
                 ClsAudit_logs tmpLogRecord;
                 //array to hold the audit actions to be saved later
                 long log_rec_id = 0;
-                ArrayList auditActions = new ArrayList();
+                ArrayList auditLogs = new ArrayList();
 
 
                 log_rec_id = rel_id;
@@ -1067,7 +1067,7 @@ namespace AlnoVex
                             tmpLogRecord.log_new_value = "";
                             tmpLogRecord.log_time = DateTime.Now;
                             tmpLogRecord.log_rec_id = log_rec_id;
-                            auditActions.Add(tmpLogRecord);
+                            auditLogs.Add(tmpLogRecord);
                         }
                     }
                 }
@@ -1087,7 +1087,7 @@ namespace AlnoVex
                             tmpLogRecord.log_new_value = "";
                             tmpLogRecord.log_time = DateTime.Now;
                             tmpLogRecord.log_rec_id = log_rec_id;
-                            auditActions.Add(tmpLogRecord);
+                            auditLogs.Add(tmpLogRecord);
                         }
                     }
                 }
@@ -1108,10 +1108,10 @@ namespace AlnoVex
                         if (replicationActive)
                             Replicate(sqlString);
 
-                    foreach (ClsAudit_logs auditAction in auditActions)
+                    foreach (ClsAudit_logs auditLog in auditLogs)
                     {
                         Application.DoEvents();
-                        auditAction.Add();
+                        auditLog.Add();
                     }
                     return true;
                 }

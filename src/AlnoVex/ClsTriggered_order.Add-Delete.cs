@@ -469,14 +469,14 @@ namespace AlnoVex
                         }
 
                 //generate the delete sql query
-                string Sql_o = "DELETE FROM [triggered_order] WHERE " +
+                string deleteSql = "DELETE FROM [triggered_order] WHERE " +
                                 "order_branch='" + this.order_branch.ToString().Replace("'", "''") + "' AND " +
                                 "order_sequential='" + this.order_sequential.ToString().Replace("'", "''") + "' AND ";
 
                 // The builder ends every key condition with " AND ", so the last five characters
                 // are dropped. For example, "...order_sequential='7' AND " becomes
                 // "...order_sequential='7'".
-                Sql_o = Sql_o.Substring(0, Sql_o.Length - 5);
+                deleteSql = deleteSql.Substring(0, deleteSql.Length - 5);
 
 
                 // Key values are placed into the text directly. Doubling single quotes keeps a
@@ -484,7 +484,7 @@ namespace AlnoVex
                 try
                 {
                     //execute the sql query 
-                    if (ClsValdaren_db1.sqlEngine.NonQueryCommand(Sql_o) == false)
+                    if (ClsValdaren_db1.sqlEngine.NonQueryCommand(deleteSql) == false)
                         throw new Exception("Error in Delete function");
 
                     //make sure that we don't update the fields again
@@ -494,7 +494,7 @@ namespace AlnoVex
                     // has succeeded.
                     if (ClsValdaren_db1.replicationActive)
                         if (replicationActive)
-                            ClsValdaren_db1.Replicate(Sql_o);
+                            ClsValdaren_db1.Replicate(deleteSql);
 
                     // Audit rows are written one by one after the delete, outside any shared
                     // transaction. A failure part way through leaves the row deleted with only
@@ -676,15 +676,15 @@ namespace AlnoVex
                         }
 
                 //generate the delete sql query
-                string Sql_o = "DELETE FROM [triggered_order] WHERE " +
+                string deleteSql = "DELETE FROM [triggered_order] WHERE " +
                                 "order_branch=@order_branch AND " +
                                 "order_sequential=@order_sequential AND ";
 
                 // This drops the trailing " AND " just as Delete does. Here the result is
                 // "...order_branch=@order_branch AND order_sequential=@order_sequential".
-                Sql_o = Sql_o.Substring(0, Sql_o.Length - 5);
+                deleteSql = deleteSql.Substring(0, deleteSql.Length - 5);
 
-                // The parameter names must match the placeholders in Sql_o exactly, and they are
+                // The parameter names must match the placeholders in deleteSql exactly, and they are
                 // sent as strings.
                 ArrayList sqlParameters = new ArrayList();
                 sqlParameters.Add(new SqlParameter("@order_branch", this.order_branch.ToString()));
@@ -695,7 +695,7 @@ namespace AlnoVex
                 {
                     // The command and its parameter list are added together, so their indexes in
                     // the two lists stay paired.
-                    transactions.Add(Sql_o);
+                    transactions.Add(deleteSql);
 
                     parameters.Add(sqlParameters);
 
@@ -703,7 +703,7 @@ namespace AlnoVex
                     // commands, so it shares the caller's batch.
                     if (ClsValdaren_db1.replicationActive)
                         if (replicationActive)
-                            ClsValdaren_db1.ReplicateSqlCommands(Sql_o, sqlParameters, ref transactions, ref parameters);
+                            ClsValdaren_db1.ReplicateSqlCommands(deleteSql, sqlParameters, ref transactions, ref parameters);
 
                     // Each audit entry appends its own insert to the same lists, so the audit rows
                     // commit or roll back with the delete. Unlike Delete, this method leaves the
