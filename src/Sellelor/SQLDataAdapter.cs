@@ -75,9 +75,9 @@ namespace Sellelor
         public void FullUpdate(DataTable table)
         {
             object obj2;
-            int num = 0;
-            string str = "";
-            str = str + this.TimeStamp(table.TableName + ": Begin Full updates");
+            int branchCount = 0;
+            string timings = "";
+            timings = timings + this.TimeStamp(table.TableName + ": Begin Full updates");
             if (!this.MultiBranching)
             {
                 try
@@ -91,9 +91,9 @@ namespace Sellelor
             }
             else
             {
-                str = str + this.TimeStamp(table.TableName + ": before view ");
-                str = str + this.TimeStamp(table.TableName + ": after view");
-                str = str + this.TimeStamp(table.TableName + ": Branch IDs Open connection");
+                timings = timings + this.TimeStamp(table.TableName + ": before view ");
+                timings = timings + this.TimeStamp(table.TableName + ": after view");
+                timings = timings + this.TimeStamp(table.TableName + ": Branch IDs Open connection");
                 this._com1 = this._connection.CreateCommand();
                 this._com1.CommandText = this._OtherClientsSelect;
                 if (this._connection.State != ConnectionState.Open)
@@ -102,24 +102,24 @@ namespace Sellelor
                 }
                 SqlDataReader reader = this._com1.ExecuteReader();
                 _OtherIds = new long[100];
-                str = str + this.TimeStamp(table.TableName + ": Branch IDs Pull");
+                timings = timings + this.TimeStamp(table.TableName + ": Branch IDs Pull");
                 while (reader.Read())
                 {
-                    _OtherIds[num] = reader.GetInt64(0);
-                    num++;
+                    _OtherIds[branchCount] = reader.GetInt64(0);
+                    branchCount++;
                 }
                 reader.Close();
-                str = str + this.TimeStamp(table.TableName + ": Branch IDs Done");
+                timings = timings + this.TimeStamp(table.TableName + ": Branch IDs Done");
                 this._connection.Close();
-                str = str + this.TimeStamp(table.TableName + ": Inserts...");
-                string str2 = "INSERT INTO [" + table.TableName + "] (";
+                timings = timings + this.TimeStamp(table.TableName + ": Inserts...");
+                string sql = "INSERT INTO [" + table.TableName + "] (";
                 for (int j = 0; j < table.Columns.Count; j++)
                 {
-                    str2 = str2 + table.Columns[j].ColumnName + ",";
+                    sql = sql + table.Columns[j].ColumnName + ",";
                 }
-                str2 = str2.Substring(0, str2.Length - 1) + ") VALUES (";
+                sql = sql.Substring(0, sql.Length - 1) + ") VALUES (";
                 this._added = new DataView(table, "", "", DataViewRowState.Added);
-                string text3 = str2;
+                string insertPrefix = sql;
                 byte[] buffer = new byte[10];
                 for (int i = 0; i < this._added.Count; i++)
                 {
@@ -132,68 +132,68 @@ namespace Sellelor
                         {
                             if ((this._added[i][table.Columns[k].ToString()] == null) || (this._added[i][table.Columns[k].ToString()].ToString() == ""))
                             {
-                                str2 = str2 + "Null,";
+                                sql = sql + "Null,";
                             }
                             else if (((table.Columns[k].DataType == Type.GetType("System.DateTime")) || (table.Columns[k].DataType == Type.GetType("System.String"))) || ((table.Columns[k].DataType == Type.GetType("System.Char")) || (table.Columns[k].DataType == Type.GetType("System.Boolean"))))
                             {
-                                obj2 = str2;
-                                str2 = string.Concat(new object[] { obj2, "''", Convert.ToString(this._added[i][table.Columns[k].ToString()]).Replace("'", "''''"), "'',"});
+                                obj2 = sql;
+                                sql = string.Concat(new object[] { obj2, "''", Convert.ToString(this._added[i][table.Columns[k].ToString()]).Replace("'", "''''"), "'',"});
                             }
                             else
                             {
-                                str2 = str2 + this._added[i][table.Columns[k].ToString()]?.ToString() + ",";
+                                sql = sql + this._added[i][table.Columns[k].ToString()]?.ToString() + ",";
                             }
                         }
-                        str2 = str2.Substring(0, str2.Length - 1) + ")";
-                        object num9 = GetNextId();
+                        sql = sql.Substring(0, sql.Length - 1) + ")";
+                        object transId = GetNextId();
                         this._com1 = this._connection.CreateCommand();
-                        this._com1.CommandText = "INSERT INTO " + this.transactions + " (id,trans,date) VALUES(" + num9.ToString() + ",'" + str2 + "'," + DateTime.Now.Ticks.ToString() + ")";
+                        this._com1.CommandText = "INSERT INTO " + this.transactions + " (id,trans,date) VALUES(" + transId.ToString() + ",'" + sql + "'," + DateTime.Now.Ticks.ToString() + ")";
                         this._connection.Open();
                         this._com1.ExecuteNonQuery();
                         conn.Open();
-                        cmd.CommandText = "INSERT INTO Replicated_Transactions (id,trans,date) VALUES(" + num9.ToString() + ",'" + str2 + "'," + DateTime.Now.Ticks.ToString() + ")";
+                        cmd.CommandText = "INSERT INTO Replicated_Transactions (id,trans,date) VALUES(" + transId.ToString() + ",'" + sql + "'," + DateTime.Now.Ticks.ToString() + ")";
                         cmd.ExecuteNonQuery();
-                        for (int m = 0; m < num; m++)
+                        for (int m = 0; m < branchCount; m++)
                         {
-                            this._com1.CommandText = "INSERT INTO " + this.Branchestransactions + "(transid,branchid) VALUES( " + num9.ToString() + "," + _OtherIds[m].ToString() + ")";
-                            ReplicationCmdTrans.CommandText = "INSERT INTO Replicated_Branches_Transactions (Branch_Id,Transaction_Id)VALUES('" + _OtherIds[m].ToString() + "'," + num9.ToString() + ")";
+                            this._com1.CommandText = "INSERT INTO " + this.Branchestransactions + "(transid,branchid) VALUES( " + transId.ToString() + "," + _OtherIds[m].ToString() + ")";
+                            ReplicationCmdTrans.CommandText = "INSERT INTO Replicated_Branches_Transactions (Branch_Id,Transaction_Id)VALUES('" + _OtherIds[m].ToString() + "'," + transId.ToString() + ")";
                             this._com1.ExecuteNonQuery();
                             ReplicationCmdTrans.ExecuteNonQuery();
                         }
                         conn.Close();
                         this._connection.Close();
-                        str2 = text3;
+                        sql = insertPrefix;
                     }
                     else
                     {
-                        object obj3 = GetNextId();
-                        string text4 = "INSERT INTO item_image VALUES(" + this._added[i][0].ToString() + ",@ShImage" + ")";
-                        this._com1.CommandText = "INSERT INTO  " + this.transactions + " (id,trans,date,image) VALUES(" + obj3.ToString() + ",'" + text4 + "'," + DateTime.Now.Ticks.ToString() + ",@SellelorImage_" + obj3.ToString() + ")";
-                        System.Data.SqlClient.SqlParameter parameter1 = new System.Data.SqlClient.SqlParameter
+                        object transId = GetNextId();
+                        string imageSql = "INSERT INTO item_image VALUES(" + this._added[i][0].ToString() + ",@ShImage" + ")";
+                        this._com1.CommandText = "INSERT INTO  " + this.transactions + " (id,trans,date,image) VALUES(" + transId.ToString() + ",'" + imageSql + "'," + DateTime.Now.Ticks.ToString() + ",@SellelorImage_" + transId.ToString() + ")";
+                        System.Data.SqlClient.SqlParameter imageParam = new System.Data.SqlClient.SqlParameter
                         {
-                            ParameterName = "@SellelorImage_" + obj3.ToString(),
+                            ParameterName = "@SellelorImage_" + transId.ToString(),
                             SqlDbType = System.Data.SqlDbType.Binary,
                             Value = (byte[])this._added[i][1],
                             Size = ((byte[])this._added[i][1]).Length
                         };
-                        System.Data.SqlClient.SqlParameter parameter2 = new System.Data.SqlClient.SqlParameter
+                        System.Data.SqlClient.SqlParameter replicatedImageParam = new System.Data.SqlClient.SqlParameter
                         {
-                            ParameterName = "@SellelorImage_" + obj3.ToString(),
+                            ParameterName = "@SellelorImage_" + transId.ToString(),
                             SqlDbType = System.Data.SqlDbType.Binary,
                             Value = (byte[])this._added[i][1],
                             Size = ((byte[])this._added[i][1]).Length
                         };
-                        this._com1.Parameters.AddRange(new object[] { parameter1 });
-                        cmd.Parameters.Add(parameter2);
+                        this._com1.Parameters.AddRange(new object[] { imageParam });
+                        cmd.Parameters.Add(replicatedImageParam);
                         this._connection.Open();
                         this._com1.ExecuteNonQuery();
                         conn.Open();
-                        cmd.CommandText = "INSERT INTO Replicated_Transactions  (id,trans,date,image) VALUES(" + obj3.ToString() + ",'" + text4 + "'," + DateTime.Now.Ticks.ToString() + ",@SellelorImage_" + obj3.ToString() + ")";
+                        cmd.CommandText = "INSERT INTO Replicated_Transactions  (id,trans,date,image) VALUES(" + transId.ToString() + ",'" + imageSql + "'," + DateTime.Now.Ticks.ToString() + ",@SellelorImage_" + transId.ToString() + ")";
                         cmd.ExecuteNonQuery();
-                        for (int n = 0; n < num; n++)
+                        for (int n = 0; n < branchCount; n++)
                         {
-                            this._com1.CommandText = "INSERT INTO " + this.Branchestransactions + " VALUES( " + obj3.ToString() + "," + _OtherIds[n].ToString() + ")";
-                            ReplicationCmdTrans.CommandText = "INSERT INTO Replicated_Branches_Transactions (Branch_Id,Transaction_Id)VALUES('" + _OtherIds[n].ToString() + "'," + obj3.ToString() + ")";
+                            this._com1.CommandText = "INSERT INTO " + this.Branchestransactions + " VALUES( " + transId.ToString() + "," + _OtherIds[n].ToString() + ")";
+                            ReplicationCmdTrans.CommandText = "INSERT INTO Replicated_Branches_Transactions (Branch_Id,Transaction_Id)VALUES('" + _OtherIds[n].ToString() + "'," + transId.ToString() + ")";
                             this._com1.ExecuteNonQuery();
                             ReplicationCmdTrans.ExecuteNonQuery();
                         }
@@ -201,268 +201,268 @@ namespace Sellelor
                         this._connection.Close();
                     }
                 }
-                str = str + this.TimeStamp(table.TableName + ": Deletes...");
+                timings = timings + this.TimeStamp(table.TableName + ": Deletes...");
                 this._deleted = new DataView(table, "", "", DataViewRowState.Deleted);
-                str2 = "DELETE FROM [" + table.TableName + "] WHERE ";
+                sql = "DELETE FROM [" + table.TableName + "] WHERE ";
                 DataColumn[] primaryKey = table.PrimaryKey;
-                string text5 = str2;
+                string deletePrefix = sql;
                 for (int j = 0; j < this._deleted.Count; j++)
                 {
-                    System.Data.SqlClient.SqlConnection connection2 = new System.Data.SqlClient.SqlConnection(Octopus.Properties.Settings.Default.Valdaren_DB1ConnectionString);
-                    System.Data.SqlClient.SqlCommand command3 = connection2.CreateCommand();
-                    System.Data.SqlClient.SqlCommand command4 = connection2.CreateCommand();
+                    System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(Octopus.Properties.Settings.Default.Valdaren_DB1ConnectionString);
+                    System.Data.SqlClient.SqlCommand ReplicationCmdTrans = conn.CreateCommand();
+                    System.Data.SqlClient.SqlCommand cmd = conn.CreateCommand();
                     if (((table.Columns[primaryKey[0].ToString()].DataType == Type.GetType("System.DateTime")) || (table.Columns[primaryKey[0].ToString()].DataType == Type.GetType("System.String"))) || ((table.Columns[primaryKey[0].ToString()].DataType == Type.GetType("System.Char")) || (table.Columns[primaryKey[0].ToString()].DataType == Type.GetType("System.Boolean"))))
                     {
-                        obj2 = str2;
-                        str2 = string.Concat(new object[] { obj2, primaryKey[0].ColumnName, "=''", Convert.ToString(this._deleted[j][primaryKey[0].ColumnName]).Replace("'", "''''"), "''" });
+                        obj2 = sql;
+                        sql = string.Concat(new object[] { obj2, primaryKey[0].ColumnName, "=''", Convert.ToString(this._deleted[j][primaryKey[0].ColumnName]).Replace("'", "''''"), "''" });
                     }
                     else
                     {
-                        obj2 = str2;
-                        str2 = string.Concat(new object[] { obj2, primaryKey[0].ColumnName, "=", this._deleted[j][primaryKey[0].ColumnName] });
+                        obj2 = sql;
+                        sql = string.Concat(new object[] { obj2, primaryKey[0].ColumnName, "=", this._deleted[j][primaryKey[0].ColumnName] });
                     }
-                    for (int num7 = 1; num7 < primaryKey.Length; num7++)
+                    for (int keyIndex = 1; keyIndex < primaryKey.Length; keyIndex++)
                     {
-                        if (((table.Columns[primaryKey[num7].ToString()].DataType == Type.GetType("System.DateTime")) || (table.Columns[primaryKey[num7].ToString()].DataType == Type.GetType("System.String"))) || ((table.Columns[primaryKey[num7].ToString()].DataType == Type.GetType("System.Char")) || (table.Columns[primaryKey[num7].ToString()].DataType == Type.GetType("System.Boolean"))))
+                        if (((table.Columns[primaryKey[keyIndex].ToString()].DataType == Type.GetType("System.DateTime")) || (table.Columns[primaryKey[keyIndex].ToString()].DataType == Type.GetType("System.String"))) || ((table.Columns[primaryKey[keyIndex].ToString()].DataType == Type.GetType("System.Char")) || (table.Columns[primaryKey[keyIndex].ToString()].DataType == Type.GetType("System.Boolean"))))
                         {
-                            obj2 = str2;
-                            str2 = string.Concat(new object[] { obj2, " AND ", primaryKey[num7].ColumnName, "=''", Convert.ToString(this._deleted[j][primaryKey[num7].ColumnName]).Replace("'", "''''"), "''" });
+                            obj2 = sql;
+                            sql = string.Concat(new object[] { obj2, " AND ", primaryKey[keyIndex].ColumnName, "=''", Convert.ToString(this._deleted[j][primaryKey[keyIndex].ColumnName]).Replace("'", "''''"), "''" });
                         }
                         else
                         {
-                            obj2 = str2;
-                            str2 = string.Concat(new object[] { obj2, " AND ", primaryKey[num7].ColumnName, "=", this._deleted[j][primaryKey[num7].ColumnName] });
+                            obj2 = sql;
+                            sql = string.Concat(new object[] { obj2, " AND ", primaryKey[keyIndex].ColumnName, "=", this._deleted[j][primaryKey[keyIndex].ColumnName] });
                         }
                     }
-                    object num10 = GetNextId();
+                    object transId = GetNextId();
                     this._com1 = this._connection.CreateCommand();
-                    this._com1.CommandText = "INSERT INTO  " + this.transactions + " (id,trans,date) VALUES(" + num10.ToString() + ",'" + str2 + "'," + DateTime.Now.Ticks.ToString() + ")";
-                    command4.CommandText = "INSERT INTO Replicated_Transactions (id,trans,date) VALUES(" + num10.ToString() + ",'" + str2 + "'," + DateTime.Now.Ticks.ToString() + ")";
+                    this._com1.CommandText = "INSERT INTO  " + this.transactions + " (id,trans,date) VALUES(" + transId.ToString() + ",'" + sql + "'," + DateTime.Now.Ticks.ToString() + ")";
+                    cmd.CommandText = "INSERT INTO Replicated_Transactions (id,trans,date) VALUES(" + transId.ToString() + ",'" + sql + "'," + DateTime.Now.Ticks.ToString() + ")";
                     this._connection.Open();
-                    connection2.Open();
+                    conn.Open();
                     this._com1.ExecuteNonQuery();
-                    command4.ExecuteNonQuery();
-                    for (int num6 = 0; num6 < num; num6++)
+                    cmd.ExecuteNonQuery();
+                    for (int m = 0; m < branchCount; m++)
                     {
-                        this._com1.CommandText = "INSERT INTO " + this.Branchestransactions + "(transid,branchid) VALUES( " + num10.ToString() + "," + _OtherIds[num6].ToString() + ")";
-                        command3.CommandText = "INSERT INTO Replicated_Branches_Transactions (Branch_Id,Transaction_Id)VALUES('" + _OtherIds[num6].ToString() + "'," + num10.ToString() + ")";
+                        this._com1.CommandText = "INSERT INTO " + this.Branchestransactions + "(transid,branchid) VALUES( " + transId.ToString() + "," + _OtherIds[m].ToString() + ")";
+                        ReplicationCmdTrans.CommandText = "INSERT INTO Replicated_Branches_Transactions (Branch_Id,Transaction_Id)VALUES('" + _OtherIds[m].ToString() + "'," + transId.ToString() + ")";
                         this._com1.ExecuteNonQuery();
-                        command3.ExecuteNonQuery();
+                        ReplicationCmdTrans.ExecuteNonQuery();
                     }
-                    connection2.Close();
+                    conn.Close();
                     this._connection.Close();
-                    str2 = text5;
+                    sql = deletePrefix;
                 }
-                str = str + this.TimeStamp(table.TableName + ": Begin updates");
+                timings = timings + this.TimeStamp(table.TableName + ": Begin updates");
                 this._updates = new DataView(table, "", "", DataViewRowState.ModifiedCurrent);
                 DataView view = new DataView(table, "", "", DataViewRowState.ModifiedOriginal);
-                str2 = "UPDATE [" + table.TableName + "] SET ";
-                string text6 = str2;
-                bool flag = false;
+                sql = "UPDATE [" + table.TableName + "] SET ";
+                string updatePrefix = sql;
+                bool applyLocally = false;
                 if (table.TableName == "Item_image")
                 {
-                    System.Data.SqlClient.SqlConnection connection4 = new System.Data.SqlClient.SqlConnection(Octopus.Properties.Settings.Default.Valdaren_DB1ConnectionString);
-                    System.Data.SqlClient.SqlCommand command6 = connection4.CreateCommand();
-                    System.Data.SqlClient.SqlCommand command7 = connection4.CreateCommand();
-                    for (int num11 = this._updates.Count - 1; num11 >= 0; num11--)
+                    System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(Octopus.Properties.Settings.Default.Valdaren_DB1ConnectionString);
+                    System.Data.SqlClient.SqlCommand ReplicationCmdTrans = conn.CreateCommand();
+                    System.Data.SqlClient.SqlCommand cmd = conn.CreateCommand();
+                    for (int rowIndex = this._updates.Count - 1; rowIndex >= 0; rowIndex--)
                     {
-                        flag = false;
+                        applyLocally = false;
                         this._com1 = this._connection.CreateCommand();
-                        object num14 = GetNextId();
-                        string text7 = "UPDATE item_image SET image=@ShImage WHERE image_id=" + this._updates[num11][0].ToString();
-                        this._com1.CommandText = "INSERT INTO  " + this.transactions + " (id,trans,date,image) VALUES(" + num14.ToString() + ",'" + text7 + "'," + DateTime.Now.Ticks.ToString() + ",@SellelorImage_" + num14.ToString() + ")";
-                        command7.CommandText = "INSERT INTO  Replicated_Transactions (id,trans,date,image) VALUES(" + num14.ToString() + ",'" + text7 + "'," + DateTime.Now.Ticks.ToString() + ",@SellelorImage_" + num14.ToString() + ")";
-                        System.Data.SqlClient.SqlParameter parameter3 = new System.Data.SqlClient.SqlParameter
+                        object transId = GetNextId();
+                        string imageSql = "UPDATE item_image SET image=@ShImage WHERE image_id=" + this._updates[rowIndex][0].ToString();
+                        this._com1.CommandText = "INSERT INTO  " + this.transactions + " (id,trans,date,image) VALUES(" + transId.ToString() + ",'" + imageSql + "'," + DateTime.Now.Ticks.ToString() + ",@SellelorImage_" + transId.ToString() + ")";
+                        cmd.CommandText = "INSERT INTO  Replicated_Transactions (id,trans,date,image) VALUES(" + transId.ToString() + ",'" + imageSql + "'," + DateTime.Now.Ticks.ToString() + ",@SellelorImage_" + transId.ToString() + ")";
+                        System.Data.SqlClient.SqlParameter imageParam = new System.Data.SqlClient.SqlParameter
                         {
-                            ParameterName = "@SellelorImage_" + num14.ToString(),
+                            ParameterName = "@SellelorImage_" + transId.ToString(),
                             SqlDbType = System.Data.SqlDbType.Binary,
-                            Value = (byte[])this._updates[num11][1],
-                            Size = ((byte[])this._updates[num11][1]).Length
+                            Value = (byte[])this._updates[rowIndex][1],
+                            Size = ((byte[])this._updates[rowIndex][1]).Length
                         };
-                        System.Data.SqlClient.SqlParameter parameter4 = new System.Data.SqlClient.SqlParameter
+                        System.Data.SqlClient.SqlParameter replicatedImageParam = new System.Data.SqlClient.SqlParameter
                         {
-                            ParameterName = "@SellelorImage_" + num14.ToString(),
+                            ParameterName = "@SellelorImage_" + transId.ToString(),
                             SqlDbType = System.Data.SqlDbType.Binary,
-                            Value = (byte[])this._updates[num11][1],
-                            Size = ((byte[])this._updates[num11][1]).Length
+                            Value = (byte[])this._updates[rowIndex][1],
+                            Size = ((byte[])this._updates[rowIndex][1]).Length
                         };
-                        command7.Parameters.Add(parameter4);
-                        this._com1.Parameters.AddRange(new object[] { parameter3 });
+                        cmd.Parameters.Add(replicatedImageParam);
+                        this._com1.Parameters.AddRange(new object[] { imageParam });
                         this._connection.Open();
-                        connection4.Open();
+                        conn.Open();
                         this._com1.ExecuteNonQuery();
-                        command7.ExecuteNonQuery();
-                        for (int num12 = 0; num12 < num; num12++)
+                        cmd.ExecuteNonQuery();
+                        for (int m = 0; m < branchCount; m++)
                         {
-                            this._com1.CommandText = "INSERT INTO " + this.Branchestransactions + " VALUES( " + num14.ToString() + "," + _OtherIds[num12].ToString() + ")";
-                            command6.CommandText = "INSERT INTO Replicated_Branches_Transactions (Branch_Id,Transaction_Id)VALUES('" + _OtherIds[num12].ToString() + "'," + num14.ToString() + ")";
-                            command6.ExecuteNonQuery();
+                            this._com1.CommandText = "INSERT INTO " + this.Branchestransactions + " VALUES( " + transId.ToString() + "," + _OtherIds[m].ToString() + ")";
+                            ReplicationCmdTrans.CommandText = "INSERT INTO Replicated_Branches_Transactions (Branch_Id,Transaction_Id)VALUES('" + _OtherIds[m].ToString() + "'," + transId.ToString() + ")";
+                            ReplicationCmdTrans.ExecuteNonQuery();
                             this._com1.ExecuteNonQuery();
                         }
-                        connection4.Close();
+                        conn.Close();
                         this._connection.Close();
                     }
                 }
                 else
                 {
-                    System.Data.SqlClient.SqlConnection connection5 = new System.Data.SqlClient.SqlConnection(Octopus.Properties.Settings.Default.Valdaren_DB1ConnectionString);
-                    System.Data.SqlClient.SqlCommand command8 = connection5.CreateCommand();
-                    System.Data.SqlClient.SqlCommand command9 = connection5.CreateCommand();
-                    for (int num15 = this._updates.Count - 1; num15 >= 0; num15--)
+                    System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(Octopus.Properties.Settings.Default.Valdaren_DB1ConnectionString);
+                    System.Data.SqlClient.SqlCommand ReplicationCmdTrans = conn.CreateCommand();
+                    System.Data.SqlClient.SqlCommand cmd = conn.CreateCommand();
+                    for (int rowIndex = this._updates.Count - 1; rowIndex >= 0; rowIndex--)
                     {
-                        flag = false;
-                        string text8 = "";
+                        applyLocally = false;
+                        string setClause = "";
                         if ((table.TableName == "item") || (table.TableName == "branch_items"))
                         {
-                            flag = true;
+                            applyLocally = true;
                         }
-                        for (int num16 = 1; num16 < table.Columns.Count; num16++)
+                        for (int columnIndex = 1; columnIndex < table.Columns.Count; columnIndex++)
                         {
-                            if (this._updates[num15][num16].GetHashCode() != view[num15][num16].GetHashCode())
+                            if (this._updates[rowIndex][columnIndex].GetHashCode() != view[rowIndex][columnIndex].GetHashCode())
                             {
-                                if ((this._updates[num15][table.Columns[num16].ToString()] == null) || (this._updates[num15][table.Columns[num16].ToString()].ToString() == ""))
+                                if ((this._updates[rowIndex][table.Columns[columnIndex].ToString()] == null) || (this._updates[rowIndex][table.Columns[columnIndex].ToString()].ToString() == ""))
                                 {
-                                    text8 = text8 + ((text8 == "") ? "" : " , ");
-                                    text8 = text8 + table.Columns[num16].ColumnName + "=Null";
+                                    setClause = setClause + ((setClause == "") ? "" : " , ");
+                                    setClause = setClause + table.Columns[columnIndex].ColumnName + "=Null";
                                 }
-                                else if (((table.Columns[num16].DataType == Type.GetType("System.DateTime")) || (table.Columns[num16].DataType == Type.GetType("System.String"))) || ((table.Columns[num16].DataType == Type.GetType("System.Char")) || (table.Columns[num16].DataType == Type.GetType("System.Boolean"))))
+                                else if (((table.Columns[columnIndex].DataType == Type.GetType("System.DateTime")) || (table.Columns[columnIndex].DataType == Type.GetType("System.String"))) || ((table.Columns[columnIndex].DataType == Type.GetType("System.Char")) || (table.Columns[columnIndex].DataType == Type.GetType("System.Boolean"))))
                                 {
-                                    text8 = text8 + ((text8 == "") ? "" : " , ");
-                                    obj2 = text8;
-                                    text8 = string.Concat(new object[] { obj2, table.Columns[num16].ColumnName, "=''", Convert.ToString(this._updates[num15][table.Columns[num16].ColumnName]).Replace("'", "''''"), "''" });
+                                    setClause = setClause + ((setClause == "") ? "" : " , ");
+                                    obj2 = setClause;
+                                    setClause = string.Concat(new object[] { obj2, table.Columns[columnIndex].ColumnName, "=''", Convert.ToString(this._updates[rowIndex][table.Columns[columnIndex].ColumnName]).Replace("'", "''''"), "''" });
                                 }
-                                else if (table.Columns[num16].DataType == Type.GetType("System.Byte[]"))
+                                else if (table.Columns[columnIndex].DataType == Type.GetType("System.Byte[]"))
                                 {
-                                    text8 = text8 + ((text8 == "") ? "" : " , ");
-                                    text8 = text8 + table.Columns[num16].ColumnName + "=" + this.ToChar((byte[])this._updates[num15][table.Columns[num16].ToString()]);
+                                    setClause = setClause + ((setClause == "") ? "" : " , ");
+                                    setClause = setClause + table.Columns[columnIndex].ColumnName + "=" + this.ToHexLiteral((byte[])this._updates[rowIndex][table.Columns[columnIndex].ToString()]);
                                 }
-                                else if ((table.TableName == "item") && (table.Columns[num16].ColumnName == "item_count"))
+                                else if ((table.TableName == "item") && (table.Columns[columnIndex].ColumnName == "item_count"))
                                 {
-                                    int num17 = ((int)this._updates[num15][5]) - ((int)view[num15][5]);
-                                    text8 = text8 + ((text8 == "") ? "" : " , ");
-                                    text8 = text8 + table.Columns[num16].ColumnName + " = " + table.Columns[num16].ColumnName + " + " + num17.ToString();
-                                    flag = true;
+                                    int countChange = ((int)this._updates[rowIndex][5]) - ((int)view[rowIndex][5]);
+                                    setClause = setClause + ((setClause == "") ? "" : " , ");
+                                    setClause = setClause + table.Columns[columnIndex].ColumnName + " = " + table.Columns[columnIndex].ColumnName + " + " + countChange.ToString();
+                                    applyLocally = true;
                                 }
-                                else if ((table.TableName == "branch_items") && (table.Columns[num16].ColumnName == "bri_item_count"))
+                                else if ((table.TableName == "branch_items") && (table.Columns[columnIndex].ColumnName == "bri_item_count"))
                                 {
-                                    int num18 = ((int)this._updates[num15][2]) - ((int)view[num15][2]);
-                                    text8 = text8 + ((text8 == "") ? "" : " , ");
-                                    text8 = text8 + table.Columns[num16].ColumnName + " = " + table.Columns[num16].ColumnName + " + " + num18.ToString();
-                                    flag = true;
+                                    int countChange = ((int)this._updates[rowIndex][2]) - ((int)view[rowIndex][2]);
+                                    setClause = setClause + ((setClause == "") ? "" : " , ");
+                                    setClause = setClause + table.Columns[columnIndex].ColumnName + " = " + table.Columns[columnIndex].ColumnName + " + " + countChange.ToString();
+                                    applyLocally = true;
                                 }
                                 else
                                 {
-                                    text8 = text8 + ((text8 == "") ? "" : " , ");
-                                    obj2 = text8;
-                                    text8 = string.Concat(new object[] { obj2, table.Columns[num16].ColumnName, "=", this._updates[num15][table.Columns[num16].ColumnName] });
+                                    setClause = setClause + ((setClause == "") ? "" : " , ");
+                                    obj2 = setClause;
+                                    setClause = string.Concat(new object[] { obj2, table.Columns[columnIndex].ColumnName, "=", this._updates[rowIndex][table.Columns[columnIndex].ColumnName] });
                                 }
                             }
                         }
-                        str2 = str2 + text8;
+                        sql = sql + setClause;
                         if (((table.Columns[primaryKey[0].ToString()].DataType == Type.GetType("System.DateTime")) || (table.Columns[primaryKey[0].ToString()].DataType == Type.GetType("System.String"))) || ((table.Columns[primaryKey[0].ToString()].DataType == Type.GetType("System.Char")) || (table.Columns[primaryKey[0].ToString()].DataType == Type.GetType("System.Boolean"))))
                         {
-                            obj2 = str2;
-                            str2 = string.Concat(new object[] { obj2, " WHERE ", primaryKey[0].ColumnName, "=''", Convert.ToString(this._updates[num15][primaryKey[0].ColumnName]).Replace("'", "''''"), "''" });
+                            obj2 = sql;
+                            sql = string.Concat(new object[] { obj2, " WHERE ", primaryKey[0].ColumnName, "=''", Convert.ToString(this._updates[rowIndex][primaryKey[0].ColumnName]).Replace("'", "''''"), "''" });
                         }
                         else
                         {
-                            obj2 = str2;
-                            str2 = string.Concat(new object[] { obj2, " WHERE ", primaryKey[0].ColumnName, "=", this._updates[num15][primaryKey[0].ColumnName] });
+                            obj2 = sql;
+                            sql = string.Concat(new object[] { obj2, " WHERE ", primaryKey[0].ColumnName, "=", this._updates[rowIndex][primaryKey[0].ColumnName] });
                         }
-                        for (int num19 = 1; num19 < primaryKey.Length; num19++)
+                        for (int keyIndex = 1; keyIndex < primaryKey.Length; keyIndex++)
                         {
-                            if (((table.Columns[primaryKey[num19].ToString()].DataType == Type.GetType("System.DateTime")) || (table.Columns[primaryKey[num19].ToString()].DataType == Type.GetType("System.String"))) || ((table.Columns[primaryKey[num19].ToString()].DataType == Type.GetType("System.Char")) || (table.Columns[primaryKey[num19].ToString()].DataType == Type.GetType("System.Boolean"))))
+                            if (((table.Columns[primaryKey[keyIndex].ToString()].DataType == Type.GetType("System.DateTime")) || (table.Columns[primaryKey[keyIndex].ToString()].DataType == Type.GetType("System.String"))) || ((table.Columns[primaryKey[keyIndex].ToString()].DataType == Type.GetType("System.Char")) || (table.Columns[primaryKey[keyIndex].ToString()].DataType == Type.GetType("System.Boolean"))))
                             {
-                                obj2 = str2;
-                                str2 = string.Concat(new object[] { obj2, " AND ", primaryKey[num19].ColumnName, "=''", Convert.ToString(this._updates[num15][primaryKey[num19].ColumnName]).Replace("'", "''''"), "''" });
+                                obj2 = sql;
+                                sql = string.Concat(new object[] { obj2, " AND ", primaryKey[keyIndex].ColumnName, "=''", Convert.ToString(this._updates[rowIndex][primaryKey[keyIndex].ColumnName]).Replace("'", "''''"), "''" });
                             }
                             else
                             {
-                                obj2 = str2;
-                                str2 = string.Concat(new object[] { obj2, " AND ", primaryKey[num19].ColumnName, "=", this._updates[num15][primaryKey[num19].ColumnName] });
+                                obj2 = sql;
+                                sql = string.Concat(new object[] { obj2, " AND ", primaryKey[keyIndex].ColumnName, "=", this._updates[rowIndex][primaryKey[keyIndex].ColumnName] });
                             }
                         }
-                        if (text8 != "")
+                        if (setClause != "")
                         {
-                            object obj5 = GetNextId();
+                            object transId = GetNextId();
                             this._com1 = this._connection.CreateCommand();
-                            this._com1.CommandText = "INSERT INTO  " + this.transactions + " (id,trans,date) VALUES(" + obj5.ToString() + ",'" + str2 + "'," + DateTime.Now.Ticks.ToString() + ")";
-                            command9.CommandText = "INSERT INTO  Replicated_Transactions (id,trans,date) VALUES(" + obj5.ToString() + ",'" + str2 + "'," + DateTime.Now.Ticks.ToString() + ")";
+                            this._com1.CommandText = "INSERT INTO  " + this.transactions + " (id,trans,date) VALUES(" + transId.ToString() + ",'" + sql + "'," + DateTime.Now.Ticks.ToString() + ")";
+                            cmd.CommandText = "INSERT INTO  Replicated_Transactions (id,trans,date) VALUES(" + transId.ToString() + ",'" + sql + "'," + DateTime.Now.Ticks.ToString() + ")";
                             this._connection.Open();
-                            connection5.Open();
+                            conn.Open();
                             try
                             {
                                 this._com1.ExecuteNonQuery();
-                                command9.ExecuteNonQuery();
+                                cmd.ExecuteNonQuery();
                             }
-                            catch (DBConcurrencyException exception2)
+                            catch (DBConcurrencyException exception)
                             {
-                                MessageBox.Show(exception2.Message + "2");
+                                MessageBox.Show(exception.Message + "2");
                             }
-                            if (flag)
+                            if (applyLocally)
                             {
-                                this._updates[num15].Row.AcceptChanges();
-                                string str3 = str2;
+                                this._updates[rowIndex].Row.AcceptChanges();
+                                string str3 = sql;
                                 this._com1.CommandText = str3.Replace("''", "'");
                                 this._com1.ExecuteNonQuery();
                             }
-                            for (int num20 = 0; num20 < num; num20++)
+                            for (int m = 0; m < branchCount; m++)
                             {
-                                this._com1.CommandText = "INSERT INTO " + this.Branchestransactions + " (transid,branchid) VALUES( " + obj5.ToString() + "," + _OtherIds[num20].ToString() + ")";
-                                command8.CommandText = "INSERT INTO Replicated_Branches_Transactions (Branch_Id,Transaction_Id)VALUES('" + _OtherIds[num20].ToString() + "'," + obj5.ToString() + ")";
+                                this._com1.CommandText = "INSERT INTO " + this.Branchestransactions + " (transid,branchid) VALUES( " + transId.ToString() + "," + _OtherIds[m].ToString() + ")";
+                                ReplicationCmdTrans.CommandText = "INSERT INTO Replicated_Branches_Transactions (Branch_Id,Transaction_Id)VALUES('" + _OtherIds[m].ToString() + "'," + transId.ToString() + ")";
                                 try
                                 {
                                     this._com1.ExecuteNonQuery();
-                                    command8.ExecuteNonQuery();
+                                    ReplicationCmdTrans.ExecuteNonQuery();
                                 }
-                                catch (DBConcurrencyException exception3)
+                                catch (DBConcurrencyException exception)
                                 {
-                                    MessageBox.Show(exception3.Message + "2");
+                                    MessageBox.Show(exception.Message + "2");
                                 }
                             }
-                            connection5.Close();
+                            conn.Close();
                             this._connection.Close();
                         }
-                        else if (flag)
+                        else if (applyLocally)
                         {
-                            this._updates[num15].Row.AcceptChanges();
+                            this._updates[rowIndex].Row.AcceptChanges();
                         }
-                        str2 = text6;
+                        sql = updatePrefix;
                     }
                 }
-                str = str + this.TimeStamp(table.TableName + ": Done with trans");
+                timings = timings + this.TimeStamp(table.TableName + ": Done with trans");
                 this._Adapter.ContinueUpdateOnError = true;
                 this._Adapter.Update(table);
                 if (table.HasErrors)
                 {
                     DataRow[] rowArray = table.GetErrors();
                     DataRow[] rowArray2 = rowArray;
-                    for (int num13 = 0; num13 < rowArray2.Length; num13++)
+                    for (int errorIndex = 0; errorIndex < rowArray2.Length; errorIndex++)
                     {
-                        string str4 = rowArray2[num13].RowError.ToString() + table.TableName;
+                        string str4 = rowArray2[errorIndex].RowError.ToString() + table.TableName;
                         MessageBox.Show(str4);
                     }
                 }
-                str = str + this.TimeStamp(table.TableName + ": Done with updates");
-                for (int num2 = this._added.Count - 1; num2 >= 0; num2--)
+                timings = timings + this.TimeStamp(table.TableName + ": Done with updates");
+                for (int rowIndex = this._added.Count - 1; rowIndex >= 0; rowIndex--)
                 {
-                    if (!this._added[num2].Row.HasErrors)
+                    if (!this._added[rowIndex].Row.HasErrors)
                     {
-                        this._added[num2].Row.AcceptChanges();
+                        this._added[rowIndex].Row.AcceptChanges();
                     }
                 }
-                for (int num3 = this._deleted.Count - 1; num3 >= 0; num3--)
+                for (int rowIndex = this._deleted.Count - 1; rowIndex >= 0; rowIndex--)
                 {
-                    if (!this._deleted[num3].Row.HasErrors)
+                    if (!this._deleted[rowIndex].Row.HasErrors)
                     {
-                        this._deleted[num3].Row.AcceptChanges();
+                        this._deleted[rowIndex].Row.AcceptChanges();
                     }
                 }
-                for (int num4 = this._updates.Count - 1; num4 >= 0; num4--)
+                for (int rowIndex = this._updates.Count - 1; rowIndex >= 0; rowIndex--)
                 {
-                    if (!this._updates[num4].Row.HasErrors)
+                    if (!this._updates[rowIndex].Row.HasErrors)
                     {
-                        this._updates[num4].Row.AcceptChanges();
+                        this._updates[rowIndex].Row.AcceptChanges();
                     }
                 }
             }
@@ -470,11 +470,11 @@ namespace Sellelor
 
         private static string GetCurrentRegValue(string TableName)
         {
-            string str;
+            string value;
             try
             {
                 Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software").OpenSubKey("Tiffany");
-                str = key.GetValue(TableName).ToString();
+                value = key.GetValue(TableName).ToString();
                 // Closed so that the next read sees the value "reg add" wrote: under Mono an open
                 // key keeps the values it first read.
                 key.Close();
@@ -482,9 +482,9 @@ namespace Sellelor
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message);
-                str = "";
+                value = "";
             }
-            return str;
+            return value;
         }
 
         private void init()
@@ -501,10 +501,10 @@ namespace Sellelor
             this._currentid = long.Parse(strArray[1]);
             this._OtherClientsSelect = "Select br_id FROM branch WHERE br_active = 1 AND br_id!=" + this._currentid.ToString();
             string s = strArray[6];
-            string[] strArray2 = s.Split(new char[] { ',' });
-            Seed = TransMaxId = long.Parse(strArray2[0]);
-            Increment = long.Parse(strArray2[1]);
-            TransMaxId = long.Parse(strArray2[2]);
+            string[] idRange = s.Split(new char[] { ',' });
+            Seed = TransMaxId = long.Parse(idRange[0]);
+            Increment = long.Parse(idRange[1]);
+            TransMaxId = long.Parse(idRange[2]);
         }
 
         private static string Read(string FileName)
@@ -532,7 +532,7 @@ namespace Sellelor
             return (DateTime.Now.Minute.ToString() + ":" + DateTime.Now.Second.ToString() + ":" + DateTime.Now.Millisecond.ToString() + " ==> " + msg + "\n");
         }
 
-        public string ToChar(byte[] arr)
+        public string ToHexLiteral(byte[] arr)
         {
             System.Text.StringBuilder builder = new System.Text.StringBuilder("0x", 0x989680);
             for (int i = 0; i < arr.Length; i++)
@@ -546,13 +546,13 @@ namespace Sellelor
         {
             try
             {
-                System.Diagnostics.Process process1 = new System.Diagnostics.Process();
-                process1.StartInfo = new System.Diagnostics.ProcessStartInfo("reg", "add HKLM\\software\\Tiffany /v " + TableName + " /d " + val.ToString() + " /f");
-                process1.StartInfo.CreateNoWindow = true;
-                process1.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-                process1.Start();
-                process1.WaitForExit();
-                if (process1.ExitCode != 0)
+                System.Diagnostics.Process process = new System.Diagnostics.Process();
+                process.StartInfo = new System.Diagnostics.ProcessStartInfo("reg", "add HKLM\\software\\Tiffany /v " + TableName + " /d " + val.ToString() + " /f");
+                process.StartInfo.CreateNoWindow = true;
+                process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                process.Start();
+                process.WaitForExit();
+                if (process.ExitCode != 0)
                 {
                     throw new Exception("Unable to store registry value " + TableName);
                 }
@@ -566,14 +566,14 @@ namespace Sellelor
 
         public static long GetNextId()
         {
-            long num = long.Parse(GetCurrentRegValue("transactions"));
-            num += Increment;
-            if (num >= TransMaxId)
+            long nextId = long.Parse(GetCurrentRegValue("transactions"));
+            nextId += Increment;
+            if (nextId >= TransMaxId)
             {
-                num = Seed;
+                nextId = Seed;
             }
-            updateReg("transactions", num.ToString());
-            return num;
+            updateReg("transactions", nextId.ToString());
+            return nextId;
         }
 
         public void ExecuteNonQuery(string TableName, System.Data.OleDb.OleDbCommand NonQueryCommand)
@@ -582,10 +582,10 @@ namespace Sellelor
             OleDbTransaction transaction = NonQueryCommand.Transaction;
             OleDbCommand command = connection.CreateCommand();
             command.Transaction = transaction;
-            OleDbCommand command2 = connection.CreateCommand();
-            command2.Transaction = transaction;
-            OleDbCommand command3 = connection.CreateCommand();
-            command3.Transaction = transaction;
+            OleDbCommand replicationCmd = connection.CreateCommand();
+            replicationCmd.Transaction = transaction;
+            OleDbCommand branchIdsCmd = connection.CreateCommand();
+            branchIdsCmd.Transaction = transaction;
             if (connection.State != ConnectionState.Open)
             {
                 connection.Open();
@@ -593,12 +593,12 @@ namespace Sellelor
             NonQueryCommand.ExecuteNonQuery();
             long nextId = GetNextId();
             command.CommandText = "INSERT INTO " + this.transactions + " (id,trans,date) VALUES(" + nextId.ToString() + ",'" + NonQueryCommand.CommandText.Replace("'", "''") + "'," + DateTime.Now.Ticks.ToString() + ")";
-            command2.CommandText = "INSERT INTO Replicated_Transactions (id,trans,date) VALUES(" + nextId.ToString() + ",'" + NonQueryCommand.CommandText.Replace("'", "''") + "'," + DateTime.Now.Ticks.ToString() + ")";
-            command3.CommandText = this._OtherClientsSelect;
+            replicationCmd.CommandText = "INSERT INTO Replicated_Transactions (id,trans,date) VALUES(" + nextId.ToString() + ",'" + NonQueryCommand.CommandText.Replace("'", "''") + "'," + DateTime.Now.Ticks.ToString() + ")";
+            branchIdsCmd.CommandText = this._OtherClientsSelect;
             List<long> list = new List<long>();
             command.ExecuteNonQuery();
-            command2.ExecuteNonQuery();
-            OleDbDataReader reader = command3.ExecuteReader();
+            replicationCmd.ExecuteNonQuery();
+            OleDbDataReader reader = branchIdsCmd.ExecuteReader();
             while (reader.Read())
             {
                 list.Add(reader.GetInt64(0));
@@ -607,9 +607,9 @@ namespace Sellelor
             for (int i = 0; i < list.Count; i++)
             {
                 command.CommandText = "INSERT INTO " + this.Branchestransactions + "(transid,branchid) VALUES( " + nextId.ToString() + "," + list[i].ToString() + ")";
-                command2.CommandText = "INSERT INTO Replicated_Branches_Transactions (Branch_Id,Transaction_Id)VALUES('" + list[i].ToString() + "'," + nextId.ToString() + ")";
+                replicationCmd.CommandText = "INSERT INTO Replicated_Branches_Transactions (Branch_Id,Transaction_Id)VALUES('" + list[i].ToString() + "'," + nextId.ToString() + ")";
                 command.ExecuteNonQuery();
-                command2.ExecuteNonQuery();
+                replicationCmd.ExecuteNonQuery();
             }
         }
 
