@@ -104,8 +104,8 @@ namespace NumberToText
       {
         // Rank counts the groups to the right of this one: 0 is units, 1 thousands, 2 millions, 3
         // billions. Higher ranks get no scale word.
-        string Test = ConvertThreeDigitNumber(SpliteringofNumber[I], SpliteringofNumber.Length - I - 1);
-        if (Test != "")
+        string groupText = ConvertThreeDigitNumber(SpliteringofNumber[I], SpliteringofNumber.Length - I - 1);
+        if (groupText != "")
           StrNumber += ConvertThreeDigitNumber(SpliteringofNumber[I], SpliteringofNumber.Length - I - 1) + " و ";
       }
       if (StrNumber != "")
