@@ -73,7 +73,7 @@ namespace AlnoVex
                     {
                         sqlColumns += "acc_code,";
                         sqlValues += "@acc_code,";
-                        newParameter = new SqlParameter("@acc_code", (object)acc_code ?? "");
+                        newParameter = new SqlParameter("@acc_code", acc_code ?? "");
                         myParameters.Add(newParameter);
                         if (acc_code_changed)
                         {
@@ -101,7 +101,7 @@ namespace AlnoVex
                     {
                         sqlColumns += "acc_name,";
                         sqlValues += "@acc_name,";
-                        newParameter = new SqlParameter("@acc_name", (object)acc_name ?? "");
+                        newParameter = new SqlParameter("@acc_name", acc_name ?? "");
                         myParameters.Add(newParameter);
                         if (acc_name_changed)
                         {
@@ -155,7 +155,7 @@ namespace AlnoVex
                     {
                         sqlColumns += "acc_description,";
                         sqlValues += "@acc_description,";
-                        newParameter = new SqlParameter("@acc_description", (object)acc_description ?? "");
+                        newParameter = new SqlParameter("@acc_description", acc_description ?? "");
                         myParameters.Add(newParameter);
                         if (acc_description_changed)
                         {

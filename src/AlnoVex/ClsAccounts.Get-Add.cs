@@ -374,7 +374,7 @@ namespace AlnoVex
 					{
 						strCols += "acc_code,";
 						strVals += "@acc_code,";
-						parameters.Add(new SqlParameter("@acc_code", (object)acc_code ?? ""));
+						parameters.Add(new SqlParameter("@acc_code", acc_code ?? ""));
 						if(acc_code_changed)
 						{
 							if (audit && audit_accounts && audit_acc_code)
@@ -397,7 +397,7 @@ namespace AlnoVex
 					{
 						strCols += "acc_name,";
 						strVals += "@acc_name,";
-						parameters.Add(new SqlParameter("@acc_name", (object)acc_name ?? ""));
+						parameters.Add(new SqlParameter("@acc_name", acc_name ?? ""));
 						if(acc_name_changed)
 						{
 							if (audit && audit_accounts && audit_acc_name)
@@ -442,7 +442,7 @@ namespace AlnoVex
 					{
 						strCols += "acc_description,";
 						strVals += "@acc_description,";
-						parameters.Add(new SqlParameter("@acc_description", (object)acc_description ?? ""));
+						parameters.Add(new SqlParameter("@acc_description", acc_description ?? ""));
 						if(acc_description_changed)
 						{
 							if (audit && audit_accounts && audit_acc_description)

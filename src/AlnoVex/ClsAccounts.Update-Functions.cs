@@ -85,7 +85,7 @@ public static partial class ClsValdaren_db1
 				}
 				if (acc_code_changed)
 				{
-					parameter = new SqlParameter("@acc_code", (object)df_acc_code ?? "");
+					parameter = new SqlParameter("@acc_code", df_acc_code ?? "");
 					inparameters.Add(parameter);
 					condition = condition + "acc_code=@acc_code,";
 								if (audit)
@@ -112,7 +112,7 @@ public static partial class ClsValdaren_db1
 				}
 				if (acc_name_changed)
 				{
-					parameter = new SqlParameter("@acc_name", (object)df_acc_name ?? "");
+					parameter = new SqlParameter("@acc_name", df_acc_name ?? "");
 					inparameters.Add(parameter);
 					condition = condition + "acc_name=@acc_name,";
 								if (audit)
@@ -164,7 +164,7 @@ public static partial class ClsValdaren_db1
 				}
 				if (acc_description_changed)
 				{
-					parameter = new SqlParameter("@acc_description", (object)df_acc_description ?? "");
+					parameter = new SqlParameter("@acc_description", df_acc_description ?? "");
 					inparameters.Add(parameter);
 					condition = condition + "acc_description=@acc_description,";
 								if (audit)

@@ -84,7 +84,7 @@ namespace AlnoVex
           if (av_name_changed)
           {
             fieldsString += "av_name" + ","; valuesString += "@av_name" + ",";
-            tempParam = new SqlParameter("@av_name", (object)av_name ?? ""); tempArrayList.Add(tempParam);
+            tempParam = new SqlParameter("@av_name", av_name ?? ""); tempArrayList.Add(tempParam);
             if (av_name_changed)
               if (ClsValdaren_db1.audit)
                 if (ClsAttribute_values.audit_Attribute_values)
@@ -198,7 +198,7 @@ namespace AlnoVex
           if (av_name_changed)
           {
             fieldsString += "av_name" + ","; valuesString += "@av_name" + ",";
-            tempParam = new SqlParameter("@av_name", (object)av_name ?? ""); tempArrayList.Add(tempParam);
+            tempParam = new SqlParameter("@av_name", av_name ?? ""); tempArrayList.Add(tempParam);
             if (av_name_changed)
               if (ClsValdaren_db1.audit)
                 if (ClsAttribute_values.audit_Attribute_values)
@@ -484,7 +484,7 @@ namespace AlnoVex
           if (av_name_changed)
           {
             updateString += "av_name" + "=" + "@av_name" + ",";
-            tempParam = new SqlParameter("@av_name", (object)df_av_name ?? ""); tempArrayList.Add(tempParam);
+            tempParam = new SqlParameter("@av_name", df_av_name ?? ""); tempArrayList.Add(tempParam);
             if (av_name_changed)
               if (ClsValdaren_db1.audit)
                 if (ClsAttribute_values.audit_Attribute_values)
@@ -627,7 +627,7 @@ namespace AlnoVex
           if (av_name_changed)
           {
             updateString += "av_name" + "=" + "@av_name" + ",";
-            tempParam = new SqlParameter("@av_name", (object)df_av_name ?? ""); tempArrayList.Add(tempParam);
+            tempParam = new SqlParameter("@av_name", df_av_name ?? ""); tempArrayList.Add(tempParam);
             if (av_name_changed)
               if (ClsValdaren_db1.audit)
                 if (ClsAttribute_values.audit_Attribute_values)

@@ -83,7 +83,7 @@ namespace AlnoVex
 		if (client_name_changed)
 		{
 		     updates += "client_name=@client_name,";
-		     clientParameters.Add(new SqlParameter("@client_name", (object)df_client_name ?? ""));
+		     clientParameters.Add(new SqlParameter("@client_name", df_client_name ?? ""));
 		     if (audit)
                 {
                     if (audit_client)
@@ -112,7 +112,7 @@ namespace AlnoVex
 		if (client_phone1_changed)
 		{
 		     updates += "client_phone1=@client_phone1,";
-		     clientParameters.Add(new SqlParameter("@client_phone1", (object)df_client_phone1 ?? ""));
+		     clientParameters.Add(new SqlParameter("@client_phone1", df_client_phone1 ?? ""));
 		     if (audit)
                 {
                     if (audit_client)
@@ -141,7 +141,7 @@ namespace AlnoVex
 		if (client_phone2_changed)
 		{
 		     updates += "client_phone2=@client_phone2,";
-		     clientParameters.Add(new SqlParameter("@client_phone2", (object)df_client_phone2 ?? ""));
+		     clientParameters.Add(new SqlParameter("@client_phone2", df_client_phone2 ?? ""));
 		     if (audit)
                 {
                     if (audit_client)
@@ -170,7 +170,7 @@ namespace AlnoVex
 		if (client_mobile_changed)
 		{
 		     updates += "client_mobile=@client_mobile,";
-		     clientParameters.Add(new SqlParameter("@client_mobile", (object)df_client_mobile ?? ""));
+		     clientParameters.Add(new SqlParameter("@client_mobile", df_client_mobile ?? ""));
 		     if (audit)
                 {
                     if (audit_client)
@@ -199,7 +199,7 @@ namespace AlnoVex
 		if (client_address_changed)
 		{
 		     updates += "client_address=@client_address,";
-		     clientParameters.Add(new SqlParameter("@client_address", (object)df_client_address ?? ""));
+		     clientParameters.Add(new SqlParameter("@client_address", df_client_address ?? ""));
 		     if (audit)
                 {
                     if (audit_client)
@@ -228,7 +228,7 @@ namespace AlnoVex
 		if (client_email_changed)
 		{
 		     updates += "client_email=@client_email,";
-		     clientParameters.Add(new SqlParameter("@client_email", (object)df_client_email ?? ""));
+		     clientParameters.Add(new SqlParameter("@client_email", df_client_email ?? ""));
 		     if (audit)
                 {
                     if (audit_client)

@@ -361,7 +361,7 @@ namespace AlnoVex
                     {
 
                         listFields += "item_name=@item_name,";
-                        prm = new System.Data.SqlClient.SqlParameter("@item_name", (object)df_item_name ?? "");
+                        prm = new System.Data.SqlClient.SqlParameter("@item_name", df_item_name ?? "");
                         pl.Add(prm);
                         if (ClsValdaren_db1.audit)
                             if (audit_item)
@@ -633,7 +633,7 @@ namespace AlnoVex
                     {
 
                         listFields += "item_Description=@item_Description,";
-                        prm = new System.Data.SqlClient.SqlParameter("@item_Description", (object)df_item_Description ?? "");
+                        prm = new System.Data.SqlClient.SqlParameter("@item_Description", df_item_Description ?? "");
                         pl.Add(prm);
                         if (ClsValdaren_db1.audit)
                             if (audit_item)

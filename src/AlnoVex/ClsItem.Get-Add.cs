@@ -531,7 +531,7 @@ namespace AlnoVex
 					{
 						sqlCols += "item_name" + ",";
 						sqlVals += "@item_name,";
-						parameter = new SqlParameter("@item_name", (object)item_name ?? "");
+						parameter = new SqlParameter("@item_name", item_name ?? "");
 						sqlParameters.Add(parameter);
 						if (item_name_changed)
 						{					
@@ -803,7 +803,7 @@ namespace AlnoVex
 					{
 						sqlCols += "item_Description" + ",";
 						sqlVals += "@item_Description,";
-						parameter = new SqlParameter("@item_Description", (object)item_Description ?? "");
+						parameter = new SqlParameter("@item_Description", item_Description ?? "");
 						sqlParameters.Add(parameter);
 						if (item_Description_changed)
 						{					

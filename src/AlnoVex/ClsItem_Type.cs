@@ -494,7 +494,7 @@ namespace AlnoVex
                         {
                             changesCols += "type,";
                             changesVals += "@type,";
-                            parameters.Add(new SqlParameter("@type", (object)type ?? ""));
+                            parameters.Add(new SqlParameter("@type", type ?? ""));
                             //audit
                             if (type_changed)
                             {
@@ -639,7 +639,7 @@ namespace AlnoVex
                         {
                             changesCols += "type,";
                             changesVals += "@type,";
-                            parameters_temp.Add(new SqlParameter("@type", (object)type ?? ""));
+                            parameters_temp.Add(new SqlParameter("@type", type ?? ""));
                             //audit
                             if (type_changed)
                             {

@@ -122,7 +122,7 @@ namespace AlnoVex
                     if (lut_name_changed)
                     {
                         valuesToBeUpdated += "lut_name=@lut_name,";
-                        param = new System.Data.SqlClient.SqlParameter("@lut_name", (object)df_lut_name ?? "");
+                        param = new System.Data.SqlClient.SqlParameter("@lut_name", df_lut_name ?? "");
                         parametersList.Add(param);
 
                         if (audit && audit_lookup_titles
@@ -155,7 +155,7 @@ namespace AlnoVex
                     if (lut_desc_changed)
                     {
                         valuesToBeUpdated += "lut_desc=@lut_desc,";
-                        param = new System.Data.SqlClient.SqlParameter("@lut_desc", (object)df_lut_desc ?? "");
+                        param = new System.Data.SqlClient.SqlParameter("@lut_desc", df_lut_desc ?? "");
                         parametersList.Add(param);
 
                         if (audit && audit_lookup_titles

@@ -398,7 +398,7 @@ namespace AlnoVex
                 long audit_rec_id = 0;
                 ArrayList auditLogs = new ArrayList();
 
-                audit_rec_id = (long)luv_id;
+                audit_rec_id = luv_id;
 
                 if (audit)
                     if (audit_lookup_values)
@@ -517,7 +517,7 @@ namespace AlnoVex
 
                 ArrayList auditLogs = new ArrayList();
 
-                audit_rec_id = (long)luv_id;
+                audit_rec_id = luv_id;
 
                 if (audit)
                     if (audit_lookup_values)
@@ -637,7 +637,7 @@ namespace AlnoVex
                 ArrayList parameters = new ArrayList();
                 MemoryStream ms = new MemoryStream();
 
-                audit_rec_id = (long)df_luv_id;
+                audit_rec_id = df_luv_id;
 
                 try
                 {

@@ -153,7 +153,7 @@ public partial class ClsNotes
     {
     sqlFields += "Note_Description,";
     sqlCommand2 += "@Note_Description,";
-    sp = new SqlParameter("@Note_Description", (object)Note_Description ?? "");
+    sp = new SqlParameter("@Note_Description", Note_Description ?? "");
     sqlParams.Add(sp);
     if(Note_Description_changed)
     if (audit)
@@ -165,7 +165,7 @@ public partial class ClsNotes
                     audit_logs = new ClsAudit_logs();
     audit_logs.log_act_key = audit_actions.act_key;
     audit_logs.log_act_type = (int)ActionType.Insert;
-    audit_logs.log_new_value = ((object)Note_Description ?? "").ToString();
+    audit_logs.log_new_value = (Note_Description ?? "").ToString();
     audit_logs.log_user_id = auditUserId;
     audit_logs.log_time = DateTime.Now;
     audit_logsArray.Add(audit_logs);

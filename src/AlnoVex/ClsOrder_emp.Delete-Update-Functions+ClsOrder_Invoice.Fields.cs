@@ -588,7 +588,7 @@ namespace AlnoVex
                     if (col3_changed)
                     {
                         dfStr += "col3=@col3,";
-                        sqlParameters = new SqlParameter("@col3", (object)df_col3 ?? string.Empty);
+                        sqlParameters = new SqlParameter("@col3", df_col3 ?? string.Empty);
                         parameters.Add(sqlParameters);
                         if (ClsValdaren_db1.audit)
                         {
@@ -783,7 +783,7 @@ namespace AlnoVex
                     if (col3_changed)
                     {
                         dfStr += "col3=@col3,";
-                        sqlParameters = new SqlParameter("@col3", (object)df_col3 ?? string.Empty);
+                        sqlParameters = new SqlParameter("@col3", df_col3 ?? string.Empty);
                         cmdParameters.Add(sqlParameters);
                         if (ClsValdaren_db1.audit)
                         {

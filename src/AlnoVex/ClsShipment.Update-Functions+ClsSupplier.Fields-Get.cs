@@ -1111,7 +1111,7 @@ namespace AlnoVex
 						supplier.supp_name = Convert.ToString  (dr["supp_name"].ToString()); 
 					}
 					else
-						supplier.supp_name = (string)null;
+						supplier.supp_name = null;
 
 					supplier.oldData.supp_name = supplier.supp_name;
 					//.........................................................................
@@ -1122,7 +1122,7 @@ namespace AlnoVex
 						supplier.supp_phone1 = Convert.ToString  (dr["supp_phone1"].ToString()); 
 					}
 					else
-						supplier.supp_phone1 = (string)null;
+						supplier.supp_phone1 = null;
 
 					supplier.oldData.supp_phone1 = supplier.supp_phone1;
 					//.........................................................................
@@ -1133,7 +1133,7 @@ namespace AlnoVex
 						supplier.supp_phone2 = Convert.ToString  (dr["supp_phone2"].ToString()); 
 					}
 					else
-						supplier.supp_phone2 = (string)null;
+						supplier.supp_phone2 = null;
 
 					supplier.oldData.supp_phone2 = supplier.supp_phone2;
 					//.........................................................................
@@ -1144,7 +1144,7 @@ namespace AlnoVex
 						supplier.supp_address = Convert.ToString  (dr["supp_address"].ToString()); 
 					}
 					else
-						supplier.supp_address = (string)null;
+						supplier.supp_address = null;
 
 					supplier.oldData.supp_address = supplier.supp_address;
 					//.........................................................................
@@ -1155,7 +1155,7 @@ namespace AlnoVex
 						supplier.supp_contactName = Convert.ToString  (dr["supp_contactName"].ToString()); 
 					}
 					else
-						supplier.supp_contactName = (string)null;
+						supplier.supp_contactName = null;
 
 					supplier.oldData.supp_contactName = supplier.supp_contactName;
 					//.........................................................................
@@ -1166,7 +1166,7 @@ namespace AlnoVex
 						supplier.supp_contactPhone = Convert.ToString  (dr["supp_contactPhone"].ToString()); 
 					}
 					else
-						supplier.supp_contactPhone = (string)null;
+						supplier.supp_contactPhone = null;
 
 					supplier.oldData.supp_contactPhone = supplier.supp_contactPhone;
 					//.........................................................................
@@ -1177,7 +1177,7 @@ namespace AlnoVex
 						supplier.supp_contactAddress = Convert.ToString  (dr["supp_contactAddress"].ToString()); 
 					}
 					else
-						supplier.supp_contactAddress = (string)null;
+						supplier.supp_contactAddress = null;
 
 					supplier.oldData.supp_contactAddress = supplier.supp_contactAddress;
 					//.........................................................................
@@ -1188,7 +1188,7 @@ namespace AlnoVex
 						supplier.supp_contactEmail = Convert.ToString  (dr["supp_contactEmail"].ToString()); 
 					}
 					else
-						supplier.supp_contactEmail = (string)null;
+						supplier.supp_contactEmail = null;
 
 					supplier.oldData.supp_contactEmail = supplier.supp_contactEmail;
 					//.........................................................................

@@ -137,7 +137,7 @@ public static partial class ClsValdaren_db1
                     setString = setString + "supp_name=@supp_name,";
                     // A null field is sent as an empty string, so after this update the column
                     // holds '' rather than NULL.
-                    sqlParameter = new SqlParameter("@supp_name", (object)df_supp_name ?? "");
+                    sqlParameter = new SqlParameter("@supp_name", df_supp_name ?? "");
                     sqlParameters.Add(sqlParameter);
                     if (audit)
                     {
@@ -173,7 +173,7 @@ public static partial class ClsValdaren_db1
                 if (supp_phone1_changed)
                 {
                     setString = setString + "supp_phone1=@supp_phone1,";
-                    sqlParameter = new SqlParameter("@supp_phone1", (object)df_supp_phone1 ?? "");
+                    sqlParameter = new SqlParameter("@supp_phone1", df_supp_phone1 ?? "");
                     sqlParameters.Add(sqlParameter);
                     if (audit)
                     {
@@ -207,7 +207,7 @@ public static partial class ClsValdaren_db1
                 if (supp_phone2_changed)
                 {
                     setString = setString + "supp_phone2=@supp_phone2,";
-                    sqlParameter = new SqlParameter("@supp_phone2", (object)df_supp_phone2 ?? "");
+                    sqlParameter = new SqlParameter("@supp_phone2", df_supp_phone2 ?? "");
                     sqlParameters.Add(sqlParameter);
                     if (audit)
                     {
@@ -241,7 +241,7 @@ public static partial class ClsValdaren_db1
                 if (supp_address_changed)
                 {
                     setString = setString + "supp_address=@supp_address,";
-                    sqlParameter = new SqlParameter("@supp_address", (object)df_supp_address ?? "");
+                    sqlParameter = new SqlParameter("@supp_address", df_supp_address ?? "");
                     sqlParameters.Add(sqlParameter);
                     if (audit)
                     {
@@ -275,7 +275,7 @@ public static partial class ClsValdaren_db1
                 if (supp_contactName_changed)
                 {
                     setString = setString + "supp_contactName=@supp_contactName,";
-                    sqlParameter = new SqlParameter("@supp_contactName", (object)df_supp_contactName ?? "");
+                    sqlParameter = new SqlParameter("@supp_contactName", df_supp_contactName ?? "");
                     sqlParameters.Add(sqlParameter);
                     if (audit)
                     {
@@ -309,7 +309,7 @@ public static partial class ClsValdaren_db1
                 if (supp_contactPhone_changed)
                 {
                     setString = setString + "supp_contactPhone=@supp_contactPhone,";
-                    sqlParameter = new SqlParameter("@supp_contactPhone", (object)df_supp_contactPhone ?? "");
+                    sqlParameter = new SqlParameter("@supp_contactPhone", df_supp_contactPhone ?? "");
                     sqlParameters.Add(sqlParameter);
                     if (audit)
                     {
@@ -343,7 +343,7 @@ public static partial class ClsValdaren_db1
                 if (supp_contactAddress_changed)
                 {
                     setString = setString + "supp_contactAddress=@supp_contactAddress,";
-                    sqlParameter = new SqlParameter("@supp_contactAddress", (object)df_supp_contactAddress ?? "");
+                    sqlParameter = new SqlParameter("@supp_contactAddress", df_supp_contactAddress ?? "");
                     sqlParameters.Add(sqlParameter);
                     if (audit)
                     {
@@ -377,7 +377,7 @@ public static partial class ClsValdaren_db1
                 if (supp_contactEmail_changed)
                 {
                     setString = setString + "supp_contactEmail=@supp_contactEmail,";
-                    sqlParameter = new SqlParameter("@supp_contactEmail", (object)df_supp_contactEmail ?? "");
+                    sqlParameter = new SqlParameter("@supp_contactEmail", df_supp_contactEmail ?? "");
                     sqlParameters.Add(sqlParameter);
                     if (audit)
                     {
