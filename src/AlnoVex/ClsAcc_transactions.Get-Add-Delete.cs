@@ -99,7 +99,7 @@ namespace AlnoVex
 
 										auditLog = new ClsAudit_logs();
 										auditLog.log_act_key = auditAction.act_key;
-										auditLog.log_act_type = (byte)1;
+										auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										auditLog.log_new_value = acctr_acc_id.ToString();
 										auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 										auditLog.log_time = System.DateTime.Now;
@@ -125,7 +125,7 @@ namespace AlnoVex
 
 										auditLog = new ClsAudit_logs();
 										auditLog.log_act_key = auditAction.act_key;
-										auditLog.log_act_type = (byte)1;
+										auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										auditLog.log_new_value = acctr_tr_id.ToString();
 										auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 										auditLog.log_time = System.DateTime.Now;
@@ -151,7 +151,7 @@ namespace AlnoVex
 
 										auditLog = new ClsAudit_logs();
 										auditLog.log_act_key = auditAction.act_key;
-										auditLog.log_act_type = (byte)1;
+										auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										auditLog.log_new_value = acctr_posted.ToString();
 										auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 										auditLog.log_time = System.DateTime.Now;
@@ -177,7 +177,7 @@ namespace AlnoVex
 
 										auditLog = new ClsAudit_logs();
 										auditLog.log_act_key = auditAction.act_key;
-										auditLog.log_act_type = (byte)1;
+										auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										auditLog.log_new_value = acctr_CreditAmount.ToString();
 										auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 										auditLog.log_time = System.DateTime.Now;
@@ -203,7 +203,7 @@ namespace AlnoVex
 
 										auditLog = new ClsAudit_logs();
 										auditLog.log_act_key = auditAction.act_key;
-										auditLog.log_act_type = (byte)1;
+										auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										auditLog.log_new_value = acctr_DebitAmount.ToString();
 										auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 										auditLog.log_time = System.DateTime.Now;
@@ -297,7 +297,7 @@ namespace AlnoVex
 
 										auditLog = new ClsAudit_logs();
 										auditLog.log_act_key = auditAction.act_key;
-										auditLog.log_act_type = (byte)1;
+										auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										auditLog.log_new_value = acctr_acc_id.ToString();
 										auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 										auditLog.log_time = System.DateTime.Now;
@@ -323,7 +323,7 @@ namespace AlnoVex
 
 										auditLog = new ClsAudit_logs();
 										auditLog.log_act_key = auditAction.act_key;
-										auditLog.log_act_type = (byte)1;
+										auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										auditLog.log_new_value = acctr_tr_id.ToString();
 										auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 										auditLog.log_time = System.DateTime.Now;
@@ -349,7 +349,7 @@ namespace AlnoVex
 
 										auditLog = new ClsAudit_logs();
 										auditLog.log_act_key = auditAction.act_key;
-										auditLog.log_act_type = (byte)1;
+										auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										auditLog.log_new_value = acctr_posted.ToString();
 										auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 										auditLog.log_time = System.DateTime.Now;
@@ -375,7 +375,7 @@ namespace AlnoVex
 
 										auditLog = new ClsAudit_logs();
 										auditLog.log_act_key = auditAction.act_key;
-										auditLog.log_act_type = (byte)1;
+										auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										auditLog.log_new_value = acctr_CreditAmount.ToString();
 										auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 										auditLog.log_time = System.DateTime.Now;
@@ -401,7 +401,7 @@ namespace AlnoVex
 
 										auditLog = new ClsAudit_logs();
 										auditLog.log_act_key = auditAction.act_key;
-										auditLog.log_act_type = (byte)1;
+										auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										auditLog.log_new_value = acctr_DebitAmount.ToString();
 										auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 										auditLog.log_time = System.DateTime.Now;
@@ -476,7 +476,7 @@ namespace AlnoVex
 
 							auditLog = new ClsAudit_logs();
 							auditLog.log_act_key = auditAction.act_key;
-							auditLog.log_act_type = (byte)2;
+							auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 							auditLog.log_new_value = "";
 							auditLog.log_time = System.DateTime.Now;
@@ -493,7 +493,7 @@ namespace AlnoVex
 
 							auditLog = new ClsAudit_logs();
 							auditLog.log_act_key = auditAction.act_key;
-							auditLog.log_act_type = (byte)2;
+							auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 							auditLog.log_new_value = "";
 							auditLog.log_time = System.DateTime.Now;
@@ -510,7 +510,7 @@ namespace AlnoVex
 
 							auditLog = new ClsAudit_logs();
 							auditLog.log_act_key = auditAction.act_key;
-							auditLog.log_act_type = (byte)2;
+							auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 							auditLog.log_new_value = "";
 							auditLog.log_time = System.DateTime.Now;
@@ -527,7 +527,7 @@ namespace AlnoVex
 
 							auditLog = new ClsAudit_logs();
 							auditLog.log_act_key = auditAction.act_key;
-							auditLog.log_act_type = (byte)2;
+							auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 							auditLog.log_new_value = "";
 							auditLog.log_time = System.DateTime.Now;
@@ -544,7 +544,7 @@ namespace AlnoVex
 
 							auditLog = new ClsAudit_logs();
 							auditLog.log_act_key = auditAction.act_key;
-							auditLog.log_act_type = (byte)2;
+							auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 							auditLog.log_new_value = "";
 							auditLog.log_time = System.DateTime.Now;
@@ -606,7 +606,7 @@ namespace AlnoVex
 
 							auditLog = new ClsAudit_logs();
 							auditLog.log_act_key = auditAction.act_key;
-							auditLog.log_act_type = (byte)2;
+							auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 							auditLog.log_new_value = "";
 							auditLog.log_time = System.DateTime.Now;
@@ -623,7 +623,7 @@ namespace AlnoVex
 
 							auditLog = new ClsAudit_logs();
 							auditLog.log_act_key = auditAction.act_key;
-							auditLog.log_act_type = (byte)2;
+							auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 							auditLog.log_new_value = "";
 							auditLog.log_time = System.DateTime.Now;
@@ -640,7 +640,7 @@ namespace AlnoVex
 
 							auditLog = new ClsAudit_logs();
 							auditLog.log_act_key = auditAction.act_key;
-							auditLog.log_act_type = (byte)2;
+							auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 							auditLog.log_new_value = "";
 							auditLog.log_time = System.DateTime.Now;
@@ -657,7 +657,7 @@ namespace AlnoVex
 
 							auditLog = new ClsAudit_logs();
 							auditLog.log_act_key = auditAction.act_key;
-							auditLog.log_act_type = (byte)2;
+							auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 							auditLog.log_new_value = "";
 							auditLog.log_time = System.DateTime.Now;
@@ -674,7 +674,7 @@ namespace AlnoVex
 
 							auditLog = new ClsAudit_logs();
 							auditLog.log_act_key = auditAction.act_key;
-							auditLog.log_act_type = (byte)2;
+							auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							auditLog.log_user_id = ClsValdaren_db1.auditUserId;
 							auditLog.log_new_value = "";
 							auditLog.log_time = System.DateTime.Now;

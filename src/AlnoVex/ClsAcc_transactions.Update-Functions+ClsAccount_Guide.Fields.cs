@@ -332,13 +332,13 @@ namespace AlnoVex
     								auditLog.log_act_key = auditAction.act_key;
 
     								if (df_acctr_acc_id.ToString() == "0")
-	    								auditLog.log_act_type = 2;
+	    								auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 	    							else
     								{
 	    								if (oldData.acctr_acc_id.ToString() == "0")
-    										auditLog.log_act_type = 1;
+    										auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
     									else
-    										auditLog.log_act_type = 3;
+    										auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
     								}
     								auditLog.log_new_value = acctr_acc_id.ToString();
    	   		 						auditLog.log_user_id = ClsValdaren_db1.auditUserId;
@@ -361,13 +361,13 @@ namespace AlnoVex
     								auditLog.log_act_key = auditAction.act_key;
 
     								if (df_acctr_tr_id.ToString() == "0")
-	    								auditLog.log_act_type = 2;
+	    								auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 	    							else
     								{
 	    								if (oldData.acctr_tr_id.ToString() == "0")
-    										auditLog.log_act_type = 1;
+    										auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
     									else
-    										auditLog.log_act_type = 3;
+    										auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
     								}
     								auditLog.log_new_value = acctr_tr_id.ToString();
    	   		 						auditLog.log_user_id = ClsValdaren_db1.auditUserId;
@@ -390,13 +390,13 @@ namespace AlnoVex
     								auditLog.log_act_key = auditAction.act_key;
 
     								if (df_acctr_posted.ToString() == "0")
-	    								auditLog.log_act_type = 2;
+	    								auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 	    							else
     								{
 	    								if (oldData.acctr_posted.ToString() == "0")
-    										auditLog.log_act_type = 1;
+    										auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
     									else
-    										auditLog.log_act_type = 3;
+    										auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
     								}
     								auditLog.log_new_value = acctr_posted.ToString();
    	   		 						auditLog.log_user_id = ClsValdaren_db1.auditUserId;
@@ -419,13 +419,13 @@ namespace AlnoVex
     								auditLog.log_act_key = auditAction.act_key;
 
     								if (df_acctr_CreditAmount.ToString() == "0")
-	    								auditLog.log_act_type = 2;
+	    								auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 	    							else
     								{
 	    								if (oldData.acctr_CreditAmount.ToString() == "0")
-    										auditLog.log_act_type = 1;
+    										auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
     									else
-    										auditLog.log_act_type = 3;
+    										auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
     								}
     								auditLog.log_new_value = acctr_CreditAmount.ToString();
    	   		 						auditLog.log_user_id = ClsValdaren_db1.auditUserId;
@@ -448,13 +448,13 @@ namespace AlnoVex
     								auditLog.log_act_key = auditAction.act_key;
 
     								if (df_acctr_DebitAmount.ToString() == "0")
-	    								auditLog.log_act_type = 2;
+	    								auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 	    							else
     								{
 	    								if (oldData.acctr_DebitAmount.ToString() == "0")
-    										auditLog.log_act_type = 1;
+    										auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
     									else
-    										auditLog.log_act_type = 3;
+    										auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
     								}
     								auditLog.log_new_value = acctr_DebitAmount.ToString();
    	   		 						auditLog.log_user_id = ClsValdaren_db1.auditUserId;
@@ -549,13 +549,13 @@ namespace AlnoVex
     								auditLog.log_act_key = auditAction.act_key;
 
     								if (df_acctr_acc_id.ToString() == "0")
-	    								auditLog.log_act_type = 2;
+	    								auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 	    							else
     								{
 	    								if (oldData.acctr_acc_id.ToString() == "0")
-    										auditLog.log_act_type = 1;
+    										auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
     									else
-    										auditLog.log_act_type = 3;
+    										auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
     								}
     								auditLog.log_new_value = acctr_acc_id.ToString();
    	   		 						auditLog.log_user_id = ClsValdaren_db1.auditUserId;
@@ -578,13 +578,13 @@ namespace AlnoVex
     								auditLog.log_act_key = auditAction.act_key;
 
     								if (df_acctr_tr_id.ToString() == "0")
-	    								auditLog.log_act_type = 2;
+	    								auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 	    							else
     								{
 	    								if (oldData.acctr_tr_id.ToString() == "0")
-    										auditLog.log_act_type = 1;
+    										auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
     									else
-    										auditLog.log_act_type = 3;
+    										auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
     								}
     								auditLog.log_new_value = acctr_tr_id.ToString();
    	   		 						auditLog.log_user_id = ClsValdaren_db1.auditUserId;
@@ -607,13 +607,13 @@ namespace AlnoVex
     								auditLog.log_act_key = auditAction.act_key;
 
     								if (df_acctr_posted.ToString() == "0")
-	    								auditLog.log_act_type = 2;
+	    								auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 	    							else
     								{
 	    								if (oldData.acctr_posted.ToString() == "0")
-    										auditLog.log_act_type = 1;
+    										auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
     									else
-    										auditLog.log_act_type = 3;
+    										auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
     								}
     								auditLog.log_new_value = acctr_posted.ToString();
    	   		 						auditLog.log_user_id = ClsValdaren_db1.auditUserId;
@@ -636,13 +636,13 @@ namespace AlnoVex
     								auditLog.log_act_key = auditAction.act_key;
 
     								if (df_acctr_CreditAmount.ToString() == "0")
-	    								auditLog.log_act_type = 2;
+	    								auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 	    							else
     								{
 	    								if (oldData.acctr_CreditAmount.ToString() == "0")
-    										auditLog.log_act_type = 1;
+    										auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
     									else
-    										auditLog.log_act_type = 3;
+    										auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
     								}
     								auditLog.log_new_value = acctr_CreditAmount.ToString();
    	   		 						auditLog.log_user_id = ClsValdaren_db1.auditUserId;
@@ -665,13 +665,13 @@ namespace AlnoVex
     								auditLog.log_act_key = auditAction.act_key;
 
     								if (df_acctr_DebitAmount.ToString() == "0")
-	    								auditLog.log_act_type = 2;
+	    								auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 	    							else
     								{
 	    								if (oldData.acctr_DebitAmount.ToString() == "0")
-    										auditLog.log_act_type = 1;
+    										auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
     									else
-    										auditLog.log_act_type = 3;
+    										auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
     								}
     								auditLog.log_new_value = acctr_DebitAmount.ToString();
    	   		 						auditLog.log_user_id = ClsValdaren_db1.auditUserId;

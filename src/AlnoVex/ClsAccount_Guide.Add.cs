@@ -54,7 +54,7 @@ namespace AlnoVex
                                         _act.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_ID'", out _act);
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
-                                        _log.log_act_type = 1; // insert type
+                                        _log.log_act_type = ClsAudit_actions.Action_Types.Insert; // insert type
                                         _log.log_new_value = Account_ID.ToString();
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
@@ -84,7 +84,7 @@ namespace AlnoVex
                                         _act.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Symbol'", out _act);
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
-                                        _log.log_act_type = 1; // insert type
+                                        _log.log_act_type = ClsAudit_actions.Action_Types.Insert; // insert type
                                         _log.log_new_value = Account_Symbol ?? "";
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
@@ -112,7 +112,7 @@ namespace AlnoVex
                                         _act.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Name'", out _act);
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
-                                        _log.log_act_type = 1; // insert type
+                                        _log.log_act_type = ClsAudit_actions.Action_Types.Insert; // insert type
                                         _log.log_new_value = Account_Name ?? "";
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
@@ -140,7 +140,7 @@ namespace AlnoVex
                                         _act.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Description'", out _act);
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
-                                        _log.log_act_type = 1; // insert type
+                                        _log.log_act_type = ClsAudit_actions.Action_Types.Insert; // insert type
                                         _log.log_new_value = Account_Description ?? "";
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
@@ -168,7 +168,7 @@ namespace AlnoVex
                                         _act.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Parent'", out _act);
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
-                                        _log.log_act_type = 1; // insert type
+                                        _log.log_act_type = ClsAudit_actions.Action_Types.Insert; // insert type
                                         _log.log_new_value = Account_Parent.ToString();
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
@@ -196,7 +196,7 @@ namespace AlnoVex
                                         _act.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Current_Amount'", out _act);
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
-                                        _log.log_act_type = 1; // insert type
+                                        _log.log_act_type = ClsAudit_actions.Action_Types.Insert; // insert type
                                         _log.log_new_value = Account_Current_Amount.ToString();
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
@@ -222,7 +222,7 @@ namespace AlnoVex
                                         _act.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Status'", out _act);
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
-                                        _log.log_act_type = 1; // insert type
+                                        _log.log_act_type = ClsAudit_actions.Action_Types.Insert; // insert type
                                         _log.log_new_value = Account_Status.ToString();
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
@@ -248,7 +248,7 @@ namespace AlnoVex
                                         _act.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Type'", out _act);
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
-                                        _log.log_act_type = 1; // insert type
+                                        _log.log_act_type = ClsAudit_actions.Action_Types.Insert; // insert type
                                         _log.log_new_value = Account_Type.ToString();
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
@@ -274,7 +274,7 @@ namespace AlnoVex
                                         _act.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Entity'", out _act);
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
-                                        _log.log_act_type = 1; // insert type
+                                        _log.log_act_type = ClsAudit_actions.Action_Types.Insert; // insert type
                                         _log.log_new_value = Account_Entity.ToString();
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
@@ -302,7 +302,7 @@ namespace AlnoVex
                                         _act.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Date'", out _act);
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
-                                        _log.log_act_type = 1; // insert type
+                                        _log.log_act_type = ClsAudit_actions.Action_Types.Insert; // insert type
                                         _log.log_new_value = Account_Date.ToString();
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
@@ -328,7 +328,7 @@ namespace AlnoVex
                                         _act.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_State'", out _act);
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
-                                        _log.log_act_type = 1; // insert type
+                                        _log.log_act_type = ClsAudit_actions.Action_Types.Insert; // insert type
                                         _log.log_new_value = Account_State.ToString();
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
@@ -455,7 +455,7 @@ namespace AlnoVex
                                         _act.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_ID'", out _act);
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
-                                        _log.log_act_type = 1; // insert type
+                                        _log.log_act_type = ClsAudit_actions.Action_Types.Insert; // insert type
                                         _log.log_new_value = Account_ID.ToString();
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
@@ -483,7 +483,7 @@ namespace AlnoVex
                                         _act.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Symbol'", out _act);
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
-                                        _log.log_act_type = 1; // insert type
+                                        _log.log_act_type = ClsAudit_actions.Action_Types.Insert; // insert type
                                         _log.log_new_value = Account_Symbol ?? "";
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
@@ -511,7 +511,7 @@ namespace AlnoVex
                                         _act.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Name'", out _act);
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
-                                        _log.log_act_type = 1; // insert type
+                                        _log.log_act_type = ClsAudit_actions.Action_Types.Insert; // insert type
                                         _log.log_new_value = Account_Name ?? "";
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
@@ -539,7 +539,7 @@ namespace AlnoVex
                                         _act.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Description'", out _act);
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
-                                        _log.log_act_type = 1; // insert type
+                                        _log.log_act_type = ClsAudit_actions.Action_Types.Insert; // insert type
                                         _log.log_new_value = Account_Description ?? "";
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
@@ -567,7 +567,7 @@ namespace AlnoVex
                                         _act.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Parent'", out _act);
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
-                                        _log.log_act_type = 1; // insert type
+                                        _log.log_act_type = ClsAudit_actions.Action_Types.Insert; // insert type
                                         _log.log_new_value = Account_Parent.ToString();
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
@@ -595,7 +595,7 @@ namespace AlnoVex
                                         _act.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Current_Amount'", out _act);
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
-                                        _log.log_act_type = 1; // insert type
+                                        _log.log_act_type = ClsAudit_actions.Action_Types.Insert; // insert type
                                         _log.log_new_value = Account_Current_Amount.ToString();
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
@@ -621,7 +621,7 @@ namespace AlnoVex
                                         _act.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Status'", out _act);
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
-                                        _log.log_act_type = 1; // insert type
+                                        _log.log_act_type = ClsAudit_actions.Action_Types.Insert; // insert type
                                         _log.log_new_value = Account_Status.ToString();
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
@@ -647,7 +647,7 @@ namespace AlnoVex
                                         _act.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Type'", out _act);
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
-                                        _log.log_act_type = 1; // insert type
+                                        _log.log_act_type = ClsAudit_actions.Action_Types.Insert; // insert type
                                         _log.log_new_value = Account_Type.ToString();
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
@@ -673,7 +673,7 @@ namespace AlnoVex
                                         _act.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Entity'", out _act);
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
-                                        _log.log_act_type = 1; // insert type
+                                        _log.log_act_type = ClsAudit_actions.Action_Types.Insert; // insert type
                                         _log.log_new_value = Account_Entity.ToString();
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
@@ -701,7 +701,7 @@ namespace AlnoVex
                                         _act.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Date'", out _act);
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
-                                        _log.log_act_type = 1; // insert type
+                                        _log.log_act_type = ClsAudit_actions.Action_Types.Insert; // insert type
                                         _log.log_new_value = Account_Date.ToString();
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;
@@ -727,7 +727,7 @@ namespace AlnoVex
                                         _act.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_State'", out _act);
                                         _log = new ClsAudit_logs();
                                         _log.log_act_key = _act.act_key;
-                                        _log.log_act_type = 1; // insert type
+                                        _log.log_act_type = ClsAudit_actions.Action_Types.Insert; // insert type
                                         _log.log_new_value = Account_State.ToString();
                                         _log.log_user_id = auditUserId;
                                         _log.log_time = DateTime.Now;

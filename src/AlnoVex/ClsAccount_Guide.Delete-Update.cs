@@ -49,7 +49,7 @@ namespace AlnoVex
                             audit_logs.log_act_key = audit_actions.act_key;
                             // Type 2 marks a removal. It is the same code Update uses when a value
                             // is cleared, so every column of a deleted row reads as cleared.
-                            audit_logs.log_act_type = 2;
+                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                             // A deleted row has no new value, so an empty string is stored instead
                             // of the old value.
@@ -77,7 +77,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Symbol'", out audit_actions);
                             ClsAudit_logs audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            audit_logs.log_act_type = 2;
+                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_logs.log_new_value = "";
                             audit_logs.log_time = DateTime.Now;
@@ -100,7 +100,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Name'", out audit_actions);
                             ClsAudit_logs audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            audit_logs.log_act_type = 2;
+                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_logs.log_new_value = "";
                             audit_logs.log_time = DateTime.Now;
@@ -123,7 +123,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Description'", out audit_actions);
                             ClsAudit_logs audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            audit_logs.log_act_type = 2;
+                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_logs.log_new_value = "";
                             audit_logs.log_time = DateTime.Now;
@@ -146,7 +146,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Parent'", out audit_actions);
                             ClsAudit_logs audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            audit_logs.log_act_type = 2;
+                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_logs.log_new_value = "";
                             audit_logs.log_time = DateTime.Now;
@@ -169,7 +169,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Current_Amount'", out audit_actions);
                             ClsAudit_logs audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            audit_logs.log_act_type = 2;
+                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_logs.log_new_value = "";
                             audit_logs.log_time = DateTime.Now;
@@ -192,7 +192,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Status'", out audit_actions);
                             ClsAudit_logs audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            audit_logs.log_act_type = 2;
+                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_logs.log_new_value = "";
                             audit_logs.log_time = DateTime.Now;
@@ -215,7 +215,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Type'", out audit_actions);
                             ClsAudit_logs audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            audit_logs.log_act_type = 2;
+                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_logs.log_new_value = "";
                             audit_logs.log_time = DateTime.Now;
@@ -238,7 +238,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Entity'", out audit_actions);
                             ClsAudit_logs audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            audit_logs.log_act_type = 2;
+                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_logs.log_new_value = "";
                             audit_logs.log_time = DateTime.Now;
@@ -261,7 +261,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Date'", out audit_actions);
                             ClsAudit_logs audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            audit_logs.log_act_type = 2;
+                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_logs.log_new_value = "";
                             audit_logs.log_time = DateTime.Now;
@@ -284,7 +284,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_State'", out audit_actions);
                             ClsAudit_logs audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            audit_logs.log_act_type = 2;
+                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_logs.log_new_value = "";
                             audit_logs.log_time = DateTime.Now;
@@ -380,7 +380,7 @@ namespace AlnoVex
                             audit_logs.log_act_key = audit_actions.act_key;
                             // Type 2 with an empty new value marks the column as removed along
                             // with the row.
-                            audit_logs.log_act_type = 2;
+                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_logs.log_new_value = "";
                             audit_logs.log_time = DateTime.Now;
@@ -403,7 +403,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Symbol'", out audit_actions);
                             ClsAudit_logs audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            audit_logs.log_act_type = 2;
+                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_logs.log_new_value = "";
                             audit_logs.log_time = DateTime.Now;
@@ -426,7 +426,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Name'", out audit_actions);
                             ClsAudit_logs audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            audit_logs.log_act_type = 2;
+                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_logs.log_new_value = "";
                             audit_logs.log_time = DateTime.Now;
@@ -449,7 +449,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Description'", out audit_actions);
                             ClsAudit_logs audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            audit_logs.log_act_type = 2;
+                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_logs.log_new_value = "";
                             audit_logs.log_time = DateTime.Now;
@@ -472,7 +472,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Parent'", out audit_actions);
                             ClsAudit_logs audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            audit_logs.log_act_type = 2;
+                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_logs.log_new_value = "";
                             audit_logs.log_time = DateTime.Now;
@@ -495,7 +495,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Current_Amount'", out audit_actions);
                             ClsAudit_logs audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            audit_logs.log_act_type = 2;
+                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_logs.log_new_value = "";
                             audit_logs.log_time = DateTime.Now;
@@ -518,7 +518,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Status'", out audit_actions);
                             ClsAudit_logs audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            audit_logs.log_act_type = 2;
+                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_logs.log_new_value = "";
                             audit_logs.log_time = DateTime.Now;
@@ -541,7 +541,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Type'", out audit_actions);
                             ClsAudit_logs audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            audit_logs.log_act_type = 2;
+                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_logs.log_new_value = "";
                             audit_logs.log_time = DateTime.Now;
@@ -564,7 +564,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Entity'", out audit_actions);
                             ClsAudit_logs audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            audit_logs.log_act_type = 2;
+                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_logs.log_new_value = "";
                             audit_logs.log_time = DateTime.Now;
@@ -587,7 +587,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Date'", out audit_actions);
                             ClsAudit_logs audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            audit_logs.log_act_type = 2;
+                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_logs.log_new_value = "";
                             audit_logs.log_time = DateTime.Now;
@@ -610,7 +610,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_State'", out audit_actions);
                             ClsAudit_logs audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
-                            audit_logs.log_act_type = 2;
+                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_logs.log_new_value = "";
                             audit_logs.log_time = DateTime.Now;
@@ -711,14 +711,14 @@ namespace AlnoVex
                                     // the new value is empty or zero, 1 when the previous saved
                                     // value was empty or zero, 3 otherwise. For example, 0→5 gives
                                     // 1, 5→0 gives 2, and 5→7 gives 3.
-                                    if ((df_Account_ID).ToString() == "0") audit_logs.log_act_type = 2;
+                                    if ((df_Account_ID).ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         // oldData holds the values from the last successful save,
                                         // so "previous" means the stored value, not what was on
                                         // screen before.
-                                        if ((oldData.Account_ID).ToString() == "0") audit_logs.log_act_type = 1;
-                                        else audit_logs.log_act_type = 3;
+                                        if ((oldData.Account_ID).ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     // The logged new value comes from the Account_ID property,
                                     // while the empty test above uses df_Account_ID.
@@ -755,11 +755,11 @@ namespace AlnoVex
                                     // For text columns, "empty" means an empty string instead of
                                     // zero. Clearing a symbol is therefore type 2, and filling a
                                     // blank one is type 1.
-                                    if ((df_Account_Symbol ?? "").ToString() == "") audit_logs.log_act_type = 2;
+                                    if ((df_Account_Symbol ?? "").ToString() == "") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if ((oldData.Account_Symbol ?? "").ToString() == "") audit_logs.log_act_type = 1;
-                                        else audit_logs.log_act_type = 3;
+                                        if ((oldData.Account_Symbol ?? "").ToString() == "") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     audit_logs.log_new_value = (Account_Symbol ?? "").ToString();
                                     audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -789,11 +789,11 @@ namespace AlnoVex
                                     audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Name'", out audit_actions);
                                     audit_logs = new ClsAudit_logs();
                                     audit_logs.log_act_key = audit_actions.act_key;
-                                    if ((df_Account_Name ?? "").ToString() == "") audit_logs.log_act_type = 2;
+                                    if ((df_Account_Name ?? "").ToString() == "") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if ((oldData.Account_Name ?? "").ToString() == "") audit_logs.log_act_type = 1;
-                                        else audit_logs.log_act_type = 3;
+                                        if ((oldData.Account_Name ?? "").ToString() == "") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     audit_logs.log_new_value = (Account_Name ?? "").ToString();
                                     audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -823,11 +823,11 @@ namespace AlnoVex
                                     audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Description'", out audit_actions);
                                     audit_logs = new ClsAudit_logs();
                                     audit_logs.log_act_key = audit_actions.act_key;
-                                    if ((df_Account_Description ?? "").ToString() == "") audit_logs.log_act_type = 2;
+                                    if ((df_Account_Description ?? "").ToString() == "") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if ((oldData.Account_Description ?? "").ToString() == "") audit_logs.log_act_type = 1;
-                                        else audit_logs.log_act_type = 3;
+                                        if ((oldData.Account_Description ?? "").ToString() == "") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     audit_logs.log_new_value = (Account_Description ?? "").ToString();
                                     audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -858,11 +858,11 @@ namespace AlnoVex
                                     audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Parent'", out audit_actions);
                                     audit_logs = new ClsAudit_logs();
                                     audit_logs.log_act_key = audit_actions.act_key;
-                                    if ((df_Account_Parent).ToString() == "0") audit_logs.log_act_type = 2;
+                                    if ((df_Account_Parent).ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if ((oldData.Account_Parent).ToString() == "0") audit_logs.log_act_type = 1;
-                                        else audit_logs.log_act_type = 3;
+                                        if ((oldData.Account_Parent).ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     audit_logs.log_new_value = Account_Parent.ToString();
                                     audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -893,11 +893,11 @@ namespace AlnoVex
                                     audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Current_Amount'", out audit_actions);
                                     audit_logs = new ClsAudit_logs();
                                     audit_logs.log_act_key = audit_actions.act_key;
-                                    if ((df_Account_Current_Amount).ToString() == "0") audit_logs.log_act_type = 2;
+                                    if ((df_Account_Current_Amount).ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if ((oldData.Account_Current_Amount).ToString() == "0") audit_logs.log_act_type = 1;
-                                        else audit_logs.log_act_type = 3;
+                                        if ((oldData.Account_Current_Amount).ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     audit_logs.log_new_value = Account_Current_Amount.ToString();
                                     audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -926,11 +926,11 @@ namespace AlnoVex
                                     audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Status'", out audit_actions);
                                     audit_logs = new ClsAudit_logs();
                                     audit_logs.log_act_key = audit_actions.act_key;
-                                    if ((df_Account_Status).ToString() == "0") audit_logs.log_act_type = 2;
+                                    if ((df_Account_Status).ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if ((oldData.Account_Status).ToString() == "0") audit_logs.log_act_type = 1;
-                                        else audit_logs.log_act_type = 3;
+                                        if ((oldData.Account_Status).ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     audit_logs.log_new_value = Account_Status.ToString();
                                     audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -959,11 +959,11 @@ namespace AlnoVex
                                     audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Type'", out audit_actions);
                                     audit_logs = new ClsAudit_logs();
                                     audit_logs.log_act_key = audit_actions.act_key;
-                                    if ((df_Account_Type).ToString() == "0") audit_logs.log_act_type = 2;
+                                    if ((df_Account_Type).ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if ((oldData.Account_Type).ToString() == "0") audit_logs.log_act_type = 1;
-                                        else audit_logs.log_act_type = 3;
+                                        if ((oldData.Account_Type).ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     audit_logs.log_new_value = Account_Type.ToString();
                                     audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -992,11 +992,11 @@ namespace AlnoVex
                                     audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_Entity'", out audit_actions);
                                     audit_logs = new ClsAudit_logs();
                                     audit_logs.log_act_key = audit_actions.act_key;
-                                    if ((df_Account_Entity).ToString() == "0") audit_logs.log_act_type = 2;
+                                    if ((df_Account_Entity).ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if ((oldData.Account_Entity).ToString() == "0") audit_logs.log_act_type = 1;
-                                        else audit_logs.log_act_type = 3;
+                                        if ((oldData.Account_Entity).ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     audit_logs.log_new_value = Account_Entity.ToString();
                                     audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -1029,11 +1029,11 @@ namespace AlnoVex
                                     // DateTime.MinValue produces under a US-style culture. Under
                                     // another culture the text differs, and cleared or unset dates
                                     // are logged as type 3.
-                                    if ((df_Account_Date).ToString() == "1/1/0001 12:00:00 AM") audit_logs.log_act_type = 2;
+                                    if ((df_Account_Date).ToString() == "1/1/0001 12:00:00 AM") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if ((oldData.Account_Date).ToString() == "1/1/0001 12:00:00 AM") audit_logs.log_act_type = 1;
-                                        else audit_logs.log_act_type = 3;
+                                        if ((oldData.Account_Date).ToString() == "1/1/0001 12:00:00 AM") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     audit_logs.log_new_value = Account_Date.ToString();
                                     audit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -1062,11 +1062,11 @@ namespace AlnoVex
                                     audit_actions.GetRecord("act_table_name='Account_Guide' AND act_column_name='Account_State'", out audit_actions);
                                     audit_logs = new ClsAudit_logs();
                                     audit_logs.log_act_key = audit_actions.act_key;
-                                    if ((df_Account_State).ToString() == "0") audit_logs.log_act_type = 2;
+                                    if ((df_Account_State).ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if ((oldData.Account_State).ToString() == "0") audit_logs.log_act_type = 1;
-                                        else audit_logs.log_act_type = 3;
+                                        if ((oldData.Account_State).ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     audit_logs.log_new_value = Account_State.ToString();
                                     audit_logs.log_user_id = ClsValdaren_db1.auditUserId;

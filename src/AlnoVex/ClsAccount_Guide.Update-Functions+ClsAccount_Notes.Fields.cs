@@ -482,13 +482,13 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_Account_ID.ToString() == "0")
-                                        audit_log.log_act_type = 2;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Account_ID.ToString() == "0")
-                                            audit_log.log_act_type = 1;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log.log_act_type = 3;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     audit_log.log_new_value = Account_ID.ToString();
@@ -517,13 +517,13 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (string.IsNullOrEmpty(df_Account_Symbol))
-                                        audit_log.log_act_type = 2;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (string.IsNullOrEmpty(oldData.Account_Symbol))
-                                            audit_log.log_act_type = 1;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log.log_act_type = 3;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     audit_log.log_new_value = Account_Symbol ?? "";
@@ -552,13 +552,13 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (string.IsNullOrEmpty(df_Account_Name))
-                                        audit_log.log_act_type = 2;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (string.IsNullOrEmpty(oldData.Account_Name))
-                                            audit_log.log_act_type = 1;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log.log_act_type = 3;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     audit_log.log_new_value = Account_Name ?? "";
@@ -587,13 +587,13 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (string.IsNullOrEmpty(df_Account_Description))
-                                        audit_log.log_act_type = 2;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (string.IsNullOrEmpty(oldData.Account_Description))
-                                            audit_log.log_act_type = 1;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log.log_act_type = 3;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     audit_log.log_new_value = Account_Description ?? "";
@@ -622,13 +622,13 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_Account_Parent.ToString() == "0")
-                                        audit_log.log_act_type = 2;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Account_Parent.ToString() == "0")
-                                            audit_log.log_act_type = 1;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log.log_act_type = 3;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     audit_log.log_new_value = Account_Parent.ToString();
@@ -657,13 +657,13 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_Account_Current_Amount.ToString() == "0")
-                                        audit_log.log_act_type = 2;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Account_Current_Amount.ToString() == "0")
-                                            audit_log.log_act_type = 1;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log.log_act_type = 3;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     audit_log.log_new_value = Account_Current_Amount.ToString();
@@ -692,13 +692,13 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_Account_Status.ToString() == "0")
-                                        audit_log.log_act_type = 2;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Account_Status.ToString() == "0")
-                                            audit_log.log_act_type = 1;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log.log_act_type = 3;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     audit_log.log_new_value = Account_Status.ToString();
@@ -727,13 +727,13 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_Account_Type.ToString() == "0")
-                                        audit_log.log_act_type = 2;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Account_Type.ToString() == "0")
-                                            audit_log.log_act_type = 1;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log.log_act_type = 3;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     audit_log.log_new_value = Account_Type.ToString();
@@ -762,13 +762,13 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_Account_Entity.ToString() == "0")
-                                        audit_log.log_act_type = 2;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Account_Entity.ToString() == "0")
-                                            audit_log.log_act_type = 1;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log.log_act_type = 3;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     audit_log.log_new_value = Account_Entity.ToString();
@@ -797,13 +797,13 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_Account_Date.ToString() == "1/1/0001 12:00:00 AM")
-                                        audit_log.log_act_type = 2;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Account_Date.ToString() == "1/1/0001 12:00:00 AM")
-                                            audit_log.log_act_type = 1;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log.log_act_type = 3;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     audit_log.log_new_value = Account_Date.ToString();
@@ -832,13 +832,13 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_Account_State.ToString() == "0")
-                                        audit_log.log_act_type = 2;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Account_State.ToString() == "0")
-                                            audit_log.log_act_type = 1;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log.log_act_type = 3;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     audit_log.log_new_value = Account_State.ToString();

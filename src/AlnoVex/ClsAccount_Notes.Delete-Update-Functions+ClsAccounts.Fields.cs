@@ -35,7 +35,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='Account_Notes' AND act_column_name='An_ID'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -54,7 +54,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='Account_Notes' AND act_column_name='An_Note_ID'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -73,7 +73,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='Account_Notes' AND act_column_name='An_Account_ID'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -92,7 +92,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='Account_Notes' AND act_column_name='An_Amount'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -147,7 +147,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='Account_Notes' AND act_column_name='An_ID'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -166,7 +166,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='Account_Notes' AND act_column_name='An_Note_ID'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -185,7 +185,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='Account_Notes' AND act_column_name='An_Account_ID'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -204,7 +204,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='Account_Notes' AND act_column_name='An_Amount'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -265,12 +265,12 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_An_ID.ToString() == "0")
-                                        audit_log.log_act_type = 2;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.An_ID.ToString() == "0")
-                                            audit_log.log_act_type = 1;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log.log_act_type = 3;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log.log_new_value = An_ID.ToString();
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_rec_id = audit_rec_id;
@@ -294,12 +294,12 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_An_Note_ID.ToString() == "0")
-                                        audit_log.log_act_type = 2;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.An_Note_ID.ToString() == "0")
-                                            audit_log.log_act_type = 1;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log.log_act_type = 3;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log.log_new_value = An_Note_ID.ToString();
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_rec_id = audit_rec_id;
@@ -323,12 +323,12 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_An_Account_ID.ToString() == "0")
-                                        audit_log.log_act_type = 2;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.An_Account_ID.ToString() == "0")
-                                            audit_log.log_act_type = 1;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log.log_act_type = 3;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log.log_new_value = An_Account_ID.ToString();
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_rec_id = audit_rec_id;
@@ -352,12 +352,12 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_An_Amount.ToString() == "0")
-                                        audit_log.log_act_type = 2;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.An_Amount.ToString() == "0")
-                                            audit_log.log_act_type = 1;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log.log_act_type = 3;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log.log_new_value = An_Amount.ToString();
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_rec_id = audit_rec_id;
@@ -442,12 +442,12 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_An_ID.ToString() == "0")
-                                        audit_log.log_act_type = 2;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.An_ID.ToString() == "0")
-                                            audit_log.log_act_type = 1;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log.log_act_type = 3;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log.log_new_value = An_ID.ToString();
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_rec_id = audit_rec_id;
@@ -471,12 +471,12 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_An_Note_ID.ToString() == "0")
-                                        audit_log.log_act_type = 2;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.An_Note_ID.ToString() == "0")
-                                            audit_log.log_act_type = 1;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log.log_act_type = 3;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log.log_new_value = An_Note_ID.ToString();
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_rec_id = audit_rec_id;
@@ -500,12 +500,12 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_An_Account_ID.ToString() == "0")
-                                        audit_log.log_act_type = 2;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.An_Account_ID.ToString() == "0")
-                                            audit_log.log_act_type = 1;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log.log_act_type = 3;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log.log_new_value = An_Account_ID.ToString();
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_rec_id = audit_rec_id;
@@ -529,12 +529,12 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_An_Amount.ToString() == "0")
-                                        audit_log.log_act_type = 2;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.An_Amount.ToString() == "0")
-                                            audit_log.log_act_type = 1;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log.log_act_type = 3;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log.log_new_value = An_Amount.ToString();
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_rec_id = audit_rec_id;

@@ -47,7 +47,7 @@ if (ClsValdaren_db1.audit)
 
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
-                audit_log.log_act_type = 2;
+                audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 audit_log.log_user_id = auditUserId;
                 audit_log.log_new_value = "";
                 audit_log.log_time = DateTime.Now;
@@ -64,7 +64,7 @@ if (ClsValdaren_db1.audit)
 
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
-                audit_log.log_act_type = 2;
+                audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 audit_log.log_user_id = auditUserId;
                 audit_log.log_new_value = "";
                 audit_log.log_time = DateTime.Now;
@@ -81,7 +81,7 @@ if (ClsValdaren_db1.audit)
 
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
-                audit_log.log_act_type = 2;
+                audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 audit_log.log_user_id = auditUserId;
                 audit_log.log_new_value = "";
                 audit_log.log_time = DateTime.Now;
@@ -98,7 +98,7 @@ if (ClsValdaren_db1.audit)
 
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
-                audit_log.log_act_type = 2;
+                audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 audit_log.log_user_id = auditUserId;
                 audit_log.log_new_value = "";
                 audit_log.log_time = DateTime.Now;
@@ -115,7 +115,7 @@ if (ClsValdaren_db1.audit)
 
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
-                audit_log.log_act_type = 2;
+                audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 audit_log.log_user_id = auditUserId;
                 audit_log.log_new_value = "";
                 audit_log.log_time = DateTime.Now;
@@ -132,7 +132,7 @@ if (ClsValdaren_db1.audit)
 
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
-                audit_log.log_act_type = 2;
+                audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 audit_log.log_user_id = auditUserId;
                 audit_log.log_new_value = "";
                 audit_log.log_time = DateTime.Now;
@@ -149,7 +149,7 @@ if (ClsValdaren_db1.audit)
 
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
-                audit_log.log_act_type = 2;
+                audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 audit_log.log_user_id = auditUserId;
                 audit_log.log_new_value = "";
                 audit_log.log_time = DateTime.Now;
@@ -166,7 +166,7 @@ if (ClsValdaren_db1.audit)
 
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
-                audit_log.log_act_type = 2;
+                audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 audit_log.log_user_id = auditUserId;
                 audit_log.log_new_value = "";
                 audit_log.log_time = DateTime.Now;
@@ -183,7 +183,7 @@ if (ClsValdaren_db1.audit)
 
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
-                audit_log.log_act_type = 2;
+                audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 audit_log.log_user_id = auditUserId;
                 audit_log.log_new_value = "";
                 audit_log.log_time = DateTime.Now;
@@ -200,7 +200,7 @@ if (ClsValdaren_db1.audit)
 
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
-                audit_log.log_act_type = 2;
+                audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 audit_log.log_user_id = auditUserId;
                 audit_log.log_new_value = "";
                 audit_log.log_time = DateTime.Now;
@@ -217,7 +217,7 @@ if (ClsValdaren_db1.audit)
 
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
-                audit_log.log_act_type = 2;
+                audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 audit_log.log_user_id = auditUserId;
                 audit_log.log_new_value = "";
                 audit_log.log_time = DateTime.Now;
@@ -234,7 +234,7 @@ if (ClsValdaren_db1.audit)
 
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
-                audit_log.log_act_type = 2;
+                audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 audit_log.log_user_id = auditUserId;
                 audit_log.log_new_value = "";
                 audit_log.log_time = DateTime.Now;
@@ -251,7 +251,7 @@ if (ClsValdaren_db1.audit)
 
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
-                audit_log.log_act_type = 2;
+                audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 audit_log.log_user_id = auditUserId;
                 audit_log.log_new_value = "";
                 audit_log.log_time = DateTime.Now;
@@ -268,7 +268,7 @@ if (ClsValdaren_db1.audit)
 
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
-                audit_log.log_act_type = 2;
+                audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 audit_log.log_user_id = auditUserId;
                 audit_log.log_new_value = "";
                 audit_log.log_time = DateTime.Now;
@@ -285,7 +285,7 @@ if (ClsValdaren_db1.audit)
 
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
-                audit_log.log_act_type = 2;
+                audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 audit_log.log_user_id = auditUserId;
                 audit_log.log_new_value = "";
                 audit_log.log_time = DateTime.Now;
@@ -302,7 +302,7 @@ if (ClsValdaren_db1.audit)
 
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
-                audit_log.log_act_type = 2;
+                audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 audit_log.log_user_id = auditUserId;
                 audit_log.log_new_value = "";
                 audit_log.log_time = DateTime.Now;
@@ -388,13 +388,13 @@ if (ClsValdaren_db1.audit)
                 // 1, anything else gives 3. For example 0 to 5 gives 1, 5 to 8 gives 3, 5 to 0
                 // gives 2.
                 if(df_acc_id.ToString() == 0.ToString())        
-                    audit_log.log_act_type = 2;
+                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 else
                 {
                     if(oldData.acc_id.ToString() == 0.ToString())
-	                    audit_log.log_act_type = 1;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 	                else
-	                    audit_log.log_act_type = 3;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 	            }
                 // The logged value comes from the property acc_id, while the SET clause and the
                 // action type use df_acc_id.
@@ -426,13 +426,13 @@ if (ClsValdaren_db1.audit)
                 audit_log.log_act_key = audit_act.act_key;
                 // A null df_acc_code counts as empty here, as in the parameter above.
                 if((df_acc_code ?? "") == "")        
-                    audit_log.log_act_type = 2;
+                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 else
                 {
                     if((oldData.acc_code ?? "") == "")
-	                    audit_log.log_act_type = 1;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 	                else
-	                    audit_log.log_act_type = 3;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 	            }
                 audit_log.log_new_value = acc_code ?? "";
                 audit_log.log_user_id = auditUserId;
@@ -459,13 +459,13 @@ if (ClsValdaren_db1.audit)
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
                 if((df_acc_name ?? "") == "")        
-                    audit_log.log_act_type = 2;
+                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 else
                 {
                     if((oldData.acc_name ?? "") == "")
-	                    audit_log.log_act_type = 1;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 	                else
-	                    audit_log.log_act_type = 3;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 	            }
                 audit_log.log_new_value = acc_name ?? "";
                 audit_log.log_user_id = auditUserId;
@@ -490,13 +490,13 @@ if (ClsValdaren_db1.audit)
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
                 if(df_acc_parent_id.ToString() == 0.ToString())        
-                    audit_log.log_act_type = 2;
+                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 else
                 {
                     if(oldData.acc_parent_id.ToString() == 0.ToString())
-	                    audit_log.log_act_type = 1;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 	                else
-	                    audit_log.log_act_type = 3;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 	            }
                 audit_log.log_new_value = acc_parent_id.ToString();
                 audit_log.log_user_id = auditUserId;
@@ -523,13 +523,13 @@ if (ClsValdaren_db1.audit)
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
                 if((df_acc_description ?? "") == "")        
-                    audit_log.log_act_type = 2;
+                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 else
                 {
                     if((oldData.acc_description ?? "") == "")
-	                    audit_log.log_act_type = 1;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 	                else
-	                    audit_log.log_act_type = 3;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 	            }
                 audit_log.log_new_value = acc_description ?? "";
                 audit_log.log_user_id = auditUserId;
@@ -554,13 +554,13 @@ if (ClsValdaren_db1.audit)
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
                 if(df_acc_Debit_amount.ToString() == 0.ToString())        
-                    audit_log.log_act_type = 2;
+                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 else
                 {
                     if(oldData.acc_Debit_amount.ToString() == 0.ToString())
-	                    audit_log.log_act_type = 1;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 	                else
-	                    audit_log.log_act_type = 3;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 	            }
                 audit_log.log_new_value = acc_Debit_amount.ToString();
                 audit_log.log_user_id = auditUserId;
@@ -585,13 +585,13 @@ if (ClsValdaren_db1.audit)
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
                 if(df_acc_Credit_amount.ToString() == 0.ToString())        
-                    audit_log.log_act_type = 2;
+                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 else
                 {
                     if(oldData.acc_Credit_amount.ToString() == 0.ToString())
-	                    audit_log.log_act_type = 1;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 	                else
-	                    audit_log.log_act_type = 3;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 	            }
                 audit_log.log_new_value = acc_Credit_amount.ToString();
                 audit_log.log_user_id = auditUserId;
@@ -616,13 +616,13 @@ if (ClsValdaren_db1.audit)
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
                 if(df_acc_is_cost_center.ToString() == 0.ToString())        
-                    audit_log.log_act_type = 2;
+                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 else
                 {
                     if(oldData.acc_is_cost_center.ToString() == 0.ToString())
-	                    audit_log.log_act_type = 1;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 	                else
-	                    audit_log.log_act_type = 3;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 	            }
                 audit_log.log_new_value = acc_is_cost_center.ToString();
                 audit_log.log_user_id = auditUserId;
@@ -647,13 +647,13 @@ if (ClsValdaren_db1.audit)
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
                 if(df_acc_deprec_id.ToString() == 0.ToString())        
-                    audit_log.log_act_type = 2;
+                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 else
                 {
                     if(oldData.acc_deprec_id.ToString() == 0.ToString())
-	                    audit_log.log_act_type = 1;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 	                else
-	                    audit_log.log_act_type = 3;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 	            }
                 audit_log.log_new_value = acc_deprec_id.ToString();
                 audit_log.log_user_id = auditUserId;
@@ -681,13 +681,13 @@ if (ClsValdaren_db1.audit)
                 // against a fixed string, so it only matches when DateTime.ToString gives exactly
                 // that form.
                 if(df_acc_date.ToString() == "1/1/0001 12:00:00 AM")        
-                    audit_log.log_act_type = 2;
+                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 else
                 {
                     if(oldData.acc_date.ToString() == "1/1/0001 12:00:00 AM")
-	                    audit_log.log_act_type = 1;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 	                else
-	                    audit_log.log_act_type = 3;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 	            }
                 audit_log.log_new_value = acc_date.ToString();
                 audit_log.log_user_id = auditUserId;
@@ -712,13 +712,13 @@ if (ClsValdaren_db1.audit)
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
                 if(df_acc_curr_id.ToString() == 0.ToString())        
-                    audit_log.log_act_type = 2;
+                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 else
                 {
                     if(oldData.acc_curr_id.ToString() == 0.ToString())
-	                    audit_log.log_act_type = 1;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 	                else
-	                    audit_log.log_act_type = 3;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 	            }
                 audit_log.log_new_value = acc_curr_id.ToString();
                 audit_log.log_user_id = auditUserId;
@@ -743,13 +743,13 @@ if (ClsValdaren_db1.audit)
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
                 if(df_acc_type.ToString() == 0.ToString())        
-                    audit_log.log_act_type = 2;
+                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 else
                 {
                     if(oldData.acc_type.ToString() == 0.ToString())
-	                    audit_log.log_act_type = 1;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 	                else
-	                    audit_log.log_act_type = 3;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 	            }
                 audit_log.log_new_value = acc_type.ToString();
                 audit_log.log_user_id = auditUserId;
@@ -774,13 +774,13 @@ if (ClsValdaren_db1.audit)
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
                 if(df_acc_state.ToString() == 0.ToString())        
-                    audit_log.log_act_type = 2;
+                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 else
                 {
                     if(oldData.acc_state.ToString() == 0.ToString())
-	                    audit_log.log_act_type = 1;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 	                else
-	                    audit_log.log_act_type = 3;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 	            }
                 audit_log.log_new_value = acc_state.ToString();
                 audit_log.log_user_id = auditUserId;
@@ -805,13 +805,13 @@ if (ClsValdaren_db1.audit)
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
                 if(df_acc_entity_type.ToString() == 0.ToString())        
-                    audit_log.log_act_type = 2;
+                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 else
                 {
                     if(oldData.acc_entity_type.ToString() == 0.ToString())
-	                    audit_log.log_act_type = 1;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 	                else
-	                    audit_log.log_act_type = 3;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 	            }
                 audit_log.log_new_value = acc_entity_type.ToString();
                 audit_log.log_user_id = auditUserId;
@@ -836,13 +836,13 @@ if (ClsValdaren_db1.audit)
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
                 if(df_acc_entity_id.ToString() == 0.ToString())        
-                    audit_log.log_act_type = 2;
+                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 else
                 {
                     if(oldData.acc_entity_id.ToString() == 0.ToString())
-	                    audit_log.log_act_type = 1;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 	                else
-	                    audit_log.log_act_type = 3;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 	            }
                 audit_log.log_new_value = acc_entity_id.ToString();
                 audit_log.log_user_id = auditUserId;
@@ -867,13 +867,13 @@ if (ClsValdaren_db1.audit)
                 audit_log = new ClsAudit_logs();
                 audit_log.log_act_key = audit_act.act_key;
                 if(df_acc_report.ToString() == 0.ToString())        
-                    audit_log.log_act_type = 2;
+                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                 else
                 {
                     if(oldData.acc_report.ToString() == 0.ToString())
-	                    audit_log.log_act_type = 1;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 	                else
-	                    audit_log.log_act_type = 3;
+	                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 	            }
                 audit_log.log_new_value = acc_report.ToString();
                 audit_log.log_user_id = auditUserId;

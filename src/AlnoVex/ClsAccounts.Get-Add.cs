@@ -362,7 +362,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_id.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -385,7 +385,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_code ?? "";
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -408,7 +408,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_name ?? "";
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -430,7 +430,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_parent_id.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -453,7 +453,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_description ?? "";
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -475,7 +475,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_Debit_amount.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -497,7 +497,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_Credit_amount.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -519,7 +519,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_is_cost_center.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -541,7 +541,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_deprec_id.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -563,7 +563,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_date.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -585,7 +585,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_curr_id.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -607,7 +607,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_type.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -629,7 +629,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_state.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -651,7 +651,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_entity_type.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -673,7 +673,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_entity_id.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -695,7 +695,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_report.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;

@@ -96,7 +96,7 @@ namespace AlnoVex
                                         log.log_act_key = act.act_key;
                                         // Type 1 marks the entry as an insert. The Delete methods
                                         // use 2, and Update also uses 3.
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = ap_id.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -125,7 +125,7 @@ namespace AlnoVex
 
                                         log = new ClsAudit_logs();
                                         log.log_act_key = act.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = ap_acc_id.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -154,7 +154,7 @@ namespace AlnoVex
 
                                         log = new ClsAudit_logs();
                                         log.log_act_key = act.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = ap_parent_acc_id.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -183,7 +183,7 @@ namespace AlnoVex
 
                                         log = new ClsAudit_logs();
                                         log.log_act_key = act.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = ap_acc_type.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -296,7 +296,7 @@ namespace AlnoVex
 
                                         log = new ClsAudit_logs();
                                         log.log_act_key = act.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = ap_id.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -325,7 +325,7 @@ namespace AlnoVex
 
                                         log = new ClsAudit_logs();
                                         log.log_act_key = act.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = ap_acc_id.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -354,7 +354,7 @@ namespace AlnoVex
 
                                         log = new ClsAudit_logs();
                                         log.log_act_key = act.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = ap_parent_acc_id.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -383,7 +383,7 @@ namespace AlnoVex
 
                                         log = new ClsAudit_logs();
                                         log.log_act_key = act.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = ap_acc_type.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -460,7 +460,7 @@ namespace AlnoVex
 
                             log = new ClsAudit_logs();
                             log.log_act_key = act.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             // A delete records an empty new value.
                             log.log_new_value = "";
@@ -481,7 +481,7 @@ namespace AlnoVex
 
                             log = new ClsAudit_logs();
                             log.log_act_key = act.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;
@@ -501,7 +501,7 @@ namespace AlnoVex
 
                             log = new ClsAudit_logs();
                             log.log_act_key = act.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;
@@ -521,7 +521,7 @@ namespace AlnoVex
 
                             log = new ClsAudit_logs();
                             log.log_act_key = act.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;
@@ -589,7 +589,7 @@ namespace AlnoVex
 
                             log = new ClsAudit_logs();
                             log.log_act_key = act.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;
@@ -609,7 +609,7 @@ namespace AlnoVex
 
                             log = new ClsAudit_logs();
                             log.log_act_key = act.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;
@@ -629,7 +629,7 @@ namespace AlnoVex
 
                             log = new ClsAudit_logs();
                             log.log_act_key = act.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;
@@ -649,7 +649,7 @@ namespace AlnoVex
 
                             log = new ClsAudit_logs();
                             log.log_act_key = act.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;
@@ -735,9 +735,9 @@ namespace AlnoVex
                                     // value is "0" the type is 1, and in all other cases it is 3.
                                     // For example, old 5 and new 0 give 2, old 0 and new 7 give 1,
                                     // and old 5 and new 7 give 3.
-                                    if (df_ap_id.ToString() == "0") log.log_act_type = 2;
-                                    else if (oldData.ap_id.ToString() == "0") log.log_act_type = 1;
-                                    else log.log_act_type = 3;
+                                    if (df_ap_id.ToString() == "0") log.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.ap_id.ToString() == "0") log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     log.log_new_value = ap_id.ToString();
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = reg_key;
@@ -763,9 +763,9 @@ namespace AlnoVex
 
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
-                                    if (df_ap_acc_id.ToString() == "0") log.log_act_type = 2;
-                                    else if (oldData.ap_acc_id.ToString() == "0") log.log_act_type = 1;
-                                    else log.log_act_type = 3;
+                                    if (df_ap_acc_id.ToString() == "0") log.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.ap_acc_id.ToString() == "0") log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     log.log_new_value = ap_acc_id.ToString();
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = reg_key;
@@ -791,9 +791,9 @@ namespace AlnoVex
 
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
-                                    if (df_ap_parent_acc_id.ToString() == "0") log.log_act_type = 2;
-                                    else if (oldData.ap_parent_acc_id.ToString() == "0") log.log_act_type = 1;
-                                    else log.log_act_type = 3;
+                                    if (df_ap_parent_acc_id.ToString() == "0") log.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.ap_parent_acc_id.ToString() == "0") log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     log.log_new_value = ap_parent_acc_id.ToString();
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = reg_key;
@@ -819,9 +819,9 @@ namespace AlnoVex
 
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
-                                    if (df_ap_acc_type.ToString() == "0") log.log_act_type = 2;
-                                    else if (oldData.ap_acc_type.ToString() == "0") log.log_act_type = 1;
-                                    else log.log_act_type = 3;
+                                    if (df_ap_acc_type.ToString() == "0") log.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.ap_acc_type.ToString() == "0") log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     log.log_new_value = ap_acc_type.ToString();
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = reg_key;
@@ -928,9 +928,9 @@ namespace AlnoVex
 
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
-                                    if (df_ap_id.ToString() == "0") log.log_act_type = 2;
-                                    else if (oldData.ap_id.ToString() == "0") log.log_act_type = 1;
-                                    else log.log_act_type = 3;
+                                    if (df_ap_id.ToString() == "0") log.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.ap_id.ToString() == "0") log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     log.log_new_value = ap_id.ToString();
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = reg_key;
@@ -956,9 +956,9 @@ namespace AlnoVex
 
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
-                                    if (df_ap_acc_id.ToString() == "0") log.log_act_type = 2;
-                                    else if (oldData.ap_acc_id.ToString() == "0") log.log_act_type = 1;
-                                    else log.log_act_type = 3;
+                                    if (df_ap_acc_id.ToString() == "0") log.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.ap_acc_id.ToString() == "0") log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     log.log_new_value = ap_acc_id.ToString();
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = reg_key;
@@ -984,9 +984,9 @@ namespace AlnoVex
 
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
-                                    if (df_ap_parent_acc_id.ToString() == "0") log.log_act_type = 2;
-                                    else if (oldData.ap_parent_acc_id.ToString() == "0") log.log_act_type = 1;
-                                    else log.log_act_type = 3;
+                                    if (df_ap_parent_acc_id.ToString() == "0") log.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.ap_parent_acc_id.ToString() == "0") log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     log.log_new_value = ap_parent_acc_id.ToString();
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = reg_key;
@@ -1012,9 +1012,9 @@ namespace AlnoVex
 
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
-                                    if (df_ap_acc_type.ToString() == "0") log.log_act_type = 2;
-                                    else if (oldData.ap_acc_type.ToString() == "0") log.log_act_type = 1;
-                                    else log.log_act_type = 3;
+                                    if (df_ap_acc_type.ToString() == "0") log.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.ap_acc_type.ToString() == "0") log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     log.log_new_value = ap_acc_type.ToString();
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = reg_key;

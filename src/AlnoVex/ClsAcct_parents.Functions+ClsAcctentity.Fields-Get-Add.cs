@@ -1037,7 +1037,7 @@ namespace AlnoVex
 
 										auditLog							= new ClsAudit_logs();
 										auditLog.log_act_key				= action.act_key;
-										auditLog.log_act_type				= 1;
+										auditLog.log_act_type				= ClsAudit_actions.Action_Types.Insert;
 										auditLog.log_new_value				= ae_id.ToString();
 										auditLog.log_user_id				= auditUserId;
 										auditLog.log_time					= DateTime.Now;
@@ -1072,7 +1072,7 @@ namespace AlnoVex
 
 										auditLog							= new ClsAudit_logs();
 										auditLog.log_act_key				= action.act_key;
-										auditLog.log_act_type				= 1;
+										auditLog.log_act_type				= ClsAudit_actions.Action_Types.Insert;
 										auditLog.log_new_value				= ae_type.ToString();
 										auditLog.log_user_id				= auditUserId;
 										auditLog.log_time					= DateTime.Now;
@@ -1107,7 +1107,7 @@ namespace AlnoVex
 
 										auditLog							= new ClsAudit_logs();
 										auditLog.log_act_key				= action.act_key;
-										auditLog.log_act_type				= 1;
+										auditLog.log_act_type				= ClsAudit_actions.Action_Types.Insert;
 										auditLog.log_new_value				= ae_entity_id.ToString();
 										auditLog.log_user_id				= auditUserId;
 										auditLog.log_time					= DateTime.Now;
@@ -1142,7 +1142,7 @@ namespace AlnoVex
 
 										auditLog							= new ClsAudit_logs();
 										auditLog.log_act_key				= action.act_key;
-										auditLog.log_act_type				= 1;
+										auditLog.log_act_type				= ClsAudit_actions.Action_Types.Insert;
 										auditLog.log_new_value				= ae_isposted.ToString();
 										auditLog.log_user_id				= auditUserId;
 										auditLog.log_time					= DateTime.Now;

@@ -97,7 +97,7 @@ public partial class ClsAcctentity
                                 audit_logs.log_act_key = audit_actions.act_key;
                                 // Action type 1 marks an insert entry. The logged value is the new
                                 // column value, and the record id is filled in further down.
-                                audit_logs.log_act_type = 1;
+                                audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 audit_logs.log_new_value = ae_id.ToString();
                                 audit_logs.log_user_id = auditUserId;
                                 audit_logs.log_time = DateTime.Now;
@@ -126,7 +126,7 @@ public partial class ClsAcctentity
                                 audit_actions.GetRecord("act_table_name='acctentity' AND act_column_name='ae_type'", out audit_actions);
                                 audit_logs = new ClsAudit_logs();
                                 audit_logs.log_act_key = audit_actions.act_key;
-                                audit_logs.log_act_type = 1;
+                                audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 audit_logs.log_new_value = ae_type.ToString();
                                 audit_logs.log_user_id = auditUserId;
                                 audit_logs.log_time = DateTime.Now;
@@ -155,7 +155,7 @@ public partial class ClsAcctentity
                                 audit_actions.GetRecord("act_table_name='acctentity' AND act_column_name='ae_entity_id'", out audit_actions);
                                 audit_logs = new ClsAudit_logs();
                                 audit_logs.log_act_key = audit_actions.act_key;
-                                audit_logs.log_act_type = 1;
+                                audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 audit_logs.log_new_value = ae_entity_id.ToString();
                                 audit_logs.log_user_id = auditUserId;
                                 audit_logs.log_time = DateTime.Now;
@@ -184,7 +184,7 @@ public partial class ClsAcctentity
                                 audit_actions.GetRecord("act_table_name='acctentity' AND act_column_name='ae_isposted'", out audit_actions);
                                 audit_logs = new ClsAudit_logs();
                                 audit_logs.log_act_key = audit_actions.act_key;
-                                audit_logs.log_act_type = 1;
+                                audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 audit_logs.log_new_value = ae_isposted.ToString();
                                 audit_logs.log_user_id = auditUserId;
                                 audit_logs.log_time = DateTime.Now;
@@ -306,7 +306,7 @@ public partial class ClsAcctentity
                     audit_logs.log_act_key = audit_actions.act_key;
                     // Action type 2 marks a delete. The new value is left empty and the record id
                     // is the key captured before the delete.
-                    audit_logs.log_act_type = 2;
+                    audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                     audit_logs.log_user_id = auditUserId;
                     audit_logs.log_new_value = "";
                     audit_logs.log_time = DateTime.Now;
@@ -326,7 +326,7 @@ public partial class ClsAcctentity
                     audit_actions.GetRecord("act_table_name='acctentity' AND act_column_name='ae_type'", out audit_actions);
                     audit_logs = new ClsAudit_logs();
                     audit_logs.log_act_key = audit_actions.act_key;
-                    audit_logs.log_act_type = 2;
+                    audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                     audit_logs.log_user_id = auditUserId;
                     audit_logs.log_new_value = "";
                     audit_logs.log_time = DateTime.Now;
@@ -346,7 +346,7 @@ public partial class ClsAcctentity
                     audit_actions.GetRecord("act_table_name='acctentity' AND act_column_name='ae_entity_id'", out audit_actions);
                     audit_logs = new ClsAudit_logs();
                     audit_logs.log_act_key = audit_actions.act_key;
-                    audit_logs.log_act_type = 2;
+                    audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                     audit_logs.log_user_id = auditUserId;
                     audit_logs.log_new_value = "";
                     audit_logs.log_time = DateTime.Now;
@@ -366,7 +366,7 @@ public partial class ClsAcctentity
                     audit_actions.GetRecord("act_table_name='acctentity' AND act_column_name='ae_isposted'", out audit_actions);
                     audit_logs = new ClsAudit_logs();
                     audit_logs.log_act_key = audit_actions.act_key;
-                    audit_logs.log_act_type = 2;
+                    audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                     audit_logs.log_user_id = auditUserId;
                     audit_logs.log_new_value = "";
                     audit_logs.log_time = DateTime.Now;
@@ -443,7 +443,7 @@ public partial class ClsAcctentity
                     audit_actions.GetRecord("act_table_name='acctentity' AND act_column_name='ae_id'", out audit_actions);
                     audit_logs = new ClsAudit_logs();
                     audit_logs.log_act_key = audit_actions.act_key;
-                    audit_logs.log_act_type = 2;
+                    audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                     audit_logs.log_user_id = auditUserId;
                     audit_logs.log_new_value = "";
                     audit_logs.log_time = DateTime.Now;
@@ -463,7 +463,7 @@ public partial class ClsAcctentity
                     audit_actions.GetRecord("act_table_name='acctentity' AND act_column_name='ae_type'", out audit_actions);
                     audit_logs = new ClsAudit_logs();
                     audit_logs.log_act_key = audit_actions.act_key;
-                    audit_logs.log_act_type = 2;
+                    audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                     audit_logs.log_user_id = auditUserId;
                     audit_logs.log_new_value = "";
                     audit_logs.log_time = DateTime.Now;
@@ -483,7 +483,7 @@ public partial class ClsAcctentity
                     audit_actions.GetRecord("act_table_name='acctentity' AND act_column_name='ae_entity_id'", out audit_actions);
                     audit_logs = new ClsAudit_logs();
                     audit_logs.log_act_key = audit_actions.act_key;
-                    audit_logs.log_act_type = 2;
+                    audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                     audit_logs.log_user_id = auditUserId;
                     audit_logs.log_new_value = "";
                     audit_logs.log_time = DateTime.Now;
@@ -503,7 +503,7 @@ public partial class ClsAcctentity
                     audit_actions.GetRecord("act_table_name='acctentity' AND act_column_name='ae_isposted'", out audit_actions);
                     audit_logs = new ClsAudit_logs();
                     audit_logs.log_act_key = audit_actions.act_key;
-                    audit_logs.log_act_type = 2;
+                    audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                     audit_logs.log_user_id = auditUserId;
                     audit_logs.log_new_value = "";
                     audit_logs.log_time = DateTime.Now;
@@ -589,13 +589,13 @@ public partial class ClsAcctentity
                             // else logs as change (3). For example, oldData 0 to 5 gives 1, 5 to 0
                             // gives 2, and 5 to 6 gives 3.
                             if (df_ae_id.ToString() == "0")
-                                audit_logs.log_act_type = 2;
+                                audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             else
                             {
                                 if (oldData.ae_id.ToString() == "0")
-                                    audit_logs.log_act_type = 1;
+                                    audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    audit_logs.log_act_type = 3;
+                                    audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                             }
                             // The logged new value comes from ae_id, while the SET clause uses
                             // df_ae_id.
@@ -624,13 +624,13 @@ public partial class ClsAcctentity
                             audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
                             if (df_ae_type.ToString() == "0")
-                                audit_logs.log_act_type = 2;
+                                audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             else
                             {
                                 if (oldData.ae_type.ToString() == "0")
-                                    audit_logs.log_act_type = 1;
+                                    audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    audit_logs.log_act_type = 3;
+                                    audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                             }
                             audit_logs.log_new_value = ae_type.ToString();
                             audit_logs.log_user_id = auditUserId;
@@ -657,13 +657,13 @@ public partial class ClsAcctentity
                             audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
                             if (df_ae_entity_id.ToString() == "0")
-                                audit_logs.log_act_type = 2;
+                                audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             else
                             {
                                 if (oldData.ae_entity_id.ToString() == "0")
-                                    audit_logs.log_act_type = 1;
+                                    audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    audit_logs.log_act_type = 3;
+                                    audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                             }
                             audit_logs.log_new_value = ae_entity_id.ToString();
                             audit_logs.log_user_id = auditUserId;
@@ -690,13 +690,13 @@ public partial class ClsAcctentity
                             audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
                             if (df_ae_isposted.ToString() == "0")
-                                audit_logs.log_act_type = 2;
+                                audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             else
                             {
                                 if (oldData.ae_isposted.ToString() == "0")
-                                    audit_logs.log_act_type = 1;
+                                    audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    audit_logs.log_act_type = 3;
+                                    audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                             }
                             audit_logs.log_new_value = ae_isposted.ToString();
                             audit_logs.log_user_id = auditUserId;
@@ -814,13 +814,13 @@ public partial class ClsAcctentity
                             audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
                             if (df_ae_id.ToString() == "0")
-                                audit_logs.log_act_type = 2;
+                                audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             else
                             {
                                 if (oldData.ae_id.ToString() == "0")
-                                    audit_logs.log_act_type = 1;
+                                    audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    audit_logs.log_act_type = 3;
+                                    audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                             }
                             audit_logs.log_new_value = ae_id.ToString();
                             audit_logs.log_user_id = auditUserId;
@@ -847,13 +847,13 @@ public partial class ClsAcctentity
                             audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
                             if (df_ae_type.ToString() == "0")
-                                audit_logs.log_act_type = 2;
+                                audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             else
                             {
                                 if (oldData.ae_type.ToString() == "0")
-                                    audit_logs.log_act_type = 1;
+                                    audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    audit_logs.log_act_type = 3;
+                                    audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                             }
                             audit_logs.log_new_value = ae_type.ToString();
                             audit_logs.log_user_id = auditUserId;
@@ -880,13 +880,13 @@ public partial class ClsAcctentity
                             audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
                             if (df_ae_entity_id.ToString() == "0")
-                                audit_logs.log_act_type = 2;
+                                audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             else
                             {
                                 if (oldData.ae_entity_id.ToString() == "0")
-                                    audit_logs.log_act_type = 1;
+                                    audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    audit_logs.log_act_type = 3;
+                                    audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                             }
                             audit_logs.log_new_value = ae_entity_id.ToString();
                             audit_logs.log_user_id = auditUserId;
@@ -913,13 +913,13 @@ public partial class ClsAcctentity
                             audit_logs = new ClsAudit_logs();
                             audit_logs.log_act_key = audit_actions.act_key;
                             if (df_ae_isposted.ToString() == "0")
-                                audit_logs.log_act_type = 2;
+                                audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             else
                             {
                                 if (oldData.ae_isposted.ToString() == "0")
-                                    audit_logs.log_act_type = 1;
+                                    audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    audit_logs.log_act_type = 3;
+                                    audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                             }
                             audit_logs.log_new_value = ae_isposted.ToString();
                             audit_logs.log_user_id = auditUserId;

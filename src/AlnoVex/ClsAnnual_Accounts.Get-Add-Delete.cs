@@ -240,7 +240,7 @@ namespace AlnoVex
 										
 										newLog = new ClsAudit_logs();
 										newLog.log_act_key = action.act_key;
-										newLog.log_act_type = 1;
+										newLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									    newLog.log_new_value = ann_Acc_id.ToString();
 										newLog.log_user_id = auditUserId;
 										newLog.log_time = DateTime.Now;
@@ -270,7 +270,7 @@ namespace AlnoVex
 										
 										newLog = new ClsAudit_logs();
 										newLog.log_act_key = action.act_key;
-										newLog.log_act_type = 1;
+										newLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									    newLog.log_new_value = ann_Credit_End_balance.ToString();
 										newLog.log_user_id = auditUserId;
 										newLog.log_time = DateTime.Now;
@@ -300,7 +300,7 @@ namespace AlnoVex
 										
 										newLog = new ClsAudit_logs();
 										newLog.log_act_key = action.act_key;
-										newLog.log_act_type = 1;
+										newLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									    newLog.log_new_value = ann_Credit_Start_balance.ToString();
 										newLog.log_user_id = auditUserId;
 										newLog.log_time = DateTime.Now;
@@ -330,7 +330,7 @@ namespace AlnoVex
 										
 										newLog = new ClsAudit_logs();
 										newLog.log_act_key = action.act_key;
-										newLog.log_act_type = 1;
+										newLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									    newLog.log_new_value = ann_year.ToString();
 										newLog.log_user_id = auditUserId;
 										newLog.log_time = DateTime.Now;
@@ -360,7 +360,7 @@ namespace AlnoVex
 										
 										newLog = new ClsAudit_logs();
 										newLog.log_act_key = action.act_key;
-										newLog.log_act_type = 1;
+										newLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									    newLog.log_new_value = ann_acc_type.ToString();
 										newLog.log_user_id = auditUserId;
 										newLog.log_time = DateTime.Now;
@@ -390,7 +390,7 @@ namespace AlnoVex
 										
 										newLog = new ClsAudit_logs();
 										newLog.log_act_key = action.act_key;
-										newLog.log_act_type = 1;
+										newLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									    newLog.log_new_value = ann_Debit_Start_balance.ToString();
 										newLog.log_user_id = auditUserId;
 										newLog.log_time = DateTime.Now;
@@ -420,7 +420,7 @@ namespace AlnoVex
 										
 										newLog = new ClsAudit_logs();
 										newLog.log_act_key = action.act_key;
-										newLog.log_act_type = 1;
+										newLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									    newLog.log_new_value = ann_Debit_End_balance.ToString();
 										newLog.log_user_id = auditUserId;
 										newLog.log_time = DateTime.Now;
@@ -527,7 +527,7 @@ namespace AlnoVex
 										
 										newLog = new ClsAudit_logs();
 										newLog.log_act_key = action.act_key;
-										newLog.log_act_type = 1;
+										newLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									    newLog.log_new_value = ann_Acc_id.ToString();
 										newLog.log_user_id = auditUserId;
 										newLog.log_time = DateTime.Now;
@@ -557,7 +557,7 @@ namespace AlnoVex
 										
 										newLog = new ClsAudit_logs();
 										newLog.log_act_key = action.act_key;
-										newLog.log_act_type = 1;
+										newLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									    newLog.log_new_value = ann_Credit_End_balance.ToString();
 										newLog.log_user_id = auditUserId;
 										newLog.log_time = DateTime.Now;
@@ -587,7 +587,7 @@ namespace AlnoVex
 										
 										newLog = new ClsAudit_logs();
 										newLog.log_act_key = action.act_key;
-										newLog.log_act_type = 1;
+										newLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									    newLog.log_new_value = ann_Credit_Start_balance.ToString();
 										newLog.log_user_id = auditUserId;
 										newLog.log_time = DateTime.Now;
@@ -617,7 +617,7 @@ namespace AlnoVex
 										
 										newLog = new ClsAudit_logs();
 										newLog.log_act_key = action.act_key;
-										newLog.log_act_type = 1;
+										newLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									    newLog.log_new_value = ann_year.ToString();
 										newLog.log_user_id = auditUserId;
 										newLog.log_time = DateTime.Now;
@@ -647,7 +647,7 @@ namespace AlnoVex
 										
 										newLog = new ClsAudit_logs();
 										newLog.log_act_key = action.act_key;
-										newLog.log_act_type = 1;
+										newLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									    newLog.log_new_value = ann_acc_type.ToString();
 										newLog.log_user_id = auditUserId;
 										newLog.log_time = DateTime.Now;
@@ -677,7 +677,7 @@ namespace AlnoVex
 										
 										newLog = new ClsAudit_logs();
 										newLog.log_act_key = action.act_key;
-										newLog.log_act_type = 1;
+										newLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									    newLog.log_new_value = ann_Debit_Start_balance.ToString();
 										newLog.log_user_id = auditUserId;
 										newLog.log_time = DateTime.Now;
@@ -707,7 +707,7 @@ namespace AlnoVex
 										
 										newLog = new ClsAudit_logs();
 										newLog.log_act_key = action.act_key;
-										newLog.log_act_type = 1;
+										newLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									    newLog.log_new_value = ann_Debit_End_balance.ToString();
 										newLog.log_user_id = auditUserId;
 										newLog.log_time = DateTime.Now;
@@ -791,7 +791,7 @@ namespace AlnoVex
 							
 							newLog = new ClsAudit_logs();
 							newLog.log_act_key = action.act_key;
-							newLog.log_act_type = 2;
+							newLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							newLog.log_user_id = auditUserId;
 							newLog.log_new_value = "";
 							newLog.log_time = DateTime.Now;
@@ -813,7 +813,7 @@ namespace AlnoVex
 							
 							newLog = new ClsAudit_logs();
 							newLog.log_act_key = action.act_key;
-							newLog.log_act_type = 2;
+							newLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							newLog.log_user_id = auditUserId;
 							newLog.log_new_value = "";
 							newLog.log_time = DateTime.Now;
@@ -835,7 +835,7 @@ namespace AlnoVex
 							
 							newLog = new ClsAudit_logs();
 							newLog.log_act_key = action.act_key;
-							newLog.log_act_type = 2;
+							newLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							newLog.log_user_id = auditUserId;
 							newLog.log_new_value = "";
 							newLog.log_time = DateTime.Now;
@@ -857,7 +857,7 @@ namespace AlnoVex
 							
 							newLog = new ClsAudit_logs();
 							newLog.log_act_key = action.act_key;
-							newLog.log_act_type = 2;
+							newLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							newLog.log_user_id = auditUserId;
 							newLog.log_new_value = "";
 							newLog.log_time = DateTime.Now;
@@ -879,7 +879,7 @@ namespace AlnoVex
 							
 							newLog = new ClsAudit_logs();
 							newLog.log_act_key = action.act_key;
-							newLog.log_act_type = 2;
+							newLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							newLog.log_user_id = auditUserId;
 							newLog.log_new_value = "";
 							newLog.log_time = DateTime.Now;
@@ -901,7 +901,7 @@ namespace AlnoVex
 							
 							newLog = new ClsAudit_logs();
 							newLog.log_act_key = action.act_key;
-							newLog.log_act_type = 2;
+							newLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							newLog.log_user_id = auditUserId;
 							newLog.log_new_value = "";
 							newLog.log_time = DateTime.Now;
@@ -923,7 +923,7 @@ namespace AlnoVex
 							
 							newLog = new ClsAudit_logs();
 							newLog.log_act_key = action.act_key;
-							newLog.log_act_type = 2;
+							newLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							newLog.log_user_id = auditUserId;
 							newLog.log_new_value = "";
 							newLog.log_time = DateTime.Now;

@@ -91,7 +91,7 @@ namespace AlnoVex
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
                             // A delete is always logged as action type 2 with an empty new value.
-                            audit_log.log_act_type = 2;//delete
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;//delete
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -110,7 +110,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='Annual_Accounts' AND act_column_name='ann_Credit_End_balance'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;//delete
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;//delete
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -128,7 +128,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='Annual_Accounts' AND act_column_name='ann_Credit_Start_balance'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;//delete
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;//delete
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -146,7 +146,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='Annual_Accounts' AND act_column_name='ann_year'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;//delete
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;//delete
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -164,7 +164,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='Annual_Accounts' AND act_column_name='ann_acc_type'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;//delete
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;//delete
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -182,7 +182,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='Annual_Accounts' AND act_column_name='ann_Debit_Start_balance'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;//delete
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;//delete
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -200,7 +200,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='Annual_Accounts' AND act_column_name='ann_Debit_End_balance'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;//delete
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;//delete
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -284,14 +284,14 @@ namespace AlnoVex
                                     // otherwise 1 when the old value's text is "0"; else 3. A null
                                     // nullable prints as "", not "0", so a null old value falls
                                     // through to 3.
-                                    if (this.df_ann_Acc_id.ToString() == "0") audit_log.log_act_type = 2;
+                                    if (this.df_ann_Acc_id.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         // oldData holds the values from the last successful save,
                                         // so this comparison sees the value before the current
                                         // edit.
-                                        if (oldData.ann_Acc_id.ToString() == "0") audit_log.log_act_type = 1;
-                                        else audit_log.log_act_type = 3;
+                                        if (oldData.ann_Acc_id.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     // The log records the plain property value, while the SET
                                     // clause uses the df_ member.
@@ -320,11 +320,11 @@ namespace AlnoVex
                                     audit_log.log_act_key = audit_action.act_key;
                                     // For a float, 0f prints "0", so clearing a balance to zero is
                                     // logged as type 2. A value such as 0.5 gives type 1 or 3.
-                                    if (this.df_ann_Credit_End_balance.ToString() == "0") audit_log.log_act_type = 2;
+                                    if (this.df_ann_Credit_End_balance.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.ann_Credit_End_balance.ToString() == "0") audit_log.log_act_type = 1;
-                                        else audit_log.log_act_type = 3;
+                                        if (oldData.ann_Credit_End_balance.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     audit_log.log_new_value = this.ann_Credit_End_balance.ToString();
                                     audit_log.log_user_id = auditUserId;
@@ -349,12 +349,12 @@ namespace AlnoVex
                                         out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (this.df_ann_Credit_Start_balance.ToString() == "0") audit_log.log_act_type = 2;
+                                    if (this.df_ann_Credit_Start_balance.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.ann_Credit_Start_balance.ToString() == "0")
-                                            audit_log.log_act_type = 1;
-                                        else audit_log.log_act_type = 3;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     audit_log.log_new_value = this.ann_Credit_Start_balance.ToString();
                                     audit_log.log_user_id = auditUserId;
@@ -378,11 +378,11 @@ namespace AlnoVex
                                         "act_table_name='Annual_Accounts' AND act_column_name='ann_year'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (this.df_ann_year.ToString() == "0") audit_log.log_act_type = 2;
+                                    if (this.df_ann_year.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.ann_year.ToString() == "0") audit_log.log_act_type = 1;
-                                        else audit_log.log_act_type = 3;
+                                        if (oldData.ann_year.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     audit_log.log_new_value = this.ann_year.ToString();
                                     audit_log.log_user_id = auditUserId;
@@ -407,11 +407,11 @@ namespace AlnoVex
                                         out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (this.df_ann_acc_type.ToString() == "0") audit_log.log_act_type = 2;
+                                    if (this.df_ann_acc_type.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.ann_acc_type.ToString() == "0") audit_log.log_act_type = 1;
-                                        else audit_log.log_act_type = 3;
+                                        if (oldData.ann_acc_type.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     audit_log.log_new_value = this.ann_acc_type.ToString();
                                     audit_log.log_user_id = auditUserId;
@@ -436,12 +436,12 @@ namespace AlnoVex
                                         out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (this.df_ann_Debit_Start_balance.ToString() == "0") audit_log.log_act_type = 2;
+                                    if (this.df_ann_Debit_Start_balance.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.ann_Debit_Start_balance.ToString() == "0")
-                                            audit_log.log_act_type = 1;
-                                        else audit_log.log_act_type = 3;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     audit_log.log_new_value = this.ann_Debit_Start_balance.ToString();
                                     audit_log.log_user_id = auditUserId;
@@ -466,12 +466,12 @@ namespace AlnoVex
                                         out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (this.df_ann_Debit_End_balance.ToString() == "0") audit_log.log_act_type = 2;
+                                    if (this.df_ann_Debit_End_balance.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.ann_Debit_End_balance.ToString() == "0")
-                                            audit_log.log_act_type = 1;
-                                        else audit_log.log_act_type = 3;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     audit_log.log_new_value = this.ann_Debit_End_balance.ToString();
                                     audit_log.log_user_id = auditUserId;
@@ -580,11 +580,11 @@ namespace AlnoVex
                                         out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (this.df_ann_Acc_id.ToString() == "0") audit_log.log_act_type = 2;
+                                    if (this.df_ann_Acc_id.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.ann_Acc_id.ToString() == "0") audit_log.log_act_type = 1;
-                                        else audit_log.log_act_type = 3;
+                                        if (oldData.ann_Acc_id.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     audit_log.log_new_value = this.ann_Acc_id.ToString();
                                     audit_log.log_user_id = auditUserId;
@@ -609,11 +609,11 @@ namespace AlnoVex
                                         out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (this.df_ann_Credit_End_balance.ToString() == "0") audit_log.log_act_type = 2;
+                                    if (this.df_ann_Credit_End_balance.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.ann_Credit_End_balance.ToString() == "0") audit_log.log_act_type = 1;
-                                        else audit_log.log_act_type = 3;
+                                        if (oldData.ann_Credit_End_balance.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     audit_log.log_new_value = this.ann_Credit_End_balance.ToString();
                                     audit_log.log_user_id = auditUserId;
@@ -638,12 +638,12 @@ namespace AlnoVex
                                         out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (this.df_ann_Credit_Start_balance.ToString() == "0") audit_log.log_act_type = 2;
+                                    if (this.df_ann_Credit_Start_balance.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.ann_Credit_Start_balance.ToString() == "0")
-                                            audit_log.log_act_type = 1;
-                                        else audit_log.log_act_type = 3;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     audit_log.log_new_value = this.ann_Credit_Start_balance.ToString();
                                     audit_log.log_user_id = auditUserId;
@@ -667,11 +667,11 @@ namespace AlnoVex
                                         "act_table_name='Annual_Accounts' AND act_column_name='ann_year'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (this.df_ann_year.ToString() == "0") audit_log.log_act_type = 2;
+                                    if (this.df_ann_year.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.ann_year.ToString() == "0") audit_log.log_act_type = 1;
-                                        else audit_log.log_act_type = 3;
+                                        if (oldData.ann_year.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     audit_log.log_new_value = this.ann_year.ToString();
                                     audit_log.log_user_id = auditUserId;
@@ -696,11 +696,11 @@ namespace AlnoVex
                                         out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (this.df_ann_acc_type.ToString() == "0") audit_log.log_act_type = 2;
+                                    if (this.df_ann_acc_type.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.ann_acc_type.ToString() == "0") audit_log.log_act_type = 1;
-                                        else audit_log.log_act_type = 3;
+                                        if (oldData.ann_acc_type.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     audit_log.log_new_value = this.ann_acc_type.ToString();
                                     audit_log.log_user_id = auditUserId;
@@ -725,12 +725,12 @@ namespace AlnoVex
                                         out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (this.df_ann_Debit_Start_balance.ToString() == "0") audit_log.log_act_type = 2;
+                                    if (this.df_ann_Debit_Start_balance.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.ann_Debit_Start_balance.ToString() == "0")
-                                            audit_log.log_act_type = 1;
-                                        else audit_log.log_act_type = 3;
+                                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     audit_log.log_new_value = this.ann_Debit_Start_balance.ToString();
                                     audit_log.log_user_id = auditUserId;
@@ -755,11 +755,11 @@ namespace AlnoVex
                                         out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (this.df_ann_Debit_End_balance.ToString() == "0") audit_log.log_act_type = 2;
+                                    if (this.df_ann_Debit_End_balance.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.ann_Debit_End_balance.ToString() == "0") audit_log.log_act_type = 1;
-                                        else audit_log.log_act_type = 3;
+                                        if (oldData.ann_Debit_End_balance.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     audit_log.log_new_value = this.ann_Debit_End_balance.ToString();
                                     audit_log.log_user_id = auditUserId;

@@ -522,7 +522,7 @@ namespace AlnoVex
                                         al = new ClsAudit_logs();
 
                                         al.log_act_key = auditAction.act_key;
-                                        al.log_act_type = 1;
+                                        al.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         al.log_new_value = attribute_id.ToString();
                                         al.log_user_id = ClsValdaren_db1.auditUserId;
                                         al.log_time = DateTime.Now;
@@ -553,7 +553,7 @@ namespace AlnoVex
                                         al = new ClsAudit_logs();
 
                                         al.log_act_key = auditAction.act_key;
-                                        al.log_act_type = 1;
+                                        al.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         al.log_new_value = attribute_name.ToString();
                                         al.log_user_id = ClsValdaren_db1.auditUserId;
                                         al.log_time = DateTime.Now;
@@ -582,7 +582,7 @@ namespace AlnoVex
                                         al = new ClsAudit_logs();
 
                                         al.log_act_key = auditAction.act_key;
-                                        al.log_act_type = 1;
+                                        al.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         al.log_new_value = attribute_status.ToString();
                                         al.log_user_id = ClsValdaren_db1.auditUserId;
                                         al.log_time = DateTime.Now;
@@ -674,7 +674,7 @@ namespace AlnoVex
                                         al = new ClsAudit_logs();
 
                                         al.log_act_key = auditAction.act_key;
-                                        al.log_act_type = 1;
+                                        al.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         al.log_new_value = attribute_id.ToString();
                                         al.log_user_id = ClsValdaren_db1.auditUserId;
                                         al.log_time = DateTime.Now;
@@ -705,7 +705,7 @@ namespace AlnoVex
                                         al = new ClsAudit_logs();
 
                                         al.log_act_key = auditAction.act_key;
-                                        al.log_act_type = 1;
+                                        al.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         al.log_new_value = attribute_name.ToString();
                                         al.log_user_id = ClsValdaren_db1.auditUserId;
                                         al.log_time = DateTime.Now;
@@ -734,7 +734,7 @@ namespace AlnoVex
                                         al = new ClsAudit_logs();
 
                                         al.log_act_key = auditAction.act_key;
-                                        al.log_act_type = 1;
+                                        al.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         al.log_new_value = attribute_status.ToString();
                                         al.log_user_id = ClsValdaren_db1.auditUserId;
                                         al.log_time = DateTime.Now;
@@ -809,7 +809,7 @@ namespace AlnoVex
                             al = new ClsAudit_logs();
 
                             al.log_act_key = auditAction.act_key;
-                            al.log_act_type = 2;
+                            al.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             al.log_user_id = ClsValdaren_db1.auditUserId;
                             al.log_new_value = "";
                             al.log_time = DateTime.Now;
@@ -830,7 +830,7 @@ namespace AlnoVex
                             al = new ClsAudit_logs();
 
                             al.log_act_key = auditAction.act_key;
-                            al.log_act_type = 2;
+                            al.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             al.log_user_id = ClsValdaren_db1.auditUserId;
                             al.log_new_value = "";
                             al.log_time = DateTime.Now;
@@ -851,7 +851,7 @@ namespace AlnoVex
                             al = new ClsAudit_logs();
 
                             al.log_act_key = auditAction.act_key;
-                            al.log_act_type = 2;
+                            al.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             al.log_user_id = ClsValdaren_db1.auditUserId;
                             al.log_new_value = "";
                             al.log_time = DateTime.Now;
@@ -911,7 +911,7 @@ namespace AlnoVex
                             al = new ClsAudit_logs();
 
                             al.log_act_key = auditAction.act_key;
-                            al.log_act_type = 2;
+                            al.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             al.log_user_id = ClsValdaren_db1.auditUserId;
                             al.log_new_value = "";
                             al.log_time = DateTime.Now;
@@ -932,7 +932,7 @@ namespace AlnoVex
                             al = new ClsAudit_logs();
 
                             al.log_act_key = auditAction.act_key;
-                            al.log_act_type = 2;
+                            al.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             al.log_user_id = ClsValdaren_db1.auditUserId;
                             al.log_new_value = "";
                             al.log_time = DateTime.Now;
@@ -953,7 +953,7 @@ namespace AlnoVex
                             al = new ClsAudit_logs();
 
                             al.log_act_key = auditAction.act_key;
-                            al.log_act_type = 2;
+                            al.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             al.log_user_id = ClsValdaren_db1.auditUserId;
                             al.log_new_value = "";
                             al.log_time = DateTime.Now;

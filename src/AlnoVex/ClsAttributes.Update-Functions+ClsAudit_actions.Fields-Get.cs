@@ -89,13 +89,13 @@ namespace AlnoVex {
 								audit_log = new ClsAudit_logs();
 								audit_log.log_act_key = audit_action.act_key;
 								if(df_attribute_id.ToString() == "0")
-									audit_log.log_act_type = 2;
+									audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{ 
 									if(oldData.attribute_id.ToString() == "0")
-										audit_log.log_act_type = 1; 
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert; 
 									else
-										audit_log.log_act_type = 3;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 
 								audit_log.log_new_value = attribute_id.ToString();
@@ -117,13 +117,13 @@ namespace AlnoVex {
 								audit_log = new ClsAudit_logs();
 								audit_log.log_act_key = audit_action.act_key;
 								if(df_attribute_name.ToString() == "")
-									audit_log.log_act_type = 2;
+									audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{ 
 									if(oldData.attribute_name.ToString() == "")
-										audit_log.log_act_type = 1; 
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert; 
 									else
-										audit_log.log_act_type = 3;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 
 								audit_log.log_new_value = attribute_name.ToString();
@@ -143,13 +143,13 @@ namespace AlnoVex {
 								audit_log = new ClsAudit_logs();
 								audit_log.log_act_key = audit_action.act_key;
 								if(df_attribute_status.ToString() == "0")
-									audit_log.log_act_type = 2;
+									audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{ 
 									if(oldData.attribute_status.ToString() == "0")
-										audit_log.log_act_type = 1; 
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert; 
 									else
-										audit_log.log_act_type = 3;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 
 								audit_log.log_new_value = attribute_status.ToString();
@@ -246,13 +246,13 @@ namespace AlnoVex {
 								audit_log = new ClsAudit_logs();
 								audit_log.log_act_key = audit_action.act_key;
 								if(df_attribute_id.ToString() == "0")
-									audit_log.log_act_type = 2;
+									audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{ 
 									if(oldData.attribute_id.ToString() == "0")
-										audit_log.log_act_type = 1; 
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert; 
 									else
-										audit_log.log_act_type = 3;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 
 								audit_log.log_new_value = attribute_id.ToString();
@@ -274,13 +274,13 @@ namespace AlnoVex {
 								audit_log = new ClsAudit_logs();
 								audit_log.log_act_key = audit_action.act_key;
 								if(df_attribute_name.ToString() == "")
-									audit_log.log_act_type = 2;
+									audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{ 
 									if(oldData.attribute_name.ToString() == "")
-										audit_log.log_act_type = 1; 
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert; 
 									else
-										audit_log.log_act_type = 3;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 
 								audit_log.log_new_value = attribute_name.ToString();
@@ -300,13 +300,13 @@ namespace AlnoVex {
 								audit_log = new ClsAudit_logs();
 								audit_log.log_act_key = audit_action.act_key;
 								if(df_attribute_status.ToString() == "0")
-									audit_log.log_act_type = 2;
+									audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{ 
 									if(oldData.attribute_status.ToString() == "0")
-										audit_log.log_act_type = 1; 
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert; 
 									else
-										audit_log.log_act_type = 3;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 
 								audit_log.log_new_value = attribute_status.ToString();

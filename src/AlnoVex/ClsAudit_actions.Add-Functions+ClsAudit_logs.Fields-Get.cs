@@ -59,7 +59,7 @@ namespace AlnoVex
                                             "' AND act_column_name='" + "act_name" + "'", out auditRecord);
                                         auditing_log = new ClsAudit_logs();
                                         auditing_log.log_act_key = auditRecord.act_key;
-                                        auditing_log.log_act_type = 1;
+                                        auditing_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditing_log.log_new_value = act_name.ToString();
                                         auditing_log.log_user_id = auditUserId;
                                         auditing_log.log_time = DateTime.Now;
@@ -88,7 +88,7 @@ namespace AlnoVex
                                             "' AND act_column_name='" + "act_table_name" + "'", out auditRecord);
                                         auditing_log = new ClsAudit_logs();
                                         auditing_log.log_act_key = auditRecord.act_key;
-                                        auditing_log.log_act_type = 1;
+                                        auditing_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditing_log.log_new_value = act_table_name.ToString();
                                         auditing_log.log_user_id = auditUserId;
                                         auditing_log.log_time = DateTime.Now;
@@ -117,7 +117,7 @@ namespace AlnoVex
                                             "' AND act_column_name='" + "act_column_name" + "'", out auditRecord);
                                         auditing_log = new ClsAudit_logs();
                                         auditing_log.log_act_key = auditRecord.act_key;
-                                        auditing_log.log_act_type = 1;
+                                        auditing_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditing_log.log_new_value = act_column_name.ToString();
                                         auditing_log.log_user_id = auditUserId;
                                         auditing_log.log_time = DateTime.Now;
@@ -146,7 +146,7 @@ namespace AlnoVex
                                             "' AND act_column_name='" + "act_enabled" + "'", out auditRecord);
                                         auditing_log = new ClsAudit_logs();
                                         auditing_log.log_act_key = auditRecord.act_key;
-                                        auditing_log.log_act_type = 1;
+                                        auditing_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditing_log.log_new_value = act_enabled.ToString();
                                         auditing_log.log_user_id = auditUserId;
                                         auditing_log.log_time = DateTime.Now;
@@ -239,7 +239,7 @@ namespace AlnoVex
                                             "' AND act_column_name='" + "act_name" + "'", out auditRecord);
                                         auditing_log = new ClsAudit_logs();
                                         auditing_log.log_act_key = auditRecord.act_key;
-                                        auditing_log.log_act_type = 1;
+                                        auditing_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditing_log.log_new_value = act_name.ToString();
                                         auditing_log.log_user_id = auditUserId;
                                         auditing_log.log_time = DateTime.Now;
@@ -268,7 +268,7 @@ namespace AlnoVex
                                             "' AND act_column_name='" + "act_table_name" + "'", out auditRecord);
                                         auditing_log = new ClsAudit_logs();
                                         auditing_log.log_act_key = auditRecord.act_key;
-                                        auditing_log.log_act_type = 1;
+                                        auditing_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditing_log.log_new_value = act_table_name.ToString();
                                         auditing_log.log_user_id = auditUserId;
                                         auditing_log.log_time = DateTime.Now;
@@ -297,7 +297,7 @@ namespace AlnoVex
                                             "' AND act_column_name='" + "act_column_name" + "'", out auditRecord);
                                         auditing_log = new ClsAudit_logs();
                                         auditing_log.log_act_key = auditRecord.act_key;
-                                        auditing_log.log_act_type = 1;
+                                        auditing_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditing_log.log_new_value = act_column_name.ToString();
                                         auditing_log.log_user_id = auditUserId;
                                         auditing_log.log_time = DateTime.Now;
@@ -326,7 +326,7 @@ namespace AlnoVex
                                             "' AND act_column_name='" + "act_enabled" + "'", out auditRecord);
                                         auditing_log = new ClsAudit_logs();
                                         auditing_log.log_act_key = auditRecord.act_key;
-                                        auditing_log.log_act_type = 1;
+                                        auditing_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditing_log.log_new_value = act_enabled.ToString();
                                         auditing_log.log_user_id = auditUserId;
                                         auditing_log.log_time = DateTime.Now;

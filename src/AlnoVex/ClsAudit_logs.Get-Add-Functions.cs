@@ -204,7 +204,7 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = log_act_key.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -234,7 +234,7 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = log_act_type.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -264,7 +264,7 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = log_user_id.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -294,7 +294,7 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = log_rec_id.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -324,7 +324,7 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = log_new_value ?? "";
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -354,7 +354,7 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = log_time.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -447,7 +447,7 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = log_act_key.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -477,7 +477,7 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = log_act_type.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -507,7 +507,7 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = log_user_id.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -537,7 +537,7 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = log_rec_id.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -567,7 +567,7 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = log_new_value ?? "";
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -597,7 +597,7 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = log_time.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;

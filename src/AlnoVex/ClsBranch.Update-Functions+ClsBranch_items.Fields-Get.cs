@@ -483,13 +483,13 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = action.act_key;
                                     if (df_br_id.ToString() == "0")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.br_id.ToString() == "0")
-                                            log.log_act_type = 1;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            log.log_act_type = 3;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = br_id.ToString();
                                     log.log_user_id = auditUserId;
@@ -510,13 +510,13 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = action.act_key;
                                     if ((df_br_name ?? "") == "")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if ((oldData.br_name ?? "") == "")
-                                            log.log_act_type = 1;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            log.log_act_type = 3;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = br_name ?? "";
                                     log.log_user_id = auditUserId;
@@ -537,13 +537,13 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = action.act_key;
                                     if (df_br_reposit.ToString() == "0")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.br_reposit.ToString() == "0")
-                                            log.log_act_type = 1;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            log.log_act_type = 3;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = br_reposit.ToString();
                                     log.log_user_id = auditUserId;
@@ -564,13 +564,13 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = action.act_key;
                                     if (df_br_active.ToString() == "0")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.br_active.ToString() == "0")
-                                            log.log_act_type = 1;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            log.log_act_type = 3;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = br_active.ToString();
                                     log.log_user_id = auditUserId;
@@ -591,13 +591,13 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = action.act_key;
                                     if ((df_br_address ?? "") == "")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if ((oldData.br_address ?? "") == "")
-                                            log.log_act_type = 1;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            log.log_act_type = 3;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = br_address ?? "";
                                     log.log_user_id = auditUserId;
@@ -618,13 +618,13 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = action.act_key;
                                     if (df_br_phone1.ToString() == "0")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.br_phone1.ToString() == "0")
-                                            log.log_act_type = 1;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            log.log_act_type = 3;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = br_phone1.ToString();
                                     log.log_user_id = auditUserId;
@@ -645,13 +645,13 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = action.act_key;
                                     if (df_br_phone2.ToString() == "0")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.br_phone2.ToString() == "0")
-                                            log.log_act_type = 1;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            log.log_act_type = 3;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = br_phone2.ToString();
                                     log.log_user_id = auditUserId;
@@ -672,13 +672,13 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = action.act_key;
                                     if (df_br_manager.ToString() == "0")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.br_manager.ToString() == "0")
-                                            log.log_act_type = 1;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            log.log_act_type = 3;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = br_manager.ToString();
                                     log.log_user_id = auditUserId;
@@ -699,13 +699,13 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = action.act_key;
                                     if (df_br_Computer.ToString() == "0")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.br_Computer.ToString() == "0")
-                                            log.log_act_type = 1;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            log.log_act_type = 3;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = br_Computer.ToString();
                                     log.log_user_id = auditUserId;
@@ -726,13 +726,13 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = action.act_key;
                                     if (df_br_Seed.ToString() == "0")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.br_Seed.ToString() == "0")
-                                            log.log_act_type = 1;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            log.log_act_type = 3;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = br_Seed.ToString();
                                     log.log_user_id = auditUserId;

@@ -218,12 +218,12 @@ namespace AlnoVex
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
                                     if (df_bri_br_id.ToString() == "0")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.bri_br_id.ToString() == "0")
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        auditLog.log_act_type = 3;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLog.log_new_value = bri_br_id.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = rec_id;
@@ -243,12 +243,12 @@ namespace AlnoVex
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
                                     if (df_bri_item_id.ToString() == "0")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.bri_item_id.ToString() == "0")
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        auditLog.log_act_type = 3;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLog.log_new_value = bri_item_id.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = rec_id;
@@ -268,12 +268,12 @@ namespace AlnoVex
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
                                     if (df_bri_item_count.ToString() == "0")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.bri_item_count.ToString() == "0")
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        auditLog.log_act_type = 3;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLog.log_new_value = bri_item_count.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = rec_id;
@@ -348,12 +348,12 @@ namespace AlnoVex
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
                                     if (df_bri_br_id.ToString() == "0")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.bri_br_id.ToString() == "0")
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        auditLog.log_act_type = 3;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLog.log_new_value = bri_br_id.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = rec_id;
@@ -373,12 +373,12 @@ namespace AlnoVex
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
                                     if (df_bri_item_id.ToString() == "0")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.bri_item_id.ToString() == "0")
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        auditLog.log_act_type = 3;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLog.log_new_value = bri_item_id.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = rec_id;
@@ -398,12 +398,12 @@ namespace AlnoVex
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
                                     if (df_bri_item_count.ToString() == "0")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.bri_item_count.ToString() == "0")
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        auditLog.log_act_type = 3;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLog.log_new_value = bri_item_count.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = rec_id;

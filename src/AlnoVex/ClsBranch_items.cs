@@ -425,7 +425,7 @@ namespace AlnoVex
                                         audit_action.GetRecord("act_table_name='branch_items' AND act_column_name='bri_br_id'", out audit_action);
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = bri_br_id.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -452,7 +452,7 @@ namespace AlnoVex
                                         audit_action.GetRecord("act_table_name='branch_items' AND act_column_name='bri_item_id'", out audit_action);
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = bri_item_id.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -479,7 +479,7 @@ namespace AlnoVex
                                         audit_action.GetRecord("act_table_name='branch_items' AND act_column_name='bri_item_count'", out audit_action);
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = bri_item_count.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -577,7 +577,7 @@ namespace AlnoVex
                                         audit_action.GetRecord("act_table_name='branch_items' AND act_column_name='bri_br_id'", out audit_action);
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = bri_br_id.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -604,7 +604,7 @@ namespace AlnoVex
                                         audit_action.GetRecord("act_table_name='branch_items' AND act_column_name='bri_item_id'", out audit_action);
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = bri_item_id.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -631,7 +631,7 @@ namespace AlnoVex
                                         audit_action.GetRecord("act_table_name='branch_items' AND act_column_name='bri_item_count'", out audit_action);
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = bri_item_count.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -709,7 +709,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='branch_items' AND act_column_name='bri_br_id'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = System.DateTime.Now;
@@ -728,7 +728,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='branch_items' AND act_column_name='bri_item_id'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = System.DateTime.Now;
@@ -747,7 +747,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='branch_items' AND act_column_name='bri_item_count'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = System.DateTime.Now;
@@ -814,7 +814,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='branch_items' AND act_column_name='bri_br_id'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = System.DateTime.Now;
@@ -833,7 +833,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='branch_items' AND act_column_name='bri_item_id'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = System.DateTime.Now;
@@ -852,7 +852,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='branch_items' AND act_column_name='bri_item_count'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = System.DateTime.Now;

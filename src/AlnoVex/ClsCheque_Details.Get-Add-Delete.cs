@@ -312,7 +312,7 @@ namespace AlnoVex
 				                    oAudit_action.GetRecord("act_table_name='Cheque_Details' AND act_column_name='Cheque_Note_ID'", out oAudit_action); 
 			                        oAudit_log = new ClsAudit_logs();
 			                        oAudit_log.log_act_key = oAudit_action.act_key;
-				                    oAudit_log.log_act_type = 1; // add action
+				                    oAudit_log.log_act_type = ClsAudit_actions.Action_Types.Insert; // add action
 	                                oAudit_log.log_new_value = Cheque_Note_ID.ToString();
                                     oAudit_log.log_user_id = auditUserId;
                                     oAudit_log.log_time = DateTime.Now;
@@ -339,7 +339,7 @@ namespace AlnoVex
 				                    oAudit_action.GetRecord("act_table_name='Cheque_Details' AND act_column_name='Cheque_Number'", out oAudit_action); 
 			                        oAudit_log = new ClsAudit_logs();
 			                        oAudit_log.log_act_key = oAudit_action.act_key;
-				                    oAudit_log.log_act_type = 1; // add action
+				                    oAudit_log.log_act_type = ClsAudit_actions.Action_Types.Insert; // add action
 	                                oAudit_log.log_new_value = Cheque_Number ?? "";
                                     oAudit_log.log_user_id = auditUserId;
                                     oAudit_log.log_time = DateTime.Now;
@@ -366,7 +366,7 @@ namespace AlnoVex
 				                    oAudit_action.GetRecord("act_table_name='Cheque_Details' AND act_column_name='Cheque_Bank'", out oAudit_action); 
 			                        oAudit_log = new ClsAudit_logs();
 			                        oAudit_log.log_act_key = oAudit_action.act_key;
-				                    oAudit_log.log_act_type = 1; // add action
+				                    oAudit_log.log_act_type = ClsAudit_actions.Action_Types.Insert; // add action
 	                                oAudit_log.log_new_value = Cheque_Bank.ToString();
                                     oAudit_log.log_user_id = auditUserId;
                                     oAudit_log.log_time = DateTime.Now;
@@ -393,7 +393,7 @@ namespace AlnoVex
 				                    oAudit_action.GetRecord("act_table_name='Cheque_Details' AND act_column_name='Cheque_Date'", out oAudit_action); 
 			                        oAudit_log = new ClsAudit_logs();
 			                        oAudit_log.log_act_key = oAudit_action.act_key;
-				                    oAudit_log.log_act_type = 1; // add action
+				                    oAudit_log.log_act_type = ClsAudit_actions.Action_Types.Insert; // add action
 	                                oAudit_log.log_new_value = Cheque_Date.ToString();
                                     oAudit_log.log_user_id = auditUserId;
                                     oAudit_log.log_time = DateTime.Now;
@@ -490,7 +490,7 @@ namespace AlnoVex
 				                    oAudit_action.GetRecord("act_table_name='Cheque_Details' AND act_column_name='Cheque_Note_ID'", out oAudit_action); 
 			                        oAudit_log = new ClsAudit_logs();
 			                        oAudit_log.log_act_key = oAudit_action.act_key;
-				                    oAudit_log.log_act_type = 1; // add action
+				                    oAudit_log.log_act_type = ClsAudit_actions.Action_Types.Insert; // add action
 	                                oAudit_log.log_new_value = Cheque_Note_ID.ToString();
                                     oAudit_log.log_user_id = auditUserId;
                                     oAudit_log.log_time = DateTime.Now;
@@ -517,7 +517,7 @@ namespace AlnoVex
 				                    oAudit_action.GetRecord("act_table_name='Cheque_Details' AND act_column_name='Cheque_Number'", out oAudit_action); 
 			                        oAudit_log = new ClsAudit_logs();
 			                        oAudit_log.log_act_key = oAudit_action.act_key;
-				                    oAudit_log.log_act_type = 1; // add action
+				                    oAudit_log.log_act_type = ClsAudit_actions.Action_Types.Insert; // add action
 	                                oAudit_log.log_new_value = Cheque_Number ?? "";
                                     oAudit_log.log_user_id = auditUserId;
                                     oAudit_log.log_time = DateTime.Now;
@@ -544,7 +544,7 @@ namespace AlnoVex
 				                    oAudit_action.GetRecord("act_table_name='Cheque_Details' AND act_column_name='Cheque_Bank'", out oAudit_action); 
 			                        oAudit_log = new ClsAudit_logs();
 			                        oAudit_log.log_act_key = oAudit_action.act_key;
-				                    oAudit_log.log_act_type = 1; // add action
+				                    oAudit_log.log_act_type = ClsAudit_actions.Action_Types.Insert; // add action
 	                                oAudit_log.log_new_value = Cheque_Bank.ToString();
                                     oAudit_log.log_user_id = auditUserId;
                                     oAudit_log.log_time = DateTime.Now;
@@ -571,7 +571,7 @@ namespace AlnoVex
 				                    oAudit_action.GetRecord("act_table_name='Cheque_Details' AND act_column_name='Cheque_Date'", out oAudit_action); 
 			                        oAudit_log = new ClsAudit_logs();
 			                        oAudit_log.log_act_key = oAudit_action.act_key;
-				                    oAudit_log.log_act_type = 1; // add action
+				                    oAudit_log.log_act_type = ClsAudit_actions.Action_Types.Insert; // add action
 	                                oAudit_log.log_new_value = Cheque_Date.ToString();
                                     oAudit_log.log_user_id = auditUserId;
                                     oAudit_log.log_time = DateTime.Now;
@@ -643,7 +643,7 @@ namespace AlnoVex
                         oAudit_action.GetRecord("act_table_name='Cheque_Details' AND act_column_name='Cheque_Note_ID'", out oAudit_action);
                         oAudit_log = new ClsAudit_logs();
                         oAudit_log.log_act_key = oAudit_action.act_key;
-                        oAudit_log.log_act_type = 2; // delete action
+                        oAudit_log.log_act_type = ClsAudit_actions.Action_Types.Delete; // delete action
                         oAudit_log.log_user_id = auditUserId;
                         oAudit_log.log_new_value = "";
                         oAudit_log.log_time = DateTime.Now;
@@ -662,7 +662,7 @@ namespace AlnoVex
                         oAudit_action.GetRecord("act_table_name='Cheque_Details' AND act_column_name='Cheque_Number'", out oAudit_action);
                         oAudit_log = new ClsAudit_logs();
                         oAudit_log.log_act_key = oAudit_action.act_key;
-                        oAudit_log.log_act_type = 2; // delete action
+                        oAudit_log.log_act_type = ClsAudit_actions.Action_Types.Delete; // delete action
                         oAudit_log.log_user_id = auditUserId;
                         oAudit_log.log_new_value = "";
                         oAudit_log.log_time = DateTime.Now;
@@ -681,7 +681,7 @@ namespace AlnoVex
                         oAudit_action.GetRecord("act_table_name='Cheque_Details' AND act_column_name='Cheque_Bank'", out oAudit_action);
                         oAudit_log = new ClsAudit_logs();
                         oAudit_log.log_act_key = oAudit_action.act_key;
-                        oAudit_log.log_act_type = 2; // delete action
+                        oAudit_log.log_act_type = ClsAudit_actions.Action_Types.Delete; // delete action
                         oAudit_log.log_user_id = auditUserId;
                         oAudit_log.log_new_value = "";
                         oAudit_log.log_time = DateTime.Now;
@@ -700,7 +700,7 @@ namespace AlnoVex
                         oAudit_action.GetRecord("act_table_name='Cheque_Details' AND act_column_name='Cheque_Date'", out oAudit_action);
                         oAudit_log = new ClsAudit_logs();
                         oAudit_log.log_act_key = oAudit_action.act_key;
-                        oAudit_log.log_act_type = 2; // delete action
+                        oAudit_log.log_act_type = ClsAudit_actions.Action_Types.Delete; // delete action
                         oAudit_log.log_user_id = auditUserId;
                         oAudit_log.log_new_value = "";
                         oAudit_log.log_time = DateTime.Now;
@@ -757,7 +757,7 @@ namespace AlnoVex
                         oAudit_action.GetRecord("act_table_name='Cheque_Details' AND act_column_name='Cheque_Note_ID'", out oAudit_action);
                         oAudit_log = new ClsAudit_logs();
                         oAudit_log.log_act_key = oAudit_action.act_key;
-                        oAudit_log.log_act_type = 2; // delete action
+                        oAudit_log.log_act_type = ClsAudit_actions.Action_Types.Delete; // delete action
                         oAudit_log.log_user_id = auditUserId;
                         oAudit_log.log_new_value = "";
                         oAudit_log.log_time = DateTime.Now;
@@ -776,7 +776,7 @@ namespace AlnoVex
                         oAudit_action.GetRecord("act_table_name='Cheque_Details' AND act_column_name='Cheque_Number'", out oAudit_action);
                         oAudit_log = new ClsAudit_logs();
                         oAudit_log.log_act_key = oAudit_action.act_key;
-                        oAudit_log.log_act_type = 2; // delete action
+                        oAudit_log.log_act_type = ClsAudit_actions.Action_Types.Delete; // delete action
                         oAudit_log.log_user_id = auditUserId;
                         oAudit_log.log_new_value = "";
                         oAudit_log.log_time = DateTime.Now;
@@ -795,7 +795,7 @@ namespace AlnoVex
                         oAudit_action.GetRecord("act_table_name='Cheque_Details' AND act_column_name='Cheque_Bank'", out oAudit_action);
                         oAudit_log = new ClsAudit_logs();
                         oAudit_log.log_act_key = oAudit_action.act_key;
-                        oAudit_log.log_act_type = 2; // delete action
+                        oAudit_log.log_act_type = ClsAudit_actions.Action_Types.Delete; // delete action
                         oAudit_log.log_user_id = auditUserId;
                         oAudit_log.log_new_value = "";
                         oAudit_log.log_time = DateTime.Now;
@@ -814,7 +814,7 @@ namespace AlnoVex
                         oAudit_action.GetRecord("act_table_name='Cheque_Details' AND act_column_name='Cheque_Date'", out oAudit_action);
                         oAudit_log = new ClsAudit_logs();
                         oAudit_log.log_act_key = oAudit_action.act_key;
-                        oAudit_log.log_act_type = 2; // delete action
+                        oAudit_log.log_act_type = ClsAudit_actions.Action_Types.Delete; // delete action
                         oAudit_log.log_user_id = auditUserId;
                         oAudit_log.log_new_value = "";
                         oAudit_log.log_time = DateTime.Now;

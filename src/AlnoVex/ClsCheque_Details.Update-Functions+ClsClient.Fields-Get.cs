@@ -106,11 +106,11 @@ namespace AlnoVex
                                     log.log_act_key = actRecord.act_key;
                                     if (df_Cheque_Note_ID.ToString() == "0")
                                     {
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     }
                                     else
                                     {
-                                        if (oldData.Cheque_Note_ID.ToString() == "0") log.log_act_type = 1; else log.log_act_type = 3;
+                                        if (oldData.Cheque_Note_ID.ToString() == "0") log.log_act_type = ClsAudit_actions.Action_Types.Insert; else log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     log.log_new_value = Cheque_Note_ID.ToString();
@@ -143,11 +143,11 @@ namespace AlnoVex
                                     log.log_act_key = actRecord.act_key;
                                     if ((df_Cheque_Number ?? "") == "")
                                     {
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     }
                                     else
                                     {
-                                        if ((oldData.Cheque_Number ?? "") == "") log.log_act_type = 1; else log.log_act_type = 3;
+                                        if ((oldData.Cheque_Number ?? "") == "") log.log_act_type = ClsAudit_actions.Action_Types.Insert; else log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     log.log_new_value = Cheque_Number ?? "";
@@ -180,11 +180,11 @@ namespace AlnoVex
                                     log.log_act_key = actRecord.act_key;
                                     if (df_Cheque_Bank.ToString() == "")
                                     {
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     }
                                     else
                                     {
-                                        if (oldData.Cheque_Bank.ToString() == "") log.log_act_type = 1; else log.log_act_type = 3;
+                                        if (oldData.Cheque_Bank.ToString() == "") log.log_act_type = ClsAudit_actions.Action_Types.Insert; else log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     log.log_new_value = Cheque_Bank.ToString();
@@ -215,11 +215,11 @@ namespace AlnoVex
                                     log.log_act_key = actRecord.act_key;
                                     if (df_Cheque_Date.ToString() == "1/1/0001 12:00:00 AM")
                                     {
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     }
                                     else
                                     {
-                                        if (oldData.Cheque_Date.ToString() == "1/1/0001 12:00:00 AM") log.log_act_type = 1; else log.log_act_type = 3;
+                                        if (oldData.Cheque_Date.ToString() == "1/1/0001 12:00:00 AM") log.log_act_type = ClsAudit_actions.Action_Types.Insert; else log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     log.log_new_value = Cheque_Date.ToString();
@@ -332,11 +332,11 @@ namespace AlnoVex
                                     log.log_act_key = actRecord.act_key;
                                     if (df_Cheque_Note_ID.ToString() == "0")
                                     {
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     }
                                     else
                                     {
-                                        if (oldData.Cheque_Note_ID.ToString() == "0") log.log_act_type = 1; else log.log_act_type = 3;
+                                        if (oldData.Cheque_Note_ID.ToString() == "0") log.log_act_type = ClsAudit_actions.Action_Types.Insert; else log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     log.log_new_value = Cheque_Note_ID.ToString();
@@ -369,11 +369,11 @@ namespace AlnoVex
                                     log.log_act_key = actRecord.act_key;
                                     if ((df_Cheque_Number ?? "") == "")
                                     {
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     }
                                     else
                                     {
-                                        if ((oldData.Cheque_Number ?? "") == "") log.log_act_type = 1; else log.log_act_type = 3;
+                                        if ((oldData.Cheque_Number ?? "") == "") log.log_act_type = ClsAudit_actions.Action_Types.Insert; else log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     log.log_new_value = Cheque_Number ?? "";
@@ -406,11 +406,11 @@ namespace AlnoVex
                                     log.log_act_key = actRecord.act_key;
                                     if (df_Cheque_Bank.ToString() == "")
                                     {
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     }
                                     else
                                     {
-                                        if (oldData.Cheque_Bank.ToString() == "") log.log_act_type = 1; else log.log_act_type = 3;
+                                        if (oldData.Cheque_Bank.ToString() == "") log.log_act_type = ClsAudit_actions.Action_Types.Insert; else log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     log.log_new_value = Cheque_Bank.ToString();
@@ -441,11 +441,11 @@ namespace AlnoVex
                                     log.log_act_key = actRecord.act_key;
                                     if (df_Cheque_Date.ToString() == "1/1/0001 12:00:00 AM")
                                     {
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     }
                                     else
                                     {
-                                        if (oldData.Cheque_Date.ToString() == "1/1/0001 12:00:00 AM") log.log_act_type = 1; else log.log_act_type = 3;
+                                        if (oldData.Cheque_Date.ToString() == "1/1/0001 12:00:00 AM") log.log_act_type = ClsAudit_actions.Action_Types.Insert; else log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     log.log_new_value = Cheque_Date.ToString();

@@ -574,7 +574,7 @@ namespace AlnoVex
                             clsAudit_actions.GetRecord("act_table_name='client' AND act_column_name='client_id'", out clsAudit_actions);
                             ClsAudit_logs clsAudit_logs = new ClsAudit_logs();
                             clsAudit_logs.log_act_key = clsAudit_actions.act_key;
-                            clsAudit_logs.log_act_type = 1;
+                            clsAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             clsAudit_logs.log_new_value = client_id.ToString();
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
@@ -592,7 +592,7 @@ namespace AlnoVex
                             clsAudit_actions.GetRecord("act_table_name='client' AND act_column_name='client_name'", out clsAudit_actions);
                             ClsAudit_logs clsAudit_logs = new ClsAudit_logs();
                             clsAudit_logs.log_act_key = clsAudit_actions.act_key;
-                            clsAudit_logs.log_act_type = 1;
+                            clsAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             clsAudit_logs.log_new_value = client_name ?? "";
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
@@ -610,7 +610,7 @@ namespace AlnoVex
                             clsAudit_actions.GetRecord("act_table_name='client' AND act_column_name='client_phone1'", out clsAudit_actions);
                             ClsAudit_logs clsAudit_logs = new ClsAudit_logs();
                             clsAudit_logs.log_act_key = clsAudit_actions.act_key;
-                            clsAudit_logs.log_act_type = 1;
+                            clsAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             clsAudit_logs.log_new_value = client_phone1 ?? "";
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
@@ -628,7 +628,7 @@ namespace AlnoVex
                             clsAudit_actions.GetRecord("act_table_name='client' AND act_column_name='client_phone2'", out clsAudit_actions);
                             ClsAudit_logs clsAudit_logs = new ClsAudit_logs();
                             clsAudit_logs.log_act_key = clsAudit_actions.act_key;
-                            clsAudit_logs.log_act_type = 1;
+                            clsAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             clsAudit_logs.log_new_value = client_phone2 ?? "";
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
@@ -646,7 +646,7 @@ namespace AlnoVex
                             clsAudit_actions.GetRecord("act_table_name='client' AND act_column_name='client_mobile'", out clsAudit_actions);
                             ClsAudit_logs clsAudit_logs = new ClsAudit_logs();
                             clsAudit_logs.log_act_key = clsAudit_actions.act_key;
-                            clsAudit_logs.log_act_type = 1;
+                            clsAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             clsAudit_logs.log_new_value = client_mobile ?? "";
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
@@ -664,7 +664,7 @@ namespace AlnoVex
                             clsAudit_actions.GetRecord("act_table_name='client' AND act_column_name='client_address'", out clsAudit_actions);
                             ClsAudit_logs clsAudit_logs = new ClsAudit_logs();
                             clsAudit_logs.log_act_key = clsAudit_actions.act_key;
-                            clsAudit_logs.log_act_type = 1;
+                            clsAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             clsAudit_logs.log_new_value = client_address ?? "";
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
@@ -682,7 +682,7 @@ namespace AlnoVex
                             clsAudit_actions.GetRecord("act_table_name='client' AND act_column_name='client_email'", out clsAudit_actions);
                             ClsAudit_logs clsAudit_logs = new ClsAudit_logs();
                             clsAudit_logs.log_act_key = clsAudit_actions.act_key;
-                            clsAudit_logs.log_act_type = 1;
+                            clsAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             clsAudit_logs.log_new_value = client_email ?? "";
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
@@ -699,7 +699,7 @@ namespace AlnoVex
                             clsAudit_actions.GetRecord("act_table_name='client' AND act_column_name='client_state'", out clsAudit_actions);
                             ClsAudit_logs clsAudit_logs = new ClsAudit_logs();
                             clsAudit_logs.log_act_key = clsAudit_actions.act_key;
-                            clsAudit_logs.log_act_type = 1;
+                            clsAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             clsAudit_logs.log_new_value = client_state.ToString();
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;

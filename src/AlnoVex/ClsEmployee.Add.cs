@@ -59,7 +59,7 @@ namespace AlnoVex
                                         tmpAuditAct.GetRecord("act_table_name='" + "employee" + "' AND act_column_name='" + "emp_id" + "'", out tmpAuditAct);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = emp_id.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -90,7 +90,7 @@ namespace AlnoVex
                                         tmpAuditAct.GetRecord("act_table_name='" + "employee" + "' AND act_column_name='" + "emp_name" + "'", out tmpAuditAct);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = emp_name ?? "";
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -121,7 +121,7 @@ namespace AlnoVex
                                         tmpAuditAct.GetRecord("act_table_name='" + "employee" + "' AND act_column_name='" + "emp_title" + "'", out tmpAuditAct);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = emp_title.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -152,7 +152,7 @@ namespace AlnoVex
                                         tmpAuditAct.GetRecord("act_table_name='" + "employee" + "' AND act_column_name='" + "emp_login" + "'", out tmpAuditAct);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = emp_login.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -183,7 +183,7 @@ namespace AlnoVex
                                         tmpAuditAct.GetRecord("act_table_name='" + "employee" + "' AND act_column_name='" + "emp_pwd" + "'", out tmpAuditAct);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = emp_pwd.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -214,7 +214,7 @@ namespace AlnoVex
                                         tmpAuditAct.GetRecord("act_table_name='" + "employee" + "' AND act_column_name='" + "emp_homePhone" + "'", out tmpAuditAct);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = emp_homePhone.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -245,7 +245,7 @@ namespace AlnoVex
                                         tmpAuditAct.GetRecord("act_table_name='" + "employee" + "' AND act_column_name='" + "emp_mobile" + "'", out tmpAuditAct);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = emp_mobile.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -276,7 +276,7 @@ namespace AlnoVex
                                         tmpAuditAct.GetRecord("act_table_name='" + "employee" + "' AND act_column_name='" + "emp_address" + "'", out tmpAuditAct);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = emp_address.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -307,7 +307,7 @@ namespace AlnoVex
                                         tmpAuditAct.GetRecord("act_table_name='" + "employee" + "' AND act_column_name='" + "emp_email" + "'", out tmpAuditAct);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = emp_email.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -338,7 +338,7 @@ namespace AlnoVex
                                         tmpAuditAct.GetRecord("act_table_name='" + "employee" + "' AND act_column_name='" + "emp_worksin" + "'", out tmpAuditAct);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = emp_worksin.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -369,7 +369,7 @@ namespace AlnoVex
                                         tmpAuditAct.GetRecord("act_table_name='" + "employee" + "' AND act_column_name='" + "emp_birthdate" + "'", out tmpAuditAct);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = emp_birthdate.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -400,7 +400,7 @@ namespace AlnoVex
                                         tmpAuditAct.GetRecord("act_table_name='" + "employee" + "' AND act_column_name='" + "emp_image" + "'", out tmpAuditAct);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = emp_image.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -521,7 +521,7 @@ namespace AlnoVex
                                         tmpAuditAct.GetRecord("act_table_name='" + "employee" + "' AND act_column_name='" + "emp_id" + "'", out tmpAuditAct);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = emp_id.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -552,7 +552,7 @@ namespace AlnoVex
                                         tmpAuditAct.GetRecord("act_table_name='" + "employee" + "' AND act_column_name='" + "emp_name" + "'", out tmpAuditAct);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = emp_name ?? "";
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -583,7 +583,7 @@ namespace AlnoVex
                                         tmpAuditAct.GetRecord("act_table_name='" + "employee" + "' AND act_column_name='" + "emp_title" + "'", out tmpAuditAct);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = emp_title.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -614,7 +614,7 @@ namespace AlnoVex
                                         tmpAuditAct.GetRecord("act_table_name='" + "employee" + "' AND act_column_name='" + "emp_login" + "'", out tmpAuditAct);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = emp_login.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -645,7 +645,7 @@ namespace AlnoVex
                                         tmpAuditAct.GetRecord("act_table_name='" + "employee" + "' AND act_column_name='" + "emp_pwd" + "'", out tmpAuditAct);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = emp_pwd.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -676,7 +676,7 @@ namespace AlnoVex
                                         tmpAuditAct.GetRecord("act_table_name='" + "employee" + "' AND act_column_name='" + "emp_homePhone" + "'", out tmpAuditAct);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = emp_homePhone.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -707,7 +707,7 @@ namespace AlnoVex
                                         tmpAuditAct.GetRecord("act_table_name='" + "employee" + "' AND act_column_name='" + "emp_mobile" + "'", out tmpAuditAct);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = emp_mobile.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -738,7 +738,7 @@ namespace AlnoVex
                                         tmpAuditAct.GetRecord("act_table_name='" + "employee" + "' AND act_column_name='" + "emp_address" + "'", out tmpAuditAct);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = emp_address.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -769,7 +769,7 @@ namespace AlnoVex
                                         tmpAuditAct.GetRecord("act_table_name='" + "employee" + "' AND act_column_name='" + "emp_email" + "'", out tmpAuditAct);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = emp_email.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -800,7 +800,7 @@ namespace AlnoVex
                                         tmpAuditAct.GetRecord("act_table_name='" + "employee" + "' AND act_column_name='" + "emp_worksin" + "'", out tmpAuditAct);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = emp_worksin.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -831,7 +831,7 @@ namespace AlnoVex
                                         tmpAuditAct.GetRecord("act_table_name='" + "employee" + "' AND act_column_name='" + "emp_birthdate" + "'", out tmpAuditAct);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = emp_birthdate.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -862,7 +862,7 @@ namespace AlnoVex
                                         tmpAuditAct.GetRecord("act_table_name='" + "employee" + "' AND act_column_name='" + "emp_image" + "'", out tmpAuditAct);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = tmpAuditAct.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = emp_image.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;

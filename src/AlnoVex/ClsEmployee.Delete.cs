@@ -49,7 +49,7 @@ namespace AlnoVex
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
 							// Every delete log in this method uses action type 2.
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							// The new value is empty because the record no longer exists after a
 							// delete.
@@ -68,7 +68,7 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_name'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
@@ -83,7 +83,7 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_title'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
@@ -98,7 +98,7 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_login'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
@@ -113,7 +113,7 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_pwd'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
@@ -128,7 +128,7 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_homePhone'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
@@ -143,7 +143,7 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_mobile'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
@@ -158,7 +158,7 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_address'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
@@ -173,7 +173,7 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_email'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
@@ -188,7 +188,7 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_worksin'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
@@ -203,7 +203,7 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_birthdate'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
@@ -218,7 +218,7 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_image'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
@@ -286,7 +286,7 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_id'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
@@ -301,7 +301,7 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_name'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
@@ -316,7 +316,7 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_title'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
@@ -331,7 +331,7 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_login'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
@@ -346,7 +346,7 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_pwd'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
@@ -361,7 +361,7 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_homePhone'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
@@ -376,7 +376,7 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_mobile'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
@@ -391,7 +391,7 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_address'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
@@ -406,7 +406,7 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_email'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
@@ -421,7 +421,7 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_worksin'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
@@ -436,7 +436,7 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_birthdate'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
@@ -451,7 +451,7 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_image'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;

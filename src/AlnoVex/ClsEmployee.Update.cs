@@ -119,11 +119,11 @@ namespace AlnoVex
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
 									if ( df_emp_id.ToString ()=="0" )
-									{ ClsAudit_logsObj.log_act_type = 2; }
+									{ ClsAudit_logsObj.log_act_type = ClsAudit_actions.Action_Types.Delete; }
 									else
 									{
-										if ( oldData.emp_id.ToString ()=="0" ) ClsAudit_logsObj.log_act_type =1;
-										else ClsAudit_logsObj.log_act_type =3;
+										if ( oldData.emp_id.ToString ()=="0" ) ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Insert;
+										else ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Update;
 									}
 
 									ClsAudit_logsObj.log_new_value = emp_id.ToString ();
@@ -154,11 +154,11 @@ namespace AlnoVex
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
 									if ( (df_emp_name ?? "")=="" )
-									{ ClsAudit_logsObj.log_act_type = 2; }
+									{ ClsAudit_logsObj.log_act_type = ClsAudit_actions.Action_Types.Delete; }
 									else
 									{
-										if ( (oldData.emp_name ?? "")=="" ) ClsAudit_logsObj.log_act_type =1;
-										else ClsAudit_logsObj.log_act_type =3;
+										if ( (oldData.emp_name ?? "")=="" ) ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Insert;
+										else ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Update;
 									}
 
 									ClsAudit_logsObj.log_new_value = emp_name ?? "";
@@ -187,11 +187,11 @@ namespace AlnoVex
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
 									if ( df_emp_title.ToString ()=="0" )
-									{ ClsAudit_logsObj.log_act_type = 2; }
+									{ ClsAudit_logsObj.log_act_type = ClsAudit_actions.Action_Types.Delete; }
 									else
 									{
-										if ( oldData.emp_title.ToString ()=="0" ) ClsAudit_logsObj.log_act_type =1;
-										else ClsAudit_logsObj.log_act_type =3;
+										if ( oldData.emp_title.ToString ()=="0" ) ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Insert;
+										else ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Update;
 									}
 
 									ClsAudit_logsObj.log_new_value = emp_title.ToString ();
@@ -222,11 +222,11 @@ namespace AlnoVex
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
 									if ( df_emp_login.ToString ()=="" )
-									{ ClsAudit_logsObj.log_act_type = 2; }
+									{ ClsAudit_logsObj.log_act_type = ClsAudit_actions.Action_Types.Delete; }
 									else
 									{
-										if ( oldData.emp_login.ToString ()=="" ) ClsAudit_logsObj.log_act_type =1;
-										else ClsAudit_logsObj.log_act_type =3;
+										if ( oldData.emp_login.ToString ()=="" ) ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Insert;
+										else ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Update;
 									}
 
 									ClsAudit_logsObj.log_new_value = emp_login.ToString ();
@@ -257,11 +257,11 @@ namespace AlnoVex
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
 									if ( df_emp_pwd.ToString ()=="" )
-									{ ClsAudit_logsObj.log_act_type = 2; }
+									{ ClsAudit_logsObj.log_act_type = ClsAudit_actions.Action_Types.Delete; }
 									else
 									{
-										if ( oldData.emp_pwd.ToString ()=="" ) ClsAudit_logsObj.log_act_type =1;
-										else ClsAudit_logsObj.log_act_type =3;
+										if ( oldData.emp_pwd.ToString ()=="" ) ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Insert;
+										else ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Update;
 									}
 
 									ClsAudit_logsObj.log_new_value = "********";
@@ -292,11 +292,11 @@ namespace AlnoVex
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
 									if ( df_emp_homePhone.ToString ()=="" )
-									{ ClsAudit_logsObj.log_act_type = 2; }
+									{ ClsAudit_logsObj.log_act_type = ClsAudit_actions.Action_Types.Delete; }
 									else
 									{
-										if ( oldData.emp_homePhone.ToString ()=="" ) ClsAudit_logsObj.log_act_type =1;
-										else ClsAudit_logsObj.log_act_type =3;
+										if ( oldData.emp_homePhone.ToString ()=="" ) ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Insert;
+										else ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Update;
 									}
 
 									ClsAudit_logsObj.log_new_value = emp_homePhone.ToString ();
@@ -327,11 +327,11 @@ namespace AlnoVex
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
 									if ( df_emp_mobile.ToString ()=="" )
-									{ ClsAudit_logsObj.log_act_type = 2; }
+									{ ClsAudit_logsObj.log_act_type = ClsAudit_actions.Action_Types.Delete; }
 									else
 									{
-										if ( oldData.emp_mobile.ToString ()=="" ) ClsAudit_logsObj.log_act_type =1;
-										else ClsAudit_logsObj.log_act_type =3;
+										if ( oldData.emp_mobile.ToString ()=="" ) ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Insert;
+										else ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Update;
 									}
 
 									ClsAudit_logsObj.log_new_value = emp_mobile.ToString ();
@@ -362,11 +362,11 @@ namespace AlnoVex
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
 									if ( df_emp_address.ToString ()=="" )
-									{ ClsAudit_logsObj.log_act_type = 2; }
+									{ ClsAudit_logsObj.log_act_type = ClsAudit_actions.Action_Types.Delete; }
 									else
 									{
-										if ( oldData.emp_address.ToString ()=="" ) ClsAudit_logsObj.log_act_type =1;
-										else ClsAudit_logsObj.log_act_type =3;
+										if ( oldData.emp_address.ToString ()=="" ) ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Insert;
+										else ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Update;
 									}
 
 									ClsAudit_logsObj.log_new_value = emp_address.ToString ();
@@ -397,11 +397,11 @@ namespace AlnoVex
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
 									if ( df_emp_email.ToString ()=="" )
-									{ ClsAudit_logsObj.log_act_type = 2; }
+									{ ClsAudit_logsObj.log_act_type = ClsAudit_actions.Action_Types.Delete; }
 									else
 									{
-										if ( oldData.emp_email.ToString ()=="" ) ClsAudit_logsObj.log_act_type =1;
-										else ClsAudit_logsObj.log_act_type =3;
+										if ( oldData.emp_email.ToString ()=="" ) ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Insert;
+										else ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Update;
 									}
 
 									ClsAudit_logsObj.log_new_value = emp_email.ToString ();
@@ -430,11 +430,11 @@ namespace AlnoVex
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
 									if ( df_emp_worksin.ToString ()=="0" )
-									{ ClsAudit_logsObj.log_act_type = 2; }
+									{ ClsAudit_logsObj.log_act_type = ClsAudit_actions.Action_Types.Delete; }
 									else
 									{
-										if ( oldData.emp_worksin.ToString ()=="0" ) ClsAudit_logsObj.log_act_type =1;
-										else ClsAudit_logsObj.log_act_type =3;
+										if ( oldData.emp_worksin.ToString ()=="0" ) ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Insert;
+										else ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Update;
 									}
 
 									ClsAudit_logsObj.log_new_value = emp_worksin.ToString ();
@@ -463,11 +463,11 @@ namespace AlnoVex
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
 									if ( object.Equals (df_emp_birthdate, DateTime.MinValue) )
-									{ ClsAudit_logsObj.log_act_type = 2; }
+									{ ClsAudit_logsObj.log_act_type = ClsAudit_actions.Action_Types.Delete; }
 									else
 									{
-										if ( object.Equals (oldData.emp_birthdate, DateTime.MinValue) ) ClsAudit_logsObj.log_act_type =1;
-										else ClsAudit_logsObj.log_act_type =3;
+										if ( object.Equals (oldData.emp_birthdate, DateTime.MinValue) ) ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Insert;
+										else ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Update;
 									}
 
 									ClsAudit_logsObj.log_new_value = emp_birthdate.ToString ();
@@ -496,11 +496,11 @@ namespace AlnoVex
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
 									if ( df_emp_image.ToString ()=="0" )
-									{ ClsAudit_logsObj.log_act_type = 2; }
+									{ ClsAudit_logsObj.log_act_type = ClsAudit_actions.Action_Types.Delete; }
 									else
 									{
-										if ( oldData.emp_image.ToString ()=="0" ) ClsAudit_logsObj.log_act_type =1;
-										else ClsAudit_logsObj.log_act_type =3;
+										if ( oldData.emp_image.ToString ()=="0" ) ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Insert;
+										else ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Update;
 									}
 
 									ClsAudit_logsObj.log_new_value = emp_image.ToString ();
@@ -613,11 +613,11 @@ namespace AlnoVex
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
 									if ( df_emp_id.ToString ()=="0" )
-									{ ClsAudit_logsObj.log_act_type = 2; }
+									{ ClsAudit_logsObj.log_act_type = ClsAudit_actions.Action_Types.Delete; }
 									else
 									{
-										if ( oldData.emp_id.ToString ()=="0" ) ClsAudit_logsObj.log_act_type =1;
-										else ClsAudit_logsObj.log_act_type =3;
+										if ( oldData.emp_id.ToString ()=="0" ) ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Insert;
+										else ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Update;
 									}
 
 									ClsAudit_logsObj.log_new_value = emp_id.ToString ();
@@ -648,11 +648,11 @@ namespace AlnoVex
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
 									if ( (df_emp_name ?? "")=="" )
-									{ ClsAudit_logsObj.log_act_type = 2; }
+									{ ClsAudit_logsObj.log_act_type = ClsAudit_actions.Action_Types.Delete; }
 									else
 									{
-										if ( (oldData.emp_name ?? "")=="" ) ClsAudit_logsObj.log_act_type =1;
-										else ClsAudit_logsObj.log_act_type =3;
+										if ( (oldData.emp_name ?? "")=="" ) ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Insert;
+										else ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Update;
 									}
 
 									ClsAudit_logsObj.log_new_value = emp_name ?? "";
@@ -681,11 +681,11 @@ namespace AlnoVex
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
 									if ( df_emp_title.ToString ()=="0" )
-									{ ClsAudit_logsObj.log_act_type = 2; }
+									{ ClsAudit_logsObj.log_act_type = ClsAudit_actions.Action_Types.Delete; }
 									else
 									{
-										if ( oldData.emp_title.ToString ()=="0" ) ClsAudit_logsObj.log_act_type =1;
-										else ClsAudit_logsObj.log_act_type =3;
+										if ( oldData.emp_title.ToString ()=="0" ) ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Insert;
+										else ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Update;
 									}
 
 									ClsAudit_logsObj.log_new_value = emp_title.ToString ();
@@ -716,11 +716,11 @@ namespace AlnoVex
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
 									if ( df_emp_login.ToString ()=="" )
-									{ ClsAudit_logsObj.log_act_type = 2; }
+									{ ClsAudit_logsObj.log_act_type = ClsAudit_actions.Action_Types.Delete; }
 									else
 									{
-										if ( oldData.emp_login.ToString ()=="" ) ClsAudit_logsObj.log_act_type =1;
-										else ClsAudit_logsObj.log_act_type =3;
+										if ( oldData.emp_login.ToString ()=="" ) ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Insert;
+										else ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Update;
 									}
 
 									ClsAudit_logsObj.log_new_value = emp_login.ToString ();
@@ -751,11 +751,11 @@ namespace AlnoVex
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
 									if ( df_emp_pwd.ToString ()=="" )
-									{ ClsAudit_logsObj.log_act_type = 2; }
+									{ ClsAudit_logsObj.log_act_type = ClsAudit_actions.Action_Types.Delete; }
 									else
 									{
-										if ( oldData.emp_pwd.ToString ()=="" ) ClsAudit_logsObj.log_act_type =1;
-										else ClsAudit_logsObj.log_act_type =3;
+										if ( oldData.emp_pwd.ToString ()=="" ) ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Insert;
+										else ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Update;
 									}
 
 									ClsAudit_logsObj.log_new_value = "********";
@@ -786,11 +786,11 @@ namespace AlnoVex
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
 									if ( df_emp_homePhone.ToString ()=="" )
-									{ ClsAudit_logsObj.log_act_type = 2; }
+									{ ClsAudit_logsObj.log_act_type = ClsAudit_actions.Action_Types.Delete; }
 									else
 									{
-										if ( oldData.emp_homePhone.ToString ()=="" ) ClsAudit_logsObj.log_act_type =1;
-										else ClsAudit_logsObj.log_act_type =3;
+										if ( oldData.emp_homePhone.ToString ()=="" ) ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Insert;
+										else ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Update;
 									}
 
 									ClsAudit_logsObj.log_new_value = emp_homePhone.ToString ();
@@ -821,11 +821,11 @@ namespace AlnoVex
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
 									if ( df_emp_mobile.ToString ()=="" )
-									{ ClsAudit_logsObj.log_act_type = 2; }
+									{ ClsAudit_logsObj.log_act_type = ClsAudit_actions.Action_Types.Delete; }
 									else
 									{
-										if ( oldData.emp_mobile.ToString ()=="" ) ClsAudit_logsObj.log_act_type =1;
-										else ClsAudit_logsObj.log_act_type =3;
+										if ( oldData.emp_mobile.ToString ()=="" ) ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Insert;
+										else ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Update;
 									}
 
 									ClsAudit_logsObj.log_new_value = emp_mobile.ToString ();
@@ -856,11 +856,11 @@ namespace AlnoVex
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
 									if ( df_emp_address.ToString ()=="" )
-									{ ClsAudit_logsObj.log_act_type = 2; }
+									{ ClsAudit_logsObj.log_act_type = ClsAudit_actions.Action_Types.Delete; }
 									else
 									{
-										if ( oldData.emp_address.ToString ()=="" ) ClsAudit_logsObj.log_act_type =1;
-										else ClsAudit_logsObj.log_act_type =3;
+										if ( oldData.emp_address.ToString ()=="" ) ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Insert;
+										else ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Update;
 									}
 
 									ClsAudit_logsObj.log_new_value = emp_address.ToString ();
@@ -891,11 +891,11 @@ namespace AlnoVex
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
 									if ( df_emp_email.ToString ()=="" )
-									{ ClsAudit_logsObj.log_act_type = 2; }
+									{ ClsAudit_logsObj.log_act_type = ClsAudit_actions.Action_Types.Delete; }
 									else
 									{
-										if ( oldData.emp_email.ToString ()=="" ) ClsAudit_logsObj.log_act_type =1;
-										else ClsAudit_logsObj.log_act_type =3;
+										if ( oldData.emp_email.ToString ()=="" ) ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Insert;
+										else ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Update;
 									}
 
 									ClsAudit_logsObj.log_new_value = emp_email.ToString ();
@@ -924,11 +924,11 @@ namespace AlnoVex
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
 									if ( df_emp_worksin.ToString ()=="0" )
-									{ ClsAudit_logsObj.log_act_type = 2; }
+									{ ClsAudit_logsObj.log_act_type = ClsAudit_actions.Action_Types.Delete; }
 									else
 									{
-										if ( oldData.emp_worksin.ToString ()=="0" ) ClsAudit_logsObj.log_act_type =1;
-										else ClsAudit_logsObj.log_act_type =3;
+										if ( oldData.emp_worksin.ToString ()=="0" ) ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Insert;
+										else ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Update;
 									}
 
 									ClsAudit_logsObj.log_new_value = emp_worksin.ToString ();
@@ -957,11 +957,11 @@ namespace AlnoVex
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
 									if ( object.Equals (df_emp_birthdate, DateTime.MinValue) )
-									{ ClsAudit_logsObj.log_act_type = 2; }
+									{ ClsAudit_logsObj.log_act_type = ClsAudit_actions.Action_Types.Delete; }
 									else
 									{
-										if ( object.Equals (oldData.emp_birthdate, DateTime.MinValue) ) ClsAudit_logsObj.log_act_type =1;
-										else ClsAudit_logsObj.log_act_type =3;
+										if ( object.Equals (oldData.emp_birthdate, DateTime.MinValue) ) ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Insert;
+										else ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Update;
 									}
 
 									ClsAudit_logsObj.log_new_value = emp_birthdate.ToString ();
@@ -990,11 +990,11 @@ namespace AlnoVex
 									ClsAudit_logsObj.log_act_key=ClsAudit_actionsObj.act_key;
 
 									if ( df_emp_image.ToString ()=="0" )
-									{ ClsAudit_logsObj.log_act_type = 2; }
+									{ ClsAudit_logsObj.log_act_type = ClsAudit_actions.Action_Types.Delete; }
 									else
 									{
-										if ( oldData.emp_image.ToString ()=="0" ) ClsAudit_logsObj.log_act_type =1;
-										else ClsAudit_logsObj.log_act_type =3;
+										if ( oldData.emp_image.ToString ()=="0" ) ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Insert;
+										else ClsAudit_logsObj.log_act_type =ClsAudit_actions.Action_Types.Update;
 									}
 
 									ClsAudit_logsObj.log_new_value = emp_image.ToString ();

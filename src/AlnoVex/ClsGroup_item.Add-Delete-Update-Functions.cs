@@ -67,7 +67,7 @@ namespace AlnoVex
 
 				            auditLog=new ClsAudit_logs();
 				            auditLog.log_act_key=auditAction.act_key;
-				            auditLog.log_act_type=1; // insert
+				            auditLog.log_act_type=ClsAudit_actions.Action_Types.Insert; // insert
 				            auditLog.log_new_value=Gr_Id.ToString().Replace("'","''");
 				            auditLog.log_user_id=auditUserId;
 				            auditLog.log_time=DateTime.Now;
@@ -90,7 +90,7 @@ namespace AlnoVex
 
 				            auditLog=new ClsAudit_logs();
 				            auditLog.log_act_key=auditAction.act_key;
-				            auditLog.log_act_type=1; // insert
+				            auditLog.log_act_type=ClsAudit_actions.Action_Types.Insert; // insert
 				            auditLog.log_new_value=Gri_Id.ToString().Replace("'","''");
 				            auditLog.log_user_id=auditUserId;
 				            auditLog.log_time=DateTime.Now;
@@ -113,7 +113,7 @@ namespace AlnoVex
 
 				            auditLog=new ClsAudit_logs();
 				            auditLog.log_act_key=auditAction.act_key;
-				            auditLog.log_act_type=1; // insert
+				            auditLog.log_act_type=ClsAudit_actions.Action_Types.Insert; // insert
 				            auditLog.log_new_value=Gri_Count.ToString().Replace("'","''");
 				            auditLog.log_user_id=auditUserId;
 				            auditLog.log_time=DateTime.Now;
@@ -217,7 +217,7 @@ namespace AlnoVex
 
 				            auditLog=new ClsAudit_logs();
 				            auditLog.log_act_key=auditAction.act_key;
-				            auditLog.log_act_type=1; // insert
+				            auditLog.log_act_type=ClsAudit_actions.Action_Types.Insert; // insert
 				            auditLog.log_new_value=Gr_Id.ToString().Replace("'","''");
 				            auditLog.log_user_id=auditUserId;
 				            auditLog.log_time=DateTime.Now;
@@ -240,7 +240,7 @@ namespace AlnoVex
 
 				            auditLog=new ClsAudit_logs();
 				            auditLog.log_act_key=auditAction.act_key;
-				            auditLog.log_act_type=1; // insert
+				            auditLog.log_act_type=ClsAudit_actions.Action_Types.Insert; // insert
 				            auditLog.log_new_value=Gri_Id.ToString().Replace("'","''");
 				            auditLog.log_user_id=auditUserId;
 				            auditLog.log_time=DateTime.Now;
@@ -263,7 +263,7 @@ namespace AlnoVex
 
 				            auditLog=new ClsAudit_logs();
 				            auditLog.log_act_key=auditAction.act_key;
-				            auditLog.log_act_type=1; // insert
+				            auditLog.log_act_type=ClsAudit_actions.Action_Types.Insert; // insert
 				            auditLog.log_new_value=Gri_Count.ToString().Replace("'","''");
 				            auditLog.log_user_id=auditUserId;
 				            auditLog.log_time=DateTime.Now;
@@ -337,7 +337,7 @@ namespace AlnoVex
 
 						auditLog=new ClsAudit_logs();
 						auditLog.log_act_key=auditAction.act_key;
-						auditLog.log_act_type=2; //delete
+						auditLog.log_act_type=ClsAudit_actions.Action_Types.Delete; //delete
 						auditLog.log_user_id=auditUserId;
 						auditLog.log_new_value="";
 						auditLog.log_time=DateTime.Now;
@@ -355,7 +355,7 @@ namespace AlnoVex
 
 						auditLog=new ClsAudit_logs();
 						auditLog.log_act_key=auditAction.act_key;
-						auditLog.log_act_type=2; //delete
+						auditLog.log_act_type=ClsAudit_actions.Action_Types.Delete; //delete
 						auditLog.log_user_id=auditUserId;
 						auditLog.log_new_value="";
 						auditLog.log_time=DateTime.Now;
@@ -373,7 +373,7 @@ namespace AlnoVex
 
 						auditLog=new ClsAudit_logs();
 						auditLog.log_act_key=auditAction.act_key;
-						auditLog.log_act_type=2; //delete
+						auditLog.log_act_type=ClsAudit_actions.Action_Types.Delete; //delete
 						auditLog.log_user_id=auditUserId;
 						auditLog.log_new_value="";
 						auditLog.log_time=DateTime.Now;
@@ -437,7 +437,7 @@ namespace AlnoVex
 
 						auditLog=new ClsAudit_logs();
 						auditLog.log_act_key=auditAction.act_key;
-						auditLog.log_act_type=2; //delete
+						auditLog.log_act_type=ClsAudit_actions.Action_Types.Delete; //delete
 						auditLog.log_user_id=auditUserId;
 						auditLog.log_new_value="";
 						auditLog.log_time=DateTime.Now;
@@ -455,7 +455,7 @@ namespace AlnoVex
 
 						auditLog=new ClsAudit_logs();
 						auditLog.log_act_key=auditAction.act_key;
-						auditLog.log_act_type=2; //delete
+						auditLog.log_act_type=ClsAudit_actions.Action_Types.Delete; //delete
 						auditLog.log_user_id=auditUserId;
 						auditLog.log_new_value="";
 						auditLog.log_time=DateTime.Now;
@@ -473,7 +473,7 @@ namespace AlnoVex
 
 						auditLog=new ClsAudit_logs();
 						auditLog.log_act_key=auditAction.act_key;
-						auditLog.log_act_type=2; //delete
+						auditLog.log_act_type=ClsAudit_actions.Action_Types.Delete; //delete
 						auditLog.log_user_id=auditUserId;
 						auditLog.log_new_value="";
 						auditLog.log_time=DateTime.Now;
@@ -549,13 +549,13 @@ namespace AlnoVex
 					            auditLog=new ClsAudit_logs();
 					            auditLog.log_act_key=auditAction.act_key;
 					            if(df_Gr_Id.ToString()=="0")
-						            auditLog.log_act_type=2; // delete
+						            auditLog.log_act_type=ClsAudit_actions.Action_Types.Delete; // delete
 					            else
 					            {
 						            if(oldData.Gr_Id.ToString()=="0")
-							            auditLog.log_act_type=1; // insert
+							            auditLog.log_act_type=ClsAudit_actions.Action_Types.Insert; // insert
 						            else
-							            auditLog.log_act_type=3; // update
+							            auditLog.log_act_type=ClsAudit_actions.Action_Types.Update; // update
 					            }
 		
 					            auditLog.log_new_value=Gr_Id.ToString().Replace("'","''");
@@ -580,13 +580,13 @@ namespace AlnoVex
 					            auditLog=new ClsAudit_logs();
 					            auditLog.log_act_key=auditAction.act_key;
 					            if(df_Gri_Id.ToString()=="0")
-						            auditLog.log_act_type=2; // delete
+						            auditLog.log_act_type=ClsAudit_actions.Action_Types.Delete; // delete
 					            else
 					            {
 						            if(oldData.Gri_Id.ToString()=="0")
-							            auditLog.log_act_type=1; // insert
+							            auditLog.log_act_type=ClsAudit_actions.Action_Types.Insert; // insert
 						            else
-							            auditLog.log_act_type=3; // update
+							            auditLog.log_act_type=ClsAudit_actions.Action_Types.Update; // update
 					            }
 		
 					            auditLog.log_new_value=Gri_Id.ToString().Replace("'","''");
@@ -611,13 +611,13 @@ namespace AlnoVex
 					            auditLog=new ClsAudit_logs();
 					            auditLog.log_act_key=auditAction.act_key;
 					            if(df_Gri_Count.ToString()=="0")
-						            auditLog.log_act_type=2; // delete
+						            auditLog.log_act_type=ClsAudit_actions.Action_Types.Delete; // delete
 					            else
 					            {
 						            if(oldData.Gri_Count.ToString()=="0")
-							            auditLog.log_act_type=1; // insert
+							            auditLog.log_act_type=ClsAudit_actions.Action_Types.Insert; // insert
 						            else
-							            auditLog.log_act_type=3; // update
+							            auditLog.log_act_type=ClsAudit_actions.Action_Types.Update; // update
 					            }
 		
 					            auditLog.log_new_value=Gri_Count.ToString().Replace("'","''");
@@ -727,13 +727,13 @@ namespace AlnoVex
 					            auditLog=new ClsAudit_logs();
 					            auditLog.log_act_key=auditAction.act_key;
 					            if(df_Gr_Id.ToString()=="0")
-						            auditLog.log_act_type=2; // delete
+						            auditLog.log_act_type=ClsAudit_actions.Action_Types.Delete; // delete
 					            else
 					            {
 						            if(oldData.Gr_Id.ToString()=="0")
-							            auditLog.log_act_type=1; // insert
+							            auditLog.log_act_type=ClsAudit_actions.Action_Types.Insert; // insert
 						            else
-							            auditLog.log_act_type=3; // update
+							            auditLog.log_act_type=ClsAudit_actions.Action_Types.Update; // update
 					            }
 		
 					            auditLog.log_new_value=Gr_Id.ToString().Replace("'","''");
@@ -758,13 +758,13 @@ namespace AlnoVex
 					            auditLog=new ClsAudit_logs();
 					            auditLog.log_act_key=auditAction.act_key;
 					            if(df_Gri_Id.ToString()=="0")
-						            auditLog.log_act_type=2; // delete
+						            auditLog.log_act_type=ClsAudit_actions.Action_Types.Delete; // delete
 					            else
 					            {
 						            if(oldData.Gri_Id.ToString()=="0")
-							            auditLog.log_act_type=1; // insert
+							            auditLog.log_act_type=ClsAudit_actions.Action_Types.Insert; // insert
 						            else
-							            auditLog.log_act_type=3; // update
+							            auditLog.log_act_type=ClsAudit_actions.Action_Types.Update; // update
 					            }
 		
 					            auditLog.log_new_value=Gri_Id.ToString().Replace("'","''");
@@ -789,13 +789,13 @@ namespace AlnoVex
 					            auditLog=new ClsAudit_logs();
 					            auditLog.log_act_key=auditAction.act_key;
 					            if(df_Gri_Count.ToString()=="0")
-						            auditLog.log_act_type=2; // delete
+						            auditLog.log_act_type=ClsAudit_actions.Action_Types.Delete; // delete
 					            else
 					            {
 						            if(oldData.Gri_Count.ToString()=="0")
-							            auditLog.log_act_type=1; // insert
+							            auditLog.log_act_type=ClsAudit_actions.Action_Types.Insert; // insert
 						            else
-							            auditLog.log_act_type=3; // update
+							            auditLog.log_act_type=ClsAudit_actions.Action_Types.Update; // update
 					            }
 		
 					            auditLog.log_new_value=Gri_Count.ToString().Replace("'","''");

@@ -49,7 +49,7 @@ namespace AlnoVex
                                     auditRecord = new ClsAudit_logs();
                                     auditRecord.log_act_key = actionRecord.act_key;
                                     // Type 1 is an addition.
-                                    auditRecord.log_act_type = 1;
+                                    auditRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     auditRecord.log_new_value = this.Ii_Invoice_ID.ToString();
                                     auditRecord.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditRecord.log_time = DateTime.Now;
@@ -72,7 +72,7 @@ namespace AlnoVex
                                     actionRecord.GetRecord("act_table_name='Invoice_Items' AND act_column_name='Ii_Item_ID'", out actionRecord);
                                     auditRecord = new ClsAudit_logs();
                                     auditRecord.log_act_key = actionRecord.act_key;
-                                    auditRecord.log_act_type = 1;
+                                    auditRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     auditRecord.log_new_value = this.Ii_Item_ID.ToString();
                                     auditRecord.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditRecord.log_time = DateTime.Now;
@@ -95,7 +95,7 @@ namespace AlnoVex
                                     actionRecord.GetRecord("act_table_name='Invoice_Items' AND act_column_name='Ii_Quantity'", out actionRecord);
                                     auditRecord = new ClsAudit_logs();
                                     auditRecord.log_act_key = actionRecord.act_key;
-                                    auditRecord.log_act_type = 1;
+                                    auditRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     auditRecord.log_new_value = this.Ii_Quantity.ToString();
                                     auditRecord.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditRecord.log_time = DateTime.Now;
@@ -118,7 +118,7 @@ namespace AlnoVex
                                     actionRecord.GetRecord("act_table_name='Invoice_Items' AND act_column_name='Ii_Price'", out actionRecord);
                                     auditRecord = new ClsAudit_logs();
                                     auditRecord.log_act_key = actionRecord.act_key;
-                                    auditRecord.log_act_type = 1;
+                                    auditRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     auditRecord.log_new_value = this.Ii_Price.ToString();
                                     auditRecord.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditRecord.log_time = DateTime.Now;
@@ -141,7 +141,7 @@ namespace AlnoVex
                                     actionRecord.GetRecord("act_table_name='Invoice_Items' AND act_column_name='Ii_Discount'", out actionRecord);
                                     auditRecord = new ClsAudit_logs();
                                     auditRecord.log_act_key = actionRecord.act_key;
-                                    auditRecord.log_act_type = 1;
+                                    auditRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     auditRecord.log_new_value = this.Ii_Discount.ToString();
                                     auditRecord.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditRecord.log_time = DateTime.Now;
@@ -243,7 +243,7 @@ namespace AlnoVex
                                     actionRecord.GetRecord("act_table_name='Invoice_Items' AND act_column_name='Ii_Invoice_ID'", out actionRecord);
                                     auditRecord = new ClsAudit_logs();
                                     auditRecord.log_act_key = actionRecord.act_key;
-                                    auditRecord.log_act_type = 1;
+                                    auditRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     auditRecord.log_new_value = this.Ii_Invoice_ID.ToString();
                                     auditRecord.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditRecord.log_time = DateTime.Now;
@@ -266,7 +266,7 @@ namespace AlnoVex
                                     actionRecord.GetRecord("act_table_name='Invoice_Items' AND act_column_name='Ii_Item_ID'", out actionRecord);
                                     auditRecord = new ClsAudit_logs();
                                     auditRecord.log_act_key = actionRecord.act_key;
-                                    auditRecord.log_act_type = 1;
+                                    auditRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     auditRecord.log_new_value = this.Ii_Item_ID.ToString();
                                     auditRecord.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditRecord.log_time = DateTime.Now;
@@ -289,7 +289,7 @@ namespace AlnoVex
                                     actionRecord.GetRecord("act_table_name='Invoice_Items' AND act_column_name='Ii_Quantity'", out actionRecord);
                                     auditRecord = new ClsAudit_logs();
                                     auditRecord.log_act_key = actionRecord.act_key;
-                                    auditRecord.log_act_type = 1;
+                                    auditRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     auditRecord.log_new_value = this.Ii_Quantity.ToString();
                                     auditRecord.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditRecord.log_time = DateTime.Now;
@@ -312,7 +312,7 @@ namespace AlnoVex
                                     actionRecord.GetRecord("act_table_name='Invoice_Items' AND act_column_name='Ii_Price'", out actionRecord);
                                     auditRecord = new ClsAudit_logs();
                                     auditRecord.log_act_key = actionRecord.act_key;
-                                    auditRecord.log_act_type = 1;
+                                    auditRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     auditRecord.log_new_value = this.Ii_Price.ToString();
                                     auditRecord.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditRecord.log_time = DateTime.Now;
@@ -335,7 +335,7 @@ namespace AlnoVex
                                     actionRecord.GetRecord("act_table_name='Invoice_Items' AND act_column_name='Ii_Discount'", out actionRecord);
                                     auditRecord = new ClsAudit_logs();
                                     auditRecord.log_act_key = actionRecord.act_key;
-                                    auditRecord.log_act_type = 1;
+                                    auditRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     auditRecord.log_new_value = this.Ii_Discount.ToString();
                                     auditRecord.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditRecord.log_time = DateTime.Now;
@@ -416,7 +416,7 @@ namespace AlnoVex
                             auditRecord = new ClsAudit_logs();
                             auditRecord.log_act_key = actionRecord.act_key;
                             // delete
-                            auditRecord.log_act_type = 2;
+                            auditRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             // deleted value
                             auditRecord.log_new_value = "";
                             auditRecord.log_user_id = ClsValdaren_db1.auditUserId;
@@ -433,7 +433,7 @@ namespace AlnoVex
                             auditRecord = new ClsAudit_logs();
                             auditRecord.log_act_key = actionRecord.act_key;
                             // delete
-                            auditRecord.log_act_type = 2;
+                            auditRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             // deleted value
                             auditRecord.log_new_value = "";
                             auditRecord.log_user_id = ClsValdaren_db1.auditUserId;
@@ -450,7 +450,7 @@ namespace AlnoVex
                             auditRecord = new ClsAudit_logs();
                             auditRecord.log_act_key = actionRecord.act_key;
                             // delete
-                            auditRecord.log_act_type = 2;
+                            auditRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             // deleted value
                             auditRecord.log_new_value = "";
                             auditRecord.log_user_id = ClsValdaren_db1.auditUserId;
@@ -467,7 +467,7 @@ namespace AlnoVex
                             auditRecord = new ClsAudit_logs();
                             auditRecord.log_act_key = actionRecord.act_key;
                             // delete
-                            auditRecord.log_act_type = 2;
+                            auditRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             // deleted value
                             auditRecord.log_new_value = "";
                             auditRecord.log_user_id = ClsValdaren_db1.auditUserId;
@@ -484,7 +484,7 @@ namespace AlnoVex
                             auditRecord = new ClsAudit_logs();
                             auditRecord.log_act_key = actionRecord.act_key;
                             // delete
-                            auditRecord.log_act_type = 2;
+                            auditRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             // deleted value
                             auditRecord.log_new_value = "";
                             auditRecord.log_user_id = ClsValdaren_db1.auditUserId;
@@ -547,7 +547,7 @@ namespace AlnoVex
                             auditRecord = new ClsAudit_logs();
                             auditRecord.log_act_key = actionRecord.act_key;
                             // delete
-                            auditRecord.log_act_type = 2;
+                            auditRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             // deleted value
                             auditRecord.log_new_value = "";
                             auditRecord.log_user_id = ClsValdaren_db1.auditUserId;
@@ -564,7 +564,7 @@ namespace AlnoVex
                             auditRecord = new ClsAudit_logs();
                             auditRecord.log_act_key = actionRecord.act_key;
                             // delete
-                            auditRecord.log_act_type = 2;
+                            auditRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             // deleted value
                             auditRecord.log_new_value = "";
                             auditRecord.log_user_id = ClsValdaren_db1.auditUserId;
@@ -581,7 +581,7 @@ namespace AlnoVex
                             auditRecord = new ClsAudit_logs();
                             auditRecord.log_act_key = actionRecord.act_key;
                             // delete
-                            auditRecord.log_act_type = 2;
+                            auditRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             // deleted value
                             auditRecord.log_new_value = "";
                             auditRecord.log_user_id = ClsValdaren_db1.auditUserId;
@@ -598,7 +598,7 @@ namespace AlnoVex
                             auditRecord = new ClsAudit_logs();
                             auditRecord.log_act_key = actionRecord.act_key;
                             // delete
-                            auditRecord.log_act_type = 2;
+                            auditRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             // deleted value
                             auditRecord.log_new_value = "";
                             auditRecord.log_user_id = ClsValdaren_db1.auditUserId;
@@ -615,7 +615,7 @@ namespace AlnoVex
                             auditRecord = new ClsAudit_logs();
                             auditRecord.log_act_key = actionRecord.act_key;
                             // delete
-                            auditRecord.log_act_type = 2;
+                            auditRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             // deleted value
                             auditRecord.log_new_value = "";
                             auditRecord.log_user_id = ClsValdaren_db1.auditUserId;
@@ -684,13 +684,13 @@ namespace AlnoVex
                                     // Anything else is an update (3). For example, a discount
                                     // going from 0 to 5 is logged as 1, and from 5 to 0 as 2.
                                     if (df_Ii_Invoice_ID.ToString() == "0")
-                                        auditRecord.log_act_type = 2;   // 2.delete
+                                        auditRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;   // 2.delete
                                     else
                                     {
                                         if (oldData.Ii_Invoice_ID.ToString() == "0")
-                                            auditRecord.log_act_type = 1;   // 1.add
+                                            auditRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;   // 1.add
                                         else
-                                            auditRecord.log_act_type = 3;   // 3.update
+                                            auditRecord.log_act_type = ClsAudit_actions.Action_Types.Update;   // 3.update
                                     }
                                     auditRecord.log_new_value = this.Ii_Invoice_ID.ToString();
                                     auditRecord.log_user_id = ClsValdaren_db1.auditUserId;
@@ -711,13 +711,13 @@ namespace AlnoVex
                                     auditRecord = new ClsAudit_logs();
                                     auditRecord.log_act_key = actionRecord.act_key;
                                     if (df_Ii_Item_ID.ToString() == "0")
-                                        auditRecord.log_act_type = 2;   // 2.delete
+                                        auditRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;   // 2.delete
                                     else
                                     {
                                         if (oldData.Ii_Item_ID.ToString() == "0")
-                                            auditRecord.log_act_type = 1;   // 1.add
+                                            auditRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;   // 1.add
                                         else
-                                            auditRecord.log_act_type = 3;   // 3.update
+                                            auditRecord.log_act_type = ClsAudit_actions.Action_Types.Update;   // 3.update
                                     }
                                     auditRecord.log_new_value = this.Ii_Item_ID.ToString();
                                     auditRecord.log_user_id = ClsValdaren_db1.auditUserId;
@@ -738,13 +738,13 @@ namespace AlnoVex
                                     auditRecord = new ClsAudit_logs();
                                     auditRecord.log_act_key = actionRecord.act_key;
                                     if (df_Ii_Quantity.ToString() == "0")
-                                        auditRecord.log_act_type = 2;   // 2.delete
+                                        auditRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;   // 2.delete
                                     else
                                     {
                                         if (oldData.Ii_Quantity.ToString() == "0")
-                                            auditRecord.log_act_type = 1;   // 1.add
+                                            auditRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;   // 1.add
                                         else
-                                            auditRecord.log_act_type = 3;   // 3.update
+                                            auditRecord.log_act_type = ClsAudit_actions.Action_Types.Update;   // 3.update
                                     }
                                     auditRecord.log_new_value = this.Ii_Quantity.ToString();
                                     auditRecord.log_user_id = ClsValdaren_db1.auditUserId;
@@ -765,13 +765,13 @@ namespace AlnoVex
                                     auditRecord = new ClsAudit_logs();
                                     auditRecord.log_act_key = actionRecord.act_key;
                                     if (df_Ii_Price.ToString() == "0")
-                                        auditRecord.log_act_type = 2;   // 2.delete
+                                        auditRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;   // 2.delete
                                     else
                                     {
                                         if (oldData.Ii_Price.ToString() == "0")
-                                            auditRecord.log_act_type = 1;   // 1.add
+                                            auditRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;   // 1.add
                                         else
-                                            auditRecord.log_act_type = 3;   // 3.update
+                                            auditRecord.log_act_type = ClsAudit_actions.Action_Types.Update;   // 3.update
                                     }
                                     auditRecord.log_new_value = this.Ii_Price.ToString();
                                     auditRecord.log_user_id = ClsValdaren_db1.auditUserId;
@@ -792,13 +792,13 @@ namespace AlnoVex
                                     auditRecord = new ClsAudit_logs();
                                     auditRecord.log_act_key = actionRecord.act_key;
                                     if (df_Ii_Discount.ToString() == "0")
-                                        auditRecord.log_act_type = 2;   // 2.delete
+                                        auditRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;   // 2.delete
                                     else
                                     {
                                         if (oldData.Ii_Discount.ToString() == "0")
-                                            auditRecord.log_act_type = 1;   // 1.add
+                                            auditRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;   // 1.add
                                         else
-                                            auditRecord.log_act_type = 3;   // 3.update
+                                            auditRecord.log_act_type = ClsAudit_actions.Action_Types.Update;   // 3.update
                                     }
                                     auditRecord.log_new_value = this.Ii_Discount.ToString();
                                     auditRecord.log_user_id = ClsValdaren_db1.auditUserId;

@@ -83,13 +83,13 @@ namespace AlnoVex
                                     logAction = new ClsAudit_logs();
                                     logAction.log_act_key = actions.act_key;
                                     if (df_Ii_Invoice_ID == 0)
-                                        logAction.log_act_type = 2;
+                                        logAction.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Ii_Invoice_ID == 0)
-                                            logAction.log_act_type = 1;
+                                            logAction.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            logAction.log_act_type = 3;
+                                            logAction.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     logAction.log_new_value = Ii_Invoice_ID.ToString();
                                     logAction.log_user_id = auditUserId;
@@ -115,13 +115,13 @@ namespace AlnoVex
                                     logAction = new ClsAudit_logs();
                                     logAction.log_act_key = actions.act_key;
                                     if (df_Ii_Item_ID == 0)
-                                        logAction.log_act_type = 2;
+                                        logAction.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Ii_Item_ID == 0)
-                                            logAction.log_act_type = 1;
+                                            logAction.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            logAction.log_act_type = 3;
+                                            logAction.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     logAction.log_new_value = Ii_Item_ID.ToString();
                                     logAction.log_user_id = auditUserId;
@@ -147,13 +147,13 @@ namespace AlnoVex
                                     logAction = new ClsAudit_logs();
                                     logAction.log_act_key = actions.act_key;
                                     if (df_Ii_Quantity == 0)
-                                        logAction.log_act_type = 2;
+                                        logAction.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Ii_Quantity == 0)
-                                            logAction.log_act_type = 1;
+                                            logAction.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            logAction.log_act_type = 3;
+                                            logAction.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     logAction.log_new_value = Ii_Quantity.ToString();
                                     logAction.log_user_id = auditUserId;
@@ -179,13 +179,13 @@ namespace AlnoVex
                                     logAction = new ClsAudit_logs();
                                     logAction.log_act_key = actions.act_key;
                                     if (df_Ii_Price == 0)
-                                        logAction.log_act_type = 2;
+                                        logAction.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Ii_Price == 0)
-                                            logAction.log_act_type = 1;
+                                            logAction.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            logAction.log_act_type = 3;
+                                            logAction.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     logAction.log_new_value = Ii_Price.ToString();
                                     logAction.log_user_id = auditUserId;
@@ -211,13 +211,13 @@ namespace AlnoVex
                                     logAction = new ClsAudit_logs();
                                     logAction.log_act_key = actions.act_key;
                                     if (df_Ii_Discount == 0)
-                                        logAction.log_act_type = 2;
+                                        logAction.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Ii_Discount == 0)
-                                            logAction.log_act_type = 1;
+                                            logAction.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            logAction.log_act_type = 3;
+                                            logAction.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     logAction.log_new_value = Ii_Discount.ToString();
                                     logAction.log_user_id = auditUserId;

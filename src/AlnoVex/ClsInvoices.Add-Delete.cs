@@ -64,7 +64,7 @@ namespace AlnoVex
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
         // Type 1 marks an insert here; the delete methods use type 2.
-        rec_log.log_act_type=1;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Insert;
         rec_log.log_new_value=In_Invoice_ID.ToString();
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         // The timestamp is taken when the command is queued, not when the batch runs.
@@ -93,7 +93,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Branch_Number'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=1;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Insert;
         rec_log.log_new_value=In_Branch_Number.ToString();
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_time=System.DateTime.Now;
@@ -121,7 +121,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Number'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=1;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Insert;
         rec_log.log_new_value=In_Number.ToString();
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_time=System.DateTime.Now;
@@ -149,7 +149,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Serial'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=1;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Insert;
         rec_log.log_new_value=In_Serial.ToString();
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_time=System.DateTime.Now;
@@ -177,7 +177,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Customer'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=1;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Insert;
         rec_log.log_new_value=In_Customer.ToString();
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_time=System.DateTime.Now;
@@ -205,7 +205,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Date'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=1;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Insert;
         rec_log.log_new_value=In_Date.ToString();
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_time=System.DateTime.Now;
@@ -234,7 +234,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Description'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=1;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Insert;
         rec_log.log_new_value=In_Description ?? "";
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_time=System.DateTime.Now;
@@ -262,7 +262,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Status'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=1;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Insert;
         rec_log.log_new_value=In_Status.ToString();
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_time=System.DateTime.Now;
@@ -290,7 +290,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Type'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=1;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Insert;
         rec_log.log_new_value=In_Type.ToString();
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_time=System.DateTime.Now;
@@ -396,7 +396,7 @@ namespace AlnoVex
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
         // Type 2 marks a delete. There is no new value, so an empty string is stored.
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -415,7 +415,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Branch_Number'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -434,7 +434,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Number'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -453,7 +453,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Serial'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -472,7 +472,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Customer'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -491,7 +491,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Date'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -510,7 +510,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Description'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -529,7 +529,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Status'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -548,7 +548,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Type'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -624,7 +624,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Invoice_ID'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -643,7 +643,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Branch_Number'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -662,7 +662,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Number'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -681,7 +681,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Serial'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -700,7 +700,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Customer'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -719,7 +719,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Date'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -738,7 +738,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Description'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -757,7 +757,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Status'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -776,7 +776,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Type'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;

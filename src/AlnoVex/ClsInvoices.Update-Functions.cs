@@ -125,12 +125,12 @@ namespace AlnoVex
                                 tempAudit = new ClsAudit_logs();
                                 tempAudit.log_act_key = tempAudit_actions.act_key;
                                 if (df_In_Invoice_ID.ToString() == "0")
-                                    tempAudit.log_act_type = 2;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                     if (oldData.In_Invoice_ID.ToString() == "0")
-                                    tempAudit.log_act_type = 1;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    tempAudit.log_act_type = 3;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 tempAudit.log_new_value = In_Invoice_ID.ToString();
                                 tempAudit.log_user_id = auditUserId;
                                 tempAudit.log_rec_id = tempKey;
@@ -154,12 +154,12 @@ namespace AlnoVex
                                 tempAudit = new ClsAudit_logs();
                                 tempAudit.log_act_key = tempAudit_actions.act_key;
                                 if (df_In_Branch_Number.ToString() == "0")
-                                    tempAudit.log_act_type = 2;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                     if (oldData.In_Branch_Number.ToString() == "0")
-                                    tempAudit.log_act_type = 1;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    tempAudit.log_act_type = 3;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 tempAudit.log_new_value = In_Branch_Number.ToString();
                                 tempAudit.log_user_id = auditUserId;
                                 tempAudit.log_rec_id = tempKey;
@@ -183,12 +183,12 @@ namespace AlnoVex
                                 tempAudit = new ClsAudit_logs();
                                 tempAudit.log_act_key = tempAudit_actions.act_key;
                                 if (df_In_Number.ToString() == "0")
-                                    tempAudit.log_act_type = 2;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                     if (oldData.In_Number.ToString() == "0")
-                                    tempAudit.log_act_type = 1;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    tempAudit.log_act_type = 3;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 tempAudit.log_new_value = In_Number.ToString();
                                 tempAudit.log_user_id = auditUserId;
                                 tempAudit.log_rec_id = tempKey;
@@ -212,12 +212,12 @@ namespace AlnoVex
                                 tempAudit = new ClsAudit_logs();
                                 tempAudit.log_act_key = tempAudit_actions.act_key;
                                 if (df_In_Serial.ToString() == "0")
-                                    tempAudit.log_act_type = 2;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                     if (oldData.In_Serial.ToString() == "0")
-                                    tempAudit.log_act_type = 1;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    tempAudit.log_act_type = 3;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 tempAudit.log_new_value = In_Serial.ToString();
                                 tempAudit.log_user_id = auditUserId;
                                 tempAudit.log_rec_id = tempKey;
@@ -241,12 +241,12 @@ namespace AlnoVex
                                 tempAudit = new ClsAudit_logs();
                                 tempAudit.log_act_key = tempAudit_actions.act_key;
                                 if (df_In_Customer.ToString() == "0")
-                                    tempAudit.log_act_type = 2;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                     if (oldData.In_Customer.ToString() == "0")
-                                    tempAudit.log_act_type = 1;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    tempAudit.log_act_type = 3;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 tempAudit.log_new_value = In_Customer.ToString();
                                 tempAudit.log_user_id = auditUserId;
                                 tempAudit.log_rec_id = tempKey;
@@ -270,12 +270,12 @@ namespace AlnoVex
                                 tempAudit = new ClsAudit_logs();
                                 tempAudit.log_act_key = tempAudit_actions.act_key;
                                 if (df_In_Date.ToString() == "1/1/0001 12:00:00 AM")
-                                    tempAudit.log_act_type = 2;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                     if (oldData.In_Date.ToString() == "1/1/0001 12:00:00 AM")
-                                    tempAudit.log_act_type = 1;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    tempAudit.log_act_type = 3;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 tempAudit.log_new_value = In_Date.ToString();
                                 tempAudit.log_user_id = auditUserId;
                                 tempAudit.log_rec_id = tempKey;
@@ -301,12 +301,12 @@ namespace AlnoVex
                                 tempAudit = new ClsAudit_logs();
                                 tempAudit.log_act_key = tempAudit_actions.act_key;
                                 if (string.IsNullOrEmpty(df_In_Description))
-                                    tempAudit.log_act_type = 2;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                     if (string.IsNullOrEmpty(oldData.In_Description))
-                                    tempAudit.log_act_type = 1;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    tempAudit.log_act_type = 3;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 tempAudit.log_new_value = In_Description;
                                 tempAudit.log_user_id = auditUserId;
                                 tempAudit.log_rec_id = tempKey;
@@ -330,12 +330,12 @@ namespace AlnoVex
                                 tempAudit = new ClsAudit_logs();
                                 tempAudit.log_act_key = tempAudit_actions.act_key;
                                 if (df_In_Status.ToString() == "0")
-                                    tempAudit.log_act_type = 2;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                     if (oldData.In_Status.ToString() == "0")
-                                    tempAudit.log_act_type = 1;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    tempAudit.log_act_type = 3;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 tempAudit.log_new_value = In_Status.ToString();
                                 tempAudit.log_user_id = auditUserId;
                                 tempAudit.log_rec_id = tempKey;
@@ -359,12 +359,12 @@ namespace AlnoVex
                                 tempAudit = new ClsAudit_logs();
                                 tempAudit.log_act_key = tempAudit_actions.act_key;
                                 if (df_In_Type.ToString() == "0")
-                                    tempAudit.log_act_type = 2;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                     if (oldData.In_Type.ToString() == "0")
-                                    tempAudit.log_act_type = 1;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    tempAudit.log_act_type = 3;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 tempAudit.log_new_value = In_Type.ToString();
                                 tempAudit.log_user_id = auditUserId;
                                 tempAudit.log_rec_id = tempKey;
@@ -456,12 +456,12 @@ namespace AlnoVex
                                 tempAudit = new ClsAudit_logs();
                                 tempAudit.log_act_key = tempAudit_actions.act_key;
                                 if (df_In_Invoice_ID.ToString() == "0")
-                                    tempAudit.log_act_type = 2;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                     if (oldData.In_Invoice_ID.ToString() == "0")
-                                    tempAudit.log_act_type = 1;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    tempAudit.log_act_type = 3;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 tempAudit.log_new_value = In_Invoice_ID.ToString();
                                 tempAudit.log_user_id = auditUserId;
                                 tempAudit.log_rec_id = tempKey;
@@ -485,12 +485,12 @@ namespace AlnoVex
                                 tempAudit = new ClsAudit_logs();
                                 tempAudit.log_act_key = tempAudit_actions.act_key;
                                 if (df_In_Branch_Number.ToString() == "0")
-                                    tempAudit.log_act_type = 2;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                     if (oldData.In_Branch_Number.ToString() == "0")
-                                    tempAudit.log_act_type = 1;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    tempAudit.log_act_type = 3;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 tempAudit.log_new_value = In_Branch_Number.ToString();
                                 tempAudit.log_user_id = auditUserId;
                                 tempAudit.log_rec_id = tempKey;
@@ -514,12 +514,12 @@ namespace AlnoVex
                                 tempAudit = new ClsAudit_logs();
                                 tempAudit.log_act_key = tempAudit_actions.act_key;
                                 if (df_In_Number.ToString() == "0")
-                                    tempAudit.log_act_type = 2;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                     if (oldData.In_Number.ToString() == "0")
-                                    tempAudit.log_act_type = 1;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    tempAudit.log_act_type = 3;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 tempAudit.log_new_value = In_Number.ToString();
                                 tempAudit.log_user_id = auditUserId;
                                 tempAudit.log_rec_id = tempKey;
@@ -543,12 +543,12 @@ namespace AlnoVex
                                 tempAudit = new ClsAudit_logs();
                                 tempAudit.log_act_key = tempAudit_actions.act_key;
                                 if (df_In_Serial.ToString() == "0")
-                                    tempAudit.log_act_type = 2;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                     if (oldData.In_Serial.ToString() == "0")
-                                    tempAudit.log_act_type = 1;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    tempAudit.log_act_type = 3;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 tempAudit.log_new_value = In_Serial.ToString();
                                 tempAudit.log_user_id = auditUserId;
                                 tempAudit.log_rec_id = tempKey;
@@ -572,12 +572,12 @@ namespace AlnoVex
                                 tempAudit = new ClsAudit_logs();
                                 tempAudit.log_act_key = tempAudit_actions.act_key;
                                 if (df_In_Customer.ToString() == "0")
-                                    tempAudit.log_act_type = 2;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                     if (oldData.In_Customer.ToString() == "0")
-                                    tempAudit.log_act_type = 1;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    tempAudit.log_act_type = 3;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 tempAudit.log_new_value = In_Customer.ToString();
                                 tempAudit.log_user_id = auditUserId;
                                 tempAudit.log_rec_id = tempKey;
@@ -601,12 +601,12 @@ namespace AlnoVex
                                 tempAudit = new ClsAudit_logs();
                                 tempAudit.log_act_key = tempAudit_actions.act_key;
                                 if (df_In_Date.ToString() == "1/1/0001 12:00:00 AM")
-                                    tempAudit.log_act_type = 2;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                     if (oldData.In_Date.ToString() == "1/1/0001 12:00:00 AM")
-                                    tempAudit.log_act_type = 1;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    tempAudit.log_act_type = 3;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 tempAudit.log_new_value = In_Date.ToString();
                                 tempAudit.log_user_id = auditUserId;
                                 tempAudit.log_rec_id = tempKey;
@@ -632,12 +632,12 @@ namespace AlnoVex
                                 tempAudit = new ClsAudit_logs();
                                 tempAudit.log_act_key = tempAudit_actions.act_key;
                                 if (string.IsNullOrEmpty(df_In_Description))
-                                    tempAudit.log_act_type = 2;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                     if (string.IsNullOrEmpty(oldData.In_Description))
-                                    tempAudit.log_act_type = 1;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    tempAudit.log_act_type = 3;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 tempAudit.log_new_value = In_Description;
                                 tempAudit.log_user_id = auditUserId;
                                 tempAudit.log_rec_id = tempKey;
@@ -661,12 +661,12 @@ namespace AlnoVex
                                 tempAudit = new ClsAudit_logs();
                                 tempAudit.log_act_key = tempAudit_actions.act_key;
                                 if (df_In_Status.ToString() == "0")
-                                    tempAudit.log_act_type = 2;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                     if (oldData.In_Status.ToString() == "0")
-                                    tempAudit.log_act_type = 1;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    tempAudit.log_act_type = 3;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 tempAudit.log_new_value = In_Status.ToString();
                                 tempAudit.log_user_id = auditUserId;
                                 tempAudit.log_rec_id = tempKey;
@@ -690,12 +690,12 @@ namespace AlnoVex
                                 tempAudit = new ClsAudit_logs();
                                 tempAudit.log_act_key = tempAudit_actions.act_key;
                                 if (df_In_Type.ToString() == "0")
-                                    tempAudit.log_act_type = 2;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                     if (oldData.In_Type.ToString() == "0")
-                                    tempAudit.log_act_type = 1;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                 else
-                                    tempAudit.log_act_type = 3;
+                                    tempAudit.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 tempAudit.log_new_value = In_Type.ToString();
                                 tempAudit.log_user_id = auditUserId;
                                 tempAudit.log_rec_id = tempKey;

@@ -784,7 +784,7 @@ public static partial class ClsValdaren_db1
 
 									log = new ClsAudit_logs();
 									log.log_act_key = action.act_key;
-									log.log_act_type = 1;
+									log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									log.log_new_value = In_Invoice_ID.ToString();
 									log.log_user_id = auditUserId;
 									log.log_time = DateTime.Now;
@@ -816,7 +816,7 @@ public static partial class ClsValdaren_db1
 
 									log = new ClsAudit_logs();
 									log.log_act_key = action.act_key;
-									log.log_act_type = 1;
+									log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									log.log_new_value = In_Branch_Number.ToString();
 									log.log_user_id = auditUserId;
 									log.log_time = DateTime.Now;
@@ -848,7 +848,7 @@ public static partial class ClsValdaren_db1
 
 									log = new ClsAudit_logs();
 									log.log_act_key = action.act_key;
-									log.log_act_type = 1;
+									log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									log.log_new_value = In_Number.ToString();
 									log.log_user_id = auditUserId;
 									log.log_time = DateTime.Now;
@@ -880,7 +880,7 @@ public static partial class ClsValdaren_db1
 
 									log = new ClsAudit_logs();
 									log.log_act_key = action.act_key;
-									log.log_act_type = 1;
+									log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									log.log_new_value = In_Serial.ToString();
 									log.log_user_id = auditUserId;
 									log.log_time = DateTime.Now;
@@ -912,7 +912,7 @@ public static partial class ClsValdaren_db1
 
 									log = new ClsAudit_logs();
 									log.log_act_key = action.act_key;
-									log.log_act_type = 1;
+									log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									log.log_new_value = In_Customer.ToString();
 									log.log_user_id = auditUserId;
 									log.log_time = DateTime.Now;
@@ -944,7 +944,7 @@ public static partial class ClsValdaren_db1
 
 									log = new ClsAudit_logs();
 									log.log_act_key = action.act_key;
-									log.log_act_type = 1;
+									log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									log.log_new_value = In_Date.ToString();
 									log.log_user_id = auditUserId;
 									log.log_time = DateTime.Now;
@@ -978,7 +978,7 @@ public static partial class ClsValdaren_db1
 
 									log = new ClsAudit_logs();
 									log.log_act_key = action.act_key;
-									log.log_act_type = 1;
+									log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									log.log_new_value = (In_Description ?? "").ToString();
 									log.log_user_id = auditUserId;
 									log.log_time = DateTime.Now;
@@ -1010,7 +1010,7 @@ public static partial class ClsValdaren_db1
 
 									log = new ClsAudit_logs();
 									log.log_act_key = action.act_key;
-									log.log_act_type = 1;
+									log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									log.log_new_value = In_Status.ToString();
 									log.log_user_id = auditUserId;
 									log.log_time = DateTime.Now;
@@ -1042,7 +1042,7 @@ public static partial class ClsValdaren_db1
 
 									log = new ClsAudit_logs();
 									log.log_act_key = action.act_key;
-									log.log_act_type = 1;
+									log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									log.log_new_value = In_Type.ToString();
 									log.log_user_id = auditUserId;
 									log.log_time = DateTime.Now;

@@ -490,7 +490,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_id.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -517,7 +517,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_type.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -546,7 +546,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_name ?? "";
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -573,7 +573,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_cost.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -600,7 +600,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_price.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -627,7 +627,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_dealer_price.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -654,7 +654,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_count.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -681,7 +681,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_supplier.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -708,7 +708,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_active.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -735,7 +735,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_image.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -762,7 +762,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_isGroup.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -789,7 +789,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_BarCode.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -818,7 +818,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_Description ?? "";
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -845,7 +845,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_ReorderPoint.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -872,7 +872,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_Discount.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;

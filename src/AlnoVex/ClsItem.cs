@@ -79,7 +79,7 @@ namespace AlnoVex
                                         // entry to table 'item' and this column, both here and in
                                         // every other column block.
                                         sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                                        sysLog.log_act_type = 1; //specify Add type in logs
+                                        sysLog.log_act_type = ClsAudit_actions.Action_Types.Insert; //specify Add type in logs
                                         sysLog.log_new_value = item_id.ToString(); //specify the new value
                                         sysLog.log_user_id = auditUserId; //specify the user id
                                         // The time recorded is when the command is built here, not
@@ -114,7 +114,7 @@ namespace AlnoVex
                                         sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
                                         // The action type marks this entry as part of a save, as
                                         // opposed to the delete logs built in Delete.
-                                        sysLog.log_act_type = 1; //specify Add type in logs
+                                        sysLog.log_act_type = ClsAudit_actions.Action_Types.Insert; //specify Add type in logs
                                         sysLog.log_new_value = item_type.ToString(); //specify the new value
                                         sysLog.log_user_id = auditUserId; //specify the user id
                                         sysLog.log_time = DateTime.Now; //specify the date and time
@@ -141,7 +141,7 @@ namespace AlnoVex
                                         sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_name'", out sysAct);
                                         sysLog = new ClsAudit_logs();
                                         sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                                        sysLog.log_act_type = 1; //specify Add type in logs
+                                        sysLog.log_act_type = ClsAudit_actions.Action_Types.Insert; //specify Add type in logs
                                         sysLog.log_new_value = item_name ?? ""; //specify the new value
                                         sysLog.log_user_id = auditUserId; //specify the user id
                                         sysLog.log_time = DateTime.Now; //specify the date and time
@@ -167,7 +167,7 @@ namespace AlnoVex
                                         sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_cost'", out sysAct);
                                         sysLog = new ClsAudit_logs();
                                         sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                                        sysLog.log_act_type = 1; //specify Add type in logs
+                                        sysLog.log_act_type = ClsAudit_actions.Action_Types.Insert; //specify Add type in logs
                                         sysLog.log_new_value = item_cost.ToString(); //specify the new value
                                         sysLog.log_user_id = auditUserId; //specify the user id
                                         sysLog.log_time = DateTime.Now; //specify the date and time
@@ -193,7 +193,7 @@ namespace AlnoVex
                                         sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_price'", out sysAct);
                                         sysLog = new ClsAudit_logs();
                                         sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                                        sysLog.log_act_type = 1; //specify Add type in logs
+                                        sysLog.log_act_type = ClsAudit_actions.Action_Types.Insert; //specify Add type in logs
                                         sysLog.log_new_value = item_price.ToString(); //specify the new value
                                         sysLog.log_user_id = auditUserId; //specify the user id
                                         sysLog.log_time = DateTime.Now; //specify the date and time
@@ -219,7 +219,7 @@ namespace AlnoVex
                                         sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_dealer_price'", out sysAct);
                                         sysLog = new ClsAudit_logs();
                                         sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                                        sysLog.log_act_type = 1; //specify Add type in logs
+                                        sysLog.log_act_type = ClsAudit_actions.Action_Types.Insert; //specify Add type in logs
                                         sysLog.log_new_value = item_dealer_price.ToString(); //specify the new value
                                         sysLog.log_user_id = auditUserId; //specify the user id
                                         sysLog.log_time = DateTime.Now; //specify the date and time
@@ -245,7 +245,7 @@ namespace AlnoVex
                                         sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_count'", out sysAct);
                                         sysLog = new ClsAudit_logs();
                                         sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                                        sysLog.log_act_type = 1; //specify Add type in logs
+                                        sysLog.log_act_type = ClsAudit_actions.Action_Types.Insert; //specify Add type in logs
                                         sysLog.log_new_value = item_count.ToString(); //specify the new value
                                         sysLog.log_user_id = auditUserId; //specify the user id
                                         sysLog.log_time = DateTime.Now; //specify the date and time
@@ -271,7 +271,7 @@ namespace AlnoVex
                                         sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_supplier'", out sysAct);
                                         sysLog = new ClsAudit_logs();
                                         sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                                        sysLog.log_act_type = 1; //specify Add type in logs
+                                        sysLog.log_act_type = ClsAudit_actions.Action_Types.Insert; //specify Add type in logs
                                         sysLog.log_new_value = item_supplier.ToString(); //specify the new value
                                         sysLog.log_user_id = auditUserId; //specify the user id
                                         sysLog.log_time = DateTime.Now; //specify the date and time
@@ -297,7 +297,7 @@ namespace AlnoVex
                                         sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_active'", out sysAct);
                                         sysLog = new ClsAudit_logs();
                                         sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                                        sysLog.log_act_type = 1; //specify Add type in logs
+                                        sysLog.log_act_type = ClsAudit_actions.Action_Types.Insert; //specify Add type in logs
                                         sysLog.log_new_value = item_active.ToString(); //specify the new value
                                         sysLog.log_user_id = auditUserId; //specify the user id
                                         sysLog.log_time = DateTime.Now; //specify the date and time
@@ -323,7 +323,7 @@ namespace AlnoVex
                                         sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_image'", out sysAct);
                                         sysLog = new ClsAudit_logs();
                                         sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                                        sysLog.log_act_type = 1; //specify Add type in logs
+                                        sysLog.log_act_type = ClsAudit_actions.Action_Types.Insert; //specify Add type in logs
                                         sysLog.log_new_value = item_image.ToString(); //specify the new value
                                         sysLog.log_user_id = auditUserId; //specify the user id
                                         sysLog.log_time = DateTime.Now; //specify the date and time
@@ -349,7 +349,7 @@ namespace AlnoVex
                                         sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_isGroup'", out sysAct);
                                         sysLog = new ClsAudit_logs();
                                         sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                                        sysLog.log_act_type = 1; //specify Add type in logs
+                                        sysLog.log_act_type = ClsAudit_actions.Action_Types.Insert; //specify Add type in logs
                                         sysLog.log_new_value = item_isGroup.ToString(); //specify the new value
                                         sysLog.log_user_id = auditUserId; //specify the user id
                                         sysLog.log_time = DateTime.Now; //specify the date and time
@@ -375,7 +375,7 @@ namespace AlnoVex
                                         sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_BarCode'", out sysAct);
                                         sysLog = new ClsAudit_logs();
                                         sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                                        sysLog.log_act_type = 1; //specify Add type in logs
+                                        sysLog.log_act_type = ClsAudit_actions.Action_Types.Insert; //specify Add type in logs
                                         sysLog.log_new_value = item_BarCode.ToString(); //specify the new value
                                         sysLog.log_user_id = auditUserId; //specify the user id
                                         sysLog.log_time = DateTime.Now; //specify the date and time
@@ -402,7 +402,7 @@ namespace AlnoVex
                                         sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_Description'", out sysAct);
                                         sysLog = new ClsAudit_logs();
                                         sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                                        sysLog.log_act_type = 1; //specify Add type in logs
+                                        sysLog.log_act_type = ClsAudit_actions.Action_Types.Insert; //specify Add type in logs
                                         sysLog.log_new_value = item_Description ?? ""; //specify the new value
                                         sysLog.log_user_id = auditUserId; //specify the user id
                                         sysLog.log_time = DateTime.Now; //specify the date and time
@@ -428,7 +428,7 @@ namespace AlnoVex
                                         sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_ReorderPoint'", out sysAct);
                                         sysLog = new ClsAudit_logs();
                                         sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                                        sysLog.log_act_type = 1; //specify Add type in logs
+                                        sysLog.log_act_type = ClsAudit_actions.Action_Types.Insert; //specify Add type in logs
                                         sysLog.log_new_value = item_ReorderPoint.ToString(); //specify the new value
                                         sysLog.log_user_id = auditUserId; //specify the user id
                                         sysLog.log_time = DateTime.Now; //specify the date and time
@@ -454,7 +454,7 @@ namespace AlnoVex
                                         sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_Discount'", out sysAct);
                                         sysLog = new ClsAudit_logs();
                                         sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                                        sysLog.log_act_type = 1; //specify Add type in logs
+                                        sysLog.log_act_type = ClsAudit_actions.Action_Types.Insert; //specify Add type in logs
                                         sysLog.log_new_value = item_Discount.ToString(); //specify the new value
                                         sysLog.log_user_id = auditUserId; //specify the user id
                                         sysLog.log_time = DateTime.Now; //specify the date and time
@@ -576,7 +576,7 @@ namespace AlnoVex
                             sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
                             // The action type marks this entry as part of a delete. The save path
                             // uses a different type for its entries.
-                            sysLog.log_act_type = 2; //specify change type in logs
+                            sysLog.log_act_type = ClsAudit_actions.Action_Types.Delete; //specify change type in logs
                             sysLog.log_user_id = auditUserId; //specify the user id
                             // The value is left empty, so a delete log records that the column
                             // went away but not what it held.
@@ -599,7 +599,7 @@ namespace AlnoVex
                             sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_type'", out sysAct);
                             sysLog = new ClsAudit_logs();
                             sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                            sysLog.log_act_type = 2; //specify change type in logs
+                            sysLog.log_act_type = ClsAudit_actions.Action_Types.Delete; //specify change type in logs
                             sysLog.log_user_id = auditUserId; //specify the user id
                             sysLog.log_new_value = "";  //specify the last row value
                             sysLog.log_time = DateTime.Now; //specify the date and time
@@ -618,7 +618,7 @@ namespace AlnoVex
                             sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_name'", out sysAct);
                             sysLog = new ClsAudit_logs();
                             sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                            sysLog.log_act_type = 2; //specify change type in logs
+                            sysLog.log_act_type = ClsAudit_actions.Action_Types.Delete; //specify change type in logs
                             sysLog.log_user_id = auditUserId; //specify the user id
                             sysLog.log_new_value = "";  //specify the last row value
                             sysLog.log_time = DateTime.Now; //specify the date and time
@@ -637,7 +637,7 @@ namespace AlnoVex
                             sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_cost'", out sysAct);
                             sysLog = new ClsAudit_logs();
                             sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                            sysLog.log_act_type = 2; //specify change type in logs
+                            sysLog.log_act_type = ClsAudit_actions.Action_Types.Delete; //specify change type in logs
                             sysLog.log_user_id = auditUserId; //specify the user id
                             sysLog.log_new_value = "";  //specify the last row value
                             sysLog.log_time = DateTime.Now; //specify the date and time
@@ -656,7 +656,7 @@ namespace AlnoVex
                             sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_price'", out sysAct);
                             sysLog = new ClsAudit_logs();
                             sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                            sysLog.log_act_type = 2; //specify change type in logs
+                            sysLog.log_act_type = ClsAudit_actions.Action_Types.Delete; //specify change type in logs
                             sysLog.log_user_id = auditUserId; //specify the user id
                             sysLog.log_new_value = "";  //specify the last row value
                             sysLog.log_time = DateTime.Now; //specify the date and time
@@ -675,7 +675,7 @@ namespace AlnoVex
                             sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_dealer_price'", out sysAct);
                             sysLog = new ClsAudit_logs();
                             sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                            sysLog.log_act_type = 2; //specify change type in logs
+                            sysLog.log_act_type = ClsAudit_actions.Action_Types.Delete; //specify change type in logs
                             sysLog.log_user_id = auditUserId; //specify the user id
                             sysLog.log_new_value = "";  //specify the last row value
                             sysLog.log_time = DateTime.Now; //specify the date and time
@@ -694,7 +694,7 @@ namespace AlnoVex
                             sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_count'", out sysAct);
                             sysLog = new ClsAudit_logs();
                             sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                            sysLog.log_act_type = 2; //specify change type in logs
+                            sysLog.log_act_type = ClsAudit_actions.Action_Types.Delete; //specify change type in logs
                             sysLog.log_user_id = auditUserId; //specify the user id
                             sysLog.log_new_value = "";  //specify the last row value
                             sysLog.log_time = DateTime.Now; //specify the date and time
@@ -713,7 +713,7 @@ namespace AlnoVex
                             sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_supplier'", out sysAct);
                             sysLog = new ClsAudit_logs();
                             sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                            sysLog.log_act_type = 2; //specify change type in logs
+                            sysLog.log_act_type = ClsAudit_actions.Action_Types.Delete; //specify change type in logs
                             sysLog.log_user_id = auditUserId; //specify the user id
                             sysLog.log_new_value = "";  //specify the last row value
                             sysLog.log_time = DateTime.Now; //specify the date and time
@@ -732,7 +732,7 @@ namespace AlnoVex
                             sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_active'", out sysAct);
                             sysLog = new ClsAudit_logs();
                             sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                            sysLog.log_act_type = 2; //specify change type in logs
+                            sysLog.log_act_type = ClsAudit_actions.Action_Types.Delete; //specify change type in logs
                             sysLog.log_user_id = auditUserId; //specify the user id
                             sysLog.log_new_value = "";  //specify the last row value
                             sysLog.log_time = DateTime.Now; //specify the date and time
@@ -751,7 +751,7 @@ namespace AlnoVex
                             sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_image'", out sysAct);
                             sysLog = new ClsAudit_logs();
                             sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                            sysLog.log_act_type = 2; //specify change type in logs
+                            sysLog.log_act_type = ClsAudit_actions.Action_Types.Delete; //specify change type in logs
                             sysLog.log_user_id = auditUserId; //specify the user id
                             sysLog.log_new_value = "";  //specify the last row value
                             sysLog.log_time = DateTime.Now; //specify the date and time
@@ -770,7 +770,7 @@ namespace AlnoVex
                             sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_isGroup'", out sysAct);
                             sysLog = new ClsAudit_logs();
                             sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                            sysLog.log_act_type = 2; //specify change type in logs
+                            sysLog.log_act_type = ClsAudit_actions.Action_Types.Delete; //specify change type in logs
                             sysLog.log_user_id = auditUserId; //specify the user id
                             sysLog.log_new_value = "";  //specify the last row value
                             sysLog.log_time = DateTime.Now; //specify the date and time
@@ -789,7 +789,7 @@ namespace AlnoVex
                             sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_BarCode'", out sysAct);
                             sysLog = new ClsAudit_logs();
                             sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                            sysLog.log_act_type = 2; //specify change type in logs
+                            sysLog.log_act_type = ClsAudit_actions.Action_Types.Delete; //specify change type in logs
                             sysLog.log_user_id = auditUserId; //specify the user id
                             sysLog.log_new_value = "";  //specify the last row value
                             sysLog.log_time = DateTime.Now; //specify the date and time
@@ -808,7 +808,7 @@ namespace AlnoVex
                             sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_Description'", out sysAct);
                             sysLog = new ClsAudit_logs();
                             sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                            sysLog.log_act_type = 2; //specify change type in logs
+                            sysLog.log_act_type = ClsAudit_actions.Action_Types.Delete; //specify change type in logs
                             sysLog.log_user_id = auditUserId; //specify the user id
                             sysLog.log_new_value = "";  //specify the last row value
                             sysLog.log_time = DateTime.Now; //specify the date and time
@@ -827,7 +827,7 @@ namespace AlnoVex
                             sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_ReorderPoint'", out sysAct);
                             sysLog = new ClsAudit_logs();
                             sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                            sysLog.log_act_type = 2; //specify change type in logs
+                            sysLog.log_act_type = ClsAudit_actions.Action_Types.Delete; //specify change type in logs
                             sysLog.log_user_id = auditUserId; //specify the user id
                             sysLog.log_new_value = "";  //specify the last row value
                             sysLog.log_time = DateTime.Now; //specify the date and time
@@ -846,7 +846,7 @@ namespace AlnoVex
                             sysAct.GetRecord(@"act_table_name='item' AND act_column_name='item_Discount'", out sysAct);
                             sysLog = new ClsAudit_logs();
                             sysLog.log_act_key = sysAct.act_key; //specify action id in logs with primary key
-                            sysLog.log_act_type = 2; //specify change type in logs
+                            sysLog.log_act_type = ClsAudit_actions.Action_Types.Delete; //specify change type in logs
                             sysLog.log_user_id = auditUserId; //specify the user id
                             sysLog.log_new_value = "";  //specify the last row value
                             sysLog.log_time = DateTime.Now; //specify the date and time

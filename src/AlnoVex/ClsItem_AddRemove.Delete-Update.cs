@@ -158,7 +158,7 @@ namespace AlnoVex
 
                             audit_log_rcd = new ClsValdaren_db1.ClsAudit_logs();
                             audit_log_rcd.log_act_key = audit_action_rcd.act_key;
-                            audit_log_rcd.log_act_type = 2;
+                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_log_rcd.log_new_value = "";
                             audit_log_rcd.log_time = DateTime.Now;
@@ -177,7 +177,7 @@ namespace AlnoVex
 
                             audit_log_rcd = new ClsValdaren_db1.ClsAudit_logs();
                             audit_log_rcd.log_act_key = audit_action_rcd.act_key;
-                            audit_log_rcd.log_act_type = 2;
+                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_log_rcd.log_new_value = "";
                             audit_log_rcd.log_time = DateTime.Now;
@@ -196,7 +196,7 @@ namespace AlnoVex
 
                             audit_log_rcd = new ClsValdaren_db1.ClsAudit_logs();
                             audit_log_rcd.log_act_key = audit_action_rcd.act_key;
-                            audit_log_rcd.log_act_type = 2;
+                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_log_rcd.log_new_value = "";
                             audit_log_rcd.log_time = DateTime.Now;
@@ -215,7 +215,7 @@ namespace AlnoVex
 
                             audit_log_rcd = new ClsValdaren_db1.ClsAudit_logs();
                             audit_log_rcd.log_act_key = audit_action_rcd.act_key;
-                            audit_log_rcd.log_act_type = 2;
+                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_log_rcd.log_new_value = "";
                             audit_log_rcd.log_time = DateTime.Now;
@@ -234,7 +234,7 @@ namespace AlnoVex
 
                             audit_log_rcd = new ClsValdaren_db1.ClsAudit_logs();
                             audit_log_rcd.log_act_key = audit_action_rcd.act_key;
-                            audit_log_rcd.log_act_type = 2;
+                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_log_rcd.log_new_value = "";
                             audit_log_rcd.log_time = DateTime.Now;
@@ -253,7 +253,7 @@ namespace AlnoVex
 
                             audit_log_rcd = new ClsValdaren_db1.ClsAudit_logs();
                             audit_log_rcd.log_act_key = audit_action_rcd.act_key;
-                            audit_log_rcd.log_act_type = 2;
+                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_log_rcd.log_new_value = "";
                             audit_log_rcd.log_time = DateTime.Now;
@@ -272,7 +272,7 @@ namespace AlnoVex
 
                             audit_log_rcd = new ClsValdaren_db1.ClsAudit_logs();
                             audit_log_rcd.log_act_key = audit_action_rcd.act_key;
-                            audit_log_rcd.log_act_type = 2;
+                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_log_rcd.log_new_value = "";
                             audit_log_rcd.log_time = DateTime.Now;
@@ -291,7 +291,7 @@ namespace AlnoVex
 
                             audit_log_rcd = new ClsValdaren_db1.ClsAudit_logs();
                             audit_log_rcd.log_act_key = audit_action_rcd.act_key;
-                            audit_log_rcd.log_act_type = 2;
+                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                             audit_log_rcd.log_new_value = "";
                             audit_log_rcd.log_time = DateTime.Now;
@@ -389,12 +389,12 @@ namespace AlnoVex
                                     // 1; old 5 and new 8 gives 3; new 0 gives 2 whatever the old
                                     // value was.
                                     if (this.df_iar_id.ToString() == "0")
-                                        audit_log_rcd.log_act_type = 2;
+                                        audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (this.oldData.iar_id.ToString() == "0")
-                                            audit_log_rcd.log_act_type = 1;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log_rcd.log_act_type = 3;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log_rcd.log_new_value = this.iar_id.ToString();
                                     audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                                     audit_log_rcd.log_rec_id = rec_id;
@@ -424,12 +424,12 @@ namespace AlnoVex
                                     // never set counts as a real value and gets type 3 instead of
                                     // 1 or 2.
                                     if (this.df_iar_date.ToString() == "1/1/0001 12:00:00 AM")
-                                        audit_log_rcd.log_act_type = 2;
+                                        audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (this.oldData.iar_date.ToString() == "1/1/0001 12:00:00 AM")
-                                            audit_log_rcd.log_act_type = 1;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log_rcd.log_act_type = 3;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log_rcd.log_new_value = this.iar_date.ToString();
                                     audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                                     audit_log_rcd.log_rec_id = rec_id;
@@ -454,12 +454,12 @@ namespace AlnoVex
                                     audit_log_rcd = new ClsValdaren_db1.ClsAudit_logs();
                                     audit_log_rcd.log_act_key = audit_action_rcd.act_key;
                                     if (this.df_iar_amount.ToString() == "0")
-                                        audit_log_rcd.log_act_type = 2;
+                                        audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (this.oldData.iar_amount.ToString() == "0")
-                                            audit_log_rcd.log_act_type = 1;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log_rcd.log_act_type = 3;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log_rcd.log_new_value = this.iar_amount.ToString();
                                     audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                                     audit_log_rcd.log_rec_id = rec_id;
@@ -484,12 +484,12 @@ namespace AlnoVex
                                     audit_log_rcd = new ClsValdaren_db1.ClsAudit_logs();
                                     audit_log_rcd.log_act_key = audit_action_rcd.act_key;
                                     if (this.df_iar_cost.ToString() == "0")
-                                        audit_log_rcd.log_act_type = 2;
+                                        audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (this.oldData.iar_cost.ToString() == "0")
-                                            audit_log_rcd.log_act_type = 1;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log_rcd.log_act_type = 3;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log_rcd.log_new_value = this.iar_cost.ToString();
                                     audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                                     audit_log_rcd.log_rec_id = rec_id;
@@ -514,12 +514,12 @@ namespace AlnoVex
                                     audit_log_rcd = new ClsValdaren_db1.ClsAudit_logs();
                                     audit_log_rcd.log_act_key = audit_action_rcd.act_key;
                                     if (this.df_iar_emp.ToString() == "0")
-                                        audit_log_rcd.log_act_type = 2;
+                                        audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (this.oldData.iar_emp.ToString() == "0")
-                                            audit_log_rcd.log_act_type = 1;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log_rcd.log_act_type = 3;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log_rcd.log_new_value = this.iar_emp.ToString();
                                     audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                                     audit_log_rcd.log_rec_id = rec_id;
@@ -544,12 +544,12 @@ namespace AlnoVex
                                     audit_log_rcd = new ClsValdaren_db1.ClsAudit_logs();
                                     audit_log_rcd.log_act_key = audit_action_rcd.act_key;
                                     if (this.df_iar_branch.ToString() == "0")
-                                        audit_log_rcd.log_act_type = 2;
+                                        audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (this.oldData.iar_branch.ToString() == "0")
-                                            audit_log_rcd.log_act_type = 1;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log_rcd.log_act_type = 3;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log_rcd.log_new_value = this.iar_branch.ToString();
                                     audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                                     audit_log_rcd.log_rec_id = rec_id;
@@ -574,12 +574,12 @@ namespace AlnoVex
                                     audit_log_rcd = new ClsValdaren_db1.ClsAudit_logs();
                                     audit_log_rcd.log_act_key = audit_action_rcd.act_key;
                                     if (this.df_iar_adjustOnly.ToString() == "0")
-                                        audit_log_rcd.log_act_type = 2;
+                                        audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (this.oldData.iar_adjustOnly.ToString() == "0")
-                                            audit_log_rcd.log_act_type = 1;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log_rcd.log_act_type = 3;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log_rcd.log_new_value = this.iar_adjustOnly.ToString();
                                     audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                                     audit_log_rcd.log_rec_id = rec_id;
@@ -611,12 +611,12 @@ namespace AlnoVex
                                     // The empty test is done on the text form, so a note of "" is
                                     // treated like a missing value for the act type.
                                     if ((this.df_iar_note ?? "") == "")
-                                        audit_log_rcd.log_act_type = 2;
+                                        audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if ((this.oldData.iar_note ?? "") == "")
-                                            audit_log_rcd.log_act_type = 1;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log_rcd.log_act_type = 3;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log_rcd.log_new_value = this.iar_note ?? "";
                                     audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                                     audit_log_rcd.log_rec_id = rec_id;
@@ -751,12 +751,12 @@ namespace AlnoVex
                                     // zero or empty, 1 for an old value of zero or empty, 3
                                     // otherwise.
                                     if (this.df_iar_id.ToString() == "0")
-                                        audit_log_rcd.log_act_type = 2;
+                                        audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (this.oldData.iar_id.ToString() == "0")
-                                            audit_log_rcd.log_act_type = 1;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log_rcd.log_act_type = 3;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log_rcd.log_new_value = this.iar_id.ToString();
                                     audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                                     audit_log_rcd.log_rec_id = rec_id;
@@ -783,12 +783,12 @@ namespace AlnoVex
                                     // This compares formatted text, so the rule depends on the
                                     // current culture, as in Update().
                                     if (this.df_iar_date.ToString() == "1/1/0001 12:00:00 AM")
-                                        audit_log_rcd.log_act_type = 2;
+                                        audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (this.oldData.iar_date.ToString() == "1/1/0001 12:00:00 AM")
-                                            audit_log_rcd.log_act_type = 1;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log_rcd.log_act_type = 3;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log_rcd.log_new_value = this.iar_date.ToString();
                                     audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                                     audit_log_rcd.log_rec_id = rec_id;
@@ -813,12 +813,12 @@ namespace AlnoVex
                                     audit_log_rcd = new ClsValdaren_db1.ClsAudit_logs();
                                     audit_log_rcd.log_act_key = audit_action_rcd.act_key;
                                     if (this.df_iar_amount.ToString() == "0")
-                                        audit_log_rcd.log_act_type = 2;
+                                        audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (this.oldData.iar_amount.ToString() == "0")
-                                            audit_log_rcd.log_act_type = 1;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log_rcd.log_act_type = 3;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log_rcd.log_new_value = this.iar_amount.ToString();
                                     audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                                     audit_log_rcd.log_rec_id = rec_id;
@@ -843,12 +843,12 @@ namespace AlnoVex
                                     audit_log_rcd = new ClsValdaren_db1.ClsAudit_logs();
                                     audit_log_rcd.log_act_key = audit_action_rcd.act_key;
                                     if (this.df_iar_cost.ToString() == "0")
-                                        audit_log_rcd.log_act_type = 2;
+                                        audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (this.oldData.iar_cost.ToString() == "0")
-                                            audit_log_rcd.log_act_type = 1;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log_rcd.log_act_type = 3;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log_rcd.log_new_value = this.iar_cost.ToString();
                                     audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                                     audit_log_rcd.log_rec_id = rec_id;
@@ -873,12 +873,12 @@ namespace AlnoVex
                                     audit_log_rcd = new ClsValdaren_db1.ClsAudit_logs();
                                     audit_log_rcd.log_act_key = audit_action_rcd.act_key;
                                     if (this.df_iar_emp.ToString() == "0")
-                                        audit_log_rcd.log_act_type = 2;
+                                        audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (this.oldData.iar_emp.ToString() == "0")
-                                            audit_log_rcd.log_act_type = 1;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log_rcd.log_act_type = 3;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log_rcd.log_new_value = this.iar_emp.ToString();
                                     audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                                     audit_log_rcd.log_rec_id = rec_id;
@@ -903,12 +903,12 @@ namespace AlnoVex
                                     audit_log_rcd = new ClsValdaren_db1.ClsAudit_logs();
                                     audit_log_rcd.log_act_key = audit_action_rcd.act_key;
                                     if (this.df_iar_branch.ToString() == "0")
-                                        audit_log_rcd.log_act_type = 2;
+                                        audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (this.oldData.iar_branch.ToString() == "0")
-                                            audit_log_rcd.log_act_type = 1;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log_rcd.log_act_type = 3;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log_rcd.log_new_value = this.iar_branch.ToString();
                                     audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                                     audit_log_rcd.log_rec_id = rec_id;
@@ -933,12 +933,12 @@ namespace AlnoVex
                                     audit_log_rcd = new ClsValdaren_db1.ClsAudit_logs();
                                     audit_log_rcd.log_act_key = audit_action_rcd.act_key;
                                     if (this.df_iar_adjustOnly.ToString() == "0")
-                                        audit_log_rcd.log_act_type = 2;
+                                        audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (this.oldData.iar_adjustOnly.ToString() == "0")
-                                            audit_log_rcd.log_act_type = 1;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log_rcd.log_act_type = 3;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log_rcd.log_new_value = this.iar_adjustOnly.ToString();
                                     audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                                     audit_log_rcd.log_rec_id = rec_id;
@@ -968,12 +968,12 @@ namespace AlnoVex
                                     audit_log_rcd = new ClsValdaren_db1.ClsAudit_logs();
                                     audit_log_rcd.log_act_key = audit_action_rcd.act_key;
                                     if ((this.df_iar_note ?? "") == "")
-                                        audit_log_rcd.log_act_type = 2;
+                                        audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if ((this.oldData.iar_note ?? "") == "")
-                                            audit_log_rcd.log_act_type = 1;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_log_rcd.log_act_type = 3;
+                                            audit_log_rcd.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log_rcd.log_new_value = this.iar_note ?? "";
                                     audit_log_rcd.log_user_id = ClsValdaren_db1.auditUserId;
                                     audit_log_rcd.log_rec_id = rec_id;

@@ -694,7 +694,7 @@ namespace AlnoVex
                                         audit_action.GetRecord("act_table_name='Item_attribute_values' AND act_column_name='iav_item_id'", out audit_action);
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = (byte)1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = iav_item_id.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -720,7 +720,7 @@ namespace AlnoVex
                                         audit_action.GetRecord("act_table_name='Item_attribute_values' AND act_column_name='iav_av_id'", out audit_action);
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = (byte)1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = iav_av_id.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;

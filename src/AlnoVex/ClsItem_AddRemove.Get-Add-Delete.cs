@@ -78,7 +78,7 @@ namespace AlnoVex
                                         ac_actions.GetRecord("act_table_name='item_AddRemove' AND act_column_name='iar_id'", out ac_actions);
                                         userRec = new ClsAudit_logs();
                                         userRec.log_act_key = ac_actions.act_key;
-                                        userRec.log_act_type = 1;
+                                        userRec.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         userRec.log_new_value = iar_id.ToString();
                                         userRec.log_user_id = ClsValdaren_db1.auditUserId;
                                         userRec.log_time = DateTime.Now;
@@ -99,7 +99,7 @@ namespace AlnoVex
                                         ac_actions.GetRecord("act_table_name='item_AddRemove' AND act_column_name='iar_date'", out ac_actions);
                                         userRec = new ClsAudit_logs();
                                         userRec.log_act_key = ac_actions.act_key;
-                                        userRec.log_act_type = 1;
+                                        userRec.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         userRec.log_new_value = iar_date.ToString();
                                         userRec.log_user_id = ClsValdaren_db1.auditUserId;
                                         userRec.log_time = DateTime.Now;
@@ -120,7 +120,7 @@ namespace AlnoVex
                                         ac_actions.GetRecord("act_table_name='item_AddRemove' AND act_column_name='iar_amount'", out ac_actions);
                                         userRec = new ClsAudit_logs();
                                         userRec.log_act_key = ac_actions.act_key;
-                                        userRec.log_act_type = 1;
+                                        userRec.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         userRec.log_new_value = iar_amount.ToString();
                                         userRec.log_user_id = ClsValdaren_db1.auditUserId;
                                         userRec.log_time = DateTime.Now;
@@ -141,7 +141,7 @@ namespace AlnoVex
                                         ac_actions.GetRecord("act_table_name='item_AddRemove' AND act_column_name='iar_cost'", out ac_actions);
                                         userRec = new ClsAudit_logs();
                                         userRec.log_act_key = ac_actions.act_key;
-                                        userRec.log_act_type = 1;
+                                        userRec.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         userRec.log_new_value = iar_cost.ToString();
                                         userRec.log_user_id = ClsValdaren_db1.auditUserId;
                                         userRec.log_time = DateTime.Now;
@@ -162,7 +162,7 @@ namespace AlnoVex
                                         ac_actions.GetRecord("act_table_name='item_AddRemove' AND act_column_name='iar_emp'", out ac_actions);
                                         userRec = new ClsAudit_logs();
                                         userRec.log_act_key = ac_actions.act_key;
-                                        userRec.log_act_type = 1;
+                                        userRec.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         userRec.log_new_value = iar_emp.ToString();
                                         userRec.log_user_id = ClsValdaren_db1.auditUserId;
                                         userRec.log_time = DateTime.Now;
@@ -183,7 +183,7 @@ namespace AlnoVex
                                         ac_actions.GetRecord("act_table_name='item_AddRemove' AND act_column_name='iar_branch'", out ac_actions);
                                         userRec = new ClsAudit_logs();
                                         userRec.log_act_key = ac_actions.act_key;
-                                        userRec.log_act_type = 1;
+                                        userRec.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         userRec.log_new_value = iar_branch.ToString();
                                         userRec.log_user_id = ClsValdaren_db1.auditUserId;
                                         userRec.log_time = DateTime.Now;
@@ -204,7 +204,7 @@ namespace AlnoVex
                                         ac_actions.GetRecord("act_table_name='item_AddRemove' AND act_column_name='iar_adjustOnly'", out ac_actions);
                                         userRec = new ClsAudit_logs();
                                         userRec.log_act_key = ac_actions.act_key;
-                                        userRec.log_act_type = 1;
+                                        userRec.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         userRec.log_new_value = iar_adjustOnly.ToString();
                                         userRec.log_user_id = ClsValdaren_db1.auditUserId;
                                         userRec.log_time = DateTime.Now;
@@ -226,7 +226,7 @@ namespace AlnoVex
                                         ac_actions.GetRecord("act_table_name='item_AddRemove' AND act_column_name='iar_note'", out ac_actions);
                                         userRec = new ClsAudit_logs();
                                         userRec.log_act_key = ac_actions.act_key;
-                                        userRec.log_act_type = 1;
+                                        userRec.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         userRec.log_new_value = (iar_note ?? "").ToString();
                                         userRec.log_user_id = ClsValdaren_db1.auditUserId;
                                         userRec.log_time = DateTime.Now;
@@ -319,7 +319,7 @@ namespace AlnoVex
                                         ac_actions.GetRecord("act_table_name='item_AddRemove' AND act_column_name='iar_id'", out ac_actions);
                                         userRec = new ClsAudit_logs();
                                         userRec.log_act_key = ac_actions.act_key;
-                                        userRec.log_act_type = 1;
+                                        userRec.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         userRec.log_new_value = iar_id.ToString();
                                         userRec.log_user_id = ClsValdaren_db1.auditUserId;
                                         userRec.log_time = DateTime.Now;
@@ -340,7 +340,7 @@ namespace AlnoVex
                                         ac_actions.GetRecord("act_table_name='item_AddRemove' AND act_column_name='iar_date'", out ac_actions);
                                         userRec = new ClsAudit_logs();
                                         userRec.log_act_key = ac_actions.act_key;
-                                        userRec.log_act_type = 1;
+                                        userRec.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         userRec.log_new_value = iar_date.ToString();
                                         userRec.log_user_id = ClsValdaren_db1.auditUserId;
                                         userRec.log_time = DateTime.Now;
@@ -361,7 +361,7 @@ namespace AlnoVex
                                         ac_actions.GetRecord("act_table_name='item_AddRemove' AND act_column_name='iar_amount'", out ac_actions);
                                         userRec = new ClsAudit_logs();
                                         userRec.log_act_key = ac_actions.act_key;
-                                        userRec.log_act_type = 1;
+                                        userRec.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         userRec.log_new_value = iar_amount.ToString();
                                         userRec.log_user_id = ClsValdaren_db1.auditUserId;
                                         userRec.log_time = DateTime.Now;
@@ -382,7 +382,7 @@ namespace AlnoVex
                                         ac_actions.GetRecord("act_table_name='item_AddRemove' AND act_column_name='iar_cost'", out ac_actions);
                                         userRec = new ClsAudit_logs();
                                         userRec.log_act_key = ac_actions.act_key;
-                                        userRec.log_act_type = 1;
+                                        userRec.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         userRec.log_new_value = iar_cost.ToString();
                                         userRec.log_user_id = ClsValdaren_db1.auditUserId;
                                         userRec.log_time = DateTime.Now;
@@ -403,7 +403,7 @@ namespace AlnoVex
                                         ac_actions.GetRecord("act_table_name='item_AddRemove' AND act_column_name='iar_emp'", out ac_actions);
                                         userRec = new ClsAudit_logs();
                                         userRec.log_act_key = ac_actions.act_key;
-                                        userRec.log_act_type = 1;
+                                        userRec.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         userRec.log_new_value = iar_emp.ToString();
                                         userRec.log_user_id = ClsValdaren_db1.auditUserId;
                                         userRec.log_time = DateTime.Now;
@@ -424,7 +424,7 @@ namespace AlnoVex
                                         ac_actions.GetRecord("act_table_name='item_AddRemove' AND act_column_name='iar_branch'", out ac_actions);
                                         userRec = new ClsAudit_logs();
                                         userRec.log_act_key = ac_actions.act_key;
-                                        userRec.log_act_type = 1;
+                                        userRec.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         userRec.log_new_value = iar_branch.ToString();
                                         userRec.log_user_id = ClsValdaren_db1.auditUserId;
                                         userRec.log_time = DateTime.Now;
@@ -445,7 +445,7 @@ namespace AlnoVex
                                         ac_actions.GetRecord("act_table_name='item_AddRemove' AND act_column_name='iar_adjustOnly'", out ac_actions);
                                         userRec = new ClsAudit_logs();
                                         userRec.log_act_key = ac_actions.act_key;
-                                        userRec.log_act_type = 1;
+                                        userRec.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         userRec.log_new_value = iar_adjustOnly.ToString();
                                         userRec.log_user_id = ClsValdaren_db1.auditUserId;
                                         userRec.log_time = DateTime.Now;
@@ -467,7 +467,7 @@ namespace AlnoVex
                                         ac_actions.GetRecord("act_table_name='item_AddRemove' AND act_column_name='iar_note'", out ac_actions);
                                         userRec = new ClsAudit_logs();
                                         userRec.log_act_key = ac_actions.act_key;
-                                        userRec.log_act_type = 1;
+                                        userRec.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         userRec.log_new_value = (iar_note ?? "").ToString();
                                         userRec.log_user_id = ClsValdaren_db1.auditUserId;
                                         userRec.log_time = DateTime.Now;
@@ -540,7 +540,7 @@ namespace AlnoVex
                             ac_actions.GetRecord("act_table_name='item_AddRemove' AND act_column_name='iar_id'", out ac_actions);
                             userRec = new ClsAudit_logs();
                             userRec.log_act_key = ac_actions.act_key;
-                            userRec.log_act_type = 2;
+                            userRec.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             userRec.log_user_id = ClsValdaren_db1.auditUserId;
                             userRec.log_new_value = "";
                             userRec.log_time = DateTime.Now;
@@ -555,7 +555,7 @@ namespace AlnoVex
                             ac_actions.GetRecord("act_table_name='item_AddRemove' AND act_column_name='iar_date'", out ac_actions);
                             userRec = new ClsAudit_logs();
                             userRec.log_act_key = ac_actions.act_key;
-                            userRec.log_act_type = 2;
+                            userRec.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             userRec.log_user_id = ClsValdaren_db1.auditUserId;
                             userRec.log_new_value = "";
                             userRec.log_time = DateTime.Now;
@@ -570,7 +570,7 @@ namespace AlnoVex
                             ac_actions.GetRecord("act_table_name='item_AddRemove' AND act_column_name='iar_amount'", out ac_actions);
                             userRec = new ClsAudit_logs();
                             userRec.log_act_key = ac_actions.act_key;
-                            userRec.log_act_type = 2;
+                            userRec.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             userRec.log_user_id = ClsValdaren_db1.auditUserId;
                             userRec.log_new_value = "";
                             userRec.log_time = DateTime.Now;
@@ -585,7 +585,7 @@ namespace AlnoVex
                             ac_actions.GetRecord("act_table_name='item_AddRemove' AND act_column_name='iar_cost'", out ac_actions);
                             userRec = new ClsAudit_logs();
                             userRec.log_act_key = ac_actions.act_key;
-                            userRec.log_act_type = 2;
+                            userRec.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             userRec.log_user_id = ClsValdaren_db1.auditUserId;
                             userRec.log_new_value = "";
                             userRec.log_time = DateTime.Now;
@@ -600,7 +600,7 @@ namespace AlnoVex
                             ac_actions.GetRecord("act_table_name='item_AddRemove' AND act_column_name='iar_emp'", out ac_actions);
                             userRec = new ClsAudit_logs();
                             userRec.log_act_key = ac_actions.act_key;
-                            userRec.log_act_type = 2;
+                            userRec.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             userRec.log_user_id = ClsValdaren_db1.auditUserId;
                             userRec.log_new_value = "";
                             userRec.log_time = DateTime.Now;
@@ -615,7 +615,7 @@ namespace AlnoVex
                             ac_actions.GetRecord("act_table_name='item_AddRemove' AND act_column_name='iar_branch'", out ac_actions);
                             userRec = new ClsAudit_logs();
                             userRec.log_act_key = ac_actions.act_key;
-                            userRec.log_act_type = 2;
+                            userRec.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             userRec.log_user_id = ClsValdaren_db1.auditUserId;
                             userRec.log_new_value = "";
                             userRec.log_time = DateTime.Now;
@@ -630,7 +630,7 @@ namespace AlnoVex
                             ac_actions.GetRecord("act_table_name='item_AddRemove' AND act_column_name='iar_adjustOnly'", out ac_actions);
                             userRec = new ClsAudit_logs();
                             userRec.log_act_key = ac_actions.act_key;
-                            userRec.log_act_type = 2;
+                            userRec.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             userRec.log_user_id = ClsValdaren_db1.auditUserId;
                             userRec.log_new_value = "";
                             userRec.log_time = DateTime.Now;
@@ -645,7 +645,7 @@ namespace AlnoVex
                             ac_actions.GetRecord("act_table_name='item_AddRemove' AND act_column_name='iar_note'", out ac_actions);
                             userRec = new ClsAudit_logs();
                             userRec.log_act_key = ac_actions.act_key;
-                            userRec.log_act_type = 2;
+                            userRec.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             userRec.log_user_id = ClsValdaren_db1.auditUserId;
                             userRec.log_new_value = "";
                             userRec.log_time = DateTime.Now;

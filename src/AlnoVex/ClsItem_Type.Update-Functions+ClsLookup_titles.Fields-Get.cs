@@ -56,7 +56,7 @@ namespace AlnoVex
 							        clsAudit_actions.GetRecord("act_table_name='Item_Type' AND act_column_name='type_id'",out clsAudit_actions);
 							        clsAudit_logs=new ClsAudit_logs();
 							        clsAudit_logs.log_act_key=clsAudit_actions.act_key ;
-						            if(df_type_id.ToString() == "0") clsAudit_logs.log_act_type=2; else if(oldData.type_id.ToString() == "0") clsAudit_logs.log_act_type=1; else clsAudit_logs.log_act_type=3;
+						            if(df_type_id.ToString() == "0") clsAudit_logs.log_act_type=ClsAudit_actions.Action_Types.Delete; else if(oldData.type_id.ToString() == "0") clsAudit_logs.log_act_type=ClsAudit_actions.Action_Types.Insert; else clsAudit_logs.log_act_type=ClsAudit_actions.Action_Types.Update;
 						            clsAudit_logs.log_new_value=type_id.ToString() ;
 							        clsAudit_logs.log_user_id=auditUserId;
 							        clsAudit_logs.log_rec_id=rec_id;
@@ -82,7 +82,7 @@ namespace AlnoVex
 							        clsAudit_actions.GetRecord("act_table_name='Item_Type' AND act_column_name='type'",out clsAudit_actions);
 							        clsAudit_logs=new ClsAudit_logs();
 							        clsAudit_logs.log_act_key=clsAudit_actions.act_key ;
-						            if((df_type ?? "") == "") clsAudit_logs.log_act_type=2; else if((oldData.type ?? "") == "")  clsAudit_logs.log_act_type=1; else clsAudit_logs.log_act_type=3;
+						            if((df_type ?? "") == "") clsAudit_logs.log_act_type=ClsAudit_actions.Action_Types.Delete; else if((oldData.type ?? "") == "")  clsAudit_logs.log_act_type=ClsAudit_actions.Action_Types.Insert; else clsAudit_logs.log_act_type=ClsAudit_actions.Action_Types.Update;
 						            clsAudit_logs.log_new_value=type ?? "" ;
 							        clsAudit_logs.log_user_id=auditUserId;
 							        clsAudit_logs.log_rec_id=rec_id;
@@ -106,7 +106,7 @@ namespace AlnoVex
 							        clsAudit_actions.GetRecord("act_table_name='Item_Type' AND act_column_name='Type_Parent'",out clsAudit_actions);
 							        clsAudit_logs=new ClsAudit_logs();
 							        clsAudit_logs.log_act_key=clsAudit_actions.act_key ;
-						            if(df_Type_Parent.ToString() == "0") clsAudit_logs.log_act_type=2; else if(oldData.Type_Parent.ToString() == "0")clsAudit_logs.log_act_type=1; else clsAudit_logs.log_act_type=3;
+						            if(df_Type_Parent.ToString() == "0") clsAudit_logs.log_act_type=ClsAudit_actions.Action_Types.Delete; else if(oldData.Type_Parent.ToString() == "0")clsAudit_logs.log_act_type=ClsAudit_actions.Action_Types.Insert; else clsAudit_logs.log_act_type=ClsAudit_actions.Action_Types.Update;
 						            clsAudit_logs.log_new_value=Type_Parent.ToString() ;
 							        clsAudit_logs.log_user_id=auditUserId;
 							        clsAudit_logs.log_rec_id=rec_id;
@@ -195,7 +195,7 @@ namespace AlnoVex
 							        clsAudit_actions.GetRecord("act_table_name='Item_Type' AND act_column_name='type_id'",out clsAudit_actions);
 							        clsAudit_logs=new ClsAudit_logs();
 							        clsAudit_logs.log_act_key=clsAudit_actions.act_key ;
-						            if(df_type_id.ToString() == "0") clsAudit_logs.log_act_type=2; else if(oldData.type_id.ToString() == "0") clsAudit_logs.log_act_type=1; else clsAudit_logs.log_act_type=3;
+						            if(df_type_id.ToString() == "0") clsAudit_logs.log_act_type=ClsAudit_actions.Action_Types.Delete; else if(oldData.type_id.ToString() == "0") clsAudit_logs.log_act_type=ClsAudit_actions.Action_Types.Insert; else clsAudit_logs.log_act_type=ClsAudit_actions.Action_Types.Update;
 						            clsAudit_logs.log_new_value=type_id.ToString() ;
 							        clsAudit_logs.log_user_id=auditUserId;
 							        clsAudit_logs.log_rec_id=rec_id;
@@ -221,7 +221,7 @@ namespace AlnoVex
 							        clsAudit_actions.GetRecord("act_table_name='Item_Type' AND act_column_name='type'",out clsAudit_actions);
 							        clsAudit_logs=new ClsAudit_logs();
 							        clsAudit_logs.log_act_key=clsAudit_actions.act_key ;
-						            if((df_type ?? "") == "") clsAudit_logs.log_act_type=2; else if((oldData.type ?? "") == "")  clsAudit_logs.log_act_type=1; else clsAudit_logs.log_act_type=3;
+						            if((df_type ?? "") == "") clsAudit_logs.log_act_type=ClsAudit_actions.Action_Types.Delete; else if((oldData.type ?? "") == "")  clsAudit_logs.log_act_type=ClsAudit_actions.Action_Types.Insert; else clsAudit_logs.log_act_type=ClsAudit_actions.Action_Types.Update;
 						            clsAudit_logs.log_new_value=type ?? "" ;
 							        clsAudit_logs.log_user_id=auditUserId;
 							        clsAudit_logs.log_rec_id=rec_id;
@@ -245,7 +245,7 @@ namespace AlnoVex
 							        clsAudit_actions.GetRecord("act_table_name='Item_Type' AND act_column_name='Type_Parent'",out clsAudit_actions);
 							        clsAudit_logs=new ClsAudit_logs();
 							        clsAudit_logs.log_act_key=clsAudit_actions.act_key ;
-						            if(df_Type_Parent.ToString() == "0") clsAudit_logs.log_act_type=2; else if(oldData.Type_Parent.ToString() == "0")clsAudit_logs.log_act_type=1; else clsAudit_logs.log_act_type=3;
+						            if(df_Type_Parent.ToString() == "0") clsAudit_logs.log_act_type=ClsAudit_actions.Action_Types.Delete; else if(oldData.Type_Parent.ToString() == "0")clsAudit_logs.log_act_type=ClsAudit_actions.Action_Types.Insert; else clsAudit_logs.log_act_type=ClsAudit_actions.Action_Types.Update;
 						            clsAudit_logs.log_new_value=Type_Parent.ToString() ;
 							        clsAudit_logs.log_user_id=auditUserId;
 							        clsAudit_logs.log_rec_id=rec_id;

@@ -480,7 +480,7 @@ namespace AlnoVex
                                             tempAct.GetRecord("act_table_name='Item_Type' AND act_column_name='type_id'", out tempAct);
                                             tempLog = new ClsAudit_logs();
                                             tempLog.log_act_key = tempAct.act_key;
-                                            tempLog.log_act_type = 1;
+                                            tempLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                             tempLog.log_new_value = type_id.ToString();
                                             tempLog.log_user_id = ClsValdaren_db1.auditUserId;
                                             tempLog.log_time = DateTime.Now;
@@ -508,7 +508,7 @@ namespace AlnoVex
                                             tempAct.GetRecord("act_table_name='Item_Type' AND act_column_name='type'", out tempAct);
                                             tempLog = new ClsAudit_logs();
                                             tempLog.log_act_key = tempAct.act_key;
-                                            tempLog.log_act_type = 1;
+                                            tempLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                             tempLog.log_new_value = type ?? "";
                                             tempLog.log_user_id = ClsValdaren_db1.auditUserId;
                                             tempLog.log_time = DateTime.Now;
@@ -535,7 +535,7 @@ namespace AlnoVex
                                             tempAct.GetRecord("act_table_name='Item_Type' AND act_column_name='Type_Parent'", out tempAct);
                                             tempLog = new ClsAudit_logs();
                                             tempLog.log_act_key = tempAct.act_key;
-                                            tempLog.log_act_type = 1;
+                                            tempLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                             tempLog.log_new_value = Type_Parent.ToString();
                                             tempLog.log_user_id = ClsValdaren_db1.auditUserId;
                                             tempLog.log_time = DateTime.Now;
@@ -625,7 +625,7 @@ namespace AlnoVex
                                             tempAct.GetRecord("act_table_name='Item_Type' AND act_column_name='type_id'", out tempAct);
                                             tempLog = new ClsAudit_logs();
                                             tempLog.log_act_key = tempAct.act_key;
-                                            tempLog.log_act_type = 1;
+                                            tempLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                             tempLog.log_new_value = type_id.ToString();
                                             tempLog.log_user_id = ClsValdaren_db1.auditUserId;
                                             tempLog.log_time = DateTime.Now;
@@ -653,7 +653,7 @@ namespace AlnoVex
                                             tempAct.GetRecord("act_table_name='Item_Type' AND act_column_name='type'", out tempAct);
                                             tempLog = new ClsAudit_logs();
                                             tempLog.log_act_key = tempAct.act_key;
-                                            tempLog.log_act_type = 1;
+                                            tempLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                             tempLog.log_new_value = type ?? "";
                                             tempLog.log_user_id = ClsValdaren_db1.auditUserId;
                                             tempLog.log_time = DateTime.Now;
@@ -680,7 +680,7 @@ namespace AlnoVex
                                             tempAct.GetRecord("act_table_name='Item_Type' AND act_column_name='Type_Parent'", out tempAct);
                                             tempLog = new ClsAudit_logs();
                                             tempLog.log_act_key = tempAct.act_key;
-                                            tempLog.log_act_type = 1;
+                                            tempLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                             tempLog.log_new_value = Type_Parent.ToString();
                                             tempLog.log_user_id = ClsValdaren_db1.auditUserId;
                                             tempLog.log_time = DateTime.Now;
@@ -749,7 +749,7 @@ namespace AlnoVex
                             tempAct.GetRecord("act_table_name='Item_Type' AND act_column_name='type_id'", out tempAct);
                             tempLog = new ClsAudit_logs();
                             tempLog.log_act_key = tempAct.act_key;
-                            tempLog.log_act_type = 2;
+                            tempLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             tempLog.log_user_id = ClsValdaren_db1.auditUserId;
                             tempLog.log_new_value = "";
                             tempLog.log_time = DateTime.Now;
@@ -768,7 +768,7 @@ namespace AlnoVex
                             tempAct.GetRecord("act_table_name='Item_Type' AND act_column_name='type'", out tempAct);
                             tempLog = new ClsAudit_logs();
                             tempLog.log_act_key = tempAct.act_key;
-                            tempLog.log_act_type = 2;
+                            tempLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             tempLog.log_user_id = ClsValdaren_db1.auditUserId;
                             tempLog.log_new_value = "";
                             tempLog.log_time = DateTime.Now;
@@ -787,7 +787,7 @@ namespace AlnoVex
                             tempAct.GetRecord("act_table_name='Item_Type' AND act_column_name='Type_Parent'", out tempAct);
                             tempLog = new ClsAudit_logs();
                             tempLog.log_act_key = tempAct.act_key;
-                            tempLog.log_act_type = 2;
+                            tempLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             tempLog.log_user_id = ClsValdaren_db1.auditUserId;
                             tempLog.log_new_value = "";
                             tempLog.log_time = DateTime.Now;
@@ -845,7 +845,7 @@ namespace AlnoVex
                             tempAct.GetRecord("act_table_name='Item_Type' AND act_column_name='type_id'", out tempAct);
                             tempLog = new ClsAudit_logs();
                             tempLog.log_act_key = tempAct.act_key;
-                            tempLog.log_act_type = 2;
+                            tempLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             tempLog.log_user_id = ClsValdaren_db1.auditUserId;
                             tempLog.log_new_value = "";
                             tempLog.log_time = DateTime.Now;
@@ -864,7 +864,7 @@ namespace AlnoVex
                             tempAct.GetRecord("act_table_name='Item_Type' AND act_column_name='type'", out tempAct);
                             tempLog = new ClsAudit_logs();
                             tempLog.log_act_key = tempAct.act_key;
-                            tempLog.log_act_type = 2;
+                            tempLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             tempLog.log_user_id = ClsValdaren_db1.auditUserId;
                             tempLog.log_new_value = "";
                             tempLog.log_time = DateTime.Now;
@@ -883,7 +883,7 @@ namespace AlnoVex
                             tempAct.GetRecord("act_table_name='Item_Type' AND act_column_name='Type_Parent'", out tempAct);
                             tempLog = new ClsAudit_logs();
                             tempLog.log_act_key = tempAct.act_key;
-                            tempLog.log_act_type = 2;
+                            tempLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             tempLog.log_user_id = ClsValdaren_db1.auditUserId;
                             tempLog.log_new_value = "";
                             tempLog.log_time = DateTime.Now;

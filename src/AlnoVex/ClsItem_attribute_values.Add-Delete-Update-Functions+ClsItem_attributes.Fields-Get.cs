@@ -63,7 +63,7 @@ namespace AlnoVex
 	                                    cAudit_actions.GetRecord("act_table_name='Item_attribute_values' AND act_column_name='iav_item_id'", out cAudit_actions);
 	                                    cAudit_logs = new ClsAudit_logs();
 	                                    cAudit_logs.log_act_key = cAudit_actions.act_key;
-	                                    cAudit_logs.log_act_type = 1;
+	                                    cAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 	                                    cAudit_logs.log_new_value = iav_item_id.ToString();
 	                                    cAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
 	                                    cAudit_logs.log_time = DateTime.Now;
@@ -90,7 +90,7 @@ namespace AlnoVex
 	                                    cAudit_actions.GetRecord("act_table_name='Item_attribute_values' AND act_column_name='iav_av_id'", out cAudit_actions);
 	                                    cAudit_logs = new ClsAudit_logs();
 	                                    cAudit_logs.log_act_key = cAudit_actions.act_key;
-	                                    cAudit_logs.log_act_type = 1;
+	                                    cAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 	                                    cAudit_logs.log_new_value = iav_av_id.ToString();
 	                                    cAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
 	                                    cAudit_logs.log_time = DateTime.Now;
@@ -170,7 +170,7 @@ namespace AlnoVex
                             cAudit_actions.GetRecord("act_table_name='Item_attribute_values' AND act_column_name='iav_item_id'", out cAudit_actions);
                             cAudit_logs = new ClsAudit_logs();
                             cAudit_logs.log_act_key = cAudit_actions.act_key;
-                            cAudit_logs.log_act_type = 2;
+                            cAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             cAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                             cAudit_logs.log_new_value = "";
                             cAudit_logs.log_time = DateTime.Now;
@@ -190,7 +190,7 @@ namespace AlnoVex
                             cAudit_actions.GetRecord("act_table_name='Item_attribute_values' AND act_column_name='iav_av_id'", out cAudit_actions);
                             cAudit_logs = new ClsAudit_logs();
                             cAudit_logs.log_act_key = cAudit_actions.act_key;
-                            cAudit_logs.log_act_type = 2;
+                            cAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             cAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                             cAudit_logs.log_new_value = "";
                             cAudit_logs.log_time = DateTime.Now;
@@ -263,7 +263,7 @@ namespace AlnoVex
                         cAudit_actions.GetRecord("act_table_name='Item_attribute_values' AND act_column_name='iav_item_id'", out cAudit_actions);
                         cAudit_logs = new ClsAudit_logs();
                         cAudit_logs.log_act_key = cAudit_actions.act_key;
-                        cAudit_logs.log_act_type = 2;
+                        cAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                         cAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                         cAudit_logs.log_new_value = "";
                         cAudit_logs.log_time = DateTime.Now;
@@ -283,7 +283,7 @@ namespace AlnoVex
                         cAudit_actions.GetRecord("act_table_name='Item_attribute_values' AND act_column_name='iav_av_id'", out cAudit_actions);
                         cAudit_logs = new ClsAudit_logs();
                         cAudit_logs.log_act_key = cAudit_actions.act_key;
-                        cAudit_logs.log_act_type = 2;
+                        cAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                         cAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                         cAudit_logs.log_new_value = "";
                         cAudit_logs.log_time = DateTime.Now;
@@ -365,11 +365,11 @@ namespace AlnoVex
                                     cAudit_logs = new ClsAudit_logs();
                                     cAudit_logs.log_act_key = cAudit_actions.act_key;
                                     if(df_iav_item_id.ToString() == "0")
-						                cAudit_logs.log_act_type = 2;
+						                cAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 						            else if(oldData.iav_item_id.ToString() == "0")
-						                cAudit_logs.log_act_type = 1;
+						                cAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 						            else
-						                cAudit_logs.log_act_type = 3;
+						                cAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     cAudit_logs.log_new_value = iav_item_id.ToString();
                                     cAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                                     cAudit_logs.log_rec_id = id;
@@ -394,11 +394,11 @@ namespace AlnoVex
                                     cAudit_logs = new ClsAudit_logs();
                                     cAudit_logs.log_act_key = cAudit_actions.act_key;
                                     if(df_iav_av_id.ToString() == "0")
-						                cAudit_logs.log_act_type = 2;
+						                cAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 						            else if(oldData.iav_av_id.ToString() == "0")
-						                cAudit_logs.log_act_type = 1;
+						                cAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 						            else
-						                cAudit_logs.log_act_type = 3;
+						                cAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     cAudit_logs.log_new_value = iav_av_id.ToString();
                                     cAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                                     cAudit_logs.log_rec_id = id;
@@ -507,11 +507,11 @@ namespace AlnoVex
                                     cAudit_logs = new ClsAudit_logs();
                                     cAudit_logs.log_act_key = cAudit_actions.act_key;
                                     if (df_iav_item_id.ToString() == "0")
-                                        cAudit_logs.log_act_type = 2;
+                                        cAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else if (oldData.iav_item_id.ToString() == "0")
-                                        cAudit_logs.log_act_type = 1;
+                                        cAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        cAudit_logs.log_act_type = 3;
+                                        cAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     cAudit_logs.log_new_value = iav_item_id.ToString();
                                     cAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                                     cAudit_logs.log_rec_id = id;
@@ -536,11 +536,11 @@ namespace AlnoVex
                                     cAudit_logs = new ClsAudit_logs();
                                     cAudit_logs.log_act_key = cAudit_actions.act_key;
                                     if (df_iav_av_id.ToString() == "0")
-                                        cAudit_logs.log_act_type = 2;
+                                        cAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else if (oldData.iav_av_id.ToString() == "0")
-                                        cAudit_logs.log_act_type = 1;
+                                        cAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        cAudit_logs.log_act_type = 3;
+                                        cAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     cAudit_logs.log_new_value = iav_av_id.ToString();
                                     cAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
                                     cAudit_logs.log_rec_id = id;

@@ -404,7 +404,7 @@ namespace AlnoVex
 																				
 										Audit_logs = new ClsAudit_logs();
 										Audit_logs.log_act_key = Audit_actions.act_key;
-										Audit_logs.log_act_type = 1;
+										Audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										Audit_logs.log_new_value =  ia_item_id.ToString();
 										Audit_logs.log_user_id = auditUserId;
 										Audit_logs.log_time = DateTime.Now;
@@ -434,7 +434,7 @@ namespace AlnoVex
 																				
 										Audit_logs = new ClsAudit_logs();
 										Audit_logs.log_act_key = Audit_actions.act_key;
-										Audit_logs.log_act_type = 1;
+										Audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										Audit_logs.log_new_value =  ia_attribute_id.ToString();
 										Audit_logs.log_user_id = auditUserId;
 										Audit_logs.log_time = DateTime.Now;
@@ -464,7 +464,7 @@ namespace AlnoVex
 																				
 										Audit_logs = new ClsAudit_logs();
 										Audit_logs.log_act_key = Audit_actions.act_key;
-										Audit_logs.log_act_type = 1;
+										Audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										Audit_logs.log_new_value =  ia_attribute_order.ToString();
 										Audit_logs.log_user_id = auditUserId;
 										Audit_logs.log_time = DateTime.Now;
@@ -564,7 +564,7 @@ namespace AlnoVex
 																				
 										Audit_logs = new ClsAudit_logs();
 										Audit_logs.log_act_key = Audit_actions.act_key;
-										Audit_logs.log_act_type = 1;
+										Audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										Audit_logs.log_new_value =  ia_item_id.ToString();
 										Audit_logs.log_user_id = auditUserId;
 										Audit_logs.log_time = DateTime.Now;
@@ -594,7 +594,7 @@ namespace AlnoVex
 																				
 										Audit_logs = new ClsAudit_logs();
 										Audit_logs.log_act_key = Audit_actions.act_key;
-										Audit_logs.log_act_type = 1;
+										Audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										Audit_logs.log_new_value =  ia_attribute_id.ToString();
 										Audit_logs.log_user_id = auditUserId;
 										Audit_logs.log_time = DateTime.Now;
@@ -624,7 +624,7 @@ namespace AlnoVex
 																				
 										Audit_logs = new ClsAudit_logs();
 										Audit_logs.log_act_key = Audit_actions.act_key;
-										Audit_logs.log_act_type = 1;
+										Audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										Audit_logs.log_new_value =  ia_attribute_order.ToString();
 										Audit_logs.log_user_id = auditUserId;
 										Audit_logs.log_time = DateTime.Now;
@@ -700,7 +700,7 @@ namespace AlnoVex
 
 							Audit_logs = new ClsAudit_logs();
 							Audit_logs.log_act_key = Audit_actions.act_key;
-							Audit_logs.log_act_type = 2;
+							Audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							Audit_logs.log_user_id = auditUserId;
 							Audit_logs.log_new_value = "";
 							Audit_logs.log_time = DateTime.Now;
@@ -722,7 +722,7 @@ namespace AlnoVex
 
 							Audit_logs = new ClsAudit_logs();
 							Audit_logs.log_act_key = Audit_actions.act_key;
-							Audit_logs.log_act_type = 2;
+							Audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							Audit_logs.log_user_id = auditUserId;
 							Audit_logs.log_new_value = "";
 							Audit_logs.log_time = DateTime.Now;
@@ -744,7 +744,7 @@ namespace AlnoVex
 
 							Audit_logs = new ClsAudit_logs();
 							Audit_logs.log_act_key = Audit_actions.act_key;
-							Audit_logs.log_act_type = 2;
+							Audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							Audit_logs.log_user_id = auditUserId;
 							Audit_logs.log_new_value = "";
 							Audit_logs.log_time = DateTime.Now;
@@ -807,7 +807,7 @@ namespace AlnoVex
 
 							Audit_logs = new ClsAudit_logs();
 							Audit_logs.log_act_key = Audit_actions.act_key;
-							Audit_logs.log_act_type = 2;
+							Audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							Audit_logs.log_user_id = auditUserId;
 							Audit_logs.log_new_value = "";
 							Audit_logs.log_time = DateTime.Now;
@@ -829,7 +829,7 @@ namespace AlnoVex
 
 							Audit_logs = new ClsAudit_logs();
 							Audit_logs.log_act_key = Audit_actions.act_key;
-							Audit_logs.log_act_type = 2;
+							Audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							Audit_logs.log_user_id = auditUserId;
 							Audit_logs.log_new_value = "";
 							Audit_logs.log_time = DateTime.Now;
@@ -851,7 +851,7 @@ namespace AlnoVex
 
 							Audit_logs = new ClsAudit_logs();
 							Audit_logs.log_act_key = Audit_actions.act_key;
-							Audit_logs.log_act_type = 2;
+							Audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							Audit_logs.log_user_id = auditUserId;
 							Audit_logs.log_new_value = "";
 							Audit_logs.log_time = DateTime.Now;

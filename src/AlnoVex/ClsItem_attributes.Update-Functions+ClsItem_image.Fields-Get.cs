@@ -99,13 +99,13 @@ namespace AlnoVex
                                     audit_logs.log_act_key = audit_actions.act_key;
 
                                     if (df_ia_item_id.ToString() == "0")
-                                        audit_logs.log_act_type = 2;
+                                        audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.ia_item_id.ToString() == "0")
-                                            audit_logs.log_act_type = 1;
+                                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_logs.log_act_type = 3;
+                                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     audit_logs.log_new_value = ia_item_id.ToString();
@@ -138,13 +138,13 @@ namespace AlnoVex
                                     audit_logs.log_act_key = audit_actions.act_key;
 
                                     if (df_ia_attribute_id.ToString() == "0")
-                                        audit_logs.log_act_type = 2;
+                                        audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.ia_attribute_id.ToString() == "0")
-                                            audit_logs.log_act_type = 1;
+                                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_logs.log_act_type = 3;
+                                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     audit_logs.log_new_value = ia_attribute_id.ToString();
@@ -177,13 +177,13 @@ namespace AlnoVex
                                     audit_logs.log_act_key = audit_actions.act_key;
 
                                     if (df_ia_attribute_order.ToString() == "0")
-                                        audit_logs.log_act_type = 2;
+                                        audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.ia_attribute_order.ToString() == "0")
-                                            audit_logs.log_act_type = 1;
+                                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_logs.log_act_type = 3;
+                                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     audit_logs.log_new_value = ia_attribute_order.ToString();
@@ -309,13 +309,13 @@ namespace AlnoVex
                                     audit_logs.log_act_key = audit_actions.act_key;
 
                                     if (df_ia_item_id.ToString() == "0")
-                                        audit_logs.log_act_type = 2;
+                                        audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.ia_item_id.ToString() == "0")
-                                            audit_logs.log_act_type = 1;
+                                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_logs.log_act_type = 3;
+                                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     audit_logs.log_new_value = ia_item_id.ToString();
@@ -348,13 +348,13 @@ namespace AlnoVex
                                     audit_logs.log_act_key = audit_actions.act_key;
 
                                     if (df_ia_attribute_id.ToString() == "0")
-                                        audit_logs.log_act_type = 2;
+                                        audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.ia_attribute_id.ToString() == "0")
-                                            audit_logs.log_act_type = 1;
+                                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_logs.log_act_type = 3;
+                                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     audit_logs.log_new_value = ia_attribute_id.ToString();
@@ -387,13 +387,13 @@ namespace AlnoVex
                                     audit_logs.log_act_key = audit_actions.act_key;
 
                                     if (df_ia_attribute_order.ToString() == "0")
-                                        audit_logs.log_act_type = 2;
+                                        audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.ia_attribute_order.ToString() == "0")
-                                            audit_logs.log_act_type = 1;
+                                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_logs.log_act_type = 3;
+                                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     audit_logs.log_new_value = ia_attribute_order.ToString();

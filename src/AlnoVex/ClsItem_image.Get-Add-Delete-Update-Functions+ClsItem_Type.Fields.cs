@@ -143,7 +143,7 @@ namespace AlnoVex
 										audit_action.GetRecord("act_table_name='Item_image' AND act_column_name='image_id'",out audit_action);
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = image_id.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -183,7 +183,7 @@ namespace AlnoVex
 										audit_action.GetRecord("act_table_name='Item_image' AND act_column_name='image'",out audit_action);
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = (image == null) ? "" : image.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -298,7 +298,7 @@ namespace AlnoVex
 										audit_action.GetRecord("act_table_name='Item_image' AND act_column_name='image_id'",out audit_action);
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = image_id.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -337,7 +337,7 @@ namespace AlnoVex
 										audit_action.GetRecord("act_table_name='Item_image' AND act_column_name='image'",out audit_action);
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = (image == null) ? "" : image.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -423,7 +423,7 @@ namespace AlnoVex
 							audit_action.GetRecord("act_table_name='Item_image' AND act_column_name='image_id'",out audit_action);
 							audit_log = new ClsAudit_logs();
 							audit_log.log_act_key = audit_action.act_key;
-							audit_log.log_act_type = 2;
+							audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							audit_log.log_user_id = auditUserId;
 							audit_log.log_new_value = "";
 							audit_log.log_time = DateTime.Now;
@@ -443,7 +443,7 @@ namespace AlnoVex
 							audit_action.GetRecord("act_table_name='Item_image' AND act_column_name='image'",out audit_action);
 							audit_log = new ClsAudit_logs();
 							audit_log.log_act_key = audit_action.act_key;
-							audit_log.log_act_type = 2;
+							audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							audit_log.log_user_id = auditUserId;
 							audit_log.log_new_value = "";
 							audit_log.log_time = DateTime.Now;
@@ -516,7 +516,7 @@ namespace AlnoVex
 							audit_action.GetRecord("act_table_name='Item_image' AND act_column_name='image_id'",out audit_action);
 							audit_log = new ClsAudit_logs();
 							audit_log.log_act_key = audit_action.act_key;
-							audit_log.log_act_type = 2;
+							audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							audit_log.log_user_id = auditUserId;
 							audit_log.log_new_value = "";
 							audit_log.log_time = DateTime.Now;
@@ -536,7 +536,7 @@ namespace AlnoVex
 							audit_action.GetRecord("act_table_name='Item_image' AND act_column_name='image'",out audit_action);
 							audit_log = new ClsAudit_logs();
 							audit_log.log_act_key = audit_action.act_key;
-							audit_log.log_act_type = 2;
+							audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							audit_log.log_user_id = auditUserId;
 							audit_log.log_new_value = "";
 							audit_log.log_time = DateTime.Now;
@@ -616,13 +616,13 @@ namespace AlnoVex
 									audit_log = new ClsAudit_logs();
 									audit_log.log_act_key = audit_action.act_key;
 									if (df_image_id.ToString() == "0")
-										audit_log.log_act_type = 2;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 									else
 									{
 										if (oldData.image_id.ToString() == "0")
-											audit_log.log_act_type = 1;
+											audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										else
-											audit_log.log_act_type = 3;
+											audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 									}
 									audit_log.log_new_value = image_id.ToString();
 									audit_log.log_user_id = auditUserId;
@@ -658,13 +658,13 @@ namespace AlnoVex
 									audit_log = new ClsAudit_logs();
 									audit_log.log_act_key = audit_action.act_key;
 									if (df_image == null)
-										audit_log.log_act_type = 2;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 									else
 									{
 										if (oldData.image == null)
-											audit_log.log_act_type = 1;
+											audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										else
-											audit_log.log_act_type = 3;
+											audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 									}
 									audit_log.log_new_value = (image == null) ? "" : image.ToString();
 									audit_log.log_user_id = auditUserId;
@@ -781,13 +781,13 @@ namespace AlnoVex
 									audit_log = new ClsAudit_logs();
 									audit_log.log_act_key = audit_action.act_key;
 									if (df_image_id.ToString() == "0")
-										audit_log.log_act_type = 2;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 									else
 									{
 										if (oldData.image_id.ToString() == "0")
-											audit_log.log_act_type = 1;
+											audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										else
-											audit_log.log_act_type = 3;
+											audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 									}
 									audit_log.log_new_value = image_id.ToString();
 									audit_log.log_user_id = auditUserId;
@@ -823,13 +823,13 @@ namespace AlnoVex
 									audit_log = new ClsAudit_logs();
 									audit_log.log_act_key = audit_action.act_key;
 									if (df_image == null)
-										audit_log.log_act_type = 2;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 									else
 									{
 										if (oldData.image == null)
-											audit_log.log_act_type = 1;
+											audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										else
-											audit_log.log_act_type = 3;
+											audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 									}
 									audit_log.log_new_value = (image == null) ? "" : image.ToString();
 									audit_log.log_user_id = auditUserId;

@@ -116,7 +116,7 @@ namespace AlnoVex
                                         tabActions.GetRecord("act_table_name='lookup_titles' AND act_column_name='lut_id'", out tabActions);
                                         log = new ClsAudit_logs();
                                         log.log_act_key = tabActions.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = lut_id.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = System.DateTime.Now;
@@ -144,7 +144,7 @@ namespace AlnoVex
                                         tabActions.GetRecord("act_table_name='lookup_titles' AND act_column_name='lut_name'", out tabActions);
                                         log = new ClsAudit_logs();
                                         log.log_act_key = tabActions.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = lut_name ?? "";
                                         log.log_user_id = auditUserId;
                                         log.log_time = System.DateTime.Now;
@@ -172,7 +172,7 @@ namespace AlnoVex
                                         tabActions.GetRecord("act_table_name='lookup_titles' AND act_column_name='lut_desc'", out tabActions);
                                         log = new ClsAudit_logs();
                                         log.log_act_key = tabActions.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = lut_desc ?? "";
                                         log.log_user_id = auditUserId;
                                         log.log_time = System.DateTime.Now;
@@ -198,7 +198,7 @@ namespace AlnoVex
                                         tabActions.GetRecord("act_table_name='lookup_titles' AND act_column_name='lut_status'", out tabActions);
                                         log = new ClsAudit_logs();
                                         log.log_act_key = tabActions.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = lut_status.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = System.DateTime.Now;
@@ -294,7 +294,7 @@ namespace AlnoVex
                                         tabActions.GetRecord("act_table_name='lookup_titles' AND act_column_name='lut_id'", out tabActions);
                                         log = new ClsAudit_logs();
                                         log.log_act_key = tabActions.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = lut_id.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = System.DateTime.Now;
@@ -322,7 +322,7 @@ namespace AlnoVex
                                         tabActions.GetRecord("act_table_name='lookup_titles' AND act_column_name='lut_name'", out tabActions);
                                         log = new ClsAudit_logs();
                                         log.log_act_key = tabActions.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = lut_name ?? "";
                                         log.log_user_id = auditUserId;
                                         log.log_time = System.DateTime.Now;
@@ -350,7 +350,7 @@ namespace AlnoVex
                                         tabActions.GetRecord("act_table_name='lookup_titles' AND act_column_name='lut_desc'", out tabActions);
                                         log = new ClsAudit_logs();
                                         log.log_act_key = tabActions.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = lut_desc ?? "";
                                         log.log_user_id = auditUserId;
                                         log.log_time = System.DateTime.Now;
@@ -376,7 +376,7 @@ namespace AlnoVex
                                         tabActions.GetRecord("act_table_name='lookup_titles' AND act_column_name='lut_status'", out tabActions);
                                         log = new ClsAudit_logs();
                                         log.log_act_key = tabActions.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = lut_status.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = System.DateTime.Now;
@@ -453,7 +453,7 @@ namespace AlnoVex
                             tabActions.GetRecord("act_table_name='lookup_titles' AND act_column_name='lut_id'", out tabActions);
                             log = new ClsAudit_logs();
                             log.log_act_key = tabActions.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = System.DateTime.Now;
@@ -472,7 +472,7 @@ namespace AlnoVex
                             tabActions.GetRecord("act_table_name='lookup_titles' AND act_column_name='lut_name'", out tabActions);
                             log = new ClsAudit_logs();
                             log.log_act_key = tabActions.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = System.DateTime.Now;
@@ -491,7 +491,7 @@ namespace AlnoVex
                             tabActions.GetRecord("act_table_name='lookup_titles' AND act_column_name='lut_desc'", out tabActions);
                             log = new ClsAudit_logs();
                             log.log_act_key = tabActions.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = System.DateTime.Now;
@@ -510,7 +510,7 @@ namespace AlnoVex
                             tabActions.GetRecord("act_table_name='lookup_titles' AND act_column_name='lut_status'", out tabActions);
                             log = new ClsAudit_logs();
                             log.log_act_key = tabActions.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = System.DateTime.Now;
@@ -572,7 +572,7 @@ namespace AlnoVex
                             tabActions.GetRecord("act_table_name='lookup_titles' AND act_column_name='lut_id'", out tabActions);
                             log = new ClsAudit_logs();
                             log.log_act_key = tabActions.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = System.DateTime.Now;
@@ -591,7 +591,7 @@ namespace AlnoVex
                             tabActions.GetRecord("act_table_name='lookup_titles' AND act_column_name='lut_name'", out tabActions);
                             log = new ClsAudit_logs();
                             log.log_act_key = tabActions.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = System.DateTime.Now;
@@ -610,7 +610,7 @@ namespace AlnoVex
                             tabActions.GetRecord("act_table_name='lookup_titles' AND act_column_name='lut_desc'", out tabActions);
                             log = new ClsAudit_logs();
                             log.log_act_key = tabActions.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = System.DateTime.Now;
@@ -629,7 +629,7 @@ namespace AlnoVex
                             tabActions.GetRecord("act_table_name='lookup_titles' AND act_column_name='lut_status'", out tabActions);
                             log = new ClsAudit_logs();
                             log.log_act_key = tabActions.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = System.DateTime.Now;
@@ -700,13 +700,13 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = tabActions.act_key;
                                     if (df_lut_id.ToString() == "0")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.lut_id.ToString() == "0")
-                                            log.log_act_type = 1;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            log.log_act_type = 3;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = lut_id.ToString();
                                     log.log_user_id = auditUserId;
@@ -733,13 +733,13 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = tabActions.act_key;
                                     if ((df_lut_name ?? "") == "")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if ((oldData.lut_name ?? "") == "")
-                                            log.log_act_type = 1;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            log.log_act_type = 3;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = lut_name ?? "";
                                     log.log_user_id = auditUserId;
@@ -766,13 +766,13 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = tabActions.act_key;
                                     if ((df_lut_desc ?? "") == "")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if ((oldData.lut_desc ?? "") == "")
-                                            log.log_act_type = 1;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            log.log_act_type = 3;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = lut_desc ?? "";
                                     log.log_user_id = auditUserId;
@@ -797,13 +797,13 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = tabActions.act_key;
                                     if (df_lut_status.ToString() == "0")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.lut_status.ToString() == "0")
-                                            log.log_act_type = 1;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            log.log_act_type = 3;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = lut_status.ToString();
                                     log.log_user_id = auditUserId;

@@ -103,13 +103,13 @@ namespace AlnoVex
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = action.act_key;
                             if (df_lut_id.ToString() == "0")
-                                auditLog.log_act_type = 2;
+                                auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             else if(oldData.lut_id.ToString()=="0")
                             {
-                                auditLog.log_act_type = 1;
+                                auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             }
                             else
-                                auditLog.log_act_type = 3;
+                                auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                             auditLog.log_new_value = lut_id.ToString();
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_rec_id = recordId;
@@ -136,13 +136,13 @@ namespace AlnoVex
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = action.act_key;
                             if ((df_lut_name ?? "") == "")
-                                auditLog.log_act_type = 2;
+                                auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             else if((oldData.lut_name ?? "")=="")
                             {
-                                auditLog.log_act_type = 1;
+                                auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             }
                             else
-                                auditLog.log_act_type = 3;
+                                auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                             auditLog.log_new_value = lut_name ?? "";
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_rec_id = recordId;
@@ -169,13 +169,13 @@ namespace AlnoVex
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = action.act_key;
                             if ((df_lut_desc ?? "") == "")
-                                auditLog.log_act_type = 2;
+                                auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             else if((oldData.lut_desc ?? "")=="")
                             {
-                                auditLog.log_act_type = 1;
+                                auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             }
                             else
-                                auditLog.log_act_type = 3;
+                                auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                             auditLog.log_new_value = lut_desc ?? "";
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_rec_id = recordId;
@@ -200,13 +200,13 @@ namespace AlnoVex
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = action.act_key;
                             if (df_lut_status.ToString() == "0")
-                                auditLog.log_act_type = 2;
+                                auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             else if(oldData.lut_status.ToString()=="0")
                             {
-                                auditLog.log_act_type = 1;
+                                auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             }
                             else
-                                auditLog.log_act_type = 3;
+                                auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                             auditLog.log_new_value = lut_status.ToString();
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_rec_id = recordId;

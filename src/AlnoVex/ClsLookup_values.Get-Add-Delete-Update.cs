@@ -81,7 +81,7 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_id'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    audit_log.log_act_type = 1;
+                                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     audit_log.log_new_value = luv_id.ToString();
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_time = DateTime.Now;
@@ -101,7 +101,7 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_title_id'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    audit_log.log_act_type = 1;
+                                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     audit_log.log_new_value = luv_title_id.ToString();
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_time = DateTime.Now;
@@ -124,7 +124,7 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_name'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    audit_log.log_act_type = 1;
+                                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     audit_log.log_new_value = luv_name ?? "";
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_time = DateTime.Now;
@@ -147,7 +147,7 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_desc'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    audit_log.log_act_type = 1;
+                                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     audit_log.log_new_value = luv_desc ?? "";
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_time = DateTime.Now;
@@ -167,7 +167,7 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_status'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    audit_log.log_act_type = 1;
+                                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     audit_log.log_new_value = luv_status.ToString();
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_time = DateTime.Now;
@@ -254,7 +254,7 @@ namespace AlnoVex
                                         audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_id'", out audit_action);
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = luv_id.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = DateTime.Now;
@@ -274,7 +274,7 @@ namespace AlnoVex
                                         audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_title_id'", out audit_action);
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = luv_title_id.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = DateTime.Now;
@@ -297,7 +297,7 @@ namespace AlnoVex
                                         audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_name'", out audit_action);
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = luv_name ?? "";
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = DateTime.Now;
@@ -320,7 +320,7 @@ namespace AlnoVex
                                         audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_desc'", out audit_action);
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = luv_desc ?? "";
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = DateTime.Now;
@@ -340,7 +340,7 @@ namespace AlnoVex
                                         audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_status'", out audit_action);
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = luv_status.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = DateTime.Now;
@@ -408,7 +408,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_id'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -424,7 +424,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_title_id'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -440,7 +440,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_name'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -456,7 +456,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_desc'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -472,7 +472,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_status'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -527,7 +527,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_id'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -543,7 +543,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_title_id'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -559,7 +559,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_name'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -575,7 +575,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_desc'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -591,7 +591,7 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_status'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
@@ -655,7 +655,7 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_id'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (df_luv_id.ToString() == "0") audit_log.log_act_type = 2; else if (oldData.luv_id.ToString() == "0") audit_log.log_act_type = 1; else audit_log.log_act_type = 3;
+                                    if (df_luv_id.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete; else if (oldData.luv_id.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert; else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log.log_new_value = luv_id.ToString();
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_rec_id = audit_rec_id;
@@ -675,7 +675,7 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_title_id'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (df_luv_title_id.ToString() == "0") audit_log.log_act_type = 2; else if (oldData.luv_title_id.ToString() == "0") audit_log.log_act_type = 1; else audit_log.log_act_type = 3;
+                                    if (df_luv_title_id.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete; else if (oldData.luv_title_id.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert; else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log.log_new_value = luv_title_id.ToString();
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_rec_id = audit_rec_id;
@@ -698,7 +698,7 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_name'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if ((df_luv_name ?? "").ToString() == "") audit_log.log_act_type = 2; else if ((oldData.luv_name ?? "").ToString() == "") audit_log.log_act_type = 1; else audit_log.log_act_type = 3;
+                                    if ((df_luv_name ?? "").ToString() == "") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete; else if ((oldData.luv_name ?? "").ToString() == "") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert; else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log.log_new_value = (luv_name ?? "").ToString();
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_rec_id = audit_rec_id;
@@ -721,7 +721,7 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_desc'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if ((df_luv_desc ?? "") == "") audit_log.log_act_type = 2; else if ((oldData.luv_desc ?? "") == "") audit_log.log_act_type = 1; else audit_log.log_act_type = 3;
+                                    if ((df_luv_desc ?? "") == "") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete; else if ((oldData.luv_desc ?? "") == "") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert; else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log.log_new_value = luv_desc ?? "";
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_rec_id = audit_rec_id;
@@ -741,7 +741,7 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_status'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (df_luv_status.ToString() == "0") audit_log.log_act_type = 2; else if (oldData.luv_status.ToString() == "0") audit_log.log_act_type = 1; else audit_log.log_act_type = 3;
+                                    if (df_luv_status.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete; else if (oldData.luv_status.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert; else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log.log_new_value = luv_status.ToString();
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_rec_id = audit_rec_id;

@@ -121,12 +121,12 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
                                     if (df_luv_id.ToString() == "0")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.luv_id.ToString() == "0")
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log.log_act_type = 3;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     log.log_new_value = luv_id.ToString();
 
                                     log.log_user_id = auditUserId;
@@ -147,12 +147,12 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
                                     if (df_luv_title_id.ToString() == "0")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.luv_title_id.ToString() == "0")
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log.log_act_type = 3;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     log.log_new_value = luv_title_id.ToString();
 
                                     log.log_user_id = auditUserId;
@@ -176,12 +176,12 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
                                     if ((df_luv_name ?? "") == "")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if ((oldData.luv_name ?? "") == "")
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log.log_act_type = 3;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     log.log_new_value = luv_name ?? "";
 
                                     log.log_user_id = auditUserId;
@@ -205,12 +205,12 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
                                     if ((df_luv_desc ?? "") == "")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if ((oldData.luv_desc ?? "") == "")
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log.log_act_type = 3;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     log.log_new_value = luv_desc ?? "";
 
                                     log.log_user_id = auditUserId;
@@ -231,12 +231,12 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
                                     if (df_luv_status.ToString() == "0")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.luv_status.ToString() == "0")
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log.log_act_type = 3;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     log.log_new_value = luv_status.ToString();
 
                                     log.log_user_id = auditUserId;

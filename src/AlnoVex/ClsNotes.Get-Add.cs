@@ -646,7 +646,7 @@ namespace AlnoVex
                                         Audit_log = new ClsAudit_logs();
 
                                         Audit_log.log_act_key = Audit_action.act_key;
-                                        Audit_log.log_act_type = 1;
+                                        Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 
                                         Audit_log.log_new_value = this.Note_ID.ToString();
 
@@ -681,7 +681,7 @@ namespace AlnoVex
                                         Audit_log = new ClsAudit_logs();
 
                                         Audit_log.log_act_key = Audit_action.act_key;
-                                        Audit_log.log_act_type = 1;
+                                        Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 
                                         Audit_log.log_new_value = this.Note_Type.ToString();
 
@@ -716,7 +716,7 @@ namespace AlnoVex
                                         Audit_log = new ClsAudit_logs();
 
                                         Audit_log.log_act_key = Audit_action.act_key;
-                                        Audit_log.log_act_type = 1;
+                                        Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 
                                         Audit_log.log_new_value = this.Note_Branch_Number.ToString();
 
@@ -751,7 +751,7 @@ namespace AlnoVex
                                         Audit_log = new ClsAudit_logs();
 
                                         Audit_log.log_act_key = Audit_action.act_key;
-                                        Audit_log.log_act_type = 1;
+                                        Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 
                                         Audit_log.log_new_value = this.Note_Number.ToString();
 
@@ -786,7 +786,7 @@ namespace AlnoVex
                                         Audit_log = new ClsAudit_logs();
 
                                         Audit_log.log_act_key = Audit_action.act_key;
-                                        Audit_log.log_act_type = 1;
+                                        Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 
                                         Audit_log.log_new_value = this.Note_Serial.ToString();
 
@@ -821,7 +821,7 @@ namespace AlnoVex
                                         Audit_log = new ClsAudit_logs();
 
                                         Audit_log.log_act_key = Audit_action.act_key;
-                                        Audit_log.log_act_type = 1;
+                                        Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 
                                         Audit_log.log_new_value = this.Note_Date.ToString();
 
@@ -857,7 +857,7 @@ namespace AlnoVex
                                         Audit_log = new ClsAudit_logs();
 
                                         Audit_log.log_act_key = Audit_action.act_key;
-                                        Audit_log.log_act_type = 1;
+                                        Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 
                                         Audit_log.log_new_value = this.Note_Description ?? "";
 
@@ -892,7 +892,7 @@ namespace AlnoVex
                                         Audit_log = new ClsAudit_logs();
 
                                         Audit_log.log_act_key = Audit_action.act_key;
-                                        Audit_log.log_act_type = 1;
+                                        Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 
                                         Audit_log.log_new_value = this.Note_Status.ToString();
 
@@ -927,7 +927,7 @@ namespace AlnoVex
                                         Audit_log = new ClsAudit_logs();
 
                                         Audit_log.log_act_key = Audit_action.act_key;
-                                        Audit_log.log_act_type = 1;
+                                        Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 
                                         Audit_log.log_new_value = this.Note_Entity.ToString();
 
@@ -962,7 +962,7 @@ namespace AlnoVex
                                         Audit_log = new ClsAudit_logs();
 
                                         Audit_log.log_act_key = Audit_action.act_key;
-                                        Audit_log.log_act_type = 1;
+                                        Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 
                                         Audit_log.log_new_value = this.Note_Module.ToString();
 

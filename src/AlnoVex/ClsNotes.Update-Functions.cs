@@ -102,9 +102,9 @@ namespace AlnoVex
                                     // make new audit log object
                                     cAudL = new ClsAudit_logs();
                                     cAudL.log_act_key = cAudA.act_key;
-                                    if (df_Note_ID.ToString() == "0") cAudL.log_act_type = 2;
-                                    else if (oldData.Note_ID.ToString() == "0") cAudL.log_act_type = 1;
-                                    else cAudL.log_act_type = 3;
+                                    if (df_Note_ID.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.Note_ID.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else cAudL.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     cAudL.log_new_value = Note_ID.ToString();
                                     cAudL.log_user_id = auditUserId;
                                     cAudL.log_rec_id = pk;
@@ -129,9 +129,9 @@ namespace AlnoVex
                                     // make new audit log object
                                     cAudL = new ClsAudit_logs();
                                     cAudL.log_act_key = cAudA.act_key;
-                                    if (df_Note_Type.ToString() == "0") cAudL.log_act_type = 2;
-                                    else if (oldData.Note_Type.ToString() == "0") cAudL.log_act_type = 1;
-                                    else cAudL.log_act_type = 3;
+                                    if (df_Note_Type.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.Note_Type.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else cAudL.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     cAudL.log_new_value = Note_Type.ToString();
                                     cAudL.log_user_id = auditUserId;
                                     cAudL.log_rec_id = pk;
@@ -156,9 +156,9 @@ namespace AlnoVex
                                     // make new audit log object
                                     cAudL = new ClsAudit_logs();
                                     cAudL.log_act_key = cAudA.act_key;
-                                    if (df_Note_Branch_Number.ToString() == "0") cAudL.log_act_type = 2;
-                                    else if (oldData.Note_Branch_Number.ToString() == "0") cAudL.log_act_type = 1;
-                                    else cAudL.log_act_type = 3;
+                                    if (df_Note_Branch_Number.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.Note_Branch_Number.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else cAudL.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     cAudL.log_new_value = Note_Branch_Number.ToString();
                                     cAudL.log_user_id = auditUserId;
                                     cAudL.log_rec_id = pk;
@@ -183,9 +183,9 @@ namespace AlnoVex
                                     // make new audit log object
                                     cAudL = new ClsAudit_logs();
                                     cAudL.log_act_key = cAudA.act_key;
-                                    if (df_Note_Number.ToString() == "0") cAudL.log_act_type = 2;
-                                    else if (oldData.Note_Number.ToString() == "0") cAudL.log_act_type = 1;
-                                    else cAudL.log_act_type = 3;
+                                    if (df_Note_Number.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.Note_Number.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else cAudL.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     cAudL.log_new_value = Note_Number.ToString();
                                     cAudL.log_user_id = auditUserId;
                                     cAudL.log_rec_id = pk;
@@ -210,9 +210,9 @@ namespace AlnoVex
                                     // make new audit log object
                                     cAudL = new ClsAudit_logs();
                                     cAudL.log_act_key = cAudA.act_key;
-                                    if (df_Note_Serial.ToString() == "0") cAudL.log_act_type = 2;
-                                    else if (oldData.Note_Serial.ToString() == "0") cAudL.log_act_type = 1;
-                                    else cAudL.log_act_type = 3;
+                                    if (df_Note_Serial.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.Note_Serial.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else cAudL.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     cAudL.log_new_value = Note_Serial.ToString();
                                     cAudL.log_user_id = auditUserId;
                                     cAudL.log_rec_id = pk;
@@ -237,9 +237,9 @@ namespace AlnoVex
                                     // make new audit log object
                                     cAudL = new ClsAudit_logs();
                                     cAudL.log_act_key = cAudA.act_key;
-                                    if (df_Note_Date.ToString() == "1/1/0001 12:00:00 AM") cAudL.log_act_type = 2;
-                                    else if (oldData.Note_Date.ToString() == "1/1/0001 12:00:00 AM") cAudL.log_act_type = 1;
-                                    else cAudL.log_act_type = 3;
+                                    if (df_Note_Date.ToString() == "1/1/0001 12:00:00 AM") cAudL.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.Note_Date.ToString() == "1/1/0001 12:00:00 AM") cAudL.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else cAudL.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     cAudL.log_new_value = Note_Date.ToString();
                                     cAudL.log_user_id = auditUserId;
                                     cAudL.log_rec_id = pk;
@@ -266,9 +266,9 @@ namespace AlnoVex
                                     // make new audit log object
                                     cAudL = new ClsAudit_logs();
                                     cAudL.log_act_key = cAudA.act_key;
-                                    if (string.IsNullOrEmpty(df_Note_Description)) cAudL.log_act_type = 2;
-                                    else if (string.IsNullOrEmpty(oldData.Note_Description)) cAudL.log_act_type = 1;
-                                    else cAudL.log_act_type = 3;
+                                    if (string.IsNullOrEmpty(df_Note_Description)) cAudL.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (string.IsNullOrEmpty(oldData.Note_Description)) cAudL.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else cAudL.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     cAudL.log_new_value = Note_Description;
                                     cAudL.log_user_id = auditUserId;
                                     cAudL.log_rec_id = pk;
@@ -293,9 +293,9 @@ namespace AlnoVex
                                     // make new audit log object
                                     cAudL = new ClsAudit_logs();
                                     cAudL.log_act_key = cAudA.act_key;
-                                    if (df_Note_Status.ToString() == "0") cAudL.log_act_type = 2;
-                                    else if (oldData.Note_Status.ToString() == "0") cAudL.log_act_type = 1;
-                                    else cAudL.log_act_type = 3;
+                                    if (df_Note_Status.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.Note_Status.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else cAudL.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     cAudL.log_new_value = Note_Status.ToString();
                                     cAudL.log_user_id = auditUserId;
                                     cAudL.log_rec_id = pk;
@@ -320,9 +320,9 @@ namespace AlnoVex
                                     // make new audit log object
                                     cAudL = new ClsAudit_logs();
                                     cAudL.log_act_key = cAudA.act_key;
-                                    if (df_Note_Entity.ToString() == "0") cAudL.log_act_type = 2;
-                                    else if (oldData.Note_Entity.ToString() == "0") cAudL.log_act_type = 1;
-                                    else cAudL.log_act_type = 3;
+                                    if (df_Note_Entity.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.Note_Entity.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else cAudL.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     cAudL.log_new_value = Note_Entity.ToString();
                                     cAudL.log_user_id = auditUserId;
                                     cAudL.log_rec_id = pk;
@@ -347,9 +347,9 @@ namespace AlnoVex
                                     // make new audit log object
                                     cAudL = new ClsAudit_logs();
                                     cAudL.log_act_key = cAudA.act_key;
-                                    if (df_Note_Module.ToString() == "0") cAudL.log_act_type = 2;
-                                    else if (oldData.Note_Module.ToString() == "0") cAudL.log_act_type = 1;
-                                    else cAudL.log_act_type = 3;
+                                    if (df_Note_Module.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.Note_Module.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else cAudL.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     cAudL.log_new_value = Note_Module.ToString();
                                     cAudL.log_user_id = auditUserId;
                                     cAudL.log_rec_id = pk;
@@ -467,9 +467,9 @@ namespace AlnoVex
                                     // make new audit log object
                                     cAudL = new ClsAudit_logs();
                                     cAudL.log_act_key = cAudA.act_key;
-                                    if (df_Note_ID.ToString() == "0") cAudL.log_act_type = 2;
-                                    else if (oldData.Note_ID.ToString() == "0") cAudL.log_act_type = 1;
-                                    else cAudL.log_act_type = 3;
+                                    if (df_Note_ID.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.Note_ID.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else cAudL.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     cAudL.log_new_value = Note_ID.ToString();
                                     cAudL.log_user_id = auditUserId;
                                     cAudL.log_rec_id = pk;
@@ -494,9 +494,9 @@ namespace AlnoVex
                                     // make new audit log object
                                     cAudL = new ClsAudit_logs();
                                     cAudL.log_act_key = cAudA.act_key;
-                                    if (df_Note_Type.ToString() == "0") cAudL.log_act_type = 2;
-                                    else if (oldData.Note_Type.ToString() == "0") cAudL.log_act_type = 1;
-                                    else cAudL.log_act_type = 3;
+                                    if (df_Note_Type.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.Note_Type.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else cAudL.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     cAudL.log_new_value = Note_Type.ToString();
                                     cAudL.log_user_id = auditUserId;
                                     cAudL.log_rec_id = pk;
@@ -521,9 +521,9 @@ namespace AlnoVex
                                     // make new audit log object
                                     cAudL = new ClsAudit_logs();
                                     cAudL.log_act_key = cAudA.act_key;
-                                    if (df_Note_Branch_Number.ToString() == "0") cAudL.log_act_type = 2;
-                                    else if (oldData.Note_Branch_Number.ToString() == "0") cAudL.log_act_type = 1;
-                                    else cAudL.log_act_type = 3;
+                                    if (df_Note_Branch_Number.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.Note_Branch_Number.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else cAudL.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     cAudL.log_new_value = Note_Branch_Number.ToString();
                                     cAudL.log_user_id = auditUserId;
                                     cAudL.log_rec_id = pk;
@@ -548,9 +548,9 @@ namespace AlnoVex
                                     // make new audit log object
                                     cAudL = new ClsAudit_logs();
                                     cAudL.log_act_key = cAudA.act_key;
-                                    if (df_Note_Number.ToString() == "0") cAudL.log_act_type = 2;
-                                    else if (oldData.Note_Number.ToString() == "0") cAudL.log_act_type = 1;
-                                    else cAudL.log_act_type = 3;
+                                    if (df_Note_Number.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.Note_Number.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else cAudL.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     cAudL.log_new_value = Note_Number.ToString();
                                     cAudL.log_user_id = auditUserId;
                                     cAudL.log_rec_id = pk;
@@ -575,9 +575,9 @@ namespace AlnoVex
                                     // make new audit log object
                                     cAudL = new ClsAudit_logs();
                                     cAudL.log_act_key = cAudA.act_key;
-                                    if (df_Note_Serial.ToString() == "0") cAudL.log_act_type = 2;
-                                    else if (oldData.Note_Serial.ToString() == "0") cAudL.log_act_type = 1;
-                                    else cAudL.log_act_type = 3;
+                                    if (df_Note_Serial.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.Note_Serial.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else cAudL.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     cAudL.log_new_value = Note_Serial.ToString();
                                     cAudL.log_user_id = auditUserId;
                                     cAudL.log_rec_id = pk;
@@ -602,9 +602,9 @@ namespace AlnoVex
                                     // make new audit log object
                                     cAudL = new ClsAudit_logs();
                                     cAudL.log_act_key = cAudA.act_key;
-                                    if (df_Note_Date.ToString() == "1/1/0001 12:00:00 AM") cAudL.log_act_type = 2;
-                                    else if (oldData.Note_Date.ToString() == "1/1/0001 12:00:00 AM") cAudL.log_act_type = 1;
-                                    else cAudL.log_act_type = 3;
+                                    if (df_Note_Date.ToString() == "1/1/0001 12:00:00 AM") cAudL.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.Note_Date.ToString() == "1/1/0001 12:00:00 AM") cAudL.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else cAudL.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     cAudL.log_new_value = Note_Date.ToString();
                                     cAudL.log_user_id = auditUserId;
                                     cAudL.log_rec_id = pk;
@@ -631,9 +631,9 @@ namespace AlnoVex
                                     // make new audit log object
                                     cAudL = new ClsAudit_logs();
                                     cAudL.log_act_key = cAudA.act_key;
-                                    if (string.IsNullOrEmpty(df_Note_Description)) cAudL.log_act_type = 2;
-                                    else if (string.IsNullOrEmpty(oldData.Note_Description)) cAudL.log_act_type = 1;
-                                    else cAudL.log_act_type = 3;
+                                    if (string.IsNullOrEmpty(df_Note_Description)) cAudL.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (string.IsNullOrEmpty(oldData.Note_Description)) cAudL.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else cAudL.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     cAudL.log_new_value = Note_Description;
                                     cAudL.log_user_id = auditUserId;
                                     cAudL.log_rec_id = pk;
@@ -658,9 +658,9 @@ namespace AlnoVex
                                     // make new audit log object
                                     cAudL = new ClsAudit_logs();
                                     cAudL.log_act_key = cAudA.act_key;
-                                    if (df_Note_Status.ToString() == "0") cAudL.log_act_type = 2;
-                                    else if (oldData.Note_Status.ToString() == "0") cAudL.log_act_type = 1;
-                                    else cAudL.log_act_type = 3;
+                                    if (df_Note_Status.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.Note_Status.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else cAudL.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     cAudL.log_new_value = Note_Status.ToString();
                                     cAudL.log_user_id = auditUserId;
                                     cAudL.log_rec_id = pk;
@@ -685,9 +685,9 @@ namespace AlnoVex
                                     // make new audit log object
                                     cAudL = new ClsAudit_logs();
                                     cAudL.log_act_key = cAudA.act_key;
-                                    if (df_Note_Entity.ToString() == "0") cAudL.log_act_type = 2;
-                                    else if (oldData.Note_Entity.ToString() == "0") cAudL.log_act_type = 1;
-                                    else cAudL.log_act_type = 3;
+                                    if (df_Note_Entity.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.Note_Entity.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else cAudL.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     cAudL.log_new_value = Note_Entity.ToString();
                                     cAudL.log_user_id = auditUserId;
                                     cAudL.log_rec_id = pk;
@@ -712,9 +712,9 @@ namespace AlnoVex
                                     // make new audit log object
                                     cAudL = new ClsAudit_logs();
                                     cAudL.log_act_key = cAudA.act_key;
-                                    if (df_Note_Module.ToString() == "0") cAudL.log_act_type = 2;
-                                    else if (oldData.Note_Module.ToString() == "0") cAudL.log_act_type = 1;
-                                    else cAudL.log_act_type = 3;
+                                    if (df_Note_Module.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.Note_Module.ToString() == "0") cAudL.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else cAudL.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     cAudL.log_new_value = Note_Module.ToString();
                                     cAudL.log_user_id = auditUserId;
                                     cAudL.log_rec_id = pk;

@@ -573,7 +573,7 @@ namespace AlnoVex
 											actRecord.GetRecord("act_table_name='Order_Invoice' AND act_column_name='OrderIn_order_id'", out actRecord);
 											logRecord = new ClsAudit_logs();
 											logRecord.log_act_key = actRecord.act_key;
-											logRecord.log_act_type = 1;
+											logRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
 											logRecord.log_new_value = OrderIn_order_id.ToString();
 											logRecord.log_user_id = auditUserId;
 											logRecord.log_time= System.DateTime.Now;
@@ -601,7 +601,7 @@ namespace AlnoVex
 											actRecord.GetRecord("act_table_name='Order_Invoice' AND act_column_name='OrderIn_Invoice_ID'", out actRecord);
 											logRecord = new ClsAudit_logs();
 											logRecord.log_act_key = actRecord.act_key;
-											logRecord.log_act_type = 1;
+											logRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
 											logRecord.log_new_value = OrderIn_Invoice_ID.ToString();
 											logRecord.log_user_id = auditUserId;
 											logRecord.log_time= System.DateTime.Now;
@@ -689,7 +689,7 @@ namespace AlnoVex
 											actRecord.GetRecord("act_table_name='Order_Invoice' AND act_column_name='OrderIn_order_id'", out actRecord);
 											logRecord = new ClsAudit_logs();
 											logRecord.log_act_key = actRecord.act_key;
-											logRecord.log_act_type = 1;
+											logRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
 											logRecord.log_new_value = OrderIn_order_id.ToString();
 											logRecord.log_user_id = auditUserId;
 											logRecord.log_time= System.DateTime.Now;
@@ -717,7 +717,7 @@ namespace AlnoVex
 											actRecord.GetRecord("act_table_name='Order_Invoice' AND act_column_name='OrderIn_Invoice_ID'", out actRecord);
 											logRecord = new ClsAudit_logs();
 											logRecord.log_act_key = actRecord.act_key;
-											logRecord.log_act_type = 1;
+											logRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
 											logRecord.log_new_value = OrderIn_Invoice_ID.ToString();
 											logRecord.log_user_id = auditUserId;
 											logRecord.log_time= System.DateTime.Now;
@@ -788,7 +788,7 @@ namespace AlnoVex
 							actRecord.GetRecord("act_table_name='Order_Invoice' AND act_column_name='OrderIn_order_id'", out actRecord);
 							logRecord = new ClsAudit_logs();
 							logRecord.log_act_key = actRecord.act_key;
-							logRecord.log_act_type = 2;
+							logRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							logRecord.log_user_id = auditUserId;
 							logRecord.log_new_value = "";
 							logRecord.log_time= System.DateTime.Now;
@@ -807,7 +807,7 @@ namespace AlnoVex
 							actRecord.GetRecord("act_table_name='Order_Invoice' AND act_column_name='OrderIn_Invoice_ID'", out actRecord);
 							logRecord = new ClsAudit_logs();
 							logRecord.log_act_key = actRecord.act_key;
-							logRecord.log_act_type = 2;
+							logRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							logRecord.log_user_id = auditUserId;
 							logRecord.log_new_value = "";
 							logRecord.log_time= System.DateTime.Now;
@@ -864,7 +864,7 @@ namespace AlnoVex
 							actRecord.GetRecord("act_table_name='Order_Invoice' AND act_column_name='OrderIn_order_id'", out actRecord);
 							logRecord = new ClsAudit_logs();
 							logRecord.log_act_key = actRecord.act_key;
-							logRecord.log_act_type = 2;
+							logRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							logRecord.log_user_id = auditUserId;
 							logRecord.log_new_value = "";
 							logRecord.log_time= System.DateTime.Now;
@@ -883,7 +883,7 @@ namespace AlnoVex
 							actRecord.GetRecord("act_table_name='Order_Invoice' AND act_column_name='OrderIn_Invoice_ID'", out actRecord);
 							logRecord = new ClsAudit_logs();
 							logRecord.log_act_key = actRecord.act_key;
-							logRecord.log_act_type = 2;
+							logRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							logRecord.log_user_id = auditUserId;
 							logRecord.log_new_value = "";
 							logRecord.log_time= System.DateTime.Now;

@@ -210,14 +210,14 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = action.act_key;
                                     if (df_OrderIn_order_id.ToString() == "0")
-                                         log.log_act_type = 2;
+                                         log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     { 
                                         if (oldData.OrderIn_order_id.ToString() == "0")
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 
                                         else 
-                                        log.log_act_type = 3;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = OrderIn_order_id.ToString();
                                     log.log_user_id = auditUserId;
@@ -242,14 +242,14 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = action.act_key;
                                     if (df_OrderIn_Invoice_ID.ToString() == "0")
-                                         log.log_act_type = 2;
+                                         log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     { 
                                         if (oldData.OrderIn_Invoice_ID.ToString() == "0")
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 
                                         else 
-                                        log.log_act_type = 3;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = OrderIn_Invoice_ID.ToString();
                                     log.log_user_id = auditUserId;
@@ -340,14 +340,14 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = action.act_key;
                                     if (df_OrderIn_order_id.ToString() == "0")
-                                         log.log_act_type = 2;
+                                         log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     { 
                                         if (oldData.OrderIn_order_id.ToString() == "0")
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 
                                         else 
-                                        log.log_act_type = 3;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = OrderIn_order_id.ToString();
                                     log.log_user_id = auditUserId;
@@ -372,14 +372,14 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = action.act_key;
                                     if (df_OrderIn_Invoice_ID.ToString() == "0")
-                                         log.log_act_type = 2;
+                                         log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     { 
                                         if (oldData.OrderIn_Invoice_ID.ToString() == "0")
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 
                                         else 
-                                        log.log_act_type = 3;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = OrderIn_Invoice_ID.ToString();
                                     log.log_user_id = auditUserId;

@@ -229,7 +229,7 @@ namespace AlnoVex
                             auditAction.GetRecord("act_table_name='Order_emp' AND act_column_name='Emp_id'", out auditAction);
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
@@ -248,7 +248,7 @@ namespace AlnoVex
                             auditAction.GetRecord("act_table_name='Order_emp' AND act_column_name='Order_id'", out auditAction);
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
@@ -267,7 +267,7 @@ namespace AlnoVex
                             auditAction.GetRecord("act_table_name='Order_emp' AND act_column_name='col1'", out auditAction);
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
@@ -286,7 +286,7 @@ namespace AlnoVex
                             auditAction.GetRecord("act_table_name='Order_emp' AND act_column_name='col2'", out auditAction);
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
@@ -305,7 +305,7 @@ namespace AlnoVex
                             auditAction.GetRecord("act_table_name='Order_emp' AND act_column_name='col3'", out auditAction);
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
@@ -355,7 +355,7 @@ namespace AlnoVex
                             auditAction.GetRecord("act_table_name='Order_emp' AND act_column_name='Emp_id'", out auditAction);
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
@@ -374,7 +374,7 @@ namespace AlnoVex
                             auditAction.GetRecord("act_table_name='Order_emp' AND act_column_name='Order_id'", out auditAction);
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
@@ -393,7 +393,7 @@ namespace AlnoVex
                             auditAction.GetRecord("act_table_name='Order_emp' AND act_column_name='col1'", out auditAction);
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
@@ -412,7 +412,7 @@ namespace AlnoVex
                             auditAction.GetRecord("act_table_name='Order_emp' AND act_column_name='col2'", out auditAction);
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
@@ -431,7 +431,7 @@ namespace AlnoVex
                             auditAction.GetRecord("act_table_name='Order_emp' AND act_column_name='col3'", out auditAction);
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
@@ -486,11 +486,11 @@ namespace AlnoVex
                                     auditAction.GetRecord("act_table_name='Order_emp' AND act_column_name='Emp_id'", out auditAction);
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
-                                    if (df_Emp_id.ToString() == "0") auditLog.log_act_type = 2;
+                                    if (df_Emp_id.ToString() == "0") auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.Emp_id.ToString() == "0") auditLog.log_act_type = 1;
-                                        else auditLog.log_act_type = 3;
+                                        if (oldData.Emp_id.ToString() == "0") auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     auditLog.log_new_value = Emp_id.ToString();
                                     auditLog.log_user_id = ClsValdaren_db1.auditUserId;
@@ -514,11 +514,11 @@ namespace AlnoVex
                                     auditAction.GetRecord("act_table_name='Order_emp' AND act_column_name='Order_id'", out auditAction);
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
-                                    if (df_Order_id.ToString() == "0") auditLog.log_act_type = 2;
+                                    if (df_Order_id.ToString() == "0") auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.Order_id.ToString() == "0") auditLog.log_act_type = 1;
-                                        else auditLog.log_act_type = 3;
+                                        if (oldData.Order_id.ToString() == "0") auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     auditLog.log_new_value = Order_id.ToString();
                                     auditLog.log_user_id = ClsValdaren_db1.auditUserId;
@@ -542,11 +542,11 @@ namespace AlnoVex
                                     auditAction.GetRecord("act_table_name='Order_emp' AND act_column_name='col1'", out auditAction);
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
-                                    if (df_col1.ToString() == "0") auditLog.log_act_type = 2;
+                                    if (df_col1.ToString() == "0") auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.col1.ToString() == "0") auditLog.log_act_type = 1;
-                                        else auditLog.log_act_type = 3;
+                                        if (oldData.col1.ToString() == "0") auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     auditLog.log_new_value = col1.ToString();
                                     auditLog.log_user_id = ClsValdaren_db1.auditUserId;
@@ -570,11 +570,11 @@ namespace AlnoVex
                                     auditAction.GetRecord("act_table_name='Order_emp' AND act_column_name='col2'", out auditAction);
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
-                                    if (df_col2.ToString() == "0") auditLog.log_act_type = 2;
+                                    if (df_col2.ToString() == "0") auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.col2.ToString() == "0") auditLog.log_act_type = 1;
-                                        else auditLog.log_act_type = 3;
+                                        if (oldData.col2.ToString() == "0") auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     auditLog.log_new_value = col2.ToString();
                                     auditLog.log_user_id = ClsValdaren_db1.auditUserId;
@@ -600,11 +600,11 @@ namespace AlnoVex
                                     auditAction.GetRecord("act_table_name='Order_emp' AND act_column_name='col3'", out auditAction);
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
-                                    if (string.IsNullOrEmpty(df_col3)) auditLog.log_act_type = 2;
+                                    if (string.IsNullOrEmpty(df_col3)) auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (string.IsNullOrEmpty(oldData.col3)) auditLog.log_act_type = 1;
-                                        else auditLog.log_act_type = 3;
+                                        if (string.IsNullOrEmpty(oldData.col3)) auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     auditLog.log_new_value = col3 ?? "";
                                     auditLog.log_user_id = ClsValdaren_db1.auditUserId;
@@ -681,11 +681,11 @@ namespace AlnoVex
                                     auditAction.GetRecord("act_table_name='Order_emp' AND act_column_name='Emp_id'", out auditAction);
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
-                                    if (df_Emp_id.ToString() == "0") auditLog.log_act_type = 2;
+                                    if (df_Emp_id.ToString() == "0") auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.Emp_id.ToString() == "0") auditLog.log_act_type = 1;
-                                        else auditLog.log_act_type = 3;
+                                        if (oldData.Emp_id.ToString() == "0") auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     auditLog.log_new_value = Emp_id.ToString();
                                     auditLog.log_user_id = ClsValdaren_db1.auditUserId;
@@ -709,11 +709,11 @@ namespace AlnoVex
                                     auditAction.GetRecord("act_table_name='Order_emp' AND act_column_name='Order_id'", out auditAction);
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
-                                    if (df_Order_id.ToString() == "0") auditLog.log_act_type = 2;
+                                    if (df_Order_id.ToString() == "0") auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.Order_id.ToString() == "0") auditLog.log_act_type = 1;
-                                        else auditLog.log_act_type = 3;
+                                        if (oldData.Order_id.ToString() == "0") auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     auditLog.log_new_value = Order_id.ToString();
                                     auditLog.log_user_id = ClsValdaren_db1.auditUserId;
@@ -737,11 +737,11 @@ namespace AlnoVex
                                     auditAction.GetRecord("act_table_name='Order_emp' AND act_column_name='col1'", out auditAction);
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
-                                    if (df_col1.ToString() == "0") auditLog.log_act_type = 2;
+                                    if (df_col1.ToString() == "0") auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.col1.ToString() == "0") auditLog.log_act_type = 1;
-                                        else auditLog.log_act_type = 3;
+                                        if (oldData.col1.ToString() == "0") auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     auditLog.log_new_value = col1.ToString();
                                     auditLog.log_user_id = ClsValdaren_db1.auditUserId;
@@ -765,11 +765,11 @@ namespace AlnoVex
                                     auditAction.GetRecord("act_table_name='Order_emp' AND act_column_name='col2'", out auditAction);
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
-                                    if (df_col2.ToString() == "0") auditLog.log_act_type = 2;
+                                    if (df_col2.ToString() == "0") auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.col2.ToString() == "0") auditLog.log_act_type = 1;
-                                        else auditLog.log_act_type = 3;
+                                        if (oldData.col2.ToString() == "0") auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     auditLog.log_new_value = col2.ToString();
                                     auditLog.log_user_id = ClsValdaren_db1.auditUserId;
@@ -795,11 +795,11 @@ namespace AlnoVex
                                     auditAction.GetRecord("act_table_name='Order_emp' AND act_column_name='col3'", out auditAction);
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
-                                    if (string.IsNullOrEmpty(df_col3)) auditLog.log_act_type = 2;
+                                    if (string.IsNullOrEmpty(df_col3)) auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (string.IsNullOrEmpty(oldData.col3)) auditLog.log_act_type = 1;
-                                        else auditLog.log_act_type = 3;
+                                        if (string.IsNullOrEmpty(oldData.col3)) auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     auditLog.log_new_value = col3 ?? "";
                                     auditLog.log_user_id = ClsValdaren_db1.auditUserId;

@@ -439,7 +439,7 @@ namespace AlnoVex
 							  			Audit_action.GetRecord("act_table_name='Order_emp' AND act_column_name='Emp_id'", out Audit_action);
 							  			Audit_log = new ClsAudit_logs();
 							  			Audit_log.log_act_key = Audit_action.act_key;
-					         			Audit_log.log_act_type = 1;
+					         			Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 							  			Audit_log.log_new_value = Emp_id.ToString();
 							  			Audit_log.log_user_id = auditUserId;
 							  			Audit_log.log_time = DateTime.Now;
@@ -465,7 +465,7 @@ namespace AlnoVex
 							  			Audit_action.GetRecord("act_table_name='Order_emp' AND act_column_name='Order_id'", out Audit_action);
 							  			Audit_log = new ClsAudit_logs();
 							  			Audit_log.log_act_key = Audit_action.act_key;
-					         			Audit_log.log_act_type = 1;
+					         			Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 							  			Audit_log.log_new_value = Order_id.ToString();
 							  			Audit_log.log_user_id = auditUserId;
 							  			Audit_log.log_time = DateTime.Now;
@@ -491,7 +491,7 @@ namespace AlnoVex
 							  			Audit_action.GetRecord("act_table_name='Order_emp' AND act_column_name='col1'", out Audit_action);
 							  			Audit_log = new ClsAudit_logs();
 							  			Audit_log.log_act_key = Audit_action.act_key;
-					         			Audit_log.log_act_type = 1;
+					         			Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 							  			Audit_log.log_new_value = col1.ToString();
 							  			Audit_log.log_user_id = auditUserId;
 							  			Audit_log.log_time = DateTime.Now;
@@ -517,7 +517,7 @@ namespace AlnoVex
 							  			Audit_action.GetRecord("act_table_name='Order_emp' AND act_column_name='col2'", out Audit_action);
 							  			Audit_log = new ClsAudit_logs();
 							  			Audit_log.log_act_key = Audit_action.act_key;
-					         			Audit_log.log_act_type = 1;
+					         			Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 							  			Audit_log.log_new_value = col2.ToString();
 							  			Audit_log.log_user_id = auditUserId;
 							  			Audit_log.log_time = DateTime.Now;
@@ -543,7 +543,7 @@ namespace AlnoVex
 							  			Audit_action.GetRecord("act_table_name='Order_emp' AND act_column_name='col3'", out Audit_action);
 							  			Audit_log = new ClsAudit_logs();
 							  			Audit_log.log_act_key = Audit_action.act_key;
-					         			Audit_log.log_act_type = 1;
+					         			Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 							  			Audit_log.log_new_value = col3 ?? "";
 							  			Audit_log.log_user_id = auditUserId;
 							  			Audit_log.log_time = DateTime.Now;
@@ -617,7 +617,7 @@ namespace AlnoVex
 							  			Audit_action.GetRecord("act_table_name='Order_emp' AND act_column_name='Emp_id'", out Audit_action);
 							  			Audit_log = new ClsAudit_logs();
 							  			Audit_log.log_act_key = Audit_action.act_key;
-					         			Audit_log.log_act_type = 1;
+					         			Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 							  			Audit_log.log_new_value = Emp_id.ToString();
 							  			Audit_log.log_user_id = auditUserId;
 							  			Audit_log.log_time = DateTime.Now;
@@ -643,7 +643,7 @@ namespace AlnoVex
 							  			Audit_action.GetRecord("act_table_name='Order_emp' AND act_column_name='Order_id'", out Audit_action);
 							  			Audit_log = new ClsAudit_logs();
 							  			Audit_log.log_act_key = Audit_action.act_key;
-					         			Audit_log.log_act_type = 1;
+					         			Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 							  			Audit_log.log_new_value = Order_id.ToString();
 							  			Audit_log.log_user_id = auditUserId;
 							  			Audit_log.log_time = DateTime.Now;
@@ -669,7 +669,7 @@ namespace AlnoVex
 							  			Audit_action.GetRecord("act_table_name='Order_emp' AND act_column_name='col1'", out Audit_action);
 							  			Audit_log = new ClsAudit_logs();
 							  			Audit_log.log_act_key = Audit_action.act_key;
-					         			Audit_log.log_act_type = 1;
+					         			Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 							  			Audit_log.log_new_value = col1.ToString();
 							  			Audit_log.log_user_id = auditUserId;
 							  			Audit_log.log_time = DateTime.Now;
@@ -695,7 +695,7 @@ namespace AlnoVex
 							  			Audit_action.GetRecord("act_table_name='Order_emp' AND act_column_name='col2'", out Audit_action);
 							  			Audit_log = new ClsAudit_logs();
 							  			Audit_log.log_act_key = Audit_action.act_key;
-					         			Audit_log.log_act_type = 1;
+					         			Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 							  			Audit_log.log_new_value = col2.ToString();
 							  			Audit_log.log_user_id = auditUserId;
 							  			Audit_log.log_time = DateTime.Now;
@@ -721,7 +721,7 @@ namespace AlnoVex
 							  			Audit_action.GetRecord("act_table_name='Order_emp' AND act_column_name='col3'", out Audit_action);
 							  			Audit_log = new ClsAudit_logs();
 							  			Audit_log.log_act_key = Audit_action.act_key;
-					         			Audit_log.log_act_type = 1;
+					         			Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 							  			Audit_log.log_new_value = col3 ?? "";
 							  			Audit_log.log_user_id = auditUserId;
 							  			Audit_log.log_time = DateTime.Now;

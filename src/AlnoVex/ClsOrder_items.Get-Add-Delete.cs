@@ -252,7 +252,7 @@ namespace AlnoVex
                         auditAction.GetRecord("act_table_name='order_items' AND act_column_name='ori_order_id'",out auditAction);
                         auditLog = new ClsValdaren_db1.ClsAudit_logs();
                         auditLog.log_act_key = auditAction.act_key;
-                        auditLog.log_act_type = 1;
+                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                         auditLog.log_new_value =ori_order_id.ToString();
                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                         auditLog.log_time = System.DateTime.Now;
@@ -273,7 +273,7 @@ namespace AlnoVex
                         auditAction.GetRecord("act_table_name='order_items' AND act_column_name='ori_item_id'",out auditAction);
                         auditLog = new ClsValdaren_db1.ClsAudit_logs();
                         auditLog.log_act_key = auditAction.act_key;
-                        auditLog.log_act_type = 1;
+                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                         auditLog.log_new_value =ori_item_id.ToString();
                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                         auditLog.log_time = System.DateTime.Now;
@@ -294,7 +294,7 @@ namespace AlnoVex
                         auditAction.GetRecord("act_table_name='order_items' AND act_column_name='ori_item_count'",out auditAction);
                         auditLog = new ClsValdaren_db1.ClsAudit_logs();
                         auditLog.log_act_key = auditAction.act_key;
-                        auditLog.log_act_type = 1;
+                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                         auditLog.log_new_value =ori_item_count.ToString();
                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                         auditLog.log_time = System.DateTime.Now;
@@ -315,7 +315,7 @@ namespace AlnoVex
                         auditAction.GetRecord("act_table_name='order_items' AND act_column_name='ori_item_price'",out auditAction);
                         auditLog = new ClsValdaren_db1.ClsAudit_logs();
                         auditLog.log_act_key = auditAction.act_key;
-                        auditLog.log_act_type = 1;
+                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                         auditLog.log_new_value =ori_item_price.ToString();
                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                         auditLog.log_time = System.DateTime.Now;
@@ -336,7 +336,7 @@ namespace AlnoVex
                         auditAction.GetRecord("act_table_name='order_items' AND act_column_name='ori_item_discount'",out auditAction);
                         auditLog = new ClsValdaren_db1.ClsAudit_logs();
                         auditLog.log_act_key = auditAction.act_key;
-                        auditLog.log_act_type = 1;
+                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                         auditLog.log_new_value =ori_item_discount.ToString();
                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                         auditLog.log_time = System.DateTime.Now;
@@ -357,7 +357,7 @@ namespace AlnoVex
                         auditAction.GetRecord("act_table_name='order_items' AND act_column_name='ori_item_cost'",out auditAction);
                         auditLog = new ClsValdaren_db1.ClsAudit_logs();
                         auditLog.log_act_key = auditAction.act_key;
-                        auditLog.log_act_type = 1;
+                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                         auditLog.log_new_value =ori_item_cost.ToString();
                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                         auditLog.log_time = System.DateTime.Now;
@@ -440,7 +440,7 @@ namespace AlnoVex
                         auditAction.GetRecord("act_table_name='order_items' AND act_column_name='ori_order_id'",out auditAction);
                         auditLog = new ClsValdaren_db1.ClsAudit_logs();
                         auditLog.log_act_key = auditAction.act_key;
-                        auditLog.log_act_type = 1;
+                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                         auditLog.log_new_value =ori_order_id.ToString();
                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                         auditLog.log_time = System.DateTime.Now;
@@ -461,7 +461,7 @@ namespace AlnoVex
                         auditAction.GetRecord("act_table_name='order_items' AND act_column_name='ori_item_id'",out auditAction);
                         auditLog = new ClsValdaren_db1.ClsAudit_logs();
                         auditLog.log_act_key = auditAction.act_key;
-                        auditLog.log_act_type = 1;
+                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                         auditLog.log_new_value =ori_item_id.ToString();
                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                         auditLog.log_time = System.DateTime.Now;
@@ -482,7 +482,7 @@ namespace AlnoVex
                         auditAction.GetRecord("act_table_name='order_items' AND act_column_name='ori_item_count'",out auditAction);
                         auditLog = new ClsValdaren_db1.ClsAudit_logs();
                         auditLog.log_act_key = auditAction.act_key;
-                        auditLog.log_act_type = 1;
+                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                         auditLog.log_new_value =ori_item_count.ToString();
                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                         auditLog.log_time = System.DateTime.Now;
@@ -503,7 +503,7 @@ namespace AlnoVex
                         auditAction.GetRecord("act_table_name='order_items' AND act_column_name='ori_item_price'",out auditAction);
                         auditLog = new ClsValdaren_db1.ClsAudit_logs();
                         auditLog.log_act_key = auditAction.act_key;
-                        auditLog.log_act_type = 1;
+                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                         auditLog.log_new_value =ori_item_price.ToString();
                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                         auditLog.log_time = System.DateTime.Now;
@@ -524,7 +524,7 @@ namespace AlnoVex
                         auditAction.GetRecord("act_table_name='order_items' AND act_column_name='ori_item_discount'",out auditAction);
                         auditLog = new ClsValdaren_db1.ClsAudit_logs();
                         auditLog.log_act_key = auditAction.act_key;
-                        auditLog.log_act_type = 1;
+                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                         auditLog.log_new_value =ori_item_discount.ToString();
                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                         auditLog.log_time = System.DateTime.Now;
@@ -545,7 +545,7 @@ namespace AlnoVex
                         auditAction.GetRecord("act_table_name='order_items' AND act_column_name='ori_item_cost'",out auditAction);
                         auditLog = new ClsValdaren_db1.ClsAudit_logs();
                         auditLog.log_act_key = auditAction.act_key;
-                        auditLog.log_act_type = 1;
+                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                         auditLog.log_new_value =ori_item_cost.ToString();
                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                         auditLog.log_time = System.DateTime.Now;
@@ -611,7 +611,7 @@ namespace AlnoVex
                 auditAction.GetRecord("act_table_name='order_items' AND act_column_name='ori_order_id'",out auditAction);
             auditLog = new ClsValdaren_db1.ClsAudit_logs();
             auditLog.log_act_key = auditAction.act_key;
-            auditLog.log_act_type = 2;
+            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
             auditLog.log_user_id = ClsValdaren_db1.auditUserId;
             auditLog.log_new_value = "";
             auditLog.log_time = System.DateTime.Now;
@@ -628,7 +628,7 @@ namespace AlnoVex
                 auditAction.GetRecord("act_table_name='order_items' AND act_column_name='ori_item_id'",out auditAction);
             auditLog = new ClsValdaren_db1.ClsAudit_logs();
             auditLog.log_act_key = auditAction.act_key;
-            auditLog.log_act_type = 2;
+            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
             auditLog.log_user_id = ClsValdaren_db1.auditUserId;
             auditLog.log_new_value = "";
             auditLog.log_time = System.DateTime.Now;
@@ -645,7 +645,7 @@ namespace AlnoVex
                 auditAction.GetRecord("act_table_name='order_items' AND act_column_name='ori_item_count'",out auditAction);
             auditLog = new ClsValdaren_db1.ClsAudit_logs();
             auditLog.log_act_key = auditAction.act_key;
-            auditLog.log_act_type = 2;
+            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
             auditLog.log_user_id = ClsValdaren_db1.auditUserId;
             auditLog.log_new_value = "";
             auditLog.log_time = System.DateTime.Now;
@@ -662,7 +662,7 @@ namespace AlnoVex
                 auditAction.GetRecord("act_table_name='order_items' AND act_column_name='ori_item_price'",out auditAction);
             auditLog = new ClsValdaren_db1.ClsAudit_logs();
             auditLog.log_act_key = auditAction.act_key;
-            auditLog.log_act_type = 2;
+            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
             auditLog.log_user_id = ClsValdaren_db1.auditUserId;
             auditLog.log_new_value = "";
             auditLog.log_time = System.DateTime.Now;
@@ -679,7 +679,7 @@ namespace AlnoVex
                 auditAction.GetRecord("act_table_name='order_items' AND act_column_name='ori_item_discount'",out auditAction);
             auditLog = new ClsValdaren_db1.ClsAudit_logs();
             auditLog.log_act_key = auditAction.act_key;
-            auditLog.log_act_type = 2;
+            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
             auditLog.log_user_id = ClsValdaren_db1.auditUserId;
             auditLog.log_new_value = "";
             auditLog.log_time = System.DateTime.Now;
@@ -696,7 +696,7 @@ namespace AlnoVex
                 auditAction.GetRecord("act_table_name='order_items' AND act_column_name='ori_item_cost'",out auditAction);
             auditLog = new ClsValdaren_db1.ClsAudit_logs();
             auditLog.log_act_key = auditAction.act_key;
-            auditLog.log_act_type = 2;
+            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
             auditLog.log_user_id = ClsValdaren_db1.auditUserId;
             auditLog.log_new_value = "";
             auditLog.log_time = System.DateTime.Now;

@@ -250,7 +250,7 @@ namespace AlnoVex
                             audit_log = new ClsAudit_logs();
                             
                             audit_log.log_act_key = audit_action.act_key;
-                    	    audit_log.log_act_type = 2;
+                    	    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                     	    audit_log.log_user_id = auditUserId;
                     	    audit_log.log_new_value = "";
                     	    audit_log.log_time = DateTime.Now;
@@ -272,7 +272,7 @@ namespace AlnoVex
                             audit_log = new ClsAudit_logs();
                             
                             audit_log.log_act_key = audit_action.act_key;
-                    	    audit_log.log_act_type = 2;
+                    	    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                     	    audit_log.log_user_id = auditUserId;
                     	    audit_log.log_new_value = "";
                     	    audit_log.log_time = DateTime.Now;
@@ -294,7 +294,7 @@ namespace AlnoVex
                             audit_log = new ClsAudit_logs();
                             
                             audit_log.log_act_key = audit_action.act_key;
-                    	    audit_log.log_act_type = 2;
+                    	    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                     	    audit_log.log_user_id = auditUserId;
                     	    audit_log.log_new_value = "";
                     	    audit_log.log_time = DateTime.Now;
@@ -316,7 +316,7 @@ namespace AlnoVex
                             audit_log = new ClsAudit_logs();
                             
                             audit_log.log_act_key = audit_action.act_key;
-                    	    audit_log.log_act_type = 2;
+                    	    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                     	    audit_log.log_user_id = auditUserId;
                     	    audit_log.log_new_value = "";
                     	    audit_log.log_time = DateTime.Now;
@@ -338,7 +338,7 @@ namespace AlnoVex
                             audit_log = new ClsAudit_logs();
                             
                             audit_log.log_act_key = audit_action.act_key;
-                    	    audit_log.log_act_type = 2;
+                    	    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                     	    audit_log.log_user_id = auditUserId;
                     	    audit_log.log_new_value = "";
                     	    audit_log.log_time = DateTime.Now;
@@ -360,7 +360,7 @@ namespace AlnoVex
                             audit_log = new ClsAudit_logs();
                             
                             audit_log.log_act_key = audit_action.act_key;
-                    	    audit_log.log_act_type = 2;
+                    	    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                     	    audit_log.log_user_id = auditUserId;
                     	    audit_log.log_new_value = "";
                     	    audit_log.log_time = DateTime.Now;
@@ -440,13 +440,13 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_ori_order_id.ToString() == "0")
-                                    	    audit_log.log_act_type = 2;
+                                    	    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     	else
                                         {
                                             if (oldData.ori_order_id.ToString() == "0")
-                                    	        audit_log.log_act_type = 1;
+                                    	        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                             else	
-                                    	        audit_log.log_act_type = 3;
+                                    	        audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                         }
                                     audit_log.log_new_value = ori_order_id.ToString();
                             	    audit_log.log_user_id = auditUserId;
@@ -473,13 +473,13 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_ori_item_id.ToString() == "0")
-                                    	    audit_log.log_act_type = 2;
+                                    	    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     	else
                                         {
                                             if (oldData.ori_item_id.ToString() == "0")
-                                    	        audit_log.log_act_type = 1;
+                                    	        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                             else	
-                                    	        audit_log.log_act_type = 3;
+                                    	        audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                         }
                                     audit_log.log_new_value = ori_item_id.ToString();
                             	    audit_log.log_user_id = auditUserId;
@@ -506,13 +506,13 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_ori_item_count.ToString() == "0")
-                                    	    audit_log.log_act_type = 2;
+                                    	    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     	else
                                         {
                                             if (oldData.ori_item_count.ToString() == "0")
-                                    	        audit_log.log_act_type = 1;
+                                    	        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                             else	
-                                    	        audit_log.log_act_type = 3;
+                                    	        audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                         }
                                     audit_log.log_new_value = ori_item_count.ToString();
                             	    audit_log.log_user_id = auditUserId;
@@ -539,13 +539,13 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_ori_item_price.ToString() == "0")
-                                    	    audit_log.log_act_type = 2;
+                                    	    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     	else
                                         {
                                             if (oldData.ori_item_price.ToString() == "0")
-                                    	        audit_log.log_act_type = 1;
+                                    	        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                             else	
-                                    	        audit_log.log_act_type = 3;
+                                    	        audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                         }
                                     audit_log.log_new_value = ori_item_price.ToString();
                             	    audit_log.log_user_id = auditUserId;
@@ -572,13 +572,13 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_ori_item_discount.ToString() == "0")
-                                    	    audit_log.log_act_type = 2;
+                                    	    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     	else
                                         {
                                             if (oldData.ori_item_discount.ToString() == "0")
-                                    	        audit_log.log_act_type = 1;
+                                    	        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                             else	
-                                    	        audit_log.log_act_type = 3;
+                                    	        audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                         }
                                     audit_log.log_new_value = ori_item_discount.ToString();
                             	    audit_log.log_user_id = auditUserId;
@@ -605,13 +605,13 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_ori_item_cost.ToString() == "0")
-                                    	    audit_log.log_act_type = 2;
+                                    	    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     	else
                                         {
                                             if (oldData.ori_item_cost.ToString() == "0")
-                                    	        audit_log.log_act_type = 1;
+                                    	        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                             else	
-                                    	        audit_log.log_act_type = 3;
+                                    	        audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                         }
                                     audit_log.log_new_value = ori_item_cost.ToString();
                             	    audit_log.log_user_id = auditUserId;
@@ -724,13 +724,13 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_ori_order_id.ToString() == "0")
-                                    	    audit_log.log_act_type = 2;
+                                    	    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     	else
                                         {
                                             if (oldData.ori_order_id.ToString() == "0")
-                                    	        audit_log.log_act_type = 1;
+                                    	        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                             else	
-                                    	        audit_log.log_act_type = 3;
+                                    	        audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                         }
                                     audit_log.log_new_value = ori_order_id.ToString();
                             	    audit_log.log_user_id = auditUserId;
@@ -757,13 +757,13 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_ori_item_id.ToString() == "0")
-                                    	    audit_log.log_act_type = 2;
+                                    	    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     	else
                                         {
                                             if (oldData.ori_item_id.ToString() == "0")
-                                    	        audit_log.log_act_type = 1;
+                                    	        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                             else	
-                                    	        audit_log.log_act_type = 3;
+                                    	        audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                         }
                                     audit_log.log_new_value = ori_item_id.ToString();
                             	    audit_log.log_user_id = auditUserId;
@@ -790,13 +790,13 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_ori_item_count.ToString() == "0")
-                                    	    audit_log.log_act_type = 2;
+                                    	    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     	else
                                         {
                                             if (oldData.ori_item_count.ToString() == "0")
-                                    	        audit_log.log_act_type = 1;
+                                    	        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                             else	
-                                    	        audit_log.log_act_type = 3;
+                                    	        audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                         }
                                     audit_log.log_new_value = ori_item_count.ToString();
                             	    audit_log.log_user_id = auditUserId;
@@ -823,13 +823,13 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_ori_item_price.ToString() == "0")
-                                    	    audit_log.log_act_type = 2;
+                                    	    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     	else
                                         {
                                             if (oldData.ori_item_price.ToString() == "0")
-                                    	        audit_log.log_act_type = 1;
+                                    	        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                             else	
-                                    	        audit_log.log_act_type = 3;
+                                    	        audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                         }
                                     audit_log.log_new_value = ori_item_price.ToString();
                             	    audit_log.log_user_id = auditUserId;
@@ -856,13 +856,13 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_ori_item_discount.ToString() == "0")
-                                    	    audit_log.log_act_type = 2;
+                                    	    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     	else
                                         {
                                             if (oldData.ori_item_discount.ToString() == "0")
-                                    	        audit_log.log_act_type = 1;
+                                    	        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                             else	
-                                    	        audit_log.log_act_type = 3;
+                                    	        audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                         }
                                     audit_log.log_new_value = ori_item_discount.ToString();
                             	    audit_log.log_user_id = auditUserId;
@@ -889,13 +889,13 @@ namespace AlnoVex
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
                                     if (df_ori_item_cost.ToString() == "0")
-                                    	    audit_log.log_act_type = 2;
+                                    	    audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     	else
                                         {
                                             if (oldData.ori_item_cost.ToString() == "0")
-                                    	        audit_log.log_act_type = 1;
+                                    	        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                             else	
-                                    	        audit_log.log_act_type = 3;
+                                    	        audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                         }
                                     audit_log.log_new_value = ori_item_cost.ToString();
                             	    audit_log.log_user_id = auditUserId;

@@ -1078,7 +1078,7 @@ namespace AlnoVex
 
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;//add
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;//add
 										audit_log.log_new_value = pay_id.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -1102,7 +1102,7 @@ namespace AlnoVex
 
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;//add
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;//add
 										audit_log.log_new_value = pay_order_id.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -1126,7 +1126,7 @@ namespace AlnoVex
 
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;//add
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;//add
 										audit_log.log_new_value = pay_type.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -1150,7 +1150,7 @@ namespace AlnoVex
 
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;//add
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;//add
 										audit_log.log_new_value = pay_date.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -1177,7 +1177,7 @@ namespace AlnoVex
 
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;//add
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;//add
 										audit_log.log_new_value = pay_amount.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -1201,7 +1201,7 @@ namespace AlnoVex
 
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;//add
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;//add
 										audit_log.log_new_value = pay_status.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;

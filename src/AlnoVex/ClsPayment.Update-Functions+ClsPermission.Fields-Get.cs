@@ -56,12 +56,12 @@ namespace AlnoVex
                                     al = new ClsAudit_logs();
                                     al.log_act_key = auditAction.act_key;
 
-                                    if (df_pay_id == 0) al.log_act_type = 2;
+                                    if (df_pay_id == 0) al.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.pay_id == 0)
-                                            al.log_act_type = 1;
-                                        else al.log_act_type = 3;
+                                            al.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else al.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     al.log_new_value = pay_id.ToString();
@@ -89,12 +89,12 @@ namespace AlnoVex
                                     al = new ClsAudit_logs();
                                     al.log_act_key = auditAction.act_key;
 
-                                    if (df_pay_order_id == 0) al.log_act_type = 2;
+                                    if (df_pay_order_id == 0) al.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.pay_order_id == 0)
-                                            al.log_act_type = 1;
-                                        else al.log_act_type = 3;
+                                            al.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else al.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     al.log_new_value = pay_order_id.ToString();
@@ -121,12 +121,12 @@ namespace AlnoVex
                                     al = new ClsAudit_logs();
                                     al.log_act_key = auditAction.act_key;
 
-                                    if (df_pay_type == 0) al.log_act_type = 2;
+                                    if (df_pay_type == 0) al.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.pay_type == 0)
-                                            al.log_act_type = 1;
-                                        else al.log_act_type = 3;
+                                            al.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else al.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     al.log_new_value = pay_type.ToString();
@@ -154,12 +154,12 @@ namespace AlnoVex
                                     al.log_act_key = auditAction.act_key;
 
                                     if (df_pay_date.ToString() == "1/1/0001 12:00:00 AM")
-                                        al.log_act_type = 2;
+                                        al.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.pay_date.ToString() == "1/1/0001 12:00:00 AM")
-                                            al.log_act_type = 1;
-                                        else al.log_act_type = 3;
+                                            al.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else al.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     al.log_new_value = pay_date.ToString();
@@ -187,12 +187,12 @@ namespace AlnoVex
                                     al = new ClsAudit_logs();
                                     al.log_act_key = auditAction.act_key;
 
-                                    if (df_pay_amount == 0) al.log_act_type = 2;
+                                    if (df_pay_amount == 0) al.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.pay_amount == 0)
-                                            al.log_act_type = 1;
-                                        else al.log_act_type = 3;
+                                            al.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else al.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     al.log_new_value = pay_amount.ToString();
@@ -220,12 +220,12 @@ namespace AlnoVex
                                     al = new ClsAudit_logs();
                                     al.log_act_key = auditAction.act_key;
 
-                                    if (df_pay_status == 0) al.log_act_type = 2;
+                                    if (df_pay_status == 0) al.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.pay_status == 0)
-                                            al.log_act_type = 1;
-                                        else al.log_act_type = 3;
+                                            al.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else al.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     al.log_new_value = pay_status.ToString();

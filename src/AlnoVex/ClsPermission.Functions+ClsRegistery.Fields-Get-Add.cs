@@ -865,7 +865,7 @@ namespace AlnoVex
                                         tempAction.GetRecord("act_table_name='Registery' AND act_column_name='Table_Name'", out tempAction);
                                         newLog = new ClsAudit_logs();
                                         newLog.log_act_key = tempAction.act_key;
-                                        newLog.log_act_type = 1;
+                                        newLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         newLog.log_new_value = Table_Name.ToString();
                                         newLog.log_user_id = auditUserId;
                                         newLog.log_time = DateTime.Now;
@@ -893,7 +893,7 @@ namespace AlnoVex
                                         tempAction.GetRecord("act_table_name='Registery' AND act_column_name='Current_PK'", out tempAction);
                                         newLog = new ClsAudit_logs();
                                         newLog.log_act_key = tempAction.act_key;
-                                        newLog.log_act_type = 1;
+                                        newLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         newLog.log_new_value = Current_PK.ToString();
                                         newLog.log_user_id = auditUserId;
                                         newLog.log_time = DateTime.Now;
@@ -921,7 +921,7 @@ namespace AlnoVex
                                         tempAction.GetRecord("act_table_name='Registery' AND act_column_name='Current_End'", out tempAction);
                                         newLog = new ClsAudit_logs();
                                         newLog.log_act_key = tempAction.act_key;
-                                        newLog.log_act_type = 1;
+                                        newLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         newLog.log_new_value = Current_End.ToString();
                                         newLog.log_user_id = auditUserId;
                                         newLog.log_time = DateTime.Now;
@@ -949,7 +949,7 @@ namespace AlnoVex
                                         tempAction.GetRecord("act_table_name='Registery' AND act_column_name='Next_End'", out tempAction);
                                         newLog = new ClsAudit_logs();
                                         newLog.log_act_key = tempAction.act_key;
-                                        newLog.log_act_type = 1;
+                                        newLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         newLog.log_new_value = Next_End.ToString();
                                         newLog.log_user_id = auditUserId;
                                         newLog.log_time = DateTime.Now;
@@ -977,7 +977,7 @@ namespace AlnoVex
                                         tempAction.GetRecord("act_table_name='Registery' AND act_column_name='Next_Start'", out tempAction);
                                         newLog = new ClsAudit_logs();
                                         newLog.log_act_key = tempAction.act_key;
-                                        newLog.log_act_type = 1;
+                                        newLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         newLog.log_new_value = Next_Start.ToString();
                                         newLog.log_user_id = auditUserId;
                                         newLog.log_time = DateTime.Now;

@@ -76,7 +76,7 @@ namespace AlnoVex
                                         auditAction.GetRecord("act_table_name='permission' AND act_column_name='perm_emp_id'", out auditAction);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = auditAction.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = perm_emp_id.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -102,7 +102,7 @@ namespace AlnoVex
                                         auditAction.GetRecord("act_table_name='permission' AND act_column_name='perm_module'", out auditAction);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = auditAction.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = perm_module.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -128,7 +128,7 @@ namespace AlnoVex
                                         auditAction.GetRecord("act_table_name='permission' AND act_column_name='perm_type'", out auditAction);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = auditAction.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = perm_type.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -207,7 +207,7 @@ namespace AlnoVex
                                         auditAction.GetRecord("act_table_name='permission' AND act_column_name='perm_emp_id'", out auditAction);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = auditAction.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = perm_emp_id.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -233,7 +233,7 @@ namespace AlnoVex
                                         auditAction.GetRecord("act_table_name='permission' AND act_column_name='perm_module'", out auditAction);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = auditAction.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = perm_module.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -259,7 +259,7 @@ namespace AlnoVex
                                         auditAction.GetRecord("act_table_name='permission' AND act_column_name='perm_type'", out auditAction);
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = auditAction.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = perm_type.ToString();
                                         auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                         auditLog.log_time = System.DateTime.Now;
@@ -321,7 +321,7 @@ namespace AlnoVex
                             auditAction.GetRecord("act_table_name='permission' AND act_column_name='perm_emp_id'", out auditAction);
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = System.DateTime.Now;
@@ -340,7 +340,7 @@ namespace AlnoVex
                             auditAction.GetRecord("act_table_name='permission' AND act_column_name='perm_module'", out auditAction);
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = System.DateTime.Now;
@@ -359,7 +359,7 @@ namespace AlnoVex
                             auditAction.GetRecord("act_table_name='permission' AND act_column_name='perm_type'", out auditAction);
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = System.DateTime.Now;
@@ -414,7 +414,7 @@ namespace AlnoVex
                             auditAction.GetRecord("act_table_name='permission' AND act_column_name='perm_emp_id'", out auditAction);
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = System.DateTime.Now;
@@ -433,7 +433,7 @@ namespace AlnoVex
                             auditAction.GetRecord("act_table_name='permission' AND act_column_name='perm_module'", out auditAction);
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = System.DateTime.Now;
@@ -452,7 +452,7 @@ namespace AlnoVex
                             auditAction.GetRecord("act_table_name='permission' AND act_column_name='perm_type'", out auditAction);
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = System.DateTime.Now;
@@ -515,11 +515,11 @@ namespace AlnoVex
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
                                     if ((df_perm_emp_id.ToString() == "0"))
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else if ((oldData.perm_emp_id.ToString() == "0"))
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        auditLog.log_act_type = 3;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLog.log_new_value = perm_emp_id.ToString();
                                     auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditLog.log_rec_id = auditRecId;
@@ -544,11 +544,11 @@ namespace AlnoVex
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
                                     if ((df_perm_module.ToString() == "0"))
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else if ((oldData.perm_module.ToString() == "0"))
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        auditLog.log_act_type = 3;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLog.log_new_value = perm_module.ToString();
                                     auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditLog.log_rec_id = auditRecId;
@@ -573,11 +573,11 @@ namespace AlnoVex
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
                                     if ((df_perm_type.ToString() == "0"))
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else if ((oldData.perm_type.ToString() == "0"))
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        auditLog.log_act_type = 3;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLog.log_new_value = perm_type.ToString();
                                     auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditLog.log_rec_id = auditRecId;
@@ -664,11 +664,11 @@ namespace AlnoVex
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
                                     if ((df_perm_emp_id.ToString() == "0"))
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else if ((oldData.perm_emp_id.ToString() == "0"))
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        auditLog.log_act_type = 3;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLog.log_new_value = perm_emp_id.ToString();
                                     auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditLog.log_rec_id = auditRecId;
@@ -693,11 +693,11 @@ namespace AlnoVex
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
                                     if ((df_perm_module.ToString() == "0"))
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else if ((oldData.perm_module.ToString() == "0"))
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        auditLog.log_act_type = 3;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLog.log_new_value = perm_module.ToString();
                                     auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditLog.log_rec_id = auditRecId;
@@ -722,11 +722,11 @@ namespace AlnoVex
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
                                     if ((df_perm_type.ToString() == "0"))
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else if ((oldData.perm_type.ToString() == "0"))
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        auditLog.log_act_type = 3;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLog.log_new_value = perm_type.ToString();
                                     auditLog.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditLog.log_rec_id = auditRecId;

@@ -93,7 +93,7 @@ namespace AlnoVex
                                         auditLog.log_act_key = auditAction.act_key;
                                         // Action type 1 marks an insert. Each changed column gets
                                         // its own log entry holding the inserted value.
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = Table_Name.ToString();
                                         auditLog.log_user_id = auditUserId;
 
@@ -130,7 +130,7 @@ namespace AlnoVex
 
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = auditAction.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = Current_PK.ToString();
                                         auditLog.log_user_id = auditUserId;
 
@@ -169,7 +169,7 @@ namespace AlnoVex
 
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = auditAction.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = Current_End.ToString();
                                         auditLog.log_user_id = auditUserId;
 
@@ -208,7 +208,7 @@ namespace AlnoVex
 
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = auditAction.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = Next_End.ToString();
                                         auditLog.log_user_id = auditUserId;
 
@@ -246,7 +246,7 @@ namespace AlnoVex
 
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = auditAction.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = Next_Start.ToString();
                                         auditLog.log_user_id = auditUserId;
 
@@ -366,7 +366,7 @@ namespace AlnoVex
                             auditLog.log_act_key = auditAction.act_key;
                             // Action type 2 marks a deletion. The new value is left empty because
                             // the column no longer exists after the delete.
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
@@ -394,7 +394,7 @@ namespace AlnoVex
 
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
@@ -422,7 +422,7 @@ namespace AlnoVex
 
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
@@ -450,7 +450,7 @@ namespace AlnoVex
 
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
@@ -478,7 +478,7 @@ namespace AlnoVex
 
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
@@ -574,7 +574,7 @@ namespace AlnoVex
                             auditLog.log_act_key = auditAction.act_key;
                             // Type 2 with an empty new value records the deletion of each audited
                             // column.
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
@@ -602,7 +602,7 @@ namespace AlnoVex
 
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
@@ -630,7 +630,7 @@ namespace AlnoVex
 
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
@@ -658,7 +658,7 @@ namespace AlnoVex
 
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
@@ -686,7 +686,7 @@ namespace AlnoVex
 
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
@@ -801,16 +801,16 @@ namespace AlnoVex
                                     // oldData snapshot taken after the last successful insert or
                                     // update.
                                     if (df_Table_Name.ToString() == "")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         // This reads the snapshot taken after the last insert or
                                         // update. It only reflects the database row if one of
                                         // those ran on this instance first.
                                         if (oldData.Table_Name.ToString() == "")
-                                            auditLog.log_act_type = 1;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            auditLog.log_act_type = 3;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     auditLog.log_new_value = Table_Name.ToString();
@@ -847,13 +847,13 @@ namespace AlnoVex
                                     auditLog.log_act_key = auditAction.act_key;
 
                                     if (df_Current_PK.ToString() == "")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Current_PK.ToString() == "")
-                                            auditLog.log_act_type = 1;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            auditLog.log_act_type = 3;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     auditLog.log_new_value = Current_PK.ToString();
@@ -894,13 +894,13 @@ namespace AlnoVex
                                     // zero, otherwise 3. For a long? with no value, ToString gives
                                     // "", not "0", so an old null leads to type 3 rather than 1.
                                     if (df_Current_End.ToString() == "0")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Current_End.ToString() == "0")
-                                            auditLog.log_act_type = 1;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            auditLog.log_act_type = 3;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     auditLog.log_new_value = Current_End.ToString();
@@ -937,13 +937,13 @@ namespace AlnoVex
                                     auditLog.log_act_key = auditAction.act_key;
 
                                     if (df_Next_End.ToString() == "0")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Next_End.ToString() == "0")
-                                            auditLog.log_act_type = 1;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            auditLog.log_act_type = 3;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     auditLog.log_new_value = Next_End.ToString();
@@ -980,13 +980,13 @@ namespace AlnoVex
                                     auditLog.log_act_key = auditAction.act_key;
 
                                     if (df_Next_Start.ToString() == "0")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Next_Start.ToString() == "0")
-                                            auditLog.log_act_type = 1;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            auditLog.log_act_type = 3;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     auditLog.log_new_value = Next_Start.ToString();
@@ -1136,13 +1136,13 @@ namespace AlnoVex
 
                                     // Same empty-string rule as in Update for text columns.
                                     if (df_Table_Name.ToString() == "")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Table_Name.ToString() == "")
-                                            auditLog.log_act_type = 1;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            auditLog.log_act_type = 3;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     auditLog.log_new_value = Table_Name.ToString();
@@ -1179,13 +1179,13 @@ namespace AlnoVex
                                     auditLog.log_act_key = auditAction.act_key;
 
                                     if (df_Current_PK.ToString() == "")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Current_PK.ToString() == "")
-                                            auditLog.log_act_type = 1;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            auditLog.log_act_type = 3;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     auditLog.log_new_value = Current_PK.ToString();
@@ -1224,13 +1224,13 @@ namespace AlnoVex
                                     // Same zero-means-empty rule as in Update, so both paths give
                                     // the same action type for the same change.
                                     if (df_Current_End.ToString() == "0")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Current_End.ToString() == "0")
-                                            auditLog.log_act_type = 1;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            auditLog.log_act_type = 3;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     auditLog.log_new_value = Current_End.ToString();
@@ -1267,13 +1267,13 @@ namespace AlnoVex
                                     auditLog.log_act_key = auditAction.act_key;
 
                                     if (df_Next_End.ToString() == "0")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Next_End.ToString() == "0")
-                                            auditLog.log_act_type = 1;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            auditLog.log_act_type = 3;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     auditLog.log_new_value = Next_End.ToString();
@@ -1310,13 +1310,13 @@ namespace AlnoVex
                                     auditLog.log_act_key = auditAction.act_key;
 
                                     if (df_Next_Start.ToString() == "0")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Next_Start.ToString() == "0")
-                                            auditLog.log_act_type = 1;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            auditLog.log_act_type = 3;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     auditLog.log_new_value = Next_Start.ToString();

@@ -825,7 +825,7 @@ namespace AlnoVex
 
                                         tmpLogRecord = new ClsAudit_logs();
                                         tmpLogRecord.log_act_key = tmpActionsRecord.act_key;
-                                        tmpLogRecord.log_act_type = (byte)1;
+                                        tmpLogRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         tmpLogRecord.log_new_value = rel_id.ToString();
                                         tmpLogRecord.log_user_id = auditUserId;
                                         tmpLogRecord.log_time = DateTime.Now;
@@ -855,7 +855,7 @@ namespace AlnoVex
 
                                         tmpLogRecord = new ClsAudit_logs();
                                         tmpLogRecord.log_act_key = tmpActionsRecord.act_key;
-                                        tmpLogRecord.log_act_type = (byte)1;
+                                        tmpLogRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         tmpLogRecord.log_new_value = itemid.ToString();
                                         tmpLogRecord.log_user_id = auditUserId;
                                         tmpLogRecord.log_time = DateTime.Now;
@@ -954,7 +954,7 @@ namespace AlnoVex
 
                                         tmpLogRecord = new ClsAudit_logs();
                                         tmpLogRecord.log_act_key = tmpActionsRecord.act_key;
-                                        tmpLogRecord.log_act_type = (byte)1;
+                                        tmpLogRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         tmpLogRecord.log_new_value = rel_id.ToString();
                                         tmpLogRecord.log_user_id = auditUserId;
                                         tmpLogRecord.log_time = DateTime.Now;
@@ -984,7 +984,7 @@ namespace AlnoVex
 
                                         tmpLogRecord = new ClsAudit_logs();
                                         tmpLogRecord.log_act_key = tmpActionsRecord.act_key;
-                                        tmpLogRecord.log_act_type = (byte)1;
+                                        tmpLogRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         tmpLogRecord.log_new_value = itemid.ToString();
                                         tmpLogRecord.log_user_id = auditUserId;
                                         tmpLogRecord.log_time = DateTime.Now;
@@ -1062,7 +1062,7 @@ namespace AlnoVex
 
                             tmpLogRecord = new ClsAudit_logs();
                             tmpLogRecord.log_act_key = tmpActionsRecord.act_key;
-                            tmpLogRecord.log_act_type = (byte)2;
+                            tmpLogRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             tmpLogRecord.log_user_id = auditUserId;
                             tmpLogRecord.log_new_value = "";
                             tmpLogRecord.log_time = DateTime.Now;
@@ -1082,7 +1082,7 @@ namespace AlnoVex
 
                             tmpLogRecord = new ClsAudit_logs();
                             tmpLogRecord.log_act_key = tmpActionsRecord.act_key;
-                            tmpLogRecord.log_act_type = (byte)2;
+                            tmpLogRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             tmpLogRecord.log_user_id = auditUserId;
                             tmpLogRecord.log_new_value = "";
                             tmpLogRecord.log_time = DateTime.Now;

@@ -198,7 +198,7 @@ namespace AlnoVex
 							audit_actions.GetRecord("act_table_name='rel_item' AND act_column_name='rel_id'",out audit_actions);
 							audit_logs = new ClsAudit_logs();
 							audit_logs.log_act_key=audit_actions.act_key;
-							audit_logs.log_act_type=2;
+							audit_logs.log_act_type=ClsAudit_actions.Action_Types.Delete;
 							audit_logs.log_user_id=ClsValdaren_db1.auditUserId;
 							audit_logs.log_new_value="";
 							audit_logs.log_time=DateTime.Now;
@@ -217,7 +217,7 @@ namespace AlnoVex
 							audit_actions.GetRecord("act_table_name='rel_item' AND act_column_name='itemid'",out audit_actions);
 							audit_logs = new ClsAudit_logs();
 							audit_logs.log_act_key=audit_actions.act_key;
-							audit_logs.log_act_type=2;
+							audit_logs.log_act_type=ClsAudit_actions.Action_Types.Delete;
 							audit_logs.log_user_id=ClsValdaren_db1.auditUserId;
 							audit_logs.log_new_value="";
 							audit_logs.log_time=DateTime.Now;
@@ -284,10 +284,10 @@ namespace AlnoVex
 									audit_actions.GetRecord("act_table_name='rel_item' AND act_column_name='rel_id'",out audit_actions);
 									audit_logs = new ClsAudit_logs();
 									audit_logs.log_act_key=audit_actions.act_key;
-									if (df_rel_id.ToString()=="0")audit_logs.log_act_type=2;
+									if (df_rel_id.ToString()=="0")audit_logs.log_act_type=ClsAudit_actions.Action_Types.Delete;
 									else {
-									if (oldData.rel_id.ToString()=="0")audit_logs.log_act_type=1;
-									else audit_logs.log_act_type=3;}
+									if (oldData.rel_id.ToString()=="0")audit_logs.log_act_type=ClsAudit_actions.Action_Types.Insert;
+									else audit_logs.log_act_type=ClsAudit_actions.Action_Types.Update;}
 									audit_logs.log_new_value=rel_id.ToString();
 									audit_logs.log_user_id=ClsValdaren_db1.auditUserId;
 									audit_logs.log_rec_id=rec_id;
@@ -311,10 +311,10 @@ namespace AlnoVex
 									audit_actions.GetRecord("act_table_name='rel_item' AND act_column_name='itemid'",out audit_actions);
 									audit_logs = new ClsAudit_logs();
 									audit_logs.log_act_key=audit_actions.act_key;
-									if (df_itemid.ToString()=="0")audit_logs.log_act_type=2;
+									if (df_itemid.ToString()=="0")audit_logs.log_act_type=ClsAudit_actions.Action_Types.Delete;
 									else {
-									if (oldData.itemid.ToString()=="0")audit_logs.log_act_type=1;
-									else audit_logs.log_act_type=3;}
+									if (oldData.itemid.ToString()=="0")audit_logs.log_act_type=ClsAudit_actions.Action_Types.Insert;
+									else audit_logs.log_act_type=ClsAudit_actions.Action_Types.Update;}
 									audit_logs.log_new_value=itemid.ToString();
 									audit_logs.log_user_id=ClsValdaren_db1.auditUserId;
 									audit_logs.log_rec_id=rec_id;
@@ -398,10 +398,10 @@ namespace AlnoVex
 									audit_actions.GetRecord("act_table_name='rel_item' AND act_column_name='rel_id'",out audit_actions);
 									audit_logs = new ClsAudit_logs();
 									audit_logs.log_act_key=audit_actions.act_key;
-									if (df_rel_id.ToString()=="0")audit_logs.log_act_type=2;
+									if (df_rel_id.ToString()=="0")audit_logs.log_act_type=ClsAudit_actions.Action_Types.Delete;
 									else {
-									if (oldData.rel_id.ToString()=="0")audit_logs.log_act_type=1;
-									else audit_logs.log_act_type=3;}
+									if (oldData.rel_id.ToString()=="0")audit_logs.log_act_type=ClsAudit_actions.Action_Types.Insert;
+									else audit_logs.log_act_type=ClsAudit_actions.Action_Types.Update;}
 									audit_logs.log_new_value=rel_id.ToString();
 									audit_logs.log_user_id=ClsValdaren_db1.auditUserId;
 									audit_logs.log_rec_id=rec_id;
@@ -425,10 +425,10 @@ namespace AlnoVex
 									audit_actions.GetRecord("act_table_name='rel_item' AND act_column_name='itemid'",out audit_actions);
 									audit_logs = new ClsAudit_logs();
 									audit_logs.log_act_key=audit_actions.act_key;
-									if (df_itemid.ToString()=="0")audit_logs.log_act_type=2;
+									if (df_itemid.ToString()=="0")audit_logs.log_act_type=ClsAudit_actions.Action_Types.Delete;
 									else {
-									if (oldData.itemid.ToString()=="0")audit_logs.log_act_type=1;
-									else audit_logs.log_act_type=3;}
+									if (oldData.itemid.ToString()=="0")audit_logs.log_act_type=ClsAudit_actions.Action_Types.Insert;
+									else audit_logs.log_act_type=ClsAudit_actions.Action_Types.Update;}
 									audit_logs.log_new_value=itemid.ToString();
 									audit_logs.log_user_id=ClsValdaren_db1.auditUserId;
 									audit_logs.log_rec_id=rec_id;

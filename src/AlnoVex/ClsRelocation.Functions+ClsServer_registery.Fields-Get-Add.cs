@@ -800,7 +800,7 @@ namespace AlnoVex
                                         audit_action.GetRecord("act_table_name='Server_registery' AND act_column_name='Id_Start'", out audit_action);
                                         log = new ClsAudit_logs();
                                         log.log_act_key = audit_action.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = Id_Start.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -828,7 +828,7 @@ namespace AlnoVex
                                         audit_action.GetRecord("act_table_name='Server_registery' AND act_column_name='Limit'", out audit_action);
                                         log = new ClsAudit_logs();
                                         log.log_act_key = audit_action.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = Limit.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -856,7 +856,7 @@ namespace AlnoVex
                                         audit_action.GetRecord("act_table_name='Server_registery' AND act_column_name='Table_Name'", out audit_action);
                                         log = new ClsAudit_logs();
                                         log.log_act_key = audit_action.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = Table_Name.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -951,7 +951,7 @@ namespace AlnoVex
                                         audit_action.GetRecord("act_table_name='Server_registery' AND act_column_name='Id_Start'", out audit_action);
                                         log = new ClsAudit_logs();
                                         log.log_act_key = audit_action.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = Id_Start.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -979,7 +979,7 @@ namespace AlnoVex
                                         audit_action.GetRecord("act_table_name='Server_registery' AND act_column_name='Limit'", out audit_action);
                                         log = new ClsAudit_logs();
                                         log.log_act_key = audit_action.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = Limit.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -1007,7 +1007,7 @@ namespace AlnoVex
                                         audit_action.GetRecord("act_table_name='Server_registery' AND act_column_name='Table_Name'", out audit_action);
                                         log = new ClsAudit_logs();
                                         log.log_act_key = audit_action.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = Table_Name.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;

@@ -747,7 +747,7 @@ namespace AlnoVex
 									auditActionsObject. GetRecord("act_table_name='Relocation' AND act_column_name='ID'",out auditActionsObject);
 									auditLogObject = new ClsAudit_logs();
 									auditLogObject. log_act_key = auditActionsObject.act_key;
-									auditLogObject. log_act_type = 1;
+									auditLogObject. log_act_type = ClsAudit_actions.Action_Types.Insert;
 									auditLogObject. log_new_value =this.ID.ToString();
 									auditLogObject. log_user_id = auditUserId;
 									auditLogObject. log_time = DateTime.Now;
@@ -777,7 +777,7 @@ namespace AlnoVex
 									auditActionsObject. GetRecord("act_table_name='Relocation' AND act_column_name='rel_from'",out auditActionsObject);
 									auditLogObject = new ClsAudit_logs();
 									auditLogObject. log_act_key = auditActionsObject.act_key;
-									auditLogObject. log_act_type = 1;
+									auditLogObject. log_act_type = ClsAudit_actions.Action_Types.Insert;
 									auditLogObject. log_new_value =this.rel_from.ToString();
 									auditLogObject. log_user_id = auditUserId;
 									auditLogObject. log_time = DateTime.Now;
@@ -807,7 +807,7 @@ namespace AlnoVex
 									auditActionsObject. GetRecord("act_table_name='Relocation' AND act_column_name='rel_to'",out auditActionsObject);
 									auditLogObject = new ClsAudit_logs();
 									auditLogObject. log_act_key = auditActionsObject.act_key;
-									auditLogObject. log_act_type = 1;
+									auditLogObject. log_act_type = ClsAudit_actions.Action_Types.Insert;
 									auditLogObject. log_new_value =this.rel_to.ToString();
 									auditLogObject. log_user_id = auditUserId;
 									auditLogObject. log_time = DateTime.Now;
@@ -837,7 +837,7 @@ namespace AlnoVex
 									auditActionsObject. GetRecord("act_table_name='Relocation' AND act_column_name='rel_date'",out auditActionsObject);
 									auditLogObject = new ClsAudit_logs();
 									auditLogObject. log_act_key = auditActionsObject.act_key;
-									auditLogObject. log_act_type = 1;
+									auditLogObject. log_act_type = ClsAudit_actions.Action_Types.Insert;
 									auditLogObject. log_new_value =this.rel_date.ToString();
 									auditLogObject. log_user_id = auditUserId;
 									auditLogObject. log_time = DateTime.Now;
@@ -867,7 +867,7 @@ namespace AlnoVex
 									auditActionsObject. GetRecord("act_table_name='Relocation' AND act_column_name='rel_ItemId'",out auditActionsObject);
 									auditLogObject = new ClsAudit_logs();
 									auditLogObject. log_act_key = auditActionsObject.act_key;
-									auditLogObject. log_act_type = 1;
+									auditLogObject. log_act_type = ClsAudit_actions.Action_Types.Insert;
 									auditLogObject. log_new_value =this.rel_ItemId ?? "";
 									auditLogObject. log_user_id = auditUserId;
 									auditLogObject. log_time = DateTime.Now;
@@ -897,7 +897,7 @@ namespace AlnoVex
 									auditActionsObject. GetRecord("act_table_name='Relocation' AND act_column_name='rel_count'",out auditActionsObject);
 									auditLogObject = new ClsAudit_logs();
 									auditLogObject. log_act_key = auditActionsObject.act_key;
-									auditLogObject. log_act_type = 1;
+									auditLogObject. log_act_type = ClsAudit_actions.Action_Types.Insert;
 									auditLogObject. log_new_value =this.rel_count.ToString();
 									auditLogObject. log_user_id = auditUserId;
 									auditLogObject. log_time = DateTime.Now;
@@ -927,7 +927,7 @@ namespace AlnoVex
 									auditActionsObject. GetRecord("act_table_name='Relocation' AND act_column_name='rel_status'",out auditActionsObject);
 									auditLogObject = new ClsAudit_logs();
 									auditLogObject. log_act_key = auditActionsObject.act_key;
-									auditLogObject. log_act_type = 1;
+									auditLogObject. log_act_type = ClsAudit_actions.Action_Types.Insert;
 									auditLogObject. log_new_value =this.rel_status.ToString();
 									auditLogObject. log_user_id = auditUserId;
 									auditLogObject. log_time = DateTime.Now;
@@ -957,7 +957,7 @@ namespace AlnoVex
 									auditActionsObject. GetRecord("act_table_name='Relocation' AND act_column_name='rel_comment'",out auditActionsObject);
 									auditLogObject = new ClsAudit_logs();
 									auditLogObject. log_act_key = auditActionsObject.act_key;
-									auditLogObject. log_act_type = 1;
+									auditLogObject. log_act_type = ClsAudit_actions.Action_Types.Insert;
 									auditLogObject. log_new_value =this.rel_comment ?? "";
 									auditLogObject. log_user_id = auditUserId;
 									auditLogObject. log_time = DateTime.Now;
@@ -987,7 +987,7 @@ namespace AlnoVex
 									auditActionsObject. GetRecord("act_table_name='Relocation' AND act_column_name='rel_approval_date'",out auditActionsObject);
 									auditLogObject = new ClsAudit_logs();
 									auditLogObject. log_act_key = auditActionsObject.act_key;
-									auditLogObject. log_act_type = 1;
+									auditLogObject. log_act_type = ClsAudit_actions.Action_Types.Insert;
 									auditLogObject. log_new_value =this.rel_approval_date.ToString();
 									auditLogObject. log_user_id = auditUserId;
 									auditLogObject. log_time = DateTime.Now;
@@ -1017,7 +1017,7 @@ namespace AlnoVex
 									auditActionsObject. GetRecord("act_table_name='Relocation' AND act_column_name='rel_branch_manager_id'",out auditActionsObject);
 									auditLogObject = new ClsAudit_logs();
 									auditLogObject. log_act_key = auditActionsObject.act_key;
-									auditLogObject. log_act_type = 1;
+									auditLogObject. log_act_type = ClsAudit_actions.Action_Types.Insert;
 									auditLogObject. log_new_value =this.rel_branch_manager_id.ToString();
 									auditLogObject. log_user_id = auditUserId;
 									auditLogObject. log_time = DateTime.Now;

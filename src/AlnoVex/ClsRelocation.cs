@@ -123,11 +123,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='ID'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_ID.ToString() == "0") tempAudit_logs.log_act_type = 2;
+                                    if (df_ID.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.ID.ToString() == "0") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.ID.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.ID.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -151,11 +151,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_from'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_from.ToString() == "0") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_from.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_from.ToString() == "0") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_from.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_from.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -179,11 +179,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_to'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_to.ToString() == "0") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_to.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_to.ToString() == "0") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_to.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_to.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -207,11 +207,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_date'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_date.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -237,11 +237,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_ItemId'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if ((df_rel_ItemId ?? "") == "") tempAudit_logs.log_act_type = 2;
+                                    if ((df_rel_ItemId ?? "") == "") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (System.String.IsNullOrEmpty(oldData.rel_ItemId)) tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (System.String.IsNullOrEmpty(oldData.rel_ItemId)) tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_ItemId ?? "";
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -265,11 +265,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_count'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_count.ToString() == "0") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_count.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_count.ToString() == "0") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_count.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_count.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -293,11 +293,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_status'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_status.ToString() == "false") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_status.ToString() == "false") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_status.ToString() == "false") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_status.ToString() == "false") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_status.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -323,11 +323,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_comment'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if ((df_rel_comment ?? "") == "") tempAudit_logs.log_act_type = 2;
+                                    if ((df_rel_comment ?? "") == "") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (System.String.IsNullOrEmpty(oldData.rel_comment)) tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (System.String.IsNullOrEmpty(oldData.rel_comment)) tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_comment ?? "";
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -351,11 +351,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_approval_date'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_approval_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_approval_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_approval_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_approval_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_approval_date.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -379,11 +379,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_branch_manager_id'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_branch_manager_id.ToString() == "0") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_branch_manager_id.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_branch_manager_id.ToString() == "0") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_branch_manager_id.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_branch_manager_id.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -463,11 +463,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='ID'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_ID.ToString() == "0") tempAudit_logs.log_act_type = 2;
+                                    if (df_ID.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.ID.ToString() == "0") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.ID.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.ID.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -491,11 +491,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_from'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_from.ToString() == "0") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_from.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_from.ToString() == "0") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_from.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_from.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -519,11 +519,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_to'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_to.ToString() == "0") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_to.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_to.ToString() == "0") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_to.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_to.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -547,11 +547,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_date'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_date.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -577,11 +577,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_ItemId'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if ((df_rel_ItemId ?? "") == "") tempAudit_logs.log_act_type = 2;
+                                    if ((df_rel_ItemId ?? "") == "") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (System.String.IsNullOrEmpty(oldData.rel_ItemId)) tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (System.String.IsNullOrEmpty(oldData.rel_ItemId)) tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_ItemId ?? "";
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -605,11 +605,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_count'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_count.ToString() == "0") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_count.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_count.ToString() == "0") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_count.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_count.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -633,11 +633,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_status'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_status.ToString() == "false") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_status.ToString() == "false") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_status.ToString() == "false") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_status.ToString() == "false") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_status.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -663,11 +663,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_comment'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if ((df_rel_comment ?? "") == "") tempAudit_logs.log_act_type = 2;
+                                    if ((df_rel_comment ?? "") == "") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (System.String.IsNullOrEmpty(oldData.rel_comment)) tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (System.String.IsNullOrEmpty(oldData.rel_comment)) tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_comment ?? "";
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -691,11 +691,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_approval_date'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_approval_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_approval_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_approval_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_approval_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_approval_date.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -719,11 +719,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_branch_manager_id'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_branch_manager_id.ToString() == "0") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_branch_manager_id.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_branch_manager_id.ToString() == "0") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_branch_manager_id.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_branch_manager_id.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;

@@ -57,7 +57,7 @@ namespace AlnoVex
                                         aud_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_ship_id'", out aud_action);
                                         aud_log = new ClsAudit_logs();
                                         aud_log.log_act_key = aud_action.act_key;
-                                        aud_log.log_act_type = 1; //insert
+                                        aud_log.log_act_type = ClsAudit_actions.Action_Types.Insert; //insert
                                         aud_log.log_new_value = shi_ship_id.ToString();
                                         aud_log.log_user_id = auditUserId;
                                         aud_log.log_time = DateTime.Now;
@@ -84,7 +84,7 @@ namespace AlnoVex
                                         aud_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_item_id'", out aud_action);
                                         aud_log = new ClsAudit_logs();
                                         aud_log.log_act_key = aud_action.act_key;
-                                        aud_log.log_act_type = 1; //insert
+                                        aud_log.log_act_type = ClsAudit_actions.Action_Types.Insert; //insert
                                         aud_log.log_new_value = shi_item_id.ToString();
                                         aud_log.log_user_id = auditUserId;
                                         aud_log.log_time = DateTime.Now;
@@ -111,7 +111,7 @@ namespace AlnoVex
                                         aud_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_item_count'", out aud_action);
                                         aud_log = new ClsAudit_logs();
                                         aud_log.log_act_key = aud_action.act_key;
-                                        aud_log.log_act_type = 1; //insert
+                                        aud_log.log_act_type = ClsAudit_actions.Action_Types.Insert; //insert
                                         aud_log.log_new_value = shi_item_count.ToString();
                                         aud_log.log_user_id = auditUserId;
                                         aud_log.log_time = DateTime.Now;
@@ -138,7 +138,7 @@ namespace AlnoVex
                                         aud_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_item_cost'", out aud_action);
                                         aud_log = new ClsAudit_logs();
                                         aud_log.log_act_key = aud_action.act_key;
-                                        aud_log.log_act_type = 1; //insert
+                                        aud_log.log_act_type = ClsAudit_actions.Action_Types.Insert; //insert
                                         aud_log.log_new_value = shi_item_cost.ToString();
                                         aud_log.log_user_id = auditUserId;
                                         aud_log.log_time = DateTime.Now;
@@ -165,7 +165,7 @@ namespace AlnoVex
                                         aud_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_item_sold'", out aud_action);
                                         aud_log = new ClsAudit_logs();
                                         aud_log.log_act_key = aud_action.act_key;
-                                        aud_log.log_act_type = 1; //insert
+                                        aud_log.log_act_type = ClsAudit_actions.Action_Types.Insert; //insert
                                         aud_log.log_new_value = shi_item_sold.ToString();
                                         aud_log.log_user_id = auditUserId;
                                         aud_log.log_time = DateTime.Now;
@@ -282,7 +282,7 @@ namespace AlnoVex
                                         aud_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_ship_id'", out aud_action);
                                         aud_log = new ClsAudit_logs();
                                         aud_log.log_act_key = aud_action.act_key;
-                                        aud_log.log_act_type = 1; //insert
+                                        aud_log.log_act_type = ClsAudit_actions.Action_Types.Insert; //insert
                                         aud_log.log_new_value = shi_ship_id.ToString();
                                         aud_log.log_user_id = auditUserId;
                                         aud_log.log_time = DateTime.Now;
@@ -309,7 +309,7 @@ namespace AlnoVex
                                         aud_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_item_id'", out aud_action);
                                         aud_log = new ClsAudit_logs();
                                         aud_log.log_act_key = aud_action.act_key;
-                                        aud_log.log_act_type = 1; //insert
+                                        aud_log.log_act_type = ClsAudit_actions.Action_Types.Insert; //insert
                                         aud_log.log_new_value = shi_item_id.ToString();
                                         aud_log.log_user_id = auditUserId;
                                         aud_log.log_time = DateTime.Now;
@@ -336,7 +336,7 @@ namespace AlnoVex
                                         aud_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_item_count'", out aud_action);
                                         aud_log = new ClsAudit_logs();
                                         aud_log.log_act_key = aud_action.act_key;
-                                        aud_log.log_act_type = 1; //insert
+                                        aud_log.log_act_type = ClsAudit_actions.Action_Types.Insert; //insert
                                         aud_log.log_new_value = shi_item_count.ToString();
                                         aud_log.log_user_id = auditUserId;
                                         aud_log.log_time = DateTime.Now;
@@ -363,7 +363,7 @@ namespace AlnoVex
                                         aud_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_item_cost'", out aud_action);
                                         aud_log = new ClsAudit_logs();
                                         aud_log.log_act_key = aud_action.act_key;
-                                        aud_log.log_act_type = 1; //insert
+                                        aud_log.log_act_type = ClsAudit_actions.Action_Types.Insert; //insert
                                         aud_log.log_new_value = shi_item_cost.ToString();
                                         aud_log.log_user_id = auditUserId;
                                         aud_log.log_time = DateTime.Now;
@@ -390,7 +390,7 @@ namespace AlnoVex
                                         aud_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_item_sold'", out aud_action);
                                         aud_log = new ClsAudit_logs();
                                         aud_log.log_act_key = aud_action.act_key;
-                                        aud_log.log_act_type = 1; //insert
+                                        aud_log.log_act_type = ClsAudit_actions.Action_Types.Insert; //insert
                                         aud_log.log_new_value = shi_item_sold.ToString();
                                         aud_log.log_user_id = auditUserId;
                                         aud_log.log_time = DateTime.Now;
@@ -476,7 +476,7 @@ namespace AlnoVex
                             aud_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_ship_id'", out aud_action);
                             aud_log = new ClsAudit_logs();
                             aud_log.log_act_key = aud_action.act_key;
-                            aud_log.log_act_type = 2; //delete
+                            aud_log.log_act_type = ClsAudit_actions.Action_Types.Delete; //delete
                             aud_log.log_user_id = auditUserId;
                             aud_log.log_new_value = "";
                             aud_log.log_time = DateTime.Now;
@@ -495,7 +495,7 @@ namespace AlnoVex
                             aud_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_item_id'", out aud_action);
                             aud_log = new ClsAudit_logs();
                             aud_log.log_act_key = aud_action.act_key;
-                            aud_log.log_act_type = 2; //delete
+                            aud_log.log_act_type = ClsAudit_actions.Action_Types.Delete; //delete
                             aud_log.log_user_id = auditUserId;
                             aud_log.log_new_value = "";
                             aud_log.log_time = DateTime.Now;
@@ -514,7 +514,7 @@ namespace AlnoVex
                             aud_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_item_count'", out aud_action);
                             aud_log = new ClsAudit_logs();
                             aud_log.log_act_key = aud_action.act_key;
-                            aud_log.log_act_type = 2; //delete
+                            aud_log.log_act_type = ClsAudit_actions.Action_Types.Delete; //delete
                             aud_log.log_user_id = auditUserId;
                             aud_log.log_new_value = "";
                             aud_log.log_time = DateTime.Now;
@@ -533,7 +533,7 @@ namespace AlnoVex
                             aud_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_item_cost'", out aud_action);
                             aud_log = new ClsAudit_logs();
                             aud_log.log_act_key = aud_action.act_key;
-                            aud_log.log_act_type = 2; //delete
+                            aud_log.log_act_type = ClsAudit_actions.Action_Types.Delete; //delete
                             aud_log.log_user_id = auditUserId;
                             aud_log.log_new_value = "";
                             aud_log.log_time = DateTime.Now;
@@ -552,7 +552,7 @@ namespace AlnoVex
                             aud_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_item_sold'", out aud_action);
                             aud_log = new ClsAudit_logs();
                             aud_log.log_act_key = aud_action.act_key;
-                            aud_log.log_act_type = 2; //delete
+                            aud_log.log_act_type = ClsAudit_actions.Action_Types.Delete; //delete
                             aud_log.log_user_id = auditUserId;
                             aud_log.log_new_value = "";
                             aud_log.log_time = DateTime.Now;
@@ -624,7 +624,7 @@ namespace AlnoVex
                             aud_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_ship_id'", out aud_action);
                             aud_log = new ClsAudit_logs();
                             aud_log.log_act_key = aud_action.act_key;
-                            aud_log.log_act_type = 2; //delete
+                            aud_log.log_act_type = ClsAudit_actions.Action_Types.Delete; //delete
                             aud_log.log_user_id = auditUserId;
                             aud_log.log_new_value = "";
                             aud_log.log_time = DateTime.Now;
@@ -643,7 +643,7 @@ namespace AlnoVex
                             aud_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_item_id'", out aud_action);
                             aud_log = new ClsAudit_logs();
                             aud_log.log_act_key = aud_action.act_key;
-                            aud_log.log_act_type = 2; //delete
+                            aud_log.log_act_type = ClsAudit_actions.Action_Types.Delete; //delete
                             aud_log.log_user_id = auditUserId;
                             aud_log.log_new_value = "";
                             aud_log.log_time = DateTime.Now;
@@ -662,7 +662,7 @@ namespace AlnoVex
                             aud_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_item_count'", out aud_action);
                             aud_log = new ClsAudit_logs();
                             aud_log.log_act_key = aud_action.act_key;
-                            aud_log.log_act_type = 2; //delete
+                            aud_log.log_act_type = ClsAudit_actions.Action_Types.Delete; //delete
                             aud_log.log_user_id = auditUserId;
                             aud_log.log_new_value = "";
                             aud_log.log_time = DateTime.Now;
@@ -681,7 +681,7 @@ namespace AlnoVex
                             aud_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_item_cost'", out aud_action);
                             aud_log = new ClsAudit_logs();
                             aud_log.log_act_key = aud_action.act_key;
-                            aud_log.log_act_type = 2; //delete
+                            aud_log.log_act_type = ClsAudit_actions.Action_Types.Delete; //delete
                             aud_log.log_user_id = auditUserId;
                             aud_log.log_new_value = "";
                             aud_log.log_time = DateTime.Now;
@@ -700,7 +700,7 @@ namespace AlnoVex
                             aud_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_item_sold'", out aud_action);
                             aud_log = new ClsAudit_logs();
                             aud_log.log_act_key = aud_action.act_key;
-                            aud_log.log_act_type = 2; //delete
+                            aud_log.log_act_type = ClsAudit_actions.Action_Types.Delete; //delete
                             aud_log.log_user_id = auditUserId;
                             aud_log.log_new_value = "";
                             aud_log.log_time = DateTime.Now;
@@ -781,13 +781,13 @@ namespace AlnoVex
                                     // is logged as a delete, an old value of "0" as an insert,
                                     // anything else as an update.
                                     if (df_shi_ship_id.ToString() == "0")
-                                        aud_log.log_act_type = 2; //delete
+                                        aud_log.log_act_type = ClsAudit_actions.Action_Types.Delete; //delete
                                     else
                                     {
                                         if (oldData.shi_ship_id.ToString() == "0")
-                                            aud_log.log_act_type = 1; //insert
+                                            aud_log.log_act_type = ClsAudit_actions.Action_Types.Insert; //insert
                                         else
-                                            aud_log.log_act_type = 3; //update
+                                            aud_log.log_act_type = ClsAudit_actions.Action_Types.Update; //update
                                     }
                                     // The logged value is the plain field, while SET above writes
                                     // the df_ value; both are kept as they stand.
@@ -815,13 +815,13 @@ namespace AlnoVex
                                     aud_log = new ClsAudit_logs();
                                     aud_log.log_act_key = aud_action.act_key;
                                     if (df_shi_item_id.ToString() == "0")
-                                        aud_log.log_act_type = 2; //delete
+                                        aud_log.log_act_type = ClsAudit_actions.Action_Types.Delete; //delete
                                     else
                                     {
                                         if (oldData.shi_item_id.ToString() == "0")
-                                            aud_log.log_act_type = 1; //insert
+                                            aud_log.log_act_type = ClsAudit_actions.Action_Types.Insert; //insert
                                         else
-                                            aud_log.log_act_type = 3; //update
+                                            aud_log.log_act_type = ClsAudit_actions.Action_Types.Update; //update
                                     }
                                     aud_log.log_new_value = shi_item_id.ToString();
                                     aud_log.log_user_id = auditUserId;
@@ -847,13 +847,13 @@ namespace AlnoVex
                                     aud_log = new ClsAudit_logs();
                                     aud_log.log_act_key = aud_action.act_key;
                                     if (df_shi_item_count.ToString() == "0")
-                                        aud_log.log_act_type = 2; //delete
+                                        aud_log.log_act_type = ClsAudit_actions.Action_Types.Delete; //delete
                                     else
                                     {
                                         if (oldData.shi_item_count.ToString() == "0")
-                                            aud_log.log_act_type = 1; //insert
+                                            aud_log.log_act_type = ClsAudit_actions.Action_Types.Insert; //insert
                                         else
-                                            aud_log.log_act_type = 3; //update
+                                            aud_log.log_act_type = ClsAudit_actions.Action_Types.Update; //update
                                     }
                                     aud_log.log_new_value = shi_item_count.ToString();
                                     aud_log.log_user_id = auditUserId;
@@ -879,13 +879,13 @@ namespace AlnoVex
                                     aud_log = new ClsAudit_logs();
                                     aud_log.log_act_key = aud_action.act_key;
                                     if (df_shi_item_cost.ToString() == "0")
-                                        aud_log.log_act_type = 2; //delete
+                                        aud_log.log_act_type = ClsAudit_actions.Action_Types.Delete; //delete
                                     else
                                     {
                                         if (oldData.shi_item_cost.ToString() == "0")
-                                            aud_log.log_act_type = 1; //insert
+                                            aud_log.log_act_type = ClsAudit_actions.Action_Types.Insert; //insert
                                         else
-                                            aud_log.log_act_type = 3; //update
+                                            aud_log.log_act_type = ClsAudit_actions.Action_Types.Update; //update
                                     }
                                     aud_log.log_new_value = shi_item_cost.ToString();
                                     aud_log.log_user_id = auditUserId;
@@ -911,13 +911,13 @@ namespace AlnoVex
                                     aud_log = new ClsAudit_logs();
                                     aud_log.log_act_key = aud_action.act_key;
                                     if (df_shi_item_sold.ToString() == "0")
-                                        aud_log.log_act_type = 2; //delete
+                                        aud_log.log_act_type = ClsAudit_actions.Action_Types.Delete; //delete
                                     else
                                     {
                                         if (oldData.shi_item_sold.ToString() == "0")
-                                            aud_log.log_act_type = 1; //insert
+                                            aud_log.log_act_type = ClsAudit_actions.Action_Types.Insert; //insert
                                         else
-                                            aud_log.log_act_type = 3; //update
+                                            aud_log.log_act_type = ClsAudit_actions.Action_Types.Update; //update
                                     }
                                     aud_log.log_new_value = shi_item_sold.ToString();
                                     aud_log.log_user_id = auditUserId;

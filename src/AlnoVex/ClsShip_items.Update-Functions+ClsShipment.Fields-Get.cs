@@ -57,8 +57,8 @@ namespace AlnoVex {
 									audit_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_ship_id'", out audit_action);
 									audit_log= new ClsAudit_logs();
 									audit_log.log_act_key=audit_action.act_key;
-									if(df_shi_ship_id.ToString()=="0") audit_log.log_act_type=2; else {
-										if(oldData.shi_ship_id.ToString()=="0") audit_log.log_act_type=1; else audit_log.log_act_type=3;
+									if(df_shi_ship_id.ToString()=="0") audit_log.log_act_type=ClsAudit_actions.Action_Types.Delete; else {
+										if(oldData.shi_ship_id.ToString()=="0") audit_log.log_act_type=ClsAudit_actions.Action_Types.Insert; else audit_log.log_act_type=ClsAudit_actions.Action_Types.Update;
 									}
 									audit_log.log_new_value=shi_ship_id.ToString();
 									audit_log.log_user_id=auditUserId;
@@ -79,8 +79,8 @@ namespace AlnoVex {
 									audit_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_item_id'", out audit_action);
 									audit_log= new ClsAudit_logs();
 									audit_log.log_act_key=audit_action.act_key;
-									if(df_shi_item_id.ToString()=="0") audit_log.log_act_type=2; else {
-										if(oldData.shi_item_id.ToString()=="0") audit_log.log_act_type=1; else audit_log.log_act_type=3;
+									if(df_shi_item_id.ToString()=="0") audit_log.log_act_type=ClsAudit_actions.Action_Types.Delete; else {
+										if(oldData.shi_item_id.ToString()=="0") audit_log.log_act_type=ClsAudit_actions.Action_Types.Insert; else audit_log.log_act_type=ClsAudit_actions.Action_Types.Update;
 									}
 									audit_log.log_new_value=shi_item_id.ToString();
 									audit_log.log_user_id=auditUserId;
@@ -101,8 +101,8 @@ namespace AlnoVex {
 									audit_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_item_count'", out audit_action);
 									audit_log= new ClsAudit_logs();
 									audit_log.log_act_key=audit_action.act_key;
-									if(df_shi_item_count.ToString()=="0") audit_log.log_act_type=2; else {
-										if(oldData.shi_item_count.ToString()=="0") audit_log.log_act_type=1; else audit_log.log_act_type=3;
+									if(df_shi_item_count.ToString()=="0") audit_log.log_act_type=ClsAudit_actions.Action_Types.Delete; else {
+										if(oldData.shi_item_count.ToString()=="0") audit_log.log_act_type=ClsAudit_actions.Action_Types.Insert; else audit_log.log_act_type=ClsAudit_actions.Action_Types.Update;
 									}
 									audit_log.log_new_value=shi_item_count.ToString();
 									audit_log.log_user_id=auditUserId;
@@ -123,8 +123,8 @@ namespace AlnoVex {
 									audit_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_item_cost'", out audit_action);
 									audit_log= new ClsAudit_logs();
 									audit_log.log_act_key=audit_action.act_key;
-									if(df_shi_item_cost.ToString()=="0") audit_log.log_act_type=2; else {
-										if(oldData.shi_item_cost.ToString()=="0") audit_log.log_act_type=1; else audit_log.log_act_type=3;
+									if(df_shi_item_cost.ToString()=="0") audit_log.log_act_type=ClsAudit_actions.Action_Types.Delete; else {
+										if(oldData.shi_item_cost.ToString()=="0") audit_log.log_act_type=ClsAudit_actions.Action_Types.Insert; else audit_log.log_act_type=ClsAudit_actions.Action_Types.Update;
 									}
 									audit_log.log_new_value=shi_item_cost.ToString();
 									audit_log.log_user_id=auditUserId;
@@ -145,8 +145,8 @@ namespace AlnoVex {
 									audit_action.GetRecord("act_table_name='ship_items' AND act_column_name='shi_item_sold'", out audit_action);
 									audit_log= new ClsAudit_logs();
 									audit_log.log_act_key=audit_action.act_key;
-									if(df_shi_item_sold.ToString()=="0") audit_log.log_act_type=2; else {
-										if(oldData.shi_item_sold.ToString()=="0") audit_log.log_act_type=1; else audit_log.log_act_type=3;
+									if(df_shi_item_sold.ToString()=="0") audit_log.log_act_type=ClsAudit_actions.Action_Types.Delete; else {
+										if(oldData.shi_item_sold.ToString()=="0") audit_log.log_act_type=ClsAudit_actions.Action_Types.Insert; else audit_log.log_act_type=ClsAudit_actions.Action_Types.Update;
 									}
 									audit_log.log_new_value=shi_item_sold.ToString();
 									audit_log.log_user_id=auditUserId;

@@ -222,7 +222,7 @@ namespace AlnoVex
 										auditAction.GetRecord("act_table_name='shipment' AND act_column_name='ship_id'", out auditAction);
 										auditLog=new ClsAudit_logs();
 										auditLog.log_act_key=auditAction.act_key;
-										auditLog.log_act_type=1;
+										auditLog.log_act_type=ClsAudit_actions.Action_Types.Insert;
 										auditLog.log_new_value=ship_id.ToString();
 										auditLog.log_user_id=auditUserId;
 										auditLog.log_time=DateTime.Now;
@@ -248,7 +248,7 @@ namespace AlnoVex
 										auditAction.GetRecord("act_table_name='shipment' AND act_column_name='ship_date'", out auditAction);
 										auditLog=new ClsAudit_logs();
 										auditLog.log_act_key=auditAction.act_key;
-										auditLog.log_act_type=1;
+										auditLog.log_act_type=ClsAudit_actions.Action_Types.Insert;
 										auditLog.log_new_value=ship_date.ToString();
 										auditLog.log_user_id=auditUserId;
 										auditLog.log_time=DateTime.Now;
@@ -274,7 +274,7 @@ namespace AlnoVex
 										auditAction.GetRecord("act_table_name='shipment' AND act_column_name='ship_destination'", out auditAction);
 										auditLog=new ClsAudit_logs();
 										auditLog.log_act_key=auditAction.act_key;
-										auditLog.log_act_type=1;
+										auditLog.log_act_type=ClsAudit_actions.Action_Types.Insert;
 										auditLog.log_new_value=ship_destination.ToString();
 										auditLog.log_user_id=auditUserId;
 										auditLog.log_time=DateTime.Now;
@@ -300,7 +300,7 @@ namespace AlnoVex
 										auditAction.GetRecord("act_table_name='shipment' AND act_column_name='ship_supplier'", out auditAction);
 										auditLog=new ClsAudit_logs();
 										auditLog.log_act_key=auditAction.act_key;
-										auditLog.log_act_type=1;
+										auditLog.log_act_type=ClsAudit_actions.Action_Types.Insert;
 										auditLog.log_new_value=ship_supplier.ToString();
 										auditLog.log_user_id=auditUserId;
 										auditLog.log_time=DateTime.Now;
@@ -326,7 +326,7 @@ namespace AlnoVex
 										auditAction.GetRecord("act_table_name='shipment' AND act_column_name='ship_cost'", out auditAction);
 										auditLog=new ClsAudit_logs();
 										auditLog.log_act_key=auditAction.act_key;
-										auditLog.log_act_type=1;
+										auditLog.log_act_type=ClsAudit_actions.Action_Types.Insert;
 										auditLog.log_new_value=ship_cost.ToString();
 										auditLog.log_user_id=auditUserId;
 										auditLog.log_time=DateTime.Now;
@@ -429,7 +429,7 @@ namespace AlnoVex
 										auditAction.GetRecord("act_table_name='shipment' AND act_column_name='ship_id'", out auditAction);
 										auditLog=new ClsAudit_logs();
 										auditLog.log_act_key=auditAction.act_key;
-										auditLog.log_act_type=1;
+										auditLog.log_act_type=ClsAudit_actions.Action_Types.Insert;
 										auditLog.log_new_value=ship_id.ToString();
 										auditLog.log_user_id=auditUserId;
 										auditLog.log_time=DateTime.Now;
@@ -455,7 +455,7 @@ namespace AlnoVex
 										auditAction.GetRecord("act_table_name='shipment' AND act_column_name='ship_date'", out auditAction);
 										auditLog=new ClsAudit_logs();
 										auditLog.log_act_key=auditAction.act_key;
-										auditLog.log_act_type=1;
+										auditLog.log_act_type=ClsAudit_actions.Action_Types.Insert;
 										auditLog.log_new_value=ship_date.ToString();
 										auditLog.log_user_id=auditUserId;
 										auditLog.log_time=DateTime.Now;
@@ -481,7 +481,7 @@ namespace AlnoVex
 										auditAction.GetRecord("act_table_name='shipment' AND act_column_name='ship_destination'", out auditAction);
 										auditLog=new ClsAudit_logs();
 										auditLog.log_act_key=auditAction.act_key;
-										auditLog.log_act_type=1;
+										auditLog.log_act_type=ClsAudit_actions.Action_Types.Insert;
 										auditLog.log_new_value=ship_destination.ToString();
 										auditLog.log_user_id=auditUserId;
 										auditLog.log_time=DateTime.Now;
@@ -507,7 +507,7 @@ namespace AlnoVex
 										auditAction.GetRecord("act_table_name='shipment' AND act_column_name='ship_supplier'", out auditAction);
 										auditLog=new ClsAudit_logs();
 										auditLog.log_act_key=auditAction.act_key;
-										auditLog.log_act_type=1;
+										auditLog.log_act_type=ClsAudit_actions.Action_Types.Insert;
 										auditLog.log_new_value=ship_supplier.ToString();
 										auditLog.log_user_id=auditUserId;
 										auditLog.log_time=DateTime.Now;
@@ -533,7 +533,7 @@ namespace AlnoVex
 										auditAction.GetRecord("act_table_name='shipment' AND act_column_name='ship_cost'", out auditAction);
 										auditLog=new ClsAudit_logs();
 										auditLog.log_act_key=auditAction.act_key;
-										auditLog.log_act_type=1;
+										auditLog.log_act_type=ClsAudit_actions.Action_Types.Insert;
 										auditLog.log_new_value=ship_cost.ToString();
 										auditLog.log_user_id=auditUserId;
 										auditLog.log_time=DateTime.Now;
@@ -611,7 +611,7 @@ namespace AlnoVex
 							auditAction.GetRecord("act_table_name='shipment' AND act_column_name='ship_id'", out auditAction);
 							auditLog=new ClsAudit_logs();
 							auditLog.log_act_key=auditAction.act_key;
-							auditLog.log_act_type=2;
+							auditLog.log_act_type=ClsAudit_actions.Action_Types.Delete;
 							auditLog.log_user_id=auditUserId;
 							auditLog.log_new_value="";
 							auditLog.log_time=DateTime.Now;
@@ -630,7 +630,7 @@ namespace AlnoVex
 							auditAction.GetRecord("act_table_name='shipment' AND act_column_name='ship_date'", out auditAction);
 							auditLog=new ClsAudit_logs();
 							auditLog.log_act_key=auditAction.act_key;
-							auditLog.log_act_type=2;
+							auditLog.log_act_type=ClsAudit_actions.Action_Types.Delete;
 							auditLog.log_user_id=auditUserId;
 							auditLog.log_new_value="";
 							auditLog.log_time=DateTime.Now;
@@ -649,7 +649,7 @@ namespace AlnoVex
 							auditAction.GetRecord("act_table_name='shipment' AND act_column_name='ship_destination'", out auditAction);
 							auditLog=new ClsAudit_logs();
 							auditLog.log_act_key=auditAction.act_key;
-							auditLog.log_act_type=2;
+							auditLog.log_act_type=ClsAudit_actions.Action_Types.Delete;
 							auditLog.log_user_id=auditUserId;
 							auditLog.log_new_value="";
 							auditLog.log_time=DateTime.Now;
@@ -668,7 +668,7 @@ namespace AlnoVex
 							auditAction.GetRecord("act_table_name='shipment' AND act_column_name='ship_supplier'", out auditAction);
 							auditLog=new ClsAudit_logs();
 							auditLog.log_act_key=auditAction.act_key;
-							auditLog.log_act_type=2;
+							auditLog.log_act_type=ClsAudit_actions.Action_Types.Delete;
 							auditLog.log_user_id=auditUserId;
 							auditLog.log_new_value="";
 							auditLog.log_time=DateTime.Now;
@@ -687,7 +687,7 @@ namespace AlnoVex
 							auditAction.GetRecord("act_table_name='shipment' AND act_column_name='ship_cost'", out auditAction);
 							auditLog=new ClsAudit_logs();
 							auditLog.log_act_key=auditAction.act_key;
-							auditLog.log_act_type=2;
+							auditLog.log_act_type=ClsAudit_actions.Action_Types.Delete;
 							auditLog.log_user_id=auditUserId;
 							auditLog.log_new_value="";
 							auditLog.log_time=DateTime.Now;
@@ -750,7 +750,7 @@ namespace AlnoVex
 							auditAction.GetRecord("act_table_name='shipment' AND act_column_name='ship_id'", out auditAction);
 							auditLog=new ClsAudit_logs();
 							auditLog.log_act_key=auditAction.act_key;
-							auditLog.log_act_type=2;
+							auditLog.log_act_type=ClsAudit_actions.Action_Types.Delete;
 							auditLog.log_user_id=auditUserId;
 							auditLog.log_new_value="";
 							auditLog.log_time=DateTime.Now;
@@ -769,7 +769,7 @@ namespace AlnoVex
 							auditAction.GetRecord("act_table_name='shipment' AND act_column_name='ship_date'", out auditAction);
 							auditLog=new ClsAudit_logs();
 							auditLog.log_act_key=auditAction.act_key;
-							auditLog.log_act_type=2;
+							auditLog.log_act_type=ClsAudit_actions.Action_Types.Delete;
 							auditLog.log_user_id=auditUserId;
 							auditLog.log_new_value="";
 							auditLog.log_time=DateTime.Now;
@@ -788,7 +788,7 @@ namespace AlnoVex
 							auditAction.GetRecord("act_table_name='shipment' AND act_column_name='ship_destination'", out auditAction);
 							auditLog=new ClsAudit_logs();
 							auditLog.log_act_key=auditAction.act_key;
-							auditLog.log_act_type=2;
+							auditLog.log_act_type=ClsAudit_actions.Action_Types.Delete;
 							auditLog.log_user_id=auditUserId;
 							auditLog.log_new_value="";
 							auditLog.log_time=DateTime.Now;
@@ -807,7 +807,7 @@ namespace AlnoVex
 							auditAction.GetRecord("act_table_name='shipment' AND act_column_name='ship_supplier'", out auditAction);
 							auditLog=new ClsAudit_logs();
 							auditLog.log_act_key=auditAction.act_key;
-							auditLog.log_act_type=2;
+							auditLog.log_act_type=ClsAudit_actions.Action_Types.Delete;
 							auditLog.log_user_id=auditUserId;
 							auditLog.log_new_value="";
 							auditLog.log_time=DateTime.Now;
@@ -826,7 +826,7 @@ namespace AlnoVex
 							auditAction.GetRecord("act_table_name='shipment' AND act_column_name='ship_cost'", out auditAction);
 							auditLog=new ClsAudit_logs();
 							auditLog.log_act_key=auditAction.act_key;
-							auditLog.log_act_type=2;
+							auditLog.log_act_type=ClsAudit_actions.Action_Types.Delete;
 							auditLog.log_user_id=auditUserId;
 							auditLog.log_new_value="";
 							auditLog.log_time=DateTime.Now;

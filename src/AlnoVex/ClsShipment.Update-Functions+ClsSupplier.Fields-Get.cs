@@ -61,13 +61,13 @@ namespace AlnoVex
 								ObjAudit_logs = new ClsAudit_logs();
 								ObjAudit_logs.log_act_key = ObjAudit_actions.act_key;
 								if (df_ship_id.ToString() == "0")
-									ObjAudit_logs.log_act_type = 2;
+									ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{
 									if (oldData.ship_id.ToString() == "0")
-										ObjAudit_logs.log_act_type = 1;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									else
-										ObjAudit_logs.log_act_type = 3;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 								ObjAudit_logs.log_new_value = ship_id.ToString();
 								ObjAudit_logs.log_user_id = auditUserId;
@@ -96,13 +96,13 @@ namespace AlnoVex
 								ObjAudit_logs = new ClsAudit_logs();
 								ObjAudit_logs.log_act_key = ObjAudit_actions.act_key;
 								if (df_ship_date == new DateTime())
-									ObjAudit_logs.log_act_type = 2;
+									ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{
 									if (oldData.ship_date == new DateTime())
-										ObjAudit_logs.log_act_type = 1;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									else
-										ObjAudit_logs.log_act_type = 3;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 								ObjAudit_logs.log_new_value = ship_date.ToString();
 								ObjAudit_logs.log_user_id = auditUserId;
@@ -131,13 +131,13 @@ namespace AlnoVex
 								ObjAudit_logs = new ClsAudit_logs();
 								ObjAudit_logs.log_act_key = ObjAudit_actions.act_key;
 								if (df_ship_destination.ToString() == "0")
-									ObjAudit_logs.log_act_type = 2;
+									ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{
 									if (oldData.ship_destination.ToString() == "0")
-										ObjAudit_logs.log_act_type = 1;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									else
-										ObjAudit_logs.log_act_type = 3;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 								ObjAudit_logs.log_new_value = ship_destination.ToString();
 								ObjAudit_logs.log_user_id = auditUserId;
@@ -166,13 +166,13 @@ namespace AlnoVex
 								ObjAudit_logs = new ClsAudit_logs();
 								ObjAudit_logs.log_act_key = ObjAudit_actions.act_key;
 								if (df_ship_supplier.ToString() == "0")
-									ObjAudit_logs.log_act_type = 2;
+									ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{
 									if (oldData.ship_supplier.ToString() == "0")
-										ObjAudit_logs.log_act_type = 1;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									else
-										ObjAudit_logs.log_act_type = 3;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 								ObjAudit_logs.log_new_value = ship_supplier.ToString();
 								ObjAudit_logs.log_user_id = auditUserId;
@@ -201,13 +201,13 @@ namespace AlnoVex
 								ObjAudit_logs = new ClsAudit_logs();
 								ObjAudit_logs.log_act_key = ObjAudit_actions.act_key;
 								if (df_ship_cost.ToString() == "0")
-									ObjAudit_logs.log_act_type = 2;
+									ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{
 									if (oldData.ship_cost.ToString() == "0")
-										ObjAudit_logs.log_act_type = 1;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									else
-										ObjAudit_logs.log_act_type = 3;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 								ObjAudit_logs.log_new_value = ship_cost.ToString();
 								ObjAudit_logs.log_user_id = auditUserId;
@@ -325,13 +325,13 @@ namespace AlnoVex
 								ObjAudit_logs = new ClsAudit_logs();
 								ObjAudit_logs.log_act_key = ObjAudit_actions.act_key;
 								if (df_ship_id.ToString() == "0")
-									ObjAudit_logs.log_act_type = 2;
+									ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{
 									if (oldData.ship_id.ToString() == "0")
-										ObjAudit_logs.log_act_type = 1;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									else
-										ObjAudit_logs.log_act_type = 3;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 								ObjAudit_logs.log_new_value = ship_id.ToString();
 								ObjAudit_logs.log_user_id = auditUserId;
@@ -360,13 +360,13 @@ namespace AlnoVex
 								ObjAudit_logs = new ClsAudit_logs();
 								ObjAudit_logs.log_act_key = ObjAudit_actions.act_key;
 								if (df_ship_date == new DateTime())
-									ObjAudit_logs.log_act_type = 2;
+									ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{
 									if (oldData.ship_date == new DateTime())
-										ObjAudit_logs.log_act_type = 1;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									else
-										ObjAudit_logs.log_act_type = 3;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 								ObjAudit_logs.log_new_value = ship_date.ToString();
 								ObjAudit_logs.log_user_id = auditUserId;
@@ -395,13 +395,13 @@ namespace AlnoVex
 								ObjAudit_logs = new ClsAudit_logs();
 								ObjAudit_logs.log_act_key = ObjAudit_actions.act_key;
 								if (df_ship_destination.ToString() == "0")
-									ObjAudit_logs.log_act_type = 2;
+									ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{
 									if (oldData.ship_destination.ToString() == "0")
-										ObjAudit_logs.log_act_type = 1;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									else
-										ObjAudit_logs.log_act_type = 3;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 								ObjAudit_logs.log_new_value = ship_destination.ToString();
 								ObjAudit_logs.log_user_id = auditUserId;
@@ -430,13 +430,13 @@ namespace AlnoVex
 								ObjAudit_logs = new ClsAudit_logs();
 								ObjAudit_logs.log_act_key = ObjAudit_actions.act_key;
 								if (df_ship_supplier.ToString() == "0")
-									ObjAudit_logs.log_act_type = 2;
+									ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{
 									if (oldData.ship_supplier.ToString() == "0")
-										ObjAudit_logs.log_act_type = 1;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									else
-										ObjAudit_logs.log_act_type = 3;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 								ObjAudit_logs.log_new_value = ship_supplier.ToString();
 								ObjAudit_logs.log_user_id = auditUserId;
@@ -465,13 +465,13 @@ namespace AlnoVex
 								ObjAudit_logs = new ClsAudit_logs();
 								ObjAudit_logs.log_act_key = ObjAudit_actions.act_key;
 								if (df_ship_cost.ToString() == "0")
-									ObjAudit_logs.log_act_type = 2;
+									ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{
 									if (oldData.ship_cost.ToString() == "0")
-										ObjAudit_logs.log_act_type = 1;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									else
-										ObjAudit_logs.log_act_type = 3;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 								ObjAudit_logs.log_new_value = ship_cost.ToString();
 								ObjAudit_logs.log_user_id = auditUserId;

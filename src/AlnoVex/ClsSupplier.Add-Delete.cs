@@ -62,7 +62,7 @@ namespace AlnoVex
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
                                         // Action type 1 marks an insert entry here; Delete uses 2
                                         // for its entries.
-                                        currentAuditLogItem.log_act_type=(byte)1;
+                                        currentAuditLogItem.log_act_type=ClsAudit_actions.Action_Types.Insert;
                                         currentAuditLogItem.log_new_value = supp_id.ToString();
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
@@ -94,7 +94,7 @@ namespace AlnoVex
 
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                                        currentAuditLogItem.log_act_type=(byte)1;
+                                        currentAuditLogItem.log_act_type=ClsAudit_actions.Action_Types.Insert;
                                         currentAuditLogItem.log_new_value = supp_name ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
@@ -124,7 +124,7 @@ namespace AlnoVex
 
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                                        currentAuditLogItem.log_act_type=(byte)1;
+                                        currentAuditLogItem.log_act_type=ClsAudit_actions.Action_Types.Insert;
                                         currentAuditLogItem.log_new_value = supp_phone1 ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
@@ -154,7 +154,7 @@ namespace AlnoVex
 
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                                        currentAuditLogItem.log_act_type=(byte)1;
+                                        currentAuditLogItem.log_act_type=ClsAudit_actions.Action_Types.Insert;
                                         currentAuditLogItem.log_new_value = supp_phone2 ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
@@ -184,7 +184,7 @@ namespace AlnoVex
 
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                                        currentAuditLogItem.log_act_type=(byte)1;
+                                        currentAuditLogItem.log_act_type=ClsAudit_actions.Action_Types.Insert;
                                         currentAuditLogItem.log_new_value = supp_address ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
@@ -214,7 +214,7 @@ namespace AlnoVex
 
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                                        currentAuditLogItem.log_act_type=(byte)1;
+                                        currentAuditLogItem.log_act_type=ClsAudit_actions.Action_Types.Insert;
                                         currentAuditLogItem.log_new_value = supp_contactName ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
@@ -244,7 +244,7 @@ namespace AlnoVex
 
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                                        currentAuditLogItem.log_act_type=(byte)1;
+                                        currentAuditLogItem.log_act_type=ClsAudit_actions.Action_Types.Insert;
                                         currentAuditLogItem.log_new_value = supp_contactPhone ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
@@ -274,7 +274,7 @@ namespace AlnoVex
 
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                                        currentAuditLogItem.log_act_type=(byte)1;
+                                        currentAuditLogItem.log_act_type=ClsAudit_actions.Action_Types.Insert;
                                         currentAuditLogItem.log_new_value = supp_contactAddress ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
@@ -304,7 +304,7 @@ namespace AlnoVex
 
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                                        currentAuditLogItem.log_act_type=(byte)1;
+                                        currentAuditLogItem.log_act_type=ClsAudit_actions.Action_Types.Insert;
                                         currentAuditLogItem.log_new_value = supp_contactEmail ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
@@ -335,7 +335,7 @@ namespace AlnoVex
 
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                                        currentAuditLogItem.log_act_type=(byte)1;
+                                        currentAuditLogItem.log_act_type=ClsAudit_actions.Action_Types.Insert;
                                         currentAuditLogItem.log_new_value = supp_active.ToString();
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
@@ -464,7 +464,7 @@ namespace AlnoVex
 
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                                        currentAuditLogItem.log_act_type=(byte)1;
+                                        currentAuditLogItem.log_act_type=ClsAudit_actions.Action_Types.Insert;
                                         currentAuditLogItem.log_new_value = supp_id.ToString();
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
@@ -494,7 +494,7 @@ namespace AlnoVex
 
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                                        currentAuditLogItem.log_act_type=(byte)1;
+                                        currentAuditLogItem.log_act_type=ClsAudit_actions.Action_Types.Insert;
                                         currentAuditLogItem.log_new_value = supp_name ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
@@ -524,7 +524,7 @@ namespace AlnoVex
 
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                                        currentAuditLogItem.log_act_type=(byte)1;
+                                        currentAuditLogItem.log_act_type=ClsAudit_actions.Action_Types.Insert;
                                         currentAuditLogItem.log_new_value = supp_phone1 ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
@@ -554,7 +554,7 @@ namespace AlnoVex
 
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                                        currentAuditLogItem.log_act_type=(byte)1;
+                                        currentAuditLogItem.log_act_type=ClsAudit_actions.Action_Types.Insert;
                                         currentAuditLogItem.log_new_value = supp_phone2 ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
@@ -584,7 +584,7 @@ namespace AlnoVex
 
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                                        currentAuditLogItem.log_act_type=(byte)1;
+                                        currentAuditLogItem.log_act_type=ClsAudit_actions.Action_Types.Insert;
                                         currentAuditLogItem.log_new_value = supp_address ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
@@ -614,7 +614,7 @@ namespace AlnoVex
 
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                                        currentAuditLogItem.log_act_type=(byte)1;
+                                        currentAuditLogItem.log_act_type=ClsAudit_actions.Action_Types.Insert;
                                         currentAuditLogItem.log_new_value = supp_contactName ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
@@ -644,7 +644,7 @@ namespace AlnoVex
 
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                                        currentAuditLogItem.log_act_type=(byte)1;
+                                        currentAuditLogItem.log_act_type=ClsAudit_actions.Action_Types.Insert;
                                         currentAuditLogItem.log_new_value = supp_contactPhone ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
@@ -674,7 +674,7 @@ namespace AlnoVex
 
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                                        currentAuditLogItem.log_act_type=(byte)1;
+                                        currentAuditLogItem.log_act_type=ClsAudit_actions.Action_Types.Insert;
                                         currentAuditLogItem.log_new_value = supp_contactAddress ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
@@ -704,7 +704,7 @@ namespace AlnoVex
 
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                                        currentAuditLogItem.log_act_type=(byte)1;
+                                        currentAuditLogItem.log_act_type=ClsAudit_actions.Action_Types.Insert;
                                         currentAuditLogItem.log_new_value = supp_contactEmail ?? "";
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
@@ -733,7 +733,7 @@ namespace AlnoVex
 
                                         currentAuditLogItem=new ClsAudit_logs();
                                         currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                                        currentAuditLogItem.log_act_type=(byte)1;
+                                        currentAuditLogItem.log_act_type=ClsAudit_actions.Action_Types.Insert;
                                         currentAuditLogItem.log_new_value = supp_active.ToString();
                                         currentAuditLogItem.log_user_id = auditUserId;
                                         currentAuditLogItem.log_time = System.DateTime.Now;
@@ -834,7 +834,7 @@ namespace AlnoVex
 
                             currentAuditLogItem= new ClsAudit_logs();
                             currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                            currentAuditLogItem.log_act_type = (byte)2;
+                            currentAuditLogItem.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             currentAuditLogItem.log_user_id = auditUserId;
                             currentAuditLogItem.log_new_value = "";
                             currentAuditLogItem.log_time = System.DateTime.Now;
@@ -855,7 +855,7 @@ namespace AlnoVex
 
                             currentAuditLogItem= new ClsAudit_logs();
                             currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                            currentAuditLogItem.log_act_type = (byte)2;
+                            currentAuditLogItem.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             currentAuditLogItem.log_user_id = auditUserId;
                             currentAuditLogItem.log_new_value = "";
                             currentAuditLogItem.log_time = System.DateTime.Now;
@@ -876,7 +876,7 @@ namespace AlnoVex
 
                             currentAuditLogItem= new ClsAudit_logs();
                             currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                            currentAuditLogItem.log_act_type = (byte)2;
+                            currentAuditLogItem.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             currentAuditLogItem.log_user_id = auditUserId;
                             currentAuditLogItem.log_new_value = "";
                             currentAuditLogItem.log_time = System.DateTime.Now;
@@ -897,7 +897,7 @@ namespace AlnoVex
 
                             currentAuditLogItem = new ClsAudit_logs();
                             currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                            currentAuditLogItem.log_act_type = (byte)2;
+                            currentAuditLogItem.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             currentAuditLogItem.log_user_id = auditUserId;
                             currentAuditLogItem.log_new_value = "";
                             currentAuditLogItem.log_time = System.DateTime.Now;
@@ -918,7 +918,7 @@ namespace AlnoVex
 
                             currentAuditLogItem = new ClsAudit_logs();
                             currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                            currentAuditLogItem.log_act_type = (byte)2;
+                            currentAuditLogItem.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             currentAuditLogItem.log_user_id = auditUserId;
                             currentAuditLogItem.log_new_value = "";
                             currentAuditLogItem.log_time = System.DateTime.Now;
@@ -939,7 +939,7 @@ namespace AlnoVex
 
                             currentAuditLogItem = new ClsAudit_logs();
                             currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                            currentAuditLogItem.log_act_type = (byte)2;
+                            currentAuditLogItem.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             currentAuditLogItem.log_user_id = auditUserId;
                             currentAuditLogItem.log_new_value = "";
                             currentAuditLogItem.log_time = System.DateTime.Now;
@@ -960,7 +960,7 @@ namespace AlnoVex
 
                             currentAuditLogItem = new ClsAudit_logs();
                             currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                            currentAuditLogItem.log_act_type = (byte)2;
+                            currentAuditLogItem.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             currentAuditLogItem.log_user_id = auditUserId;
                             currentAuditLogItem.log_new_value = "";
                             currentAuditLogItem.log_time = System.DateTime.Now;
@@ -981,7 +981,7 @@ namespace AlnoVex
 
                             currentAuditLogItem = new ClsAudit_logs();
                             currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                            currentAuditLogItem.log_act_type = (byte)2;
+                            currentAuditLogItem.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             currentAuditLogItem.log_user_id = auditUserId;
                             currentAuditLogItem.log_new_value = "";
                             currentAuditLogItem.log_time = System.DateTime.Now;
@@ -1002,7 +1002,7 @@ namespace AlnoVex
 
                             currentAuditLogItem = new ClsAudit_logs();
                             currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                            currentAuditLogItem.log_act_type = (byte)2;
+                            currentAuditLogItem.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             currentAuditLogItem.log_user_id = auditUserId;
                             currentAuditLogItem.log_new_value = "";
                             currentAuditLogItem.log_time = System.DateTime.Now;
@@ -1023,7 +1023,7 @@ namespace AlnoVex
 
                             currentAuditLogItem = new ClsAudit_logs();
                             currentAuditLogItem.log_act_key = currentAuditAction.act_key;
-                            currentAuditLogItem.log_act_type = (byte)2;
+                            currentAuditLogItem.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             currentAuditLogItem.log_user_id = auditUserId;
                             currentAuditLogItem.log_new_value = "";
                             currentAuditLogItem.log_time = System.DateTime.Now;

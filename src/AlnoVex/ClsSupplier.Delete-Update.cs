@@ -50,7 +50,7 @@ namespace AlnoVex
 
                             logRecord = new ClsAudit_logs();
                             logRecord.log_act_key = action.act_key;
-                            logRecord.log_act_type = 2;
+                            logRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             logRecord.log_user_id = auditUserId;
                             logRecord.log_new_value = "";
                             logRecord.log_time = DateTime.Now;
@@ -71,7 +71,7 @@ namespace AlnoVex
 
                             logRecord = new ClsAudit_logs();
                             logRecord.log_act_key = action.act_key;
-                            logRecord.log_act_type = 2;
+                            logRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             logRecord.log_user_id = auditUserId;
                             logRecord.log_new_value = "";
                             logRecord.log_time = DateTime.Now;
@@ -92,7 +92,7 @@ namespace AlnoVex
 
                             logRecord = new ClsAudit_logs();
                             logRecord.log_act_key = action.act_key;
-                            logRecord.log_act_type = 2;
+                            logRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             logRecord.log_user_id = auditUserId;
                             logRecord.log_new_value = "";
                             logRecord.log_time = DateTime.Now;
@@ -113,7 +113,7 @@ namespace AlnoVex
 
                             logRecord = new ClsAudit_logs();
                             logRecord.log_act_key = action.act_key;
-                            logRecord.log_act_type = 2;
+                            logRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             logRecord.log_user_id = auditUserId;
                             logRecord.log_new_value = "";
                             logRecord.log_time = DateTime.Now;
@@ -134,7 +134,7 @@ namespace AlnoVex
 
                             logRecord = new ClsAudit_logs();
                             logRecord.log_act_key = action.act_key;
-                            logRecord.log_act_type = 2;
+                            logRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             logRecord.log_user_id = auditUserId;
                             logRecord.log_new_value = "";
                             logRecord.log_time = DateTime.Now;
@@ -155,7 +155,7 @@ namespace AlnoVex
 
                             logRecord = new ClsAudit_logs();
                             logRecord.log_act_key = action.act_key;
-                            logRecord.log_act_type = 2;
+                            logRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             logRecord.log_user_id = auditUserId;
                             logRecord.log_new_value = "";
                             logRecord.log_time = DateTime.Now;
@@ -176,7 +176,7 @@ namespace AlnoVex
 
                             logRecord = new ClsAudit_logs();
                             logRecord.log_act_key = action.act_key;
-                            logRecord.log_act_type = 2;
+                            logRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             logRecord.log_user_id = auditUserId;
                             logRecord.log_new_value = "";
                             logRecord.log_time = DateTime.Now;
@@ -197,7 +197,7 @@ namespace AlnoVex
 
                             logRecord = new ClsAudit_logs();
                             logRecord.log_act_key = action.act_key;
-                            logRecord.log_act_type = 2;
+                            logRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             logRecord.log_user_id = auditUserId;
                             logRecord.log_new_value = "";
                             logRecord.log_time = DateTime.Now;
@@ -218,7 +218,7 @@ namespace AlnoVex
 
                             logRecord = new ClsAudit_logs();
                             logRecord.log_act_key = action.act_key;
-                            logRecord.log_act_type = 2;
+                            logRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             logRecord.log_user_id = auditUserId;
                             logRecord.log_new_value = "";
                             logRecord.log_time = DateTime.Now;
@@ -239,7 +239,7 @@ namespace AlnoVex
 
                             logRecord = new ClsAudit_logs();
                             logRecord.log_act_key = action.act_key;
-                            logRecord.log_act_type = 2;
+                            logRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             logRecord.log_user_id = auditUserId;
                             logRecord.log_new_value = "";
                             logRecord.log_time = DateTime.Now;
@@ -373,13 +373,13 @@ namespace AlnoVex
                                     // For example, a phone number changing from "" to "555" is
                                     // type 1, and one changing from "555" to "" is type 2.
                                     if (this.df_supp_id.ToString() == "0")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.supp_id.ToString() == "0")
-                                            log.log_act_type = 1;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            log.log_act_type = 3;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = this.supp_id.ToString();
                                     log.log_user_id = auditUserId;
@@ -420,13 +420,13 @@ namespace AlnoVex
                                     // A null new or old value counts as empty, as in
                                     // UpdateSqlCommands.
                                     if (string.IsNullOrEmpty(this.df_supp_name))
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (string.IsNullOrEmpty(oldData.supp_name))
-                                            log.log_act_type = 1;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            log.log_act_type = 3;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = this.supp_name ?? "";
                                     log.log_user_id = auditUserId;
@@ -463,13 +463,13 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
                                     if (string.IsNullOrEmpty(this.df_supp_phone1))
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (string.IsNullOrEmpty(oldData.supp_phone1))
-                                            log.log_act_type = 1;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            log.log_act_type = 3;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = this.supp_phone1 ?? "";
                                     log.log_user_id = auditUserId;
@@ -506,13 +506,13 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
                                     if (string.IsNullOrEmpty(this.df_supp_phone2))
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (string.IsNullOrEmpty(oldData.supp_phone2))
-                                            log.log_act_type = 1;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            log.log_act_type = 3;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = this.supp_phone2 ?? "";
                                     log.log_user_id = auditUserId;
@@ -549,13 +549,13 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
                                     if (string.IsNullOrEmpty(this.df_supp_address))
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (string.IsNullOrEmpty(oldData.supp_address))
-                                            log.log_act_type = 1;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            log.log_act_type = 3;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = this.supp_address ?? "";
                                     log.log_user_id = auditUserId;
@@ -592,13 +592,13 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
                                     if (string.IsNullOrEmpty(this.df_supp_contactName))
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (string.IsNullOrEmpty(oldData.supp_contactName))
-                                            log.log_act_type = 1;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            log.log_act_type = 3;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = this.supp_contactName ?? "";
                                     log.log_user_id = auditUserId;
@@ -635,13 +635,13 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
                                     if (string.IsNullOrEmpty(this.df_supp_contactPhone))
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (string.IsNullOrEmpty(oldData.supp_contactPhone))
-                                            log.log_act_type = 1;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            log.log_act_type = 3;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = this.supp_contactPhone ?? "";
                                     log.log_user_id = auditUserId;
@@ -678,13 +678,13 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
                                     if (string.IsNullOrEmpty(this.df_supp_contactAddress))
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (string.IsNullOrEmpty(oldData.supp_contactAddress))
-                                            log.log_act_type = 1;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            log.log_act_type = 3;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = this.supp_contactAddress ?? "";
                                     log.log_user_id = auditUserId;
@@ -721,13 +721,13 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
                                     if (string.IsNullOrEmpty(this.df_supp_contactEmail))
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (string.IsNullOrEmpty(oldData.supp_contactEmail))
-                                            log.log_act_type = 1;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            log.log_act_type = 3;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = this.supp_contactEmail ?? "";
                                     log.log_user_id = auditUserId;
@@ -762,13 +762,13 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
                                     if (this.df_supp_active.ToString() == "0")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.supp_active.ToString() == "0")
-                                            log.log_act_type = 1;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            log.log_act_type = 3;
+                                            log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     log.log_new_value = this.supp_active.ToString();
                                     log.log_user_id = auditUserId;

@@ -115,13 +115,13 @@ public static partial class ClsValdaren_db1
                                 // gives 1, old 42 and new 0 gives 2, and old 42 and new 43 gives
                                 // 3.
                                 if (df_supp_id.ToString() == "0")
-                                    log_record.log_act_type = 2;
+                                    log_record.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                 {
                                     if (oldData.supp_id.ToString() == "0")
-                                        log_record.log_act_type = 1;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log_record.log_act_type = 3;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 }
                                 log_record.log_new_value = supp_id.ToString();
                                 log_record.log_user_id = auditUserId;
@@ -153,13 +153,13 @@ public static partial class ClsValdaren_db1
                                 // This and the matching checks in the other field blocks treat a
                                 // null new or old value as empty.
                                 if (string.IsNullOrEmpty(df_supp_name))
-                                    log_record.log_act_type = 2;
+                                    log_record.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                 {
                                     if (string.IsNullOrEmpty(oldData.supp_name))
-                                        log_record.log_act_type = 1;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log_record.log_act_type = 3;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 }
                                 log_record.log_new_value = supp_name ?? "";
                                 log_record.log_user_id = auditUserId;
@@ -187,13 +187,13 @@ public static partial class ClsValdaren_db1
                                 log_record.log_act_key = action_record.act_key;
 
                                 if (string.IsNullOrEmpty(df_supp_phone1))
-                                    log_record.log_act_type = 2;
+                                    log_record.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                 {
                                     if (string.IsNullOrEmpty(oldData.supp_phone1))
-                                        log_record.log_act_type = 1;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log_record.log_act_type = 3;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 }
                                 log_record.log_new_value = supp_phone1 ?? "";
                                 log_record.log_user_id = auditUserId;
@@ -221,13 +221,13 @@ public static partial class ClsValdaren_db1
                                 log_record.log_act_key = action_record.act_key;
 
                                 if (string.IsNullOrEmpty(df_supp_phone2))
-                                    log_record.log_act_type = 2;
+                                    log_record.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                 {
                                     if (string.IsNullOrEmpty(oldData.supp_phone2))
-                                        log_record.log_act_type = 1;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log_record.log_act_type = 3;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 }
                                 log_record.log_new_value = supp_phone2 ?? "";
                                 log_record.log_user_id = auditUserId;
@@ -255,13 +255,13 @@ public static partial class ClsValdaren_db1
                                 log_record.log_act_key = action_record.act_key;
 
                                 if (string.IsNullOrEmpty(df_supp_address))
-                                    log_record.log_act_type = 2;
+                                    log_record.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                 {
                                     if (string.IsNullOrEmpty(oldData.supp_address))
-                                        log_record.log_act_type = 1;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log_record.log_act_type = 3;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 }
                                 log_record.log_new_value = supp_address ?? "";
                                 log_record.log_user_id = auditUserId;
@@ -289,13 +289,13 @@ public static partial class ClsValdaren_db1
                                 log_record.log_act_key = action_record.act_key;
 
                                 if (string.IsNullOrEmpty(df_supp_contactName))
-                                    log_record.log_act_type = 2;
+                                    log_record.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                 {
                                     if (string.IsNullOrEmpty(oldData.supp_contactName))
-                                        log_record.log_act_type = 1;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log_record.log_act_type = 3;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 }
                                 log_record.log_new_value = supp_contactName ?? "";
                                 log_record.log_user_id = auditUserId;
@@ -323,13 +323,13 @@ public static partial class ClsValdaren_db1
                                 log_record.log_act_key = action_record.act_key;
 
                                 if (string.IsNullOrEmpty(df_supp_contactPhone))
-                                    log_record.log_act_type = 2;
+                                    log_record.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                 {
                                     if (string.IsNullOrEmpty(oldData.supp_contactPhone))
-                                        log_record.log_act_type = 1;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log_record.log_act_type = 3;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 }
                                 log_record.log_new_value = supp_contactPhone ?? "";
                                 log_record.log_user_id = auditUserId;
@@ -357,13 +357,13 @@ public static partial class ClsValdaren_db1
                                 log_record.log_act_key = action_record.act_key;
 
                                 if (string.IsNullOrEmpty(df_supp_contactAddress))
-                                    log_record.log_act_type = 2;
+                                    log_record.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                 {
                                     if (string.IsNullOrEmpty(oldData.supp_contactAddress))
-                                        log_record.log_act_type = 1;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log_record.log_act_type = 3;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 }
                                 log_record.log_new_value = supp_contactAddress ?? "";
                                 log_record.log_user_id = auditUserId;
@@ -391,13 +391,13 @@ public static partial class ClsValdaren_db1
                                 log_record.log_act_key = action_record.act_key;
 
                                 if (string.IsNullOrEmpty(df_supp_contactEmail))
-                                    log_record.log_act_type = 2;
+                                    log_record.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                 {
                                     if (string.IsNullOrEmpty(oldData.supp_contactEmail))
-                                        log_record.log_act_type = 1;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log_record.log_act_type = 3;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 }
                                 log_record.log_new_value = supp_contactEmail ?? "";
                                 log_record.log_user_id = auditUserId;
@@ -423,13 +423,13 @@ public static partial class ClsValdaren_db1
                                 log_record.log_act_key = action_record.act_key;
 
                                 if (df_supp_active.ToString() == "0")
-                                    log_record.log_act_type = 2;
+                                    log_record.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                 {
                                     if (oldData.supp_active.ToString() == "0")
-                                        log_record.log_act_type = 1;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log_record.log_act_type = 3;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 }
                                 log_record.log_new_value = supp_active.ToString();
                                 log_record.log_user_id = auditUserId;

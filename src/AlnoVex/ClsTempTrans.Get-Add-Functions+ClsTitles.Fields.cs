@@ -352,7 +352,7 @@ namespace AlnoVex
 										tmp_act.GetRecord("act_table_name='tempTrans' AND act_column_name='id'", out tmp_act);
 										tmp_log = new ClsAudit_logs();
 										tmp_log.log_act_key = tmp_act.act_key;
-										tmp_log.log_act_type = 1;
+										tmp_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										tmp_log.log_new_value = id.ToString();
 										tmp_log.log_user_id = ClsValdaren_db1.auditUserId;
 										tmp_log.log_time = System.DateTime.Now;
@@ -389,7 +389,7 @@ namespace AlnoVex
 										tmp_act.GetRecord("act_table_name='tempTrans' AND act_column_name='image'", out tmp_act);
 										tmp_log = new ClsAudit_logs();
 										tmp_log.log_act_key = tmp_act.act_key;
-										tmp_log.log_act_type = 1;
+										tmp_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										tmp_log.log_new_value = (image != null) ? image.ToString() : "";
 										tmp_log.log_user_id = ClsValdaren_db1.auditUserId;
 										tmp_log.log_time = System.DateTime.Now;
@@ -416,7 +416,7 @@ namespace AlnoVex
 										tmp_act.GetRecord("act_table_name='tempTrans' AND act_column_name='date'", out tmp_act);
 										tmp_log = new ClsAudit_logs();
 										tmp_log.log_act_key = tmp_act.act_key;
-										tmp_log.log_act_type = 1;
+										tmp_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										tmp_log.log_new_value = date.ToString();
 										tmp_log.log_user_id = ClsValdaren_db1.auditUserId;
 										tmp_log.log_time = System.DateTime.Now;
@@ -443,7 +443,7 @@ namespace AlnoVex
 										tmp_act.GetRecord("act_table_name='tempTrans' AND act_column_name='trans'", out tmp_act);
 										tmp_log = new ClsAudit_logs();
 										tmp_log.log_act_key = tmp_act.act_key;
-										tmp_log.log_act_type = 1;
+										tmp_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										tmp_log.log_new_value = trans ?? "";
 										tmp_log.log_user_id = ClsValdaren_db1.auditUserId;
 										tmp_log.log_time = System.DateTime.Now;
@@ -470,7 +470,7 @@ namespace AlnoVex
 										tmp_act.GetRecord("act_table_name='tempTrans' AND act_column_name='state'", out tmp_act);
 										tmp_log = new ClsAudit_logs();
 										tmp_log.log_act_key = tmp_act.act_key;
-										tmp_log.log_act_type = 1;
+										tmp_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										tmp_log.log_new_value = state.ToString();
 										tmp_log.log_user_id = ClsValdaren_db1.auditUserId;
 										tmp_log.log_time = System.DateTime.Now;
@@ -553,7 +553,7 @@ namespace AlnoVex
 										tmp_act.GetRecord("act_table_name='tempTrans' AND act_column_name='id'", out tmp_act);
 										tmp_log = new ClsAudit_logs();
 										tmp_log.log_act_key = tmp_act.act_key;
-										tmp_log.log_act_type = 1;
+										tmp_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										tmp_log.log_new_value = id.ToString();
 										tmp_log.log_user_id = ClsValdaren_db1.auditUserId;
 										tmp_log.log_time = System.DateTime.Now;
@@ -590,7 +590,7 @@ namespace AlnoVex
 										tmp_act.GetRecord("act_table_name='tempTrans' AND act_column_name='image'", out tmp_act);
 										tmp_log = new ClsAudit_logs();
 										tmp_log.log_act_key = tmp_act.act_key;
-										tmp_log.log_act_type = 1;
+										tmp_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										tmp_log.log_new_value = (image != null) ? image.ToString() : "";
 										tmp_log.log_user_id = ClsValdaren_db1.auditUserId;
 										tmp_log.log_time = System.DateTime.Now;
@@ -617,7 +617,7 @@ namespace AlnoVex
 										tmp_act.GetRecord("act_table_name='tempTrans' AND act_column_name='date'", out tmp_act);
 										tmp_log = new ClsAudit_logs();
 										tmp_log.log_act_key = tmp_act.act_key;
-										tmp_log.log_act_type = 1;
+										tmp_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										tmp_log.log_new_value = date.ToString();
 										tmp_log.log_user_id = ClsValdaren_db1.auditUserId;
 										tmp_log.log_time = System.DateTime.Now;
@@ -644,7 +644,7 @@ namespace AlnoVex
 										tmp_act.GetRecord("act_table_name='tempTrans' AND act_column_name='trans'", out tmp_act);
 										tmp_log = new ClsAudit_logs();
 										tmp_log.log_act_key = tmp_act.act_key;
-										tmp_log.log_act_type = 1;
+										tmp_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										tmp_log.log_new_value = trans ?? "";
 										tmp_log.log_user_id = ClsValdaren_db1.auditUserId;
 										tmp_log.log_time = System.DateTime.Now;
@@ -671,7 +671,7 @@ namespace AlnoVex
 										tmp_act.GetRecord("act_table_name='tempTrans' AND act_column_name='state'", out tmp_act);
 										tmp_log = new ClsAudit_logs();
 										tmp_log.log_act_key = tmp_act.act_key;
-										tmp_log.log_act_type = 1;
+										tmp_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										tmp_log.log_new_value = state.ToString();
 										tmp_log.log_user_id = ClsValdaren_db1.auditUserId;
 										tmp_log.log_time = System.DateTime.Now;

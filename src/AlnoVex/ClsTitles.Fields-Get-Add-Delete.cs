@@ -616,7 +616,7 @@ namespace AlnoVex
                                         audit_actions.GetRecord("act_table_name='titles' AND act_column_name='title_id'", out audit_actions);
                                         log = new ClsAudit_logs();
                                         log.log_act_key = audit_actions.act_key;
-                                        log.log_act_type = 1;     // Add action
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;     // Add action
 
                                         log.log_new_value = title_id.ToString();
                                         log.log_user_id = auditUserId;
@@ -640,7 +640,7 @@ namespace AlnoVex
                                         audit_actions.GetRecord("act_table_name='titles' AND act_column_name='title_level'", out audit_actions);
                                         log = new ClsAudit_logs();
                                         log.log_act_key = audit_actions.act_key;
-                                        log.log_act_type = 1;     // Add action
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;     // Add action
 
                                         log.log_new_value = title_level.ToString();
                                         log.log_user_id = auditUserId;
@@ -665,7 +665,7 @@ namespace AlnoVex
                                         audit_actions.GetRecord("act_table_name='titles' AND act_column_name='title_name'", out audit_actions);
                                         log = new ClsAudit_logs();
                                         log.log_act_key = audit_actions.act_key;
-                                        log.log_act_type = 1;     // Add action
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;     // Add action
 
                                         log.log_new_value = title_name ?? "";
                                         log.log_user_id = auditUserId;
@@ -766,7 +766,7 @@ namespace AlnoVex
                                         audit_actions.GetRecord("act_table_name='titles' AND act_column_name='title_id'", out audit_actions);
                                         log = new ClsAudit_logs();
                                         log.log_act_key = audit_actions.act_key;
-                                        log.log_act_type = 1;     // Add action
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;     // Add action
 
                                         log.log_new_value = title_id.ToString();
                                         log.log_user_id = auditUserId;
@@ -790,7 +790,7 @@ namespace AlnoVex
                                         audit_actions.GetRecord("act_table_name='titles' AND act_column_name='title_level'", out audit_actions);
                                         log = new ClsAudit_logs();
                                         log.log_act_key = audit_actions.act_key;
-                                        log.log_act_type = 1;     // Add action
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;     // Add action
 
                                         log.log_new_value = title_level.ToString();
                                         log.log_user_id = auditUserId;
@@ -815,7 +815,7 @@ namespace AlnoVex
                                         audit_actions.GetRecord("act_table_name='titles' AND act_column_name='title_name'", out audit_actions);
                                         log = new ClsAudit_logs();
                                         log.log_act_key = audit_actions.act_key;
-                                        log.log_act_type = 1;     // Add action
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;     // Add action
 
                                         log.log_new_value = title_name ?? "";
                                         log.log_user_id = auditUserId;
@@ -891,7 +891,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='titles' AND act_column_name='title_id'", out audit_actions);
                             log = new ClsAudit_logs();
                             log.log_act_key = audit_actions.act_key;
-                            log.log_act_type = 2;     // Delete action
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;     // Delete action
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = System.DateTime.Now;
@@ -907,7 +907,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='titles' AND act_column_name='title_level'", out audit_actions);
                             log = new ClsAudit_logs();
                             log.log_act_key = audit_actions.act_key;
-                            log.log_act_type = 2;     // Delete action
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;     // Delete action
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = System.DateTime.Now;
@@ -923,7 +923,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='titles' AND act_column_name='title_name'", out audit_actions);
                             log = new ClsAudit_logs();
                             log.log_act_key = audit_actions.act_key;
-                            log.log_act_type = 2;     // Delete action
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;     // Delete action
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = System.DateTime.Now;
@@ -992,7 +992,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='titles' AND act_column_name='title_id'", out audit_actions);
                             log = new ClsAudit_logs();
                             log.log_act_key = audit_actions.act_key;
-                            log.log_act_type = 2;     // Delete action
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;     // Delete action
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = System.DateTime.Now;
@@ -1008,7 +1008,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='titles' AND act_column_name='title_level'", out audit_actions);
                             log = new ClsAudit_logs();
                             log.log_act_key = audit_actions.act_key;
-                            log.log_act_type = 2;     // Delete action
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;     // Delete action
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = System.DateTime.Now;
@@ -1024,7 +1024,7 @@ namespace AlnoVex
                             audit_actions.GetRecord("act_table_name='titles' AND act_column_name='title_name'", out audit_actions);
                             log = new ClsAudit_logs();
                             log.log_act_key = audit_actions.act_key;
-                            log.log_act_type = 2;     // Delete action
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;     // Delete action
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = System.DateTime.Now;

@@ -213,12 +213,12 @@ namespace AlnoVex
                                     log = new ClsValdaren_db1.ClsAudit_logs();
                                     log.log_act_key = act.act_key;
                                     if (df_title_id.ToString() == "0")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (this.oldData.title_id.ToString() == "0")
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log.log_act_type = 3;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     log.log_new_value = this.title_id.ToString();
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = key;
@@ -238,12 +238,12 @@ namespace AlnoVex
                                     log = new ClsValdaren_db1.ClsAudit_logs();
                                     log.log_act_key = act.act_key;
                                     if (df_title_level.ToString() == "0")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (this.oldData.title_level.ToString() == "0")
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log.log_act_type = 3;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     log.log_new_value = this.title_level.ToString();
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = key;
@@ -265,12 +265,12 @@ namespace AlnoVex
                                     log = new ClsValdaren_db1.ClsAudit_logs();
                                     log.log_act_key = act.act_key;
                                     if (string.IsNullOrEmpty(df_title_name))
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (string.IsNullOrEmpty(this.oldData.title_name))
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log.log_act_type = 3;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     log.log_new_value = this.df_title_name ?? "";
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = key;
@@ -352,12 +352,12 @@ namespace AlnoVex
                                     log = new ClsValdaren_db1.ClsAudit_logs();
                                     log.log_act_key = act.act_key;
                                     if (df_title_id.ToString() == "0")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (this.oldData.title_id.ToString() == "0")
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log.log_act_type = 3;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     log.log_new_value = this.title_id.ToString();
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = key;
@@ -377,12 +377,12 @@ namespace AlnoVex
                                     log = new ClsValdaren_db1.ClsAudit_logs();
                                     log.log_act_key = act.act_key;
                                     if (df_title_level.ToString() == "0")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (this.oldData.title_level.ToString() == "0")
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log.log_act_type = 3;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     log.log_new_value = this.title_level.ToString();
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = key;
@@ -404,12 +404,12 @@ namespace AlnoVex
                                     log = new ClsValdaren_db1.ClsAudit_logs();
                                     log.log_act_key = act.act_key;
                                     if (string.IsNullOrEmpty(df_title_name))
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (string.IsNullOrEmpty(this.oldData.title_name))
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log.log_act_type = 3;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     log.log_new_value = this.df_title_name ?? "";
                                     log.log_user_id = auditUserId;
                                     log.log_rec_id = key;

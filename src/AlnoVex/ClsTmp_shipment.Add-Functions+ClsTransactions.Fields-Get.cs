@@ -82,7 +82,7 @@ namespace AlnoVex
 
                                         ClsAudit_logs log = new ClsAudit_logs();
                                         log.log_act_key = act_table_column.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = ship_id.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -104,7 +104,7 @@ namespace AlnoVex
 
                                         ClsAudit_logs log = new ClsAudit_logs();
                                         log.log_act_key = act_table_column.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = ship_date.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -126,7 +126,7 @@ namespace AlnoVex
 
                                         ClsAudit_logs log = new ClsAudit_logs();
                                         log.log_act_key = act_table_column.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = ship_destination.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -148,7 +148,7 @@ namespace AlnoVex
 
                                         ClsAudit_logs log = new ClsAudit_logs();
                                         log.log_act_key = act_table_column.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = ship_supplier.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -170,7 +170,7 @@ namespace AlnoVex
 
                                         ClsAudit_logs log = new ClsAudit_logs();
                                         log.log_act_key = act_table_column.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = ship_cost.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -255,7 +255,7 @@ namespace AlnoVex
 
                                         ClsAudit_logs log = new ClsAudit_logs();
                                         log.log_act_key = act_table_column.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = ship_id.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -277,7 +277,7 @@ namespace AlnoVex
 
                                         ClsAudit_logs log = new ClsAudit_logs();
                                         log.log_act_key = act_table_column.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = ship_date.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -299,7 +299,7 @@ namespace AlnoVex
 
                                         ClsAudit_logs log = new ClsAudit_logs();
                                         log.log_act_key = act_table_column.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = ship_destination.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -321,7 +321,7 @@ namespace AlnoVex
 
                                         ClsAudit_logs log = new ClsAudit_logs();
                                         log.log_act_key = act_table_column.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = ship_supplier.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -343,7 +343,7 @@ namespace AlnoVex
 
                                         ClsAudit_logs log = new ClsAudit_logs();
                                         log.log_act_key = act_table_column.act_key;
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         log.log_new_value = ship_cost.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;

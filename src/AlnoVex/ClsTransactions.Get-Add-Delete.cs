@@ -394,7 +394,7 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_actions.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = id.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -431,7 +431,7 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_actions.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = image == null ? "" : image.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -459,7 +459,7 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_actions.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = date.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -487,7 +487,7 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_actions.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = trans ?? "";
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -515,7 +515,7 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_actions.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = state.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -613,7 +613,7 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_actions.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = id.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -650,7 +650,7 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_actions.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = image == null ? "" : image.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -678,7 +678,7 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_actions.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = date.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -706,7 +706,7 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_actions.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = trans ?? "";
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -734,7 +734,7 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_actions.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = state.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
@@ -822,7 +822,7 @@ namespace AlnoVex
 
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_actions.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = System.DateTime.Now;
@@ -843,7 +843,7 @@ namespace AlnoVex
 
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_actions.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = System.DateTime.Now;
@@ -864,7 +864,7 @@ namespace AlnoVex
 
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_actions.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = System.DateTime.Now;
@@ -885,7 +885,7 @@ namespace AlnoVex
 
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_actions.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = System.DateTime.Now;
@@ -906,7 +906,7 @@ namespace AlnoVex
 
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_actions.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = System.DateTime.Now;
@@ -971,7 +971,7 @@ namespace AlnoVex
 
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_actions.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = System.DateTime.Now;
@@ -992,7 +992,7 @@ namespace AlnoVex
 
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_actions.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = System.DateTime.Now;
@@ -1013,7 +1013,7 @@ namespace AlnoVex
 
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_actions.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = System.DateTime.Now;
@@ -1034,7 +1034,7 @@ namespace AlnoVex
 
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_actions.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = System.DateTime.Now;
@@ -1055,7 +1055,7 @@ namespace AlnoVex
 
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_actions.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = System.DateTime.Now;

@@ -69,7 +69,7 @@ namespace AlnoVex
                                         // Act type 1 marks a value added by an insert. Only the
                                         // new value is recorded, because an insert has no prior
                                         // value.
-                                        log.log_act_type = 1; /*added*/
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert; /*added*/
                                         log.log_new_value = order_id.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -90,7 +90,7 @@ namespace AlnoVex
                                         actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='order_branch'", out actrec);
                                         log = new ClsValdaren_db1.ClsAudit_logs();
                                         log.log_act_key = actrec.act_key;
-                                        log.log_act_type = 1; /*added*/
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert; /*added*/
                                         log.log_new_value = order_branch.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -111,7 +111,7 @@ namespace AlnoVex
                                         actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='order_sequential'", out actrec);
                                         log = new ClsValdaren_db1.ClsAudit_logs();
                                         log.log_act_key = actrec.act_key;
-                                        log.log_act_type = 1; /*added*/
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert; /*added*/
                                         log.log_new_value = order_sequential.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -132,7 +132,7 @@ namespace AlnoVex
                                         actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='order_client'", out actrec);
                                         log = new ClsValdaren_db1.ClsAudit_logs();
                                         log.log_act_key = actrec.act_key;
-                                        log.log_act_type = 1; /*added*/
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert; /*added*/
                                         log.log_new_value = order_client.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -153,7 +153,7 @@ namespace AlnoVex
                                         actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='order_status'", out actrec);
                                         log = new ClsValdaren_db1.ClsAudit_logs();
                                         log.log_act_key = actrec.act_key;
-                                        log.log_act_type = 1; /*added*/
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert; /*added*/
                                         log.log_new_value = order_status.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -174,7 +174,7 @@ namespace AlnoVex
                                         actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='order_date'", out actrec);
                                         log = new ClsValdaren_db1.ClsAudit_logs();
                                         log.log_act_key = actrec.act_key;
-                                        log.log_act_type = 1; /*added*/
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert; /*added*/
                                         log.log_new_value = order_date.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -195,7 +195,7 @@ namespace AlnoVex
                                         actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='order_discount'", out actrec);
                                         log = new ClsValdaren_db1.ClsAudit_logs();
                                         log.log_act_key = actrec.act_key;
-                                        log.log_act_type = 1; /*added*/
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert; /*added*/
                                         log.log_new_value = order_discount.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -216,7 +216,7 @@ namespace AlnoVex
                                         actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='order_price'", out actrec);
                                         log = new ClsValdaren_db1.ClsAudit_logs();
                                         log.log_act_key = actrec.act_key;
-                                        log.log_act_type = 1; /*added*/
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert; /*added*/
                                         log.log_new_value = order_price.ToString();
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -239,7 +239,7 @@ namespace AlnoVex
                                         actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='Modified_Rows'", out actrec);
                                         log = new ClsValdaren_db1.ClsAudit_logs();
                                         log.log_act_key = actrec.act_key;
-                                        log.log_act_type = 1; /*added*/
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert; /*added*/
                                         log.log_new_value =  Modified_Rows ?? "";
                                         log.log_user_id = auditUserId;
                                         log.log_time = DateTime.Now;
@@ -340,7 +340,7 @@ namespace AlnoVex
                             actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='order_id'", out actrec);
                             log = new ClsValdaren_db1.ClsAudit_logs();
                             log.log_act_key = actrec.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;
@@ -355,7 +355,7 @@ namespace AlnoVex
                             actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='order_branch'", out actrec);
                             log = new ClsValdaren_db1.ClsAudit_logs();
                             log.log_act_key = actrec.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;
@@ -370,7 +370,7 @@ namespace AlnoVex
                             actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='order_sequential'", out actrec);
                             log = new ClsValdaren_db1.ClsAudit_logs();
                             log.log_act_key = actrec.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;
@@ -385,7 +385,7 @@ namespace AlnoVex
                             actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='order_client'", out actrec);
                             log = new ClsValdaren_db1.ClsAudit_logs();
                             log.log_act_key = actrec.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;
@@ -400,7 +400,7 @@ namespace AlnoVex
                             actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='order_status'", out actrec);
                             log = new ClsValdaren_db1.ClsAudit_logs();
                             log.log_act_key = actrec.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;
@@ -415,7 +415,7 @@ namespace AlnoVex
                             actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='order_date'", out actrec);
                             log = new ClsValdaren_db1.ClsAudit_logs();
                             log.log_act_key = actrec.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;
@@ -430,7 +430,7 @@ namespace AlnoVex
                             actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='order_discount'", out actrec);
                             log = new ClsValdaren_db1.ClsAudit_logs();
                             log.log_act_key = actrec.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;
@@ -445,7 +445,7 @@ namespace AlnoVex
                             actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='order_price'", out actrec);
                             log = new ClsValdaren_db1.ClsAudit_logs();
                             log.log_act_key = actrec.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;
@@ -460,7 +460,7 @@ namespace AlnoVex
                             actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='Modified_Rows'", out actrec);
                             log = new ClsValdaren_db1.ClsAudit_logs();
                             log.log_act_key = actrec.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;
@@ -547,7 +547,7 @@ namespace AlnoVex
                             actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='order_id'", out actrec);
                             log = new ClsValdaren_db1.ClsAudit_logs();
                             log.log_act_key = actrec.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;
@@ -562,7 +562,7 @@ namespace AlnoVex
                             actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='order_branch'", out actrec);
                             log = new ClsValdaren_db1.ClsAudit_logs();
                             log.log_act_key = actrec.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;
@@ -577,7 +577,7 @@ namespace AlnoVex
                             actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='order_sequential'", out actrec);
                             log = new ClsValdaren_db1.ClsAudit_logs();
                             log.log_act_key = actrec.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;
@@ -592,7 +592,7 @@ namespace AlnoVex
                             actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='order_client'", out actrec);
                             log = new ClsValdaren_db1.ClsAudit_logs();
                             log.log_act_key = actrec.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;
@@ -607,7 +607,7 @@ namespace AlnoVex
                             actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='order_status'", out actrec);
                             log = new ClsValdaren_db1.ClsAudit_logs();
                             log.log_act_key = actrec.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;
@@ -622,7 +622,7 @@ namespace AlnoVex
                             actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='order_date'", out actrec);
                             log = new ClsValdaren_db1.ClsAudit_logs();
                             log.log_act_key = actrec.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;
@@ -637,7 +637,7 @@ namespace AlnoVex
                             actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='order_discount'", out actrec);
                             log = new ClsValdaren_db1.ClsAudit_logs();
                             log.log_act_key = actrec.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;
@@ -652,7 +652,7 @@ namespace AlnoVex
                             actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='order_price'", out actrec);
                             log = new ClsValdaren_db1.ClsAudit_logs();
                             log.log_act_key = actrec.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;
@@ -667,7 +667,7 @@ namespace AlnoVex
                             actrec.GetRecord("act_table_name='triggered_order' AND act_column_name='Modified_Rows'", out actrec);
                             log = new ClsValdaren_db1.ClsAudit_logs();
                             log.log_act_key = actrec.act_key;
-                            log.log_act_type = 2;
+                            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             log.log_user_id = auditUserId;
                             log.log_new_value = "";
                             log.log_time = DateTime.Now;

@@ -577,7 +577,7 @@ namespace AlnoVex
                             clsAudit_actions.GetRecord("act_table_name='triggered_order' AND act_column_name='order_id'", out clsAudit_actions);
                             clsAudit_logs = new ClsAudit_logs();
                             clsAudit_logs.log_act_key = clsAudit_actions.act_key;
-                            clsAudit_logs.log_act_type = 1;
+                            clsAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             clsAudit_logs.log_new_value = order_id.ToString();
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
@@ -601,7 +601,7 @@ namespace AlnoVex
                             clsAudit_actions.GetRecord("act_table_name='triggered_order' AND act_column_name='order_branch'", out clsAudit_actions);
                             clsAudit_logs = new ClsAudit_logs();
                             clsAudit_logs.log_act_key = clsAudit_actions.act_key;
-                            clsAudit_logs.log_act_type = 1;
+                            clsAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             clsAudit_logs.log_new_value = order_branch.ToString();
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
@@ -625,7 +625,7 @@ namespace AlnoVex
                             clsAudit_actions.GetRecord("act_table_name='triggered_order' AND act_column_name='order_sequential'", out clsAudit_actions);
                             clsAudit_logs = new ClsAudit_logs();
                             clsAudit_logs.log_act_key = clsAudit_actions.act_key;
-                            clsAudit_logs.log_act_type = 1;
+                            clsAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             clsAudit_logs.log_new_value = order_sequential.ToString();
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
@@ -649,7 +649,7 @@ namespace AlnoVex
                             clsAudit_actions.GetRecord("act_table_name='triggered_order' AND act_column_name='order_client'", out clsAudit_actions);
                             clsAudit_logs = new ClsAudit_logs();
                             clsAudit_logs.log_act_key = clsAudit_actions.act_key;
-                            clsAudit_logs.log_act_type = 1;
+                            clsAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             clsAudit_logs.log_new_value = order_client.ToString();
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
@@ -673,7 +673,7 @@ namespace AlnoVex
                             clsAudit_actions.GetRecord("act_table_name='triggered_order' AND act_column_name='order_status'", out clsAudit_actions);
                             clsAudit_logs = new ClsAudit_logs();
                             clsAudit_logs.log_act_key = clsAudit_actions.act_key;
-                            clsAudit_logs.log_act_type = 1;
+                            clsAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             clsAudit_logs.log_new_value = order_status.ToString();
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
@@ -697,7 +697,7 @@ namespace AlnoVex
                             clsAudit_actions.GetRecord("act_table_name='triggered_order' AND act_column_name='order_date'", out clsAudit_actions);
                             clsAudit_logs = new ClsAudit_logs();
                             clsAudit_logs.log_act_key = clsAudit_actions.act_key;
-                            clsAudit_logs.log_act_type = 1;
+                            clsAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             clsAudit_logs.log_new_value = order_date.ToString();
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
@@ -721,7 +721,7 @@ namespace AlnoVex
                             clsAudit_actions.GetRecord("act_table_name='triggered_order' AND act_column_name='order_discount'", out clsAudit_actions);
                             clsAudit_logs = new ClsAudit_logs();
                             clsAudit_logs.log_act_key = clsAudit_actions.act_key;
-                            clsAudit_logs.log_act_type = 1;
+                            clsAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             clsAudit_logs.log_new_value = order_discount.ToString();
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
@@ -745,7 +745,7 @@ namespace AlnoVex
                             clsAudit_actions.GetRecord("act_table_name='triggered_order' AND act_column_name='order_price'", out clsAudit_actions);
                             clsAudit_logs = new ClsAudit_logs();
                             clsAudit_logs.log_act_key = clsAudit_actions.act_key;
-                            clsAudit_logs.log_act_type = 1;
+                            clsAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             clsAudit_logs.log_new_value = order_price.ToString();
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;
@@ -769,7 +769,7 @@ namespace AlnoVex
                             clsAudit_actions.GetRecord("act_table_name='triggered_order' AND act_column_name='Modified_Rows'", out clsAudit_actions);
                             clsAudit_logs = new ClsAudit_logs();
                             clsAudit_logs.log_act_key = clsAudit_actions.act_key;
-                            clsAudit_logs.log_act_type = 1;
+                            clsAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             clsAudit_logs.log_new_value = Modified_Rows ?? "";
                             clsAudit_logs.log_user_id = auditUserId;
                             clsAudit_logs.log_time = DateTime.Now;

@@ -75,11 +75,11 @@ namespace AlnoVex
 								   audit_action.GetRecord("act_table_name='triggered_order' AND act_column_name='order_id'", out audit_action);
 								   audit_log = new ClsAudit_logs();
 								   audit_log.log_act_key = audit_action.act_key;
-								   if(df_order_id.ToString() == "0") audit_log.log_act_type = 2;
+								   if(df_order_id.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								   else
 								   {
-									   if(oldData.order_id.ToString() == "0") audit_log.log_act_type = 1;
-									   else audit_log.log_act_type = 3;
+									   if(oldData.order_id.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+									   else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 								   }
 								   audit_log.log_new_value = order_id.ToString();
 								   audit_log.log_user_id = auditUserId;
@@ -103,11 +103,11 @@ namespace AlnoVex
 								   audit_action.GetRecord("act_table_name='triggered_order' AND act_column_name='order_branch'", out audit_action);
 								   audit_log = new ClsAudit_logs();
 								   audit_log.log_act_key = audit_action.act_key;
-								   if(df_order_branch.ToString() == "0") audit_log.log_act_type = 2;
+								   if(df_order_branch.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								   else
 								   {
-									   if(oldData.order_branch.ToString() == "0") audit_log.log_act_type = 1;
-									   else audit_log.log_act_type = 3;
+									   if(oldData.order_branch.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+									   else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 								   }
 								   audit_log.log_new_value = order_branch.ToString();
 								   audit_log.log_user_id = auditUserId;
@@ -131,11 +131,11 @@ namespace AlnoVex
 								   audit_action.GetRecord("act_table_name='triggered_order' AND act_column_name='order_sequential'", out audit_action);
 								   audit_log = new ClsAudit_logs();
 								   audit_log.log_act_key = audit_action.act_key;
-								   if(df_order_sequential.ToString() == "0") audit_log.log_act_type = 2;
+								   if(df_order_sequential.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								   else
 								   {
-									   if(oldData.order_sequential.ToString() == "0") audit_log.log_act_type = 1;
-									   else audit_log.log_act_type = 3;
+									   if(oldData.order_sequential.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+									   else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 								   }
 								   audit_log.log_new_value = order_sequential.ToString();
 								   audit_log.log_user_id = auditUserId;
@@ -159,11 +159,11 @@ namespace AlnoVex
 								   audit_action.GetRecord("act_table_name='triggered_order' AND act_column_name='order_client'", out audit_action);
 								   audit_log = new ClsAudit_logs();
 								   audit_log.log_act_key = audit_action.act_key;
-								   if(df_order_client.ToString() == "0") audit_log.log_act_type = 2;
+								   if(df_order_client.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								   else
 								   {
-									   if(oldData.order_client.ToString() == "0") audit_log.log_act_type = 1;
-									   else audit_log.log_act_type = 3;
+									   if(oldData.order_client.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+									   else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 								   }
 								   audit_log.log_new_value = order_client.ToString();
 								   audit_log.log_user_id = auditUserId;
@@ -187,11 +187,11 @@ namespace AlnoVex
 								   audit_action.GetRecord("act_table_name='triggered_order' AND act_column_name='order_status'", out audit_action);
 								   audit_log = new ClsAudit_logs();
 								   audit_log.log_act_key = audit_action.act_key;
-								   if(df_order_status.ToString() == "0") audit_log.log_act_type = 2;
+								   if(df_order_status.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								   else
 								   {
-									   if(oldData.order_status.ToString() == "0") audit_log.log_act_type = 1;
-									   else audit_log.log_act_type = 3;
+									   if(oldData.order_status.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+									   else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 								   }
 								   audit_log.log_new_value = order_status.ToString();
 								   audit_log.log_user_id = auditUserId;
@@ -215,11 +215,11 @@ namespace AlnoVex
 								   audit_action.GetRecord("act_table_name='triggered_order' AND act_column_name='order_date'", out audit_action);
 								   audit_log = new ClsAudit_logs();
 								   audit_log.log_act_key = audit_action.act_key;
-								   if(df_order_date.ToString() == "1/1/0001 12:00:00 AM") audit_log.log_act_type = 2;
+								   if(df_order_date.ToString() == "1/1/0001 12:00:00 AM") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								   else
 								   {
-									   if(oldData.order_date.ToString() == "1/1/0001 12:00:00 AM") audit_log.log_act_type = 1;
-									   else audit_log.log_act_type = 3;
+									   if(oldData.order_date.ToString() == "1/1/0001 12:00:00 AM") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+									   else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 								   }
 								   audit_log.log_new_value = order_date.ToString();
 								   audit_log.log_user_id = auditUserId;
@@ -243,11 +243,11 @@ namespace AlnoVex
 								   audit_action.GetRecord("act_table_name='triggered_order' AND act_column_name='order_discount'", out audit_action);
 								   audit_log = new ClsAudit_logs();
 								   audit_log.log_act_key = audit_action.act_key;
-								   if(df_order_discount.ToString() == "0") audit_log.log_act_type = 2;
+								   if(df_order_discount.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								   else
 								   {
-									   if(oldData.order_discount.ToString() == "0") audit_log.log_act_type = 1;
-									   else audit_log.log_act_type = 3;
+									   if(oldData.order_discount.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+									   else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 								   }
 								   audit_log.log_new_value = order_discount.ToString();
 								   audit_log.log_user_id = auditUserId;
@@ -271,11 +271,11 @@ namespace AlnoVex
 								   audit_action.GetRecord("act_table_name='triggered_order' AND act_column_name='order_price'", out audit_action);
 								   audit_log = new ClsAudit_logs();
 								   audit_log.log_act_key = audit_action.act_key;
-								   if(df_order_price.ToString() == "0") audit_log.log_act_type = 2;
+								   if(df_order_price.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								   else
 								   {
-									   if(oldData.order_price.ToString() == "0") audit_log.log_act_type = 1;
-									   else audit_log.log_act_type = 3;
+									   if(oldData.order_price.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+									   else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 								   }
 								   audit_log.log_new_value = order_price.ToString();
 								   audit_log.log_user_id = auditUserId;
@@ -301,11 +301,11 @@ namespace AlnoVex
 								   audit_action.GetRecord("act_table_name='triggered_order' AND act_column_name='Modified_Rows'", out audit_action);
 								   audit_log = new ClsAudit_logs();
 								   audit_log.log_act_key = audit_action.act_key;
-								   if((df_Modified_Rows ?? "") == "") audit_log.log_act_type = 2;
+								   if((df_Modified_Rows ?? "") == "") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								   else
 								   {
-									   if((oldData.Modified_Rows ?? "") == "") audit_log.log_act_type = 1;
-									   else audit_log.log_act_type = 3;
+									   if((oldData.Modified_Rows ?? "") == "") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+									   else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 								   }
 								   audit_log.log_new_value = Modified_Rows ?? "";
 								   audit_log.log_user_id = auditUserId;
@@ -391,11 +391,11 @@ namespace AlnoVex
 								   audit_action.GetRecord("act_table_name='triggered_order' AND act_column_name='order_id'", out audit_action);
 								   audit_log = new ClsAudit_logs();
 								   audit_log.log_act_key = audit_action.act_key;
-								   if(df_order_id.ToString() == "0") audit_log.log_act_type = 2;
+								   if(df_order_id.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								   else
 								   {
-									   if(oldData.order_id.ToString() == "0") audit_log.log_act_type = 1;
-									   else audit_log.log_act_type = 3;
+									   if(oldData.order_id.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+									   else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 								   }
 								   audit_log.log_new_value = order_id.ToString();
 								   audit_log.log_user_id = auditUserId;
@@ -419,11 +419,11 @@ namespace AlnoVex
 								   audit_action.GetRecord("act_table_name='triggered_order' AND act_column_name='order_branch'", out audit_action);
 								   audit_log = new ClsAudit_logs();
 								   audit_log.log_act_key = audit_action.act_key;
-								   if(df_order_branch.ToString() == "0") audit_log.log_act_type = 2;
+								   if(df_order_branch.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								   else
 								   {
-									   if(oldData.order_branch.ToString() == "0") audit_log.log_act_type = 1;
-									   else audit_log.log_act_type = 3;
+									   if(oldData.order_branch.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+									   else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 								   }
 								   audit_log.log_new_value = order_branch.ToString();
 								   audit_log.log_user_id = auditUserId;
@@ -447,11 +447,11 @@ namespace AlnoVex
 								   audit_action.GetRecord("act_table_name='triggered_order' AND act_column_name='order_sequential'", out audit_action);
 								   audit_log = new ClsAudit_logs();
 								   audit_log.log_act_key = audit_action.act_key;
-								   if(df_order_sequential.ToString() == "0") audit_log.log_act_type = 2;
+								   if(df_order_sequential.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								   else
 								   {
-									   if(oldData.order_sequential.ToString() == "0") audit_log.log_act_type = 1;
-									   else audit_log.log_act_type = 3;
+									   if(oldData.order_sequential.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+									   else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 								   }
 								   audit_log.log_new_value = order_sequential.ToString();
 								   audit_log.log_user_id = auditUserId;
@@ -475,11 +475,11 @@ namespace AlnoVex
 								   audit_action.GetRecord("act_table_name='triggered_order' AND act_column_name='order_client'", out audit_action);
 								   audit_log = new ClsAudit_logs();
 								   audit_log.log_act_key = audit_action.act_key;
-								   if(df_order_client.ToString() == "0") audit_log.log_act_type = 2;
+								   if(df_order_client.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								   else
 								   {
-									   if(oldData.order_client.ToString() == "0") audit_log.log_act_type = 1;
-									   else audit_log.log_act_type = 3;
+									   if(oldData.order_client.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+									   else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 								   }
 								   audit_log.log_new_value = order_client.ToString();
 								   audit_log.log_user_id = auditUserId;
@@ -503,11 +503,11 @@ namespace AlnoVex
 								   audit_action.GetRecord("act_table_name='triggered_order' AND act_column_name='order_status'", out audit_action);
 								   audit_log = new ClsAudit_logs();
 								   audit_log.log_act_key = audit_action.act_key;
-								   if(df_order_status.ToString() == "0") audit_log.log_act_type = 2;
+								   if(df_order_status.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								   else
 								   {
-									   if(oldData.order_status.ToString() == "0") audit_log.log_act_type = 1;
-									   else audit_log.log_act_type = 3;
+									   if(oldData.order_status.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+									   else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 								   }
 								   audit_log.log_new_value = order_status.ToString();
 								   audit_log.log_user_id = auditUserId;
@@ -531,11 +531,11 @@ namespace AlnoVex
 								   audit_action.GetRecord("act_table_name='triggered_order' AND act_column_name='order_date'", out audit_action);
 								   audit_log = new ClsAudit_logs();
 								   audit_log.log_act_key = audit_action.act_key;
-								   if(df_order_date.ToString() == "1/1/0001 12:00:00 AM") audit_log.log_act_type = 2;
+								   if(df_order_date.ToString() == "1/1/0001 12:00:00 AM") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								   else
 								   {
-									   if(oldData.order_date.ToString() == "1/1/0001 12:00:00 AM") audit_log.log_act_type = 1;
-									   else audit_log.log_act_type = 3;
+									   if(oldData.order_date.ToString() == "1/1/0001 12:00:00 AM") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+									   else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 								   }
 								   audit_log.log_new_value = order_date.ToString();
 								   audit_log.log_user_id = auditUserId;
@@ -559,11 +559,11 @@ namespace AlnoVex
 								   audit_action.GetRecord("act_table_name='triggered_order' AND act_column_name='order_discount'", out audit_action);
 								   audit_log = new ClsAudit_logs();
 								   audit_log.log_act_key = audit_action.act_key;
-								   if(df_order_discount.ToString() == "0") audit_log.log_act_type = 2;
+								   if(df_order_discount.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								   else
 								   {
-									   if(oldData.order_discount.ToString() == "0") audit_log.log_act_type = 1;
-									   else audit_log.log_act_type = 3;
+									   if(oldData.order_discount.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+									   else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 								   }
 								   audit_log.log_new_value = order_discount.ToString();
 								   audit_log.log_user_id = auditUserId;
@@ -587,11 +587,11 @@ namespace AlnoVex
 								   audit_action.GetRecord("act_table_name='triggered_order' AND act_column_name='order_price'", out audit_action);
 								   audit_log = new ClsAudit_logs();
 								   audit_log.log_act_key = audit_action.act_key;
-								   if(df_order_price.ToString() == "0") audit_log.log_act_type = 2;
+								   if(df_order_price.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								   else
 								   {
-									   if(oldData.order_price.ToString() == "0") audit_log.log_act_type = 1;
-									   else audit_log.log_act_type = 3;
+									   if(oldData.order_price.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+									   else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 								   }
 								   audit_log.log_new_value = order_price.ToString();
 								   audit_log.log_user_id = auditUserId;
@@ -617,11 +617,11 @@ namespace AlnoVex
 								   audit_action.GetRecord("act_table_name='triggered_order' AND act_column_name='Modified_Rows'", out audit_action);
 								   audit_log = new ClsAudit_logs();
 								   audit_log.log_act_key = audit_action.act_key;
-								   if((df_Modified_Rows ?? "") == "") audit_log.log_act_type = 2;
+								   if((df_Modified_Rows ?? "") == "") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								   else
 								   {
-									   if((oldData.Modified_Rows ?? "") == "") audit_log.log_act_type = 1;
-									   else audit_log.log_act_type = 3;
+									   if((oldData.Modified_Rows ?? "") == "") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
+									   else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
 								   }
 								   audit_log.log_new_value = Modified_Rows ?? "";
 								   audit_log.log_user_id = auditUserId;

@@ -33,7 +33,7 @@ namespace AlnoVex
 		            log.log_act_key = act.act_key;
 		            // Type 2 is the value Update also uses when a column's stored value is "0", so
 		            // a delete is logged the same way as a value cleared to zero.
-		            log.log_act_type = 2;
+		            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 		            log.log_user_id = ClsValdaren_db1.auditUserId;
 		            log.log_new_value = "";		
 		            log.log_time = DateTime.Now;	
@@ -47,7 +47,7 @@ namespace AlnoVex
 		            act.GetRecord("act_table_name='triggered_order_items' AND act_column_name='ori_item_id'", out act);
 		            ClsAudit_logs log = new ClsAudit_logs();
 		            log.log_act_key = act.act_key;
-		            log.log_act_type = 2;
+		            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 		            log.log_user_id = ClsValdaren_db1.auditUserId;
 		            log.log_new_value = "";		
 		            log.log_time = DateTime.Now;	
@@ -61,7 +61,7 @@ namespace AlnoVex
 		            act.GetRecord("act_table_name='triggered_order_items' AND act_column_name='ori_Sequential'", out act);
 		            ClsAudit_logs log = new ClsAudit_logs();
 		            log.log_act_key = act.act_key;
-		            log.log_act_type = 2;
+		            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 		            log.log_user_id = ClsValdaren_db1.auditUserId;
 		            log.log_new_value = "";		
 		            log.log_time = DateTime.Now;	
@@ -75,7 +75,7 @@ namespace AlnoVex
 		            act.GetRecord("act_table_name='triggered_order_items' AND act_column_name='ori_item_count'", out act);
 		            ClsAudit_logs log = new ClsAudit_logs();
 		            log.log_act_key = act.act_key;
-		            log.log_act_type = 2;
+		            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 		            log.log_user_id = ClsValdaren_db1.auditUserId;
 		            log.log_new_value = "";		
 		            log.log_time = DateTime.Now;	
@@ -89,7 +89,7 @@ namespace AlnoVex
 		            act.GetRecord("act_table_name='triggered_order_items' AND act_column_name='ori_item_price'", out act);
 		            ClsAudit_logs log = new ClsAudit_logs();
 		            log.log_act_key = act.act_key;
-		            log.log_act_type = 2;
+		            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 		            log.log_user_id = ClsValdaren_db1.auditUserId;
 		            log.log_new_value = "";		
 		            log.log_time = DateTime.Now;	
@@ -103,7 +103,7 @@ namespace AlnoVex
 		            act.GetRecord("act_table_name='triggered_order_items' AND act_column_name='ori_item_discount'", out act);
 		            ClsAudit_logs log = new ClsAudit_logs();
 		            log.log_act_key = act.act_key;
-		            log.log_act_type = 2;
+		            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 		            log.log_user_id = ClsValdaren_db1.auditUserId;
 		            log.log_new_value = "";		
 		            log.log_time = DateTime.Now;	
@@ -117,7 +117,7 @@ namespace AlnoVex
 		            act.GetRecord("act_table_name='triggered_order_items' AND act_column_name='ori_item_cost'", out act);
 		            ClsAudit_logs log = new ClsAudit_logs();
 		            log.log_act_key = act.act_key;
-		            log.log_act_type = 2;
+		            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 		            log.log_user_id = ClsValdaren_db1.auditUserId;
 		            log.log_new_value = "";		
 		            log.log_time = DateTime.Now;	
@@ -131,7 +131,7 @@ namespace AlnoVex
 		            act.GetRecord("act_table_name='triggered_order_items' AND act_column_name='Returned_Item'", out act);
 		            ClsAudit_logs log = new ClsAudit_logs();
 		            log.log_act_key = act.act_key;
-		            log.log_act_type = 2;
+		            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 		            log.log_user_id = ClsValdaren_db1.auditUserId;
 		            log.log_new_value = "";		
 		            log.log_time = DateTime.Now;	
@@ -145,7 +145,7 @@ namespace AlnoVex
 		            act.GetRecord("act_table_name='triggered_order_items' AND act_column_name='ori_Branch_Id'", out act);
 		            ClsAudit_logs log = new ClsAudit_logs();
 		            log.log_act_key = act.act_key;
-		            log.log_act_type = 2;
+		            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 		            log.log_user_id = ClsValdaren_db1.auditUserId;
 		            log.log_new_value = "";		
 		            log.log_time = DateTime.Now;	
@@ -232,7 +232,7 @@ namespace AlnoVex
 		            act.GetRecord("act_table_name='triggered_order_items' AND act_column_name='ori_order_id'", out act);
 		            ClsAudit_logs log = new ClsAudit_logs();
 		            log.log_act_key = act.act_key;
-		            log.log_act_type = 2;
+		            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 		            log.log_user_id = ClsValdaren_db1.auditUserId;
 		            log.log_new_value = "";		
 		            log.log_time = DateTime.Now;	
@@ -246,7 +246,7 @@ namespace AlnoVex
 		            act.GetRecord("act_table_name='triggered_order_items' AND act_column_name='ori_item_id'", out act);
 		            ClsAudit_logs log = new ClsAudit_logs();
 		            log.log_act_key = act.act_key;
-		            log.log_act_type = 2;
+		            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 		            log.log_user_id = ClsValdaren_db1.auditUserId;
 		            log.log_new_value = "";		
 		            log.log_time = DateTime.Now;	
@@ -260,7 +260,7 @@ namespace AlnoVex
 		            act.GetRecord("act_table_name='triggered_order_items' AND act_column_name='ori_Sequential'", out act);
 		            ClsAudit_logs log = new ClsAudit_logs();
 		            log.log_act_key = act.act_key;
-		            log.log_act_type = 2;
+		            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 		            log.log_user_id = ClsValdaren_db1.auditUserId;
 		            log.log_new_value = "";		
 		            log.log_time = DateTime.Now;	
@@ -274,7 +274,7 @@ namespace AlnoVex
 		            act.GetRecord("act_table_name='triggered_order_items' AND act_column_name='ori_item_count'", out act);
 		            ClsAudit_logs log = new ClsAudit_logs();
 		            log.log_act_key = act.act_key;
-		            log.log_act_type = 2;
+		            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 		            log.log_user_id = ClsValdaren_db1.auditUserId;
 		            log.log_new_value = "";		
 		            log.log_time = DateTime.Now;	
@@ -288,7 +288,7 @@ namespace AlnoVex
 		            act.GetRecord("act_table_name='triggered_order_items' AND act_column_name='ori_item_price'", out act);
 		            ClsAudit_logs log = new ClsAudit_logs();
 		            log.log_act_key = act.act_key;
-		            log.log_act_type = 2;
+		            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 		            log.log_user_id = ClsValdaren_db1.auditUserId;
 		            log.log_new_value = "";		
 		            log.log_time = DateTime.Now;	
@@ -302,7 +302,7 @@ namespace AlnoVex
 		            act.GetRecord("act_table_name='triggered_order_items' AND act_column_name='ori_item_discount'", out act);
 		            ClsAudit_logs log = new ClsAudit_logs();
 		            log.log_act_key = act.act_key;
-		            log.log_act_type = 2;
+		            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 		            log.log_user_id = ClsValdaren_db1.auditUserId;
 		            log.log_new_value = "";		
 		            log.log_time = DateTime.Now;	
@@ -316,7 +316,7 @@ namespace AlnoVex
 		            act.GetRecord("act_table_name='triggered_order_items' AND act_column_name='ori_item_cost'", out act);
 		            ClsAudit_logs log = new ClsAudit_logs();
 		            log.log_act_key = act.act_key;
-		            log.log_act_type = 2;
+		            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 		            log.log_user_id = ClsValdaren_db1.auditUserId;
 		            log.log_new_value = "";		
 		            log.log_time = DateTime.Now;	
@@ -330,7 +330,7 @@ namespace AlnoVex
 		            act.GetRecord("act_table_name='triggered_order_items' AND act_column_name='Returned_Item'", out act);
 		            ClsAudit_logs log = new ClsAudit_logs();
 		            log.log_act_key = act.act_key;
-		            log.log_act_type = 2;
+		            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 		            log.log_user_id = ClsValdaren_db1.auditUserId;
 		            log.log_new_value = "";		
 		            log.log_time = DateTime.Now;	
@@ -344,7 +344,7 @@ namespace AlnoVex
 		            act.GetRecord("act_table_name='triggered_order_items' AND act_column_name='ori_Branch_Id'", out act);
 		            ClsAudit_logs log = new ClsAudit_logs();
 		            log.log_act_key = act.act_key;
-		            log.log_act_type = 2;
+		            log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 		            log.log_user_id = ClsValdaren_db1.auditUserId;
 		            log.log_new_value = "";		
 		            log.log_time = DateTime.Now;	
@@ -436,13 +436,13 @@ namespace AlnoVex
 			                // comparison is on ToString(), so 0.00 or a blank value does not count
 			                // as "0".
 			                if(df_ori_order_id.ToString()=="0")
-				                log.log_act_type = 2;
+				                log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 			                else
 			                {
 				                if(oldData.ori_order_id.ToString()=="0")
-					                log.log_act_type = 1;
+					                log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 				                else
-					                log.log_act_type = 3;
+					                log.log_act_type = ClsAudit_actions.Action_Types.Update;
 			                }
 			                log.log_new_value = ori_order_id.ToString();
 			                log.log_user_id = ClsValdaren_db1.auditUserId;
@@ -464,13 +464,13 @@ namespace AlnoVex
 			                log = new ClsAudit_logs();
 			                log.log_act_key = act.act_key;
 			                if(df_ori_item_id.ToString()=="0")
-				                log.log_act_type = 2;
+				                log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 			                else
 			                {
 				                if(oldData.ori_item_id.ToString()=="0")
-					                log.log_act_type = 1;
+					                log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 				                else
-					                log.log_act_type = 3;
+					                log.log_act_type = ClsAudit_actions.Action_Types.Update;
 			                }
 			                log.log_new_value = ori_item_id.ToString();
 			                log.log_user_id = ClsValdaren_db1.auditUserId;
@@ -490,13 +490,13 @@ namespace AlnoVex
 			                log = new ClsAudit_logs();
 			                log.log_act_key = act.act_key;
 			                if(df_ori_Sequential.ToString()=="0")
-				                log.log_act_type = 2;
+				                log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 			                else
 			                {
 				                if(oldData.ori_Sequential.ToString()=="0")
-					                log.log_act_type = 1;
+					                log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 				                else
-					                log.log_act_type = 3;
+					                log.log_act_type = ClsAudit_actions.Action_Types.Update;
 			                }
 			                log.log_new_value = ori_Sequential.ToString();
 			                log.log_user_id = ClsValdaren_db1.auditUserId;
@@ -516,13 +516,13 @@ namespace AlnoVex
 			                log = new ClsAudit_logs();
 			                log.log_act_key = act.act_key;
 			                if(df_ori_item_count.ToString()=="0")
-				                log.log_act_type = 2;
+				                log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 			                else
 			                {
 				                if(oldData.ori_item_count.ToString()=="0")
-					                log.log_act_type = 1;
+					                log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 				                else
-					                log.log_act_type = 3;
+					                log.log_act_type = ClsAudit_actions.Action_Types.Update;
 			                }
 			                log.log_new_value = ori_item_count.ToString();
 			                log.log_user_id = ClsValdaren_db1.auditUserId;
@@ -542,13 +542,13 @@ namespace AlnoVex
 			                log = new ClsAudit_logs();
 			                log.log_act_key = act.act_key;
 			                if(df_ori_item_price.ToString()=="0")
-				                log.log_act_type = 2;
+				                log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 			                else
 			                {
 				                if(oldData.ori_item_price.ToString()=="0")
-					                log.log_act_type = 1;
+					                log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 				                else
-					                log.log_act_type = 3;
+					                log.log_act_type = ClsAudit_actions.Action_Types.Update;
 			                }
 			                log.log_new_value = ori_item_price.ToString();
 			                log.log_user_id = ClsValdaren_db1.auditUserId;
@@ -568,13 +568,13 @@ namespace AlnoVex
 			                log = new ClsAudit_logs();
 			                log.log_act_key = act.act_key;
 			                if(df_ori_item_discount.ToString()=="0")
-				                log.log_act_type = 2;
+				                log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 			                else
 			                {
 				                if(oldData.ori_item_discount.ToString()=="0")
-					                log.log_act_type = 1;
+					                log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 				                else
-					                log.log_act_type = 3;
+					                log.log_act_type = ClsAudit_actions.Action_Types.Update;
 			                }
 			                log.log_new_value = ori_item_discount.ToString();
 			                log.log_user_id = ClsValdaren_db1.auditUserId;
@@ -594,13 +594,13 @@ namespace AlnoVex
 			                log = new ClsAudit_logs();
 			                log.log_act_key = act.act_key;
 			                if(df_ori_item_cost.ToString()=="0")
-				                log.log_act_type = 2;
+				                log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 			                else
 			                {
 				                if(oldData.ori_item_cost.ToString()=="0")
-					                log.log_act_type = 1;
+					                log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 				                else
-					                log.log_act_type = 3;
+					                log.log_act_type = ClsAudit_actions.Action_Types.Update;
 			                }
 			                log.log_new_value = ori_item_cost.ToString();
 			                log.log_user_id = ClsValdaren_db1.auditUserId;
@@ -620,13 +620,13 @@ namespace AlnoVex
 			                log = new ClsAudit_logs();
 			                log.log_act_key = act.act_key;
 			                if(df_Returned_Item.ToString()=="0")
-				                log.log_act_type = 2;
+				                log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 			                else
 			                {
 				                if(oldData.Returned_Item.ToString()=="0")
-					                log.log_act_type = 1;
+					                log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 				                else
-					                log.log_act_type = 3;
+					                log.log_act_type = ClsAudit_actions.Action_Types.Update;
 			                }
 			                log.log_new_value = Returned_Item.ToString();
 			                log.log_user_id = ClsValdaren_db1.auditUserId;
@@ -646,13 +646,13 @@ namespace AlnoVex
 			                log = new ClsAudit_logs();
 			                log.log_act_key = act.act_key;
 			                if(df_ori_Branch_Id.ToString()=="0")
-				                log.log_act_type = 2;
+				                log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 			                else
 			                {
 				                if(oldData.ori_Branch_Id.ToString()=="0")
-					                log.log_act_type = 1;
+					                log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 				                else
-					                log.log_act_type = 3;
+					                log.log_act_type = ClsAudit_actions.Action_Types.Update;
 			                }
 			                log.log_new_value = ori_Branch_Id.ToString();
 			                log.log_user_id = ClsValdaren_db1.auditUserId;
