@@ -20,8 +20,7 @@ namespace AlnoVex
                 try
                 {
                     whereClause = " WHERE ";
-                    string text2 = whereClause;
-                    whereClause = text2 + "client_id='" + df_client_id + "' AND ";
+                    whereClause = whereClause + "client_id='" + df_client_id + "' AND ";
                     whereClause = whereClause.Substring(0, whereClause.Length - 5);
                     string query = "SELECT * FROM [client]" + whereClause;
                     try
@@ -145,8 +144,7 @@ namespace AlnoVex
             public bool GetRecord(out ClsClient client)
             {
                 string whereClause = " WHERE ";
-                string text2 = whereClause;
-                whereClause = text2 + "client_id='" + df_client_id + "' AND ";
+                whereClause = whereClause + "client_id='" + df_client_id + "' AND ";
                 whereClause = whereClause.Substring(0, whereClause.Length - 5);
                 client = new ClsClient(df_client_id);
                 string query = "SELECT * FROM [client]" + whereClause;
@@ -469,26 +467,22 @@ namespace AlnoVex
 
             public bool GetNext(string colName, string cmpValue, out ClsClient nextRecord)
             {
-                string sqlCondition = colName + ">'" + cmpValue?.Replace("'", "''") + "' ORDER BY " + colName;
-                return GetRecord(sqlCondition, out nextRecord);
+                return GetRecord(colName + ">'" + cmpValue?.Replace("'", "''") + "' ORDER BY " + colName, out nextRecord);
             }
 
             public bool GetNext(string colName, string cmpValue, string sqlCondition, out ClsClient nextRecord)
             {
-                string sqlCondition2 = colName + ">'" + cmpValue?.Replace("'", "''") + "' AND " + sqlCondition + " ORDER BY " + colName;
-                return GetRecord(sqlCondition2, out nextRecord);
+                return GetRecord(colName + ">'" + cmpValue?.Replace("'", "''") + "' AND " + sqlCondition + " ORDER BY " + colName, out nextRecord);
             }
 
             public bool GetPrevious(string colName, string cmpValue, out ClsClient prevRecord)
             {
-                string sqlCondition = colName + "<'" + cmpValue?.Replace("'", "''") + "' ORDER BY " + colName + " DESC";
-                return GetRecord(sqlCondition, out prevRecord);
+                return GetRecord(colName + "<'" + cmpValue?.Replace("'", "''") + "' ORDER BY " + colName + " DESC", out prevRecord);
             }
 
             public bool GetPrevious(string colName, string cmpValue, string sqlCondition, out ClsClient prevRecord)
             {
-                string sqlCondition2 = colName + "<'" + cmpValue?.Replace("'", "''") + "' AND " + sqlCondition + " ORDER BY " + colName + " DESC";
-                return GetRecord(sqlCondition2, out prevRecord);
+                return GetRecord(colName + "<'" + cmpValue?.Replace("'", "''") + "' AND " + sqlCondition + " ORDER BY " + colName + " DESC", out prevRecord);
             }
 
             public bool GetFirst(string colName, out ClsClient firstRecord)

@@ -17,80 +17,70 @@ namespace AlnoVex
                 {
                     get
                     {
-                        System.String name = "ID";
-                        return name;
+                        return "ID";
                     }
                 }
                 public static System.String rel_from
                 {
                     get
                     {
-                        System.String name = "rel_from";
-                        return name;
+                        return "rel_from";
                     }
                 }
                 public static System.String rel_to
                 {
                     get
                     {
-                        System.String name = "rel_to";
-                        return name;
+                        return "rel_to";
                     }
                 }
                 public static System.String rel_date
                 {
                     get
                     {
-                        System.String name = "rel_date";
-                        return name;
+                        return "rel_date";
                     }
                 }
                 public static System.String rel_ItemId
                 {
                     get
                     {
-                        System.String name = "rel_ItemId";
-                        return name;
+                        return "rel_ItemId";
                     }
                 }
                 public static System.String rel_count
                 {
                     get
                     {
-                        System.String name = "rel_count";
-                        return name;
+                        return "rel_count";
                     }
                 }
                 public static System.String rel_status
                 {
                     get
                     {
-                        System.String name = "rel_status";
-                        return name;
+                        return "rel_status";
                     }
                 }
                 public static System.String rel_comment
                 {
                     get
                     {
-                        System.String name = "rel_comment";
-                        return name;
+                        return "rel_comment";
                     }
                 }
                 public static System.String rel_approval_date
                 {
                     get
                     {
-                        System.String name = "rel_approval_date";
-                        return name;
+                        return "rel_approval_date";
                     }
                 }
                 public static System.String rel_branch_manager_id
                 {
                     get
                     {
-                        System.String name = "rel_branch_manager_id";
-                        return name;
+                        return "rel_branch_manager_id";
                     }
                 }
             }

@@ -549,9 +549,7 @@ namespace AlnoVex
 			{
 				shipment = new ClsShipment();
 
-				string basicQueryString = "SELECT * FROM [shipment]";
-
-				string query = basicQueryString;
+				string query = "SELECT * FROM [shipment]";
 				
 				query += (" WHERE " + condition);		
 
@@ -642,9 +640,8 @@ namespace AlnoVex
 			{
 				shipmentRecords = new ArrayList();
 				ClsShipment shipment;
-				string basicQueryString = "SELECT * FROM [shipment]";
 
-				string query = basicQueryString;
+				string query = "SELECT * FROM [shipment]";
 
 				query += (" WHERE " + condition);
 

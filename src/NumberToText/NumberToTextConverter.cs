@@ -93,8 +93,7 @@ namespace NumberToText
       CultureInfo Culture = CultureInfo.CreateSpecificCulture("en-US");
       // Formatting with en-US keeps the string to plain digits, since SplitNumber works on
       // fixed-width digit groups.
-      string IntegerText = ConvertNumberToText(Number.ToString(Culture.NumberFormat));
-      return IntegerText;
+      return ConvertNumberToText(Number.ToString(Culture.NumberFormat));
     }
     private static string ConvertNumberToText(string Number)
     {

@@ -74,7 +74,6 @@ namespace Sellelor
 
         public void FullUpdate(DataTable table)
         {
-            object obj2;
             int branchCount = 0;
             string timings = "";
             timings = timings + this.TimeStamp(table.TableName + ": Begin Full updates");
@@ -136,8 +135,7 @@ namespace Sellelor
                             }
                             else if (((table.Columns[k].DataType == Type.GetType("System.DateTime")) || (table.Columns[k].DataType == Type.GetType("System.String"))) || ((table.Columns[k].DataType == Type.GetType("System.Char")) || (table.Columns[k].DataType == Type.GetType("System.Boolean"))))
                             {
-                                obj2 = sql;
-                                sql = string.Concat(new object[] { obj2, "''", Convert.ToString(this._added[i][table.Columns[k].ToString()]).Replace("'", "''''"), "'',"});
+                                sql = string.Concat(new object[] { sql, "''", Convert.ToString(this._added[i][table.Columns[k].ToString()]).Replace("'", "''''"), "'',"});
                             }
                             else
                             {
@@ -213,25 +211,21 @@ namespace Sellelor
                     System.Data.SqlClient.SqlCommand cmd = conn.CreateCommand();
                     if (((table.Columns[primaryKey[0].ToString()].DataType == Type.GetType("System.DateTime")) || (table.Columns[primaryKey[0].ToString()].DataType == Type.GetType("System.String"))) || ((table.Columns[primaryKey[0].ToString()].DataType == Type.GetType("System.Char")) || (table.Columns[primaryKey[0].ToString()].DataType == Type.GetType("System.Boolean"))))
                     {
-                        obj2 = sql;
-                        sql = string.Concat(new object[] { obj2, primaryKey[0].ColumnName, "=''", Convert.ToString(this._deleted[j][primaryKey[0].ColumnName]).Replace("'", "''''"), "''" });
+                        sql = string.Concat(new object[] { sql, primaryKey[0].ColumnName, "=''", Convert.ToString(this._deleted[j][primaryKey[0].ColumnName]).Replace("'", "''''"), "''" });
                     }
                     else
                     {
-                        obj2 = sql;
-                        sql = string.Concat(new object[] { obj2, primaryKey[0].ColumnName, "=", this._deleted[j][primaryKey[0].ColumnName] });
+                        sql = string.Concat(new object[] { sql, primaryKey[0].ColumnName, "=", this._deleted[j][primaryKey[0].ColumnName] });
                     }
                     for (int keyIndex = 1; keyIndex < primaryKey.Length; keyIndex++)
                     {
                         if (((table.Columns[primaryKey[keyIndex].ToString()].DataType == Type.GetType("System.DateTime")) || (table.Columns[primaryKey[keyIndex].ToString()].DataType == Type.GetType("System.String"))) || ((table.Columns[primaryKey[keyIndex].ToString()].DataType == Type.GetType("System.Char")) || (table.Columns[primaryKey[keyIndex].ToString()].DataType == Type.GetType("System.Boolean"))))
                         {
-                            obj2 = sql;
-                            sql = string.Concat(new object[] { obj2, " AND ", primaryKey[keyIndex].ColumnName, "=''", Convert.ToString(this._deleted[j][primaryKey[keyIndex].ColumnName]).Replace("'", "''''"), "''" });
+                            sql = string.Concat(new object[] { sql, " AND ", primaryKey[keyIndex].ColumnName, "=''", Convert.ToString(this._deleted[j][primaryKey[keyIndex].ColumnName]).Replace("'", "''''"), "''" });
                         }
                         else
                         {
-                            obj2 = sql;
-                            sql = string.Concat(new object[] { obj2, " AND ", primaryKey[keyIndex].ColumnName, "=", this._deleted[j][primaryKey[keyIndex].ColumnName] });
+                            sql = string.Concat(new object[] { sql, " AND ", primaryKey[keyIndex].ColumnName, "=", this._deleted[j][primaryKey[keyIndex].ColumnName] });
                         }
                     }
                     object transId = GetNextId();
@@ -328,8 +322,7 @@ namespace Sellelor
                                 else if (((table.Columns[columnIndex].DataType == Type.GetType("System.DateTime")) || (table.Columns[columnIndex].DataType == Type.GetType("System.String"))) || ((table.Columns[columnIndex].DataType == Type.GetType("System.Char")) || (table.Columns[columnIndex].DataType == Type.GetType("System.Boolean"))))
                                 {
                                     setClause = setClause + ((setClause == "") ? "" : " , ");
-                                    obj2 = setClause;
-                                    setClause = string.Concat(new object[] { obj2, table.Columns[columnIndex].ColumnName, "=''", Convert.ToString(this._updates[rowIndex][table.Columns[columnIndex].ColumnName]).Replace("'", "''''"), "''" });
+                                    setClause = string.Concat(new object[] { setClause, table.Columns[columnIndex].ColumnName, "=''", Convert.ToString(this._updates[rowIndex][table.Columns[columnIndex].ColumnName]).Replace("'", "''''"), "''" });
                                 }
                                 else if (table.Columns[columnIndex].DataType == Type.GetType("System.Byte[]"))
                                 {
@@ -353,33 +346,28 @@ namespace Sellelor
                                 else
                                 {
                                     setClause = setClause + ((setClause == "") ? "" : " , ");
-                                    obj2 = setClause;
-                                    setClause = string.Concat(new object[] { obj2, table.Columns[columnIndex].ColumnName, "=", this._updates[rowIndex][table.Columns[columnIndex].ColumnName] });
+                                    setClause = string.Concat(new object[] { setClause, table.Columns[columnIndex].ColumnName, "=", this._updates[rowIndex][table.Columns[columnIndex].ColumnName] });
                                 }
                             }
                         }
                         sql = sql + setClause;
                         if (((table.Columns[primaryKey[0].ToString()].DataType == Type.GetType("System.DateTime")) || (table.Columns[primaryKey[0].ToString()].DataType == Type.GetType("System.String"))) || ((table.Columns[primaryKey[0].ToString()].DataType == Type.GetType("System.Char")) || (table.Columns[primaryKey[0].ToString()].DataType == Type.GetType("System.Boolean"))))
                         {
-                            obj2 = sql;
-                            sql = string.Concat(new object[] { obj2, " WHERE ", primaryKey[0].ColumnName, "=''", Convert.ToString(this._updates[rowIndex][primaryKey[0].ColumnName]).Replace("'", "''''"), "''" });
+                            sql = string.Concat(new object[] { sql, " WHERE ", primaryKey[0].ColumnName, "=''", Convert.ToString(this._updates[rowIndex][primaryKey[0].ColumnName]).Replace("'", "''''"), "''" });
                         }
                         else
                         {
-                            obj2 = sql;
-                            sql = string.Concat(new object[] { obj2, " WHERE ", primaryKey[0].ColumnName, "=", this._updates[rowIndex][primaryKey[0].ColumnName] });
+                            sql = string.Concat(new object[] { sql, " WHERE ", primaryKey[0].ColumnName, "=", this._updates[rowIndex][primaryKey[0].ColumnName] });
                         }
                         for (int keyIndex = 1; keyIndex < primaryKey.Length; keyIndex++)
                         {
                             if (((table.Columns[primaryKey[keyIndex].ToString()].DataType == Type.GetType("System.DateTime")) || (table.Columns[primaryKey[keyIndex].ToString()].DataType == Type.GetType("System.String"))) || ((table.Columns[primaryKey[keyIndex].ToString()].DataType == Type.GetType("System.Char")) || (table.Columns[primaryKey[keyIndex].ToString()].DataType == Type.GetType("System.Boolean"))))
                             {
-                                obj2 = sql;
-                                sql = string.Concat(new object[] { obj2, " AND ", primaryKey[keyIndex].ColumnName, "=''", Convert.ToString(this._updates[rowIndex][primaryKey[keyIndex].ColumnName]).Replace("'", "''''"), "''" });
+                                sql = string.Concat(new object[] { sql, " AND ", primaryKey[keyIndex].ColumnName, "=''", Convert.ToString(this._updates[rowIndex][primaryKey[keyIndex].ColumnName]).Replace("'", "''''"), "''" });
                             }
                             else
                             {
-                                obj2 = sql;
-                                sql = string.Concat(new object[] { obj2, " AND ", primaryKey[keyIndex].ColumnName, "=", this._updates[rowIndex][primaryKey[keyIndex].ColumnName] });
+                                sql = string.Concat(new object[] { sql, " AND ", primaryKey[keyIndex].ColumnName, "=", this._updates[rowIndex][primaryKey[keyIndex].ColumnName] });
                             }
                         }
                         if (setClause != "")
@@ -402,8 +390,7 @@ namespace Sellelor
                             if (applyLocally)
                             {
                                 this._updates[rowIndex].Row.AcceptChanges();
-                                string str3 = sql;
-                                this._com1.CommandText = str3.Replace("''", "'");
+                                this._com1.CommandText = sql.Replace("''", "'");
                                 this._com1.ExecuteNonQuery();
                             }
                             for (int m = 0; m < branchCount; m++)
@@ -436,11 +423,9 @@ namespace Sellelor
                 if (table.HasErrors)
                 {
                     DataRow[] rowArray = table.GetErrors();
-                    DataRow[] rowArray2 = rowArray;
-                    for (int errorIndex = 0; errorIndex < rowArray2.Length; errorIndex++)
+                    for (int errorIndex = 0; errorIndex < rowArray.Length; errorIndex++)
                     {
-                        string str4 = rowArray2[errorIndex].RowError.ToString() + table.TableName;
-                        MessageBox.Show(str4);
+                        MessageBox.Show(rowArray[errorIndex].RowError.ToString() + table.TableName);
                     }
                 }
                 timings = timings + this.TimeStamp(table.TableName + ": Done with updates");
@@ -500,8 +485,7 @@ namespace Sellelor
             }
             this._currentid = long.Parse(strArray[1]);
             this._OtherClientsSelect = "Select br_id FROM branch WHERE br_active = 1 AND br_id!=" + this._currentid.ToString();
-            string s = strArray[6];
-            string[] idRange = s.Split(new char[] { ',' });
+            string[] idRange = strArray[6].Split(new char[] { ',' });
             Seed = TransMaxId = long.Parse(idRange[0]);
             Increment = long.Parse(idRange[1]);
             TransMaxId = long.Parse(idRange[2]);
@@ -523,8 +507,7 @@ namespace Sellelor
 
         private static string[] ReadArr(string FileName)
         {
-            string str = Read(FileName);
-            return str.Split(new char[] { '\n' });
+            return Read(FileName).Split(new char[] { '\n' });
         }
 
         public string TimeStamp(string msg)
