@@ -45,8 +45,6 @@ internal static class Replication {
     /// <returns>returns true if succesful and false if not</returns>
     public static bool Replicate(string sqlString, ArrayList sqlPars) {
         try {
-            var parametros = new ArrayList();
-            var ret        = new ArrayList();
             // The id is reserved before the insert, so each logged statement gets its own row id
             // and remote servers can replay rows in id order.
             AlnoVex.IdGen.GetNewId("transactions", out long lastId);
@@ -85,8 +83,6 @@ internal static class Replication {
     /// </summary>
     public static void ReplicateSqlCommands(string sqlString, ArrayList sqlPars, ref ArrayList transactions, ref ArrayList parameters) {
         try {
-            var parametros   = new ArrayList();
-            var ret          = new ArrayList();
             var nextId = GetNextId("transactions");
             if (sqlPars != null) {
                 var parameter = (SqlParameter) sqlPars[0];

@@ -456,9 +456,7 @@ namespace AlnoVex
                 ClsAudit_logs audit_log;
                 ArrayList audit_logs = new ArrayList();
                 long recordId = 0;
-                SqlParameter parameter;
                 ArrayList outerParameters = new ArrayList();
-                System.IO.MemoryStream stream = new System.IO.MemoryStream();
                 recordId = df_Account_ID;
 
                 string conditionsString = "";

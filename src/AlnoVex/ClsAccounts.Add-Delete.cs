@@ -27,8 +27,6 @@ namespace AlnoVex
                 ArrayList logs = new ArrayList();
                 SqlParameter newParameter;
                 ArrayList myParameters = new ArrayList();
-                byte[] tmp;
-                MemoryStream memStream = new MemoryStream();
                 try
                 {
                     // Each column block follows the same rule: it adds its name to sqlColumns and

@@ -339,10 +339,7 @@ namespace AlnoVex
 				ClsAudit_actions tmpAudAction;
 				ClsAudit_logs tmpLog;
 				ArrayList auditLogs = new ArrayList();
-				SqlParameter sqlBlob;
 				ArrayList parameters = new ArrayList();
-				MemoryStream BlobDataStream = new MemoryStream();
-				Byte[] bytBLOBData;
 
 				try
 				{

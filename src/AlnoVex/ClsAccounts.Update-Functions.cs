@@ -54,8 +54,6 @@ public static partial class ClsValdaren_db1
 				SqlParameter parameter;
 				ArrayList inparameters = new ArrayList();
 
-				System.IO.MemoryStream ms = new System.IO.MemoryStream();
-				byte[] buffer;
 
 				condition = "";
 				if (acc_id_changed)

@@ -462,9 +462,7 @@ namespace AlnoVex
                 ClsAudit_logs log;
                 ArrayList auditLogsList = new ArrayList();
                 long row_key = 0;
-                SqlParameter pr;
                 ArrayList fileDataPerTransaction = new ArrayList();
-                System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
 
                 row_key = df_br_id;
 

@@ -37,14 +37,11 @@ namespace AlnoVex
 		ClsAudit_logs audit_logs;
 		ArrayList audit_logs_ar = new ArrayList();
 		long rec_id = 0; //this client will be used to indentify the row to be updated in the database
-		SqlParameter parameter;
 		ArrayList clientParameters = new ArrayList();
 		
-		MemoryStream ms = new MemoryStream(); //stream used for image upadting
 		//this client will be used to indentify the row to be updated in the database
 		rec_id = df_client_id;
 		
-		Byte[] image_bin_data;
 		String updates = "";
 		String conditions = "";
 		

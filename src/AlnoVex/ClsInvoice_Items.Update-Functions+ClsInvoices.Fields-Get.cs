@@ -58,7 +58,6 @@ namespace AlnoVex
                 ClsAudit_logs logAction;
                 ArrayList logs = new ArrayList();
                 long logId = 0;
-				SqlParameter LastParameter;
 				ArrayList singalTransactionParameters = new ArrayList();
 				
                 try

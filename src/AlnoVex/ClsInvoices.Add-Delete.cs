@@ -37,8 +37,6 @@ namespace AlnoVex
         ArrayList log_list = new ArrayList();
         SqlParameter sqlParam;
         ArrayList insertParameters = new ArrayList();
-        MemoryStream ms = new MemoryStream();
-        byte[] byteBLOBData;
         // Only changed fields become columns and parameters, so columns left unchanged take the
         // table's defaults on insert.
         if(In_Invoice_ID_changed==true)

@@ -299,9 +299,7 @@ namespace AlnoVex
 
                     System.Data.SqlClient.SqlParameter prm;
 
-                    System.IO.MemoryStream p = new System.IO.MemoryStream();
 
-                    byte[] image;
 
                     if (item_id_changed)
                     {

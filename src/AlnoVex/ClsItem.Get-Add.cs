@@ -468,7 +468,6 @@ namespace AlnoVex
 				
 				SqlParameter parameter;
 				ArrayList sqlParameters = new ArrayList();
-				System.IO.MemoryStream stream = new System.IO.MemoryStream();
 
 				try
 				{

@@ -35,12 +35,9 @@ namespace AlnoVex
                 // transactions after the INSERT and its replicas, and they receive their record id
                 // in one place.
                 ArrayList auditLogsArrayList = new ArrayList();
-                SqlParameter param;
 
                 //Parameters to be used in update with binary data
                 ArrayList ParamCollection = new ArrayList();
-                MemoryStream ms = new MemoryStream();
-                byte[] paramData;
 
                 try
                 {

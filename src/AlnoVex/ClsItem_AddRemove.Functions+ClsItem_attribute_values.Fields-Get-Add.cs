@@ -674,7 +674,6 @@ namespace AlnoVex
                 System.Collections.ArrayList logs = new System.Collections.ArrayList();
 
                 System.Collections.ArrayList parameters = new System.Collections.ArrayList();
-                System.IO.MemoryStream ms = new System.IO.MemoryStream();
 
                 try
                 {

@@ -82,7 +82,6 @@ namespace AlnoVex
                 recordId = df_lut_id;
                 System.Data.SqlClient.SqlParameter param;
                 System.Collections.ArrayList parametersList = new System.Collections.ArrayList();
-                System.IO.MemoryStream mstream = new System.IO.MemoryStream();
 
                 try
                 {

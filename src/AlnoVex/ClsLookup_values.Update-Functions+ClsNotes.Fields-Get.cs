@@ -102,7 +102,6 @@ namespace AlnoVex
                 long rec_ID = 0;
                 SqlParameter param;
                 ArrayList paramsArray = new ArrayList();
-                System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
 
                 rec_ID = df_luv_id;
                 try

@@ -24,8 +24,6 @@ public partial class ClsNotes
         SqlParameter sp;
         ArrayList sqlParams = new ArrayList();
 
-        MemoryStream stream = new MemoryStream();
-        byte[] stream_bytes;
 
         try
         {

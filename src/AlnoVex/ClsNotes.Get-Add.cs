@@ -622,7 +622,6 @@ namespace AlnoVex
                 ArrayList auditLogs = new ArrayList();
 
                 ArrayList Parameters = new ArrayList();
-                MemoryStream memoryStream = new MemoryStream();
 
                 try
                 {

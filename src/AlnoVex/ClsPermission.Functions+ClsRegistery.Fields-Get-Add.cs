@@ -837,11 +837,8 @@ namespace AlnoVex
                 ClsAudit_logs newLog;
                 ArrayList logs = new ArrayList();
 
-                SqlParameter SqlParam;
                 ArrayList SqlParameters = new ArrayList();
 
-                MemoryStream stream = new MemoryStream();
-                byte[] blobBytes;
 
 
                 try

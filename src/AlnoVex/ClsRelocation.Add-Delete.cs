@@ -31,9 +31,7 @@ namespace AlnoVex
                 ArrayList LogCommands = new ArrayList();
                 SqlParameter SqlParm;
                 ArrayList SqlCommandParms = new ArrayList();
-                System.IO.MemoryStream ms = new System.IO.MemoryStream();
 
-                byte[] ByteArr;
 
                 // The key is captured before any work so that every queued audit log records the
                 // same row ID.

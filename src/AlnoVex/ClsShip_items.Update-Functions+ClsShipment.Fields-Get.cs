@@ -37,10 +37,8 @@ namespace AlnoVex {
 				ClsAudit_logs audit_log;
 				ArrayList audit_logs = new ArrayList();
 				long audit_rec_id = 0;
-				SqlParameter prm;
 				ArrayList parameterValues = new ArrayList();
 
-				MemoryStream photoStream = new MemoryStream();
 
 				audit_rec_id = df_shi_ship_id;
 	               

@@ -334,7 +334,6 @@ namespace AlnoVex
                 System.Collections.ArrayList parametriList = new System.Collections.ArrayList();
 
 
-                System.IO.MemoryStream stream = new System.IO.MemoryStream();
 
 
                 campoidentity = this.df_supp_id;

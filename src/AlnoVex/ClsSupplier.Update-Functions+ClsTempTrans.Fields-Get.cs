@@ -84,7 +84,6 @@ public static partial class ClsValdaren_db1
 
             ArrayList sqlParameters = new ArrayList();
             SqlParameter sqlParameter;
-            MemoryStream m = new MemoryStream();
 
             try
             {

@@ -409,10 +409,7 @@ namespace AlnoVex
 
                 long logRecordId=0;
 
-                SqlParameter sp;
                 ArrayList ap = new ArrayList();
-                MemoryStream ms = new MemoryStream();
-                byte[] bst;
 
 
                 try

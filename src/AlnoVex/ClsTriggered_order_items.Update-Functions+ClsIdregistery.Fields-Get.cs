@@ -28,10 +28,7 @@ namespace AlnoVex
                 ClsAudit_logs auditLogRecord;
                 System.Collections.ArrayList auditRecords = new System.Collections.ArrayList();
                 long auditRecordId = 0;
-                System.Data.SqlClient.SqlParameter aParameter;
                 System.Collections.ArrayList sqlParameterArray = new System.Collections.ArrayList();
-                System.IO.MemoryStream streamObj = new System.IO.MemoryStream();
-                byte[] blobStreamArray;
                 try
                 {
                     string updates = "";

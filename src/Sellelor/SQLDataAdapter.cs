@@ -119,7 +119,6 @@ namespace Sellelor
                 sql = sql.Substring(0, sql.Length - 1) + ") VALUES (";
                 this._added = new DataView(table, "", "", DataViewRowState.Added);
                 string insertPrefix = sql;
-                byte[] buffer = new byte[10];
                 for (int i = 0; i < this._added.Count; i++)
                 {
                     System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(Octopus.Properties.Settings.Default.Valdaren_DB1ConnectionString);
