@@ -27,8 +27,6 @@ namespace AlnoVex
                 ArrayList logs = new ArrayList();
                 SqlParameter newParameter;
                 ArrayList myParameters = new ArrayList();
-                byte[] tmp;
-                MemoryStream memStream = new MemoryStream();
                 try
                 {
                     // Each column block follows the same rule: it adds its name to sqlColumns and
@@ -73,7 +71,7 @@ namespace AlnoVex
                     {
                         sqlColumns += "acc_code,";
                         sqlValues += "@acc_code,";
-                        newParameter = new SqlParameter("@acc_code", (object)acc_code ?? "");
+                        newParameter = new SqlParameter("@acc_code", acc_code ?? "");
                         myParameters.Add(newParameter);
                         if (acc_code_changed)
                         {
@@ -101,7 +99,7 @@ namespace AlnoVex
                     {
                         sqlColumns += "acc_name,";
                         sqlValues += "@acc_name,";
-                        newParameter = new SqlParameter("@acc_name", (object)acc_name ?? "");
+                        newParameter = new SqlParameter("@acc_name", acc_name ?? "");
                         myParameters.Add(newParameter);
                         if (acc_name_changed)
                         {
@@ -155,7 +153,7 @@ namespace AlnoVex
                     {
                         sqlColumns += "acc_description,";
                         sqlValues += "@acc_description,";
-                        newParameter = new SqlParameter("@acc_description", (object)acc_description ?? "");
+                        newParameter = new SqlParameter("@acc_description", acc_description ?? "");
                         myParameters.Add(newParameter);
                         if (acc_description_changed)
                         {

@@ -339,10 +339,7 @@ namespace AlnoVex
 				ClsAudit_actions tmpAudAction;
 				ClsAudit_logs tmpLog;
 				ArrayList auditLogs = new ArrayList();
-				SqlParameter sqlBlob;
 				ArrayList parameters = new ArrayList();
-				MemoryStream BlobDataStream = new MemoryStream();
-				Byte[] bytBLOBData;
 
 				try
 				{
@@ -362,7 +359,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_id.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -374,7 +371,7 @@ namespace AlnoVex
 					{
 						strCols += "acc_code,";
 						strVals += "@acc_code,";
-						parameters.Add(new SqlParameter("@acc_code", (object)acc_code ?? ""));
+						parameters.Add(new SqlParameter("@acc_code", acc_code ?? ""));
 						if(acc_code_changed)
 						{
 							if (audit && audit_accounts && audit_acc_code)
@@ -385,7 +382,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_code ?? "";
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -397,7 +394,7 @@ namespace AlnoVex
 					{
 						strCols += "acc_name,";
 						strVals += "@acc_name,";
-						parameters.Add(new SqlParameter("@acc_name", (object)acc_name ?? ""));
+						parameters.Add(new SqlParameter("@acc_name", acc_name ?? ""));
 						if(acc_name_changed)
 						{
 							if (audit && audit_accounts && audit_acc_name)
@@ -408,7 +405,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_name ?? "";
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -430,7 +427,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_parent_id.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -442,7 +439,7 @@ namespace AlnoVex
 					{
 						strCols += "acc_description,";
 						strVals += "@acc_description,";
-						parameters.Add(new SqlParameter("@acc_description", (object)acc_description ?? ""));
+						parameters.Add(new SqlParameter("@acc_description", acc_description ?? ""));
 						if(acc_description_changed)
 						{
 							if (audit && audit_accounts && audit_acc_description)
@@ -453,7 +450,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_description ?? "";
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -475,7 +472,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_Debit_amount.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -497,7 +494,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_Credit_amount.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -519,7 +516,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_is_cost_center.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -541,7 +538,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_deprec_id.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -563,7 +560,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_date.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -585,7 +582,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_curr_id.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -607,7 +604,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_type.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -629,7 +626,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_state.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -651,7 +648,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_entity_type.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -673,7 +670,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_entity_id.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;
@@ -695,7 +692,7 @@ namespace AlnoVex
 
 								tmpLog = new ClsAudit_logs();
 								tmpLog.log_act_key = tmpAudAction.act_key;
-								tmpLog.log_act_type = 1;
+								tmpLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
 								tmpLog.log_new_value = acc_report.ToString();
 								tmpLog.log_user_id = auditUserId;
 								tmpLog.log_time = DateTime.Now;

@@ -54,8 +54,6 @@ public static partial class ClsValdaren_db1
 				SqlParameter parameter;
 				ArrayList inparameters = new ArrayList();
 
-				System.IO.MemoryStream ms = new System.IO.MemoryStream();
-				byte[] buffer;
 
 				condition = "";
 				if (acc_id_changed)
@@ -71,9 +69,9 @@ public static partial class ClsValdaren_db1
 											audit_actions.GetRecord("act_table_name='accounts' AND act_column_name='acc_id'", out audit_actions);
 											audit_logs = new ClsAudit_logs();
 											audit_logs.log_act_key = audit_actions.act_key;
-											if (df_acc_id.ToString() == "0") audit_logs.log_act_type = 2;
-											else if (oldData.acc_id.ToString() == "0") audit_logs.log_act_type = 1;
-											else audit_logs.log_act_type = 3;
+											if (df_acc_id.ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
+											else if (oldData.acc_id.ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+											else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 											audit_logs.log_new_value = this.acc_id.ToString();
 											audit_logs.log_user_id = auditUserId;
 											audit_logs.log_rec_id = auditRecId;
@@ -85,7 +83,7 @@ public static partial class ClsValdaren_db1
 				}
 				if (acc_code_changed)
 				{
-					parameter = new SqlParameter("@acc_code", (object)df_acc_code ?? "");
+					parameter = new SqlParameter("@acc_code", df_acc_code ?? "");
 					inparameters.Add(parameter);
 					condition = condition + "acc_code=@acc_code,";
 								if (audit)
@@ -98,9 +96,9 @@ public static partial class ClsValdaren_db1
 											audit_actions.GetRecord("act_table_name='accounts' AND act_column_name='acc_code'", out audit_actions);
 											audit_logs = new ClsAudit_logs();
 											audit_logs.log_act_key = audit_actions.act_key;
-											if ((df_acc_code ?? "") == "") audit_logs.log_act_type = 2;
-											else if ((oldData.acc_code ?? "") == "") audit_logs.log_act_type = 1;
-											else audit_logs.log_act_type = 3;
+											if ((df_acc_code ?? "") == "") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
+											else if ((oldData.acc_code ?? "") == "") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+											else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 											audit_logs.log_new_value = this.acc_code ?? "";
 											audit_logs.log_user_id = auditUserId;
 											audit_logs.log_rec_id = auditRecId;
@@ -112,7 +110,7 @@ public static partial class ClsValdaren_db1
 				}
 				if (acc_name_changed)
 				{
-					parameter = new SqlParameter("@acc_name", (object)df_acc_name ?? "");
+					parameter = new SqlParameter("@acc_name", df_acc_name ?? "");
 					inparameters.Add(parameter);
 					condition = condition + "acc_name=@acc_name,";
 								if (audit)
@@ -125,9 +123,9 @@ public static partial class ClsValdaren_db1
 											audit_actions.GetRecord("act_table_name='accounts' AND act_column_name='acc_name'", out audit_actions);
 											audit_logs = new ClsAudit_logs();
 											audit_logs.log_act_key = audit_actions.act_key;
-											if ((df_acc_name ?? "") == "") audit_logs.log_act_type = 2;
-											else if ((oldData.acc_name ?? "") == "") audit_logs.log_act_type = 1;
-											else audit_logs.log_act_type = 3;
+											if ((df_acc_name ?? "") == "") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
+											else if ((oldData.acc_name ?? "") == "") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+											else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 											audit_logs.log_new_value = this.acc_name ?? "";
 											audit_logs.log_user_id = auditUserId;
 											audit_logs.log_rec_id = auditRecId;
@@ -150,9 +148,9 @@ public static partial class ClsValdaren_db1
 											audit_actions.GetRecord("act_table_name='accounts' AND act_column_name='acc_parent_id'", out audit_actions);
 											audit_logs = new ClsAudit_logs();
 											audit_logs.log_act_key = audit_actions.act_key;
-											if (df_acc_parent_id.ToString() == "0") audit_logs.log_act_type = 2;
-											else if (oldData.acc_parent_id.ToString() == "0") audit_logs.log_act_type = 1;
-											else audit_logs.log_act_type = 3;
+											if (df_acc_parent_id.ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
+											else if (oldData.acc_parent_id.ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+											else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 											audit_logs.log_new_value = this.acc_parent_id.ToString();
 											audit_logs.log_user_id = auditUserId;
 											audit_logs.log_rec_id = auditRecId;
@@ -164,7 +162,7 @@ public static partial class ClsValdaren_db1
 				}
 				if (acc_description_changed)
 				{
-					parameter = new SqlParameter("@acc_description", (object)df_acc_description ?? "");
+					parameter = new SqlParameter("@acc_description", df_acc_description ?? "");
 					inparameters.Add(parameter);
 					condition = condition + "acc_description=@acc_description,";
 								if (audit)
@@ -177,9 +175,9 @@ public static partial class ClsValdaren_db1
 											audit_actions.GetRecord("act_table_name='accounts' AND act_column_name='acc_description'", out audit_actions);
 											audit_logs = new ClsAudit_logs();
 											audit_logs.log_act_key = audit_actions.act_key;
-											if ((df_acc_description ?? "") == "") audit_logs.log_act_type = 2;
-											else if ((oldData.acc_description ?? "") == "") audit_logs.log_act_type = 1;
-											else audit_logs.log_act_type = 3;
+											if ((df_acc_description ?? "") == "") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
+											else if ((oldData.acc_description ?? "") == "") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+											else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 											audit_logs.log_new_value = this.acc_description ?? "";
 											audit_logs.log_user_id = auditUserId;
 											audit_logs.log_rec_id = auditRecId;
@@ -202,9 +200,9 @@ public static partial class ClsValdaren_db1
 											audit_actions.GetRecord("act_table_name='accounts' AND act_column_name='acc_Debit_amount'", out audit_actions);
 											audit_logs = new ClsAudit_logs();
 											audit_logs.log_act_key = audit_actions.act_key;
-											if (df_acc_Debit_amount.ToString() == "0") audit_logs.log_act_type = 2;
-											else if (oldData.acc_Debit_amount.ToString() == "0") audit_logs.log_act_type = 1;
-											else audit_logs.log_act_type = 3;
+											if (df_acc_Debit_amount.ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
+											else if (oldData.acc_Debit_amount.ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+											else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 											audit_logs.log_new_value = this.acc_Debit_amount.ToString();
 											audit_logs.log_user_id = auditUserId;
 											audit_logs.log_rec_id = auditRecId;
@@ -227,9 +225,9 @@ public static partial class ClsValdaren_db1
 											audit_actions.GetRecord("act_table_name='accounts' AND act_column_name='acc_Credit_amount'", out audit_actions);
 											audit_logs = new ClsAudit_logs();
 											audit_logs.log_act_key = audit_actions.act_key;
-											if (df_acc_Credit_amount.ToString() == "0") audit_logs.log_act_type = 2;
-											else if (oldData.acc_Credit_amount.ToString() == "0") audit_logs.log_act_type = 1;
-											else audit_logs.log_act_type = 3;
+											if (df_acc_Credit_amount.ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
+											else if (oldData.acc_Credit_amount.ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+											else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 											audit_logs.log_new_value = this.acc_Credit_amount.ToString();
 											audit_logs.log_user_id = auditUserId;
 											audit_logs.log_rec_id = auditRecId;
@@ -252,9 +250,9 @@ public static partial class ClsValdaren_db1
 											audit_actions.GetRecord("act_table_name='accounts' AND act_column_name='acc_is_cost_center'", out audit_actions);
 											audit_logs = new ClsAudit_logs();
 											audit_logs.log_act_key = audit_actions.act_key;
-											if (df_acc_is_cost_center.ToString() == "0") audit_logs.log_act_type = 2;
-											else if (oldData.acc_is_cost_center.ToString() == "0") audit_logs.log_act_type = 1;
-											else audit_logs.log_act_type = 3;
+											if (df_acc_is_cost_center.ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
+											else if (oldData.acc_is_cost_center.ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+											else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 											audit_logs.log_new_value = this.acc_is_cost_center.ToString();
 											audit_logs.log_user_id = auditUserId;
 											audit_logs.log_rec_id = auditRecId;
@@ -277,9 +275,9 @@ public static partial class ClsValdaren_db1
 											audit_actions.GetRecord("act_table_name='accounts' AND act_column_name='acc_deprec_id'", out audit_actions);
 											audit_logs = new ClsAudit_logs();
 											audit_logs.log_act_key = audit_actions.act_key;
-											if (df_acc_deprec_id.ToString() == "0") audit_logs.log_act_type = 2;
-											else if (oldData.acc_deprec_id.ToString() == "0") audit_logs.log_act_type = 1;
-											else audit_logs.log_act_type = 3;
+											if (df_acc_deprec_id.ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
+											else if (oldData.acc_deprec_id.ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+											else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 											audit_logs.log_new_value = this.acc_deprec_id.ToString();
 											audit_logs.log_user_id = auditUserId;
 											audit_logs.log_rec_id = auditRecId;
@@ -302,9 +300,9 @@ public static partial class ClsValdaren_db1
 											audit_actions.GetRecord("act_table_name='accounts' AND act_column_name='acc_date'", out audit_actions);
 											audit_logs = new ClsAudit_logs();
 											audit_logs.log_act_key = audit_actions.act_key;
-											if (df_acc_date.ToString() == "1/1/0001 12:00:00 AM") audit_logs.log_act_type = 2;
-											else if (oldData.acc_date.ToString() == "1/1/0001 12:00:00 AM") audit_logs.log_act_type = 1;
-											else audit_logs.log_act_type = 3;
+											if (df_acc_date.ToString() == "1/1/0001 12:00:00 AM") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
+											else if (oldData.acc_date.ToString() == "1/1/0001 12:00:00 AM") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+											else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 											audit_logs.log_new_value = this.acc_date.ToString();
 											audit_logs.log_user_id = auditUserId;
 											audit_logs.log_rec_id = auditRecId;
@@ -327,9 +325,9 @@ public static partial class ClsValdaren_db1
 											audit_actions.GetRecord("act_table_name='accounts' AND act_column_name='acc_curr_id'", out audit_actions);
 											audit_logs = new ClsAudit_logs();
 											audit_logs.log_act_key = audit_actions.act_key;
-											if (df_acc_curr_id.ToString() == "0") audit_logs.log_act_type = 2;
-											else if (oldData.acc_curr_id.ToString() == "0") audit_logs.log_act_type = 1;
-											else audit_logs.log_act_type = 3;
+											if (df_acc_curr_id.ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
+											else if (oldData.acc_curr_id.ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+											else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 											audit_logs.log_new_value = this.acc_curr_id.ToString();
 											audit_logs.log_user_id = auditUserId;
 											audit_logs.log_rec_id = auditRecId;
@@ -352,9 +350,9 @@ public static partial class ClsValdaren_db1
 											audit_actions.GetRecord("act_table_name='accounts' AND act_column_name='acc_type'", out audit_actions);
 											audit_logs = new ClsAudit_logs();
 											audit_logs.log_act_key = audit_actions.act_key;
-											if (df_acc_type.ToString() == "0") audit_logs.log_act_type = 2;
-											else if (oldData.acc_type.ToString() == "0") audit_logs.log_act_type = 1;
-											else audit_logs.log_act_type = 3;
+											if (df_acc_type.ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
+											else if (oldData.acc_type.ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+											else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 											audit_logs.log_new_value = this.acc_type.ToString();
 											audit_logs.log_user_id = auditUserId;
 											audit_logs.log_rec_id = auditRecId;
@@ -377,9 +375,9 @@ public static partial class ClsValdaren_db1
 											audit_actions.GetRecord("act_table_name='accounts' AND act_column_name='acc_state'", out audit_actions);
 											audit_logs = new ClsAudit_logs();
 											audit_logs.log_act_key = audit_actions.act_key;
-											if (df_acc_state.ToString() == "0") audit_logs.log_act_type = 2;
-											else if (oldData.acc_state.ToString() == "0") audit_logs.log_act_type = 1;
-											else audit_logs.log_act_type = 3;
+											if (df_acc_state.ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
+											else if (oldData.acc_state.ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+											else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 											audit_logs.log_new_value = this.acc_state.ToString();
 											audit_logs.log_user_id = auditUserId;
 											audit_logs.log_rec_id = auditRecId;
@@ -402,9 +400,9 @@ public static partial class ClsValdaren_db1
 											audit_actions.GetRecord("act_table_name='accounts' AND act_column_name='acc_entity_type'", out audit_actions);
 											audit_logs = new ClsAudit_logs();
 											audit_logs.log_act_key = audit_actions.act_key;
-											if (df_acc_entity_type.ToString() == "0") audit_logs.log_act_type = 2;
-											else if (oldData.acc_entity_type.ToString() == "0") audit_logs.log_act_type = 1;
-											else audit_logs.log_act_type = 3;
+											if (df_acc_entity_type.ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
+											else if (oldData.acc_entity_type.ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+											else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 											audit_logs.log_new_value = this.acc_entity_type.ToString();
 											audit_logs.log_user_id = auditUserId;
 											audit_logs.log_rec_id = auditRecId;
@@ -427,9 +425,9 @@ public static partial class ClsValdaren_db1
 											audit_actions.GetRecord("act_table_name='accounts' AND act_column_name='acc_entity_id'", out audit_actions);
 											audit_logs = new ClsAudit_logs();
 											audit_logs.log_act_key = audit_actions.act_key;
-											if (df_acc_entity_id.ToString() == "0") audit_logs.log_act_type = 2;
-											else if (oldData.acc_entity_id.ToString() == "0") audit_logs.log_act_type = 1;
-											else audit_logs.log_act_type = 3;
+											if (df_acc_entity_id.ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
+											else if (oldData.acc_entity_id.ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+											else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 											audit_logs.log_new_value = this.acc_entity_id.ToString();
 											audit_logs.log_user_id = auditUserId;
 											audit_logs.log_rec_id = auditRecId;
@@ -452,9 +450,9 @@ public static partial class ClsValdaren_db1
 											audit_actions.GetRecord("act_table_name='accounts' AND act_column_name='acc_report'", out audit_actions);
 											audit_logs = new ClsAudit_logs();
 											audit_logs.log_act_key = audit_actions.act_key;
-											if (df_acc_report.ToString() == "0") audit_logs.log_act_type = 2;
-											else if (oldData.acc_report.ToString() == "0") audit_logs.log_act_type = 1;
-											else audit_logs.log_act_type = 3;
+											if (df_acc_report.ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
+											else if (oldData.acc_report.ToString() == "0") audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+											else audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 											audit_logs.log_new_value = this.acc_report.ToString();
 											audit_logs.log_user_id = auditUserId;
 											audit_logs.log_rec_id = auditRecId;
@@ -635,9 +633,9 @@ public static partial class ClsValdaren_db1
 					string query = "SELECT * FROM [accounts]";
 					query += " WHERE " + condition;
 
-					GenericDBEngine.SqlEngine GCE_ = new GenericDBEngine.SqlEngine(ClsValdaren_db1.connectionString);
+					GenericDBEngine.SqlEngine engine = new GenericDBEngine.SqlEngine(ClsValdaren_db1.connectionString);
 					SqlDataReader dr;
-					if (!GCE_.ReadData(query, out dr)) throw new Exception("Error in Get function");
+					if (!engine.ReadData(query, out dr)) throw new Exception("Error in Get function");
 
 					if (dr.Read())
 					{

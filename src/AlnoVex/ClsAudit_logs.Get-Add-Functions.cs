@@ -176,7 +176,7 @@ namespace AlnoVex
                 //Audit fill action information
                 ClsAudit_actions audit_action;
                 ClsAudit_logs audit_log;
-                System.Collections.ArrayList auditActions = new System.Collections.ArrayList();
+                System.Collections.ArrayList auditLogs = new System.Collections.ArrayList();
 
                 //Blob column (binary data)
                 System.Data.SqlClient.SqlParameter sqlBlobParameter;
@@ -204,11 +204,11 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = log_act_key.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
-                                        auditActions.Add(audit_log);
+                                        auditLogs.Add(audit_log);
                                     }
                                 }
                             }
@@ -234,11 +234,11 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = log_act_type.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
-                                        auditActions.Add(audit_log);
+                                        auditLogs.Add(audit_log);
                                     }
                                 }
                             }
@@ -264,11 +264,11 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = log_user_id.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
-                                        auditActions.Add(audit_log);
+                                        auditLogs.Add(audit_log);
                                     }
                                 }
                             }
@@ -294,11 +294,11 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = log_rec_id.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
-                                        auditActions.Add(audit_log);
+                                        auditLogs.Add(audit_log);
                                     }
                                 }
                             }
@@ -324,11 +324,11 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = log_new_value ?? "";
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
-                                        auditActions.Add(audit_log);
+                                        auditLogs.Add(audit_log);
                                     }
                                 }
                             }
@@ -354,11 +354,11 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = log_time.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
-                                        auditActions.Add(audit_log);
+                                        auditLogs.Add(audit_log);
                                     }
                                 }
                             }
@@ -419,7 +419,7 @@ namespace AlnoVex
                 //Audit fill action information
                 ClsAudit_actions audit_action;
                 ClsAudit_logs audit_log;
-                System.Collections.ArrayList auditActions = new System.Collections.ArrayList();
+                System.Collections.ArrayList auditLogs = new System.Collections.ArrayList();
 
                 //Blob column (binary data)
                 System.Data.SqlClient.SqlParameter sqlBlobParameter;
@@ -447,11 +447,11 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = log_act_key.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
-                                        auditActions.Add(audit_log);
+                                        auditLogs.Add(audit_log);
                                     }
                                 }
                             }
@@ -477,11 +477,11 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = log_act_type.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
-                                        auditActions.Add(audit_log);
+                                        auditLogs.Add(audit_log);
                                     }
                                 }
                             }
@@ -507,11 +507,11 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = log_user_id.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
-                                        auditActions.Add(audit_log);
+                                        auditLogs.Add(audit_log);
                                     }
                                 }
                             }
@@ -537,11 +537,11 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = log_rec_id.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
-                                        auditActions.Add(audit_log);
+                                        auditLogs.Add(audit_log);
                                     }
                                 }
                             }
@@ -567,11 +567,11 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = log_new_value ?? "";
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
-                                        auditActions.Add(audit_log);
+                                        auditLogs.Add(audit_log);
                                     }
                                 }
                             }
@@ -597,11 +597,11 @@ namespace AlnoVex
 
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = log_time.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = System.DateTime.Now;
-                                        auditActions.Add(audit_log);
+                                        auditLogs.Add(audit_log);
                                     }
                                 }
                             }

@@ -197,7 +197,7 @@ namespace AlnoVex
             public bool Update()
             {
                 string queryString = "UPDATE [branch_items] SET ";
-                ArrayList auditActions = new ArrayList();
+                ArrayList auditLogs = new ArrayList();
                 ClsAudit_actions auditAction; ClsAudit_logs auditLog;
                 long rec_id = 0; System.Data.SqlClient.SqlParameter p;
                 ArrayList parameters = new ArrayList();
@@ -218,17 +218,17 @@ namespace AlnoVex
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
                                     if (df_bri_br_id.ToString() == "0")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.bri_br_id.ToString() == "0")
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        auditLog.log_act_type = 3;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLog.log_new_value = bri_br_id.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = rec_id;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
                                 }
                     }
                     if (bri_item_id_changed)
@@ -243,17 +243,17 @@ namespace AlnoVex
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
                                     if (df_bri_item_id.ToString() == "0")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.bri_item_id.ToString() == "0")
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        auditLog.log_act_type = 3;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLog.log_new_value = bri_item_id.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = rec_id;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
                                 }
                     }
                     if (bri_item_count_changed)
@@ -268,17 +268,17 @@ namespace AlnoVex
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
                                     if (df_bri_item_count.ToString() == "0")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.bri_item_count.ToString() == "0")
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        auditLog.log_act_type = 3;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLog.log_new_value = bri_item_count.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = rec_id;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
                                 }
                     }
                     if (queryFieldsPart == "")
@@ -307,10 +307,10 @@ namespace AlnoVex
                                 Replicate(queryString);
                             else
                                 Replicate(queryString, parameters);
-                    foreach (ClsAudit_logs auditAct in auditActions)
+                    foreach (ClsAudit_logs pendingLog in auditLogs)
                     {
                         System.Windows.Forms.Application.DoEvents();
-                        auditAct.Add();
+                        pendingLog.Add();
                     }
                     return true;
                 }
@@ -327,7 +327,7 @@ namespace AlnoVex
             public bool UpdateSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
             {
                 string queryString = "UPDATE [branch_items] SET ";
-                ArrayList auditActions = new ArrayList();
+                ArrayList auditLogs = new ArrayList();
                 ClsAudit_actions auditAction; ClsAudit_logs auditLog;
                 long rec_id = 0; System.Data.SqlClient.SqlParameter p;
                 ArrayList parameters2 = new ArrayList();
@@ -348,17 +348,17 @@ namespace AlnoVex
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
                                     if (df_bri_br_id.ToString() == "0")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.bri_br_id.ToString() == "0")
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        auditLog.log_act_type = 3;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLog.log_new_value = bri_br_id.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = rec_id;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
                                 }
                     }
                     if (bri_item_id_changed)
@@ -373,17 +373,17 @@ namespace AlnoVex
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
                                     if (df_bri_item_id.ToString() == "0")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.bri_item_id.ToString() == "0")
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        auditLog.log_act_type = 3;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLog.log_new_value = bri_item_id.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = rec_id;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
                                 }
                     }
                     if (bri_item_count_changed)
@@ -398,17 +398,17 @@ namespace AlnoVex
                                     auditLog = new ClsAudit_logs();
                                     auditLog.log_act_key = auditAction.act_key;
                                     if (df_bri_item_count.ToString() == "0")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.bri_item_count.ToString() == "0")
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        auditLog.log_act_type = 3;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLog.log_new_value = bri_item_count.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = rec_id;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
                                 }
                     }
                     if (queryFieldsPart == "")
@@ -433,10 +433,10 @@ namespace AlnoVex
                                 ReplicateSqlCommands(queryString, ref transactions, ref parameters);
                             else
                                 ReplicateSqlCommands(queryString, parameters2, ref transactions, ref parameters);
-                    foreach (ClsAudit_logs auditAct in auditActions)
+                    foreach (ClsAudit_logs pendingLog in auditLogs)
                     {
                         System.Windows.Forms.Application.DoEvents();
-                        auditAct.AddSqlCommands(ref transactions, ref parameters);
+                        pendingLog.AddSqlCommands(ref transactions, ref parameters);
                     }
                     return true;
                 }

@@ -10,7 +10,7 @@ using GenericDBEngine;
 namespace AlnoVex
 {
     /// <summary>
-    /// Summary description for ClsJidi.
+    /// Summary description for ClsValdaren_db1.
     /// </summary>
     public static partial class ClsValdaren_db1 {
         public partial class ClsClient {
@@ -37,14 +37,11 @@ namespace AlnoVex
 		ClsAudit_logs audit_logs;
 		ArrayList audit_logs_ar = new ArrayList();
 		long rec_id = 0; //this client will be used to indentify the row to be updated in the database
-		SqlParameter parameter;
 		ArrayList clientParameters = new ArrayList();
 		
-		MemoryStream ms = new MemoryStream(); //stream used for image upadting
 		//this client will be used to indentify the row to be updated in the database
 		rec_id = df_client_id;
 		
-		Byte[] image_bin_data;
 		String updates = "";
 		String conditions = "";
 		
@@ -83,7 +80,7 @@ namespace AlnoVex
 		if (client_name_changed)
 		{
 		     updates += "client_name=@client_name,";
-		     clientParameters.Add(new SqlParameter("@client_name", (object)df_client_name ?? ""));
+		     clientParameters.Add(new SqlParameter("@client_name", df_client_name ?? ""));
 		     if (audit)
                 {
                     if (audit_client)
@@ -112,7 +109,7 @@ namespace AlnoVex
 		if (client_phone1_changed)
 		{
 		     updates += "client_phone1=@client_phone1,";
-		     clientParameters.Add(new SqlParameter("@client_phone1", (object)df_client_phone1 ?? ""));
+		     clientParameters.Add(new SqlParameter("@client_phone1", df_client_phone1 ?? ""));
 		     if (audit)
                 {
                     if (audit_client)
@@ -141,7 +138,7 @@ namespace AlnoVex
 		if (client_phone2_changed)
 		{
 		     updates += "client_phone2=@client_phone2,";
-		     clientParameters.Add(new SqlParameter("@client_phone2", (object)df_client_phone2 ?? ""));
+		     clientParameters.Add(new SqlParameter("@client_phone2", df_client_phone2 ?? ""));
 		     if (audit)
                 {
                     if (audit_client)
@@ -170,7 +167,7 @@ namespace AlnoVex
 		if (client_mobile_changed)
 		{
 		     updates += "client_mobile=@client_mobile,";
-		     clientParameters.Add(new SqlParameter("@client_mobile", (object)df_client_mobile ?? ""));
+		     clientParameters.Add(new SqlParameter("@client_mobile", df_client_mobile ?? ""));
 		     if (audit)
                 {
                     if (audit_client)
@@ -199,7 +196,7 @@ namespace AlnoVex
 		if (client_address_changed)
 		{
 		     updates += "client_address=@client_address,";
-		     clientParameters.Add(new SqlParameter("@client_address", (object)df_client_address ?? ""));
+		     clientParameters.Add(new SqlParameter("@client_address", df_client_address ?? ""));
 		     if (audit)
                 {
                     if (audit_client)
@@ -228,7 +225,7 @@ namespace AlnoVex
 		if (client_email_changed)
 		{
 		     updates += "client_email=@client_email,";
-		     clientParameters.Add(new SqlParameter("@client_email", (object)df_client_email ?? ""));
+		     clientParameters.Add(new SqlParameter("@client_email", df_client_email ?? ""));
 		     if (audit)
                 {
                     if (audit_client)

@@ -31,7 +31,7 @@ namespace AlnoVex
 				long rec_id = 0;
 				// Holds one pending audit log per tracked column. It stays empty when auditing is
 				// off, and then the delete runs with no log writes.
-				ArrayList logz = new ArrayList();
+				ArrayList logs = new ArrayList();
 				// The key is captured before the delete so every log entry points at the removed
 				// record.
 				rec_id = emp_id;
@@ -49,7 +49,7 @@ namespace AlnoVex
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
 							// Every delete log in this method uses action type 2.
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							// The new value is empty because the record no longer exists after a
 							// delete.
@@ -58,7 +58,7 @@ namespace AlnoVex
 							// slightly.
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -68,12 +68,12 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_name'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -83,12 +83,12 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_title'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -98,12 +98,12 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_login'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -113,12 +113,12 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_pwd'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -128,12 +128,12 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_homePhone'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -143,12 +143,12 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_mobile'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -158,12 +158,12 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_address'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -173,12 +173,12 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_email'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -188,12 +188,12 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_worksin'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -203,12 +203,12 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_birthdate'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -218,12 +218,12 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_image'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				// The WHERE clause ends with " AND " so that further key conditions could be
 				// appended in the same form.
@@ -244,7 +244,7 @@ namespace AlnoVex
 					// Logs are written only after the delete succeeds, so a failed delete leaves
 					// no audit trail. If a log write throws, the row is already deleted and the
 					// method still returns false.
-					foreach (ClsAudit_logs log1 in logz)
+					foreach (ClsAudit_logs log1 in logs)
 					{
 						// Pumps the Windows Forms message queue between log inserts so the UI
 						// keeps responding during long audit runs.
@@ -276,7 +276,7 @@ namespace AlnoVex
 				long rec_id = 0;
 				// Logs are collected before the delete command is queued, then appended after it,
 				// so in the batch they run after the delete.
-				ArrayList logz = new ArrayList();
+				ArrayList logs = new ArrayList();
 				rec_id = emp_id;
 				if (audit == true)
 					if (audit_employee == true)
@@ -286,12 +286,12 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_id'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -301,12 +301,12 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_name'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -316,12 +316,12 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_title'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -331,12 +331,12 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_login'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -346,12 +346,12 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_pwd'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -361,12 +361,12 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_homePhone'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -376,12 +376,12 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_mobile'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -391,12 +391,12 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_address'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -406,12 +406,12 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_email'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -421,12 +421,12 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_worksin'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -436,12 +436,12 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_birthdate'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				if (audit == true)
 					if (audit_employee == true)
@@ -451,12 +451,12 @@ namespace AlnoVex
 							act.GetRecord("act_table_name='employee' AND act_column_name='emp_image'", out act);
 							log = new ClsAudit_logs();
 							log.log_act_key = act.act_key;
-							log.log_act_type = 2;
+							log.log_act_type = ClsAudit_actions.Action_Types.Delete;
 							log.log_user_id = auditUserId;
 							log.log_new_value = "";
 							log.log_time = DateTime.Now;
 							log.log_rec_id = rec_id;
-							logz.Add(log);
+							logs.Add(log);
 						}
 				string sql = "DELETE FROM [employee] WHERE" + " emp_id='" + emp_id.ToString() + "' AND ";
 				sql = sql.Substring(0, sql.Length - 5);
@@ -471,7 +471,7 @@ namespace AlnoVex
 					// Replication commands are queued right after the delete and before the audit
 					// logs, so the batch order is delete, replication, logs.
 					if (ClsValdaren_db1.replicationActive == true) if (replicationActive == true) ReplicateSqlCommands(sql, ref transactions, ref parameters);
-					foreach (ClsAudit_logs log1 in logz)
+					foreach (ClsAudit_logs log1 in logs)
 					{
 						// Each log adds its own insert command and parameters to the same pair of
 						// lists, keeping them aligned.

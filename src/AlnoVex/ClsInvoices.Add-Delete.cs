@@ -37,8 +37,6 @@ namespace AlnoVex
         ArrayList log_list = new ArrayList();
         SqlParameter sqlParam;
         ArrayList insertParameters = new ArrayList();
-        MemoryStream ms = new MemoryStream();
-        byte[] byteBLOBData;
         // Only changed fields become columns and parameters, so columns left unchanged take the
         // table's defaults on insert.
         if(In_Invoice_ID_changed==true)
@@ -64,7 +62,7 @@ namespace AlnoVex
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
         // Type 1 marks an insert here; the delete methods use type 2.
-        rec_log.log_act_type=1;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Insert;
         rec_log.log_new_value=In_Invoice_ID.ToString();
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         // The timestamp is taken when the command is queued, not when the batch runs.
@@ -93,7 +91,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Branch_Number'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=1;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Insert;
         rec_log.log_new_value=In_Branch_Number.ToString();
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_time=System.DateTime.Now;
@@ -121,7 +119,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Number'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=1;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Insert;
         rec_log.log_new_value=In_Number.ToString();
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_time=System.DateTime.Now;
@@ -149,7 +147,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Serial'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=1;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Insert;
         rec_log.log_new_value=In_Serial.ToString();
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_time=System.DateTime.Now;
@@ -177,7 +175,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Customer'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=1;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Insert;
         rec_log.log_new_value=In_Customer.ToString();
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_time=System.DateTime.Now;
@@ -205,7 +203,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Date'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=1;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Insert;
         rec_log.log_new_value=In_Date.ToString();
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_time=System.DateTime.Now;
@@ -234,7 +232,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Description'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=1;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Insert;
         rec_log.log_new_value=In_Description ?? "";
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_time=System.DateTime.Now;
@@ -262,7 +260,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Status'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=1;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Insert;
         rec_log.log_new_value=In_Status.ToString();
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_time=System.DateTime.Now;
@@ -290,7 +288,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Type'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=1;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Insert;
         rec_log.log_new_value=In_Type.ToString();
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_time=System.DateTime.Now;
@@ -396,7 +394,7 @@ namespace AlnoVex
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
         // Type 2 marks a delete. There is no new value, so an empty string is stored.
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -415,7 +413,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Branch_Number'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -434,7 +432,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Number'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -453,7 +451,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Serial'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -472,7 +470,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Customer'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -491,7 +489,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Date'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -510,7 +508,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Description'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -529,7 +527,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Status'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -548,7 +546,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Type'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -624,7 +622,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Invoice_ID'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -643,7 +641,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Branch_Number'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -662,7 +660,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Number'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -681,7 +679,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Serial'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -700,7 +698,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Customer'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -719,7 +717,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Date'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -738,7 +736,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Description'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -757,7 +755,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Status'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;
@@ -776,7 +774,7 @@ namespace AlnoVex
         audit_actions.GetRecord("act_table_name='Invoices' AND act_column_name='In_Type'",out audit_actions);
         rec_log = new ClsAudit_logs();
         rec_log.log_act_key=audit_actions.act_key;
-        rec_log.log_act_type=2;
+        rec_log.log_act_type=ClsAudit_actions.Action_Types.Delete;
         rec_log.log_user_id=ClsValdaren_db1.auditUserId;
         rec_log.log_new_value="";
         rec_log.log_time=System.DateTime.Now;

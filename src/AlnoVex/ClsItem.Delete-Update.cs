@@ -299,9 +299,7 @@ namespace AlnoVex
 
                     System.Data.SqlClient.SqlParameter prm;
 
-                    System.IO.MemoryStream p = new System.IO.MemoryStream();
 
-                    byte[] image;
 
                     if (item_id_changed)
                     {
@@ -361,7 +359,7 @@ namespace AlnoVex
                     {
 
                         listFields += "item_name=@item_name,";
-                        prm = new System.Data.SqlClient.SqlParameter("@item_name", (object)df_item_name ?? "");
+                        prm = new System.Data.SqlClient.SqlParameter("@item_name", df_item_name ?? "");
                         pl.Add(prm);
                         if (ClsValdaren_db1.audit)
                             if (audit_item)
@@ -633,7 +631,7 @@ namespace AlnoVex
                     {
 
                         listFields += "item_Description=@item_Description,";
-                        prm = new System.Data.SqlClient.SqlParameter("@item_Description", (object)df_item_Description ?? "");
+                        prm = new System.Data.SqlClient.SqlParameter("@item_Description", df_item_Description ?? "");
                         pl.Add(prm);
                         if (ClsValdaren_db1.audit)
                             if (audit_item)

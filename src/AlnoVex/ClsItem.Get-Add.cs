@@ -468,7 +468,6 @@ namespace AlnoVex
 				
 				SqlParameter parameter;
 				ArrayList sqlParameters = new ArrayList();
-				System.IO.MemoryStream stream = new System.IO.MemoryStream();
 
 				try
 				{
@@ -490,7 +489,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_id.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -517,7 +516,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_type.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -531,7 +530,7 @@ namespace AlnoVex
 					{
 						sqlCols += "item_name" + ",";
 						sqlVals += "@item_name,";
-						parameter = new SqlParameter("@item_name", (object)item_name ?? "");
+						parameter = new SqlParameter("@item_name", item_name ?? "");
 						sqlParameters.Add(parameter);
 						if (item_name_changed)
 						{					
@@ -546,7 +545,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_name ?? "";
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -573,7 +572,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_cost.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -600,7 +599,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_price.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -627,7 +626,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_dealer_price.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -654,7 +653,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_count.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -681,7 +680,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_supplier.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -708,7 +707,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_active.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -735,7 +734,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_image.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -762,7 +761,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_isGroup.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -789,7 +788,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_BarCode.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -803,7 +802,7 @@ namespace AlnoVex
 					{
 						sqlCols += "item_Description" + ",";
 						sqlVals += "@item_Description,";
-						parameter = new SqlParameter("@item_Description", (object)item_Description ?? "");
+						parameter = new SqlParameter("@item_Description", item_Description ?? "");
 						sqlParameters.Add(parameter);
 						if (item_Description_changed)
 						{					
@@ -818,7 +817,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_Description ?? "";
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -845,7 +844,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_ReorderPoint.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;
@@ -872,7 +871,7 @@ namespace AlnoVex
 								
 										audit_log = new ClsAudit_logs();
 										audit_log.log_act_key = audit_action.act_key;
-										audit_log.log_act_type = 1;
+										audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 										audit_log.log_new_value = item_Discount.ToString();
 										audit_log.log_user_id = auditUserId;
 										audit_log.log_time = DateTime.Now;

@@ -99,13 +99,13 @@ namespace AlnoVex
                                     audit_logs.log_act_key = audit_actions.act_key;
 
                                     if (df_ia_item_id.ToString() == "0")
-                                        audit_logs.log_act_type = 2;
+                                        audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.ia_item_id.ToString() == "0")
-                                            audit_logs.log_act_type = 1;
+                                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_logs.log_act_type = 3;
+                                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     audit_logs.log_new_value = ia_item_id.ToString();
@@ -138,13 +138,13 @@ namespace AlnoVex
                                     audit_logs.log_act_key = audit_actions.act_key;
 
                                     if (df_ia_attribute_id.ToString() == "0")
-                                        audit_logs.log_act_type = 2;
+                                        audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.ia_attribute_id.ToString() == "0")
-                                            audit_logs.log_act_type = 1;
+                                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_logs.log_act_type = 3;
+                                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     audit_logs.log_new_value = ia_attribute_id.ToString();
@@ -177,13 +177,13 @@ namespace AlnoVex
                                     audit_logs.log_act_key = audit_actions.act_key;
 
                                     if (df_ia_attribute_order.ToString() == "0")
-                                        audit_logs.log_act_type = 2;
+                                        audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.ia_attribute_order.ToString() == "0")
-                                            audit_logs.log_act_type = 1;
+                                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_logs.log_act_type = 3;
+                                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     audit_logs.log_new_value = ia_attribute_order.ToString();
@@ -309,13 +309,13 @@ namespace AlnoVex
                                     audit_logs.log_act_key = audit_actions.act_key;
 
                                     if (df_ia_item_id.ToString() == "0")
-                                        audit_logs.log_act_type = 2;
+                                        audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.ia_item_id.ToString() == "0")
-                                            audit_logs.log_act_type = 1;
+                                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_logs.log_act_type = 3;
+                                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     audit_logs.log_new_value = ia_item_id.ToString();
@@ -348,13 +348,13 @@ namespace AlnoVex
                                     audit_logs.log_act_key = audit_actions.act_key;
 
                                     if (df_ia_attribute_id.ToString() == "0")
-                                        audit_logs.log_act_type = 2;
+                                        audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.ia_attribute_id.ToString() == "0")
-                                            audit_logs.log_act_type = 1;
+                                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_logs.log_act_type = 3;
+                                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     audit_logs.log_new_value = ia_attribute_id.ToString();
@@ -387,13 +387,13 @@ namespace AlnoVex
                                     audit_logs.log_act_key = audit_actions.act_key;
 
                                     if (df_ia_attribute_order.ToString() == "0")
-                                        audit_logs.log_act_type = 2;
+                                        audit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.ia_attribute_order.ToString() == "0")
-                                            audit_logs.log_act_type = 1;
+                                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            audit_logs.log_act_type = 3;
+                                            audit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     audit_logs.log_new_value = ia_attribute_order.ToString();
@@ -953,11 +953,11 @@ namespace AlnoVex
                 try
                 {
 
-                    string Id = " WHERE ";
-                    Id = Id + "image_id='" + df_image_id.ToString() + "' AND ";
+                    string whereClause = " WHERE ";
+                    whereClause = whereClause + "image_id='" + df_image_id.ToString() + "' AND ";
 
-                    Id = Id.Substring(0, Id.Length - 5);
-                    string SQLString = "SELECT * FROM [Item_image]" + Id;
+                    whereClause = whereClause.Substring(0, whereClause.Length - 5);
+                    string SQLString = "SELECT * FROM [Item_image]" + whereClause;
 
                     SqlEngine tempSqlEngine;
                     SqlDataReader dr;
@@ -1031,11 +1031,11 @@ namespace AlnoVex
 
             public bool GetRecord(out ClsItem_image Item_image)
             {
-                string Id = " WHERE ";
-                Id = Id + "image_id='" + df_image_id.ToString() + "' AND ";
+                string whereClause = " WHERE ";
+                whereClause = whereClause + "image_id='" + df_image_id.ToString() + "' AND ";
 
-                Id = Id.Substring(0, Id.Length - 5);
-                string SQLString = "SELECT * FROM [Item_image]" + Id;
+                whereClause = whereClause.Substring(0, whereClause.Length - 5);
+                string SQLString = "SELECT * FROM [Item_image]" + whereClause;
 
                 Item_image = new ClsItem_image(df_image_id);
 

@@ -82,7 +82,6 @@ namespace AlnoVex
                 recordId = df_lut_id;
                 System.Data.SqlClient.SqlParameter param;
                 System.Collections.ArrayList parametersList = new System.Collections.ArrayList();
-                System.IO.MemoryStream mstream = new System.IO.MemoryStream();
 
                 try
                 {
@@ -103,13 +102,13 @@ namespace AlnoVex
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = action.act_key;
                             if (df_lut_id.ToString() == "0")
-                                auditLog.log_act_type = 2;
+                                auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             else if(oldData.lut_id.ToString()=="0")
                             {
-                                auditLog.log_act_type = 1;
+                                auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             }
                             else
-                                auditLog.log_act_type = 3;
+                                auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                             auditLog.log_new_value = lut_id.ToString();
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_rec_id = recordId;
@@ -122,7 +121,7 @@ namespace AlnoVex
                     if (lut_name_changed)
                     {
                         valuesToBeUpdated += "lut_name=@lut_name,";
-                        param = new System.Data.SqlClient.SqlParameter("@lut_name", (object)df_lut_name ?? "");
+                        param = new System.Data.SqlClient.SqlParameter("@lut_name", df_lut_name ?? "");
                         parametersList.Add(param);
 
                         if (audit && audit_lookup_titles
@@ -136,13 +135,13 @@ namespace AlnoVex
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = action.act_key;
                             if ((df_lut_name ?? "") == "")
-                                auditLog.log_act_type = 2;
+                                auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             else if((oldData.lut_name ?? "")=="")
                             {
-                                auditLog.log_act_type = 1;
+                                auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             }
                             else
-                                auditLog.log_act_type = 3;
+                                auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                             auditLog.log_new_value = lut_name ?? "";
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_rec_id = recordId;
@@ -155,7 +154,7 @@ namespace AlnoVex
                     if (lut_desc_changed)
                     {
                         valuesToBeUpdated += "lut_desc=@lut_desc,";
-                        param = new System.Data.SqlClient.SqlParameter("@lut_desc", (object)df_lut_desc ?? "");
+                        param = new System.Data.SqlClient.SqlParameter("@lut_desc", df_lut_desc ?? "");
                         parametersList.Add(param);
 
                         if (audit && audit_lookup_titles
@@ -169,13 +168,13 @@ namespace AlnoVex
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = action.act_key;
                             if ((df_lut_desc ?? "") == "")
-                                auditLog.log_act_type = 2;
+                                auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             else if((oldData.lut_desc ?? "")=="")
                             {
-                                auditLog.log_act_type = 1;
+                                auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             }
                             else
-                                auditLog.log_act_type = 3;
+                                auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                             auditLog.log_new_value = lut_desc ?? "";
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_rec_id = recordId;
@@ -200,13 +199,13 @@ namespace AlnoVex
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = action.act_key;
                             if (df_lut_status.ToString() == "0")
-                                auditLog.log_act_type = 2;
+                                auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             else if(oldData.lut_status.ToString()=="0")
                             {
-                                auditLog.log_act_type = 1;
+                                auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                             }
                             else
-                                auditLog.log_act_type = 3;
+                                auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                             auditLog.log_new_value = lut_status.ToString();
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_rec_id = recordId;

@@ -81,7 +81,7 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_id'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    audit_log.log_act_type = 1;
+                                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     audit_log.log_new_value = luv_id.ToString();
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_time = DateTime.Now;
@@ -101,7 +101,7 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_title_id'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    audit_log.log_act_type = 1;
+                                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     audit_log.log_new_value = luv_title_id.ToString();
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_time = DateTime.Now;
@@ -124,7 +124,7 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_name'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    audit_log.log_act_type = 1;
+                                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     audit_log.log_new_value = luv_name ?? "";
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_time = DateTime.Now;
@@ -147,7 +147,7 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_desc'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    audit_log.log_act_type = 1;
+                                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     audit_log.log_new_value = luv_desc ?? "";
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_time = DateTime.Now;
@@ -167,7 +167,7 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_status'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    audit_log.log_act_type = 1;
+                                    audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     audit_log.log_new_value = luv_status.ToString();
                                     audit_log.log_user_id = auditUserId;
                                     audit_log.log_time = DateTime.Now;
@@ -254,7 +254,7 @@ namespace AlnoVex
                                         audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_id'", out audit_action);
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = luv_id.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = DateTime.Now;
@@ -274,7 +274,7 @@ namespace AlnoVex
                                         audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_title_id'", out audit_action);
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = luv_title_id.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = DateTime.Now;
@@ -297,7 +297,7 @@ namespace AlnoVex
                                         audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_name'", out audit_action);
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = luv_name ?? "";
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = DateTime.Now;
@@ -320,7 +320,7 @@ namespace AlnoVex
                                         audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_desc'", out audit_action);
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = luv_desc ?? "";
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = DateTime.Now;
@@ -340,7 +340,7 @@ namespace AlnoVex
                                         audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_status'", out audit_action);
                                         audit_log = new ClsAudit_logs();
                                         audit_log.log_act_key = audit_action.act_key;
-                                        audit_log.log_act_type = 1;
+                                        audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         audit_log.log_new_value = luv_status.ToString();
                                         audit_log.log_user_id = auditUserId;
                                         audit_log.log_time = DateTime.Now;
@@ -395,10 +395,10 @@ namespace AlnoVex
             {
                 ClsAudit_actions audit_action;
                 ClsAudit_logs audit_log;
-                long audit_item_id = 0;
+                long audit_rec_id = 0;
                 ArrayList auditLogs = new ArrayList();
 
-                audit_item_id = (long)luv_id;
+                audit_rec_id = luv_id;
 
                 if (audit)
                     if (audit_lookup_values)
@@ -408,11 +408,11 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_id'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
-                            audit_log.log_rec_id = audit_item_id;
+                            audit_log.log_rec_id = audit_rec_id;
                             auditLogs.Add(audit_log);
                         }
 
@@ -424,11 +424,11 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_title_id'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
-                            audit_log.log_rec_id = audit_item_id;
+                            audit_log.log_rec_id = audit_rec_id;
                             auditLogs.Add(audit_log);
                         }
 
@@ -440,11 +440,11 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_name'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
-                            audit_log.log_rec_id = audit_item_id;
+                            audit_log.log_rec_id = audit_rec_id;
                             auditLogs.Add(audit_log);
                         }
 
@@ -456,11 +456,11 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_desc'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
-                            audit_log.log_rec_id = audit_item_id;
+                            audit_log.log_rec_id = audit_rec_id;
                             auditLogs.Add(audit_log);
                         }
 
@@ -472,11 +472,11 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_status'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
-                            audit_log.log_rec_id = audit_item_id;
+                            audit_log.log_rec_id = audit_rec_id;
                             auditLogs.Add(audit_log);
                         }
 
@@ -513,11 +513,11 @@ namespace AlnoVex
             {
                 ClsAudit_actions audit_action;
                 ClsAudit_logs audit_log;
-                long audit_item_id = 0;
+                long audit_rec_id = 0;
 
                 ArrayList auditLogs = new ArrayList();
 
-                audit_item_id = (long)luv_id;
+                audit_rec_id = luv_id;
 
                 if (audit)
                     if (audit_lookup_values)
@@ -527,11 +527,11 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_id'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
-                            audit_log.log_rec_id = audit_item_id;
+                            audit_log.log_rec_id = audit_rec_id;
                             auditLogs.Add(audit_log);
                         }
 
@@ -543,11 +543,11 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_title_id'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
-                            audit_log.log_rec_id = audit_item_id;
+                            audit_log.log_rec_id = audit_rec_id;
                             auditLogs.Add(audit_log);
                         }
 
@@ -559,11 +559,11 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_name'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
-                            audit_log.log_rec_id = audit_item_id;
+                            audit_log.log_rec_id = audit_rec_id;
                             auditLogs.Add(audit_log);
                         }
 
@@ -575,11 +575,11 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_desc'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
-                            audit_log.log_rec_id = audit_item_id;
+                            audit_log.log_rec_id = audit_rec_id;
                             auditLogs.Add(audit_log);
                         }
 
@@ -591,11 +591,11 @@ namespace AlnoVex
                             audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_status'", out audit_action);
                             audit_log = new ClsAudit_logs();
                             audit_log.log_act_key = audit_action.act_key;
-                            audit_log.log_act_type = 2;
+                            audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             audit_log.log_user_id = auditUserId;
                             audit_log.log_new_value = "";
                             audit_log.log_time = DateTime.Now;
-                            audit_log.log_rec_id = audit_item_id;
+                            audit_log.log_rec_id = audit_rec_id;
                             auditLogs.Add(audit_log);
                         }
 
@@ -631,13 +631,13 @@ namespace AlnoVex
                 ClsAudit_actions audit_action;
                 ClsAudit_logs audit_log;
                 ArrayList auditLogs = new ArrayList();
-                long audit_item_id = 0;
+                long audit_rec_id = 0;
 
                 SqlParameter prm;
                 ArrayList parameters = new ArrayList();
                 MemoryStream ms = new MemoryStream();
 
-                audit_item_id = (long)df_luv_id;
+                audit_rec_id = df_luv_id;
 
                 try
                 {
@@ -655,10 +655,10 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_id'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (df_luv_id.ToString() == "0") audit_log.log_act_type = 2; else if (oldData.luv_id.ToString() == "0") audit_log.log_act_type = 1; else audit_log.log_act_type = 3;
+                                    if (df_luv_id.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete; else if (oldData.luv_id.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert; else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log.log_new_value = luv_id.ToString();
                                     audit_log.log_user_id = auditUserId;
-                                    audit_log.log_rec_id = audit_item_id;
+                                    audit_log.log_rec_id = audit_rec_id;
                                     audit_log.log_time = DateTime.Now;
                                     auditLogs.Add(audit_log);
                                 }
@@ -675,10 +675,10 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_title_id'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (df_luv_title_id.ToString() == "0") audit_log.log_act_type = 2; else if (oldData.luv_title_id.ToString() == "0") audit_log.log_act_type = 1; else audit_log.log_act_type = 3;
+                                    if (df_luv_title_id.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete; else if (oldData.luv_title_id.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert; else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log.log_new_value = luv_title_id.ToString();
                                     audit_log.log_user_id = auditUserId;
-                                    audit_log.log_rec_id = audit_item_id;
+                                    audit_log.log_rec_id = audit_rec_id;
                                     audit_log.log_time = DateTime.Now;
                                     auditLogs.Add(audit_log);
                                 }
@@ -698,10 +698,10 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_name'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if ((df_luv_name ?? "").ToString() == "") audit_log.log_act_type = 2; else if ((oldData.luv_name ?? "").ToString() == "") audit_log.log_act_type = 1; else audit_log.log_act_type = 3;
+                                    if ((df_luv_name ?? "").ToString() == "") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete; else if ((oldData.luv_name ?? "").ToString() == "") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert; else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log.log_new_value = (luv_name ?? "").ToString();
                                     audit_log.log_user_id = auditUserId;
-                                    audit_log.log_rec_id = audit_item_id;
+                                    audit_log.log_rec_id = audit_rec_id;
                                     audit_log.log_time = DateTime.Now;
                                     auditLogs.Add(audit_log);
                                 }
@@ -721,10 +721,10 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_desc'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if ((df_luv_desc ?? "") == "") audit_log.log_act_type = 2; else if ((oldData.luv_desc ?? "") == "") audit_log.log_act_type = 1; else audit_log.log_act_type = 3;
+                                    if ((df_luv_desc ?? "") == "") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete; else if ((oldData.luv_desc ?? "") == "") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert; else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log.log_new_value = luv_desc ?? "";
                                     audit_log.log_user_id = auditUserId;
-                                    audit_log.log_rec_id = audit_item_id;
+                                    audit_log.log_rec_id = audit_rec_id;
                                     audit_log.log_time = DateTime.Now;
                                     auditLogs.Add(audit_log);
                                 }
@@ -741,10 +741,10 @@ namespace AlnoVex
                                     audit_action.GetRecord("act_table_name='lookup_values' AND act_column_name='luv_status'", out audit_action);
                                     audit_log = new ClsAudit_logs();
                                     audit_log.log_act_key = audit_action.act_key;
-                                    if (df_luv_status.ToString() == "0") audit_log.log_act_type = 2; else if (oldData.luv_status.ToString() == "0") audit_log.log_act_type = 1; else audit_log.log_act_type = 3;
+                                    if (df_luv_status.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Delete; else if (oldData.luv_status.ToString() == "0") audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert; else audit_log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     audit_log.log_new_value = luv_status.ToString();
                                     audit_log.log_user_id = auditUserId;
-                                    audit_log.log_rec_id = audit_item_id;
+                                    audit_log.log_rec_id = audit_rec_id;
                                     audit_log.log_time = DateTime.Now;
                                     auditLogs.Add(audit_log);
                                 }

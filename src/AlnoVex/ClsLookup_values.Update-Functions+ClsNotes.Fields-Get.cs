@@ -102,7 +102,6 @@ namespace AlnoVex
                 long rec_ID = 0;
                 SqlParameter param;
                 ArrayList paramsArray = new ArrayList();
-                System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
 
                 rec_ID = df_luv_id;
                 try
@@ -121,12 +120,12 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
                                     if (df_luv_id.ToString() == "0")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.luv_id.ToString() == "0")
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log.log_act_type = 3;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     log.log_new_value = luv_id.ToString();
 
                                     log.log_user_id = auditUserId;
@@ -147,12 +146,12 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
                                     if (df_luv_title_id.ToString() == "0")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.luv_title_id.ToString() == "0")
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log.log_act_type = 3;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     log.log_new_value = luv_title_id.ToString();
 
                                     log.log_user_id = auditUserId;
@@ -176,12 +175,12 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
                                     if ((df_luv_name ?? "") == "")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if ((oldData.luv_name ?? "") == "")
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log.log_act_type = 3;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     log.log_new_value = luv_name ?? "";
 
                                     log.log_user_id = auditUserId;
@@ -205,12 +204,12 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
                                     if ((df_luv_desc ?? "") == "")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if ((oldData.luv_desc ?? "") == "")
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log.log_act_type = 3;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     log.log_new_value = luv_desc ?? "";
 
                                     log.log_user_id = auditUserId;
@@ -231,12 +230,12 @@ namespace AlnoVex
                                     log = new ClsAudit_logs();
                                     log.log_act_key = act.act_key;
                                     if (df_luv_status.ToString() == "0")
-                                        log.log_act_type = 2;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                         if (oldData.luv_status.ToString() == "0")
-                                        log.log_act_type = 1;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log.log_act_type = 3;
+                                        log.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     log.log_new_value = luv_status.ToString();
 
                                     log.log_user_id = auditUserId;

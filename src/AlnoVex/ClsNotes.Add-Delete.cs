@@ -24,8 +24,6 @@ public partial class ClsNotes
         SqlParameter sp;
         ArrayList sqlParams = new ArrayList();
 
-        MemoryStream stream = new MemoryStream();
-        byte[] stream_bytes;
 
         try
         {
@@ -153,7 +151,7 @@ public partial class ClsNotes
     {
     sqlFields += "Note_Description,";
     sqlCommand2 += "@Note_Description,";
-    sp = new SqlParameter("@Note_Description", (object)Note_Description ?? "");
+    sp = new SqlParameter("@Note_Description", Note_Description ?? "");
     sqlParams.Add(sp);
     if(Note_Description_changed)
     if (audit)
@@ -165,7 +163,7 @@ public partial class ClsNotes
                     audit_logs = new ClsAudit_logs();
     audit_logs.log_act_key = audit_actions.act_key;
     audit_logs.log_act_type = (int)ActionType.Insert;
-    audit_logs.log_new_value = ((object)Note_Description ?? "").ToString();
+    audit_logs.log_new_value = (Note_Description ?? "").ToString();
     audit_logs.log_user_id = auditUserId;
     audit_logs.log_time = DateTime.Now;
     audit_logsArray.Add(audit_logs);

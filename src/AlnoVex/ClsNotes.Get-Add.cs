@@ -622,7 +622,6 @@ namespace AlnoVex
                 ArrayList auditLogs = new ArrayList();
 
                 ArrayList Parameters = new ArrayList();
-                MemoryStream memoryStream = new MemoryStream();
 
                 try
                 {
@@ -646,7 +645,7 @@ namespace AlnoVex
                                         Audit_log = new ClsAudit_logs();
 
                                         Audit_log.log_act_key = Audit_action.act_key;
-                                        Audit_log.log_act_type = 1;
+                                        Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 
                                         Audit_log.log_new_value = this.Note_ID.ToString();
 
@@ -681,7 +680,7 @@ namespace AlnoVex
                                         Audit_log = new ClsAudit_logs();
 
                                         Audit_log.log_act_key = Audit_action.act_key;
-                                        Audit_log.log_act_type = 1;
+                                        Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 
                                         Audit_log.log_new_value = this.Note_Type.ToString();
 
@@ -716,7 +715,7 @@ namespace AlnoVex
                                         Audit_log = new ClsAudit_logs();
 
                                         Audit_log.log_act_key = Audit_action.act_key;
-                                        Audit_log.log_act_type = 1;
+                                        Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 
                                         Audit_log.log_new_value = this.Note_Branch_Number.ToString();
 
@@ -751,7 +750,7 @@ namespace AlnoVex
                                         Audit_log = new ClsAudit_logs();
 
                                         Audit_log.log_act_key = Audit_action.act_key;
-                                        Audit_log.log_act_type = 1;
+                                        Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 
                                         Audit_log.log_new_value = this.Note_Number.ToString();
 
@@ -786,7 +785,7 @@ namespace AlnoVex
                                         Audit_log = new ClsAudit_logs();
 
                                         Audit_log.log_act_key = Audit_action.act_key;
-                                        Audit_log.log_act_type = 1;
+                                        Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 
                                         Audit_log.log_new_value = this.Note_Serial.ToString();
 
@@ -821,7 +820,7 @@ namespace AlnoVex
                                         Audit_log = new ClsAudit_logs();
 
                                         Audit_log.log_act_key = Audit_action.act_key;
-                                        Audit_log.log_act_type = 1;
+                                        Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 
                                         Audit_log.log_new_value = this.Note_Date.ToString();
 
@@ -857,7 +856,7 @@ namespace AlnoVex
                                         Audit_log = new ClsAudit_logs();
 
                                         Audit_log.log_act_key = Audit_action.act_key;
-                                        Audit_log.log_act_type = 1;
+                                        Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 
                                         Audit_log.log_new_value = this.Note_Description ?? "";
 
@@ -892,7 +891,7 @@ namespace AlnoVex
                                         Audit_log = new ClsAudit_logs();
 
                                         Audit_log.log_act_key = Audit_action.act_key;
-                                        Audit_log.log_act_type = 1;
+                                        Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 
                                         Audit_log.log_new_value = this.Note_Status.ToString();
 
@@ -927,7 +926,7 @@ namespace AlnoVex
                                         Audit_log = new ClsAudit_logs();
 
                                         Audit_log.log_act_key = Audit_action.act_key;
-                                        Audit_log.log_act_type = 1;
+                                        Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 
                                         Audit_log.log_new_value = this.Note_Entity.ToString();
 
@@ -962,7 +961,7 @@ namespace AlnoVex
                                         Audit_log = new ClsAudit_logs();
 
                                         Audit_log.log_act_key = Audit_action.act_key;
-                                        Audit_log.log_act_type = 1;
+                                        Audit_log.log_act_type = ClsAudit_actions.Action_Types.Insert;
 
                                         Audit_log.log_new_value = this.Note_Module.ToString();
 

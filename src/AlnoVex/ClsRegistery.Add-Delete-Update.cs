@@ -55,7 +55,7 @@ namespace AlnoVex
                 //audit fields
                 ClsAudit_actions auditAction;
                 ClsAudit_logs auditLog;
-                ArrayList auditActions = new ArrayList();
+                ArrayList auditLogs = new ArrayList();
 
                 try
                 {
@@ -93,12 +93,12 @@ namespace AlnoVex
                                         auditLog.log_act_key = auditAction.act_key;
                                         // Action type 1 marks an insert. Each changed column gets
                                         // its own log entry holding the inserted value.
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = Table_Name.ToString();
                                         auditLog.log_user_id = auditUserId;
 
                                         auditLog.log_time = DateTime.Now;
-                                        auditActions.Add(auditLog);
+                                        auditLogs.Add(auditLog);
 
                                     }
                                 }
@@ -130,12 +130,12 @@ namespace AlnoVex
 
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = auditAction.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = Current_PK.ToString();
                                         auditLog.log_user_id = auditUserId;
 
                                         auditLog.log_time = DateTime.Now;
-                                        auditActions.Add(auditLog);
+                                        auditLogs.Add(auditLog);
 
                                     }
                                 }
@@ -169,12 +169,12 @@ namespace AlnoVex
 
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = auditAction.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = Current_End.ToString();
                                         auditLog.log_user_id = auditUserId;
 
                                         auditLog.log_time = DateTime.Now;
-                                        auditActions.Add(auditLog);
+                                        auditLogs.Add(auditLog);
 
                                     }
                                 }
@@ -208,12 +208,12 @@ namespace AlnoVex
 
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = auditAction.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = Next_End.ToString();
                                         auditLog.log_user_id = auditUserId;
 
                                         auditLog.log_time = DateTime.Now;
-                                        auditActions.Add(auditLog);
+                                        auditLogs.Add(auditLog);
 
                                     }
                                 }
@@ -246,12 +246,12 @@ namespace AlnoVex
 
                                         auditLog = new ClsAudit_logs();
                                         auditLog.log_act_key = auditAction.act_key;
-                                        auditLog.log_act_type = 1;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         auditLog.log_new_value = Next_Start.ToString();
                                         auditLog.log_user_id = auditUserId;
 
                                         auditLog.log_time = DateTime.Now;
-                                        auditActions.Add(auditLog);
+                                        auditLogs.Add(auditLog);
 
                                     }
                                 }
@@ -302,7 +302,7 @@ namespace AlnoVex
 
 
                     /*process auditing*/
-                    foreach (ClsAudit_logs auditLog2 in auditActions)
+                    foreach (ClsAudit_logs auditLog2 in auditLogs)
                     {
                         auditLog2.AddSqlCommands(ref transactions, ref parameters);
                     }
@@ -345,7 +345,7 @@ namespace AlnoVex
                 long recId = 0;
                 // Log entries are collected first and saved only after the DELETE succeeds, so a
                 // failed delete leaves no audit trail.
-                ArrayList auditActions = new ArrayList();
+                ArrayList auditLogs = new ArrayList();
 
                 /*Table_Name auditing*/
                 if (audit == true)
@@ -366,12 +366,12 @@ namespace AlnoVex
                             auditLog.log_act_key = auditAction.act_key;
                             // Action type 2 marks a deletion. The new value is left empty because
                             // the column no longer exists after the delete.
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
                             auditLog.log_rec_id = recId;
-                            auditActions.Add(auditLog);
+                            auditLogs.Add(auditLog);
 
                         }
 
@@ -394,12 +394,12 @@ namespace AlnoVex
 
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
                             auditLog.log_rec_id = recId;
-                            auditActions.Add(auditLog);
+                            auditLogs.Add(auditLog);
 
                         }
 
@@ -422,12 +422,12 @@ namespace AlnoVex
 
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
                             auditLog.log_rec_id = recId;
-                            auditActions.Add(auditLog);
+                            auditLogs.Add(auditLog);
 
                         }
 
@@ -450,12 +450,12 @@ namespace AlnoVex
 
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
                             auditLog.log_rec_id = recId;
-                            auditActions.Add(auditLog);
+                            auditLogs.Add(auditLog);
 
                         }
 
@@ -478,12 +478,12 @@ namespace AlnoVex
 
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
                             auditLog.log_rec_id = recId;
-                            auditActions.Add(auditLog);
+                            auditLogs.Add(auditLog);
 
                         }
 
@@ -514,12 +514,12 @@ namespace AlnoVex
 
 
                     /*process auditing*/
-                    foreach (ClsAudit_logs a in auditActions)
+                    foreach (ClsAudit_logs pendingLog in auditLogs)
                     {
                         // Lets the window process pending messages between audit writes so the
                         // interface stays responsive while several log rows are saved.
                         Application.DoEvents();
-                        a.Add();
+                        pendingLog.Add();
                     }
 
                     /*return true*/
@@ -555,7 +555,7 @@ namespace AlnoVex
                 long recId = 0;
                 // Collected entries become queued insert commands after the DELETE has been
                 // queued.
-                ArrayList auditActions = new ArrayList();
+                ArrayList auditLogs = new ArrayList();
 
                 /*Table_Name auditing*/
                 if (audit == true)
@@ -574,12 +574,12 @@ namespace AlnoVex
                             auditLog.log_act_key = auditAction.act_key;
                             // Type 2 with an empty new value records the deletion of each audited
                             // column.
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
                             auditLog.log_rec_id = recId;
-                            auditActions.Add(auditLog);
+                            auditLogs.Add(auditLog);
 
                         }
 
@@ -602,12 +602,12 @@ namespace AlnoVex
 
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
                             auditLog.log_rec_id = recId;
-                            auditActions.Add(auditLog);
+                            auditLogs.Add(auditLog);
 
                         }
 
@@ -630,12 +630,12 @@ namespace AlnoVex
 
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
                             auditLog.log_rec_id = recId;
-                            auditActions.Add(auditLog);
+                            auditLogs.Add(auditLog);
 
                         }
 
@@ -658,12 +658,12 @@ namespace AlnoVex
 
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
                             auditLog.log_rec_id = recId;
-                            auditActions.Add(auditLog);
+                            auditLogs.Add(auditLog);
 
                         }
 
@@ -686,12 +686,12 @@ namespace AlnoVex
 
                             auditLog = new ClsAudit_logs();
                             auditLog.log_act_key = auditAction.act_key;
-                            auditLog.log_act_type = 2;
+                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             auditLog.log_user_id = auditUserId;
                             auditLog.log_new_value = "";
                             auditLog.log_time = DateTime.Now;
                             auditLog.log_rec_id = recId;
-                            auditActions.Add(auditLog);
+                            auditLogs.Add(auditLog);
 
                         }
 
@@ -720,7 +720,7 @@ namespace AlnoVex
 
 
                     /*process auditing*/
-                    foreach (ClsAudit_logs auditLog2 in auditActions)
+                    foreach (ClsAudit_logs auditLog2 in auditLogs)
                     {
                         // Audit inserts go after the DELETE and its replicated copy, so a batch
                         // runs the row change first and the log entries last.
@@ -764,7 +764,7 @@ namespace AlnoVex
                 // Every update log entry carries record id 0, because recId is never assigned in
                 // this method.
                 long recId = 0;
-                ArrayList auditActions = new ArrayList();
+                ArrayList auditLogs = new ArrayList();
 
                  
 
@@ -801,23 +801,23 @@ namespace AlnoVex
                                     // oldData snapshot taken after the last successful insert or
                                     // update.
                                     if (df_Table_Name.ToString() == "")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         // This reads the snapshot taken after the last insert or
                                         // update. It only reflects the database row if one of
                                         // those ran on this instance first.
                                         if (oldData.Table_Name.ToString() == "")
-                                            auditLog.log_act_type = 1;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            auditLog.log_act_type = 3;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     auditLog.log_new_value = Table_Name.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recId;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
 
                                 }
 
@@ -847,20 +847,20 @@ namespace AlnoVex
                                     auditLog.log_act_key = auditAction.act_key;
 
                                     if (df_Current_PK.ToString() == "")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Current_PK.ToString() == "")
-                                            auditLog.log_act_type = 1;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            auditLog.log_act_type = 3;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     auditLog.log_new_value = Current_PK.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recId;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
 
                                 }
 
@@ -894,20 +894,20 @@ namespace AlnoVex
                                     // zero, otherwise 3. For a long? with no value, ToString gives
                                     // "", not "0", so an old null leads to type 3 rather than 1.
                                     if (df_Current_End.ToString() == "0")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Current_End.ToString() == "0")
-                                            auditLog.log_act_type = 1;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            auditLog.log_act_type = 3;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     auditLog.log_new_value = Current_End.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recId;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
 
                                 }
 
@@ -937,20 +937,20 @@ namespace AlnoVex
                                     auditLog.log_act_key = auditAction.act_key;
 
                                     if (df_Next_End.ToString() == "0")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Next_End.ToString() == "0")
-                                            auditLog.log_act_type = 1;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            auditLog.log_act_type = 3;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     auditLog.log_new_value = Next_End.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recId;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
 
                                 }
 
@@ -980,20 +980,20 @@ namespace AlnoVex
                                     auditLog.log_act_key = auditAction.act_key;
 
                                     if (df_Next_Start.ToString() == "0")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Next_Start.ToString() == "0")
-                                            auditLog.log_act_type = 1;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            auditLog.log_act_type = 3;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     auditLog.log_new_value = Next_Start.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recId;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
 
                                 }
 
@@ -1063,13 +1063,13 @@ namespace AlnoVex
             
 
                     /*process auditing*/
-                    foreach (ClsAudit_logs a in auditActions)
+                    foreach (ClsAudit_logs pendingLog in auditLogs)
                     {
                         // Audit rows are written only after the UPDATE has run and been
                         // replicated. If the UPDATE fails, the catch block is reached and no audit
                         // row is written.
                         Application.DoEvents();
-                        a.Add();
+                        pendingLog.Add();
                     }
                     /*return true*/
                     return true;
@@ -1105,7 +1105,7 @@ namespace AlnoVex
                 ClsAudit_logs auditLog;
                 // As in Update, every log entry gets record id 0.
                 long recId = 0;
-                ArrayList auditActions = new ArrayList();
+                ArrayList auditLogs = new ArrayList();
 
                  
 
@@ -1136,20 +1136,20 @@ namespace AlnoVex
 
                                     // Same empty-string rule as in Update for text columns.
                                     if (df_Table_Name.ToString() == "")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Table_Name.ToString() == "")
-                                            auditLog.log_act_type = 1;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            auditLog.log_act_type = 3;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     auditLog.log_new_value = Table_Name.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recId;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
 
                                 }
 
@@ -1179,20 +1179,20 @@ namespace AlnoVex
                                     auditLog.log_act_key = auditAction.act_key;
 
                                     if (df_Current_PK.ToString() == "")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Current_PK.ToString() == "")
-                                            auditLog.log_act_type = 1;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            auditLog.log_act_type = 3;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     auditLog.log_new_value = Current_PK.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recId;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
 
                                 }
 
@@ -1224,20 +1224,20 @@ namespace AlnoVex
                                     // Same zero-means-empty rule as in Update, so both paths give
                                     // the same action type for the same change.
                                     if (df_Current_End.ToString() == "0")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Current_End.ToString() == "0")
-                                            auditLog.log_act_type = 1;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            auditLog.log_act_type = 3;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     auditLog.log_new_value = Current_End.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recId;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
 
                                 }
 
@@ -1267,20 +1267,20 @@ namespace AlnoVex
                                     auditLog.log_act_key = auditAction.act_key;
 
                                     if (df_Next_End.ToString() == "0")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Next_End.ToString() == "0")
-                                            auditLog.log_act_type = 1;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            auditLog.log_act_type = 3;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     auditLog.log_new_value = Next_End.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recId;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
 
                                 }
 
@@ -1310,20 +1310,20 @@ namespace AlnoVex
                                     auditLog.log_act_key = auditAction.act_key;
 
                                     if (df_Next_Start.ToString() == "0")
-                                        auditLog.log_act_type = 2;
+                                        auditLog.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
                                         if (oldData.Next_Start.ToString() == "0")
-                                            auditLog.log_act_type = 1;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         else
-                                            auditLog.log_act_type = 3;
+                                            auditLog.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
 
                                     auditLog.log_new_value = Next_Start.ToString();
                                     auditLog.log_user_id = auditUserId;
                                     auditLog.log_rec_id = recId;
                                     auditLog.log_time = DateTime.Now;
-                                    auditActions.Add(auditLog);
+                                    auditLogs.Add(auditLog);
 
                                 }
 
@@ -1382,7 +1382,7 @@ namespace AlnoVex
 
                      // Audit inserts are queued after the UPDATE and its replica, so they run in
                      // that order within the batch.
-                     foreach (ClsAudit_logs auditLog2 in auditActions)
+                     foreach (ClsAudit_logs auditLog2 in auditLogs)
                     {
                         Application.DoEvents();
                         auditLog2.AddSqlCommands(ref transactions, ref parameters);

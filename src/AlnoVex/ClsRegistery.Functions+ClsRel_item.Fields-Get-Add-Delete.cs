@@ -799,7 +799,7 @@ namespace AlnoVex
                 ClsAudit_actions tmpActionsRecord;
                 ClsAudit_logs tmpLogRecord;
                 //array to hold the audit actions to be saved later
-                ArrayList auditActions = new ArrayList();
+                ArrayList auditLogs = new ArrayList();
 
 
                 ArrayList BLOB_parameters = new ArrayList();
@@ -825,11 +825,11 @@ namespace AlnoVex
 
                                         tmpLogRecord = new ClsAudit_logs();
                                         tmpLogRecord.log_act_key = tmpActionsRecord.act_key;
-                                        tmpLogRecord.log_act_type = (byte)1;
+                                        tmpLogRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         tmpLogRecord.log_new_value = rel_id.ToString();
                                         tmpLogRecord.log_user_id = auditUserId;
                                         tmpLogRecord.log_time = DateTime.Now;
-                                        auditActions.Add(tmpLogRecord);
+                                        auditLogs.Add(tmpLogRecord);
                                     }
                                 }
                             }
@@ -855,11 +855,11 @@ namespace AlnoVex
 
                                         tmpLogRecord = new ClsAudit_logs();
                                         tmpLogRecord.log_act_key = tmpActionsRecord.act_key;
-                                        tmpLogRecord.log_act_type = (byte)1;
+                                        tmpLogRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         tmpLogRecord.log_new_value = itemid.ToString();
                                         tmpLogRecord.log_user_id = auditUserId;
                                         tmpLogRecord.log_time = DateTime.Now;
-                                        auditActions.Add(tmpLogRecord);
+                                        auditLogs.Add(tmpLogRecord);
                                     }
                                 }
                             }
@@ -897,12 +897,12 @@ namespace AlnoVex
                             else
                                 Replicate(sqlString, BLOB_parameters);
 
-                    foreach (ClsAudit_logs auditAction in auditActions)
+                    foreach (ClsAudit_logs auditLog in auditLogs)
                     {
                         //update the record id
                         Application.DoEvents();
-                        auditAction.log_rec_id = df_rel_id;
-                        auditAction.Add();
+                        auditLog.log_rec_id = df_rel_id;
+                        auditLog.Add();
                     }
                     return true;
                 }
@@ -928,7 +928,7 @@ namespace AlnoVex
                 ClsAudit_actions tmpActionsRecord;
                 ClsAudit_logs tmpLogRecord;
                 //array to hold the audit actions to be saved later
-                ArrayList auditActions = new ArrayList();
+                ArrayList auditLogs = new ArrayList();
 
 
                 ArrayList BLOB_parameters = new ArrayList();
@@ -954,11 +954,11 @@ namespace AlnoVex
 
                                         tmpLogRecord = new ClsAudit_logs();
                                         tmpLogRecord.log_act_key = tmpActionsRecord.act_key;
-                                        tmpLogRecord.log_act_type = (byte)1;
+                                        tmpLogRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         tmpLogRecord.log_new_value = rel_id.ToString();
                                         tmpLogRecord.log_user_id = auditUserId;
                                         tmpLogRecord.log_time = DateTime.Now;
-                                        auditActions.Add(tmpLogRecord);
+                                        auditLogs.Add(tmpLogRecord);
                                     }
                                 }
                             }
@@ -984,11 +984,11 @@ namespace AlnoVex
 
                                         tmpLogRecord = new ClsAudit_logs();
                                         tmpLogRecord.log_act_key = tmpActionsRecord.act_key;
-                                        tmpLogRecord.log_act_type = (byte)1;
+                                        tmpLogRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                         tmpLogRecord.log_new_value = itemid.ToString();
                                         tmpLogRecord.log_user_id = auditUserId;
                                         tmpLogRecord.log_time = DateTime.Now;
-                                        auditActions.Add(tmpLogRecord);
+                                        auditLogs.Add(tmpLogRecord);
                                     }
                                 }
                             }
@@ -1019,12 +1019,12 @@ namespace AlnoVex
                             else
                                 ReplicateSqlCommands(sqlString, BLOB_parameters, ref transactions, ref parameters);
 
-                    foreach (ClsAudit_logs auditAction in auditActions)
+                    foreach (ClsAudit_logs auditLog in auditLogs)
                     {
                         //update the record id
                         Application.DoEvents();
-                        auditAction.log_rec_id = df_rel_id;
-                        auditAction.AddSqlCommands(ref transactions, ref parameters);
+                        auditLog.log_rec_id = df_rel_id;
+                        auditLog.AddSqlCommands(ref transactions, ref parameters);
                     }
                     return true;
                 }
@@ -1047,7 +1047,7 @@ namespace AlnoVex
                 ClsAudit_logs tmpLogRecord;
                 //array to hold the audit actions to be saved later
                 long log_rec_id = 0;
-                ArrayList auditActions = new ArrayList();
+                ArrayList auditLogs = new ArrayList();
 
 
                 log_rec_id = rel_id;
@@ -1062,12 +1062,12 @@ namespace AlnoVex
 
                             tmpLogRecord = new ClsAudit_logs();
                             tmpLogRecord.log_act_key = tmpActionsRecord.act_key;
-                            tmpLogRecord.log_act_type = (byte)2;
+                            tmpLogRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             tmpLogRecord.log_user_id = auditUserId;
                             tmpLogRecord.log_new_value = "";
                             tmpLogRecord.log_time = DateTime.Now;
                             tmpLogRecord.log_rec_id = log_rec_id;
-                            auditActions.Add(tmpLogRecord);
+                            auditLogs.Add(tmpLogRecord);
                         }
                     }
                 }
@@ -1082,12 +1082,12 @@ namespace AlnoVex
 
                             tmpLogRecord = new ClsAudit_logs();
                             tmpLogRecord.log_act_key = tmpActionsRecord.act_key;
-                            tmpLogRecord.log_act_type = (byte)2;
+                            tmpLogRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
                             tmpLogRecord.log_user_id = auditUserId;
                             tmpLogRecord.log_new_value = "";
                             tmpLogRecord.log_time = DateTime.Now;
                             tmpLogRecord.log_rec_id = log_rec_id;
-                            auditActions.Add(tmpLogRecord);
+                            auditLogs.Add(tmpLogRecord);
                         }
                     }
                 }
@@ -1108,10 +1108,10 @@ namespace AlnoVex
                         if (replicationActive)
                             Replicate(sqlString);
 
-                    foreach (ClsAudit_logs auditAction in auditActions)
+                    foreach (ClsAudit_logs auditLog in auditLogs)
                     {
                         Application.DoEvents();
-                        auditAction.Add();
+                        auditLog.Add();
                     }
                     return true;
                 }

@@ -17,80 +17,70 @@ namespace AlnoVex
                 {
                     get
                     {
-                        System.String name = "ID";
-                        return name;
+                        return "ID";
                     }
                 }
                 public static System.String rel_from
                 {
                     get
                     {
-                        System.String name = "rel_from";
-                        return name;
+                        return "rel_from";
                     }
                 }
                 public static System.String rel_to
                 {
                     get
                     {
-                        System.String name = "rel_to";
-                        return name;
+                        return "rel_to";
                     }
                 }
                 public static System.String rel_date
                 {
                     get
                     {
-                        System.String name = "rel_date";
-                        return name;
+                        return "rel_date";
                     }
                 }
                 public static System.String rel_ItemId
                 {
                     get
                     {
-                        System.String name = "rel_ItemId";
-                        return name;
+                        return "rel_ItemId";
                     }
                 }
                 public static System.String rel_count
                 {
                     get
                     {
-                        System.String name = "rel_count";
-                        return name;
+                        return "rel_count";
                     }
                 }
                 public static System.String rel_status
                 {
                     get
                     {
-                        System.String name = "rel_status";
-                        return name;
+                        return "rel_status";
                     }
                 }
                 public static System.String rel_comment
                 {
                     get
                     {
-                        System.String name = "rel_comment";
-                        return name;
+                        return "rel_comment";
                     }
                 }
                 public static System.String rel_approval_date
                 {
                     get
                     {
-                        System.String name = "rel_approval_date";
-                        return name;
+                        return "rel_approval_date";
                     }
                 }
                 public static System.String rel_branch_manager_id
                 {
                     get
                     {
-                        System.String name = "rel_branch_manager_id";
-                        return name;
+                        return "rel_branch_manager_id";
                     }
                 }
             }
@@ -123,11 +113,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='ID'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_ID.ToString() == "0") tempAudit_logs.log_act_type = 2;
+                                    if (df_ID.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.ID.ToString() == "0") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.ID.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.ID.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -151,11 +141,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_from'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_from.ToString() == "0") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_from.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_from.ToString() == "0") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_from.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_from.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -179,11 +169,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_to'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_to.ToString() == "0") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_to.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_to.ToString() == "0") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_to.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_to.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -207,11 +197,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_date'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_date.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -237,11 +227,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_ItemId'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if ((df_rel_ItemId ?? "") == "") tempAudit_logs.log_act_type = 2;
+                                    if ((df_rel_ItemId ?? "") == "") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (System.String.IsNullOrEmpty(oldData.rel_ItemId)) tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (System.String.IsNullOrEmpty(oldData.rel_ItemId)) tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_ItemId ?? "";
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -265,11 +255,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_count'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_count.ToString() == "0") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_count.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_count.ToString() == "0") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_count.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_count.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -293,11 +283,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_status'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_status.ToString() == "false") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_status.ToString() == "false") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_status.ToString() == "false") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_status.ToString() == "false") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_status.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -323,11 +313,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_comment'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if ((df_rel_comment ?? "") == "") tempAudit_logs.log_act_type = 2;
+                                    if ((df_rel_comment ?? "") == "") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (System.String.IsNullOrEmpty(oldData.rel_comment)) tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (System.String.IsNullOrEmpty(oldData.rel_comment)) tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_comment ?? "";
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -351,11 +341,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_approval_date'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_approval_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_approval_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_approval_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_approval_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_approval_date.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -379,11 +369,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_branch_manager_id'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_branch_manager_id.ToString() == "0") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_branch_manager_id.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_branch_manager_id.ToString() == "0") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_branch_manager_id.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_branch_manager_id.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -463,11 +453,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='ID'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_ID.ToString() == "0") tempAudit_logs.log_act_type = 2;
+                                    if (df_ID.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.ID.ToString() == "0") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.ID.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.ID.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -491,11 +481,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_from'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_from.ToString() == "0") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_from.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_from.ToString() == "0") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_from.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_from.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -519,11 +509,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_to'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_to.ToString() == "0") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_to.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_to.ToString() == "0") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_to.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_to.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -547,11 +537,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_date'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_date.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -577,11 +567,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_ItemId'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if ((df_rel_ItemId ?? "") == "") tempAudit_logs.log_act_type = 2;
+                                    if ((df_rel_ItemId ?? "") == "") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (System.String.IsNullOrEmpty(oldData.rel_ItemId)) tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (System.String.IsNullOrEmpty(oldData.rel_ItemId)) tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_ItemId ?? "";
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -605,11 +595,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_count'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_count.ToString() == "0") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_count.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_count.ToString() == "0") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_count.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_count.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -633,11 +623,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_status'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_status.ToString() == "false") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_status.ToString() == "false") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_status.ToString() == "false") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_status.ToString() == "false") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_status.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -663,11 +653,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_comment'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if ((df_rel_comment ?? "") == "") tempAudit_logs.log_act_type = 2;
+                                    if ((df_rel_comment ?? "") == "") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (System.String.IsNullOrEmpty(oldData.rel_comment)) tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (System.String.IsNullOrEmpty(oldData.rel_comment)) tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_comment ?? "";
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -691,11 +681,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_approval_date'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_approval_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_approval_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_approval_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_approval_date.ToString() == "1/1/0001 12:00:00 AM") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_approval_date.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;
@@ -719,11 +709,11 @@ namespace AlnoVex
                                     tempAudit_actions.GetRecord("act_table_name='Relocation' AND act_column_name='rel_branch_manager_id'", out tempAudit_actions);
                                     tempAudit_logs = new ClsAudit_logs();
                                     tempAudit_logs.log_act_key = tempAudit_actions.act_key;
-                                    if (df_rel_branch_manager_id.ToString() == "0") tempAudit_logs.log_act_type = 2;
+                                    if (df_rel_branch_manager_id.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                     else
                                     {
-                                        if (oldData.rel_branch_manager_id.ToString() == "0") tempAudit_logs.log_act_type = 1;
-                                        else tempAudit_logs.log_act_type = 3;
+                                        if (oldData.rel_branch_manager_id.ToString() == "0") tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                        else tempAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     }
                                     tempAudit_logs.log_new_value = this.rel_branch_manager_id.ToString();
                                     tempAudit_logs.log_user_id = ClsValdaren_db1.auditUserId;

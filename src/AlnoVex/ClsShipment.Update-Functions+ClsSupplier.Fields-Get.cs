@@ -61,13 +61,13 @@ namespace AlnoVex
 								ObjAudit_logs = new ClsAudit_logs();
 								ObjAudit_logs.log_act_key = ObjAudit_actions.act_key;
 								if (df_ship_id.ToString() == "0")
-									ObjAudit_logs.log_act_type = 2;
+									ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{
 									if (oldData.ship_id.ToString() == "0")
-										ObjAudit_logs.log_act_type = 1;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									else
-										ObjAudit_logs.log_act_type = 3;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 								ObjAudit_logs.log_new_value = ship_id.ToString();
 								ObjAudit_logs.log_user_id = auditUserId;
@@ -96,13 +96,13 @@ namespace AlnoVex
 								ObjAudit_logs = new ClsAudit_logs();
 								ObjAudit_logs.log_act_key = ObjAudit_actions.act_key;
 								if (df_ship_date == new DateTime())
-									ObjAudit_logs.log_act_type = 2;
+									ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{
 									if (oldData.ship_date == new DateTime())
-										ObjAudit_logs.log_act_type = 1;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									else
-										ObjAudit_logs.log_act_type = 3;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 								ObjAudit_logs.log_new_value = ship_date.ToString();
 								ObjAudit_logs.log_user_id = auditUserId;
@@ -131,13 +131,13 @@ namespace AlnoVex
 								ObjAudit_logs = new ClsAudit_logs();
 								ObjAudit_logs.log_act_key = ObjAudit_actions.act_key;
 								if (df_ship_destination.ToString() == "0")
-									ObjAudit_logs.log_act_type = 2;
+									ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{
 									if (oldData.ship_destination.ToString() == "0")
-										ObjAudit_logs.log_act_type = 1;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									else
-										ObjAudit_logs.log_act_type = 3;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 								ObjAudit_logs.log_new_value = ship_destination.ToString();
 								ObjAudit_logs.log_user_id = auditUserId;
@@ -166,13 +166,13 @@ namespace AlnoVex
 								ObjAudit_logs = new ClsAudit_logs();
 								ObjAudit_logs.log_act_key = ObjAudit_actions.act_key;
 								if (df_ship_supplier.ToString() == "0")
-									ObjAudit_logs.log_act_type = 2;
+									ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{
 									if (oldData.ship_supplier.ToString() == "0")
-										ObjAudit_logs.log_act_type = 1;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									else
-										ObjAudit_logs.log_act_type = 3;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 								ObjAudit_logs.log_new_value = ship_supplier.ToString();
 								ObjAudit_logs.log_user_id = auditUserId;
@@ -201,13 +201,13 @@ namespace AlnoVex
 								ObjAudit_logs = new ClsAudit_logs();
 								ObjAudit_logs.log_act_key = ObjAudit_actions.act_key;
 								if (df_ship_cost.ToString() == "0")
-									ObjAudit_logs.log_act_type = 2;
+									ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{
 									if (oldData.ship_cost.ToString() == "0")
-										ObjAudit_logs.log_act_type = 1;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									else
-										ObjAudit_logs.log_act_type = 3;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 								ObjAudit_logs.log_new_value = ship_cost.ToString();
 								ObjAudit_logs.log_user_id = auditUserId;
@@ -325,13 +325,13 @@ namespace AlnoVex
 								ObjAudit_logs = new ClsAudit_logs();
 								ObjAudit_logs.log_act_key = ObjAudit_actions.act_key;
 								if (df_ship_id.ToString() == "0")
-									ObjAudit_logs.log_act_type = 2;
+									ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{
 									if (oldData.ship_id.ToString() == "0")
-										ObjAudit_logs.log_act_type = 1;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									else
-										ObjAudit_logs.log_act_type = 3;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 								ObjAudit_logs.log_new_value = ship_id.ToString();
 								ObjAudit_logs.log_user_id = auditUserId;
@@ -360,13 +360,13 @@ namespace AlnoVex
 								ObjAudit_logs = new ClsAudit_logs();
 								ObjAudit_logs.log_act_key = ObjAudit_actions.act_key;
 								if (df_ship_date == new DateTime())
-									ObjAudit_logs.log_act_type = 2;
+									ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{
 									if (oldData.ship_date == new DateTime())
-										ObjAudit_logs.log_act_type = 1;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									else
-										ObjAudit_logs.log_act_type = 3;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 								ObjAudit_logs.log_new_value = ship_date.ToString();
 								ObjAudit_logs.log_user_id = auditUserId;
@@ -395,13 +395,13 @@ namespace AlnoVex
 								ObjAudit_logs = new ClsAudit_logs();
 								ObjAudit_logs.log_act_key = ObjAudit_actions.act_key;
 								if (df_ship_destination.ToString() == "0")
-									ObjAudit_logs.log_act_type = 2;
+									ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{
 									if (oldData.ship_destination.ToString() == "0")
-										ObjAudit_logs.log_act_type = 1;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									else
-										ObjAudit_logs.log_act_type = 3;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 								ObjAudit_logs.log_new_value = ship_destination.ToString();
 								ObjAudit_logs.log_user_id = auditUserId;
@@ -430,13 +430,13 @@ namespace AlnoVex
 								ObjAudit_logs = new ClsAudit_logs();
 								ObjAudit_logs.log_act_key = ObjAudit_actions.act_key;
 								if (df_ship_supplier.ToString() == "0")
-									ObjAudit_logs.log_act_type = 2;
+									ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{
 									if (oldData.ship_supplier.ToString() == "0")
-										ObjAudit_logs.log_act_type = 1;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									else
-										ObjAudit_logs.log_act_type = 3;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 								ObjAudit_logs.log_new_value = ship_supplier.ToString();
 								ObjAudit_logs.log_user_id = auditUserId;
@@ -465,13 +465,13 @@ namespace AlnoVex
 								ObjAudit_logs = new ClsAudit_logs();
 								ObjAudit_logs.log_act_key = ObjAudit_actions.act_key;
 								if (df_ship_cost.ToString() == "0")
-									ObjAudit_logs.log_act_type = 2;
+									ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Delete;
 								else
 								{
 									if (oldData.ship_cost.ToString() == "0")
-										ObjAudit_logs.log_act_type = 1;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Insert;
 									else
-										ObjAudit_logs.log_act_type = 3;
+										ObjAudit_logs.log_act_type = ClsAudit_actions.Action_Types.Update;
 								}
 								ObjAudit_logs.log_new_value = ship_cost.ToString();
 								ObjAudit_logs.log_user_id = auditUserId;
@@ -549,9 +549,7 @@ namespace AlnoVex
 			{
 				shipment = new ClsShipment();
 
-				string basicQueryString = "SELECT * FROM [shipment]";
-
-				string query = basicQueryString;
+				string query = "SELECT * FROM [shipment]";
 				
 				query += (" WHERE " + condition);		
 
@@ -642,9 +640,8 @@ namespace AlnoVex
 			{
 				shipmentRecords = new ArrayList();
 				ClsShipment shipment;
-				string basicQueryString = "SELECT * FROM [shipment]";
 
-				string query = basicQueryString;
+				string query = "SELECT * FROM [shipment]";
 
 				query += (" WHERE " + condition);
 
@@ -1111,7 +1108,7 @@ namespace AlnoVex
 						supplier.supp_name = Convert.ToString  (dr["supp_name"].ToString()); 
 					}
 					else
-						supplier.supp_name = (string)null;
+						supplier.supp_name = null;
 
 					supplier.oldData.supp_name = supplier.supp_name;
 					//.........................................................................
@@ -1122,7 +1119,7 @@ namespace AlnoVex
 						supplier.supp_phone1 = Convert.ToString  (dr["supp_phone1"].ToString()); 
 					}
 					else
-						supplier.supp_phone1 = (string)null;
+						supplier.supp_phone1 = null;
 
 					supplier.oldData.supp_phone1 = supplier.supp_phone1;
 					//.........................................................................
@@ -1133,7 +1130,7 @@ namespace AlnoVex
 						supplier.supp_phone2 = Convert.ToString  (dr["supp_phone2"].ToString()); 
 					}
 					else
-						supplier.supp_phone2 = (string)null;
+						supplier.supp_phone2 = null;
 
 					supplier.oldData.supp_phone2 = supplier.supp_phone2;
 					//.........................................................................
@@ -1144,7 +1141,7 @@ namespace AlnoVex
 						supplier.supp_address = Convert.ToString  (dr["supp_address"].ToString()); 
 					}
 					else
-						supplier.supp_address = (string)null;
+						supplier.supp_address = null;
 
 					supplier.oldData.supp_address = supplier.supp_address;
 					//.........................................................................
@@ -1155,7 +1152,7 @@ namespace AlnoVex
 						supplier.supp_contactName = Convert.ToString  (dr["supp_contactName"].ToString()); 
 					}
 					else
-						supplier.supp_contactName = (string)null;
+						supplier.supp_contactName = null;
 
 					supplier.oldData.supp_contactName = supplier.supp_contactName;
 					//.........................................................................
@@ -1166,7 +1163,7 @@ namespace AlnoVex
 						supplier.supp_contactPhone = Convert.ToString  (dr["supp_contactPhone"].ToString()); 
 					}
 					else
-						supplier.supp_contactPhone = (string)null;
+						supplier.supp_contactPhone = null;
 
 					supplier.oldData.supp_contactPhone = supplier.supp_contactPhone;
 					//.........................................................................
@@ -1177,7 +1174,7 @@ namespace AlnoVex
 						supplier.supp_contactAddress = Convert.ToString  (dr["supp_contactAddress"].ToString()); 
 					}
 					else
-						supplier.supp_contactAddress = (string)null;
+						supplier.supp_contactAddress = null;
 
 					supplier.oldData.supp_contactAddress = supplier.supp_contactAddress;
 					//.........................................................................
@@ -1188,7 +1185,7 @@ namespace AlnoVex
 						supplier.supp_contactEmail = Convert.ToString  (dr["supp_contactEmail"].ToString()); 
 					}
 					else
-						supplier.supp_contactEmail = (string)null;
+						supplier.supp_contactEmail = null;
 
 					supplier.oldData.supp_contactEmail = supplier.supp_contactEmail;
 					//.........................................................................

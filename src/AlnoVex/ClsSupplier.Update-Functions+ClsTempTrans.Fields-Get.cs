@@ -84,7 +84,6 @@ public static partial class ClsValdaren_db1
 
             ArrayList sqlParameters = new ArrayList();
             SqlParameter sqlParameter;
-            MemoryStream m = new MemoryStream();
 
             try
             {
@@ -115,13 +114,13 @@ public static partial class ClsValdaren_db1
                                 // gives 1, old 42 and new 0 gives 2, and old 42 and new 43 gives
                                 // 3.
                                 if (df_supp_id.ToString() == "0")
-                                    log_record.log_act_type = 2;
+                                    log_record.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                 {
                                     if (oldData.supp_id.ToString() == "0")
-                                        log_record.log_act_type = 1;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log_record.log_act_type = 3;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 }
                                 log_record.log_new_value = supp_id.ToString();
                                 log_record.log_user_id = auditUserId;
@@ -137,7 +136,7 @@ public static partial class ClsValdaren_db1
                     setString = setString + "supp_name=@supp_name,";
                     // A null field is sent as an empty string, so after this update the column
                     // holds '' rather than NULL.
-                    sqlParameter = new SqlParameter("@supp_name", (object)df_supp_name ?? "");
+                    sqlParameter = new SqlParameter("@supp_name", df_supp_name ?? "");
                     sqlParameters.Add(sqlParameter);
                     if (audit)
                     {
@@ -153,13 +152,13 @@ public static partial class ClsValdaren_db1
                                 // This and the matching checks in the other field blocks treat a
                                 // null new or old value as empty.
                                 if (string.IsNullOrEmpty(df_supp_name))
-                                    log_record.log_act_type = 2;
+                                    log_record.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                 {
                                     if (string.IsNullOrEmpty(oldData.supp_name))
-                                        log_record.log_act_type = 1;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log_record.log_act_type = 3;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 }
                                 log_record.log_new_value = supp_name ?? "";
                                 log_record.log_user_id = auditUserId;
@@ -173,7 +172,7 @@ public static partial class ClsValdaren_db1
                 if (supp_phone1_changed)
                 {
                     setString = setString + "supp_phone1=@supp_phone1,";
-                    sqlParameter = new SqlParameter("@supp_phone1", (object)df_supp_phone1 ?? "");
+                    sqlParameter = new SqlParameter("@supp_phone1", df_supp_phone1 ?? "");
                     sqlParameters.Add(sqlParameter);
                     if (audit)
                     {
@@ -187,13 +186,13 @@ public static partial class ClsValdaren_db1
                                 log_record.log_act_key = action_record.act_key;
 
                                 if (string.IsNullOrEmpty(df_supp_phone1))
-                                    log_record.log_act_type = 2;
+                                    log_record.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                 {
                                     if (string.IsNullOrEmpty(oldData.supp_phone1))
-                                        log_record.log_act_type = 1;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log_record.log_act_type = 3;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 }
                                 log_record.log_new_value = supp_phone1 ?? "";
                                 log_record.log_user_id = auditUserId;
@@ -207,7 +206,7 @@ public static partial class ClsValdaren_db1
                 if (supp_phone2_changed)
                 {
                     setString = setString + "supp_phone2=@supp_phone2,";
-                    sqlParameter = new SqlParameter("@supp_phone2", (object)df_supp_phone2 ?? "");
+                    sqlParameter = new SqlParameter("@supp_phone2", df_supp_phone2 ?? "");
                     sqlParameters.Add(sqlParameter);
                     if (audit)
                     {
@@ -221,13 +220,13 @@ public static partial class ClsValdaren_db1
                                 log_record.log_act_key = action_record.act_key;
 
                                 if (string.IsNullOrEmpty(df_supp_phone2))
-                                    log_record.log_act_type = 2;
+                                    log_record.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                 {
                                     if (string.IsNullOrEmpty(oldData.supp_phone2))
-                                        log_record.log_act_type = 1;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log_record.log_act_type = 3;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 }
                                 log_record.log_new_value = supp_phone2 ?? "";
                                 log_record.log_user_id = auditUserId;
@@ -241,7 +240,7 @@ public static partial class ClsValdaren_db1
                 if (supp_address_changed)
                 {
                     setString = setString + "supp_address=@supp_address,";
-                    sqlParameter = new SqlParameter("@supp_address", (object)df_supp_address ?? "");
+                    sqlParameter = new SqlParameter("@supp_address", df_supp_address ?? "");
                     sqlParameters.Add(sqlParameter);
                     if (audit)
                     {
@@ -255,13 +254,13 @@ public static partial class ClsValdaren_db1
                                 log_record.log_act_key = action_record.act_key;
 
                                 if (string.IsNullOrEmpty(df_supp_address))
-                                    log_record.log_act_type = 2;
+                                    log_record.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                 {
                                     if (string.IsNullOrEmpty(oldData.supp_address))
-                                        log_record.log_act_type = 1;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log_record.log_act_type = 3;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 }
                                 log_record.log_new_value = supp_address ?? "";
                                 log_record.log_user_id = auditUserId;
@@ -275,7 +274,7 @@ public static partial class ClsValdaren_db1
                 if (supp_contactName_changed)
                 {
                     setString = setString + "supp_contactName=@supp_contactName,";
-                    sqlParameter = new SqlParameter("@supp_contactName", (object)df_supp_contactName ?? "");
+                    sqlParameter = new SqlParameter("@supp_contactName", df_supp_contactName ?? "");
                     sqlParameters.Add(sqlParameter);
                     if (audit)
                     {
@@ -289,13 +288,13 @@ public static partial class ClsValdaren_db1
                                 log_record.log_act_key = action_record.act_key;
 
                                 if (string.IsNullOrEmpty(df_supp_contactName))
-                                    log_record.log_act_type = 2;
+                                    log_record.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                 {
                                     if (string.IsNullOrEmpty(oldData.supp_contactName))
-                                        log_record.log_act_type = 1;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log_record.log_act_type = 3;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 }
                                 log_record.log_new_value = supp_contactName ?? "";
                                 log_record.log_user_id = auditUserId;
@@ -309,7 +308,7 @@ public static partial class ClsValdaren_db1
                 if (supp_contactPhone_changed)
                 {
                     setString = setString + "supp_contactPhone=@supp_contactPhone,";
-                    sqlParameter = new SqlParameter("@supp_contactPhone", (object)df_supp_contactPhone ?? "");
+                    sqlParameter = new SqlParameter("@supp_contactPhone", df_supp_contactPhone ?? "");
                     sqlParameters.Add(sqlParameter);
                     if (audit)
                     {
@@ -323,13 +322,13 @@ public static partial class ClsValdaren_db1
                                 log_record.log_act_key = action_record.act_key;
 
                                 if (string.IsNullOrEmpty(df_supp_contactPhone))
-                                    log_record.log_act_type = 2;
+                                    log_record.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                 {
                                     if (string.IsNullOrEmpty(oldData.supp_contactPhone))
-                                        log_record.log_act_type = 1;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log_record.log_act_type = 3;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 }
                                 log_record.log_new_value = supp_contactPhone ?? "";
                                 log_record.log_user_id = auditUserId;
@@ -343,7 +342,7 @@ public static partial class ClsValdaren_db1
                 if (supp_contactAddress_changed)
                 {
                     setString = setString + "supp_contactAddress=@supp_contactAddress,";
-                    sqlParameter = new SqlParameter("@supp_contactAddress", (object)df_supp_contactAddress ?? "");
+                    sqlParameter = new SqlParameter("@supp_contactAddress", df_supp_contactAddress ?? "");
                     sqlParameters.Add(sqlParameter);
                     if (audit)
                     {
@@ -357,13 +356,13 @@ public static partial class ClsValdaren_db1
                                 log_record.log_act_key = action_record.act_key;
 
                                 if (string.IsNullOrEmpty(df_supp_contactAddress))
-                                    log_record.log_act_type = 2;
+                                    log_record.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                 {
                                     if (string.IsNullOrEmpty(oldData.supp_contactAddress))
-                                        log_record.log_act_type = 1;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log_record.log_act_type = 3;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 }
                                 log_record.log_new_value = supp_contactAddress ?? "";
                                 log_record.log_user_id = auditUserId;
@@ -377,7 +376,7 @@ public static partial class ClsValdaren_db1
                 if (supp_contactEmail_changed)
                 {
                     setString = setString + "supp_contactEmail=@supp_contactEmail,";
-                    sqlParameter = new SqlParameter("@supp_contactEmail", (object)df_supp_contactEmail ?? "");
+                    sqlParameter = new SqlParameter("@supp_contactEmail", df_supp_contactEmail ?? "");
                     sqlParameters.Add(sqlParameter);
                     if (audit)
                     {
@@ -391,13 +390,13 @@ public static partial class ClsValdaren_db1
                                 log_record.log_act_key = action_record.act_key;
 
                                 if (string.IsNullOrEmpty(df_supp_contactEmail))
-                                    log_record.log_act_type = 2;
+                                    log_record.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                 {
                                     if (string.IsNullOrEmpty(oldData.supp_contactEmail))
-                                        log_record.log_act_type = 1;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log_record.log_act_type = 3;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 }
                                 log_record.log_new_value = supp_contactEmail ?? "";
                                 log_record.log_user_id = auditUserId;
@@ -423,13 +422,13 @@ public static partial class ClsValdaren_db1
                                 log_record.log_act_key = action_record.act_key;
 
                                 if (df_supp_active.ToString() == "0")
-                                    log_record.log_act_type = 2;
+                                    log_record.log_act_type = ClsAudit_actions.Action_Types.Delete;
                                 else
                                 {
                                     if (oldData.supp_active.ToString() == "0")
-                                        log_record.log_act_type = 1;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Insert;
                                     else
-                                        log_record.log_act_type = 3;
+                                        log_record.log_act_type = ClsAudit_actions.Action_Types.Update;
                                 }
                                 log_record.log_new_value = supp_active.ToString();
                                 log_record.log_user_id = auditUserId;

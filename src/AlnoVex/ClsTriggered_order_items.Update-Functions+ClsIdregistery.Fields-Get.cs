@@ -28,10 +28,7 @@ namespace AlnoVex
                 ClsAudit_logs auditLogRecord;
                 System.Collections.ArrayList auditRecords = new System.Collections.ArrayList();
                 long auditRecordId = 0;
-                System.Data.SqlClient.SqlParameter aParameter;
                 System.Collections.ArrayList sqlParameterArray = new System.Collections.ArrayList();
-                System.IO.MemoryStream streamObj = new System.IO.MemoryStream();
-                byte[] blobStreamArray;
                 try
                 {
                     string updates = "";
@@ -46,9 +43,9 @@ namespace AlnoVex
                                     auditActionRecord.GetRecord("act_table_name='triggered_order_items' AND act_column_name='ori_order_id'", out auditActionRecord);
                                     auditLogRecord = new ClsAudit_logs();
                                     auditLogRecord.log_act_key = auditActionRecord.act_key;
-                                    if (df_ori_order_id.ToString() == "0") auditLogRecord.log_act_type = 2;
-                                    else if (oldData.ori_order_id.ToString() == "0") auditLogRecord.log_act_type = 1;
-                                    else auditLogRecord.log_act_type = 3;
+                                    if (df_ori_order_id.ToString() == "0") auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.ori_order_id.ToString() == "0") auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLogRecord.log_new_value = ori_order_id.ToString();
                                     auditLogRecord.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditLogRecord.log_rec_id = auditRecordId;
@@ -67,9 +64,9 @@ namespace AlnoVex
                                     auditActionRecord.GetRecord("act_table_name='triggered_order_items' AND act_column_name='ori_item_id'", out auditActionRecord);
                                     auditLogRecord = new ClsAudit_logs();
                                     auditLogRecord.log_act_key = auditActionRecord.act_key;
-                                    if (df_ori_item_id.ToString() == "0") auditLogRecord.log_act_type = 2;
-                                    else if (oldData.ori_item_id.ToString() == "0") auditLogRecord.log_act_type = 1;
-                                    else auditLogRecord.log_act_type = 3;
+                                    if (df_ori_item_id.ToString() == "0") auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.ori_item_id.ToString() == "0") auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLogRecord.log_new_value = ori_item_id.ToString();
                                     auditLogRecord.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditLogRecord.log_rec_id = auditRecordId;
@@ -88,9 +85,9 @@ namespace AlnoVex
                                     auditActionRecord.GetRecord("act_table_name='triggered_order_items' AND act_column_name='ori_Sequential'", out auditActionRecord);
                                     auditLogRecord = new ClsAudit_logs();
                                     auditLogRecord.log_act_key = auditActionRecord.act_key;
-                                    if (df_ori_Sequential.ToString() == "0") auditLogRecord.log_act_type = 2;
-                                    else if (oldData.ori_Sequential.ToString() == "0") auditLogRecord.log_act_type = 1;
-                                    else auditLogRecord.log_act_type = 3;
+                                    if (df_ori_Sequential.ToString() == "0") auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.ori_Sequential.ToString() == "0") auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLogRecord.log_new_value = ori_Sequential.ToString();
                                     auditLogRecord.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditLogRecord.log_rec_id = auditRecordId;
@@ -109,9 +106,9 @@ namespace AlnoVex
                                     auditActionRecord.GetRecord("act_table_name='triggered_order_items' AND act_column_name='ori_item_count'", out auditActionRecord);
                                     auditLogRecord = new ClsAudit_logs();
                                     auditLogRecord.log_act_key = auditActionRecord.act_key;
-                                    if (df_ori_item_count.ToString() == "0") auditLogRecord.log_act_type = 2;
-                                    else if (oldData.ori_item_count.ToString() == "0") auditLogRecord.log_act_type = 1;
-                                    else auditLogRecord.log_act_type = 3;
+                                    if (df_ori_item_count.ToString() == "0") auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.ori_item_count.ToString() == "0") auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLogRecord.log_new_value = ori_item_count.ToString();
                                     auditLogRecord.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditLogRecord.log_rec_id = auditRecordId;
@@ -130,9 +127,9 @@ namespace AlnoVex
                                     auditActionRecord.GetRecord("act_table_name='triggered_order_items' AND act_column_name='ori_item_price'", out auditActionRecord);
                                     auditLogRecord = new ClsAudit_logs();
                                     auditLogRecord.log_act_key = auditActionRecord.act_key;
-                                    if (df_ori_item_price.ToString() == "0") auditLogRecord.log_act_type = 2;
-                                    else if (oldData.ori_item_price.ToString() == "0") auditLogRecord.log_act_type = 1;
-                                    else auditLogRecord.log_act_type = 3;
+                                    if (df_ori_item_price.ToString() == "0") auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.ori_item_price.ToString() == "0") auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLogRecord.log_new_value = ori_item_price.ToString();
                                     auditLogRecord.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditLogRecord.log_rec_id = auditRecordId;
@@ -151,9 +148,9 @@ namespace AlnoVex
                                     auditActionRecord.GetRecord("act_table_name='triggered_order_items' AND act_column_name='ori_item_discount'", out auditActionRecord);
                                     auditLogRecord = new ClsAudit_logs();
                                     auditLogRecord.log_act_key = auditActionRecord.act_key;
-                                    if (df_ori_item_discount.ToString() == "0") auditLogRecord.log_act_type = 2;
-                                    else if (oldData.ori_item_discount.ToString() == "0") auditLogRecord.log_act_type = 1;
-                                    else auditLogRecord.log_act_type = 3;
+                                    if (df_ori_item_discount.ToString() == "0") auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.ori_item_discount.ToString() == "0") auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLogRecord.log_new_value = ori_item_discount.ToString();
                                     auditLogRecord.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditLogRecord.log_rec_id = auditRecordId;
@@ -172,9 +169,9 @@ namespace AlnoVex
                                     auditActionRecord.GetRecord("act_table_name='triggered_order_items' AND act_column_name='ori_item_cost'", out auditActionRecord);
                                     auditLogRecord = new ClsAudit_logs();
                                     auditLogRecord.log_act_key = auditActionRecord.act_key;
-                                    if (df_ori_item_cost.ToString() == "0") auditLogRecord.log_act_type = 2;
-                                    else if (oldData.ori_item_cost.ToString() == "0") auditLogRecord.log_act_type = 1;
-                                    else auditLogRecord.log_act_type = 3;
+                                    if (df_ori_item_cost.ToString() == "0") auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.ori_item_cost.ToString() == "0") auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLogRecord.log_new_value = ori_item_cost.ToString();
                                     auditLogRecord.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditLogRecord.log_rec_id = auditRecordId;
@@ -193,9 +190,9 @@ namespace AlnoVex
                                     auditActionRecord.GetRecord("act_table_name='triggered_order_items' AND act_column_name='Returned_Item'", out auditActionRecord);
                                     auditLogRecord = new ClsAudit_logs();
                                     auditLogRecord.log_act_key = auditActionRecord.act_key;
-                                    if (df_Returned_Item.ToString() == "0") auditLogRecord.log_act_type = 2;
-                                    else if (oldData.Returned_Item.ToString() == "0") auditLogRecord.log_act_type = 1;
-                                    else auditLogRecord.log_act_type = 3;
+                                    if (df_Returned_Item.ToString() == "0") auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.Returned_Item.ToString() == "0") auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLogRecord.log_new_value = Returned_Item.ToString();
                                     auditLogRecord.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditLogRecord.log_rec_id = auditRecordId;
@@ -214,9 +211,9 @@ namespace AlnoVex
                                     auditActionRecord.GetRecord("act_table_name='triggered_order_items' AND act_column_name='ori_Branch_Id'", out auditActionRecord);
                                     auditLogRecord = new ClsAudit_logs();
                                     auditLogRecord.log_act_key = auditActionRecord.act_key;
-                                    if (df_ori_Branch_Id.ToString() == "0") auditLogRecord.log_act_type = 2;
-                                    else if (oldData.ori_Branch_Id.ToString() == "0") auditLogRecord.log_act_type = 1;
-                                    else auditLogRecord.log_act_type = 3;
+                                    if (df_ori_Branch_Id.ToString() == "0") auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Delete;
+                                    else if (oldData.ori_Branch_Id.ToString() == "0") auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Insert;
+                                    else auditLogRecord.log_act_type = ClsAudit_actions.Action_Types.Update;
                                     auditLogRecord.log_new_value = ori_Branch_Id.ToString();
                                     auditLogRecord.log_user_id = ClsValdaren_db1.auditUserId;
                                     auditLogRecord.log_rec_id = auditRecordId;

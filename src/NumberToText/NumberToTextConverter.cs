@@ -93,8 +93,7 @@ namespace NumberToText
       CultureInfo Culture = CultureInfo.CreateSpecificCulture("en-US");
       // Formatting with en-US keeps the string to plain digits, since SplitNumber works on
       // fixed-width digit groups.
-      string IntegerText = ConvertNumberToText(Number.ToString(Culture.NumberFormat));
-      return IntegerText;
+      return ConvertNumberToText(Number.ToString(Culture.NumberFormat));
     }
     private static string ConvertNumberToText(string Number)
     {
@@ -104,8 +103,8 @@ namespace NumberToText
       {
         // Rank counts the groups to the right of this one: 0 is units, 1 thousands, 2 millions, 3
         // billions. Higher ranks get no scale word.
-        string Test = ConvertThreeDigitNumber(SpliteringofNumber[I], SpliteringofNumber.Length - I - 1);
-        if (Test != "")
+        string groupText = ConvertThreeDigitNumber(SpliteringofNumber[I], SpliteringofNumber.Length - I - 1);
+        if (groupText != "")
           StrNumber += ConvertThreeDigitNumber(SpliteringofNumber[I], SpliteringofNumber.Length - I - 1) + " و ";
       }
       if (StrNumber != "")
