@@ -372,9 +372,9 @@ public static partial class ClsFenmevik
 			try
 			{
 
-				GenericDBEngine.SqlEngine sqlCode = new GenericDBEngine.SqlEngine(connectionString);
+				GenericDBEngine.SqlEngine engine = new GenericDBEngine.SqlEngine(connectionString);
 				SqlDataReader dr;
-				if (!sqlCode.ReadData(strQuery, out dr))
+				if (!engine.ReadData(strQuery, out dr))
 					throw new Exception("Error in Get function");
 
 				if (dr.Read())
@@ -435,9 +435,9 @@ public static partial class ClsFenmevik
 			try
 			{
 
-				GenericDBEngine.SqlEngine sqlCode = new GenericDBEngine.SqlEngine(connectionString);
+				GenericDBEngine.SqlEngine engine = new GenericDBEngine.SqlEngine(connectionString);
 				SqlDataReader dr;
-				if (!sqlCode.ReadData(strQuery, out dr))
+				if (!engine.ReadData(strQuery, out dr))
 					throw new Exception("Error in Get function");
 				if (dr.Read())
 				{
@@ -490,9 +490,9 @@ public static partial class ClsFenmevik
 			try
 			{
 
-				GenericDBEngine.SqlEngine sqlCode = new GenericDBEngine.SqlEngine(connectionString);
+				GenericDBEngine.SqlEngine engine = new GenericDBEngine.SqlEngine(connectionString);
 				SqlDataReader dr;
-				if (!sqlCode.ReadData(strQuery, out dr))
+				if (!engine.ReadData(strQuery, out dr))
 					throw new Exception("Error in Get function");
 
 				if (dr.Read())

@@ -149,11 +149,11 @@ public static partial class ClsFenmevik
 					dr.Close();
 					return true;
 				}
-				catch(Exception up)
+				catch(Exception ex)
 				{
 					if(debugMode)
-						MessageBox.Show(up.Message); 
-					if(debugExceptionsMode) throw up; 
+						MessageBox.Show(ex.Message); 
+					if(debugExceptionsMode) throw ex; 
 				}
 				ContactUs=null;
 				return false;
@@ -473,11 +473,11 @@ public static partial class ClsFenmevik
 				
 				return true;
 			}
-			catch(Exception up)
+			catch(Exception ex)
 			{
 				if(debugMode)
-					MessageBox.Show(up.Message); 
-				if(debugExceptionsMode) throw up; 
+					MessageBox.Show(ex.Message); 
+				if(debugExceptionsMode) throw ex; 
 			}
 			return false;
 
@@ -599,11 +599,11 @@ public static partial class ClsFenmevik
 				
 				return true;
 			}
-			catch(Exception up)
+			catch(Exception ex)
 			{
 				if(debugMode)
-					MessageBox.Show(up.Message); 
-				if(debugExceptionsMode) throw up; 
+					MessageBox.Show(ex.Message); 
+				if(debugExceptionsMode) throw ex; 
 			}
 			return false;
 

@@ -294,11 +294,11 @@ public static partial class ClsFenmevik
 				dr.Close();
 				return true;
 			}
-			catch(Exception up)
+			catch(Exception ex)
 			{
 				if(debugMode)
-					MessageBox.Show(up.Message); 
-				if(debugExceptionsMode) throw up; 
+					MessageBox.Show(ex.Message); 
+				if(debugExceptionsMode) throw ex; 
 			}
 			crawler_logs=null;
 			return false;
@@ -376,11 +376,11 @@ public static partial class ClsFenmevik
 					dr.Close();
 					return true;
 				}
-				catch(Exception up)
+				catch(Exception ex)
 				{
 					if(debugMode)
-						MessageBox.Show(up.Message); 
-					if(debugExceptionsMode) throw up; 
+						MessageBox.Show(ex.Message); 
+					if(debugExceptionsMode) throw ex; 
 				}
 				return false;
 			}
@@ -462,11 +462,11 @@ public static partial class ClsFenmevik
 				dr.Close();
 				return true;
 			}
-			catch(Exception up)
+			catch(Exception ex)
 			{
 				if(debugMode)
-					MessageBox.Show(up.Message); 
-				if(debugExceptionsMode) throw up; 
+					MessageBox.Show(ex.Message); 
+				if(debugExceptionsMode) throw ex; 
 			}
 			crawler_logs=null;
 			return false;

@@ -25,8 +25,8 @@ public static partial class ClsFenmevik
             string cmd;
             // for values
             string values = "";
-            // for features
-            string features = "";
+            // for columns
+            string columns = "";
             System.Data.SqlClient.SqlParameter sp;
 
             System.Collections.ArrayList val = new System.Collections.ArrayList();
@@ -37,81 +37,81 @@ public static partial class ClsFenmevik
 
                 if (this.emp_id_changed == true)
                 {
-                    features = features + "emp_id" + (",");
+                    columns = columns + "emp_id" + (",");
                     values = values + "N'" + emp_id.ToString() + "'" + ",";
                 }
 
                 if (this.emp_name_changed == true)
                 {
-                    features = features + "emp_name" + (",");
+                    columns = columns + "emp_name" + (",");
                     values = values + "N'" + EscapeSql(emp_name) + "'" + ",";
                 }
 
                 if (this.emp_title_changed == true)
                 {
-                    features = features + "emp_title" + (",");
+                    columns = columns + "emp_title" + (",");
                     values = values + "N'" + emp_title.ToString() + "'" + ",";
                 }
 
                 if (this.emp_login_changed == true)
                 {
-                    features = features + "emp_login" + (",");
+                    columns = columns + "emp_login" + (",");
                     values = values + "N'" + EscapeSql(emp_login) + "'" + ",";
                 }
 
                 if (this.emp_pwd_changed == true)
                 {
-                    features = features + "emp_pwd" + (",");
+                    columns = columns + "emp_pwd" + (",");
                     values = values + "N'" + EscapeSql(emp_pwd) + "'" + ",";
                 }
 
                 if (this.emp_homePhone_changed == true)
                 {
-                    features = features + "emp_homePhone" + (",");
+                    columns = columns + "emp_homePhone" + (",");
                     values = values + "N'" + EscapeSql(emp_homePhone) + "'" + ",";
                 }
 
                 if (this.emp_mobile_changed == true)
                 {
-                    features = features + "emp_mobile" + (",");
+                    columns = columns + "emp_mobile" + (",");
                     values = values + "N'" + EscapeSql(emp_mobile) + "'" + ",";
                 }
 
                 if (this.emp_address_changed == true)
                 {
-                    features = features + "emp_address" + (",");
+                    columns = columns + "emp_address" + (",");
                     values = values + "N'" + EscapeSql(emp_address) + "'" + ",";
                 }
 
                 if (this.emp_email_changed == true)
                 {
-                    features = features + "emp_email" + (",");
+                    columns = columns + "emp_email" + (",");
                     values = values + "N'" + EscapeSql(emp_email) + "'" + ",";
                 }
 
                 if (this.emp_worksin_changed == true)
                 {
-                    features = features + "emp_worksin" + (",");
+                    columns = columns + "emp_worksin" + (",");
                     values = values + "N'" + emp_worksin.ToString() + "'" + ",";
                 }
 
                 if (this.emp_birthdate_changed == true)
                 {
-                    features = features + "emp_birthdate" + (",");
+                    columns = columns + "emp_birthdate" + (",");
                     values = values + (emp_birthdate == null ? "null" : "N'" + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyy-MM-dd'T'HH:mm:ss.fff}", emp_birthdate) + "'") + ",";
                 }
 
                 if (this.emp_image_changed == true)
                 {
-                    features = features + "emp_image" + (",");
+                    columns = columns + "emp_image" + (",");
                     values = values + "N'" + emp_image.ToString() + "'" + ",";
                 }
 
-                if (features == "")
+                if (columns == "")
                     return true;
-                features = features.Substring(0, features.Length - 1);
+                columns = columns.Substring(0, columns.Length - 1);
                 values = values.Substring(0, values.Length - 1);
-                cmd = "INSERT INTO [employee] (" + features + ") VALUES (" + values + ")";
+                cmd = "INSERT INTO [employee] (" + columns + ") VALUES (" + values + ")";
 
                 if (val.Count == 0)
                 {
@@ -163,8 +163,8 @@ public static partial class ClsFenmevik
             string cmd;
             // for values
             string values = "";
-            // for features
-            string features = "";
+            // for columns
+            string columns = "";
             System.Data.SqlClient.SqlParameter sp;
 
             System.Collections.ArrayList val = new System.Collections.ArrayList();
@@ -175,81 +175,81 @@ public static partial class ClsFenmevik
 
                 if (this.emp_id_changed == true)
                 {
-                    features = features + "emp_id" + (",");
+                    columns = columns + "emp_id" + (",");
                     values = values + "N'" + emp_id.ToString() + "'" + ",";
                 }
 
                 if (this.emp_name_changed == true)
                 {
-                    features = features + "emp_name" + (",");
+                    columns = columns + "emp_name" + (",");
                     values = values + "N'" + EscapeSql(emp_name) + "'" + ",";
                 }
 
                 if (this.emp_title_changed == true)
                 {
-                    features = features + "emp_title" + (",");
+                    columns = columns + "emp_title" + (",");
                     values = values + "N'" + emp_title.ToString() + "'" + ",";
                 }
 
                 if (this.emp_login_changed == true)
                 {
-                    features = features + "emp_login" + (",");
+                    columns = columns + "emp_login" + (",");
                     values = values + "N'" + EscapeSql(emp_login) + "'" + ",";
                 }
 
                 if (this.emp_pwd_changed == true)
                 {
-                    features = features + "emp_pwd" + (",");
+                    columns = columns + "emp_pwd" + (",");
                     values = values + "N'" + EscapeSql(emp_pwd) + "'" + ",";
                 }
 
                 if (this.emp_homePhone_changed == true)
                 {
-                    features = features + "emp_homePhone" + (",");
+                    columns = columns + "emp_homePhone" + (",");
                     values = values + "N'" + EscapeSql(emp_homePhone) + "'" + ",";
                 }
 
                 if (this.emp_mobile_changed == true)
                 {
-                    features = features + "emp_mobile" + (",");
+                    columns = columns + "emp_mobile" + (",");
                     values = values + "N'" + EscapeSql(emp_mobile) + "'" + ",";
                 }
 
                 if (this.emp_address_changed == true)
                 {
-                    features = features + "emp_address" + (",");
+                    columns = columns + "emp_address" + (",");
                     values = values + "N'" + EscapeSql(emp_address) + "'" + ",";
                 }
 
                 if (this.emp_email_changed == true)
                 {
-                    features = features + "emp_email" + (",");
+                    columns = columns + "emp_email" + (",");
                     values = values + "N'" + EscapeSql(emp_email) + "'" + ",";
                 }
 
                 if (this.emp_worksin_changed == true)
                 {
-                    features = features + "emp_worksin" + (",");
+                    columns = columns + "emp_worksin" + (",");
                     values = values + "N'" + emp_worksin.ToString() + "'" + ",";
                 }
 
                 if (this.emp_birthdate_changed == true)
                 {
-                    features = features + "emp_birthdate" + (",");
+                    columns = columns + "emp_birthdate" + (",");
                     values = values + (emp_birthdate == null ? "null" : "N'" + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyy-MM-dd'T'HH:mm:ss.fff}", emp_birthdate) + "'") + ",";
                 }
 
                 if (this.emp_image_changed == true)
                 {
-                    features = features + "emp_image" + (",");
+                    columns = columns + "emp_image" + (",");
                     values = values + "N'" + emp_image.ToString() + "'" + ",";
                 }
 
-                if (features == "")
+                if (columns == "")
                     return true;
-                features = features.Substring(0, features.Length - 1);
+                columns = columns.Substring(0, columns.Length - 1);
                 values = values.Substring(0, values.Length - 1);
-                cmd = "INSERT INTO [employee] (" + features + ") VALUES (" + values + ")";
+                cmd = "INSERT INTO [employee] (" + columns + ") VALUES (" + values + ")";
 
                 //Save cmd into SQL cmd buffer
                 transactions.Add(cmd);
@@ -352,144 +352,144 @@ public static partial class ClsFenmevik
             System.Collections.ArrayList val = new System.Collections.ArrayList();
             MemoryStream memstr = new MemoryStream();
             Byte[] byteData;
-            string updateSession;
-            string conditionSession;
+            string setClause;
+            string whereClause;
 
             try
             {
 
-                updateSession = "";
+                setClause = "";
 
                 if (this.emp_id_changed == true)
                 {
                     if (df_emp_id == null)
                     {
-                        updateSession = updateSession + "emp_id=null" + (",");
+                        setClause = setClause + "emp_id=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_id=N'" + df_emp_id.ToString() + "'" + ",";
+                        setClause = setClause + "emp_id=N'" + df_emp_id.ToString() + "'" + ",";
                 }
 
                 if (this.emp_name_changed == true)
                 {
                     if (df_emp_name == null)
                     {
-                        updateSession = updateSession + "emp_name=null" + (",");
+                        setClause = setClause + "emp_name=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_name=N'" + EscapeSql(df_emp_name) + "'" + ",";
+                        setClause = setClause + "emp_name=N'" + EscapeSql(df_emp_name) + "'" + ",";
                 }
 
                 if (this.emp_title_changed == true)
                 {
                     if (df_emp_title == null)
                     {
-                        updateSession = updateSession + "emp_title=null" + (",");
+                        setClause = setClause + "emp_title=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_title=N'" + df_emp_title.ToString() + "'" + ",";
+                        setClause = setClause + "emp_title=N'" + df_emp_title.ToString() + "'" + ",";
                 }
 
                 if (this.emp_login_changed == true)
                 {
                     if (df_emp_login == null)
                     {
-                        updateSession = updateSession + "emp_login=null" + (",");
+                        setClause = setClause + "emp_login=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_login=N'" + EscapeSql(df_emp_login) + "'" + ",";
+                        setClause = setClause + "emp_login=N'" + EscapeSql(df_emp_login) + "'" + ",";
                 }
 
                 if (this.emp_pwd_changed == true)
                 {
                     if (df_emp_pwd == null)
                     {
-                        updateSession = updateSession + "emp_pwd=null" + (",");
+                        setClause = setClause + "emp_pwd=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_pwd=N'" + EscapeSql(df_emp_pwd) + "'" + ",";
+                        setClause = setClause + "emp_pwd=N'" + EscapeSql(df_emp_pwd) + "'" + ",";
                 }
 
                 if (this.emp_homePhone_changed == true)
                 {
                     if (df_emp_homePhone == null)
                     {
-                        updateSession = updateSession + "emp_homePhone=null" + (",");
+                        setClause = setClause + "emp_homePhone=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_homePhone=N'" + EscapeSql(df_emp_homePhone) + "'" + ",";
+                        setClause = setClause + "emp_homePhone=N'" + EscapeSql(df_emp_homePhone) + "'" + ",";
                 }
 
                 if (this.emp_mobile_changed == true)
                 {
                     if (df_emp_mobile == null)
                     {
-                        updateSession = updateSession + "emp_mobile=null" + (",");
+                        setClause = setClause + "emp_mobile=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_mobile=N'" + EscapeSql(df_emp_mobile) + "'" + ",";
+                        setClause = setClause + "emp_mobile=N'" + EscapeSql(df_emp_mobile) + "'" + ",";
                 }
 
                 if (this.emp_address_changed == true)
                 {
                     if (df_emp_address == null)
                     {
-                        updateSession = updateSession + "emp_address=null" + (",");
+                        setClause = setClause + "emp_address=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_address=N'" + EscapeSql(df_emp_address) + "'" + ",";
+                        setClause = setClause + "emp_address=N'" + EscapeSql(df_emp_address) + "'" + ",";
                 }
 
                 if (this.emp_email_changed == true)
                 {
                     if (df_emp_email == null)
                     {
-                        updateSession = updateSession + "emp_email=null" + (",");
+                        setClause = setClause + "emp_email=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_email=N'" + EscapeSql(df_emp_email) + "'" + ",";
+                        setClause = setClause + "emp_email=N'" + EscapeSql(df_emp_email) + "'" + ",";
                 }
 
                 if (this.emp_worksin_changed == true)
                 {
                     if (df_emp_worksin == null)
                     {
-                        updateSession = updateSession + "emp_worksin=null" + (",");
+                        setClause = setClause + "emp_worksin=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_worksin=N'" + df_emp_worksin.ToString() + "'" + ",";
+                        setClause = setClause + "emp_worksin=N'" + df_emp_worksin.ToString() + "'" + ",";
                 }
 
                 if (this.emp_birthdate_changed == true)
                 {
                     if (df_emp_birthdate == null)
                     {
-                        updateSession = updateSession + "emp_birthdate=null" + (",");
+                        setClause = setClause + "emp_birthdate=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_birthdate=N'" + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyy-MM-dd'T'HH:mm:ss.fff}", df_emp_birthdate) + "'" + ",";
+                        setClause = setClause + "emp_birthdate=N'" + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyy-MM-dd'T'HH:mm:ss.fff}", df_emp_birthdate) + "'" + ",";
                 }
 
                 if (this.emp_image_changed == true)
                 {
                     if (df_emp_image == null)
                     {
-                        updateSession = updateSession + "emp_image=null" + (",");
+                        setClause = setClause + "emp_image=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_image=N'" + df_emp_image.ToString() + "'" + ",";
+                        setClause = setClause + "emp_image=N'" + df_emp_image.ToString() + "'" + ",";
                 }
 
-                if (updateSession == "")
+                if (setClause == "")
                     return true;
-                cmd = cmd + updateSession;
+                cmd = cmd + setClause;
                 if (cmd[cmd.Length - 1] == ',')
                     cmd = cmd.Substring(0, cmd.Length - 1);
 
-                conditionSession = " WHERE ";
-                conditionSession = conditionSession + "emp_id='" + df_emp_id.ToString() + "'" + " AND ";
-                conditionSession = conditionSession.Substring(0, conditionSession.Length - 5);
-                cmd = cmd + conditionSession;
+                whereClause = " WHERE ";
+                whereClause = whereClause + "emp_id='" + df_emp_id.ToString() + "'" + " AND ";
+                whereClause = whereClause.Substring(0, whereClause.Length - 5);
+                cmd = cmd + whereClause;
 
                 if (val.Count == 0)
                 {
@@ -544,144 +544,144 @@ public static partial class ClsFenmevik
             System.Collections.ArrayList val = new System.Collections.ArrayList();
             MemoryStream memstr = new MemoryStream();
             Byte[] byteData;
-            string updateSession;
-            string conditionSession;
+            string setClause;
+            string whereClause;
 
             try
             {
 
-                updateSession = "";
+                setClause = "";
 
                 if (this.emp_id_changed == true)
                 {
                     if (df_emp_id == null)
                     {
-                        updateSession = updateSession + "emp_id=null" + (",");
+                        setClause = setClause + "emp_id=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_id=N'" + df_emp_id.ToString() + "'" + ",";
+                        setClause = setClause + "emp_id=N'" + df_emp_id.ToString() + "'" + ",";
                 }
 
                 if (this.emp_name_changed == true)
                 {
                     if (df_emp_name == null)
                     {
-                        updateSession = updateSession + "emp_name=null" + (",");
+                        setClause = setClause + "emp_name=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_name=N'" + EscapeSql(df_emp_name) + "'" + ",";
+                        setClause = setClause + "emp_name=N'" + EscapeSql(df_emp_name) + "'" + ",";
                 }
 
                 if (this.emp_title_changed == true)
                 {
                     if (df_emp_title == null)
                     {
-                        updateSession = updateSession + "emp_title=null" + (",");
+                        setClause = setClause + "emp_title=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_title=N'" + df_emp_title.ToString() + "'" + ",";
+                        setClause = setClause + "emp_title=N'" + df_emp_title.ToString() + "'" + ",";
                 }
 
                 if (this.emp_login_changed == true)
                 {
                     if (df_emp_login == null)
                     {
-                        updateSession = updateSession + "emp_login=null" + (",");
+                        setClause = setClause + "emp_login=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_login=N'" + EscapeSql(df_emp_login) + "'" + ",";
+                        setClause = setClause + "emp_login=N'" + EscapeSql(df_emp_login) + "'" + ",";
                 }
 
                 if (this.emp_pwd_changed == true)
                 {
                     if (df_emp_pwd == null)
                     {
-                        updateSession = updateSession + "emp_pwd=null" + (",");
+                        setClause = setClause + "emp_pwd=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_pwd=N'" + EscapeSql(df_emp_pwd) + "'" + ",";
+                        setClause = setClause + "emp_pwd=N'" + EscapeSql(df_emp_pwd) + "'" + ",";
                 }
 
                 if (this.emp_homePhone_changed == true)
                 {
                     if (df_emp_homePhone == null)
                     {
-                        updateSession = updateSession + "emp_homePhone=null" + (",");
+                        setClause = setClause + "emp_homePhone=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_homePhone=N'" + EscapeSql(df_emp_homePhone) + "'" + ",";
+                        setClause = setClause + "emp_homePhone=N'" + EscapeSql(df_emp_homePhone) + "'" + ",";
                 }
 
                 if (this.emp_mobile_changed == true)
                 {
                     if (df_emp_mobile == null)
                     {
-                        updateSession = updateSession + "emp_mobile=null" + (",");
+                        setClause = setClause + "emp_mobile=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_mobile=N'" + EscapeSql(df_emp_mobile) + "'" + ",";
+                        setClause = setClause + "emp_mobile=N'" + EscapeSql(df_emp_mobile) + "'" + ",";
                 }
 
                 if (this.emp_address_changed == true)
                 {
                     if (df_emp_address == null)
                     {
-                        updateSession = updateSession + "emp_address=null" + (",");
+                        setClause = setClause + "emp_address=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_address=N'" + EscapeSql(df_emp_address) + "'" + ",";
+                        setClause = setClause + "emp_address=N'" + EscapeSql(df_emp_address) + "'" + ",";
                 }
 
                 if (this.emp_email_changed == true)
                 {
                     if (df_emp_email == null)
                     {
-                        updateSession = updateSession + "emp_email=null" + (",");
+                        setClause = setClause + "emp_email=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_email=N'" + EscapeSql(df_emp_email) + "'" + ",";
+                        setClause = setClause + "emp_email=N'" + EscapeSql(df_emp_email) + "'" + ",";
                 }
 
                 if (this.emp_worksin_changed == true)
                 {
                     if (df_emp_worksin == null)
                     {
-                        updateSession = updateSession + "emp_worksin=null" + (",");
+                        setClause = setClause + "emp_worksin=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_worksin=N'" + df_emp_worksin.ToString() + "'" + ",";
+                        setClause = setClause + "emp_worksin=N'" + df_emp_worksin.ToString() + "'" + ",";
                 }
 
                 if (this.emp_birthdate_changed == true)
                 {
                     if (df_emp_birthdate == null)
                     {
-                        updateSession = updateSession + "emp_birthdate=null" + (",");
+                        setClause = setClause + "emp_birthdate=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_birthdate=N'" + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyy-MM-dd'T'HH:mm:ss.fff}", df_emp_birthdate) + "'" + ",";
+                        setClause = setClause + "emp_birthdate=N'" + string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyy-MM-dd'T'HH:mm:ss.fff}", df_emp_birthdate) + "'" + ",";
                 }
 
                 if (this.emp_image_changed == true)
                 {
                     if (df_emp_image == null)
                     {
-                        updateSession = updateSession + "emp_image=null" + (",");
+                        setClause = setClause + "emp_image=null" + (",");
                     }
                     else
-                        updateSession = updateSession + "emp_image=N'" + df_emp_image.ToString() + "'" + ",";
+                        setClause = setClause + "emp_image=N'" + df_emp_image.ToString() + "'" + ",";
                 }
 
-                if (updateSession == "")
+                if (setClause == "")
                     return true;
-                cmd = cmd + updateSession;
+                cmd = cmd + setClause;
                 if (cmd[cmd.Length - 1] == ',')
                     cmd = cmd.Substring(0, cmd.Length - 1);
 
-                conditionSession = " WHERE ";
-                conditionSession = conditionSession + "emp_id='" + df_emp_id.ToString() + "'" + " AND ";
-                conditionSession = conditionSession.Substring(0, conditionSession.Length - 5);
-                cmd = cmd + conditionSession;
+                whereClause = " WHERE ";
+                whereClause = whereClause + "emp_id='" + df_emp_id.ToString() + "'" + " AND ";
+                whereClause = whereClause.Substring(0, whereClause.Length - 5);
+                cmd = cmd + whereClause;
 
                 //Save cmd into SQL cmd buffer
                 transactions.Add(cmd);

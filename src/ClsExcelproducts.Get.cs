@@ -207,13 +207,13 @@ public static partial class ClsFenmevik
             try
             {
                 // Condition Query Init.
-                var Con = " WHERE ";
+                var condition = " WHERE ";
                 // start Primary Keys Condition Query
-                Con = Con + "ep_id='" + df_ep_id + "' AND ";
-                Con = Con.Substring(0, Con.Length - 5); // ^_^ Remove Last 'AND' Word
+                condition = condition + "ep_id='" + df_ep_id + "' AND ";
+                condition = condition.Substring(0, condition.Length - 5); // ^_^ Remove Last 'AND' Word
                 // End Primary Keys Condition Query
                 // Get Query Statment
-                var Str = "SELECT * FROM [excelproducts]" + Con;
+                var Str = "SELECT * FROM [excelproducts]" + condition;
                 try
                 {
                     var SQ = new SqlEngine(connectionString);
@@ -412,14 +412,14 @@ public static partial class ClsFenmevik
         public bool GetRecord(out ClsExcelproducts excelproducts)
         {
             // Condition Query Init.
-            var Con = " WHERE ";
+            var condition = " WHERE ";
             // start Primary Keys Condition Query
-            Con = Con + "ep_id='" + df_ep_id + "' AND ";
-            Con = Con.Substring(0, Con.Length - 5); // ^_^ Remove Last 'AND' Word
+            condition = condition + "ep_id='" + df_ep_id + "' AND ";
+            condition = condition.Substring(0, condition.Length - 5); // ^_^ Remove Last 'AND' Word
                                                     // End Primary Keys Condition Query
             excelproducts = new ClsExcelproducts(df_ep_id);
             // Get Query Statment
-            var Str = "SELECT * FROM [excelproducts]" + Con;
+            var Str = "SELECT * FROM [excelproducts]" + condition;
             try
             {
                 var SQ = new SqlEngine(connectionString);

@@ -398,8 +398,8 @@ public static partial class ClsFenmevik
 		    System.Data.SqlClient.SqlDataReader dr;
 		    try
 		    {
-		        var myConnection = new GenericDBEngine.SqlEngine(connectionString);
-		        if (!myConnection.ReadData(SQLstat, out dr)) throw new Exception("Error in Get function");
+		        var engine = new GenericDBEngine.SqlEngine(connectionString);
+		        if (!engine.ReadData(SQLstat, out dr)) throw new Exception("Error in Get function");
 		        if (dr.Read())
 		        {
 		            //Start Reading GPD_p_title_ar field

@@ -512,72 +512,72 @@ public static partial class ClsFenmevik
             #region Code
             try
             {
-                string All = "";
+                string setClause = "";
                 if (gov_Id_changed == true)
                     if (df_gov_Id == null)
                     {
-                        All += "gov_Id=null,";
+                        setClause += "gov_Id=null,";
                     }
                     else
                     {
-                        All += "gov_Id=N'" + df_gov_Id.ToString() + "',";
+                        setClause += "gov_Id=N'" + df_gov_Id.ToString() + "',";
                     }
                 if (gov_Key_changed == true)
                     if (df_gov_Key == null)
                     {
-                        All += "gov_Key=null,";
+                        setClause += "gov_Key=null,";
                     }
                     else
                     {
-                        All += "gov_Key=@gov_Key,";
+                        setClause += "gov_Key=@gov_Key,";
                         param = new SqlParameter("@gov_Key", df_gov_Key);
                         parameters.Add(param);
                     }
                 if (gov_NameAr_changed == true)
                     if (df_gov_NameAr == null)
                     {
-                        All += "gov_NameAr=null,";
+                        setClause += "gov_NameAr=null,";
                     }
                     else
                     {
-                        All += "gov_NameAr=@gov_NameAr,";
+                        setClause += "gov_NameAr=@gov_NameAr,";
                         param = new SqlParameter("@gov_NameAr", df_gov_NameAr);
                         parameters.Add(param);
                     }
                 if (gov_NameEn_changed == true)
                     if (df_gov_NameEn == null)
                     {
-                        All += "gov_NameEn=null,";
+                        setClause += "gov_NameEn=null,";
                     }
                     else
                     {
-                        All += "gov_NameEn=@gov_NameEn,";
+                        setClause += "gov_NameEn=@gov_NameEn,";
                         param = new SqlParameter("@gov_NameEn", df_gov_NameEn);
                         parameters.Add(param);
                     }
                 if (gov_ShortName_changed == true)
                     if (df_gov_ShortName == null)
                     {
-                        All += "gov_ShortName=null,";
+                        setClause += "gov_ShortName=null,";
                     }
                     else
                     {
-                        All += "gov_ShortName=@gov_ShortName,";
+                        setClause += "gov_ShortName=@gov_ShortName,";
                         param = new SqlParameter("@gov_ShortName", df_gov_ShortName);
                         parameters.Add(param);
                     }
                 if (gov_Status_changed == true)
                     if (df_gov_Status == null)
                     {
-                        All += "gov_Status=null,";
+                        setClause += "gov_Status=null,";
                     }
                     else
                     {
-                        All += "gov_Status=N'" + df_gov_Status.ToString() + "',";
+                        setClause += "gov_Status=N'" + df_gov_Status.ToString() + "',";
                     }
-                if (All == "")
+                if (setClause == "")
                     return true;
-                sqlStatement += All;
+                sqlStatement += setClause;
                 if (sqlStatement[sqlStatement.Length - 1] == ',')
                     sqlStatement = sqlStatement.Substring(0, sqlStatement.Length - 1);
                 string condition = " WHERE ";
@@ -625,72 +625,72 @@ public static partial class ClsFenmevik
             #region Code
             try
             {
-                string All = "";
+                string setClause = "";
                 if (gov_Id_changed == true)
                     if (df_gov_Id == null)
                     {
-                        All += "gov_Id=null,";
+                        setClause += "gov_Id=null,";
                     }
                     else
                     {
-                        All += "gov_Id=N'" + df_gov_Id.ToString() + "',";
+                        setClause += "gov_Id=N'" + df_gov_Id.ToString() + "',";
                     }
                 if (gov_Key_changed == true)
                     if (df_gov_Key == null)
                     {
-                        All += "gov_Key=null,";
+                        setClause += "gov_Key=null,";
                     }
                     else
                     {
-                        All += "gov_Key=@gov_Key,";
+                        setClause += "gov_Key=@gov_Key,";
                         param = new SqlParameter("@gov_Key", df_gov_Key);
                         Param.Add(param);
                     }
                 if (gov_NameAr_changed == true)
                     if (df_gov_NameAr == null)
                     {
-                        All += "gov_NameAr=null,";
+                        setClause += "gov_NameAr=null,";
                     }
                     else
                     {
-                        All += "gov_NameAr=@gov_NameAr,";
+                        setClause += "gov_NameAr=@gov_NameAr,";
                         param = new SqlParameter("@gov_NameAr", df_gov_NameAr);
                         Param.Add(param);
                     }
                 if (gov_NameEn_changed == true)
                     if (df_gov_NameEn == null)
                     {
-                        All += "gov_NameEn=null,";
+                        setClause += "gov_NameEn=null,";
                     }
                     else
                     {
-                        All += "gov_NameEn=@gov_NameEn,";
+                        setClause += "gov_NameEn=@gov_NameEn,";
                         param = new SqlParameter("@gov_NameEn", df_gov_NameEn);
                         Param.Add(param);
                     }
                 if (gov_ShortName_changed == true)
                     if (df_gov_ShortName == null)
                     {
-                        All += "gov_ShortName=null,";
+                        setClause += "gov_ShortName=null,";
                     }
                     else
                     {
-                        All += "gov_ShortName=@gov_ShortName,";
+                        setClause += "gov_ShortName=@gov_ShortName,";
                         param = new SqlParameter("@gov_ShortName", df_gov_ShortName);
                         Param.Add(param);
                     }
                 if (gov_Status_changed == true)
                     if (df_gov_Status == null)
                     {
-                        All += "gov_Status=null,";
+                        setClause += "gov_Status=null,";
                     }
                     else
                     {
-                        All += "gov_Status=N'" + df_gov_Status.ToString() + "',";
+                        setClause += "gov_Status=N'" + df_gov_Status.ToString() + "',";
                     }
-                if (All == "")
+                if (setClause == "")
                     return true;
-                sqlStatement += All;
+                sqlStatement += setClause;
                 if (sqlStatement[sqlStatement.Length - 1] == ',')
                     sqlStatement = sqlStatement.Substring(0, sqlStatement.Length - 1);
                 string condition = " WHERE ";

@@ -73,12 +73,12 @@ public static partial class ClsFenmevik
                 }
                 return true;
             }
-            catch (Exception up)
+            catch (Exception ex)
             {
                 if (debugMode)
-                    System.Windows.Forms.MessageBox.Show(up.Message);
+                    System.Windows.Forms.MessageBox.Show(ex.Message);
                 if (debugExceptionsMode)
-                    throw up;
+                    throw ex;
             }
             return false;
         }

@@ -7,7 +7,7 @@
 	using System.Net.NetworkInformation;
 	using GenericDBEngine;
 
-	#region ClsaliranjepFile
+	#region ClsPull_file_logs
 
 	public static partial class ClsFenmevik
 	{

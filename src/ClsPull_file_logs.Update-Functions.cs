@@ -185,11 +185,11 @@ public static partial class ClsFenmevik
 
                 try
                 {
-                    GenericDBEngine.SqlEngine tsm = new GenericDBEngine.SqlEngine(ClsFenmevik.connectionString);
+                    GenericDBEngine.SqlEngine engine = new GenericDBEngine.SqlEngine(ClsFenmevik.connectionString);
 
                     SqlDataReader dr;
 
-                    if (!tsm.ReadData(sqlCommand, out dr)) throw new Exception("Error in Get function");
+                    if (!engine.ReadData(sqlCommand, out dr)) throw new Exception("Error in Get function");
                   
                     if (dr.Read())
                     {

@@ -258,11 +258,11 @@ public static partial class ClsFenmevik
 
             try
             {
-                GenericDBEngine.SqlEngine tsm = new GenericDBEngine.SqlEngine(ClsFenmevik.connectionString);
+                GenericDBEngine.SqlEngine engine = new GenericDBEngine.SqlEngine(ClsFenmevik.connectionString);
 
                 SqlDataReader dr;
 
-                if (!tsm.ReadData(sqlCommand, out dr)) throw new Exception("Error in Get function");
+                if (!engine.ReadData(sqlCommand, out dr)) throw new Exception("Error in Get function");
 
                 if (dr.Read())
                 {
@@ -345,11 +345,11 @@ public static partial class ClsFenmevik
 
                 try
                 {
-                    GenericDBEngine.SqlEngine tsm = new GenericDBEngine.SqlEngine(ClsFenmevik.connectionString);
+                    GenericDBEngine.SqlEngine engine = new GenericDBEngine.SqlEngine(ClsFenmevik.connectionString);
 
                     SqlDataReader dr;
 
-                    if (!tsm.ReadData(sqlCommand, out dr)) throw new Exception("Error in Get function");
+                    if (!engine.ReadData(sqlCommand, out dr)) throw new Exception("Error in Get function");
 
                     if (dr.Read())
                     {
@@ -436,11 +436,11 @@ public static partial class ClsFenmevik
 
             try
             {
-                GenericDBEngine.SqlEngine tsm = new GenericDBEngine.SqlEngine(ClsFenmevik.connectionString);
+                GenericDBEngine.SqlEngine engine = new GenericDBEngine.SqlEngine(ClsFenmevik.connectionString);
 
                 SqlDataReader dr;
 
-                if (!tsm.ReadData(sqlCommand, out dr)) throw new Exception("Error in Get function");
+                if (!engine.ReadData(sqlCommand, out dr)) throw new Exception("Error in Get function");
 
                 if (dr.Read())
                 {

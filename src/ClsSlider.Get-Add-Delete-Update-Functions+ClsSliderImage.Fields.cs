@@ -479,7 +479,7 @@ public static partial class ClsFenmevik
 
             // Create a command
             SqlParameter myECParameter;
-            ArrayList myECParameters = new ArrayList();
+            ArrayList sqlParameters = new ArrayList();
 
             MemoryStream myMemoryStream = new MemoryStream();
             byte[] ECByteArray;
@@ -516,7 +516,7 @@ public static partial class ClsFenmevik
 
                 // Run the add command
                 // ExecuteScalar returns the id as an object
-                if (myECParameters.Count == 0)
+                if (sqlParameters.Count == 0)
                 {
                     // without byte arrays
                     s_id = Int32.Parse(sqlEngine.ExecuteScalar(SqlQuery).ToString());
@@ -526,7 +526,7 @@ public static partial class ClsFenmevik
                 else
                 {
                     // with byte arrays
-                    if (!sqlEngine.NonQueryCommand(SqlQuery, myECParameters))
+                    if (!sqlEngine.NonQueryCommand(SqlQuery, sqlParameters))
                         throw new Exception("Error in Add function, can not execute sql statement");
                 }
 
@@ -541,10 +541,10 @@ public static partial class ClsFenmevik
                 // SEND SQL TO OTHER DATABASES
                 if (ClsFenmevik.replicationActive)
                     if (replicationActive)
-                        if (myECParameters.Count == 0)
+                        if (sqlParameters.Count == 0)
                             Replicate(SqlQuery);
                         else
-                            Replicate(SqlQuery, myECParameters);
+                            Replicate(SqlQuery, sqlParameters);
 
 
                 if (!sqlEngine.GetTopRecordID("[Slider]", "s_id", ref df_s_id))
@@ -578,7 +578,7 @@ public static partial class ClsFenmevik
 
             // Create a command
             SqlParameter myECParameter;
-            ArrayList myECParameters = new ArrayList();
+            ArrayList sqlParameters = new ArrayList();
 
             MemoryStream myMemoryStream = new MemoryStream();
             byte[] ECByteArray;
@@ -614,7 +614,7 @@ public static partial class ClsFenmevik
                 SqlQuery = "INSERT INTO [Slider] (" + fieldList + ") VALUES (" + valueList + ")";
 
                 transactions.Add(SqlQuery);
-                parameters.Add(myECParameters);
+                parameters.Add(sqlParameters);
 
                 oldData.s_id = s_id;
                 oldData.s_name = s_name;
@@ -627,10 +627,10 @@ public static partial class ClsFenmevik
                 // SEND SQL TO OTHER DATABASES
                 if (ClsFenmevik.replicationActive)
                     if (replicationActive)
-                        if (myECParameters.Count == 0)
+                        if (sqlParameters.Count == 0)
                             ReplicateSqlCommands(SqlQuery, ref transactions, ref parameters);
                         else
-                            ReplicateSqlCommands(SqlQuery, myECParameters, ref transactions, ref parameters);
+                            ReplicateSqlCommands(SqlQuery, sqlParameters, ref transactions, ref parameters);
 
                 return true;
 
@@ -725,7 +725,7 @@ public static partial class ClsFenmevik
             String sqlQuery = "UPDATE [Slider] SET ";
 
             SqlParameter myECParameter;
-            ArrayList myECParameters = new ArrayList();
+            ArrayList sqlParameters = new ArrayList();
 
             MemoryStream myMemoryStream = new MemoryStream();
             byte[] ECByteArray;
@@ -782,7 +782,7 @@ public static partial class ClsFenmevik
 
 
                 // Run the update command
-                if (myECParameters.Count == 0)
+                if (sqlParameters.Count == 0)
                 {
                     // without byte[]
                     if (!sqlEngine.NonQueryCommand(sqlQuery))
@@ -791,7 +791,7 @@ public static partial class ClsFenmevik
                 }
                 else
                 {
-                    if (!sqlEngine.NonQueryCommand(sqlQuery, myECParameters))
+                    if (!sqlEngine.NonQueryCommand(sqlQuery, sqlParameters))
                         throw new Exception("Error in Update function");
                 }
 
@@ -805,10 +805,10 @@ public static partial class ClsFenmevik
                 // SEND SQL TO OTHER DATABASES
                 if (ClsFenmevik.replicationActive)
                     if (replicationActive)
-                        if (myECParameters.Count == 0)
+                        if (sqlParameters.Count == 0)
                             Replicate(sqlQuery);
                         else
-                            Replicate(sqlQuery, myECParameters);
+                            Replicate(sqlQuery, sqlParameters);
 
 
                 return true;
@@ -835,7 +835,7 @@ public static partial class ClsFenmevik
             String sqlQuery = "UPDATE [Slider] SET ";
 
             SqlParameter myECParameter;
-            ArrayList myECParameters = new ArrayList();
+            ArrayList sqlParameters = new ArrayList();
 
             MemoryStream myMemoryStream = new MemoryStream();
             byte[] ECByteArray;
@@ -894,7 +894,7 @@ public static partial class ClsFenmevik
 
                 // Store transaction                
                 transactions.Add(sqlQuery);
-                parameters.Add(myECParameters);
+                parameters.Add(sqlParameters);
 
                 oldData.s_id = s_id;
                 oldData.s_name = s_name;
@@ -906,10 +906,10 @@ public static partial class ClsFenmevik
                 // SEND SQL TO OTHER DATABASES
                 if (ClsFenmevik.replicationActive)
                     if (replicationActive)
-                        if (myECParameters.Count == 0)
+                        if (sqlParameters.Count == 0)
                             ReplicateSqlCommands(sqlQuery, ref transactions, ref parameters);
                         else
-                            ReplicateSqlCommands(sqlQuery, myECParameters, ref transactions, ref parameters);
+                            ReplicateSqlCommands(sqlQuery, sqlParameters, ref transactions, ref parameters);
 
 
                 return true;

@@ -467,7 +467,7 @@ public static partial class ClsFenmevik
       string sqlCmd;
       string sqlValues = "";
       string sqlColumns = "";
-      ArrayList commandNotes = new ArrayList();
+      ArrayList sqlParameters = new ArrayList();
       try
       {
       if (this.uedl_br_id_changed)
@@ -490,13 +490,13 @@ public static partial class ClsFenmevik
       sqlColumns = sqlColumns.Substring(0, sqlColumns.Length - 1);
       sqlValues = sqlValues.Substring(0, sqlValues.Length - 1);
       sqlCmd = "INSERT INTO [update_expired_dicouts_log] (" + sqlColumns + ") VALUES (" + sqlValues + ")";
-        if (commandNotes.Count == 0)
+        if (sqlParameters.Count == 0)
         {
           if (!sqlEngine.NonQueryCommand(sqlCmd))
             throw new Exception("Error in Add function, can not execute sql statement");
         }
         else
-        if (!sqlEngine.NonQueryCommand(sqlCmd, commandNotes))
+        if (!sqlEngine.NonQueryCommand(sqlCmd, sqlParameters))
           throw new Exception("Error in Add function, can not execute sql statement");
         oldData.uedl_br_id = this.uedl_br_id;
         oldData.uedl_last_update_date = this.uedl_last_update_date;
@@ -505,10 +505,10 @@ public static partial class ClsFenmevik
         
         if (ClsFenmevik.replicationActive)
         if (replicationActive)
-        if (commandNotes.Count == 0)
+        if (sqlParameters.Count == 0)
           Replicate(sqlCmd);
         else
-          Replicate(sqlCmd, commandNotes);
+          Replicate(sqlCmd, sqlParameters);
         return true;
       }
       catch (Exception e)
@@ -529,7 +529,7 @@ public static partial class ClsFenmevik
       string sqlCmd;
       string sqlValues = "";
       string sqlColumns = "";
-      ArrayList commandNotes = new ArrayList();
+      ArrayList sqlParameters = new ArrayList();
       try
       {
       if (this.uedl_br_id_changed)
@@ -553,7 +553,7 @@ public static partial class ClsFenmevik
       sqlValues = sqlValues.Substring(0, sqlValues.Length - 1);
       sqlCmd = "INSERT INTO [update_expired_dicouts_log] (" + sqlColumns + ") VALUES (" + sqlValues + ")";
         transactions.Add(sqlCmd);
-        parameters.Add(commandNotes);
+        parameters.Add(sqlParameters);
         oldData.uedl_br_id = this.uedl_br_id;
         oldData.uedl_last_update_date = this.uedl_last_update_date;
         oldData.uedl_status = this.uedl_status;
@@ -561,10 +561,10 @@ public static partial class ClsFenmevik
         
         if (ClsFenmevik.replicationActive)
         if (replicationActive)
-        if (commandNotes.Count == 0)
+        if (sqlParameters.Count == 0)
           ReplicateSqlCommands(sqlCmd, ref transactions, ref parameters);
         else
-          ReplicateSqlCommands(sqlCmd, commandNotes, ref transactions, ref parameters);
+          ReplicateSqlCommands(sqlCmd, sqlParameters, ref transactions, ref parameters);
         return true;
       }
       catch (Exception e)
@@ -634,7 +634,7 @@ public static partial class ClsFenmevik
     {
       string sqlCmd;
       string sqlUpdate = "UPDATE [update_expired_dicouts_log] SET ";
-      ArrayList commandNotes = new ArrayList();
+      ArrayList sqlParameters = new ArrayList();
       try
       {
         string changedColumns = "";
@@ -664,13 +664,13 @@ public static partial class ClsFenmevik
         sqlCmd = " WHERE ";
         sqlCmd += "uedl_br_id='" + df_uedl_br_id.ToString() + "' AND ";
         sqlCmd = sqlCmd.Substring(0, sqlCmd.Length - 5);
-        if (commandNotes.Count == 0)
+        if (sqlParameters.Count == 0)
         {
           if (!sqlEngine.NonQueryCommand(sqlUpdate + sqlCmd))
             throw new Exception("Error in Update function");
         }
         else
-        if (!sqlEngine.NonQueryCommand(sqlUpdate + sqlCmd, commandNotes))
+        if (!sqlEngine.NonQueryCommand(sqlUpdate + sqlCmd, sqlParameters))
           throw new Exception("Error in Update function");
         oldData.uedl_br_id = this.uedl_br_id;
         oldData.uedl_last_update_date = this.uedl_last_update_date;
@@ -678,10 +678,10 @@ public static partial class ClsFenmevik
         this.ResetChangesFlags();
         if (ClsFenmevik.replicationActive)
         if (replicationActive)
-        if (commandNotes.Count == 0)
+        if (sqlParameters.Count == 0)
           Replicate(sqlUpdate + sqlCmd);
         else
-          Replicate(sqlUpdate + sqlCmd, commandNotes);
+          Replicate(sqlUpdate + sqlCmd, sqlParameters);
         return true;
       }
       catch (Exception e)
@@ -701,7 +701,7 @@ public static partial class ClsFenmevik
     {
       string sqlCmd;
       string sqlUpdate = "UPDATE [update_expired_dicouts_log] SET ";
-      ArrayList commandNotes = new ArrayList();
+      ArrayList sqlParameters = new ArrayList();
       try
       {
         string changedColumns = "";
@@ -732,17 +732,17 @@ public static partial class ClsFenmevik
         sqlCmd += "uedl_br_id='" + df_uedl_br_id.ToString() + "' AND ";
         sqlCmd = sqlCmd.Substring(0, sqlCmd.Length - 5);
           transactions.Add(sqlUpdate + sqlCmd);
-          parameters.Add(commandNotes);
+          parameters.Add(sqlParameters);
         oldData.uedl_br_id = this.uedl_br_id;
         oldData.uedl_last_update_date = this.uedl_last_update_date;
         oldData.uedl_status = this.uedl_status;
         this.ResetChangesFlags();
         if (ClsFenmevik.replicationActive)
         if (replicationActive)
-        if (commandNotes.Count == 0)
+        if (sqlParameters.Count == 0)
           ReplicateSqlCommands(sqlUpdate + sqlCmd, ref transactions, ref parameters);
         else
-          ReplicateSqlCommands(sqlUpdate + sqlCmd, commandNotes, ref transactions, ref parameters);
+          ReplicateSqlCommands(sqlUpdate + sqlCmd, sqlParameters, ref transactions, ref parameters);
         return true;
       }
       catch (Exception e)
