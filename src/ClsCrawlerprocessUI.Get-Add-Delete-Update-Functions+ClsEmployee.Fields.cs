@@ -50,7 +50,7 @@ public partial class ClsCrawlerprocessUI
         CrawlerprocessUIRecords = new ArrayList(); // This will return empty list incase of error
         try
             {
-            ClsCrawlerprocessUI rt;
+            ClsCrawlerprocessUI record;
             System.Data.SqlClient.SqlDataReader sqldr;
 
             string queryString = "SELECT * FROM [CrawlerprocessUI]";
@@ -62,57 +62,57 @@ public partial class ClsCrawlerprocessUI
 
             while (sqldr.Read())
                 {
-                rt = new ClsCrawlerprocessUI();
+                record = new ClsCrawlerprocessUI();
 
                 // uip_id
                 if (!Convert.IsDBNull (sqldr["uip_id"]))
                     {
-                    rt.uip_id = Convert.ToInt32 (sqldr["uip_id"].ToString());}
+                    record.uip_id = Convert.ToInt32 (sqldr["uip_id"].ToString());}
                 else
-                    rt.uip_id = 0;
+                    record.uip_id = 0;
 
-                rt.oldData.uip_id = rt.uip_id;
+                record.oldData.uip_id = record.uip_id;
 
                 // uip_controlname
                 if (!Convert.IsDBNull (sqldr["uip_controlname"]))
                     {
-                    rt.uip_controlname = Convert.ToString (sqldr["uip_controlname"].ToString());}
+                    record.uip_controlname = Convert.ToString (sqldr["uip_controlname"].ToString());}
                 else
-                    rt.uip_controlname = null;
+                    record.uip_controlname = null;
 
-                rt.oldData.uip_controlname = rt.uip_controlname;
+                record.oldData.uip_controlname = record.uip_controlname;
 
                 // uip_controlenable
                 if (!Convert.IsDBNull (sqldr["uip_controlenable"]))
                     {
-                    rt.uip_controlenable = Convert.ToByte (sqldr["uip_controlenable"].ToString());}
+                    record.uip_controlenable = Convert.ToByte (sqldr["uip_controlenable"].ToString());}
                 else
-                    rt.uip_controlenable = null;
+                    record.uip_controlenable = null;
 
-                rt.oldData.uip_controlenable = rt.uip_controlenable;
+                record.oldData.uip_controlenable = record.uip_controlenable;
 
                 // uip_controlvalue
                 if (!Convert.IsDBNull (sqldr["uip_controlvalue"]))
                     {
-                    rt.uip_controlvalue = Convert.ToByte (sqldr["uip_controlvalue"].ToString());}
+                    record.uip_controlvalue = Convert.ToByte (sqldr["uip_controlvalue"].ToString());}
                 else
-                    rt.uip_controlvalue = null;
+                    record.uip_controlvalue = null;
 
-                rt.oldData.uip_controlvalue = rt.uip_controlvalue;
+                record.oldData.uip_controlvalue = record.uip_controlvalue;
 
                 // uip_processid
                 if (!Convert.IsDBNull (sqldr["uip_processid"]))
                     {
-                    rt.uip_processid = Convert.ToInt64 (sqldr["uip_processid"].ToString());}
+                    record.uip_processid = Convert.ToInt64 (sqldr["uip_processid"].ToString());}
                 else
-                    rt.uip_processid = null;
+                    record.uip_processid = null;
 
-                rt.oldData.uip_processid = rt.uip_processid;
+                record.oldData.uip_processid = record.uip_processid;
 
 
-                rt.ResetChangesFlags();
+                record.ResetChangesFlags();
 
-                CrawlerprocessUIRecords.Add(rt);
+                CrawlerprocessUIRecords.Add(record);
                 }
             sqldr.Close();
 
@@ -236,7 +236,7 @@ public partial class ClsCrawlerprocessUI
             {
             CrawlerprocessUIRecords = new ArrayList(); // This will return empty list incase of error
 
-            ClsCrawlerprocessUI rt;
+            ClsCrawlerprocessUI record;
 
             string queryString = "SELECT * FROM [CrawlerprocessUI]";
             queryString += " WHERE " + condition;
@@ -252,57 +252,57 @@ public partial class ClsCrawlerprocessUI
 
                 while (sqldr.Read())
                     {
-                    rt = new ClsCrawlerprocessUI();
+                    record = new ClsCrawlerprocessUI();
 
                     // uip_id
                     if (!Convert.IsDBNull (sqldr["uip_id"]))
                         {
-                        rt.uip_id = Convert.ToInt32 (sqldr["uip_id"].ToString());}
+                        record.uip_id = Convert.ToInt32 (sqldr["uip_id"].ToString());}
                     else
-                        rt.uip_id = 0;
+                        record.uip_id = 0;
 
-                    rt.oldData.uip_id = rt.uip_id;
+                    record.oldData.uip_id = record.uip_id;
 
                     // uip_controlname
                     if (!Convert.IsDBNull (sqldr["uip_controlname"]))
                         {
-                        rt.uip_controlname = Convert.ToString (sqldr["uip_controlname"].ToString());}
+                        record.uip_controlname = Convert.ToString (sqldr["uip_controlname"].ToString());}
                     else
-                        rt.uip_controlname = null;
+                        record.uip_controlname = null;
 
-                    rt.oldData.uip_controlname = rt.uip_controlname;
+                    record.oldData.uip_controlname = record.uip_controlname;
 
                     // uip_controlenable
                     if (!Convert.IsDBNull (sqldr["uip_controlenable"]))
                         {
-                        rt.uip_controlenable = Convert.ToByte (sqldr["uip_controlenable"].ToString());}
+                        record.uip_controlenable = Convert.ToByte (sqldr["uip_controlenable"].ToString());}
                     else
-                        rt.uip_controlenable = null;
+                        record.uip_controlenable = null;
 
-                    rt.oldData.uip_controlenable = rt.uip_controlenable;
+                    record.oldData.uip_controlenable = record.uip_controlenable;
 
                     // uip_controlvalue
                     if (!Convert.IsDBNull (sqldr["uip_controlvalue"]))
                         {
-                        rt.uip_controlvalue = Convert.ToByte (sqldr["uip_controlvalue"].ToString());}
+                        record.uip_controlvalue = Convert.ToByte (sqldr["uip_controlvalue"].ToString());}
                     else
-                        rt.uip_controlvalue = null;
+                        record.uip_controlvalue = null;
 
-                    rt.oldData.uip_controlvalue = rt.uip_controlvalue;
+                    record.oldData.uip_controlvalue = record.uip_controlvalue;
 
                     // uip_processid
                     if (!Convert.IsDBNull (sqldr["uip_processid"]))
                         {
-                        rt.uip_processid = Convert.ToInt64 (sqldr["uip_processid"].ToString());}
+                        record.uip_processid = Convert.ToInt64 (sqldr["uip_processid"].ToString());}
                     else
-                        rt.uip_processid = null;
+                        record.uip_processid = null;
 
-                    rt.oldData.uip_processid = rt.uip_processid;
+                    record.oldData.uip_processid = record.uip_processid;
 
 
-                    rt.ResetChangesFlags();
+                    record.ResetChangesFlags();
 
-                    CrawlerprocessUIRecords.Add(rt);
+                    CrawlerprocessUIRecords.Add(record);
                     }
                 sqldr.Close();
 
@@ -324,7 +324,7 @@ public partial class ClsCrawlerprocessUI
             CrawlerprocessUIRecords = new ArrayList(); // This will return empty list incase of error
             try
                 {
-                ClsCrawlerprocessUI rt;
+                ClsCrawlerprocessUI record;
                 System.Data.SqlClient.SqlDataReader sqldr;
 
                 string queryString = "SELECT * FROM [CrawlerprocessUI]";
@@ -336,57 +336,57 @@ public partial class ClsCrawlerprocessUI
 
                 while (sqldr.Read())
                     {
-                    rt = new ClsCrawlerprocessUI();
+                    record = new ClsCrawlerprocessUI();
 
                     // uip_id
                     if (!Convert.IsDBNull (sqldr["uip_id"]))
                         {
-                        rt.uip_id = Convert.ToInt32 (sqldr["uip_id"].ToString());}
+                        record.uip_id = Convert.ToInt32 (sqldr["uip_id"].ToString());}
                     else
-                        rt.uip_id = 0;
+                        record.uip_id = 0;
 
-                    rt.oldData.uip_id = rt.uip_id;
+                    record.oldData.uip_id = record.uip_id;
 
                     // uip_controlname
                     if (!Convert.IsDBNull (sqldr["uip_controlname"]))
                         {
-                        rt.uip_controlname = Convert.ToString (sqldr["uip_controlname"].ToString());}
+                        record.uip_controlname = Convert.ToString (sqldr["uip_controlname"].ToString());}
                     else
-                        rt.uip_controlname = null;
+                        record.uip_controlname = null;
 
-                    rt.oldData.uip_controlname = rt.uip_controlname;
+                    record.oldData.uip_controlname = record.uip_controlname;
 
                     // uip_controlenable
                     if (!Convert.IsDBNull (sqldr["uip_controlenable"]))
                         {
-                        rt.uip_controlenable = Convert.ToByte (sqldr["uip_controlenable"].ToString());}
+                        record.uip_controlenable = Convert.ToByte (sqldr["uip_controlenable"].ToString());}
                     else
-                        rt.uip_controlenable = null;
+                        record.uip_controlenable = null;
 
-                    rt.oldData.uip_controlenable = rt.uip_controlenable;
+                    record.oldData.uip_controlenable = record.uip_controlenable;
 
                     // uip_controlvalue
                     if (!Convert.IsDBNull (sqldr["uip_controlvalue"]))
                         {
-                        rt.uip_controlvalue = Convert.ToByte (sqldr["uip_controlvalue"].ToString());}
+                        record.uip_controlvalue = Convert.ToByte (sqldr["uip_controlvalue"].ToString());}
                     else
-                        rt.uip_controlvalue = null;
+                        record.uip_controlvalue = null;
 
-                    rt.oldData.uip_controlvalue = rt.uip_controlvalue;
+                    record.oldData.uip_controlvalue = record.uip_controlvalue;
 
                     // uip_processid
                     if (!Convert.IsDBNull (sqldr["uip_processid"]))
                         {
-                        rt.uip_processid = Convert.ToInt64 (sqldr["uip_processid"].ToString());}
+                        record.uip_processid = Convert.ToInt64 (sqldr["uip_processid"].ToString());}
                     else
-                        rt.uip_processid = null;
+                        record.uip_processid = null;
 
-                    rt.oldData.uip_processid = rt.uip_processid;
+                    record.oldData.uip_processid = record.uip_processid;
 
 
-                    rt.ResetChangesFlags();
+                    record.ResetChangesFlags();
 
-                    CrawlerprocessUIRecords.Add(rt);
+                    CrawlerprocessUIRecords.Add(record);
                     }
                 sqldr.Close();
 

@@ -25,176 +25,176 @@ public static partial class ClsFenmevik
             public static bool GetRecord(string condition, out ClsExcelproducts excelproducts)
             {
                 excelproducts = new ClsExcelproducts();
-                string sqlStatement_s = "SELECT * FROM [excelproducts]";
+                string sqlStatement = "SELECT * FROM [excelproducts]";
 
-                sqlStatement_s += " WHERE " + condition;
+                sqlStatement += " WHERE " + condition;
 
                 try
                 {
                     SqlEngine sqlEngine = new SqlEngine(ClsFenmevik.connectionString);
-                    SqlDataReader readeR_s;
-                    if (!sqlEngine.ReadData(sqlStatement_s, out readeR_s))
+                    SqlDataReader reader;
+                    if (!sqlEngine.ReadData(sqlStatement, out reader))
                         throw new Exception("Error in Get function");
 
-                    if (readeR_s.Read())
+                    if (reader.Read())
                     {
-                        if (!Convert.IsDBNull(readeR_s["ep_id"]))
+                        if (!Convert.IsDBNull(reader["ep_id"]))
                         {
-                            excelproducts.ep_id = Convert.ToInt64(readeR_s["ep_id"].ToString());
+                            excelproducts.ep_id = Convert.ToInt64(reader["ep_id"].ToString());
                         }
                         else
                             excelproducts.ep_id = 0;
                         excelproducts.oldData.ep_id = excelproducts.ep_id;
-                        if (!Convert.IsDBNull(readeR_s["ep_Barcode"]))
+                        if (!Convert.IsDBNull(reader["ep_Barcode"]))
                         {
-                            excelproducts.ep_Barcode = Convert.ToString(readeR_s["ep_Barcode"].ToString());
+                            excelproducts.ep_Barcode = Convert.ToString(reader["ep_Barcode"].ToString());
                         }
                         else
                             excelproducts.ep_Barcode = null;
                         excelproducts.oldData.ep_Barcode = excelproducts.ep_Barcode;
-                        if (!Convert.IsDBNull(readeR_s["ep_englishName"]))
+                        if (!Convert.IsDBNull(reader["ep_englishName"]))
                         {
-                            excelproducts.ep_englishName = Convert.ToString(readeR_s["ep_englishName"].ToString());
+                            excelproducts.ep_englishName = Convert.ToString(reader["ep_englishName"].ToString());
                         }
                         else
                             excelproducts.ep_englishName = null;
                         excelproducts.oldData.ep_englishName = excelproducts.ep_englishName;
-                        if (!Convert.IsDBNull(readeR_s["ep_price"]))
+                        if (!Convert.IsDBNull(reader["ep_price"]))
                         {
-                            excelproducts.ep_price = Convert.ToDouble(readeR_s["ep_price"].ToString());
+                            excelproducts.ep_price = Convert.ToDouble(reader["ep_price"].ToString());
                         }
                         else
                             excelproducts.ep_price = null;
                         excelproducts.oldData.ep_price = excelproducts.ep_price;
-                        if (!Convert.IsDBNull(readeR_s["ep_arabicName"]))
+                        if (!Convert.IsDBNull(reader["ep_arabicName"]))
                         {
-                            excelproducts.ep_arabicName = Convert.ToString(readeR_s["ep_arabicName"].ToString());
+                            excelproducts.ep_arabicName = Convert.ToString(reader["ep_arabicName"].ToString());
                         }
                         else
                             excelproducts.ep_arabicName = null;
                         excelproducts.oldData.ep_arabicName = excelproducts.ep_arabicName;
-                        if (!Convert.IsDBNull(readeR_s["ep_supp_id"]))
+                        if (!Convert.IsDBNull(reader["ep_supp_id"]))
                         {
-                            excelproducts.ep_supp_id = Convert.ToInt64(readeR_s["ep_supp_id"].ToString());
+                            excelproducts.ep_supp_id = Convert.ToInt64(reader["ep_supp_id"].ToString());
                         }
                         else
                             excelproducts.ep_supp_id = null;
                         excelproducts.oldData.ep_supp_id = excelproducts.ep_supp_id;
-                        if (!Convert.IsDBNull(readeR_s["ep_Item_Type"]))
+                        if (!Convert.IsDBNull(reader["ep_Item_Type"]))
                         {
-                            excelproducts.ep_Item_Type = Convert.ToInt64(readeR_s["ep_Item_Type"].ToString());
+                            excelproducts.ep_Item_Type = Convert.ToInt64(reader["ep_Item_Type"].ToString());
                         }
                         else
                             excelproducts.ep_Item_Type = null;
                         excelproducts.oldData.ep_Item_Type = excelproducts.ep_Item_Type;
-                        if (!Convert.IsDBNull(readeR_s["ep_product"]))
+                        if (!Convert.IsDBNull(reader["ep_product"]))
                         {
-                            excelproducts.ep_product = Convert.ToInt64(readeR_s["ep_product"].ToString());
+                            excelproducts.ep_product = Convert.ToInt64(reader["ep_product"].ToString());
                         }
                         else
                             excelproducts.ep_product = null;
                         excelproducts.oldData.ep_product = excelproducts.ep_product;
-                        if (!Convert.IsDBNull(readeR_s["ep_size"]))
+                        if (!Convert.IsDBNull(reader["ep_size"]))
                         {
-                            excelproducts.ep_size = Convert.ToInt32(readeR_s["ep_size"].ToString());
+                            excelproducts.ep_size = Convert.ToInt32(reader["ep_size"].ToString());
                         }
                         else
                             excelproducts.ep_size = null;
                         excelproducts.oldData.ep_size = excelproducts.ep_size;
-                        if (!Convert.IsDBNull(readeR_s["ep_status"]))
+                        if (!Convert.IsDBNull(reader["ep_status"]))
                         {
-                            excelproducts.ep_status = Convert.ToByte(readeR_s["ep_status"].ToString());
+                            excelproducts.ep_status = Convert.ToByte(reader["ep_status"].ToString());
                         }
                         else
                             excelproducts.ep_status = null;
                         excelproducts.oldData.ep_status = excelproducts.ep_status;
-                        if (!Convert.IsDBNull(readeR_s["ep_Item_id"]))
+                        if (!Convert.IsDBNull(reader["ep_Item_id"]))
                         {
-                            excelproducts.ep_Item_id = Convert.ToInt64(readeR_s["ep_Item_id"].ToString());
+                            excelproducts.ep_Item_id = Convert.ToInt64(reader["ep_Item_id"].ToString());
                         }
                         else
                             excelproducts.ep_Item_id = null;
                         excelproducts.oldData.ep_Item_id = excelproducts.ep_Item_id;
-                        if (!Convert.IsDBNull(readeR_s["ep_market"]))
+                        if (!Convert.IsDBNull(reader["ep_market"]))
                         {
-                            excelproducts.ep_market = Convert.ToInt32(readeR_s["ep_market"].ToString());
+                            excelproducts.ep_market = Convert.ToInt32(reader["ep_market"].ToString());
                         }
                         else
                             excelproducts.ep_market = null;
                         excelproducts.oldData.ep_market = excelproducts.ep_market;
-                        if (!Convert.IsDBNull(readeR_s["ep_category"]))
+                        if (!Convert.IsDBNull(reader["ep_category"]))
                         {
-                            excelproducts.ep_category = Convert.ToInt32(readeR_s["ep_category"].ToString());
+                            excelproducts.ep_category = Convert.ToInt32(reader["ep_category"].ToString());
                         }
                         else
                             excelproducts.ep_category = null;
                         excelproducts.oldData.ep_category = excelproducts.ep_category;
-                        if (!Convert.IsDBNull(readeR_s["ep_brand_en"]))
+                        if (!Convert.IsDBNull(reader["ep_brand_en"]))
                         {
-                            excelproducts.ep_brand_en = Convert.ToString(readeR_s["ep_brand_en"].ToString());
+                            excelproducts.ep_brand_en = Convert.ToString(reader["ep_brand_en"].ToString());
                         }
                         else
                             excelproducts.ep_brand_en = null;
                         excelproducts.oldData.ep_brand_en = excelproducts.ep_brand_en;
-                        if (!Convert.IsDBNull(readeR_s["ep_has_similerproducts"]))
+                        if (!Convert.IsDBNull(reader["ep_has_similerproducts"]))
                         {
-                            excelproducts.ep_has_similerproducts = Convert.ToByte(readeR_s["ep_has_similerproducts"].ToString());
+                            excelproducts.ep_has_similerproducts = Convert.ToByte(reader["ep_has_similerproducts"].ToString());
                         }
                         else
                             excelproducts.ep_has_similerproducts = null;
                         excelproducts.oldData.ep_has_similerproducts = excelproducts.ep_has_similerproducts;
-                        if (!Convert.IsDBNull(readeR_s["ep_productLine"]))
+                        if (!Convert.IsDBNull(reader["ep_productLine"]))
                         {
-                            excelproducts.ep_productLine = Convert.ToInt64(readeR_s["ep_productLine"].ToString());
+                            excelproducts.ep_productLine = Convert.ToInt64(reader["ep_productLine"].ToString());
                         }
                         else
                             excelproducts.ep_productLine = null;
                         excelproducts.oldData.ep_productLine = excelproducts.ep_productLine;
-                        if (!Convert.IsDBNull(readeR_s["ep_description"]))
+                        if (!Convert.IsDBNull(reader["ep_description"]))
                         {
-                            excelproducts.ep_description = Convert.ToString(readeR_s["ep_description"].ToString());
+                            excelproducts.ep_description = Convert.ToString(reader["ep_description"].ToString());
                         }
                         else
                             excelproducts.ep_description = null;
                         excelproducts.oldData.ep_description = excelproducts.ep_description;
-                        if (!Convert.IsDBNull(readeR_s["ep_numberOfUnites"]))
+                        if (!Convert.IsDBNull(reader["ep_numberOfUnites"]))
                         {
-                            excelproducts.ep_numberOfUnites = Convert.ToInt16(readeR_s["ep_numberOfUnites"].ToString());
+                            excelproducts.ep_numberOfUnites = Convert.ToInt16(reader["ep_numberOfUnites"].ToString());
                         }
                         else
                             excelproducts.ep_numberOfUnites = null;
                         excelproducts.oldData.ep_numberOfUnites = excelproducts.ep_numberOfUnites;
-                        if (!Convert.IsDBNull(readeR_s["ep_isOffer"]))
+                        if (!Convert.IsDBNull(reader["ep_isOffer"]))
                         {
-                            excelproducts.ep_isOffer = Convert.ToByte(readeR_s["ep_isOffer"].ToString());
+                            excelproducts.ep_isOffer = Convert.ToByte(reader["ep_isOffer"].ToString());
                         }
                         else
                             excelproducts.ep_isOffer = null;
                         excelproducts.oldData.ep_isOffer = excelproducts.ep_isOffer;
-                        if (!Convert.IsDBNull(readeR_s["ep_isBundle"]))
+                        if (!Convert.IsDBNull(reader["ep_isBundle"]))
                         {
-                            excelproducts.ep_isBundle = Convert.ToByte(readeR_s["ep_isBundle"].ToString());
+                            excelproducts.ep_isBundle = Convert.ToByte(reader["ep_isBundle"].ToString());
                         }
                         else
                             excelproducts.ep_isBundle = null;
                         excelproducts.oldData.ep_isBundle = excelproducts.ep_isBundle;
-                        if (!Convert.IsDBNull(readeR_s["ep_parentID"]))
+                        if (!Convert.IsDBNull(reader["ep_parentID"]))
                         {
-                            excelproducts.ep_parentID = Convert.ToInt64(readeR_s["ep_parentID"].ToString());
+                            excelproducts.ep_parentID = Convert.ToInt64(reader["ep_parentID"].ToString());
                         }
                         else
                             excelproducts.ep_parentID = null;
                         excelproducts.oldData.ep_parentID = excelproducts.ep_parentID;
-                        if (!Convert.IsDBNull(readeR_s["ep_offer_quantity"]))
+                        if (!Convert.IsDBNull(reader["ep_offer_quantity"]))
                         {
-                            excelproducts.ep_offer_quantity = Convert.ToInt32(readeR_s["ep_offer_quantity"].ToString());
+                            excelproducts.ep_offer_quantity = Convert.ToInt32(reader["ep_offer_quantity"].ToString());
                         }
                         else
                             excelproducts.ep_offer_quantity = null;
                         excelproducts.oldData.ep_offer_quantity = excelproducts.ep_offer_quantity;
-                        if (!Convert.IsDBNull(readeR_s["ep_disable_pr_inapp"]))
+                        if (!Convert.IsDBNull(reader["ep_disable_pr_inapp"]))
                         {
-                            excelproducts.ep_disable_pr_inapp = Convert.ToByte(readeR_s["ep_disable_pr_inapp"].ToString());
+                            excelproducts.ep_disable_pr_inapp = Convert.ToByte(reader["ep_disable_pr_inapp"].ToString());
                         }
                         else
                             excelproducts.ep_disable_pr_inapp = null;
@@ -203,7 +203,7 @@ public static partial class ClsFenmevik
                     }
                     else
                         excelproducts = null;
-                    readeR_s.Close();
+                    reader.Close();
 
                     return true;
                 }
@@ -228,176 +228,176 @@ public static partial class ClsFenmevik
                 excelproductsRecords = new ArrayList();
                 ClsExcelproducts excelproducts;
 
-                string sqlStatement_s = "SELECT * FROM [excelproducts]";
+                string sqlStatement = "SELECT * FROM [excelproducts]";
 
-                sqlStatement_s += " WHERE " + condition;
+                sqlStatement += " WHERE " + condition;
 
                 try
                 {
-                    SqlDataReader readeR_s;
-                    if (!ClsFenmevik.sqlEngine.ReadData(sqlStatement_s, out readeR_s))
+                    SqlDataReader reader;
+                    if (!ClsFenmevik.sqlEngine.ReadData(sqlStatement, out reader))
                         throw new Exception("Error in Get function");
 
-                    while (readeR_s.Read())
+                    while (reader.Read())
                     {
                         excelproducts = new ClsExcelproducts();
-                        if (!Convert.IsDBNull(readeR_s["ep_id"]))
+                        if (!Convert.IsDBNull(reader["ep_id"]))
                         {
-                            excelproducts.ep_id = Convert.ToInt64(readeR_s["ep_id"].ToString());
+                            excelproducts.ep_id = Convert.ToInt64(reader["ep_id"].ToString());
                         }
                         else
                             excelproducts.ep_id = 0;
                         excelproducts.oldData.ep_id = excelproducts.ep_id;
-                        if (!Convert.IsDBNull(readeR_s["ep_Barcode"]))
+                        if (!Convert.IsDBNull(reader["ep_Barcode"]))
                         {
-                            excelproducts.ep_Barcode = Convert.ToString(readeR_s["ep_Barcode"].ToString());
+                            excelproducts.ep_Barcode = Convert.ToString(reader["ep_Barcode"].ToString());
                         }
                         else
                             excelproducts.ep_Barcode = null;
                         excelproducts.oldData.ep_Barcode = excelproducts.ep_Barcode;
-                        if (!Convert.IsDBNull(readeR_s["ep_englishName"]))
+                        if (!Convert.IsDBNull(reader["ep_englishName"]))
                         {
-                            excelproducts.ep_englishName = Convert.ToString(readeR_s["ep_englishName"].ToString());
+                            excelproducts.ep_englishName = Convert.ToString(reader["ep_englishName"].ToString());
                         }
                         else
                             excelproducts.ep_englishName = null;
                         excelproducts.oldData.ep_englishName = excelproducts.ep_englishName;
-                        if (!Convert.IsDBNull(readeR_s["ep_price"]))
+                        if (!Convert.IsDBNull(reader["ep_price"]))
                         {
-                            excelproducts.ep_price = Convert.ToDouble(readeR_s["ep_price"].ToString());
+                            excelproducts.ep_price = Convert.ToDouble(reader["ep_price"].ToString());
                         }
                         else
                             excelproducts.ep_price = null;
                         excelproducts.oldData.ep_price = excelproducts.ep_price;
-                        if (!Convert.IsDBNull(readeR_s["ep_arabicName"]))
+                        if (!Convert.IsDBNull(reader["ep_arabicName"]))
                         {
-                            excelproducts.ep_arabicName = Convert.ToString(readeR_s["ep_arabicName"].ToString());
+                            excelproducts.ep_arabicName = Convert.ToString(reader["ep_arabicName"].ToString());
                         }
                         else
                             excelproducts.ep_arabicName = null;
                         excelproducts.oldData.ep_arabicName = excelproducts.ep_arabicName;
-                        if (!Convert.IsDBNull(readeR_s["ep_supp_id"]))
+                        if (!Convert.IsDBNull(reader["ep_supp_id"]))
                         {
-                            excelproducts.ep_supp_id = Convert.ToInt64(readeR_s["ep_supp_id"].ToString());
+                            excelproducts.ep_supp_id = Convert.ToInt64(reader["ep_supp_id"].ToString());
                         }
                         else
                             excelproducts.ep_supp_id = null;
                         excelproducts.oldData.ep_supp_id = excelproducts.ep_supp_id;
-                        if (!Convert.IsDBNull(readeR_s["ep_Item_Type"]))
+                        if (!Convert.IsDBNull(reader["ep_Item_Type"]))
                         {
-                            excelproducts.ep_Item_Type = Convert.ToInt64(readeR_s["ep_Item_Type"].ToString());
+                            excelproducts.ep_Item_Type = Convert.ToInt64(reader["ep_Item_Type"].ToString());
                         }
                         else
                             excelproducts.ep_Item_Type = null;
                         excelproducts.oldData.ep_Item_Type = excelproducts.ep_Item_Type;
-                        if (!Convert.IsDBNull(readeR_s["ep_product"]))
+                        if (!Convert.IsDBNull(reader["ep_product"]))
                         {
-                            excelproducts.ep_product = Convert.ToInt64(readeR_s["ep_product"].ToString());
+                            excelproducts.ep_product = Convert.ToInt64(reader["ep_product"].ToString());
                         }
                         else
                             excelproducts.ep_product = null;
                         excelproducts.oldData.ep_product = excelproducts.ep_product;
-                        if (!Convert.IsDBNull(readeR_s["ep_size"]))
+                        if (!Convert.IsDBNull(reader["ep_size"]))
                         {
-                            excelproducts.ep_size = Convert.ToInt32(readeR_s["ep_size"].ToString());
+                            excelproducts.ep_size = Convert.ToInt32(reader["ep_size"].ToString());
                         }
                         else
                             excelproducts.ep_size = null;
                         excelproducts.oldData.ep_size = excelproducts.ep_size;
-                        if (!Convert.IsDBNull(readeR_s["ep_status"]))
+                        if (!Convert.IsDBNull(reader["ep_status"]))
                         {
-                            excelproducts.ep_status = Convert.ToByte(readeR_s["ep_status"].ToString());
+                            excelproducts.ep_status = Convert.ToByte(reader["ep_status"].ToString());
                         }
                         else
                             excelproducts.ep_status = null;
                         excelproducts.oldData.ep_status = excelproducts.ep_status;
-                        if (!Convert.IsDBNull(readeR_s["ep_Item_id"]))
+                        if (!Convert.IsDBNull(reader["ep_Item_id"]))
                         {
-                            excelproducts.ep_Item_id = Convert.ToInt64(readeR_s["ep_Item_id"].ToString());
+                            excelproducts.ep_Item_id = Convert.ToInt64(reader["ep_Item_id"].ToString());
                         }
                         else
                             excelproducts.ep_Item_id = null;
                         excelproducts.oldData.ep_Item_id = excelproducts.ep_Item_id;
-                        if (!Convert.IsDBNull(readeR_s["ep_market"]))
+                        if (!Convert.IsDBNull(reader["ep_market"]))
                         {
-                            excelproducts.ep_market = Convert.ToInt32(readeR_s["ep_market"].ToString());
+                            excelproducts.ep_market = Convert.ToInt32(reader["ep_market"].ToString());
                         }
                         else
                             excelproducts.ep_market = null;
                         excelproducts.oldData.ep_market = excelproducts.ep_market;
-                        if (!Convert.IsDBNull(readeR_s["ep_category"]))
+                        if (!Convert.IsDBNull(reader["ep_category"]))
                         {
-                            excelproducts.ep_category = Convert.ToInt32(readeR_s["ep_category"].ToString());
+                            excelproducts.ep_category = Convert.ToInt32(reader["ep_category"].ToString());
                         }
                         else
                             excelproducts.ep_category = null;
                         excelproducts.oldData.ep_category = excelproducts.ep_category;
-                        if (!Convert.IsDBNull(readeR_s["ep_brand_en"]))
+                        if (!Convert.IsDBNull(reader["ep_brand_en"]))
                         {
-                            excelproducts.ep_brand_en = Convert.ToString(readeR_s["ep_brand_en"].ToString());
+                            excelproducts.ep_brand_en = Convert.ToString(reader["ep_brand_en"].ToString());
                         }
                         else
                             excelproducts.ep_brand_en = null;
                         excelproducts.oldData.ep_brand_en = excelproducts.ep_brand_en;
-                        if (!Convert.IsDBNull(readeR_s["ep_has_similerproducts"]))
+                        if (!Convert.IsDBNull(reader["ep_has_similerproducts"]))
                         {
-                            excelproducts.ep_has_similerproducts = Convert.ToByte(readeR_s["ep_has_similerproducts"].ToString());
+                            excelproducts.ep_has_similerproducts = Convert.ToByte(reader["ep_has_similerproducts"].ToString());
                         }
                         else
                             excelproducts.ep_has_similerproducts = null;
                         excelproducts.oldData.ep_has_similerproducts = excelproducts.ep_has_similerproducts;
-                        if (!Convert.IsDBNull(readeR_s["ep_productLine"]))
+                        if (!Convert.IsDBNull(reader["ep_productLine"]))
                         {
-                            excelproducts.ep_productLine = Convert.ToInt64(readeR_s["ep_productLine"].ToString());
+                            excelproducts.ep_productLine = Convert.ToInt64(reader["ep_productLine"].ToString());
                         }
                         else
                             excelproducts.ep_productLine = null;
                         excelproducts.oldData.ep_productLine = excelproducts.ep_productLine;
-                        if (!Convert.IsDBNull(readeR_s["ep_description"]))
+                        if (!Convert.IsDBNull(reader["ep_description"]))
                         {
-                            excelproducts.ep_description = Convert.ToString(readeR_s["ep_description"].ToString());
+                            excelproducts.ep_description = Convert.ToString(reader["ep_description"].ToString());
                         }
                         else
                             excelproducts.ep_description = null;
                         excelproducts.oldData.ep_description = excelproducts.ep_description;
-                        if (!Convert.IsDBNull(readeR_s["ep_numberOfUnites"]))
+                        if (!Convert.IsDBNull(reader["ep_numberOfUnites"]))
                         {
-                            excelproducts.ep_numberOfUnites = Convert.ToInt16(readeR_s["ep_numberOfUnites"].ToString());
+                            excelproducts.ep_numberOfUnites = Convert.ToInt16(reader["ep_numberOfUnites"].ToString());
                         }
                         else
                             excelproducts.ep_numberOfUnites = null;
                         excelproducts.oldData.ep_numberOfUnites = excelproducts.ep_numberOfUnites;
-                        if (!Convert.IsDBNull(readeR_s["ep_isOffer"]))
+                        if (!Convert.IsDBNull(reader["ep_isOffer"]))
                         {
-                            excelproducts.ep_isOffer = Convert.ToByte(readeR_s["ep_isOffer"].ToString());
+                            excelproducts.ep_isOffer = Convert.ToByte(reader["ep_isOffer"].ToString());
                         }
                         else
                             excelproducts.ep_isOffer = null;
                         excelproducts.oldData.ep_isOffer = excelproducts.ep_isOffer;
-                        if (!Convert.IsDBNull(readeR_s["ep_isBundle"]))
+                        if (!Convert.IsDBNull(reader["ep_isBundle"]))
                         {
-                            excelproducts.ep_isBundle = Convert.ToByte(readeR_s["ep_isBundle"].ToString());
+                            excelproducts.ep_isBundle = Convert.ToByte(reader["ep_isBundle"].ToString());
                         }
                         else
                             excelproducts.ep_isBundle = null;
                         excelproducts.oldData.ep_isBundle = excelproducts.ep_isBundle;
-                        if (!Convert.IsDBNull(readeR_s["ep_parentID"]))
+                        if (!Convert.IsDBNull(reader["ep_parentID"]))
                         {
-                            excelproducts.ep_parentID = Convert.ToInt64(readeR_s["ep_parentID"].ToString());
+                            excelproducts.ep_parentID = Convert.ToInt64(reader["ep_parentID"].ToString());
                         }
                         else
                             excelproducts.ep_parentID = null;
                         excelproducts.oldData.ep_parentID = excelproducts.ep_parentID;
-                        if (!Convert.IsDBNull(readeR_s["ep_offer_quantity"]))
+                        if (!Convert.IsDBNull(reader["ep_offer_quantity"]))
                         {
-                            excelproducts.ep_offer_quantity = Convert.ToInt32(readeR_s["ep_offer_quantity"].ToString());
+                            excelproducts.ep_offer_quantity = Convert.ToInt32(reader["ep_offer_quantity"].ToString());
                         }
                         else
                             excelproducts.ep_offer_quantity = null;
                         excelproducts.oldData.ep_offer_quantity = excelproducts.ep_offer_quantity;
-                        if (!Convert.IsDBNull(readeR_s["ep_disable_pr_inapp"]))
+                        if (!Convert.IsDBNull(reader["ep_disable_pr_inapp"]))
                         {
-                            excelproducts.ep_disable_pr_inapp = Convert.ToByte(readeR_s["ep_disable_pr_inapp"].ToString());
+                            excelproducts.ep_disable_pr_inapp = Convert.ToByte(reader["ep_disable_pr_inapp"].ToString());
                         }
                         else
                             excelproducts.ep_disable_pr_inapp = null;
@@ -406,7 +406,7 @@ public static partial class ClsFenmevik
 
                         excelproductsRecords.Add(excelproducts);
                     }
-                    readeR_s.Close();
+                    reader.Close();
 
                     return true;
                 }
@@ -430,174 +430,174 @@ public static partial class ClsFenmevik
                 excelproductsRecords = new ArrayList();
                 ClsExcelproducts excelproducts;
 
-                string sqlStatement_s = "SELECT * FROM [excelproducts]";
+                string sqlStatement = "SELECT * FROM [excelproducts]";
 
                 try
                 {
-                    SqlDataReader readeR_s;
-                    if (!ClsFenmevik.sqlEngine.ReadData(sqlStatement_s, out readeR_s))
+                    SqlDataReader reader;
+                    if (!ClsFenmevik.sqlEngine.ReadData(sqlStatement, out reader))
                         throw new Exception("Error in Get function");
 
-                    while (readeR_s.Read())
+                    while (reader.Read())
                     {
                         excelproducts = new ClsExcelproducts();
-                        if (!Convert.IsDBNull(readeR_s["ep_id"]))
+                        if (!Convert.IsDBNull(reader["ep_id"]))
                         {
-                            excelproducts.ep_id = Convert.ToInt64(readeR_s["ep_id"].ToString());
+                            excelproducts.ep_id = Convert.ToInt64(reader["ep_id"].ToString());
                         }
                         else
                             excelproducts.ep_id = 0;
                         excelproducts.oldData.ep_id = excelproducts.ep_id;
-                        if (!Convert.IsDBNull(readeR_s["ep_Barcode"]))
+                        if (!Convert.IsDBNull(reader["ep_Barcode"]))
                         {
-                            excelproducts.ep_Barcode = Convert.ToString(readeR_s["ep_Barcode"].ToString());
+                            excelproducts.ep_Barcode = Convert.ToString(reader["ep_Barcode"].ToString());
                         }
                         else
                             excelproducts.ep_Barcode = null;
                         excelproducts.oldData.ep_Barcode = excelproducts.ep_Barcode;
-                        if (!Convert.IsDBNull(readeR_s["ep_englishName"]))
+                        if (!Convert.IsDBNull(reader["ep_englishName"]))
                         {
-                            excelproducts.ep_englishName = Convert.ToString(readeR_s["ep_englishName"].ToString());
+                            excelproducts.ep_englishName = Convert.ToString(reader["ep_englishName"].ToString());
                         }
                         else
                             excelproducts.ep_englishName = null;
                         excelproducts.oldData.ep_englishName = excelproducts.ep_englishName;
-                        if (!Convert.IsDBNull(readeR_s["ep_price"]))
+                        if (!Convert.IsDBNull(reader["ep_price"]))
                         {
-                            excelproducts.ep_price = Convert.ToDouble(readeR_s["ep_price"].ToString());
+                            excelproducts.ep_price = Convert.ToDouble(reader["ep_price"].ToString());
                         }
                         else
                             excelproducts.ep_price = null;
                         excelproducts.oldData.ep_price = excelproducts.ep_price;
-                        if (!Convert.IsDBNull(readeR_s["ep_arabicName"]))
+                        if (!Convert.IsDBNull(reader["ep_arabicName"]))
                         {
-                            excelproducts.ep_arabicName = Convert.ToString(readeR_s["ep_arabicName"].ToString());
+                            excelproducts.ep_arabicName = Convert.ToString(reader["ep_arabicName"].ToString());
                         }
                         else
                             excelproducts.ep_arabicName = null;
                         excelproducts.oldData.ep_arabicName = excelproducts.ep_arabicName;
-                        if (!Convert.IsDBNull(readeR_s["ep_supp_id"]))
+                        if (!Convert.IsDBNull(reader["ep_supp_id"]))
                         {
-                            excelproducts.ep_supp_id = Convert.ToInt64(readeR_s["ep_supp_id"].ToString());
+                            excelproducts.ep_supp_id = Convert.ToInt64(reader["ep_supp_id"].ToString());
                         }
                         else
                             excelproducts.ep_supp_id = null;
                         excelproducts.oldData.ep_supp_id = excelproducts.ep_supp_id;
-                        if (!Convert.IsDBNull(readeR_s["ep_Item_Type"]))
+                        if (!Convert.IsDBNull(reader["ep_Item_Type"]))
                         {
-                            excelproducts.ep_Item_Type = Convert.ToInt64(readeR_s["ep_Item_Type"].ToString());
+                            excelproducts.ep_Item_Type = Convert.ToInt64(reader["ep_Item_Type"].ToString());
                         }
                         else
                             excelproducts.ep_Item_Type = null;
                         excelproducts.oldData.ep_Item_Type = excelproducts.ep_Item_Type;
-                        if (!Convert.IsDBNull(readeR_s["ep_product"]))
+                        if (!Convert.IsDBNull(reader["ep_product"]))
                         {
-                            excelproducts.ep_product = Convert.ToInt64(readeR_s["ep_product"].ToString());
+                            excelproducts.ep_product = Convert.ToInt64(reader["ep_product"].ToString());
                         }
                         else
                             excelproducts.ep_product = null;
                         excelproducts.oldData.ep_product = excelproducts.ep_product;
-                        if (!Convert.IsDBNull(readeR_s["ep_size"]))
+                        if (!Convert.IsDBNull(reader["ep_size"]))
                         {
-                            excelproducts.ep_size = Convert.ToInt32(readeR_s["ep_size"].ToString());
+                            excelproducts.ep_size = Convert.ToInt32(reader["ep_size"].ToString());
                         }
                         else
                             excelproducts.ep_size = null;
                         excelproducts.oldData.ep_size = excelproducts.ep_size;
-                        if (!Convert.IsDBNull(readeR_s["ep_status"]))
+                        if (!Convert.IsDBNull(reader["ep_status"]))
                         {
-                            excelproducts.ep_status = Convert.ToByte(readeR_s["ep_status"].ToString());
+                            excelproducts.ep_status = Convert.ToByte(reader["ep_status"].ToString());
                         }
                         else
                             excelproducts.ep_status = null;
                         excelproducts.oldData.ep_status = excelproducts.ep_status;
-                        if (!Convert.IsDBNull(readeR_s["ep_Item_id"]))
+                        if (!Convert.IsDBNull(reader["ep_Item_id"]))
                         {
-                            excelproducts.ep_Item_id = Convert.ToInt64(readeR_s["ep_Item_id"].ToString());
+                            excelproducts.ep_Item_id = Convert.ToInt64(reader["ep_Item_id"].ToString());
                         }
                         else
                             excelproducts.ep_Item_id = null;
                         excelproducts.oldData.ep_Item_id = excelproducts.ep_Item_id;
-                        if (!Convert.IsDBNull(readeR_s["ep_market"]))
+                        if (!Convert.IsDBNull(reader["ep_market"]))
                         {
-                            excelproducts.ep_market = Convert.ToInt32(readeR_s["ep_market"].ToString());
+                            excelproducts.ep_market = Convert.ToInt32(reader["ep_market"].ToString());
                         }
                         else
                             excelproducts.ep_market = null;
                         excelproducts.oldData.ep_market = excelproducts.ep_market;
-                        if (!Convert.IsDBNull(readeR_s["ep_category"]))
+                        if (!Convert.IsDBNull(reader["ep_category"]))
                         {
-                            excelproducts.ep_category = Convert.ToInt32(readeR_s["ep_category"].ToString());
+                            excelproducts.ep_category = Convert.ToInt32(reader["ep_category"].ToString());
                         }
                         else
                             excelproducts.ep_category = null;
                         excelproducts.oldData.ep_category = excelproducts.ep_category;
-                        if (!Convert.IsDBNull(readeR_s["ep_brand_en"]))
+                        if (!Convert.IsDBNull(reader["ep_brand_en"]))
                         {
-                            excelproducts.ep_brand_en = Convert.ToString(readeR_s["ep_brand_en"].ToString());
+                            excelproducts.ep_brand_en = Convert.ToString(reader["ep_brand_en"].ToString());
                         }
                         else
                             excelproducts.ep_brand_en = null;
                         excelproducts.oldData.ep_brand_en = excelproducts.ep_brand_en;
-                        if (!Convert.IsDBNull(readeR_s["ep_has_similerproducts"]))
+                        if (!Convert.IsDBNull(reader["ep_has_similerproducts"]))
                         {
-                            excelproducts.ep_has_similerproducts = Convert.ToByte(readeR_s["ep_has_similerproducts"].ToString());
+                            excelproducts.ep_has_similerproducts = Convert.ToByte(reader["ep_has_similerproducts"].ToString());
                         }
                         else
                             excelproducts.ep_has_similerproducts = null;
                         excelproducts.oldData.ep_has_similerproducts = excelproducts.ep_has_similerproducts;
-                        if (!Convert.IsDBNull(readeR_s["ep_productLine"]))
+                        if (!Convert.IsDBNull(reader["ep_productLine"]))
                         {
-                            excelproducts.ep_productLine = Convert.ToInt64(readeR_s["ep_productLine"].ToString());
+                            excelproducts.ep_productLine = Convert.ToInt64(reader["ep_productLine"].ToString());
                         }
                         else
                             excelproducts.ep_productLine = null;
                         excelproducts.oldData.ep_productLine = excelproducts.ep_productLine;
-                        if (!Convert.IsDBNull(readeR_s["ep_description"]))
+                        if (!Convert.IsDBNull(reader["ep_description"]))
                         {
-                            excelproducts.ep_description = Convert.ToString(readeR_s["ep_description"].ToString());
+                            excelproducts.ep_description = Convert.ToString(reader["ep_description"].ToString());
                         }
                         else
                             excelproducts.ep_description = null;
                         excelproducts.oldData.ep_description = excelproducts.ep_description;
-                        if (!Convert.IsDBNull(readeR_s["ep_numberOfUnites"]))
+                        if (!Convert.IsDBNull(reader["ep_numberOfUnites"]))
                         {
-                            excelproducts.ep_numberOfUnites = Convert.ToInt16(readeR_s["ep_numberOfUnites"].ToString());
+                            excelproducts.ep_numberOfUnites = Convert.ToInt16(reader["ep_numberOfUnites"].ToString());
                         }
                         else
                             excelproducts.ep_numberOfUnites = null;
                         excelproducts.oldData.ep_numberOfUnites = excelproducts.ep_numberOfUnites;
-                        if (!Convert.IsDBNull(readeR_s["ep_isOffer"]))
+                        if (!Convert.IsDBNull(reader["ep_isOffer"]))
                         {
-                            excelproducts.ep_isOffer = Convert.ToByte(readeR_s["ep_isOffer"].ToString());
+                            excelproducts.ep_isOffer = Convert.ToByte(reader["ep_isOffer"].ToString());
                         }
                         else
                             excelproducts.ep_isOffer = null;
                         excelproducts.oldData.ep_isOffer = excelproducts.ep_isOffer;
-                        if (!Convert.IsDBNull(readeR_s["ep_isBundle"]))
+                        if (!Convert.IsDBNull(reader["ep_isBundle"]))
                         {
-                            excelproducts.ep_isBundle = Convert.ToByte(readeR_s["ep_isBundle"].ToString());
+                            excelproducts.ep_isBundle = Convert.ToByte(reader["ep_isBundle"].ToString());
                         }
                         else
                             excelproducts.ep_isBundle = null;
                         excelproducts.oldData.ep_isBundle = excelproducts.ep_isBundle;
-                        if (!Convert.IsDBNull(readeR_s["ep_parentID"]))
+                        if (!Convert.IsDBNull(reader["ep_parentID"]))
                         {
-                            excelproducts.ep_parentID = Convert.ToInt64(readeR_s["ep_parentID"].ToString());
+                            excelproducts.ep_parentID = Convert.ToInt64(reader["ep_parentID"].ToString());
                         }
                         else
                             excelproducts.ep_parentID = null;
                         excelproducts.oldData.ep_parentID = excelproducts.ep_parentID;
-                        if (!Convert.IsDBNull(readeR_s["ep_offer_quantity"]))
+                        if (!Convert.IsDBNull(reader["ep_offer_quantity"]))
                         {
-                            excelproducts.ep_offer_quantity = Convert.ToInt32(readeR_s["ep_offer_quantity"].ToString());
+                            excelproducts.ep_offer_quantity = Convert.ToInt32(reader["ep_offer_quantity"].ToString());
                         }
                         else
                             excelproducts.ep_offer_quantity = null;
                         excelproducts.oldData.ep_offer_quantity = excelproducts.ep_offer_quantity;
-                        if (!Convert.IsDBNull(readeR_s["ep_disable_pr_inapp"]))
+                        if (!Convert.IsDBNull(reader["ep_disable_pr_inapp"]))
                         {
-                            excelproducts.ep_disable_pr_inapp = Convert.ToByte(readeR_s["ep_disable_pr_inapp"].ToString());
+                            excelproducts.ep_disable_pr_inapp = Convert.ToByte(reader["ep_disable_pr_inapp"].ToString());
                         }
                         else
                             excelproducts.ep_disable_pr_inapp = null;
@@ -606,7 +606,7 @@ public static partial class ClsFenmevik
 
                         excelproductsRecords.Add(excelproducts);
                     }
-                    readeR_s.Close();
+                    reader.Close();
 
                     if (excelproductsRecords.Count == 0)
                         excelproducts = null;
@@ -686,9 +686,9 @@ public static partial class ClsFenmevik
             dependancyExists = true;
             try
             {
-                foreach (string sqlStatement_s in relationshipChecks)
+                foreach (string sqlStatement in relationshipChecks)
                 {
-                    if (!ClsFenmevik.sqlEngine.DataExists(sqlStatement_s, out dependancyExists))
+                    if (!ClsFenmevik.sqlEngine.DataExists(sqlStatement, out dependancyExists))
                         return false;
 
                     if (dependancyExists)

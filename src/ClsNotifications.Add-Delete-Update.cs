@@ -25,7 +25,7 @@ public static partial class ClsFenmevik
     {
       string sql;
       string values = "";
-      string cln = "";
+      string columns = "";
       ArrayList prms = new ArrayList();
 
       #region try
@@ -33,114 +33,114 @@ public static partial class ClsFenmevik
       {
         if (not_id_changed)
         {
-          cln+="not_id,";
+          columns+="not_id,";
           values+="N'"+not_id.ToString()+"',";
         }
         if (not_type_id_luv_id_changed)
         {
-          cln+="not_type_id_luv_id,";
+          columns+="not_type_id_luv_id,";
           values+="N'"+not_type_id_luv_id.ToString()+"',";
         }
         if (not_type_id_title_id_changed)
         {
-          cln+="not_type_id_title_id,";
+          columns+="not_type_id_title_id,";
           values+="N'"+not_type_id_title_id.ToString()+"',";
         }
         if (not_msg_ar_changed)
         {
-          cln+="not_msg_ar,";
+          columns+="not_msg_ar,";
           values+="N'"+SqlText(not_msg_ar)+"',";
         }
         if (not_msg_en_changed)
         {
-          cln+="not_msg_en,";
+          columns+="not_msg_en,";
           values+="N'"+SqlText(not_msg_en)+"',";
         }
         if (not_url_changed)
         {
-          cln+="not_url,";
+          columns+="not_url,";
           values+="N'"+SqlText(not_url)+"',";
         }
         if (not_duration_start_date_changed)
         {
-          cln+="not_duration_start_date,";
+          columns+="not_duration_start_date,";
           values+=not_duration_start_date==null ? "NULL," : "N'"+not_duration_start_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture)+"',";
         }
         if (not_duration_end_date_changed)
         {
-          cln+="not_duration_end_date,";
+          columns+="not_duration_end_date,";
           values+=not_duration_end_date==null ? "NULL," : "N'"+not_duration_end_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture)+"',";
         }
         if (not_frequency_status_luv_id_changed)
         {
-          cln+="not_frequency_status_luv_id,";
+          columns+="not_frequency_status_luv_id,";
           values+="N'"+not_frequency_status_luv_id.ToString()+"',";
         }
         if (not_frequency_status_title_id_changed)
         {
-          cln+="not_frequency_status_title_id,";
+          columns+="not_frequency_status_title_id,";
           values+="N'"+not_frequency_status_title_id.ToString()+"',";
         }
         if (not_frequency_maximum_limit_changed)
         {
-          cln+="not_frequency_maximum_limit,";
+          columns+="not_frequency_maximum_limit,";
           values+="N'"+not_frequency_maximum_limit.ToString()+"',";
         }
         if (not_frequency_range_changed)
         {
-          cln+="not_frequency_range,";
+          columns+="not_frequency_range,";
           values+="N'"+not_frequency_range.ToString()+"',";
         }
         if (not_image_status_luv_id_changed)
         {
-          cln+="not_image_status_luv_id,";
+          columns+="not_image_status_luv_id,";
           values+="N'"+not_image_status_luv_id.ToString()+"',";
         }
         if (not_image_status_title_id_changed)
         {
-          cln+="not_image_status_title_id,";
+          columns+="not_image_status_title_id,";
           values+="N'"+not_image_status_title_id.ToString()+"',";
         }
         if (not_image_path_changed)
         {
-          cln+="not_image_path,";
+          columns+="not_image_path,";
           values+="N'"+SqlText(not_image_path)+"',";
         }
         if (not_users_group_changed)
         {
-          cln+="not_users_group,";
+          columns+="not_users_group,";
           values+="N'"+not_users_group.ToString()+"',";
         }
         if (not_user_group_percentage_changed)
         {
-          cln+="not_user_group_percentage,";
+          columns+="not_user_group_percentage,";
           values+="N'"+not_user_group_percentage.ToString()+"',";
         }
         if (not_offers_type_id_luv_id_changed)
         {
-          cln+="not_offers_type_id_luv_id,";
+          columns+="not_offers_type_id_luv_id,";
           values+="N'"+not_offers_type_id_luv_id.ToString()+"',";
         }
         if (not_offers_type_id_title_id_changed)
         {
-          cln+="not_offers_type_id_title_id,";
+          columns+="not_offers_type_id_title_id,";
           values+="N'"+not_offers_type_id_title_id.ToString()+"',";
         }
         if (not_offers_from_market_or_company_changed)
         {
-          cln+="not_offers_from_market_or_company,";
+          columns+="not_offers_from_market_or_company,";
           values+="N'"+not_offers_from_market_or_company.ToString()+"',";
         }
         if (not_status_changed)
         {
-          cln+="not_status,";
+          columns+="not_status,";
           values+="N'"+not_status.ToString()+"',";
         }
-        if (cln == "")
+        if (columns == "")
           return true;
-        cln = cln.Substring(0, cln.Length - 1);
+        columns = columns.Substring(0, columns.Length - 1);
         values = values.Substring(0, values.Length - 1);
-        sql="INSERT INTO [Notifications] ("+cln+") VALUES ("+values+")";
+        sql="INSERT INTO [Notifications] ("+columns+") VALUES ("+values+")";
         if (prms.Count==0)
         {  if (!sqlEngine.NonQueryCommand(sql)) throw new Exception("Error in Add function, can not execute sql statement"); }
         else
@@ -184,7 +184,7 @@ public static partial class ClsFenmevik
     {
       string sql;
       string values = "";
-      string cln = "";
+      string columns = "";
       ArrayList prms = new ArrayList();
 
       #region try
@@ -192,114 +192,114 @@ public static partial class ClsFenmevik
       {
         if (not_id_changed)
         {
-          cln+="not_id,";
+          columns+="not_id,";
           values+="N'"+not_id.ToString()+"',";
         }
         if (not_type_id_luv_id_changed)
         {
-          cln+="not_type_id_luv_id,";
+          columns+="not_type_id_luv_id,";
           values+="N'"+not_type_id_luv_id.ToString()+"',";
         }
         if (not_type_id_title_id_changed)
         {
-          cln+="not_type_id_title_id,";
+          columns+="not_type_id_title_id,";
           values+="N'"+not_type_id_title_id.ToString()+"',";
         }
         if (not_msg_ar_changed)
         {
-          cln+="not_msg_ar,";
+          columns+="not_msg_ar,";
           values+="N'"+SqlText(not_msg_ar)+"',";
         }
         if (not_msg_en_changed)
         {
-          cln+="not_msg_en,";
+          columns+="not_msg_en,";
           values+="N'"+SqlText(not_msg_en)+"',";
         }
         if (not_url_changed)
         {
-          cln+="not_url,";
+          columns+="not_url,";
           values+="N'"+SqlText(not_url)+"',";
         }
         if (not_duration_start_date_changed)
         {
-          cln+="not_duration_start_date,";
+          columns+="not_duration_start_date,";
           values+=not_duration_start_date==null ? "NULL," : "N'"+not_duration_start_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture)+"',";
         }
         if (not_duration_end_date_changed)
         {
-          cln+="not_duration_end_date,";
+          columns+="not_duration_end_date,";
           values+=not_duration_end_date==null ? "NULL," : "N'"+not_duration_end_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture)+"',";
         }
         if (not_frequency_status_luv_id_changed)
         {
-          cln+="not_frequency_status_luv_id,";
+          columns+="not_frequency_status_luv_id,";
           values+="N'"+not_frequency_status_luv_id.ToString()+"',";
         }
         if (not_frequency_status_title_id_changed)
         {
-          cln+="not_frequency_status_title_id,";
+          columns+="not_frequency_status_title_id,";
           values+="N'"+not_frequency_status_title_id.ToString()+"',";
         }
         if (not_frequency_maximum_limit_changed)
         {
-          cln+="not_frequency_maximum_limit,";
+          columns+="not_frequency_maximum_limit,";
           values+="N'"+not_frequency_maximum_limit.ToString()+"',";
         }
         if (not_frequency_range_changed)
         {
-          cln+="not_frequency_range,";
+          columns+="not_frequency_range,";
           values+="N'"+not_frequency_range.ToString()+"',";
         }
         if (not_image_status_luv_id_changed)
         {
-          cln+="not_image_status_luv_id,";
+          columns+="not_image_status_luv_id,";
           values+="N'"+not_image_status_luv_id.ToString()+"',";
         }
         if (not_image_status_title_id_changed)
         {
-          cln+="not_image_status_title_id,";
+          columns+="not_image_status_title_id,";
           values+="N'"+not_image_status_title_id.ToString()+"',";
         }
         if (not_image_path_changed)
         {
-          cln+="not_image_path,";
+          columns+="not_image_path,";
           values+="N'"+SqlText(not_image_path)+"',";
         }
         if (not_users_group_changed)
         {
-          cln+="not_users_group,";
+          columns+="not_users_group,";
           values+="N'"+not_users_group.ToString()+"',";
         }
         if (not_user_group_percentage_changed)
         {
-          cln+="not_user_group_percentage,";
+          columns+="not_user_group_percentage,";
           values+="N'"+not_user_group_percentage.ToString()+"',";
         }
         if (not_offers_type_id_luv_id_changed)
         {
-          cln+="not_offers_type_id_luv_id,";
+          columns+="not_offers_type_id_luv_id,";
           values+="N'"+not_offers_type_id_luv_id.ToString()+"',";
         }
         if (not_offers_type_id_title_id_changed)
         {
-          cln+="not_offers_type_id_title_id,";
+          columns+="not_offers_type_id_title_id,";
           values+="N'"+not_offers_type_id_title_id.ToString()+"',";
         }
         if (not_offers_from_market_or_company_changed)
         {
-          cln+="not_offers_from_market_or_company,";
+          columns+="not_offers_from_market_or_company,";
           values+="N'"+not_offers_from_market_or_company.ToString()+"',";
         }
         if (not_status_changed)
         {
-          cln+="not_status,";
+          columns+="not_status,";
           values+="N'"+not_status.ToString()+"',";
         }
-        if (cln == "")
+        if (columns == "")
           return true;
-        cln = cln.Substring(0, cln.Length - 1);
+        columns = columns.Substring(0, columns.Length - 1);
         values = values.Substring(0, values.Length - 1);
-        sql="INSERT INTO [Notifications] ("+cln+") VALUES ("+values+")";
+        sql="INSERT INTO [Notifications] ("+columns+") VALUES ("+values+")";
         transactions.Add(sql);
         parameters.Add(prms);
         oldData.not_id= not_id;
@@ -409,139 +409,139 @@ public static partial class ClsFenmevik
       try
       {
         sql="UPDATE [Notifications] SET ";
-        string cln = "";
+        string setClause = "";
         if (not_id_changed)
         {
-          cln+="not_id=N'"+df_not_id.ToString()+"',";
+          setClause+="not_id=N'"+df_not_id.ToString()+"',";
         }
         if (not_type_id_luv_id_changed)
         {
-          cln+="not_type_id_luv_id=N'"+df_not_type_id_luv_id.ToString()+"',";
+          setClause+="not_type_id_luv_id=N'"+df_not_type_id_luv_id.ToString()+"',";
         }
         if (not_type_id_title_id_changed)
         {
-          cln+="not_type_id_title_id=N'"+df_not_type_id_title_id.ToString()+"',";
+          setClause+="not_type_id_title_id=N'"+df_not_type_id_title_id.ToString()+"',";
         }
         if (not_msg_ar_changed)
         {
           if (df_not_msg_ar == null)
-            cln += "not_msg_ar=null,";
+            setClause += "not_msg_ar=null,";
           else
-            cln+="not_msg_ar=N'"+SqlText(df_not_msg_ar)+"',";
+            setClause+="not_msg_ar=N'"+SqlText(df_not_msg_ar)+"',";
         }
         if (not_msg_en_changed)
         {
           if (df_not_msg_en == null)
-            cln += "not_msg_en=null,";
+            setClause += "not_msg_en=null,";
           else
-            cln+="not_msg_en=N'"+SqlText(df_not_msg_en)+"',";
+            setClause+="not_msg_en=N'"+SqlText(df_not_msg_en)+"',";
         }
         if (not_url_changed)
         {
           if (df_not_url == null)
-            cln += "not_url=null,";
+            setClause += "not_url=null,";
           else
-            cln+="not_url=N'"+SqlText(df_not_url)+"',";
+            setClause+="not_url=N'"+SqlText(df_not_url)+"',";
         }
         if (not_duration_start_date_changed)
         {
           if (df_not_duration_start_date== null)
-            cln += "not_duration_start_date=null,";
+            setClause += "not_duration_start_date=null,";
           else
-            cln+="not_duration_start_date=N'"+df_not_duration_start_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture)+"',";
+            setClause+="not_duration_start_date=N'"+df_not_duration_start_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture)+"',";
         }
         if (not_duration_end_date_changed)
         {
           if (df_not_duration_end_date== null)
-            cln += "not_duration_end_date=null,";
+            setClause += "not_duration_end_date=null,";
           else
-            cln+="not_duration_end_date=N'"+df_not_duration_end_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture)+"',";
+            setClause+="not_duration_end_date=N'"+df_not_duration_end_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture)+"',";
         }
         if (not_frequency_status_luv_id_changed)
         {
-          cln+="not_frequency_status_luv_id=N'"+df_not_frequency_status_luv_id.ToString()+"',";
+          setClause+="not_frequency_status_luv_id=N'"+df_not_frequency_status_luv_id.ToString()+"',";
         }
         if (not_frequency_status_title_id_changed)
         {
-          cln+="not_frequency_status_title_id=N'"+df_not_frequency_status_title_id.ToString()+"',";
+          setClause+="not_frequency_status_title_id=N'"+df_not_frequency_status_title_id.ToString()+"',";
         }
         if (not_frequency_maximum_limit_changed)
         {
           if (df_not_frequency_maximum_limit== null)
-            cln += "not_frequency_maximum_limit=null,";
+            setClause += "not_frequency_maximum_limit=null,";
           else
-            cln+="not_frequency_maximum_limit=N'"+df_not_frequency_maximum_limit.ToString()+"',";
+            setClause+="not_frequency_maximum_limit=N'"+df_not_frequency_maximum_limit.ToString()+"',";
         }
         if (not_frequency_range_changed)
         {
           if (df_not_frequency_range== null)
-            cln += "not_frequency_range=null,";
+            setClause += "not_frequency_range=null,";
           else
-            cln+="not_frequency_range=N'"+df_not_frequency_range.ToString()+"',";
+            setClause+="not_frequency_range=N'"+df_not_frequency_range.ToString()+"',";
         }
         if (not_image_status_luv_id_changed)
         {
           if (df_not_image_status_luv_id== null)
-            cln += "not_image_status_luv_id=null,";
+            setClause += "not_image_status_luv_id=null,";
           else
-            cln+="not_image_status_luv_id=N'"+df_not_image_status_luv_id.ToString()+"',";
+            setClause+="not_image_status_luv_id=N'"+df_not_image_status_luv_id.ToString()+"',";
         }
         if (not_image_status_title_id_changed)
         {
           if (df_not_image_status_title_id== null)
-            cln += "not_image_status_title_id=null,";
+            setClause += "not_image_status_title_id=null,";
           else
-            cln+="not_image_status_title_id=N'"+df_not_image_status_title_id.ToString()+"',";
+            setClause+="not_image_status_title_id=N'"+df_not_image_status_title_id.ToString()+"',";
         }
         if (not_image_path_changed)
         {
           if (df_not_image_path == null)
-            cln += "not_image_path=null,";
+            setClause += "not_image_path=null,";
           else
-            cln+="not_image_path=N'"+SqlText(df_not_image_path)+"',";
+            setClause+="not_image_path=N'"+SqlText(df_not_image_path)+"',";
         }
         if (not_users_group_changed)
         {
-          cln+="not_users_group=N'"+df_not_users_group.ToString()+"',";
+          setClause+="not_users_group=N'"+df_not_users_group.ToString()+"',";
         }
         if (not_user_group_percentage_changed)
         {
           if (df_not_user_group_percentage== null)
-            cln += "not_user_group_percentage=null,";
+            setClause += "not_user_group_percentage=null,";
           else
-            cln+="not_user_group_percentage=N'"+df_not_user_group_percentage.ToString()+"',";
+            setClause+="not_user_group_percentage=N'"+df_not_user_group_percentage.ToString()+"',";
         }
         if (not_offers_type_id_luv_id_changed)
         {
           if (df_not_offers_type_id_luv_id== null)
-            cln += "not_offers_type_id_luv_id=null,";
+            setClause += "not_offers_type_id_luv_id=null,";
           else
-            cln+="not_offers_type_id_luv_id=N'"+df_not_offers_type_id_luv_id.ToString()+"',";
+            setClause+="not_offers_type_id_luv_id=N'"+df_not_offers_type_id_luv_id.ToString()+"',";
         }
         if (not_offers_type_id_title_id_changed)
         {
           if (df_not_offers_type_id_title_id== null)
-            cln += "not_offers_type_id_title_id=null,";
+            setClause += "not_offers_type_id_title_id=null,";
           else
-            cln+="not_offers_type_id_title_id=N'"+df_not_offers_type_id_title_id.ToString()+"',";
+            setClause+="not_offers_type_id_title_id=N'"+df_not_offers_type_id_title_id.ToString()+"',";
         }
         if (not_offers_from_market_or_company_changed)
         {
           if (df_not_offers_from_market_or_company== null)
-            cln += "not_offers_from_market_or_company=null,";
+            setClause += "not_offers_from_market_or_company=null,";
           else
-            cln+="not_offers_from_market_or_company=N'"+df_not_offers_from_market_or_company.ToString()+"',";
+            setClause+="not_offers_from_market_or_company=N'"+df_not_offers_from_market_or_company.ToString()+"',";
         }
         if (not_status_changed)
         {
           if (df_not_status== null)
-            cln += "not_status=null,";
+            setClause += "not_status=null,";
           else
-            cln+="not_status=N'"+df_not_status.ToString()+"',";
+            setClause+="not_status=N'"+df_not_status.ToString()+"',";
         }
-        if (cln == "")
+        if (setClause == "")
           return true;
-        sql += cln;
+        sql += setClause;
         if (sql[sql.Length - 1] == ',')
           sql = sql.Substring(0, sql.Length - 1);
         string onclause = " WHERE ";
