@@ -49,12 +49,12 @@ public static partial class ClsFenmevik
 			public static bool GetRecord(string condition, out ClsAdsPlaces AdsPlaces)
 			{
 				AdsPlaces = new ClsAdsPlaces();
-				string text = "SELECT * FROM [AdsPlaces]";
-				text = text + " WHERE " + condition;
+				string sqlCommand = "SELECT * FROM [AdsPlaces]";
+				sqlCommand = sqlCommand + " WHERE " + condition;
 				try
 				{
 					SqlEngine sqlEngine = new SqlEngine(connectionString);
-					if (!sqlEngine.ReadData(text, out System.Data.SqlClient.SqlDataReader ReadDataReader))
+					if (!sqlEngine.ReadData(sqlCommand, out System.Data.SqlClient.SqlDataReader ReadDataReader))
 					{
 						throw new Exception("Error in Get function");
 					}
@@ -152,11 +152,11 @@ public static partial class ClsFenmevik
 		{
 			AdsPlacesRecords = new ArrayList();
 			ClsAdsPlaces clsAdsPlaces;
-			string text = "SELECT * FROM [AdsPlaces]";
-			text = text + " WHERE " + condition;
+			string sqlCommand = "SELECT * FROM [AdsPlaces]";
+			sqlCommand = sqlCommand + " WHERE " + condition;
 			try
 			{
-				if (!sqlEngine.ReadData(text, out System.Data.SqlClient.SqlDataReader ReadDataReader))
+				if (!sqlEngine.ReadData(sqlCommand, out System.Data.SqlClient.SqlDataReader ReadDataReader))
 				{
 					throw new Exception("Error in Get function");
 				}
@@ -425,62 +425,62 @@ public static partial class ClsFenmevik
 
 		public bool Add()
 		{
-			string text;
-			string text2 = "";
-			string text3 = "";
-			ArrayList arrayList = new ArrayList();
+			string sqlCommand;
+			string values = "";
+			string columns = "";
+			ArrayList sqlParameters = new ArrayList();
 			try
 			{
 				if (adsplace_id_changed)
 				{
-					text3 += "adsplace_id,";
-					text2 = text2 + "N'" + adsplace_id + "',";
+					columns += "adsplace_id,";
+					values = values + "N'" + adsplace_id + "',";
 				}
 				if (adsplace_ads_id_changed)
 				{
-					text3 += "adsplace_ads_id,";
-					text2 = text2 + (adsplace_ads_id.HasValue ? "N'" + adsplace_ads_id + "'" : "null") + ",";
+					columns += "adsplace_ads_id,";
+					values = values + (adsplace_ads_id.HasValue ? "N'" + adsplace_ads_id + "'" : "null") + ",";
 				}
 				if (adsplace_pl_id_changed)
 				{
-					text3 += "adsplace_pl_id,";
-					text2 = text2 + (adsplace_pl_id.HasValue ? "N'" + adsplace_pl_id + "'" : "null") + ",";
+					columns += "adsplace_pl_id,";
+					values = values + (adsplace_pl_id.HasValue ? "N'" + adsplace_pl_id + "'" : "null") + ",";
 				}
 				if (adsplace_ep_id_changed)
 				{
-					text3 += "adsplace_ep_id,";
-					text2 = text2 + (adsplace_ep_id.HasValue ? "N'" + adsplace_ep_id + "'" : "null") + ",";
+					columns += "adsplace_ep_id,";
+					values = values + (adsplace_ep_id.HasValue ? "N'" + adsplace_ep_id + "'" : "null") + ",";
 				}
 				if (adsplace_market_id_changed)
 				{
-					text3 += "adsplace_market_id,";
-					text2 = text2 + (adsplace_market_id.HasValue ? "N'" + adsplace_market_id + "'" : "null") + ",";
+					columns += "adsplace_market_id,";
+					values = values + (adsplace_market_id.HasValue ? "N'" + adsplace_market_id + "'" : "null") + ",";
 				}
 				if (adsplace_type_id_changed)
 				{
-					text3 += "adsplace_type_id,";
-					text2 = text2 + (adsplace_type_id.HasValue ? "N'" + adsplace_type_id + "'" : "null") + ",";
+					columns += "adsplace_type_id,";
+					values = values + (adsplace_type_id.HasValue ? "N'" + adsplace_type_id + "'" : "null") + ",";
 				}
 				if (adsplace_status_changed)
 				{
-					text3 += "adsplace_status,";
-					text2 = text2 + (adsplace_status.HasValue ? "N'" + adsplace_status + "'" : "null") + ",";
+					columns += "adsplace_status,";
+					values = values + (adsplace_status.HasValue ? "N'" + adsplace_status + "'" : "null") + ",";
 				}
-				if (text3 == "")
+				if (columns == "")
 				{
 					return true;
 				}
-				text3 = text3.Substring(0, text3.Length - 1);
-				text2 = text2.Substring(0, text2.Length - 1);
-				text = "INSERT INTO [AdsPlaces] (" + text3 + ") VALUES (" + text2 + ")";
-				if (arrayList.Count == 0)
+				columns = columns.Substring(0, columns.Length - 1);
+				values = values.Substring(0, values.Length - 1);
+				sqlCommand = "INSERT INTO [AdsPlaces] (" + columns + ") VALUES (" + values + ")";
+				if (sqlParameters.Count == 0)
 				{
-					if (!sqlEngine.NonQueryCommand(text))
+					if (!sqlEngine.NonQueryCommand(sqlCommand))
 					{
 						throw new Exception("Error in Add function, can not execute sql statement");
 					}
 				}
-				else if (!sqlEngine.NonQueryCommand(text, arrayList))
+				else if (!sqlEngine.NonQueryCommand(sqlCommand, sqlParameters))
 				{
 					throw new Exception("Error in Add function, can not execute sql statement");
 				}
@@ -494,13 +494,13 @@ public static partial class ClsFenmevik
 				ResetChangesFlags();
 				if (ClsFenmevik.replicationActive && replicationActive)
 				{
-					if (arrayList.Count == 0)
+					if (sqlParameters.Count == 0)
 					{
-						Replicate(text);
+						Replicate(sqlCommand);
 					}
 					else
 					{
-						Replicate(text, arrayList);
+						Replicate(sqlCommand, sqlParameters);
 					}
 				}
 				return true;
@@ -521,56 +521,56 @@ public static partial class ClsFenmevik
 
 		public bool AddSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
 		{
-			string text;
-			string text2 = "";
-			string text3 = "";
-			ArrayList arrayList = new ArrayList();
+			string sqlCommand;
+			string values = "";
+			string columns = "";
+			ArrayList sqlParameters = new ArrayList();
 			try
 			{
 				if (adsplace_id_changed)
 				{
-					text3 += "adsplace_id,";
-					text2 = text2 + "N'" + adsplace_id + "',";
+					columns += "adsplace_id,";
+					values = values + "N'" + adsplace_id + "',";
 				}
 				if (adsplace_ads_id_changed)
 				{
-					text3 += "adsplace_ads_id,";
-					text2 = text2 + (adsplace_ads_id.HasValue ? "N'" + adsplace_ads_id + "'" : "null") + ",";
+					columns += "adsplace_ads_id,";
+					values = values + (adsplace_ads_id.HasValue ? "N'" + adsplace_ads_id + "'" : "null") + ",";
 				}
 				if (adsplace_pl_id_changed)
 				{
-					text3 += "adsplace_pl_id,";
-					text2 = text2 + (adsplace_pl_id.HasValue ? "N'" + adsplace_pl_id + "'" : "null") + ",";
+					columns += "adsplace_pl_id,";
+					values = values + (adsplace_pl_id.HasValue ? "N'" + adsplace_pl_id + "'" : "null") + ",";
 				}
 				if (adsplace_ep_id_changed)
 				{
-					text3 += "adsplace_ep_id,";
-					text2 = text2 + (adsplace_ep_id.HasValue ? "N'" + adsplace_ep_id + "'" : "null") + ",";
+					columns += "adsplace_ep_id,";
+					values = values + (adsplace_ep_id.HasValue ? "N'" + adsplace_ep_id + "'" : "null") + ",";
 				}
 				if (adsplace_market_id_changed)
 				{
-					text3 += "adsplace_market_id,";
-					text2 = text2 + (adsplace_market_id.HasValue ? "N'" + adsplace_market_id + "'" : "null") + ",";
+					columns += "adsplace_market_id,";
+					values = values + (adsplace_market_id.HasValue ? "N'" + adsplace_market_id + "'" : "null") + ",";
 				}
 				if (adsplace_type_id_changed)
 				{
-					text3 += "adsplace_type_id,";
-					text2 = text2 + (adsplace_type_id.HasValue ? "N'" + adsplace_type_id + "'" : "null") + ",";
+					columns += "adsplace_type_id,";
+					values = values + (adsplace_type_id.HasValue ? "N'" + adsplace_type_id + "'" : "null") + ",";
 				}
 				if (adsplace_status_changed)
 				{
-					text3 += "adsplace_status,";
-					text2 = text2 + (adsplace_status.HasValue ? "N'" + adsplace_status + "'" : "null") + ",";
+					columns += "adsplace_status,";
+					values = values + (adsplace_status.HasValue ? "N'" + adsplace_status + "'" : "null") + ",";
 				}
-				if (text3 == "")
+				if (columns == "")
 				{
 					return true;
 				}
-				text3 = text3.Substring(0, text3.Length - 1);
-				text2 = text2.Substring(0, text2.Length - 1);
-				text = "INSERT INTO [AdsPlaces] (" + text3 + ") VALUES (" + text2 + ")";
-				transactions.Add(text);
-				parameters.Add(arrayList);
+				columns = columns.Substring(0, columns.Length - 1);
+				values = values.Substring(0, values.Length - 1);
+				sqlCommand = "INSERT INTO [AdsPlaces] (" + columns + ") VALUES (" + values + ")";
+				transactions.Add(sqlCommand);
+				parameters.Add(sqlParameters);
 				oldData.adsplace_id = adsplace_id;
 				oldData.adsplace_ads_id = adsplace_ads_id;
 				oldData.adsplace_pl_id = adsplace_pl_id;
@@ -581,13 +581,13 @@ public static partial class ClsFenmevik
 				ResetChangesFlags();
 				if (ClsFenmevik.replicationActive && replicationActive)
 				{
-					if (arrayList.Count == 0)
+					if (sqlParameters.Count == 0)
 					{
-						ReplicateSqlCommands(text, ref transactions, ref parameters);
+						ReplicateSqlCommands(sqlCommand, ref transactions, ref parameters);
 					}
 					else
 					{
-						ReplicateSqlCommands(text, arrayList, ref transactions, ref parameters);
+						ReplicateSqlCommands(sqlCommand, sqlParameters, ref transactions, ref parameters);
 					}
 				}
 				return true;
@@ -608,18 +608,18 @@ public static partial class ClsFenmevik
 
 		public bool Delete()
 		{
-			string text = "DELETE FROM [AdsPlaces] WHERE adsplace_id='" + adsplace_id + "' AND ";
-			text = text.Substring(0, text.Length - 5);
+			string sqlCommand = "DELETE FROM [AdsPlaces] WHERE adsplace_id='" + adsplace_id + "' AND ";
+			sqlCommand = sqlCommand.Substring(0, sqlCommand.Length - 5);
 			try
 			{
-				if (!sqlEngine.NonQueryCommand(text))
+				if (!sqlEngine.NonQueryCommand(sqlCommand))
 				{
 					throw new Exception("Error in Delete function");
 				}
 				ResetChangesFlags();
 				if (ClsFenmevik.replicationActive && replicationActive)
 				{
-					Replicate(text);
+					Replicate(sqlCommand);
 				}
 				return true;
 			}
@@ -668,113 +668,113 @@ public static partial class ClsFenmevik
 		public bool Update()
 		{
 			string commandText = "UPDATE [AdsPlaces] SET ";
-			ArrayList arrayList = new ArrayList();
+			ArrayList sqlParameters = new ArrayList();
 			try
 			{
-				string text = "";
+				string setClause = "";
 				if (adsplace_id_changed)
 				{
-					text = text + "adsplace_id=N'" + df_adsplace_id + "',";
+					setClause = setClause + "adsplace_id=N'" + df_adsplace_id + "',";
 				}
 				if (adsplace_ads_id_changed)
 				{
 					if (!df_adsplace_ads_id.HasValue)
 					{
-						text += "adsplace_ads_id=null,";
+						setClause += "adsplace_ads_id=null,";
 					}
 					else
 					{
-						string str = text;
+						string str = setClause;
 						long? num = df_adsplace_ads_id;
-						text = str + "adsplace_ads_id=N'" + num.ToString() + "',";
+						setClause = str + "adsplace_ads_id=N'" + num.ToString() + "',";
 					}
 				}
 				if (adsplace_pl_id_changed)
 				{
 					if (!df_adsplace_pl_id.HasValue)
 					{
-						text += "adsplace_pl_id=null,";
+						setClause += "adsplace_pl_id=null,";
 					}
 					else
 					{
-						string str2 = text;
+						string str2 = setClause;
 						long? num = df_adsplace_pl_id;
-						text = str2 + "adsplace_pl_id=N'" + num.ToString() + "',";
+						setClause = str2 + "adsplace_pl_id=N'" + num.ToString() + "',";
 					}
 				}
 				if (adsplace_ep_id_changed)
 				{
 					if (!df_adsplace_ep_id.HasValue)
 					{
-						text += "adsplace_ep_id=null,";
+						setClause += "adsplace_ep_id=null,";
 					}
 					else
 					{
-						string str3 = text;
+						string str3 = setClause;
 						long? num = df_adsplace_ep_id;
-						text = str3 + "adsplace_ep_id=N'" + num.ToString() + "',";
+						setClause = str3 + "adsplace_ep_id=N'" + num.ToString() + "',";
 					}
 				}
 				if (adsplace_market_id_changed)
 				{
 					if (!df_adsplace_market_id.HasValue)
 					{
-						text += "adsplace_market_id=null,";
+						setClause += "adsplace_market_id=null,";
 					}
 					else
 					{
-						string str4 = text;
+						string str4 = setClause;
 						int? num2 = df_adsplace_market_id;
-						text = str4 + "adsplace_market_id=N'" + num2.ToString() + "',";
+						setClause = str4 + "adsplace_market_id=N'" + num2.ToString() + "',";
 					}
 				}
 				if (adsplace_type_id_changed)
 				{
 					if (!df_adsplace_type_id.HasValue)
 					{
-						text += "adsplace_type_id=null,";
+						setClause += "adsplace_type_id=null,";
 					}
 					else
 					{
-						string str5 = text;
+						string str5 = setClause;
 						long? num = df_adsplace_type_id;
-						text = str5 + "adsplace_type_id=N'" + num.ToString() + "',";
+						setClause = str5 + "adsplace_type_id=N'" + num.ToString() + "',";
 					}
 				}
 				if (adsplace_status_changed)
 				{
 					if (!df_adsplace_status.HasValue)
 					{
-						text += "adsplace_status=null,";
+						setClause += "adsplace_status=null,";
 					}
 					else
 					{
-						string str6 = text;
+						string str6 = setClause;
 						byte? b = df_adsplace_status;
-						text = str6 + "adsplace_status=N'" + b.ToString() + "',";
+						setClause = str6 + "adsplace_status=N'" + b.ToString() + "',";
 					}
 				}
-				if (text == "")
+				if (setClause == "")
 				{
 					return true;
 				}
-				commandText += text;
+				commandText += setClause;
 				if (commandText[commandText.Length - 1] == ',')
 				{
 					commandText = commandText.Substring(0, commandText.Length - 1);
 				}
-				string text2 = " WHERE ";
-				text2 = text2 + "adsplace_id='" + df_adsplace_id + "' AND ";
-				text2 = text2.Substring(0, text2.Length - 5);
-				commandText += text2;
-				if (arrayList.Count == 0)
+				string whereClause = " WHERE ";
+				whereClause = whereClause + "adsplace_id='" + df_adsplace_id + "' AND ";
+				whereClause = whereClause.Substring(0, whereClause.Length - 5);
+				commandText += whereClause;
+				if (sqlParameters.Count == 0)
 				{
 					if (!sqlEngine.NonQueryCommand(commandText))
 					{
 						throw new Exception("Error in Update function");
 					}
 				}
-				else if (!sqlEngine.NonQueryCommand(commandText, arrayList))
+				else if (!sqlEngine.NonQueryCommand(commandText, sqlParameters))
 				{
 					throw new Exception("Error in Update function");
 				}
@@ -788,13 +788,13 @@ public static partial class ClsFenmevik
 				ResetChangesFlags();
 				if (ClsFenmevik.replicationActive && replicationActive)
 				{
-					if (arrayList.Count == 0)
+					if (sqlParameters.Count == 0)
 					{
 						Replicate(commandText);
 					}
 					else
 					{
-						Replicate(commandText, arrayList);
+						Replicate(commandText, sqlParameters);
 					}
 				}
 				return true;
@@ -815,108 +815,108 @@ public static partial class ClsFenmevik
 
 		public bool UpdateSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
 		{
-			string text = "UPDATE [AdsPlaces] SET ";
-			ArrayList arrayList = new ArrayList();
+			string sqlCommand = "UPDATE [AdsPlaces] SET ";
+			ArrayList sqlParameters = new ArrayList();
 			try
 			{
-				string text2 = "";
+				string setClause = "";
 				if (adsplace_id_changed)
 				{
-					text2 = text2 + "adsplace_id=N'" + df_adsplace_id + "',";
+					setClause = setClause + "adsplace_id=N'" + df_adsplace_id + "',";
 				}
 				if (adsplace_ads_id_changed)
 				{
 					if (!df_adsplace_ads_id.HasValue)
 					{
-						text2 += "adsplace_ads_id=null,";
+						setClause += "adsplace_ads_id=null,";
 					}
 					else
 					{
-						string str = text2;
+						string str = setClause;
 						long? num = df_adsplace_ads_id;
-						text2 = str + "adsplace_ads_id=N'" + num.ToString() + "',";
+						setClause = str + "adsplace_ads_id=N'" + num.ToString() + "',";
 					}
 				}
 				if (adsplace_pl_id_changed)
 				{
 					if (!df_adsplace_pl_id.HasValue)
 					{
-						text2 += "adsplace_pl_id=null,";
+						setClause += "adsplace_pl_id=null,";
 					}
 					else
 					{
-						string str2 = text2;
+						string str2 = setClause;
 						long? num = df_adsplace_pl_id;
-						text2 = str2 + "adsplace_pl_id=N'" + num.ToString() + "',";
+						setClause = str2 + "adsplace_pl_id=N'" + num.ToString() + "',";
 					}
 				}
 				if (adsplace_ep_id_changed)
 				{
 					if (!df_adsplace_ep_id.HasValue)
 					{
-						text2 += "adsplace_ep_id=null,";
+						setClause += "adsplace_ep_id=null,";
 					}
 					else
 					{
-						string str3 = text2;
+						string str3 = setClause;
 						long? num = df_adsplace_ep_id;
-						text2 = str3 + "adsplace_ep_id=N'" + num.ToString() + "',";
+						setClause = str3 + "adsplace_ep_id=N'" + num.ToString() + "',";
 					}
 				}
 				if (adsplace_market_id_changed)
 				{
 					if (!df_adsplace_market_id.HasValue)
 					{
-						text2 += "adsplace_market_id=null,";
+						setClause += "adsplace_market_id=null,";
 					}
 					else
 					{
-						string str4 = text2;
+						string str4 = setClause;
 						int? num2 = df_adsplace_market_id;
-						text2 = str4 + "adsplace_market_id=N'" + num2.ToString() + "',";
+						setClause = str4 + "adsplace_market_id=N'" + num2.ToString() + "',";
 					}
 				}
 				if (adsplace_type_id_changed)
 				{
 					if (!df_adsplace_type_id.HasValue)
 					{
-						text2 += "adsplace_type_id=null,";
+						setClause += "adsplace_type_id=null,";
 					}
 					else
 					{
-						string str5 = text2;
+						string str5 = setClause;
 						long? num = df_adsplace_type_id;
-						text2 = str5 + "adsplace_type_id=N'" + num.ToString() + "',";
+						setClause = str5 + "adsplace_type_id=N'" + num.ToString() + "',";
 					}
 				}
 				if (adsplace_status_changed)
 				{
 					if (!df_adsplace_status.HasValue)
 					{
-						text2 += "adsplace_status=null,";
+						setClause += "adsplace_status=null,";
 					}
 					else
 					{
-						string str6 = text2;
+						string str6 = setClause;
 						byte? b = df_adsplace_status;
-						text2 = str6 + "adsplace_status=N'" + b.ToString() + "',";
+						setClause = str6 + "adsplace_status=N'" + b.ToString() + "',";
 					}
 				}
-				if (text2 == "")
+				if (setClause == "")
 				{
 					return true;
 				}
-				text += text2;
-				if (text[text.Length - 1] == ',')
+				sqlCommand += setClause;
+				if (sqlCommand[sqlCommand.Length - 1] == ',')
 				{
-					text = text.Substring(0, text.Length - 1);
+					sqlCommand = sqlCommand.Substring(0, sqlCommand.Length - 1);
 				}
-				string text3 = " WHERE ";
-				text3 = text3 + "adsplace_id='" + df_adsplace_id + "' AND ";
-				text3 = text3.Substring(0, text3.Length - 5);
-				text += text3;
-				transactions.Add(text);
-				parameters.Add(arrayList);
+				string whereClause = " WHERE ";
+				whereClause = whereClause + "adsplace_id='" + df_adsplace_id + "' AND ";
+				whereClause = whereClause.Substring(0, whereClause.Length - 5);
+				sqlCommand += whereClause;
+				transactions.Add(sqlCommand);
+				parameters.Add(sqlParameters);
 				oldData.adsplace_id = adsplace_id;
 				oldData.adsplace_ads_id = adsplace_ads_id;
 				oldData.adsplace_pl_id = adsplace_pl_id;
@@ -927,13 +927,13 @@ public static partial class ClsFenmevik
 				ResetChangesFlags();
 				if (ClsFenmevik.replicationActive && replicationActive)
 				{
-					if (arrayList.Count == 0)
+					if (sqlParameters.Count == 0)
 					{
-						ReplicateSqlCommands(text, ref transactions, ref parameters);
+						ReplicateSqlCommands(sqlCommand, ref transactions, ref parameters);
 					}
 					else
 					{
-						ReplicateSqlCommands(text, arrayList, ref transactions, ref parameters);
+						ReplicateSqlCommands(sqlCommand, sqlParameters, ref transactions, ref parameters);
 					}
 				}
 				return true;

@@ -118,15 +118,15 @@ public static partial class ClsFenmevik
 
 		public bool GetRecord(string condition, out ClsCategory Category)
 		{
-			string text = "SELECT * FROM [Category]";
-			text = text + " WHERE " + condition;
+			string sqlCommand = "SELECT * FROM [Category]";
+			sqlCommand = sqlCommand + " WHERE " + condition;
 			Category = new ClsCategory();
 			bool result;
 			try
 			{
 				SqlEngine sqlEngine = new SqlEngine(ClsFenmevik.connectionString);
 				SqlDataReader sqlDataReader;
-				if (!sqlEngine.ReadData(text, out sqlDataReader))
+				if (!sqlEngine.ReadData(sqlCommand, out sqlDataReader))
 				{
 					throw new Exception("Error in Get function");
 				}
@@ -237,15 +237,15 @@ public static partial class ClsFenmevik
 			bool result;
 			try
 			{
-				string str = " WHERE ";
-				str = str + "categ_id='" + this.df_categ_id.ToString() + "' AND ";
-				str = str.Substring(0, str.Length - 5);
-				string text = "SELECT * FROM [Category]" + str;
+				string whereClause = " WHERE ";
+				whereClause = whereClause + "categ_id='" + this.df_categ_id.ToString() + "' AND ";
+				whereClause = whereClause.Substring(0, whereClause.Length - 5);
+				string sqlCommand = "SELECT * FROM [Category]" + whereClause;
 				try
 				{
 					SqlEngine sqlEngine = new SqlEngine(ClsFenmevik.connectionString);
 					SqlDataReader sqlDataReader;
-					if (!sqlEngine.ReadData(text, out sqlDataReader))
+					if (!sqlEngine.ReadData(sqlCommand, out sqlDataReader))
 					{
 						throw new Exception("Error in Get function");
 					}
@@ -366,17 +366,17 @@ public static partial class ClsFenmevik
 
 		public bool GetRecord(out ClsCategory Category)
 		{
-			string str = " WHERE ";
-			str = str + "categ_id='" + this.df_categ_id.ToString() + "' AND ";
-			str = str.Substring(0, str.Length - 5);
+			string whereClause = " WHERE ";
+			whereClause = whereClause + "categ_id='" + this.df_categ_id.ToString() + "' AND ";
+			whereClause = whereClause.Substring(0, whereClause.Length - 5);
 			Category = new ClsCategory(this.df_categ_id);
-			string text = "SELECT * FROM [Category]" + str;
+			string sqlCommand = "SELECT * FROM [Category]" + whereClause;
 			bool result;
 			try
 			{
 				SqlEngine sqlEngine = new SqlEngine(ClsFenmevik.connectionString);
 				SqlDataReader sqlDataReader;
-				if (!sqlEngine.ReadData(text, out sqlDataReader))
+				if (!sqlEngine.ReadData(sqlCommand, out sqlDataReader))
 				{
 					throw new Exception("Error in Get function");
 				}
@@ -486,13 +486,13 @@ public static partial class ClsFenmevik
 		{
 			CategoryRecords = new ArrayList();
 			ClsCategory clsCategory = null;
-			string text = "SELECT * FROM [Category]";
-			text = text + " WHERE " + condition;
+			string sqlCommand = "SELECT * FROM [Category]";
+			sqlCommand = sqlCommand + " WHERE " + condition;
 			bool result;
 			try
 			{
 				SqlDataReader sqlDataReader;
-				if (!ClsFenmevik.sqlEngine.ReadData(text, out sqlDataReader))
+				if (!ClsFenmevik.sqlEngine.ReadData(sqlCommand, out sqlDataReader))
 				{
 					throw new Exception("Error in Get function");
 				}
@@ -599,12 +599,12 @@ public static partial class ClsFenmevik
 		{
 			CategoryRecords = new ArrayList();
 			ClsCategory clsCategory = null;
-			string text = "SELECT * FROM [Category]";
+			string sqlCommand = "SELECT * FROM [Category]";
 			bool result;
 			try
 			{
 				SqlDataReader sqlDataReader;
-				if (!ClsFenmevik.sqlEngine.ReadData(text, out sqlDataReader))
+				if (!ClsFenmevik.sqlEngine.ReadData(sqlCommand, out sqlDataReader))
 				{
 					throw new Exception("Error in Get function");
 				}
@@ -812,19 +812,19 @@ public static partial class ClsFenmevik
 
 		public bool Add()
 		{
-			string text;
-			string text2 = "";
-			string text3 = "";
-			ArrayList arrayList = new ArrayList();
-			bool result2;
+			string sqlCommand;
+			string values = "";
+			string columns = "";
+			ArrayList sqlParameters = new ArrayList();
+			bool result;
 			try
 			{
 				if (this.categ_name_eng_changed)
 				{
-					text3 += "categ_name_eng,";
-					text2 = string.Concat(new string[]
+					columns += "categ_name_eng,";
+					values = string.Concat(new string[]
 					{
-						text2,
+						values,
 						"N'",
 						(this.categ_name_eng ?? "").Replace("'", "''"),
 						"',"
@@ -832,10 +832,10 @@ public static partial class ClsFenmevik
 				}
 				if (this.categ_name_ar_changed)
 				{
-					text3 += "categ_name_ar,";
-					text2 = string.Concat(new string[]
+					columns += "categ_name_ar,";
+					values = string.Concat(new string[]
 					{
-						text2,
+						values,
 						"N'",
 						(this.categ_name_ar ?? "").Replace("'", "''"),
 						"',"
@@ -843,10 +843,10 @@ public static partial class ClsFenmevik
 				}
 				if (this.categ_url_changed)
 				{
-					text3 += "categ_url,";
-					text2 = string.Concat(new string[]
+					columns += "categ_url,";
+					values = string.Concat(new string[]
 					{
-						text2,
+						values,
 						"N'",
 						(this.categ_url ?? "").Replace("'", "''"),
 						"',"
@@ -854,10 +854,10 @@ public static partial class ClsFenmevik
 				}
 				if (this.categ_code_changed)
 				{
-					text3 += "categ_code,";
-					text2 = string.Concat(new string[]
+					columns += "categ_code,";
+					values = string.Concat(new string[]
 					{
-						text2,
+						values,
 						"N'",
 						(this.categ_code ?? "").Replace("'", "''"),
 						"',"
@@ -865,10 +865,10 @@ public static partial class ClsFenmevik
 				}
 				if (this.categ_market_id_changed)
 				{
-					text3 += "categ_market_id,";
-					text2 = string.Concat(new string[]
+					columns += "categ_market_id,";
+					values = string.Concat(new string[]
 					{
-						text2,
+						values,
 						"N'",
 						this.categ_market_id.ToString(),
 						"',"
@@ -876,10 +876,10 @@ public static partial class ClsFenmevik
 				}
 				if (this.categ_status_changed)
 				{
-					text3 += "categ_status,";
-					text2 = string.Concat(new string[]
+					columns += "categ_status,";
+					values = string.Concat(new string[]
 					{
-						text2,
+						values,
 						"N'",
 						this.categ_status.ToString(),
 						"',"
@@ -887,38 +887,38 @@ public static partial class ClsFenmevik
 				}
 				if (this.categ_update_date_changed)
 				{
-					text3 += "categ_update_date,";
-					text2 = string.Concat(new string[]
+					columns += "categ_update_date,";
+					values = string.Concat(new string[]
 					{
-						text2,
+						values,
 						this.categ_update_date.HasValue ? "N'" + this.categ_update_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "'," : "NULL,"
 					});
 				}
-				if (text3 == "")
+				if (columns == "")
 				{
-					result2 = true;
+					result = true;
 				}
 				else
 				{
-					text3 = text3.Substring(0, text3.Length - 1);
-					text2 = text2.Substring(0, text2.Length - 1);
-					text = string.Concat(new string[]
+					columns = columns.Substring(0, columns.Length - 1);
+					values = values.Substring(0, values.Length - 1);
+					sqlCommand = string.Concat(new string[]
 					{
 						"INSERT INTO [Category] (",
-						text3,
+						columns,
 						") VALUES (",
-						text2,
+						values,
 						") select @@identity"
 					});
-					if (arrayList.Count == 0)
+					if (sqlParameters.Count == 0)
 					{
-						this.categ_id = int.Parse(ClsFenmevik.sqlEngine.ExecuteScalar(text).ToString());
+						this.categ_id = int.Parse(ClsFenmevik.sqlEngine.ExecuteScalar(sqlCommand).ToString());
 						if (this.categ_id <= 0)
 						{
 							throw new Exception("Error in Add function, can not execute sql statement");
 						}
 					}
-					else if (!ClsFenmevik.sqlEngine.NonQueryCommand(text, arrayList))
+					else if (!ClsFenmevik.sqlEngine.NonQueryCommand(sqlCommand, sqlParameters))
 					{
 						throw new Exception("Error in Add function, can not execute sql statement");
 					}
@@ -933,20 +933,20 @@ public static partial class ClsFenmevik
 					this.ResetChangesFlags();
 					if (ClsFenmevik.replicationActive && ClsCategory.replicationActive)
 					{
-						if (arrayList.Count == 0)
+						if (sqlParameters.Count == 0)
 						{
-							ClsFenmevik.Replicate(text);
+							ClsFenmevik.Replicate(sqlCommand);
 						}
 						else
 						{
-							ClsFenmevik.Replicate(text, arrayList);
+							ClsFenmevik.Replicate(sqlCommand, sqlParameters);
 						}
 					}
 					if (!ClsFenmevik.sqlEngine.GetTopRecordID("[Category]", "categ_id", ref this.df_categ_id))
 					{
 						throw new Exception("Error in Add function, can't read id");
 					}
-					result2 = true;
+					result = true;
 				}
 			}
 			catch (Exception ex)
@@ -959,73 +959,73 @@ public static partial class ClsFenmevik
 				{
 					throw ex;
 				}
-				result2 = false;
+				result = false;
 			}
-			return result2;
+			return result;
 		}
 
 		public bool AddSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
 		{
-			string text;
-			string text2 = "";
-			string text3 = "";
-			ArrayList arrayList = new ArrayList();
+			string sqlCommand;
+			string values = "";
+			string columns = "";
+			ArrayList sqlParameters = new ArrayList();
 			bool result;
 			try
 			{
 				if (this.categ_name_eng_changed)
 				{
-					text3 += "categ_name_eng,";
-					text2 = text2 + "N'" + (this.categ_name_eng ?? "").Replace("'", "''") + "',";
+					columns += "categ_name_eng,";
+					values = values + "N'" + (this.categ_name_eng ?? "").Replace("'", "''") + "',";
 				}
 				if (this.categ_name_ar_changed)
 				{
-					text3 += "categ_name_ar,";
-					text2 = text2 + "N'" + (this.categ_name_ar ?? "").Replace("'", "''") + "',";
+					columns += "categ_name_ar,";
+					values = values + "N'" + (this.categ_name_ar ?? "").Replace("'", "''") + "',";
 				}
 				if (this.categ_url_changed)
 				{
-					text3 += "categ_url,";
-					text2 = text2 + "N'" + (this.categ_url ?? "").Replace("'", "''") + "',";
+					columns += "categ_url,";
+					values = values + "N'" + (this.categ_url ?? "").Replace("'", "''") + "',";
 				}
 				if (this.categ_code_changed)
 				{
-					text3 += "categ_code,";
-					text2 = text2 + "N'" + (this.categ_code ?? "").Replace("'", "''") + "',";
+					columns += "categ_code,";
+					values = values + "N'" + (this.categ_code ?? "").Replace("'", "''") + "',";
 				}
 				if (this.categ_market_id_changed)
 				{
-					text3 += "categ_market_id,";
-					text2 = text2 + "N'" + this.categ_market_id.ToString() + "',";
+					columns += "categ_market_id,";
+					values = values + "N'" + this.categ_market_id.ToString() + "',";
 				}
 				if (this.categ_status_changed)
 				{
-					text3 += "categ_status,";
-					text2 = text2 + "N'" + this.categ_status.ToString() + "',";
+					columns += "categ_status,";
+					values = values + "N'" + this.categ_status.ToString() + "',";
 				}
 				if (this.categ_update_date_changed)
 				{
-					text3 += "categ_update_date,";
-					text2 = text2 + (this.categ_update_date.HasValue ? "N'" + this.categ_update_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "'," : "NULL,");
+					columns += "categ_update_date,";
+					values = values + (this.categ_update_date.HasValue ? "N'" + this.categ_update_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "'," : "NULL,");
 				}
-				if (text3 == "")
+				if (columns == "")
 				{
 					result = true;
 				}
 				else
 				{
-					text3 = text3.Substring(0, text3.Length - 1);
-					text2 = text2.Substring(0, text2.Length - 1);
-					text = string.Concat(new string[]
+					columns = columns.Substring(0, columns.Length - 1);
+					values = values.Substring(0, values.Length - 1);
+					sqlCommand = string.Concat(new string[]
 					{
 						"INSERT INTO [Category] (",
-						text3,
+						columns,
 						") VALUES (",
-						text2,
+						values,
 						")"
 					});
-					transactions.Add(text);
-					parameters.Add(arrayList);
+					transactions.Add(sqlCommand);
+					parameters.Add(sqlParameters);
 					this.oldData.categ_id = this.categ_id;
 					this.oldData.categ_name_eng = this.categ_name_eng;
 					this.oldData.categ_name_ar = this.categ_name_ar;
@@ -1037,13 +1037,13 @@ public static partial class ClsFenmevik
 					this.ResetChangesFlags();
 					if (ClsFenmevik.replicationActive && ClsCategory.replicationActive)
 					{
-						if (arrayList.Count == 0)
+						if (sqlParameters.Count == 0)
 						{
-							ClsFenmevik.ReplicateSqlCommands(text, ref transactions, ref parameters);
+							ClsFenmevik.ReplicateSqlCommands(sqlCommand, ref transactions, ref parameters);
 						}
 						else
 						{
-							ClsFenmevik.ReplicateSqlCommands(text, arrayList, ref transactions, ref parameters);
+							ClsFenmevik.ReplicateSqlCommands(sqlCommand, sqlParameters, ref transactions, ref parameters);
 						}
 					}
 					result = true;
@@ -1066,19 +1066,19 @@ public static partial class ClsFenmevik
 
 		public bool Delete()
 		{
-			string str = "DELETE FROM [Category] WHERE categ_id='" + this.categ_id.ToString() + "' AND ";
-			str = str.Substring(0, str.Length - 5);
+			string sqlCommand = "DELETE FROM [Category] WHERE categ_id='" + this.categ_id.ToString() + "' AND ";
+			sqlCommand = sqlCommand.Substring(0, sqlCommand.Length - 5);
 			bool result;
 			try
 			{
-				if (!ClsFenmevik.sqlEngine.NonQueryCommand(str))
+				if (!ClsFenmevik.sqlEngine.NonQueryCommand(sqlCommand))
 				{
 					throw new Exception("Error in Delete function");
 				}
 				this.ResetChangesFlags();
 				if (ClsFenmevik.replicationActive && ClsCategory.replicationActive)
 				{
-					ClsFenmevik.Replicate(str);
+					ClsFenmevik.Replicate(sqlCommand);
 				}
 				result = true;
 			}
@@ -1099,16 +1099,16 @@ public static partial class ClsFenmevik
 
 		public bool DeleteSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
 		{
-			string str = "DELETE FROM [Category] WHERE categ_id='" + this.categ_id.ToString() + "' AND ";
-			str = str.Substring(0, str.Length - 5);
+			string sqlCommand = "DELETE FROM [Category] WHERE categ_id='" + this.categ_id.ToString() + "' AND ";
+			sqlCommand = sqlCommand.Substring(0, sqlCommand.Length - 5);
 			bool result;
 			try
 			{
-				transactions.Add(str);
+				transactions.Add(sqlCommand);
 				parameters.Add(new ArrayList());
 				if (ClsFenmevik.replicationActive && ClsCategory.replicationActive)
 				{
-					ClsFenmevik.ReplicateSqlCommands(str, ref transactions, ref parameters);
+					ClsFenmevik.ReplicateSqlCommands(sqlCommand, ref transactions, ref parameters);
 				}
 				result = true;
 			}
