@@ -167,7 +167,7 @@ using System.Data.SqlClient;
 			{
 				// Both sides are lifted to int? before comparing; null stays distinct from 0, so
 				// moving between null and 0 still sets the flag.
-				if ( (int?)oldData.ads_offeronly != (int?)value)
+				if ( oldData.ads_offeronly != value)
 				{
 					df_ads_offeronly  = value;
 					oldData.ads_offeronly   = value;
@@ -182,7 +182,7 @@ using System.Data.SqlClient;
 			get{return df_ads_status;}
 			set
 			{
-				if ( (int?)oldData.ads_status != (int?)value)
+				if ( oldData.ads_status != value)
 				{
 					df_ads_status     = value;
 					oldData.ads_status      = value;
@@ -197,7 +197,7 @@ using System.Data.SqlClient;
 			get{return df_ads_imgUploaded;}
 			set
 			{
-				if ( (int?)oldData.ads_imgUploaded != (int?)value)
+				if ( oldData.ads_imgUploaded != value)
 				{
 					df_ads_imgUploaded = value;
 					oldData.ads_imgUploaded = value;

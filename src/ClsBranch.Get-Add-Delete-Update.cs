@@ -446,7 +446,7 @@ public static partial class ClsFenmevik
                 {
                     columnsStr += "br_name,";
                     valuesStr += "@br_name,";
-                    param = new SqlParameter("@br_name", (object)this.br_name ?? "");
+                    param = new SqlParameter("@br_name", this.br_name ?? "");
                     paramList.Add(param);
                 }
                 if (this.br_reposit_changed)
@@ -463,7 +463,7 @@ public static partial class ClsFenmevik
                 {
                     columnsStr += "br_address,";
                     valuesStr += "@br_address,";
-                    param = new SqlParameter("@br_address", (object)this.br_address ?? "");
+                    param = new SqlParameter("@br_address", this.br_address ?? "");
                     paramList.Add(param);
                 }
                 if (this.br_phone1_changed)
@@ -553,7 +553,7 @@ public static partial class ClsFenmevik
                 {
                     columnsStr += "br_name,";
                     valuesStr += "@br_name,";
-                    param = new SqlParameter("@br_name", (object)this.br_name ?? "");
+                    param = new SqlParameter("@br_name", this.br_name ?? "");
                     paramList.Add(param);
                 }
                 if (this.br_reposit_changed)
@@ -570,7 +570,7 @@ public static partial class ClsFenmevik
                 {
                     columnsStr += "br_address,";
                     valuesStr += "@br_address,";
-                    param = new SqlParameter("@br_address", (object)this.br_address ?? "");
+                    param = new SqlParameter("@br_address", this.br_address ?? "");
                     paramList.Add(param);
                 }
                 if (this.br_phone1_changed)

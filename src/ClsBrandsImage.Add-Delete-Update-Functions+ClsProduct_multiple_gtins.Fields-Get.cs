@@ -878,7 +878,7 @@ public static partial class ClsFenmevik
 		{
             set 
             { 
-                df_pmg_id = (int)value; 
+                df_pmg_id = value; 
                 oldData.pmg_id= value; 
             }
 
@@ -895,7 +895,7 @@ public static partial class ClsFenmevik
             {
                 if (oldData.pmg_p_id != value)
                 {
-                    df_pmg_p_id = (int?)value;
+                    df_pmg_p_id = value;
                     oldData.pmg_p_id = value;
                     pmg_p_id_changed = true;
                 }
@@ -914,7 +914,7 @@ public static partial class ClsFenmevik
             {
                 if (oldData.pmg_prf_id != value)
                 {
-                    df_pmg_prf_id = (int?)value;
+                    df_pmg_prf_id = value;
                     oldData.pmg_prf_id = value;
                     pmg_prf_id_changed = true;
                 }
@@ -933,7 +933,7 @@ public static partial class ClsFenmevik
             {
                 if (oldData.pmg_gtin != value)
                 {
-                    df_pmg_gtin = (string)value;
+                    df_pmg_gtin = value;
                     oldData.pmg_gtin = value;
                     pmg_gtin_changed = true;
                 }

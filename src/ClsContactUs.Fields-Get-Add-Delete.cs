@@ -676,25 +676,25 @@ string insertStatement2 = "";
    {
          insertStatement2 +="cu_name,";
          insertStatement0 += "@cu_name,";
-         parameters.Add(new SqlParameter("@cu_name", (object)cu_name ?? ""));
+         parameters.Add(new SqlParameter("@cu_name", cu_name ?? ""));
    }
    if (cu_email_changed)
    {
          insertStatement2 +="cu_email,";
          insertStatement0 += "@cu_email,";
-         parameters.Add(new SqlParameter("@cu_email", (object)cu_email ?? ""));
+         parameters.Add(new SqlParameter("@cu_email", cu_email ?? ""));
    }
    if (cu_phone_changed)
    {
          insertStatement2 +="cu_phone,";
          insertStatement0 += "@cu_phone,";
-         parameters.Add(new SqlParameter("@cu_phone", (object)cu_phone ?? ""));
+         parameters.Add(new SqlParameter("@cu_phone", cu_phone ?? ""));
    }
    if (cu_message_changed)
    {
          insertStatement2 +="cu_message,";
          insertStatement0 += "@cu_message,";
-         parameters.Add(new SqlParameter("@cu_message", (object)cu_message ?? ""));
+         parameters.Add(new SqlParameter("@cu_message", cu_message ?? ""));
    }
    if (cu_date_changed)
    {
@@ -756,25 +756,25 @@ string insertStatement2 = "";
    {
          insertStatement2 +="cu_name,";
          insertStatement0 += "@cu_name,";
-         commandParameters.Add(new SqlParameter("@cu_name", (object)cu_name ?? ""));
+         commandParameters.Add(new SqlParameter("@cu_name", cu_name ?? ""));
    }
    if (cu_email_changed)
    {
          insertStatement2 +="cu_email,";
          insertStatement0 += "@cu_email,";
-         commandParameters.Add(new SqlParameter("@cu_email", (object)cu_email ?? ""));
+         commandParameters.Add(new SqlParameter("@cu_email", cu_email ?? ""));
    }
    if (cu_phone_changed)
    {
          insertStatement2 +="cu_phone,";
          insertStatement0 += "@cu_phone,";
-         commandParameters.Add(new SqlParameter("@cu_phone", (object)cu_phone ?? ""));
+         commandParameters.Add(new SqlParameter("@cu_phone", cu_phone ?? ""));
    }
    if (cu_message_changed)
    {
          insertStatement2 +="cu_message,";
          insertStatement0 += "@cu_message,";
-         commandParameters.Add(new SqlParameter("@cu_message", (object)cu_message ?? ""));
+         commandParameters.Add(new SqlParameter("@cu_message", cu_message ?? ""));
    }
    if (cu_date_changed)
    {

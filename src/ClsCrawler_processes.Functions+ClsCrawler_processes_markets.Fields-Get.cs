@@ -28,7 +28,7 @@ public static partial class ClsFenmevik
                         if (!Convert.IsDBNull(dr["crpr_id"]))
                             crawler_processes.crpr_id = Convert.ToInt64(dr["crpr_id"].ToString());
                         else
-                            crawler_processes.crpr_id = (long)0;
+                            crawler_processes.crpr_id = 0;
 
                         crawler_processes.oldData.crpr_id = crawler_processes.crpr_id;
 
@@ -156,7 +156,7 @@ public static partial class ClsFenmevik
                         if (!Convert.IsDBNull(dr["crpr_id"]))
                             crawler_processes.crpr_id = Convert.ToInt64(dr["crpr_id"].ToString());
                         else
-                            crawler_processes.crpr_id = (long)0;
+                            crawler_processes.crpr_id = 0;
 
                         crawler_processes.oldData.crpr_id = crawler_processes.crpr_id;
 
@@ -283,7 +283,7 @@ public static partial class ClsFenmevik
                         if (!Convert.IsDBNull(dr["crpr_id"]))
                             crawler_processes.crpr_id = Convert.ToInt64(dr["crpr_id"].ToString());
                         else
-                            crawler_processes.crpr_id = (long)0;
+                            crawler_processes.crpr_id = 0;
 
                         crawler_processes.oldData.crpr_id = crawler_processes.crpr_id;
 
@@ -630,7 +630,7 @@ public static partial class ClsFenmevik
                     if (!Convert.IsDBNull(dr["cpm_crpr_id"]))
                         crawler_processes_markets.cpm_crpr_id = Convert.ToInt64(dr["cpm_crpr_id"].ToString());
                     else
-                        crawler_processes_markets.cpm_crpr_id = (long)0;
+                        crawler_processes_markets.cpm_crpr_id = 0;
 
                     crawler_processes_markets.oldData.cpm_crpr_id = crawler_processes_markets.cpm_crpr_id;
 
@@ -722,7 +722,7 @@ public static partial class ClsFenmevik
                     if (!Convert.IsDBNull(dr["cpm_crpr_id"]))
                         crawler_processes_markets.cpm_crpr_id = Convert.ToInt64(dr["cpm_crpr_id"].ToString());
                     else
-                        crawler_processes_markets.cpm_crpr_id = (long)0;
+                        crawler_processes_markets.cpm_crpr_id = 0;
 
                     crawler_processes_markets.oldData.cpm_crpr_id = crawler_processes_markets.cpm_crpr_id;
 
@@ -820,7 +820,7 @@ public static partial class ClsFenmevik
                         if (!Convert.IsDBNull(dr["cpm_crpr_id"]))
                             cpm_crpr_id = Convert.ToInt64(dr["cpm_crpr_id"].ToString());
                         else
-                            cpm_crpr_id = (long)0;
+                            cpm_crpr_id = 0;
 
                         oldData.cpm_crpr_id = cpm_crpr_id;
 

@@ -60,8 +60,8 @@ public static partial class ClsFenmevik
             /// Key columns default to 0 and the nullable columns to null, matching what the readers
             /// store when the database value is NULL.
             /// </summary>
-            public long cpm_crpr_id = (long)0;
-            public int cpm_crpr_market_id = (int)0;
+            public long cpm_crpr_id = 0;
+            public int cpm_crpr_market_id = 0;
             public int? cpm_update_products = null;
             public int? cpm_added_products = null;
             public DateTime? cpm_start_date = null;
@@ -102,14 +102,14 @@ public static partial class ClsFenmevik
                     if (!Convert.IsDBNull(sqlReader["cpm_crpr_id"]))
                         crawler_processes_markets.cpm_crpr_id = Convert.ToInt64(sqlReader["cpm_crpr_id"].ToString());
                     else
-                        crawler_processes_markets.cpm_crpr_id = (long)0;
+                        crawler_processes_markets.cpm_crpr_id = 0;
                     // Each value is mirrored into oldData as it is read, so the stored snapshot
                     // matches the loaded row.
                     crawler_processes_markets.oldData.cpm_crpr_id = crawler_processes_markets.cpm_crpr_id;
                     if (!Convert.IsDBNull(sqlReader["cpm_crpr_market_id"]))
                         crawler_processes_markets.cpm_crpr_market_id = Convert.ToInt32(sqlReader["cpm_crpr_market_id"].ToString());
                     else
-                        crawler_processes_markets.cpm_crpr_market_id = (int)0;
+                        crawler_processes_markets.cpm_crpr_market_id = 0;
                     crawler_processes_markets.oldData.cpm_crpr_market_id = crawler_processes_markets.cpm_crpr_market_id;
                     if (!Convert.IsDBNull(sqlReader["cpm_update_products"]))
                         crawler_processes_markets.cpm_update_products = Convert.ToInt32(sqlReader["cpm_update_products"].ToString());
@@ -185,12 +185,12 @@ public static partial class ClsFenmevik
                     if (!Convert.IsDBNull(sqlReader["cpm_crpr_id"]))
                         _crawler_processes_markets.cpm_crpr_id = Convert.ToInt64(sqlReader["cpm_crpr_id"].ToString());
                     else
-                        _crawler_processes_markets.cpm_crpr_id = (long)0;
+                        _crawler_processes_markets.cpm_crpr_id = 0;
                     _crawler_processes_markets.oldData.cpm_crpr_id = _crawler_processes_markets.cpm_crpr_id;
                     if (!Convert.IsDBNull(sqlReader["cpm_crpr_market_id"]))
                         _crawler_processes_markets.cpm_crpr_market_id = Convert.ToInt32(sqlReader["cpm_crpr_market_id"].ToString());
                     else
-                        _crawler_processes_markets.cpm_crpr_market_id = (int)0;
+                        _crawler_processes_markets.cpm_crpr_market_id = 0;
                     _crawler_processes_markets.oldData.cpm_crpr_market_id = _crawler_processes_markets.cpm_crpr_market_id;
                     if (!Convert.IsDBNull(sqlReader["cpm_update_products"]))
                         _crawler_processes_markets.cpm_update_products = Convert.ToInt32(sqlReader["cpm_update_products"].ToString());
@@ -252,12 +252,12 @@ public static partial class ClsFenmevik
                     if (!Convert.IsDBNull(sqlReader["cpm_crpr_id"]))
                         _crawler_processes_markets.cpm_crpr_id = Convert.ToInt64(sqlReader["cpm_crpr_id"].ToString());
                     else
-                        _crawler_processes_markets.cpm_crpr_id = (long)0;
+                        _crawler_processes_markets.cpm_crpr_id = 0;
                     _crawler_processes_markets.oldData.cpm_crpr_id = _crawler_processes_markets.cpm_crpr_id;
                     if (!Convert.IsDBNull(sqlReader["cpm_crpr_market_id"]))
                         _crawler_processes_markets.cpm_crpr_market_id = Convert.ToInt32(sqlReader["cpm_crpr_market_id"].ToString());
                     else
-                        _crawler_processes_markets.cpm_crpr_market_id = (int)0;
+                        _crawler_processes_markets.cpm_crpr_market_id = 0;
                     _crawler_processes_markets.oldData.cpm_crpr_market_id = _crawler_processes_markets.cpm_crpr_market_id;
                     if (!Convert.IsDBNull(sqlReader["cpm_update_products"]))
                         _crawler_processes_markets.cpm_update_products = Convert.ToInt32(sqlReader["cpm_update_products"].ToString());
@@ -470,7 +470,7 @@ public static partial class ClsFenmevik
                 {
                     colNames += "cpm_status,";
                     colPart += "@cpm_status,";
-                    parameter = new SqlParameter("@cpm_status", (object)cpm_status ?? String.Empty);
+                    parameter = new SqlParameter("@cpm_status", cpm_status ?? String.Empty);
                     parameters.Add(parameter);
                 }
                 if (colNames == "")
@@ -568,7 +568,7 @@ public static partial class ClsFenmevik
                 {
                     colNames += "cpm_status,";
                     colPart += "@cpm_status,";
-                    parameter = new SqlParameter("@cpm_status", (object)cpm_status ?? String.Empty);
+                    parameter = new SqlParameter("@cpm_status", cpm_status ?? String.Empty);
                     localParameters.Add(parameter);
                 }
                 // Nothing is appended when no field changed, so the two lists stay aligned.

@@ -407,7 +407,7 @@ public static partial class ClsFenmevik
                     queryColumns += "DpermName" + ",";
                     queryValues += "@DpermName,";
                     parameter = new SqlParameter("@DpermName", SqlDbType.NVarChar);
-                    parameter.Value = (object)this.DpermName ?? "";
+                    parameter.Value = this.DpermName ?? "";
                     parameters.Add(parameter);
                 }
                 // Check if no changes found
@@ -471,7 +471,7 @@ public static partial class ClsFenmevik
                     queryColumns += "DpermName" + ",";
                     queryValues += "@DpermName,";
                     parameter = new SqlParameter("@DpermName", SqlDbType.NVarChar);
-                    parameter.Value = (object)this.DpermName ?? "";
+                    parameter.Value = this.DpermName ?? "";
                     parameter2.Add(parameter);
                 }
                 // Check if no changes found

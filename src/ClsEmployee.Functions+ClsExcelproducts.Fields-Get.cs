@@ -285,8 +285,8 @@ public static partial class ClsFenmevik
             // again still raises ep_id_changed.
             set
             {
-                df_ep_id = (long)value;
-                oldData.ep_id = (long)value;
+                df_ep_id = value;
+                oldData.ep_id = value;
                 ep_id_changed = true;
             }
         }

@@ -292,14 +292,14 @@ public static partial class ClsFenmevik
                 {
                     col_names += "ep_Barcode,";
                     col_values += "@ep_Barcode,";
-                    myPara = new SqlParameter("@ep_Barcode", (object)ep_Barcode ?? "");
+                    myPara = new SqlParameter("@ep_Barcode", ep_Barcode ?? "");
                     myParas.Add(myPara);
                 }
                 if (ep_englishName_changed)
                 {
                     col_names += "ep_englishName,";
                     col_values += "@ep_englishName,";
-                    myPara = new SqlParameter("@ep_englishName", (object)ep_englishName ?? "");
+                    myPara = new SqlParameter("@ep_englishName", ep_englishName ?? "");
                     myParas.Add(myPara);
                 }
                 if (ep_price_changed)
@@ -311,7 +311,7 @@ public static partial class ClsFenmevik
                 {
                     col_names += "ep_arabicName,";
                     col_values += "@ep_arabicName,";
-                    myPara = new SqlParameter("@ep_arabicName", (object)ep_arabicName ?? "");
+                    myPara = new SqlParameter("@ep_arabicName", ep_arabicName ?? "");
                     myParas.Add(myPara);
                 }
                 if (ep_supp_id_changed)
@@ -358,7 +358,7 @@ public static partial class ClsFenmevik
                 {
                     col_names += "ep_brand_en,";
                     col_values += "@ep_brand_en,";
-                    myPara = new SqlParameter("@ep_brand_en", (object)ep_brand_en ?? "");
+                    myPara = new SqlParameter("@ep_brand_en", ep_brand_en ?? "");
                     myParas.Add(myPara);
                 }
                 if (ep_has_similerproducts_changed)
@@ -375,7 +375,7 @@ public static partial class ClsFenmevik
                 {
                     col_names += "ep_description,";
                     col_values += "@ep_description,";
-                    myPara = new SqlParameter("@ep_description", (object)ep_description ?? "");
+                    myPara = new SqlParameter("@ep_description", ep_description ?? "");
                     myParas.Add(myPara);
                 }
                 if (ep_numberOfUnites_changed)
@@ -485,14 +485,14 @@ public static partial class ClsFenmevik
                 {
                     col_names += "ep_Barcode,";
                     col_values += "@ep_Barcode,";
-                    myPara = new SqlParameter("@ep_Barcode", (object)ep_Barcode ?? "");
+                    myPara = new SqlParameter("@ep_Barcode", ep_Barcode ?? "");
                     myParas.Add(myPara);
                 }
                 if (ep_englishName_changed)
                 {
                     col_names += "ep_englishName,";
                     col_values += "@ep_englishName,";
-                    myPara = new SqlParameter("@ep_englishName", (object)ep_englishName ?? "");
+                    myPara = new SqlParameter("@ep_englishName", ep_englishName ?? "");
                     myParas.Add(myPara);
                 }
                 if (ep_price_changed)
@@ -504,7 +504,7 @@ public static partial class ClsFenmevik
                 {
                     col_names += "ep_arabicName,";
                     col_values += "@ep_arabicName,";
-                    myPara = new SqlParameter("@ep_arabicName", (object)ep_arabicName ?? "");
+                    myPara = new SqlParameter("@ep_arabicName", ep_arabicName ?? "");
                     myParas.Add(myPara);
                 }
                 if (ep_supp_id_changed)
@@ -551,7 +551,7 @@ public static partial class ClsFenmevik
                 {
                     col_names += "ep_brand_en,";
                     col_values += "@ep_brand_en,";
-                    myPara = new SqlParameter("@ep_brand_en", (object)ep_brand_en ?? "");
+                    myPara = new SqlParameter("@ep_brand_en", ep_brand_en ?? "");
                     myParas.Add(myPara);
                 }
                 if (ep_has_similerproducts_changed)
@@ -568,7 +568,7 @@ public static partial class ClsFenmevik
                 {
                     col_names += "ep_description,";
                     col_values += "@ep_description,";
-                    myPara = new SqlParameter("@ep_description", (object)ep_description ?? "");
+                    myPara = new SqlParameter("@ep_description", ep_description ?? "");
                     myParas.Add(myPara);
                 }
                 if (ep_numberOfUnites_changed)

@@ -501,9 +501,9 @@ public static partial class ClsFenmevik
 
 				if (lut_id_changed) { fields += "lut_id,"; values += "N'" + lut_id.ToString() + "',"; }
 
-				if (lut_name_changed) { fields += "lut_name,"; values += "@lut_name,"; sqlParameter = new System.Data.SqlClient.SqlParameter("@lut_name", (object)lut_name ?? ""); sqlParameterList.Add(sqlParameter); }
+				if (lut_name_changed) { fields += "lut_name,"; values += "@lut_name,"; sqlParameter = new System.Data.SqlClient.SqlParameter("@lut_name", lut_name ?? ""); sqlParameterList.Add(sqlParameter); }
 
-				if (lut_desc_changed) { fields += "lut_desc,"; values += "@lut_desc,"; sqlParameter = new System.Data.SqlClient.SqlParameter("@lut_desc", (object)lut_desc ?? ""); sqlParameterList.Add(sqlParameter); }
+				if (lut_desc_changed) { fields += "lut_desc,"; values += "@lut_desc,"; sqlParameter = new System.Data.SqlClient.SqlParameter("@lut_desc", lut_desc ?? ""); sqlParameterList.Add(sqlParameter); }
 
 				if (lut_status_changed) { fields += "lut_status,"; values += "N'" + lut_status.ToString() + "',"; }
 
@@ -547,9 +547,9 @@ public static partial class ClsFenmevik
 
 				if (lut_id_changed) { fields += "lut_id,"; values += "N'" + lut_id.ToString() + "',"; }
 
-				if (lut_name_changed) { fields += "lut_name,"; values += "@lut_name,"; sqlParameter = new System.Data.SqlClient.SqlParameter("@lut_name", (object)lut_name ?? ""); sqlParameterList.Add(sqlParameter); }
+				if (lut_name_changed) { fields += "lut_name,"; values += "@lut_name,"; sqlParameter = new System.Data.SqlClient.SqlParameter("@lut_name", lut_name ?? ""); sqlParameterList.Add(sqlParameter); }
 
-				if (lut_desc_changed) { fields += "lut_desc,"; values += "@lut_desc,"; sqlParameter = new System.Data.SqlClient.SqlParameter("@lut_desc", (object)lut_desc ?? ""); sqlParameterList.Add(sqlParameter); }
+				if (lut_desc_changed) { fields += "lut_desc,"; values += "@lut_desc,"; sqlParameter = new System.Data.SqlClient.SqlParameter("@lut_desc", lut_desc ?? ""); sqlParameterList.Add(sqlParameter); }
 
 				if (lut_status_changed) { fields += "lut_status,"; values += "N'" + lut_status.ToString() + "',"; }
 

@@ -327,56 +327,56 @@
                         {
                             if (!Convert.IsDBNull(dr["mpi_p_id"]))
                             {
-                                multiple_price_instashop.mpi_p_id = (int)Convert.ToInt32(dr["mpi_p_id"].ToString());
+                                multiple_price_instashop.mpi_p_id = Convert.ToInt32(dr["mpi_p_id"].ToString());
                             }
                             else
-                                multiple_price_instashop.mpi_p_id = ((int)(0));
+                                multiple_price_instashop.mpi_p_id = 0;
                             multiple_price_instashop.oldData.mpi_p_id = multiple_price_instashop.mpi_p_id;
                             if (!Convert.IsDBNull(dr["mpi_market_Location_id"]))
                             {
-                                multiple_price_instashop.mpi_market_Location_id = (int)Convert.ToInt32(dr["mpi_market_Location_id"].ToString());
+                                multiple_price_instashop.mpi_market_Location_id = Convert.ToInt32(dr["mpi_market_Location_id"].ToString());
                             }
                             else
-                                multiple_price_instashop.mpi_market_Location_id = ((int)(0));
+                                multiple_price_instashop.mpi_market_Location_id = 0;
                             multiple_price_instashop.oldData.mpi_market_Location_id = multiple_price_instashop.mpi_market_Location_id;
                             if (!Convert.IsDBNull(dr["mpi_market_id"]))
                             {
-                                multiple_price_instashop.mpi_market_id = (int)Convert.ToInt32(dr["mpi_market_id"].ToString());
+                                multiple_price_instashop.mpi_market_id = Convert.ToInt32(dr["mpi_market_id"].ToString());
                             }
                             else
-                                multiple_price_instashop.mpi_market_id = ((int)(0));
+                                multiple_price_instashop.mpi_market_id = 0;
                             multiple_price_instashop.oldData.mpi_market_id = multiple_price_instashop.mpi_market_id;
                             if (!Convert.IsDBNull(dr["mpi_p_price"]))
                             {
-                                multiple_price_instashop.mpi_p_price = (decimal)Convert.ToDecimal(dr["mpi_p_price"].ToString());
+                                multiple_price_instashop.mpi_p_price = Convert.ToDecimal(dr["mpi_p_price"].ToString());
                             }
                             else
                                 multiple_price_instashop.mpi_p_price = null;
                             multiple_price_instashop.oldData.mpi_p_price = multiple_price_instashop.mpi_p_price;
                             if (!Convert.IsDBNull(dr["mpi_Creation_date"]))
                             {
-                                multiple_price_instashop.mpi_Creation_date = (DateTime)Convert.ToDateTime(dr["mpi_Creation_date"].ToString());
+                                multiple_price_instashop.mpi_Creation_date = Convert.ToDateTime(dr["mpi_Creation_date"].ToString());
                             }
                             else
                                 multiple_price_instashop.mpi_Creation_date = null;
                             multiple_price_instashop.oldData.mpi_Creation_date = multiple_price_instashop.mpi_Creation_date;
                             if (!Convert.IsDBNull(dr["mpi_Last_updatedate"]))
                             {
-                                multiple_price_instashop.mpi_Last_updatedate = (DateTime)Convert.ToDateTime(dr["mpi_Last_updatedate"].ToString());
+                                multiple_price_instashop.mpi_Last_updatedate = Convert.ToDateTime(dr["mpi_Last_updatedate"].ToString());
                             }
                             else
                                 multiple_price_instashop.mpi_Last_updatedate = null;
                             multiple_price_instashop.oldData.mpi_Last_updatedate = multiple_price_instashop.mpi_Last_updatedate;
                             if (!Convert.IsDBNull(dr["mpi_discount_price"]))
                             {
-                                multiple_price_instashop.mpi_discount_price = (decimal)Convert.ToDecimal(dr["mpi_discount_price"].ToString());
+                                multiple_price_instashop.mpi_discount_price = Convert.ToDecimal(dr["mpi_discount_price"].ToString());
                             }
                             else
                                 multiple_price_instashop.mpi_discount_price = null;
                             multiple_price_instashop.oldData.mpi_discount_price = multiple_price_instashop.mpi_discount_price;
                             if (!Convert.IsDBNull(dr["mpi_status"]))
                             {
-                                multiple_price_instashop.mpi_status = (byte)Convert.ToByte(dr["mpi_status"].ToString());
+                                multiple_price_instashop.mpi_status = Convert.ToByte(dr["mpi_status"].ToString());
                             }
                             else
                                 multiple_price_instashop.mpi_status = null;
@@ -413,56 +413,56 @@
                             multiple_price_instashop = new ClsMultiple_price_instashop();
                             if (!Convert.IsDBNull(dr["mpi_p_id"]))
                             {
-                                multiple_price_instashop.mpi_p_id = (int)Convert.ToInt32(dr["mpi_p_id"].ToString());
+                                multiple_price_instashop.mpi_p_id = Convert.ToInt32(dr["mpi_p_id"].ToString());
                             }
                             else
-                                multiple_price_instashop.mpi_p_id = ((int)(0));
+                                multiple_price_instashop.mpi_p_id = 0;
                             multiple_price_instashop.oldData.mpi_p_id = multiple_price_instashop.mpi_p_id;
                             if (!Convert.IsDBNull(dr["mpi_market_Location_id"]))
                             {
-                                multiple_price_instashop.mpi_market_Location_id = (int)Convert.ToInt32(dr["mpi_market_Location_id"].ToString());
+                                multiple_price_instashop.mpi_market_Location_id = Convert.ToInt32(dr["mpi_market_Location_id"].ToString());
                             }
                             else
-                                multiple_price_instashop.mpi_market_Location_id = ((int)(0));
+                                multiple_price_instashop.mpi_market_Location_id = 0;
                             multiple_price_instashop.oldData.mpi_market_Location_id = multiple_price_instashop.mpi_market_Location_id;
                             if (!Convert.IsDBNull(dr["mpi_market_id"]))
                             {
-                                multiple_price_instashop.mpi_market_id = (int)Convert.ToInt32(dr["mpi_market_id"].ToString());
+                                multiple_price_instashop.mpi_market_id = Convert.ToInt32(dr["mpi_market_id"].ToString());
                             }
                             else
-                                multiple_price_instashop.mpi_market_id = ((int)(0));
+                                multiple_price_instashop.mpi_market_id = 0;
                             multiple_price_instashop.oldData.mpi_market_id = multiple_price_instashop.mpi_market_id;
                             if (!Convert.IsDBNull(dr["mpi_p_price"]))
                             {
-                                multiple_price_instashop.mpi_p_price = (decimal)Convert.ToDecimal(dr["mpi_p_price"].ToString());
+                                multiple_price_instashop.mpi_p_price = Convert.ToDecimal(dr["mpi_p_price"].ToString());
                             }
                             else
                                 multiple_price_instashop.mpi_p_price = null;
                             multiple_price_instashop.oldData.mpi_p_price = multiple_price_instashop.mpi_p_price;
                             if (!Convert.IsDBNull(dr["mpi_Creation_date"]))
                             {
-                                multiple_price_instashop.mpi_Creation_date = (DateTime)Convert.ToDateTime(dr["mpi_Creation_date"].ToString());
+                                multiple_price_instashop.mpi_Creation_date = Convert.ToDateTime(dr["mpi_Creation_date"].ToString());
                             }
                             else
                                 multiple_price_instashop.mpi_Creation_date = null;
                             multiple_price_instashop.oldData.mpi_Creation_date = multiple_price_instashop.mpi_Creation_date;
                             if (!Convert.IsDBNull(dr["mpi_Last_updatedate"]))
                             {
-                                multiple_price_instashop.mpi_Last_updatedate = (DateTime)Convert.ToDateTime(dr["mpi_Last_updatedate"].ToString());
+                                multiple_price_instashop.mpi_Last_updatedate = Convert.ToDateTime(dr["mpi_Last_updatedate"].ToString());
                             }
                             else
                                 multiple_price_instashop.mpi_Last_updatedate = null;
                             multiple_price_instashop.oldData.mpi_Last_updatedate = multiple_price_instashop.mpi_Last_updatedate;
                             if (!Convert.IsDBNull(dr["mpi_discount_price"]))
                             {
-                                multiple_price_instashop.mpi_discount_price = (decimal)Convert.ToDecimal(dr["mpi_discount_price"].ToString());
+                                multiple_price_instashop.mpi_discount_price = Convert.ToDecimal(dr["mpi_discount_price"].ToString());
                             }
                             else
                                 multiple_price_instashop.mpi_discount_price = null;
                             multiple_price_instashop.oldData.mpi_discount_price = multiple_price_instashop.mpi_discount_price;
                             if (!Convert.IsDBNull(dr["mpi_status"]))
                             {
-                                multiple_price_instashop.mpi_status = (byte)Convert.ToByte(dr["mpi_status"].ToString());
+                                multiple_price_instashop.mpi_status = Convert.ToByte(dr["mpi_status"].ToString());
                             }
                             else
                                 multiple_price_instashop.mpi_status = null;
@@ -497,56 +497,56 @@
                             multiple_price_instashop = new ClsMultiple_price_instashop();
                             if (!Convert.IsDBNull(dr["mpi_p_id"]))
                             {
-                                multiple_price_instashop.mpi_p_id = (int)Convert.ToInt32(dr["mpi_p_id"].ToString());
+                                multiple_price_instashop.mpi_p_id = Convert.ToInt32(dr["mpi_p_id"].ToString());
                             }
                             else
-                                multiple_price_instashop.mpi_p_id = ((int)(0));
+                                multiple_price_instashop.mpi_p_id = 0;
                             multiple_price_instashop.oldData.mpi_p_id = multiple_price_instashop.mpi_p_id;
                             if (!Convert.IsDBNull(dr["mpi_market_Location_id"]))
                             {
-                                multiple_price_instashop.mpi_market_Location_id = (int)Convert.ToInt32(dr["mpi_market_Location_id"].ToString());
+                                multiple_price_instashop.mpi_market_Location_id = Convert.ToInt32(dr["mpi_market_Location_id"].ToString());
                             }
                             else
-                                multiple_price_instashop.mpi_market_Location_id = ((int)(0));
+                                multiple_price_instashop.mpi_market_Location_id = 0;
                             multiple_price_instashop.oldData.mpi_market_Location_id = multiple_price_instashop.mpi_market_Location_id;
                             if (!Convert.IsDBNull(dr["mpi_market_id"]))
                             {
-                                multiple_price_instashop.mpi_market_id = (int)Convert.ToInt32(dr["mpi_market_id"].ToString());
+                                multiple_price_instashop.mpi_market_id = Convert.ToInt32(dr["mpi_market_id"].ToString());
                             }
                             else
-                                multiple_price_instashop.mpi_market_id = ((int)(0));
+                                multiple_price_instashop.mpi_market_id = 0;
                             multiple_price_instashop.oldData.mpi_market_id = multiple_price_instashop.mpi_market_id;
                             if (!Convert.IsDBNull(dr["mpi_p_price"]))
                             {
-                                multiple_price_instashop.mpi_p_price = (decimal)Convert.ToDecimal(dr["mpi_p_price"].ToString());
+                                multiple_price_instashop.mpi_p_price = Convert.ToDecimal(dr["mpi_p_price"].ToString());
                             }
                             else
                                 multiple_price_instashop.mpi_p_price = null;
                             multiple_price_instashop.oldData.mpi_p_price = multiple_price_instashop.mpi_p_price;
                             if (!Convert.IsDBNull(dr["mpi_Creation_date"]))
                             {
-                                multiple_price_instashop.mpi_Creation_date = (DateTime)Convert.ToDateTime(dr["mpi_Creation_date"].ToString());
+                                multiple_price_instashop.mpi_Creation_date = Convert.ToDateTime(dr["mpi_Creation_date"].ToString());
                             }
                             else
                                 multiple_price_instashop.mpi_Creation_date = null;
                             multiple_price_instashop.oldData.mpi_Creation_date = multiple_price_instashop.mpi_Creation_date;
                             if (!Convert.IsDBNull(dr["mpi_Last_updatedate"]))
                             {
-                                multiple_price_instashop.mpi_Last_updatedate = (DateTime)Convert.ToDateTime(dr["mpi_Last_updatedate"].ToString());
+                                multiple_price_instashop.mpi_Last_updatedate = Convert.ToDateTime(dr["mpi_Last_updatedate"].ToString());
                             }
                             else
                                 multiple_price_instashop.mpi_Last_updatedate = null;
                             multiple_price_instashop.oldData.mpi_Last_updatedate = multiple_price_instashop.mpi_Last_updatedate;
                             if (!Convert.IsDBNull(dr["mpi_discount_price"]))
                             {
-                                multiple_price_instashop.mpi_discount_price = (decimal)Convert.ToDecimal(dr["mpi_discount_price"].ToString());
+                                multiple_price_instashop.mpi_discount_price = Convert.ToDecimal(dr["mpi_discount_price"].ToString());
                             }
                             else
                                 multiple_price_instashop.mpi_discount_price = null;
                             multiple_price_instashop.oldData.mpi_discount_price = multiple_price_instashop.mpi_discount_price;
                             if (!Convert.IsDBNull(dr["mpi_status"]))
                             {
-                                multiple_price_instashop.mpi_status = (byte)Convert.ToByte(dr["mpi_status"].ToString());
+                                multiple_price_instashop.mpi_status = Convert.ToByte(dr["mpi_status"].ToString());
                             }
                             else
                                 multiple_price_instashop.mpi_status = null;
@@ -785,35 +785,35 @@
                     {
                         if (!Convert.IsDBNull(dr["id"]))
                         {
-                            New_Inserted_Products.id = (long)Convert.ToInt64(dr["id"].ToString());
+                            New_Inserted_Products.id = Convert.ToInt64(dr["id"].ToString());
                         }
                         else
-                            New_Inserted_Products.id = ((long)(0));
+                            New_Inserted_Products.id = 0;
                         New_Inserted_Products.oldData.id = New_Inserted_Products.id;
                         if (!Convert.IsDBNull(dr["ep_id"]))
                         {
-                            New_Inserted_Products.ep_id = (long)Convert.ToInt64(dr["ep_id"].ToString());
+                            New_Inserted_Products.ep_id = Convert.ToInt64(dr["ep_id"].ToString());
                         }
                         else
-                            New_Inserted_Products.ep_id = ((long)(0));
+                            New_Inserted_Products.ep_id = 0;
                         New_Inserted_Products.oldData.ep_id = New_Inserted_Products.ep_id;
                         if (!Convert.IsDBNull(dr["pr_id"]))
                         {
-                            New_Inserted_Products.pr_id = (int)Convert.ToInt32(dr["pr_id"].ToString());
+                            New_Inserted_Products.pr_id = Convert.ToInt32(dr["pr_id"].ToString());
                         }
                         else
                             New_Inserted_Products.pr_id = null;
                         New_Inserted_Products.oldData.pr_id = New_Inserted_Products.pr_id;
                         if (!Convert.IsDBNull(dr["prf_id"]))
                         {
-                            New_Inserted_Products.prf_id = (int)Convert.ToInt32(dr["prf_id"].ToString());
+                            New_Inserted_Products.prf_id = Convert.ToInt32(dr["prf_id"].ToString());
                         }
                         else
                             New_Inserted_Products.prf_id = null;
                         New_Inserted_Products.oldData.prf_id = New_Inserted_Products.prf_id;
                         if (!Convert.IsDBNull(dr["status"]))
                         {
-                            New_Inserted_Products.status = (byte)Convert.ToByte(dr["status"].ToString());
+                            New_Inserted_Products.status = Convert.ToByte(dr["status"].ToString());
                         }
                         else
                             New_Inserted_Products.status = null;

@@ -127,8 +127,8 @@ public static partial class ClsFenmevik
         {
             set
             {
-                this.df_pb_parentid = (long)value;
-                this.oldData.pb_parentid = (long)value;
+                this.df_pb_parentid = value;
+                this.oldData.pb_parentid = value;
                 pb_parentid_changed = true;
             }
             get
@@ -141,8 +141,8 @@ public static partial class ClsFenmevik
         {
             set
             {
-                this.df_pb_childid = (long)value;
-                this.oldData.pb_childid = (long)value;
+                this.df_pb_childid = value;
+                this.oldData.pb_childid = value;
                 pb_childid_changed = true;
             }
             get
@@ -157,8 +157,8 @@ public static partial class ClsFenmevik
             {
                 if (oldData.pb_quntity != value)
                 {
-                    this.df_pb_quntity = (Nullable<int>)value;
-                    this.oldData.pb_quntity = (Nullable<int>)value;
+                    this.df_pb_quntity = value;
+                    this.oldData.pb_quntity = value;
                     pb_quntity_changed = true;
                 }
             }
@@ -174,8 +174,8 @@ public static partial class ClsFenmevik
             {
                 if (oldData.pb_childlevel_luv_id != value)
                 {
-                    this.df_pb_childlevel_luv_id = (Nullable<long>)value;
-                    this.oldData.pb_childlevel_luv_id = (Nullable<long>)value;
+                    this.df_pb_childlevel_luv_id = value;
+                    this.oldData.pb_childlevel_luv_id = value;
                     pb_childlevel_luv_id_changed = true;
                 }
             }
@@ -191,8 +191,8 @@ public static partial class ClsFenmevik
             {
                 if (oldData.pb_childlevel_title_id != value)
                 {
-                    this.df_pb_childlevel_title_id = (Nullable<long>)value;
-                    this.oldData.pb_childlevel_title_id = (Nullable<long>)value;
+                    this.df_pb_childlevel_title_id = value;
+                    this.oldData.pb_childlevel_title_id = value;
                     pb_childlevel_title_id_changed = true;
                 }
             }
@@ -208,8 +208,8 @@ public static partial class ClsFenmevik
             {
                 if (oldData.pb_status != value)
                 {
-                    this.df_pb_status = (String)value;
-                    this.oldData.pb_status = (String)value;
+                    this.df_pb_status = value;
+                    this.oldData.pb_status = value;
                     pb_status_changed = true;
                 }
             }
@@ -225,8 +225,8 @@ public static partial class ClsFenmevik
             {
                 if (oldData.pb_dominant != value)
                 {
-                    this.df_pb_dominant = (Nullable<int>)value;
-                    this.oldData.pb_dominant = (Nullable<int>)value;
+                    this.df_pb_dominant = value;
+                    this.oldData.pb_dominant = value;
                     pb_dominant_changed = true;
                 }
             }

@@ -184,19 +184,19 @@ public static partial class ClsFenmevik
                     if (!Convert.IsDBNull(dr["plog_id"]))
                         ProductLogs.plog_id = Convert.ToInt64(dr["plog_id"].ToString());
                     else
-                        ProductLogs.plog_id = (Int64)0;
+                        ProductLogs.plog_id = 0;
                     ProductLogs.oldData.plog_id = ProductLogs.plog_id;
 
                     if (!Convert.IsDBNull(dr["plog_ep_id"]))
                         ProductLogs.plog_ep_id = Convert.ToInt64(dr["plog_ep_id"].ToString());
                     else
-                        ProductLogs.plog_ep_id = (Int64)0;
+                        ProductLogs.plog_ep_id = 0;
                     ProductLogs.oldData.plog_ep_id = ProductLogs.plog_ep_id;
 
                     if (!Convert.IsDBNull(dr["plog_emp_id"]))
                         ProductLogs.plog_emp_id = Convert.ToInt64(dr["plog_emp_id"].ToString());
                     else
-                        ProductLogs.plog_emp_id = (Int64)0;
+                        ProductLogs.plog_emp_id = 0;
                     ProductLogs.oldData.plog_emp_id = ProductLogs.plog_emp_id;
 
                     if (!Convert.IsDBNull(dr["plog_log_date"]))
@@ -253,19 +253,19 @@ public static partial class ClsFenmevik
                     if (!Convert.IsDBNull(dr["plog_id"]))
                         ProductLogs.plog_id = Convert.ToInt64(dr["plog_id"].ToString());
                     else
-                        ProductLogs.plog_id = (Int64)0;
+                        ProductLogs.plog_id = 0;
                     ProductLogs.oldData.plog_id = ProductLogs.plog_id;
 
                     if (!Convert.IsDBNull(dr["plog_ep_id"]))
                         ProductLogs.plog_ep_id = Convert.ToInt64(dr["plog_ep_id"].ToString());
                     else
-                        ProductLogs.plog_ep_id = (Int64)0;
+                        ProductLogs.plog_ep_id = 0;
                     ProductLogs.oldData.plog_ep_id = ProductLogs.plog_ep_id;
 
                     if (!Convert.IsDBNull(dr["plog_emp_id"]))
                         ProductLogs.plog_emp_id = Convert.ToInt64(dr["plog_emp_id"].ToString());
                     else
-                        ProductLogs.plog_emp_id = (Int64)0;
+                        ProductLogs.plog_emp_id = 0;
                     ProductLogs.oldData.plog_emp_id = ProductLogs.plog_emp_id;
 
                     if (!Convert.IsDBNull(dr["plog_log_date"]))
@@ -328,19 +328,19 @@ public static partial class ClsFenmevik
                     if (!Convert.IsDBNull(dr["plog_id"]))
                         plog_id = Convert.ToInt64(dr["plog_id"].ToString());
                     else
-                        plog_id = (Int64)0;
+                        plog_id = 0;
                     oldData.plog_id = plog_id;
 
                     if (!Convert.IsDBNull(dr["plog_ep_id"]))
                         plog_ep_id = Convert.ToInt64(dr["plog_ep_id"].ToString());
                     else
-                        plog_ep_id = (Int64)0;
+                        plog_ep_id = 0;
                     oldData.plog_ep_id = plog_ep_id;
 
                     if (!Convert.IsDBNull(dr["plog_emp_id"]))
                         plog_emp_id = Convert.ToInt64(dr["plog_emp_id"].ToString());
                     else
-                        plog_emp_id = (Int64)0;
+                        plog_emp_id = 0;
                     oldData.plog_emp_id = plog_emp_id;
 
                     if (!Convert.IsDBNull(dr["plog_log_date"]))
@@ -405,19 +405,19 @@ public static partial class ClsFenmevik
                     if (!Convert.IsDBNull(dr["plog_id"]))
                         ProductLogs.plog_id = Convert.ToInt64(dr["plog_id"].ToString());
                     else
-                        ProductLogs.plog_id = (Int64)0;
+                        ProductLogs.plog_id = 0;
                     ProductLogs.oldData.plog_id = ProductLogs.plog_id;
 
                     if (!Convert.IsDBNull(dr["plog_ep_id"]))
                         ProductLogs.plog_ep_id = Convert.ToInt64(dr["plog_ep_id"].ToString());
                     else
-                        ProductLogs.plog_ep_id = (Int64)0;
+                        ProductLogs.plog_ep_id = 0;
                     ProductLogs.oldData.plog_ep_id = ProductLogs.plog_ep_id;
 
                     if (!Convert.IsDBNull(dr["plog_emp_id"]))
                         ProductLogs.plog_emp_id = Convert.ToInt64(dr["plog_emp_id"].ToString());
                     else
-                        ProductLogs.plog_emp_id = (Int64)0;
+                        ProductLogs.plog_emp_id = 0;
                     ProductLogs.oldData.plog_emp_id = ProductLogs.plog_emp_id;
 
                     if (!Convert.IsDBNull(dr["plog_log_date"]))
@@ -476,19 +476,19 @@ public static partial class ClsFenmevik
                     if (!Convert.IsDBNull(dr["plog_id"]))
                         ProductLogs.plog_id = Convert.ToInt64(dr["plog_id"].ToString());
                     else
-                        ProductLogs.plog_id = (Int64)0;
+                        ProductLogs.plog_id = 0;
                     ProductLogs.oldData.plog_id = ProductLogs.plog_id;
 
                     if (!Convert.IsDBNull(dr["plog_ep_id"]))
                         ProductLogs.plog_ep_id = Convert.ToInt64(dr["plog_ep_id"].ToString());
                     else
-                        ProductLogs.plog_ep_id = (Int64)0;
+                        ProductLogs.plog_ep_id = 0;
                     ProductLogs.oldData.plog_ep_id = ProductLogs.plog_ep_id;
 
                     if (!Convert.IsDBNull(dr["plog_emp_id"]))
                         ProductLogs.plog_emp_id = Convert.ToInt64(dr["plog_emp_id"].ToString());
                     else
-                        ProductLogs.plog_emp_id = (Int64)0;
+                        ProductLogs.plog_emp_id = 0;
                     ProductLogs.oldData.plog_emp_id = ProductLogs.plog_emp_id;
 
                     if (!Convert.IsDBNull(dr["plog_log_date"]))
@@ -546,19 +546,19 @@ public static partial class ClsFenmevik
                     if (!Convert.IsDBNull(dr["plog_id"]))
                         ProductLogs.plog_id = Convert.ToInt64(dr["plog_id"].ToString());
                     else
-                        ProductLogs.plog_id = (Int64)0;
+                        ProductLogs.plog_id = 0;
                     ProductLogs.oldData.plog_id = ProductLogs.plog_id;
 
                     if (!Convert.IsDBNull(dr["plog_ep_id"]))
                         ProductLogs.plog_ep_id = Convert.ToInt64(dr["plog_ep_id"].ToString());
                     else
-                        ProductLogs.plog_ep_id = (Int64)0;
+                        ProductLogs.plog_ep_id = 0;
                     ProductLogs.oldData.plog_ep_id = ProductLogs.plog_ep_id;
 
                     if (!Convert.IsDBNull(dr["plog_emp_id"]))
                         ProductLogs.plog_emp_id = Convert.ToInt64(dr["plog_emp_id"].ToString());
                     else
-                        ProductLogs.plog_emp_id = (Int64)0;
+                        ProductLogs.plog_emp_id = 0;
                     ProductLogs.oldData.plog_emp_id = ProductLogs.plog_emp_id;
 
                     if (!Convert.IsDBNull(dr["plog_log_date"]))

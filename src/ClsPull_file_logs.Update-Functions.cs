@@ -124,7 +124,7 @@ public static partial class ClsFenmevik
 
                 whereStr += "pfl_filename=@pfl_filename AND ";
 
-                param = new SqlParameter("@pfl_filename", (object)df_pfl_filename ?? string.Empty);
+                param = new SqlParameter("@pfl_filename", df_pfl_filename ?? string.Empty);
                 paramList.Add(param);
 
                 whereStr += "pfl_market_id='" + df_pfl_market_id.ToString() + "' AND ";

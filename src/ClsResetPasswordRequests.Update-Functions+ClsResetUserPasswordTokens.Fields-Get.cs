@@ -495,7 +495,7 @@ public static partial class ClsFenmevik
         public Byte? status
         {
             get { return df_status; }
-            set { if ((int?)oldData.status != (int?)value) { df_status = value; oldData.status = value; status_changed = true; } }
+            set { if (oldData.status != value) { df_status = value; oldData.status = value; status_changed = true; } }
         }
         #endregion
 

@@ -49,7 +49,7 @@
 						temp.oldData.rupt_date = temp.rupt_date;
 						if (!(System.Convert.IsDBNull(dr["status"])))
 						{
-							temp.status = (System.Byte?)System.Convert.ToByte(dr["status"].ToString());
+							temp.status = System.Convert.ToByte(dr["status"].ToString());
 						}
 						else
 							temp.status = null;
@@ -596,7 +596,7 @@
 							ResetUserPasswordTokens.oldData.rupt_date = ResetUserPasswordTokens.rupt_date;
 							if (!(System.Convert.IsDBNull(dr["status"])))
 							{
-								ResetUserPasswordTokens.status = (System.Byte?)System.Convert.ToByte(dr["status"].ToString());
+								ResetUserPasswordTokens.status = System.Convert.ToByte(dr["status"].ToString());
 							}
 							else
 								ResetUserPasswordTokens.status = null;
@@ -666,7 +666,7 @@
 							ResetUserPasswordTokens.oldData.rupt_date = ResetUserPasswordTokens.rupt_date;
 							if (!(System.Convert.IsDBNull(dr["status"])))
 							{
-								ResetUserPasswordTokens.status = (System.Byte?)System.Convert.ToByte(dr["status"].ToString());
+								ResetUserPasswordTokens.status = System.Convert.ToByte(dr["status"].ToString());
 							}
 							else
 								ResetUserPasswordTokens.status = null;
@@ -732,7 +732,7 @@
 							ResetUserPasswordTokens.oldData.rupt_date = ResetUserPasswordTokens.rupt_date;
 							if (!(System.Convert.IsDBNull(dr["status"])))
 							{
-								ResetUserPasswordTokens.status = (System.Byte?)System.Convert.ToByte(dr["status"].ToString());
+								ResetUserPasswordTokens.status = System.Convert.ToByte(dr["status"].ToString());
 							}
 							else
 								ResetUserPasswordTokens.status = null;

@@ -466,8 +466,8 @@ public static partial class ClsFenmevik
 
                 insertString = "INSERT INTO [Search_word_product_lines] (" + columns + ") VALUES (" + values + ")";
 
-                transactions.Add((object) insertString);
-                parameters.Add((object) parameters2);
+                transactions.Add(insertString);
+                parameters.Add(parameters2);
 
                 oldData.sp_sw_id = this.sp_sw_id;
                 oldData.sp_pl_id = this.sp_pl_id;
@@ -534,8 +534,8 @@ public static partial class ClsFenmevik
 
             try
             {
-                transactions.Add((object) deleteString);
-                parameters.Add((object) new ArrayList());
+                transactions.Add(deleteString);
+                parameters.Add(new ArrayList());
 
                 if (ClsFenmevik.replicationActive)
                         if (replicationActive)
@@ -663,8 +663,8 @@ public static partial class ClsFenmevik
 
                 updateString += condition;
 
-                transactions.Add((object) updateString);
-                parameters.Add((object) parameters2);
+                transactions.Add(updateString);
+                parameters.Add(parameters2);
 
                 oldData.sp_sw_id = this.sp_sw_id;
                 oldData.sp_pl_id = this.sp_pl_id;

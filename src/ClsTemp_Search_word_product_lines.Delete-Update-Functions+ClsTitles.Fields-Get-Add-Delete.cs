@@ -795,7 +795,7 @@ public static partial class ClsFenmevik
 				{
 					sqlFields += "title_name,";
 					sqlValues += "@title_name,";
-					param = new SqlParameter("@title_name", (object)title_name ?? string.Empty);
+					param = new SqlParameter("@title_name", title_name ?? string.Empty);
 					parameters.Add(param);
 				}
 
@@ -864,7 +864,7 @@ public static partial class ClsFenmevik
 				{
 					sqlFields += "title_name,";
 					sqlValues += "@title_name,";
-					param = new SqlParameter("@title_name", (object)title_name ?? string.Empty);
+					param = new SqlParameter("@title_name", title_name ?? string.Empty);
 					parameters1.Add(param);
 				}
 

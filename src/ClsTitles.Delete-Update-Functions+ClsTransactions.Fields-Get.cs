@@ -715,7 +715,7 @@ public static partial class ClsFenmevik
                         try
                         {
                             transactions.image = System.Drawing.Image.FromStream(
-                             (System.IO.Stream)new System.IO.MemoryStream((byte[])dr["image"]));
+                             new System.IO.MemoryStream((byte[])dr["image"]));
                         }
                         catch (ArgumentException)  // if invalid image
                         {
@@ -820,7 +820,7 @@ public static partial class ClsFenmevik
                     try
                     {
                         transactions.image = System.Drawing.Image.FromStream(
-                         (System.IO.Stream)new System.IO.MemoryStream((byte[])dr["image"]));
+                         new System.IO.MemoryStream((byte[])dr["image"]));
                     }
                     catch (ArgumentException)  // if invalid image
                     {
@@ -931,7 +931,7 @@ public static partial class ClsFenmevik
                         try
                         {
                             this.image = System.Drawing.Image.FromStream(
-                             (System.IO.Stream)new System.IO.MemoryStream((byte[])dr["image"]));
+                             new System.IO.MemoryStream((byte[])dr["image"]));
                         }
                         catch (ArgumentException)  // if invalid image
                         {
@@ -1046,7 +1046,7 @@ public static partial class ClsFenmevik
                         try
                         {
                             transactions.image = System.Drawing.Image.FromStream(
-                             (System.IO.Stream)new System.IO.MemoryStream((byte[])dr["image"]));
+                             new System.IO.MemoryStream((byte[])dr["image"]));
                         }
                         catch (ArgumentException)  // if invalid image
                         {
@@ -1160,7 +1160,7 @@ public static partial class ClsFenmevik
                     try
                     {
                         temp_transactions.image = System.Drawing.Image.FromStream(
-                         (System.IO.Stream)new System.IO.MemoryStream((byte[])dr["image"]));
+                         new System.IO.MemoryStream((byte[])dr["image"]));
                     }
                     catch (ArgumentException)  // if invalid image
                     {

@@ -55,7 +55,7 @@ public static partial class ClsFenmevik
       get {return df_uedl_status;}
       set
       {
-        if ((int?)oldData.uedl_status != (int?)value )
+        if (oldData.uedl_status != value )
         {
           df_uedl_status = value;      
           oldData.uedl_status = value;

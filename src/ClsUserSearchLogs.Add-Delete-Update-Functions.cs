@@ -48,7 +48,7 @@ public static partial class ClsFenmevik
 			{
 				columns += "search_log_keyword,";
 				values += "@search_log_keyword,";
-				parameters.Add(new SqlParameter("@search_log_keyword", (object)search_log_keyword ?? ""));
+				parameters.Add(new SqlParameter("@search_log_keyword", search_log_keyword ?? ""));
 			}				
 			if (search_log_categoryId_changed)
 			{
@@ -123,7 +123,7 @@ public static partial class ClsFenmevik
 			{
 				columns += "search_log_keyword,";
 				values += "@search_log_keyword,";
-				tmpParameters.Add(new SqlParameter("@search_log_keyword", (object)search_log_keyword ?? ""));
+				tmpParameters.Add(new SqlParameter("@search_log_keyword", search_log_keyword ?? ""));
 			}				
 			if (search_log_categoryId_changed)
 			{
@@ -179,7 +179,7 @@ public static partial class ClsFenmevik
       string query = "DELETE FROM [UserSearchLogs] WHERE search_log_user_id='"+search_log_user_id.ToString()+"' AND search_log_keyword=@search_log_keyword AND ";
       query = query.Substring(0, query.Length-5);
       ArrayList parameters = new ArrayList();
-      parameters.Add(new SqlParameter("@search_log_keyword", (object)search_log_keyword ?? ""));
+      parameters.Add(new SqlParameter("@search_log_keyword", search_log_keyword ?? ""));
       try
       {
 			if (!sqlEngine.NonQueryCommand (query, parameters))
@@ -205,7 +205,7 @@ public static partial class ClsFenmevik
       string query = "DELETE FROM [UserSearchLogs] WHERE search_log_user_id='"+search_log_user_id.ToString()+"' AND search_log_keyword=@search_log_keyword AND ";
       query = query.Substring(0, query.Length-5);
       ArrayList tmpParameters = new ArrayList();
-      tmpParameters.Add(new SqlParameter("@search_log_keyword", (object)search_log_keyword ?? ""));
+      tmpParameters.Add(new SqlParameter("@search_log_keyword", search_log_keyword ?? ""));
       try
       {
       	transactions.Add(query);
@@ -251,7 +251,7 @@ public static partial class ClsFenmevik
 				else
 				{
 					update += "search_log_keyword=@search_log_keyword,";
-					parameters.Add(new SqlParameter("@search_log_keyword", (object)df_search_log_keyword));
+					parameters.Add(new SqlParameter("@search_log_keyword", df_search_log_keyword));
 				}
 			}
 			if (search_log_categoryId_changed)
@@ -298,7 +298,7 @@ public static partial class ClsFenmevik
 			condition = " WHERE ";
 			condition += "search_log_user_id='"+df_search_log_user_id.ToString()+"' AND ";
 			condition += "search_log_keyword=@where_search_log_keyword AND ";
-			parameters.Add(new SqlParameter("@where_search_log_keyword", (object)df_search_log_keyword ?? ""));
+			parameters.Add(new SqlParameter("@where_search_log_keyword", df_search_log_keyword ?? ""));
 			condition = condition.Substring(0, condition.Length-5);
 			query += condition;
 			if(parameters.Count == 0)
@@ -362,7 +362,7 @@ public static partial class ClsFenmevik
 				else
 				{
 					update += "search_log_keyword=@search_log_keyword,";
-					tmpParameters.Add(new SqlParameter("@search_log_keyword", (object)df_search_log_keyword));
+					tmpParameters.Add(new SqlParameter("@search_log_keyword", df_search_log_keyword));
 				}
 			}
 			if (search_log_categoryId_changed)
@@ -409,7 +409,7 @@ public static partial class ClsFenmevik
 			condition = " WHERE ";
 			condition += "search_log_user_id='"+df_search_log_user_id.ToString()+"' AND ";
 			condition += "search_log_keyword=@where_search_log_keyword AND ";
-			tmpParameters.Add(new SqlParameter("@where_search_log_keyword", (object)df_search_log_keyword ?? ""));
+			tmpParameters.Add(new SqlParameter("@where_search_log_keyword", df_search_log_keyword ?? ""));
 			condition = condition.Substring(0, condition.Length-5);
 			query += condition;
 			transactions.Add(query);

@@ -40,35 +40,35 @@ public static partial class ClsFenmevik
                             web_user_fav_products.wufp_w_user_id = Convert.ToInt64(dr["wufp_w_user_id"].ToString());
                         }
                         else
-                            web_user_fav_products.wufp_w_user_id = (long)(0);
+                            web_user_fav_products.wufp_w_user_id = 0;
                         web_user_fav_products.oldData.wufp_w_user_id = web_user_fav_products.wufp_w_user_id;
                         if (!Convert.IsDBNull(dr["wufp_ep_id"]))
                         {
                             web_user_fav_products.wufp_ep_id = Convert.ToInt64(dr["wufp_ep_id"].ToString());
                         }
                         else
-                            web_user_fav_products.wufp_ep_id = (long)(0);
+                            web_user_fav_products.wufp_ep_id = 0;
                         web_user_fav_products.oldData.wufp_ep_id = web_user_fav_products.wufp_ep_id;
                         if (!Convert.IsDBNull(dr["wufp_Is_Fav"]))
                         {
-                            web_user_fav_products.wufp_Is_Fav = (bool?)(Convert.ToBoolean(dr["wufp_Is_Fav"].ToString()));
+                            web_user_fav_products.wufp_Is_Fav = Convert.ToBoolean(dr["wufp_Is_Fav"].ToString());
                         }
                         else
-                            web_user_fav_products.wufp_Is_Fav = (bool?)null;
+                            web_user_fav_products.wufp_Is_Fav = null;
                         web_user_fav_products.oldData.wufp_Is_Fav = web_user_fav_products.wufp_Is_Fav;
                         if (!Convert.IsDBNull(dr["wufp_status"]))
                         {
-                            web_user_fav_products.wufp_status = (byte?)(Convert.ToByte(dr["wufp_status"].ToString()));
+                            web_user_fav_products.wufp_status = Convert.ToByte(dr["wufp_status"].ToString());
                         }
                         else
-                            web_user_fav_products.wufp_status = (byte?)null;
+                            web_user_fav_products.wufp_status = null;
                         web_user_fav_products.oldData.wufp_status = web_user_fav_products.wufp_status;
                         if (!Convert.IsDBNull(dr["wufp_viewed_count"]))
                         {
-                            web_user_fav_products.wufp_viewed_count = (Int16?)(Convert.ToInt16(dr["wufp_viewed_count"].ToString()));
+                            web_user_fav_products.wufp_viewed_count = Convert.ToInt16(dr["wufp_viewed_count"].ToString());
                         }
                         else
-                            web_user_fav_products.wufp_viewed_count = (Int16?)null;
+                            web_user_fav_products.wufp_viewed_count = null;
                         web_user_fav_products.oldData.wufp_viewed_count = web_user_fav_products.wufp_viewed_count;
                         web_user_fav_products.ResetChangesFlags();
                     }
@@ -113,35 +113,35 @@ public static partial class ClsFenmevik
                             web_user_fav_products.wufp_w_user_id = Convert.ToInt64(dr["wufp_w_user_id"].ToString());
                         }
                         else
-                            web_user_fav_products.wufp_w_user_id = (long)(0);
+                            web_user_fav_products.wufp_w_user_id = 0;
                         web_user_fav_products.oldData.wufp_w_user_id = web_user_fav_products.wufp_w_user_id;
                         if (!Convert.IsDBNull(dr["wufp_ep_id"]))
                         {
                             web_user_fav_products.wufp_ep_id = Convert.ToInt64(dr["wufp_ep_id"].ToString());
                         }
                         else
-                            web_user_fav_products.wufp_ep_id = (long)(0);
+                            web_user_fav_products.wufp_ep_id = 0;
                         web_user_fav_products.oldData.wufp_ep_id = web_user_fav_products.wufp_ep_id;
                         if (!Convert.IsDBNull(dr["wufp_Is_Fav"]))
                         {
-                            web_user_fav_products.wufp_Is_Fav = (bool?)(Convert.ToBoolean(dr["wufp_Is_Fav"].ToString()));
+                            web_user_fav_products.wufp_Is_Fav = Convert.ToBoolean(dr["wufp_Is_Fav"].ToString());
                         }
                         else
-                            web_user_fav_products.wufp_Is_Fav = (bool?)null;
+                            web_user_fav_products.wufp_Is_Fav = null;
                         web_user_fav_products.oldData.wufp_Is_Fav = web_user_fav_products.wufp_Is_Fav;
                         if (!Convert.IsDBNull(dr["wufp_status"]))
                         {
-                            web_user_fav_products.wufp_status = (byte?)(Convert.ToByte(dr["wufp_status"].ToString()));
+                            web_user_fav_products.wufp_status = Convert.ToByte(dr["wufp_status"].ToString());
                         }
                         else
-                            web_user_fav_products.wufp_status = (byte?)null;
+                            web_user_fav_products.wufp_status = null;
                         web_user_fav_products.oldData.wufp_status = web_user_fav_products.wufp_status;
                         if (!Convert.IsDBNull(dr["wufp_viewed_count"]))
                         {
-                            web_user_fav_products.wufp_viewed_count = (Int16?)(Convert.ToInt16(dr["wufp_viewed_count"].ToString()));
+                            web_user_fav_products.wufp_viewed_count = Convert.ToInt16(dr["wufp_viewed_count"].ToString());
                         }
                         else
-                            web_user_fav_products.wufp_viewed_count = (Int16?)null;
+                            web_user_fav_products.wufp_viewed_count = null;
                         web_user_fav_products.oldData.wufp_viewed_count = web_user_fav_products.wufp_viewed_count;
                         web_user_fav_products.ResetChangesFlags();
                         web_user_fav_productsRecords.Add(web_user_fav_products);
@@ -183,35 +183,35 @@ public static partial class ClsFenmevik
                             web_user_fav_products.wufp_w_user_id = Convert.ToInt64(dr["wufp_w_user_id"].ToString());
                         }
                         else
-                            web_user_fav_products.wufp_w_user_id = (long)(0);
+                            web_user_fav_products.wufp_w_user_id = 0;
                         web_user_fav_products.oldData.wufp_w_user_id = web_user_fav_products.wufp_w_user_id;
                         if (!Convert.IsDBNull(dr["wufp_ep_id"]))
                         {
                             web_user_fav_products.wufp_ep_id = Convert.ToInt64(dr["wufp_ep_id"].ToString());
                         }
                         else
-                            web_user_fav_products.wufp_ep_id = (long)(0);
+                            web_user_fav_products.wufp_ep_id = 0;
                         web_user_fav_products.oldData.wufp_ep_id = web_user_fav_products.wufp_ep_id;
                         if (!Convert.IsDBNull(dr["wufp_Is_Fav"]))
                         {
-                            web_user_fav_products.wufp_Is_Fav = (bool?)(Convert.ToBoolean(dr["wufp_Is_Fav"].ToString()));
+                            web_user_fav_products.wufp_Is_Fav = Convert.ToBoolean(dr["wufp_Is_Fav"].ToString());
                         }
                         else
-                            web_user_fav_products.wufp_Is_Fav = (bool?)null;
+                            web_user_fav_products.wufp_Is_Fav = null;
                         web_user_fav_products.oldData.wufp_Is_Fav = web_user_fav_products.wufp_Is_Fav;
                         if (!Convert.IsDBNull(dr["wufp_status"]))
                         {
-                            web_user_fav_products.wufp_status = (byte?)(Convert.ToByte(dr["wufp_status"].ToString()));
+                            web_user_fav_products.wufp_status = Convert.ToByte(dr["wufp_status"].ToString());
                         }
                         else
-                            web_user_fav_products.wufp_status = (byte?)null;
+                            web_user_fav_products.wufp_status = null;
                         web_user_fav_products.oldData.wufp_status = web_user_fav_products.wufp_status;
                         if (!Convert.IsDBNull(dr["wufp_viewed_count"]))
                         {
-                            web_user_fav_products.wufp_viewed_count = (Int16?)(Convert.ToInt16(dr["wufp_viewed_count"].ToString()));
+                            web_user_fav_products.wufp_viewed_count = Convert.ToInt16(dr["wufp_viewed_count"].ToString());
                         }
                         else
-                            web_user_fav_products.wufp_viewed_count = (Int16?)null;
+                            web_user_fav_products.wufp_viewed_count = null;
                         web_user_fav_products.oldData.wufp_viewed_count = web_user_fav_products.wufp_viewed_count;
                         web_user_fav_products.ResetChangesFlags();
                         web_user_fav_productsRecords.Add(web_user_fav_products);
@@ -733,140 +733,140 @@ public static partial class ClsFenmevik
                         web_users.w_user_id = Convert.ToInt64(dr["w_user_id"].ToString());
                     }
                     else
-                        web_users.w_user_id = (long)(0);
+                        web_users.w_user_id = 0;
                     web_users.oldData.w_user_id = web_users.w_user_id;
                     if (!Convert.IsDBNull(dr["w_user_guest_id"]))
                     {
                         web_users.w_user_guest_id = Convert.ToString(dr["w_user_guest_id"].ToString());
                     }
                     else
-                        web_users.w_user_guest_id = (String)null;
+                        web_users.w_user_guest_id = null;
                     web_users.oldData.w_user_guest_id = web_users.w_user_guest_id;
                     if (!Convert.IsDBNull(dr["w_user_full_name"]))
                     {
                         web_users.w_user_full_name = Convert.ToString(dr["w_user_full_name"].ToString());
                     }
                     else
-                        web_users.w_user_full_name = (String)null;
+                        web_users.w_user_full_name = null;
                     web_users.oldData.w_user_full_name = web_users.w_user_full_name;
                     if (!Convert.IsDBNull(dr["w_user_name"]))
                     {
                         web_users.w_user_name = Convert.ToString(dr["w_user_name"].ToString());
                     }
                     else
-                        web_users.w_user_name = (String)null;
+                        web_users.w_user_name = null;
                     web_users.oldData.w_user_name = web_users.w_user_name;
                     if (!Convert.IsDBNull(dr["w_user_email"]))
                     {
                         web_users.w_user_email = Convert.ToString(dr["w_user_email"].ToString());
                     }
                     else
-                        web_users.w_user_email = (String)null;
+                        web_users.w_user_email = null;
                     web_users.oldData.w_user_email = web_users.w_user_email;
                     if (!Convert.IsDBNull(dr["w_user_mobile"]))
                     {
                         web_users.w_user_mobile = Convert.ToString(dr["w_user_mobile"].ToString());
                     }
                     else
-                        web_users.w_user_mobile = (String)null;
+                        web_users.w_user_mobile = null;
                     web_users.oldData.w_user_mobile = web_users.w_user_mobile;
                     if (!Convert.IsDBNull(dr["w_user_img_url"]))
                     {
                         web_users.w_user_img_url = Convert.ToString(dr["w_user_img_url"].ToString());
                     }
                     else
-                        web_users.w_user_img_url = (String)null;
+                        web_users.w_user_img_url = null;
                     web_users.oldData.w_user_img_url = web_users.w_user_img_url;
                     if (!Convert.IsDBNull(dr["w_user_password"]))
                     {
                         web_users.w_user_password = Convert.ToString(dr["w_user_password"].ToString());
                     }
                     else
-                        web_users.w_user_password = (String)null;
+                        web_users.w_user_password = null;
                     web_users.oldData.w_user_password = web_users.w_user_password;
                     if (!Convert.IsDBNull(dr["w_user_is_verified"]))
                     {
-                        web_users.w_user_is_verified = (byte?)(Convert.ToByte(dr["w_user_is_verified"].ToString()));
+                        web_users.w_user_is_verified = Convert.ToByte(dr["w_user_is_verified"].ToString());
                     }
                     else
-                        web_users.w_user_is_verified = (byte?)null;
+                        web_users.w_user_is_verified = null;
                     web_users.oldData.w_user_is_verified = web_users.w_user_is_verified;
                     if (!Convert.IsDBNull(dr["w_user_is_reset_mode"]))
                     {
-                        web_users.w_user_is_reset_mode = (byte?)(Convert.ToByte(dr["w_user_is_reset_mode"].ToString()));
+                        web_users.w_user_is_reset_mode = Convert.ToByte(dr["w_user_is_reset_mode"].ToString());
                     }
                     else
-                        web_users.w_user_is_reset_mode = (byte?)null;
+                        web_users.w_user_is_reset_mode = null;
                     web_users.oldData.w_user_is_reset_mode = web_users.w_user_is_reset_mode;
                     if (!Convert.IsDBNull(dr["w_user_address"]))
                     {
                         web_users.w_user_address = Convert.ToString(dr["w_user_address"].ToString());
                     }
                     else
-                        web_users.w_user_address = (String)null;
+                        web_users.w_user_address = null;
                     web_users.oldData.w_user_address = web_users.w_user_address;
                     if (!Convert.IsDBNull(dr["w_user_lang"]))
                     {
                         web_users.w_user_lang = Convert.ToString(dr["w_user_lang"].ToString());
                     }
                     else
-                        web_users.w_user_lang = (String)null;
+                        web_users.w_user_lang = null;
                     web_users.oldData.w_user_lang = web_users.w_user_lang;
                     if (!Convert.IsDBNull(dr["w_user_lat"]))
                     {
                         web_users.w_user_lat = Convert.ToString(dr["w_user_lat"].ToString());
                     }
                     else
-                        web_users.w_user_lat = (String)null;
+                        web_users.w_user_lat = null;
                     web_users.oldData.w_user_lat = web_users.w_user_lat;
                     if (!Convert.IsDBNull(dr["w_user_agegroupid"]))
                     {
-                        web_users.w_user_agegroupid = (long?)(Convert.ToInt64(dr["w_user_agegroupid"].ToString()));
+                        web_users.w_user_agegroupid = Convert.ToInt64(dr["w_user_agegroupid"].ToString());
                     }
                     else
-                        web_users.w_user_agegroupid = (long?)null;
+                        web_users.w_user_agegroupid = null;
                     web_users.oldData.w_user_agegroupid = web_users.w_user_agegroupid;
                     if (!Convert.IsDBNull(dr["w_user_placeid"]))
                     {
-                        web_users.w_user_placeid = (long?)(Convert.ToInt64(dr["w_user_placeid"].ToString()));
+                        web_users.w_user_placeid = Convert.ToInt64(dr["w_user_placeid"].ToString());
                     }
                     else
-                        web_users.w_user_placeid = (long?)null;
+                        web_users.w_user_placeid = null;
                     web_users.oldData.w_user_placeid = web_users.w_user_placeid;
                     if (!Convert.IsDBNull(dr["w_user_status"]))
                     {
-                        web_users.w_user_status = (byte?)(Convert.ToByte(dr["w_user_status"].ToString()));
+                        web_users.w_user_status = Convert.ToByte(dr["w_user_status"].ToString());
                     }
                     else
-                        web_users.w_user_status = (byte?)null;
+                        web_users.w_user_status = null;
                     web_users.oldData.w_user_status = web_users.w_user_status;
                     if (!Convert.IsDBNull(dr["w_user_social_Id"]))
                     {
                         web_users.w_user_social_Id = Convert.ToString(dr["w_user_social_Id"].ToString());
                     }
                     else
-                        web_users.w_user_social_Id = (String)null;
+                        web_users.w_user_social_Id = null;
                     web_users.oldData.w_user_social_Id = web_users.w_user_social_Id;
                     if (!Convert.IsDBNull(dr["w_user_registration_type_luv_id"]))
                     {
                         web_users.w_user_registration_type_luv_id = Convert.ToInt64(dr["w_user_registration_type_luv_id"].ToString());
                     }
                     else
-                        web_users.w_user_registration_type_luv_id = (long)(0);
+                        web_users.w_user_registration_type_luv_id = 0;
                     web_users.oldData.w_user_registration_type_luv_id = web_users.w_user_registration_type_luv_id;
                     if (!Convert.IsDBNull(dr["w_user_registration_type_title_id"]))
                     {
                         web_users.w_user_registration_type_title_id = Convert.ToInt64(dr["w_user_registration_type_title_id"].ToString());
                     }
                     else
-                        web_users.w_user_registration_type_title_id = (long)(0);
+                        web_users.w_user_registration_type_title_id = 0;
                     web_users.oldData.w_user_registration_type_title_id = web_users.w_user_registration_type_title_id;
                     if (!Convert.IsDBNull(dr["w_user_genderid"]))
                     {
-                        web_users.w_user_genderid = (long?)(Convert.ToInt64(dr["w_user_genderid"].ToString()));
+                        web_users.w_user_genderid = Convert.ToInt64(dr["w_user_genderid"].ToString());
                     }
                     else
-                        web_users.w_user_genderid = (long?)null;
+                        web_users.w_user_genderid = null;
                     web_users.oldData.w_user_genderid = web_users.w_user_genderid;
                     if (!Convert.IsDBNull(dr["w_user_LastActiveDate"]))
                     {
