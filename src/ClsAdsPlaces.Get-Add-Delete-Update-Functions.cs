@@ -684,9 +684,7 @@ public static partial class ClsFenmevik
 					}
 					else
 					{
-						string str = setClause;
-						long? num = df_adsplace_ads_id;
-						setClause = str + "adsplace_ads_id=N'" + num.ToString() + "',";
+						setClause += "adsplace_ads_id=N'" + df_adsplace_ads_id.ToString() + "',";
 					}
 				}
 				if (adsplace_pl_id_changed)
@@ -697,9 +695,7 @@ public static partial class ClsFenmevik
 					}
 					else
 					{
-						string str2 = setClause;
-						long? num = df_adsplace_pl_id;
-						setClause = str2 + "adsplace_pl_id=N'" + num.ToString() + "',";
+						setClause += "adsplace_pl_id=N'" + df_adsplace_pl_id.ToString() + "',";
 					}
 				}
 				if (adsplace_ep_id_changed)
@@ -710,9 +706,7 @@ public static partial class ClsFenmevik
 					}
 					else
 					{
-						string str3 = setClause;
-						long? num = df_adsplace_ep_id;
-						setClause = str3 + "adsplace_ep_id=N'" + num.ToString() + "',";
+						setClause += "adsplace_ep_id=N'" + df_adsplace_ep_id.ToString() + "',";
 					}
 				}
 				if (adsplace_market_id_changed)
@@ -723,9 +717,7 @@ public static partial class ClsFenmevik
 					}
 					else
 					{
-						string str4 = setClause;
-						int? num2 = df_adsplace_market_id;
-						setClause = str4 + "adsplace_market_id=N'" + num2.ToString() + "',";
+						setClause += "adsplace_market_id=N'" + df_adsplace_market_id.ToString() + "',";
 					}
 				}
 				if (adsplace_type_id_changed)
@@ -736,9 +728,7 @@ public static partial class ClsFenmevik
 					}
 					else
 					{
-						string str5 = setClause;
-						long? num = df_adsplace_type_id;
-						setClause = str5 + "adsplace_type_id=N'" + num.ToString() + "',";
+						setClause += "adsplace_type_id=N'" + df_adsplace_type_id.ToString() + "',";
 					}
 				}
 				if (adsplace_status_changed)
@@ -749,9 +739,7 @@ public static partial class ClsFenmevik
 					}
 					else
 					{
-						string str6 = setClause;
-						byte? b = df_adsplace_status;
-						setClause = str6 + "adsplace_status=N'" + b.ToString() + "',";
+						setClause += "adsplace_status=N'" + df_adsplace_status.ToString() + "',";
 					}
 				}
 				if (setClause == "")
@@ -832,9 +820,7 @@ public static partial class ClsFenmevik
 					}
 					else
 					{
-						string str = setClause;
-						long? num = df_adsplace_ads_id;
-						setClause = str + "adsplace_ads_id=N'" + num.ToString() + "',";
+						setClause += "adsplace_ads_id=N'" + df_adsplace_ads_id.ToString() + "',";
 					}
 				}
 				if (adsplace_pl_id_changed)
@@ -845,9 +831,7 @@ public static partial class ClsFenmevik
 					}
 					else
 					{
-						string str2 = setClause;
-						long? num = df_adsplace_pl_id;
-						setClause = str2 + "adsplace_pl_id=N'" + num.ToString() + "',";
+						setClause += "adsplace_pl_id=N'" + df_adsplace_pl_id.ToString() + "',";
 					}
 				}
 				if (adsplace_ep_id_changed)
@@ -858,9 +842,7 @@ public static partial class ClsFenmevik
 					}
 					else
 					{
-						string str3 = setClause;
-						long? num = df_adsplace_ep_id;
-						setClause = str3 + "adsplace_ep_id=N'" + num.ToString() + "',";
+						setClause += "adsplace_ep_id=N'" + df_adsplace_ep_id.ToString() + "',";
 					}
 				}
 				if (adsplace_market_id_changed)
@@ -871,9 +853,7 @@ public static partial class ClsFenmevik
 					}
 					else
 					{
-						string str4 = setClause;
-						int? num2 = df_adsplace_market_id;
-						setClause = str4 + "adsplace_market_id=N'" + num2.ToString() + "',";
+						setClause += "adsplace_market_id=N'" + df_adsplace_market_id.ToString() + "',";
 					}
 				}
 				if (adsplace_type_id_changed)
@@ -884,9 +864,7 @@ public static partial class ClsFenmevik
 					}
 					else
 					{
-						string str5 = setClause;
-						long? num = df_adsplace_type_id;
-						setClause = str5 + "adsplace_type_id=N'" + num.ToString() + "',";
+						setClause += "adsplace_type_id=N'" + df_adsplace_type_id.ToString() + "',";
 					}
 				}
 				if (adsplace_status_changed)
@@ -897,9 +875,7 @@ public static partial class ClsFenmevik
 					}
 					else
 					{
-						string str6 = setClause;
-						byte? b = df_adsplace_status;
-						setClause = str6 + "adsplace_status=N'" + b.ToString() + "',";
+						setClause += "adsplace_status=N'" + df_adsplace_status.ToString() + "',";
 					}
 				}
 				if (setClause == "")

@@ -295,8 +295,7 @@ public static partial class ClsFenmevik
             string cmpValue,
             out ClsDesktopEmployeePermission nextRecord)
         {
-            string condition = colName + ">'" + (cmpValue ?? "").Replace("'", "''") + "' ORDER BY " + colName;
-            return this.GetRecord(condition, out nextRecord);
+            return this.GetRecord(colName + ">'" + (cmpValue ?? "").Replace("'", "''") + "' ORDER BY " + colName, out nextRecord);
 
         }
 
@@ -306,8 +305,7 @@ public static partial class ClsFenmevik
             string sqlCondition,
             out ClsDesktopEmployeePermission nextRecord)
         {
-            string condition = colName + ">'" + (cmpValue ?? "").Replace("'", "''") + "' AND " + sqlCondition + " ORDER BY " + colName;
-            return this.GetRecord(condition, out nextRecord);
+            return this.GetRecord(colName + ">'" + (cmpValue ?? "").Replace("'", "''") + "' AND " + sqlCondition + " ORDER BY " + colName, out nextRecord);
 
         }
 
@@ -316,8 +314,7 @@ public static partial class ClsFenmevik
             string cmpValue,
             out ClsDesktopEmployeePermission prevRecord)
         {
-            string condition = colName + "<'" + (cmpValue ?? "").Replace("'", "''") + "' ORDER BY " + colName + " DESC";
-            return this.GetRecord(condition, out prevRecord);
+            return this.GetRecord(colName + "<'" + (cmpValue ?? "").Replace("'", "''") + "' ORDER BY " + colName + " DESC", out prevRecord);
 
         }
 
@@ -327,8 +324,7 @@ public static partial class ClsFenmevik
             string sqlCondition,
             out ClsDesktopEmployeePermission prevRecord)
         {
-            string condition = colName + "<'" + (cmpValue ?? "").Replace("'", "''") + "' AND " + sqlCondition + " ORDER BY " + colName + " DESC";
-            return this.GetRecord(condition, out prevRecord);
+            return this.GetRecord(colName + "<'" + (cmpValue ?? "").Replace("'", "''") + "' AND " + sqlCondition + " ORDER BY " + colName + " DESC", out prevRecord);
         }
 
         public bool GetFirst(

@@ -126,8 +126,7 @@ public static partial class ClsFenmevik
         { 
             get { return df_markpr_updated_date; }
             set { 
-                DateTime? dateBefore = oldData.markpr_updated_date, dateAfter = value; 
-                if (dateBefore != dateAfter)
+                if (oldData.markpr_updated_date != value)
                 { 
                     df_markpr_updated_date = value; 
                     oldData.markpr_updated_date = value; 
@@ -141,8 +140,7 @@ public static partial class ClsFenmevik
             get { return df_markpr_current_price; }
             set
             {
-                decimal? moneyBefore = oldData.markpr_current_price, moneyAfter = value;
-                if (moneyBefore != moneyAfter)
+                if (oldData.markpr_current_price != value)
                 {
                     df_markpr_current_price = value;
                     oldData.markpr_current_price = value;
@@ -156,8 +154,7 @@ public static partial class ClsFenmevik
             get { return df_markpr_is_disc; }
             set
             {
-                int? boolBefore = (int?)oldData.markpr_is_disc, boolAfter = (int?)value;
-                if (boolBefore != boolAfter)
+                if (oldData.markpr_is_disc != value)
                 {
                     df_markpr_is_disc = value;
                     oldData.markpr_is_disc = value;
@@ -171,8 +168,7 @@ public static partial class ClsFenmevik
             get { return df_markpr_price_before_disc; }
             set
             {
-                decimal? moneyBefore = oldData.markpr_price_before_disc, moneyAfter = value;
-                if (moneyBefore != moneyAfter)
+                if (oldData.markpr_price_before_disc != value)
                 {
                     df_markpr_price_before_disc = value;
                     oldData.markpr_price_before_disc = value;
@@ -185,8 +181,7 @@ public static partial class ClsFenmevik
         { 
             get { return df_markpr_expiry_date; }
             set { 
-                DateTime? dateBefore = oldData.markpr_expiry_date, dateAfter = value; 
-                if (dateBefore != dateAfter)
+                if (oldData.markpr_expiry_date != value)
                 { 
                     df_markpr_expiry_date = value; 
                     oldData.markpr_expiry_date = value; 
@@ -200,8 +195,7 @@ public static partial class ClsFenmevik
             get { return df_markpr_status; }
             set
             {
-                int? boolBefore = (int?)oldData.markpr_status, boolAfter = (int?)value;
-                if (boolBefore != boolAfter)
+                if (oldData.markpr_status != value)
                 {
                     df_markpr_status = value;
                     oldData.markpr_status = value;
@@ -215,8 +209,7 @@ public static partial class ClsFenmevik
             get { return df_markpr_p_id; }
             set
             {
-                int? mogalBefore = oldData.markpr_p_id, mogalAfter = value;
-                if (mogalBefore != mogalAfter)
+                if (oldData.markpr_p_id != value)
                 {
                     df_markpr_p_id = value;
                     oldData.markpr_p_id = value;
@@ -230,8 +223,7 @@ public static partial class ClsFenmevik
             get { return df_markpr_prf_id; }
             set
             {
-                int? mogalBefore = oldData.markpr_prf_id, mogalAfter = value;
-                if (mogalBefore != mogalAfter)
+                if (oldData.markpr_prf_id != value)
                 {
                     df_markpr_prf_id = value;
                     oldData.markpr_prf_id = value;
@@ -245,8 +237,7 @@ public static partial class ClsFenmevik
             get { return df_markpr_location_id; }
             set
             {
-                int? mogalBefore = oldData.markpr_location_id, mogalAfter = value;
-                if (mogalBefore != mogalAfter)
+                if (oldData.markpr_location_id != value)
                 {
                     df_markpr_location_id = value;
                     oldData.markpr_location_id = value;

@@ -514,8 +514,7 @@ public static partial class ClsFenmevik
         // and null if not found.
         public bool GetNext(string colName, string cmpValue, out ClsNotifications nextRecord)
         {
-            string strCondition = colName + ">'" + (cmpValue ?? string.Empty).Replace("'", "''") + "' ORDER BY " + colName;
-            return GetRecord(strCondition, out nextRecord);
+            return GetRecord(colName + ">'" + (cmpValue ?? string.Empty).Replace("'", "''") + "' ORDER BY " + colName, out nextRecord);
         }
         // This function is used to read the next Notifications record from the DB according
         // to a natural sorting methode, on a condition you send to it.
@@ -529,8 +528,7 @@ public static partial class ClsFenmevik
         // and null if not found.
         public bool GetNext(string colName, string cmpValue, string sqlCondition, out ClsNotifications nextRecord)
         {
-            string condition = colName + ">'" + (cmpValue ?? string.Empty).Replace("'", "''") + "' AND " + sqlCondition + " ORDER BY " + colName;
-            return GetRecord(condition, out nextRecord);
+            return GetRecord(colName + ">'" + (cmpValue ?? string.Empty).Replace("'", "''") + "' AND " + sqlCondition + " ORDER BY " + colName, out nextRecord);
         }
         // This function is used to read the previous Notifications record from the DB according
         // to a natural sorting methode.
@@ -543,8 +541,7 @@ public static partial class ClsFenmevik
         // and null if not found.
         public bool GetPrevious(string colName, string cmpValue, out ClsNotifications prevRecord)
         {
-            string condition = colName + "<'" + (cmpValue ?? string.Empty).Replace("'", "''") + "' ORDER BY " + colName + " DESC";
-            return GetRecord(condition, out prevRecord);
+            return GetRecord(colName + "<'" + (cmpValue ?? string.Empty).Replace("'", "''") + "' ORDER BY " + colName + " DESC", out prevRecord);
         }
         // This function is used to read the previous Notifications record from the DB according
         // to a natural sorting methode, on a condition you send to it.
@@ -558,8 +555,7 @@ public static partial class ClsFenmevik
         // and null if not found.
         public bool GetPrevious(string colName, string cmpValue, string sqlCondition, out ClsNotifications prevRecord)
         {
-            string condition = colName + "<'" + (cmpValue ?? string.Empty).Replace("'", "''") + "' AND " + sqlCondition + " ORDER BY " + colName + " DESC";
-            return GetRecord(condition, out prevRecord);
+            return GetRecord(colName + "<'" + (cmpValue ?? string.Empty).Replace("'", "''") + "' AND " + sqlCondition + " ORDER BY " + colName + " DESC", out prevRecord);
         }
 
         // This function is used to read the first Notifications record from the DB according

@@ -346,24 +346,20 @@ public static partial class ClsFenmevik
 
         public bool GetNext(string colName, string cmpValue, out ClsTemp_Search_word_excel_products nextRecord)
         {
-            string condition = colName + ">" + "'" + (cmpValue ?? "").Replace("'", "''") + "'" + " ORDER BY " + colName;
-            return GetRecord(condition, out nextRecord);
+            return GetRecord(colName + ">" + "'" + (cmpValue ?? "").Replace("'", "''") + "'" + " ORDER BY " + colName, out nextRecord);
         }
         public bool GetNext(string colName, string cmpValue, string sqlCondition, out ClsTemp_Search_word_excel_products nextRecord)
         {
-            string condition = colName + ">" + "'" + (cmpValue ?? "").Replace("'", "''") + "'" + " AND " + sqlCondition + " ORDER BY " + colName;
-            return GetRecord(condition, out nextRecord);
+            return GetRecord(colName + ">" + "'" + (cmpValue ?? "").Replace("'", "''") + "'" + " AND " + sqlCondition + " ORDER BY " + colName, out nextRecord);
         }
 
         public bool GetPrevious(string colName, string cmpValue, out ClsTemp_Search_word_excel_products prevRecord)
         {
-            string condition = colName + "<" + "'" + (cmpValue ?? "").Replace("'", "''") + "'" + " ORDER BY " + colName + " DESC";
-            return GetRecord(condition, out prevRecord);
+            return GetRecord(colName + "<" + "'" + (cmpValue ?? "").Replace("'", "''") + "'" + " ORDER BY " + colName + " DESC", out prevRecord);
         }
         public bool GetPrevious(string colName, string cmpValue, string sqlCondition, out ClsTemp_Search_word_excel_products prevRecord)
         {
-            string condition = colName + "<" + "'" + (cmpValue ?? "").Replace("'", "''") + "'" + " AND " + sqlCondition + " ORDER BY " + colName + " DESC";
-            return GetRecord(condition, out prevRecord);
+            return GetRecord(colName + "<" + "'" + (cmpValue ?? "").Replace("'", "''") + "'" + " AND " + sqlCondition + " ORDER BY " + colName + " DESC", out prevRecord);
         }
 
         public bool GetFirst(string colName, out ClsTemp_Search_word_excel_products firstRecord)
