@@ -130,9 +130,6 @@ public static partial class ClsFenmevik
             ArrayList aplParameters = new ArrayList();
 
 
-            System.IO.MemoryStream binary_stream = new System.IO.MemoryStream();
-            byte[] blob;
-
             try
             {
                 
@@ -276,9 +273,6 @@ public static partial class ClsFenmevik
             SqlParameter pa;
             ArrayList aplParameters = new ArrayList();
 
-
-            System.IO.MemoryStream binary_stream = new System.IO.MemoryStream();
-            byte[] blob;
 
             try
             {
@@ -489,9 +483,6 @@ public static partial class ClsFenmevik
             string condition;
             SqlParameter pa;
             ArrayList aplParameters = new ArrayList();
-
-            System.IO.MemoryStream binary_stream = new System.IO.MemoryStream();
-            byte[] blob;
 
             try
             {
@@ -718,9 +709,6 @@ public static partial class ClsFenmevik
             string condition;
             SqlParameter pa;
             ArrayList aplParameters = new ArrayList();
-
-            System.IO.MemoryStream binary_stream = new System.IO.MemoryStream();
-            byte[] blob;
 
             try
             {

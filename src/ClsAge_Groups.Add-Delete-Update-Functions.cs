@@ -50,10 +50,7 @@ public static partial class ClsFenmevik
             string columnNames = "";
 
             // Parameters work
-			SqlParameter sqlParam;
 			ArrayList SqlParametersArray = new ArrayList();
-			System.IO.MemoryStream SqlParamStream = new System.IO.MemoryStream();
-			byte[] bytesData;
 			
 
             try
@@ -218,10 +215,7 @@ public static partial class ClsFenmevik
 
 
             // Parameters work
-			SqlParameter sqlParam;
 			ArrayList SqlParametersArray = new ArrayList();
-			System.IO.MemoryStream SqlParamStream = new System.IO.MemoryStream();
-			byte[] bytesData;
 			
 
             try
@@ -338,10 +332,7 @@ public static partial class ClsFenmevik
 
 
             // Parameters work
-			SqlParameter sqlParam;
 			ArrayList SqlParametersArray = new ArrayList();
-			System.IO.MemoryStream SqlParamStream = new System.IO.MemoryStream();
-			byte[] bytesData;
 
             try
             {

@@ -74,7 +74,6 @@ public static partial class ClsFenmevik {
             System.Data.SqlClient.SqlParameter param;
             System.Collections.ArrayList newParameters = new System.Collections.ArrayList();
             
-            System.IO.MemoryStream log_new_value_stream = new System.IO.MemoryStream();
             byte[] log_new_value = new byte[0];
             
             try
@@ -207,7 +206,6 @@ public static partial class ClsFenmevik {
             System.Data.SqlClient.SqlParameter param;
             System.Collections.ArrayList newParameters = new System.Collections.ArrayList();
             
-            System.IO.MemoryStream log_new_value_stream = new System.IO.MemoryStream();
             byte[] log_new_value = new byte[0];
             
             try
@@ -308,7 +306,6 @@ public static partial class ClsFenmevik {
             System.Data.SqlClient.SqlParameter param;
             System.Collections.ArrayList newParameters = new System.Collections.ArrayList();
             
-            System.IO.MemoryStream log_new_value_stream = new System.IO.MemoryStream();
             byte[] log_new_value = new byte[0];
             
             try

@@ -433,8 +433,6 @@ public static partial class ClsFenmevik
             string columnsStr = "";
             SqlParameter param;
             ArrayList paramList = new ArrayList();
-            System.IO.MemoryStream mem = new System.IO.MemoryStream();
-            byte[] dataArr;
             try
             {
                 if (this.br_id_changed)
@@ -540,8 +538,6 @@ public static partial class ClsFenmevik
             string columnsStr = "";
             SqlParameter param;
             ArrayList paramList = new ArrayList();
-            System.IO.MemoryStream mem = new System.IO.MemoryStream();
-            byte[] dataArr;
             try
             {
                 if (this.br_id_changed)
@@ -692,8 +688,6 @@ public static partial class ClsFenmevik
 
             SqlParameter param;
             ArrayList paramList = new ArrayList();
-            System.IO.MemoryStream mem = new System.IO.MemoryStream();
-            byte[] dataArr;
             try
             {
                 string set_values = "";

@@ -448,9 +448,7 @@ public static partial class ClsFenmevik
         public bool Add()
         {
             string sqlCommand, columns = "", values = "";
-            SqlParameter sp;
             ArrayList sqlArgs = new ArrayList();
-            System.IO.MemoryStream stream = new System.IO.MemoryStream();
 
 
             {
@@ -544,9 +542,7 @@ public static partial class ClsFenmevik
         public bool AddSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
         {
             string sqlCommand, columns = "", values = "";
-            SqlParameter sp;
             ArrayList sqlArgs = new ArrayList();
-            System.IO.MemoryStream stream = new System.IO.MemoryStream();
 
 
             {
@@ -782,9 +778,7 @@ public static partial class ClsFenmevik
         {
             var sqlCommand = @"UPDATE [branch_disable_enable] SET ";
 
-            SqlParameter sp;
             ArrayList sqlArgs = new ArrayList();
-            System.IO.MemoryStream stream = new System.IO.MemoryStream();
 
             if (brendis_br_id_changed)
             {

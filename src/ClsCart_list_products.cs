@@ -715,11 +715,7 @@ public static partial class ClsFenmevik {
             string cols_list = "";
             string vals_list = "";
 
-            System.Data.SqlClient.SqlParameter param;
             ArrayList paramsList = new ArrayList();
-
-            System.IO.MemoryStream mstream = new System.IO.MemoryStream();
-            byte[] blobData;
 
             try {
                 if (cartpr_pr_id_changed) {

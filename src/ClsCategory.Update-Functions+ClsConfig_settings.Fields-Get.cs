@@ -29,8 +29,6 @@ public static partial class ClsFenmevik
             string sqlCommand = "UPDATE [Category] SET ";
             SqlParameter param;
             ArrayList parameters = new ArrayList();
-            MemoryStream ms = new MemoryStream();
-            byte[] msBuffer;
             try
             {
                 string set = "";
@@ -160,8 +158,6 @@ public static partial class ClsFenmevik
             string sqlCommand = "UPDATE [Category] SET ";
             SqlParameter param;
             ArrayList parametersAL = new ArrayList();
-            MemoryStream ms = new MemoryStream();
-            byte[] msBuffer;
             try
             {
                 string set = "";

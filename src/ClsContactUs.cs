@@ -359,8 +359,6 @@ public static partial class ClsFenmevik
 
 			SqlParameter param;
 			ArrayList parameters = new ArrayList();
-			System.IO.MemoryStream ms = new System.IO.MemoryStream();
-			byte[] binaryvalue;
 			try{
 				s="";
 
@@ -492,8 +490,6 @@ public static partial class ClsFenmevik
 
 			SqlParameter param;
 			System.Collections.ArrayList tempParameters = new ArrayList();
-			System.IO.MemoryStream ms = new System.IO.MemoryStream();
-			byte[] binaryvalue;
 			try{
 				s="";
 

@@ -281,9 +281,6 @@ public static partial class ClsFenmevik
             System.Data.SqlClient.SqlParameter param;
             System.Collections.ArrayList sqlParameters = new System.Collections.ArrayList();
 
-            MemoryStream mStr = new MemoryStream();
-            byte[] imgData;
-
             try
             {
                 // Only columns whose changed flag is set are inserted; the others are left to
@@ -419,9 +416,6 @@ public static partial class ClsFenmevik
             string cmdInsertColumnsText = "";
             System.Data.SqlClient.SqlParameter param;
             System.Collections.ArrayList sqlParameters = new System.Collections.ArrayList();
-
-            MemoryStream mStr = new MemoryStream();
-            byte[] imgData;
 
             try
             {
@@ -611,9 +605,6 @@ public static partial class ClsFenmevik
 
             System.Data.SqlClient.SqlParameter param;
             System.Collections.ArrayList sqlParameters = new System.Collections.ArrayList();
-
-            MemoryStream mStr = new MemoryStream();
-            byte[] imgData;
 
             try
             {
@@ -811,9 +802,6 @@ public static partial class ClsFenmevik
 
             System.Data.SqlClient.SqlParameter param;
             System.Collections.ArrayList sqlParameters = new System.Collections.ArrayList();
-
-            MemoryStream mStr = new MemoryStream();
-            byte[] imgData;
 
             try
             {

@@ -424,8 +424,6 @@ public static partial class ClsFenmevik
             string colNames = "";
             SqlParameter parameter;
             ArrayList parameters = new ArrayList();
-            System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-            byte[] byteArray;
             
 
             try
@@ -528,8 +526,6 @@ public static partial class ClsFenmevik
             string colNames = "";
             SqlParameter parameter;
             ArrayList localParameters = new ArrayList();
-            System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-            byte[] byteArray;
             
 
             try
@@ -678,8 +674,6 @@ public static partial class ClsFenmevik
             string sqlStatement = "UPDATE [crawler_processes_markets] SET ";
             SqlParameter parameter;
             ArrayList parameters= new ArrayList();
-            System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-            byte[] byteArray;
             string colPart;
             string wherePart;            
             
@@ -812,8 +806,6 @@ public static partial class ClsFenmevik
             string sqlStatement = "UPDATE [crawler_processes_markets] SET ";
             SqlParameter parameter;
             ArrayList localParameters= new ArrayList();
-            System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-            byte[] byteArray;
             string colPart;
             string wherePart;            
             

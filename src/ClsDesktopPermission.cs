@@ -392,8 +392,6 @@ public static partial class ClsFenmevik
             // parameters
             SqlParameter parameter;
             ArrayList parameters = new ArrayList();
-            MemoryStream memoryStream = new MemoryStream();
-            byte[] memoryBuffer;
             // Build queryString
             try
             {
@@ -456,8 +454,6 @@ public static partial class ClsFenmevik
             // parameters
             SqlParameter parameter;
             ArrayList parameter2 = new ArrayList();
-            MemoryStream memoryStream = new MemoryStream();
-            byte[] memoryBuffer;
             // Build queryString
             try
             {
@@ -549,8 +545,6 @@ public static partial class ClsFenmevik
             // parameters
             SqlParameter parameter;
             ArrayList parameters = new ArrayList();
-            MemoryStream memoryStream = new MemoryStream();
-            byte[] memoryBuffer;
             try
             {
                 // Values
@@ -621,8 +615,6 @@ public static partial class ClsFenmevik
             // parameters
             SqlParameter parameter;
             ArrayList parameter2 = new ArrayList();
-            MemoryStream memoryStream = new MemoryStream();
-            byte[] memoryBuffer;
             try
             {
                 // Values

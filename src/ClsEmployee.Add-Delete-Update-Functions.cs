@@ -27,11 +27,8 @@ public static partial class ClsFenmevik
             string values = "";
             // for columns
             string columns = "";
-            System.Data.SqlClient.SqlParameter sp;
 
             System.Collections.ArrayList val = new System.Collections.ArrayList();
-            MemoryStream memstr = new MemoryStream();
-            Byte[] byteData;
             try
             {
 
@@ -165,11 +162,8 @@ public static partial class ClsFenmevik
             string values = "";
             // for columns
             string columns = "";
-            System.Data.SqlClient.SqlParameter sp;
 
             System.Collections.ArrayList val = new System.Collections.ArrayList();
-            MemoryStream memstr = new MemoryStream();
-            Byte[] byteData;
             try
             {
 
@@ -347,11 +341,8 @@ public static partial class ClsFenmevik
         public bool Update()
         {
             string cmd = "UPDATE [employee] SET ";
-            System.Data.SqlClient.SqlParameter sp;
 
             System.Collections.ArrayList val = new System.Collections.ArrayList();
-            MemoryStream memstr = new MemoryStream();
-            Byte[] byteData;
             string setClause;
             string whereClause;
 
@@ -539,11 +530,8 @@ public static partial class ClsFenmevik
         public bool UpdateSqlCommands(ref System.Collections.ArrayList transactions, ref System.Collections.ArrayList parameters)
         {
             string cmd = "UPDATE [employee] SET ";
-            System.Data.SqlClient.SqlParameter sp;
 
             System.Collections.ArrayList val = new System.Collections.ArrayList();
-            MemoryStream memstr = new MemoryStream();
-            Byte[] byteData;
             string setClause;
             string whereClause;
 

@@ -413,8 +413,6 @@ static public partial class ClsFenmevik
             tempStatementPartSecond = "";
             SqlParameter sqlParameter;
             ArrayList sqlParameters = new ArrayList();
-            MemoryStream memoryStream = new MemoryStream();
-            byte[] buffer;
 
             try
             {
@@ -508,8 +506,6 @@ static public partial class ClsFenmevik
             tempStatementPartSecond = "";
             SqlParameter sqlParameter;
             ArrayList sqlParameters = new ArrayList();
-            MemoryStream memoryStream = new MemoryStream();
-            byte[] buffer;
 
             try
             {

@@ -323,11 +323,9 @@ public static partial class ClsFenmevik
             string queryString = "UPDATE [excelProductValues] SET ";
             SqlParameter prm;
             ArrayList prms = new ArrayList();
-            System.IO.MemoryStream mstrm = new System.IO.MemoryStream();
             try
             {
                 string changesList = "";
-                byte[] imageBytes;
 
 
                 if (epv_ep_id_changed)
@@ -477,11 +475,9 @@ public static partial class ClsFenmevik
             string queryString = "UPDATE [excelProductValues] SET ";
             SqlParameter prm;
             ArrayList prms = new ArrayList();
-            System.IO.MemoryStream mstrm = new System.IO.MemoryStream();
             try
             {
                 string changesList = "";
-                byte[] imageBytes;
 
 
                 if (epv_ep_id_changed)

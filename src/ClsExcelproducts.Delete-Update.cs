@@ -160,9 +160,7 @@ public static partial class ClsFenmevik
 	        string SqlCommand = "UPDATE [excelproducts] SET ";
             SqlParameter NewParameter;
             ArrayList list = new ArrayList();
-            Stream OutFileStream = new MemoryStream();
             string ColumnValueStatement = "";
-            byte[] ImageBuffer;
 
 	        ColumnValueStatement = "";
 
@@ -550,9 +548,7 @@ public static partial class ClsFenmevik
 	        string SqlCommand = "UPDATE [excelproducts] SET ";
             SqlParameter NewParameter;
             ArrayList list = new ArrayList();
-            Stream OutFileStream = new MemoryStream();
             string ColumnValueStatement = "";
-            byte[] ImageBuffer;
 
 	        ColumnValueStatement = "";
 

@@ -279,8 +279,6 @@ public static partial class ClsFenmevik
 			String col_values = "";
 			SqlParameter myPara;
             ArrayList myParas = new ArrayList();
-            MemoryStream myStream = new MemoryStream();
-            Byte[] myBuffer;
 			try
 			{
                 if (ep_id_changed)
@@ -472,8 +470,6 @@ public static partial class ClsFenmevik
             String col_values = "";
             SqlParameter myPara;
             ArrayList myParas = new ArrayList();
-            MemoryStream myStream = new MemoryStream();
-            Byte[] myBuffer;
             try
             {
                 if (ep_id_changed)

@@ -483,10 +483,7 @@ using System.Windows.Forms;
                 string sqlStat;
                 string values = "";
                 string names = "";
-                SqlParameter sqlPar;
                 ArrayList sqlPars = new ArrayList();
-                MemoryStream ms = new MemoryStream();
-                byte[] barr;
 
                 try
                 {

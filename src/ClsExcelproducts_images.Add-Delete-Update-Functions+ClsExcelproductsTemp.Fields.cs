@@ -49,7 +49,6 @@ public static partial class ClsFenmevik
         {           
             string SqlStr1 = null, SqlStr2 = null;
              
-            SqlParameter param;
             System.Collections.ArrayList paraArray = new System.Collections.ArrayList();
         
             try
@@ -166,7 +165,6 @@ public static partial class ClsFenmevik
         public bool Update()
         {
             string SqlString = "UPDATE ["+"excelproducts_images"+ "] SET ";
-            SqlParameter param;
             System.Collections.ArrayList paraArray = new System.Collections.ArrayList();
 
             try
@@ -237,7 +235,6 @@ public static partial class ClsFenmevik
         public bool UpdateSqlCommands(ref System.Collections.ArrayList transactions, ref System.Collections.ArrayList parameters)
         {
             string SqlString = "UPDATE ["+"excelproducts_images"+ "] SET ";
-            SqlParameter param;
             System.Collections.ArrayList paraArray = new System.Collections.ArrayList();
 
             try

@@ -671,10 +671,7 @@ public static partial class ClsFenmevik
 			string sqlCmd; 
 			string fieldsList = "";
 			string valuesList = "";
-		    SqlParameter param;
 			ArrayList blobParamList = new ArrayList();
-			MemoryStream ms = new MemoryStream();
-			byte[] blobData;
 
 
 			

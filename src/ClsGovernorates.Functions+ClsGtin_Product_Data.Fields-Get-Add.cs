@@ -781,7 +781,6 @@ public static partial class ClsFenmevik
 		    string fields = "";
 		    System.Data.SqlClient.SqlParameter sqlParam;
 		    System.Collections.ArrayList myParamList = new System.Collections.ArrayList();
-		    System.IO.MemoryStream myBlob = new System.IO.MemoryStream();
 		    try
 		    {
 		        if (GPD_p_title_ar_changed)

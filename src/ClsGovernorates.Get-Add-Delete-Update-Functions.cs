@@ -297,8 +297,6 @@ public static partial class ClsFenmevik
             string Columns = "";
             SqlParameter param;
             ArrayList parameters = new System.Collections.ArrayList();
-            MemoryStream stream = new MemoryStream();
-            byte[] data;
             #region Code
             try
             {
@@ -383,8 +381,6 @@ public static partial class ClsFenmevik
             string Columns = "";
             SqlParameter param;
             ArrayList Param = new System.Collections.ArrayList();
-            MemoryStream stream = new MemoryStream();
-            byte[] data;
             #region Code
             try
             {
@@ -507,8 +503,6 @@ public static partial class ClsFenmevik
             String sqlStatement = "UPDATE [Governorates] SET ";
             SqlParameter param;
             ArrayList parameters = new System.Collections.ArrayList();
-            MemoryStream stream = new MemoryStream();
-            byte[] data;
             #region Code
             try
             {
@@ -620,8 +614,6 @@ public static partial class ClsFenmevik
             String sqlStatement = "UPDATE [Governorates] SET ";
             SqlParameter param;
             ArrayList Param = new System.Collections.ArrayList();
-            MemoryStream stream = new MemoryStream();
-            byte[] data;
             #region Code
             try
             {

@@ -24,9 +24,6 @@ public static partial class ClsFenmevik
             string tsql, tsqlValues, tsqlColumns;
             SqlParameter param;
             ArrayList paramArr = new ArrayList();
-            // ms and data are declared but no step in this method reads or writes them.
-            System.IO.MemoryStream ms = new System.IO.MemoryStream();
-            byte[] data;
 
             try
             {

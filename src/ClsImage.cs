@@ -549,10 +549,7 @@ public static partial class ClsFenmevik
             string QueryStr;
             string values = "";
             string columns = "";
-            System.Data.SqlClient.SqlParameter param;
             ArrayList parameters = new ArrayList();
-            System.IO.MemoryStream memStr = new System.IO.MemoryStream();
-            byte[] streamByteArray;
 
             try {
                 if(this.img_path_changed) {
@@ -612,10 +609,7 @@ public static partial class ClsFenmevik
             string QueryStr;
             string values = "";
             string columns = "";
-            System.Data.SqlClient.SqlParameter param;
             ArrayList currentParameters = new ArrayList();
-            System.IO.MemoryStream memStr = new System.IO.MemoryStream();
-            byte[] streamByteArray;
 
             try {
                 if(this.img_path_changed) {
@@ -712,10 +706,7 @@ public static partial class ClsFenmevik
         {
             string QueryStr;
             QueryStr = "UPDATE [Image] SET ";
-            System.Data.SqlClient.SqlParameter param;
             ArrayList parameters = new ArrayList();
-            System.IO.MemoryStream memStr = new System.IO.MemoryStream();
-            byte[] streamByteArray;
 
             try {
                 string colsValues = "";
@@ -781,10 +772,7 @@ public static partial class ClsFenmevik
         {
             string QueryStr;
             QueryStr = "UPDATE [Image] SET ";
-            System.Data.SqlClient.SqlParameter param;
             ArrayList currentParameters = new ArrayList();
-            System.IO.MemoryStream memStr = new System.IO.MemoryStream();
-            byte[] streamByteArray;
 
             try {
                 string colsValues = "";

@@ -443,10 +443,8 @@ static public partial class ClsFenmevik
 
             SqlParameter prm;
             ArrayList prms = new ArrayList();
-            MemoryStream stm = new MemoryStream();
 
 
-            byte[] buffer;
             try
             {
 
@@ -534,10 +532,8 @@ static public partial class ClsFenmevik
 
             SqlParameter prm;
             ArrayList prms = new ArrayList();
-            MemoryStream stm = new MemoryStream();
 
 
-            byte[] buffer;
             try
             {
 
@@ -666,9 +662,7 @@ static public partial class ClsFenmevik
 
             SqlParameter prm;
             ArrayList prms = new ArrayList();
-            MemoryStream stm = new MemoryStream();
 
-            byte[] buffer;
             try
             {
                 string values;
@@ -809,9 +803,7 @@ static public partial class ClsFenmevik
 
             SqlParameter prm;
             ArrayList prms = new ArrayList();
-            MemoryStream stm = new MemoryStream();
 
-            byte[] buffer;
             try
             {
                 string values;

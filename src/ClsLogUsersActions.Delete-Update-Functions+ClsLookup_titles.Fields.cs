@@ -104,7 +104,6 @@ public static partial class ClsFenmevik
 
             using (System.IO.MemoryStream memStream = new System.IO.MemoryStream())
             {
-                byte[] lActiveImage;
 
                 try
                 {
@@ -348,7 +347,6 @@ public static partial class ClsFenmevik
 
             using (System.IO.MemoryStream memStream = new System.IO.MemoryStream())
             {
-                byte[] lActiveImage;
 
                 try
                 {

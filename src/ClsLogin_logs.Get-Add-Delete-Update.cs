@@ -471,8 +471,6 @@ static public partial class ClsFenmevik
             string fields = "";
             SqlParameter prm;
             ArrayList parameters = new ArrayList();
-            MemoryStream memoryStream = new MemoryStream();
-            byte[] array;
             try
             {
                 if (emplog_emp_id_changed)
@@ -555,8 +553,6 @@ static public partial class ClsFenmevik
             string fields = "";
             SqlParameter prm;
             ArrayList param = new ArrayList();
-            MemoryStream memoryStream = new MemoryStream();
-            byte[] array;
             try
             {
                 if (emplog_emp_id_changed)
@@ -683,8 +679,6 @@ static public partial class ClsFenmevik
             string sqlCommand = "UPDATE [login_logs] SET ";
             SqlParameter prm;
             ArrayList parameters = new ArrayList();
-            MemoryStream memoryStream = new MemoryStream();
-            byte[] array;
             string colName;
             try
             {

@@ -342,8 +342,6 @@ public static partial class ClsFenmevik
             string command = "UPDATE [login_logs] SET ";
             SqlParameter param;
             ArrayList paramarr = new ArrayList();
-            MemoryStream memorystream = new MemoryStream();
-            Byte[] imagebytes;
             string newVals, condition;
 
             try

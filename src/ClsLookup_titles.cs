@@ -493,8 +493,6 @@ public static partial class ClsFenmevik
 			string values = "";
 			System.Data.SqlClient.SqlParameter sqlParameter;
 			System.Collections.ArrayList sqlParameterList = new System.Collections.ArrayList();
-			System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-			byte[] streamByte;
 
 			try
 			{
@@ -539,8 +537,6 @@ public static partial class ClsFenmevik
 			string values = "";
 			System.Data.SqlClient.SqlParameter sqlParameter;
 			System.Collections.ArrayList sqlParameterList = new System.Collections.ArrayList();
-			System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-			byte[] streamByte;
 
 			try
 			{
@@ -625,8 +621,6 @@ public static partial class ClsFenmevik
 			string sqlStatement = "UPDATE [lookup_titles] SET ";
 			System.Data.SqlClient.SqlParameter sqlParameter;
 			System.Collections.ArrayList sqlParameterList = new System.Collections.ArrayList();
-			System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-			byte[] streamByte;
 			try
 			{
 				string fields = "";
@@ -698,8 +692,6 @@ public static partial class ClsFenmevik
 			string sqlStatement = "UPDATE [lookup_titles] SET ";
 			System.Data.SqlClient.SqlParameter sqlParameter;
 			System.Collections.ArrayList sqlParameterList = new System.Collections.ArrayList();
-			System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-			byte[] streamByte;
 			try
 			{
 				string fields = "";

@@ -17,8 +17,6 @@ public static partial class ClsFenmevik
             string exSql = "UPDATE [Market] SET ";
             SqlParameter sqlPr;
             ArrayList sqlCommandParameters = new ArrayList();
-            MemoryStream stream = new MemoryStream();
-            byte[] buffer;
             try
             {
                 string query = "";

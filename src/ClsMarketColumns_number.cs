@@ -39,9 +39,6 @@ public static partial class ClsFenmevik
 			string updateString = "UPDATE [MarketColumns_number] SET ";
 			string sets	= "";
 
-			SqlParameter si;
-			System.IO.MemoryStream ms = new System.IO.MemoryStream();
-			byte[] buffer;
 			ArrayList parameters 	= new ArrayList();
 
 			try
@@ -105,9 +102,6 @@ public static partial class ClsFenmevik
 			string updateString = "UPDATE [MarketColumns_number] SET ";
 			string sets	= "";
 
-			SqlParameter si;
-			System.IO.MemoryStream ms = new System.IO.MemoryStream();
-			byte[] buffer;
 			ArrayList replParameters 	= new ArrayList();
 
 			try

@@ -24,9 +24,6 @@ public static partial class ClsFenmevik
 				string fields = "";
                 ArrayList commandParameters = new ArrayList();
 				
-				System.IO.MemoryStream ms = new System.IO.MemoryStream();
-				SqlParameter spar;
-				
 				if (market_location_changed)
 				{
 					fields += "market_location,";

@@ -605,9 +605,6 @@ public static partial class ClsFenmevik
 			string values		= "";
 			string columns		= "";
 
-			SqlParameter tmpP;
-			System.IO.MemoryStream tmpStream = new System.IO.MemoryStream();
-			byte[] tmpBuffer;
 			ArrayList parameters 	= new ArrayList();
 			
 			try

@@ -654,11 +654,8 @@ using System.Globalization;
                 string sqlCommandStr;
                 string valuesStr = "";
                 string propertyStr = "";
-                SqlParameter param;
 
                 ArrayList sqlParamsAL = new ArrayList();
-                MemoryStream ms;
-                Byte[] tempByte;
 
                 try
                 {

@@ -19,10 +19,7 @@
             public bool Update()
             {
                 string updateQuery = "UPDATE [multiple_price_instashop] SET ";
-                SqlParameter parameter;
                 ArrayList transParams = new ArrayList();
-                MemoryStream mstream = new MemoryStream();
-                byte[] buffer;
 
                 try
                 {
@@ -139,10 +136,7 @@
             public bool UpdateSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
             {
                 string updateQuery = "UPDATE [multiple_price_instashop] SET ";
-                SqlParameter parameter;
                 ArrayList transParams = new ArrayList();
-                MemoryStream mstream = new MemoryStream();
-                byte[] buffer;
 
                 try
                 {

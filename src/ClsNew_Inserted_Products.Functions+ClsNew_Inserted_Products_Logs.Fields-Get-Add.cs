@@ -736,9 +736,7 @@ public static partial class ClsFenmevik
             string sSql;
             string sValues = "";
             string sFields = "";
-            SqlParameter newParam;
             ArrayList DbParameters = new ArrayList();
-            MemoryStream file = new MemoryStream();
             try
             {
                 if (this.niplg_nip_id_changed)

@@ -897,9 +897,7 @@ public static partial class ClsFenmevik
             string specifiedValues	= "" ;
             string specifiedColumns	= "" ;
 
-            SqlParameter parameter;
             ArrayList parameters			= new ArrayList();
-            System.IO.MemoryStream writer	= new System.IO.MemoryStream();
 
 
             try
@@ -986,9 +984,7 @@ public static partial class ClsFenmevik
             string specifiedValues	= "" ;
             string specifiedColumns	= "" ;
 
-            SqlParameter parameter;
             ArrayList prs			= new ArrayList();
-            System.IO.MemoryStream writer	= new System.IO.MemoryStream();
 
             try
             {
@@ -1122,9 +1118,7 @@ sqlStatement=sqlStatement.Substring(0,sqlStatement.Length-5);
         public bool Update()
         {
             string sqlStatement;
-            SqlParameter parameter;
             ArrayList parameters			= new ArrayList();
-            System.IO.MemoryStream writer	= new System.IO.MemoryStream();
 
             try
             {
@@ -1235,9 +1229,7 @@ whereStatement=whereStatement.Substring(0,whereStatement.Length-5);
         public bool UpdateSqlCommands(ref ArrayList transactions , ref ArrayList parameters)
         {
             string sqlStatement;
-            SqlParameter parameter;
             ArrayList prs			= new ArrayList();
-            System.IO.MemoryStream writer	= new System.IO.MemoryStream();
 
             try
             {

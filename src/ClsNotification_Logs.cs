@@ -633,9 +633,6 @@ public static partial class ClsFenmevik
             string columnNames = "";
             string columnValues = "";
             System.Collections.ArrayList arraylist = new System.Collections.ArrayList();
-            SqlParameter selectParam;
-            MemoryStream file = new MemoryStream();
-            byte[] fileData;
             try
             {
                 if (notlog_not_id_changed)

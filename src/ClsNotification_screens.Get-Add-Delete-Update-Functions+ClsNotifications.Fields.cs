@@ -302,10 +302,7 @@ public static partial class ClsFenmevik
             string queryString;
             string values = "";
             string colNames = "";
-            SqlParameter imageParameter;
             ArrayList imageParameters = new ArrayList();
-            System.IO.MemoryStream mem = new System.IO.MemoryStream();
-            byte[] myData;
 
             try
             {
@@ -399,10 +396,7 @@ public static partial class ClsFenmevik
             string queryString;
             string values = "";
             string colNames = "";
-            SqlParameter imageParameter;
             ArrayList imageParameters = new ArrayList();
-            System.IO.MemoryStream mem = new System.IO.MemoryStream();
-            byte[] myData;
 
             try
             {
@@ -544,10 +538,7 @@ public static partial class ClsFenmevik
         {
             string queryString = "UPDATE [notification_screens] SET ";
 
-            SqlParameter imageParameter;
             ArrayList imageParameters = new ArrayList();
-            System.IO.MemoryStream imageStream = new System.IO.MemoryStream();
-            byte[] imageData;
             try
             {
                 string fieldsString = "";
@@ -661,10 +652,7 @@ public static partial class ClsFenmevik
         {
             string queryString = "UPDATE [notification_screens] SET ";
 
-            SqlParameter imageParameter;
             ArrayList imageParameters = new ArrayList();
-            System.IO.MemoryStream imageStream = new System.IO.MemoryStream();
-            byte[] imageData;
             try
             {
                 string fieldsString = "";

@@ -743,13 +743,10 @@ public static partial class ClsFenmevik
         {
 
             string queryString;
-            System.Data.SqlClient.SqlParameter sp;
 
             string values = "";
             string fields = "";
             System.Collections.ArrayList parameters = new System.Collections.ArrayList();
-            MemoryStream ms = new MemoryStream();
-            byte[] data;
 
             try
             {
@@ -823,13 +820,10 @@ public static partial class ClsFenmevik
         {
 
             string queryString;
-            System.Data.SqlClient.SqlParameter sp;
 
             string values = "";
             string fields = "";
             System.Collections.ArrayList prms = new System.Collections.ArrayList();
-            MemoryStream ms = new MemoryStream();
-            byte[] data;
 
             try
             {

@@ -44,7 +44,6 @@ public bool UpdateSqlCommands(ref ArrayList transactions,ref ArrayList parameter
 			string SqlCommand = "UPDATE [Notifications] SET ";
 			SqlParameter SqlParameterI;
 			var invarParam = new ArrayList();
-			var ms = new MemoryStream(); byte[] file;
 			try
 			{
 

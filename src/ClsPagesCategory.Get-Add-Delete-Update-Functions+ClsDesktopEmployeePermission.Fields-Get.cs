@@ -209,10 +209,7 @@ public static partial class ClsFenmevik
 		string sqlCommand;
 		string colL = "";
 		string colR = "";
-        SqlParameter del_param;
 		ArrayList sqlParameters = new ArrayList ();
-		System.IO.MemoryStream ms = new System.IO.MemoryStream ();
-		byte[] b_array;
 
 		try 
 		{
@@ -284,10 +281,7 @@ public static partial class ClsFenmevik
         string sqlCommand;
         string colL = "";
         string colR = "";
-        SqlParameter del_param;
         ArrayList sqlParameters = new ArrayList();
-        System.IO.MemoryStream ms = new System.IO.MemoryStream();
-        byte[] b_array;
 
         try
         {
@@ -407,10 +401,7 @@ public static partial class ClsFenmevik
 	public bool Update ()
 	{
 		string sqlCommand = "UPDATE [PagesCategory] SET ";
-        SqlParameter del_param;
 		ArrayList sqlParameters = new ArrayList ();
-		System.IO.MemoryStream ms = new System.IO.MemoryStream ();
-		byte[] b_array;
 		string colStr,condStr;
 
 		try
@@ -510,10 +501,7 @@ public static partial class ClsFenmevik
     public bool UpdateSqlCommands (ref ArrayList transactions, ref ArrayList parameters)
     {
 		string sqlCommand = "UPDATE [PagesCategory] SET ";
-        SqlParameter del_param;
 		ArrayList sqlParameters = new ArrayList ();
-		System.IO.MemoryStream ms = new System.IO.MemoryStream ();
-		byte[] b_array;
 		string colStr,condStr;
 
 		try

@@ -350,10 +350,7 @@ public static partial class ClsFenmevik
             string sqlCmd;
             string valPart = "";
             string colPart = "";
-            SqlParameter sqlParam;
             ArrayList parameters = new ArrayList();
-            MemoryStream fileStream = new MemoryStream();
-            byte[] binData;
             
             try
             {
@@ -552,10 +549,7 @@ public static partial class ClsFenmevik
             string sqlCmd;
             string valPart = "";
             string colPart = "";
-            SqlParameter sqlParam;
             ArrayList parametersTemp = new ArrayList();
-            MemoryStream fileStream = new MemoryStream();
-            byte[] binData;
             
             try
             {

@@ -109,9 +109,6 @@ public static partial class ClsFenmevik
             SqlParameter uParam;
             ArrayList uParamCol = new ArrayList();
 
-            System.IO.MemoryStream uMS = new System.IO.MemoryStream();
-            byte[] uByte;
-
             string uUpdateText;
             try
             {
@@ -259,9 +256,6 @@ public static partial class ClsFenmevik
             string SQLcomm = "UPDATE [Product] SET ";
             SqlParameter uParam;
             ArrayList uParamCol = new ArrayList();
-
-            System.IO.MemoryStream uMS = new System.IO.MemoryStream();
-            byte[] uByte;
 
             string uUpdateText;
             try

@@ -811,7 +811,6 @@ public static partial class ClsFenmevik{
 
 			SqlParameter pa;
 			ArrayList alParms = new ArrayList();
-			System.IO.MemoryStream ms=new System.IO.MemoryStream();
 
 			try
 			{

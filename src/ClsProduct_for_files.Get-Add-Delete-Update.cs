@@ -238,9 +238,7 @@ public static partial class ClsFenmevik
             string strcommand1 = "";
             string strcommand2 = "";
 
-            System.Data.SqlClient.SqlParameter param;
             ArrayList parameters = new ArrayList();
-            MemoryStream ms = new MemoryStream();
             try
             {
                 if (prf_id_changed) { strcommand2 += "prf_id,"; strcommand1 = strcommand1 + "N'" + prf_id.ToString() + "',"; }
@@ -314,9 +312,7 @@ public static partial class ClsFenmevik
             string strcommand1 = "";
             string strcommand2 = "";
 
-            System.Data.SqlClient.SqlParameter param;
             ArrayList parameters1 = new ArrayList();
-            MemoryStream ms = new MemoryStream();
             try
             {
                 if (prf_id_changed) { strcommand2 += "prf_id,"; strcommand1 = strcommand1 + "N'" + prf_id.ToString() + "',"; }
@@ -419,9 +415,7 @@ public static partial class ClsFenmevik
         public bool Update()
         {
             string strcommand = "UPDATE [product_for_files] SET ";
-            System.Data.SqlClient.SqlParameter param;
             ArrayList parameters = new ArrayList();
-            MemoryStream ms = new MemoryStream();
             try
             {
                 string tmpString = "";

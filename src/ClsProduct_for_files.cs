@@ -8,8 +8,6 @@ public static partial class ClsFenmevik
         {
             string str = "UPDATE [product_for_files] SET ";
             System.Collections.ArrayList arr = new System.Collections.ArrayList();
-            System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-            byte[] _upadtedRowVerAsByte;
             try
             {
                 string updateClause = "";

@@ -334,9 +334,7 @@ public static partial class ClsFenmevik
             string sqlCommandString;
             string theValues = "";
             string theColumns = "";
-            SqlParameter sqlParameter;
             ArrayList sqlParameters = new ArrayList();
-            MemoryStream memoryStream = new MemoryStream();
             try
             {
 				if (pmg_p_id_changed)
@@ -403,9 +401,7 @@ public static partial class ClsFenmevik
             string sqlCommandString;
             string theValues = "";
             string theColumns = "";
-            SqlParameter sqlParameter;
             ArrayList sqlParameters = new ArrayList();
-            MemoryStream memoryStream = new MemoryStream();
             try
             {
                 if (pmg_p_id_changed)
@@ -516,9 +512,7 @@ public static partial class ClsFenmevik
         public bool Update()
         {
             string sqlCommandString = "UPDATE [product_multiple_gtins] SET ";  
-            SqlParameter sqlParameter;
             ArrayList sqlParameters = new ArrayList();
-            MemoryStream memoryStream = new MemoryStream();
             try
             {
                 string tempString = "";
@@ -602,9 +596,7 @@ public static partial class ClsFenmevik
         public bool UpdateSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
         {
             string sqlCommandString = "UPDATE [product_multiple_gtins] SET ";  
-            SqlParameter sqlParameter;
             ArrayList sqlParameters = new ArrayList();
-            MemoryStream memoryStream = new MemoryStream();
             try
             {
                 string tempString = "";

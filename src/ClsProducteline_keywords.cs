@@ -530,8 +530,6 @@ public static partial class ClsFenmevik
              string Columns = "";
              SqlParameter p;
              ArrayList parameters = new ArrayList();
-             MemoryStream ms = new MemoryStream();
-             byte[] b;
 
             try
             {
@@ -614,8 +612,6 @@ public static partial class ClsFenmevik
              string Columns = "";
              SqlParameter p;
              ArrayList myparameters = new ArrayList();
-             MemoryStream ms = new MemoryStream();
-             byte[] b;
 
             try
             {
@@ -770,8 +766,6 @@ public static partial class ClsFenmevik
             String sqlStatement = "UPDATE [producteline_keywords] SET ";
              SqlParameter p;
              ArrayList parameters = new ArrayList();
-             MemoryStream ms = new MemoryStream();
-             byte[] b;
 
             try
             {
@@ -873,8 +867,6 @@ public static partial class ClsFenmevik
             String sqlStatement = "UPDATE [producteline_keywords] SET ";
              SqlParameter p;
              ArrayList myparameters = new ArrayList();
-             MemoryStream ms = new MemoryStream();
-             byte[] b;
 
             try
             {

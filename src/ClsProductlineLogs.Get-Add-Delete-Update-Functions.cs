@@ -94,7 +94,6 @@ using System.IO;
                 string strValues = "", strFields = "";
 
                 ArrayList parameters_array = new ArrayList();
-                MemoryStream Stream = new MemoryStream();
 
                 try
                 {
@@ -194,7 +193,6 @@ using System.IO;
                 string strValues = "", strFields = "";
 
                 ArrayList parameters_array = new ArrayList();
-                MemoryStream Stream = new MemoryStream();
 
                 try
                 {
@@ -342,7 +340,6 @@ using System.IO;
                 string query = "UPDATE [ProductlineLogs] SET ";
 
                 ArrayList parameters_array = new ArrayList();
-                MemoryStream Stream = new MemoryStream();
 
                 try
                 {
@@ -475,7 +472,6 @@ using System.IO;
                 string query = "UPDATE [ProductlineLogs] SET ";
 
                 ArrayList parameters_array = new ArrayList();
-                MemoryStream Stream = new MemoryStream();
 
                 try
                 {

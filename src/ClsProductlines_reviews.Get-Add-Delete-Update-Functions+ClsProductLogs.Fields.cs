@@ -466,10 +466,7 @@ public static partial class ClsFenmevik
             string strQuery;
             string sTemp1 = "";
             string sTemp2 = "";
-            SqlParameter objParam;
             ArrayList commandParameters = new ArrayList();
-            MemoryStream memStream = new MemoryStream();
-            byte[] arBytes;
 
             try
             {
@@ -538,10 +535,7 @@ public static partial class ClsFenmevik
             string strQuery;
             string sTemp1 = "";
             string sTemp2 = "";
-            SqlParameter objParam;
             ArrayList commandParameters = new ArrayList();
-            MemoryStream memStream = new MemoryStream();
-            byte[] arBytes;
 
             try
             {
@@ -652,10 +646,7 @@ public static partial class ClsFenmevik
         public bool Update()
         {
             string strSQL = "UPDATE [productlines_reviews] SET ";
-            SqlParameter objParam;
             ArrayList commandParameters = new ArrayList();
-            MemoryStream memStream = new MemoryStream();
-            byte[] arBytes;
 
             try
             {
@@ -744,10 +735,7 @@ public static partial class ClsFenmevik
         public bool UpdateSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
         {
             string strSQL = "UPDATE [productlines_reviews] SET ";
-            SqlParameter objParam;
             ArrayList commandParameters = new ArrayList();
-            MemoryStream memStream = new MemoryStream();
-            byte[] arBytes;
 
             try
             {

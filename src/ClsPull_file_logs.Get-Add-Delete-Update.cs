@@ -486,11 +486,7 @@
 	            string sqlValues = "";
 	            string sqlCols = "";
 
-	            SqlParameter paramT;
 	            ArrayList parameters = new ArrayList();
-
-	            MemoryStream ms = new MemoryStream();
-	            byte[] blobData;
 
 	            try
 	            {
@@ -608,11 +604,7 @@
 	            string sqlValues = "";
 	            string sqlCols = "";
 
-	            SqlParameter paramT;
 	            ArrayList lparameters = new ArrayList();
-
-	            MemoryStream ms = new MemoryStream();
-	            byte[] blobData;
 
 	            try
 	            {
@@ -786,11 +778,7 @@
 	        {
 	            string sqlCommand = "UPDATE [Pull_file_logs] SET ";
 
-	            SqlParameter paramT;
 	            ArrayList parameters = new ArrayList();
-
-	            MemoryStream ms = new MemoryStream();
-	            byte[] blobData;
 
 	            try
 	            {

@@ -468,7 +468,6 @@ using GenericDBEngine;
 			    {
 				    string sql_string = "", values = "";
 					string column_names = "";
-					SqlParameter param;
 					ArrayList sqlCommandParameters = new ArrayList();
 				
 				    if (ru_w_user_id_changed)
@@ -543,7 +542,6 @@ using GenericDBEngine;
 			    {
 				    string sql_string = "", values = "";
 					string column_names = "";
-					SqlParameter param;
 					ArrayList sqlCommandParameters = new ArrayList();
 				
 				    if (ru_w_user_id_changed)
@@ -650,7 +648,6 @@ using GenericDBEngine;
 			public bool Update()
 			{
 		        string sql_string = "UPDATE [RateUs] SET ";
-				SqlParameter param;
 				ArrayList sqlCommandParameters = new ArrayList();
 				
 			    try
@@ -732,7 +729,6 @@ using GenericDBEngine;
 			public bool UpdateSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
 			{
 		        string sql_string = "UPDATE [RateUs] SET ";
-				SqlParameter param;
 				ArrayList sqlCommandParameters = new ArrayList();
 				
 			    try

@@ -556,7 +556,6 @@ public static partial class ClsFenmevik
                 String sql_field = "";
                 SqlParameter param;
                 ArrayList param_list = new ArrayList();
-                System.IO.MemoryStream stream = new System.IO.MemoryStream();
 
                 if (rpr_webuser_id_changed)
                 {
@@ -636,7 +635,6 @@ public static partial class ClsFenmevik
                 String sql_field = "";
                 SqlParameter param;
                 ArrayList param_list = new ArrayList();
-                System.IO.MemoryStream stream = new System.IO.MemoryStream();
 
                 if (rpr_webuser_id_changed)
                 {
@@ -774,7 +772,6 @@ public static partial class ClsFenmevik
             String sql_str = "UPDATE [ResetPasswordRequests] SET ";
             SqlParameter param;
             ArrayList param_list = new ArrayList();
-            System.IO.MemoryStream stream = new System.IO.MemoryStream();
 
             try
             {

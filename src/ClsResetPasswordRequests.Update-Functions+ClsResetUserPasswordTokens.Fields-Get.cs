@@ -269,8 +269,6 @@ public static partial class ClsFenmevik
             string sqlCommand = "UPDATE [ResetPasswordRequests] SET ";
             SqlParameter sqlParam;
             ArrayList sqlParameters = new ArrayList();
-            System.IO.MemoryStream stream = new System.IO.MemoryStream();
-            byte[] img;
             try
             {
 

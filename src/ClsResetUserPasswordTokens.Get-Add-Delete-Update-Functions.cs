@@ -214,10 +214,7 @@
 				string tempSQLCommand;
 				string tempColNames = "";
 				string tempColValues = "";
-				System.Data.SqlClient.SqlParameter param;
 				System.Collections.ArrayList tempParameters = new System.Collections.ArrayList();
-				System.IO.MemoryStream tempBinar = new System.IO.MemoryStream();
-				byte[] preDataB;
 				try
 				{
 					if (rupt_w_user_id_changed)
@@ -282,10 +279,7 @@
 				string tempSQLCommand;
 				string tempColNames = "";
 				string tempColValues = "";
-				System.Data.SqlClient.SqlParameter param;
 				System.Collections.ArrayList tempParameters = new System.Collections.ArrayList();
-				System.IO.MemoryStream tempBinar = new System.IO.MemoryStream();
-				byte[] preDataB;
 				try
 				{
 					if (rupt_w_user_id_changed)
@@ -384,10 +378,7 @@
 			public bool Update()
 			{
 				string tempSQLCommand = "UPDATE [ResetUserPasswordTokens] SET ";
-				System.Data.SqlClient.SqlParameter param;
 				System.Collections.ArrayList tempParameters = new System.Collections.ArrayList();
-				System.IO.MemoryStream tempBinar = new System.IO.MemoryStream();
-				byte[] preDataB;
 				try
 				{
 					string tempColsAndValues = "";
@@ -469,10 +460,7 @@
 			public bool UpdateSqlCommands(ref System.Collections.ArrayList transactions, ref System.Collections.ArrayList parameters)
 			{
 				string tempSQLCommand = "UPDATE [ResetUserPasswordTokens] SET ";
-				System.Data.SqlClient.SqlParameter param;
 				System.Collections.ArrayList tempParameters = new System.Collections.ArrayList();
-				System.IO.MemoryStream tempBinar = new System.IO.MemoryStream();
-				byte[] preDataB;
 				try
 				{
 					string tempColsAndValues = "";

@@ -362,10 +362,7 @@ public static partial class ClsFenmevik
 
             string values = "";
             string names = "";
-            SqlParameter p;
             ArrayList parameters = new ArrayList();
-            System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-            byte[] file;
             try
             {
                 if (sw_word_changed)
@@ -430,10 +427,7 @@ public static partial class ClsFenmevik
 
             string values = "";
             string names = "";
-            SqlParameter p;
             ArrayList parametersList = new ArrayList();
-            System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-            byte[] file;
             try
             {
                 if (sw_word_changed)
@@ -540,10 +534,7 @@ public static partial class ClsFenmevik
         public bool Update()
         {
             string strSqlQuery = "UPDATE [Search_word] SET ";
-            SqlParameter p;
             ArrayList parameters = new ArrayList();
-            System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-            byte[] file;
 
             try
             {
@@ -608,10 +599,7 @@ public static partial class ClsFenmevik
         public bool UpdateSqlCommands(ref System.Collections.ArrayList transactions, ref System.Collections.ArrayList parameters)
         {
             string strSqlQuery = "UPDATE [Search_word] SET ";
-            SqlParameter p;
             ArrayList parametersList = new ArrayList();
-            System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-            byte[] file;
 
             try
             {

@@ -345,11 +345,8 @@ return false;
 		string insertCommand;
 		string insertNames="";
 		string insertValues="";
-			SqlParameter prm;
 		
 		ArrayList parameters=new ArrayList();
-		System.IO.MemoryStream stream=new System.IO.MemoryStream();
-		byte[] photo=null;
 
 		try 
 		{
@@ -405,10 +402,7 @@ return false;
 		string insertCommand;
 		string insertNames="";
 		string insertValues="";
-			SqlParameter prm;
 		ArrayList parms=new ArrayList();
-		System.IO.MemoryStream stream=new System.IO.MemoryStream();
-		byte[] photo=null;
 
 		try 
 		{
@@ -510,10 +504,7 @@ return false;
 	public bool Update()
 	{
 		string updateCommand = "UPDATE [Search_word_Item_Type] SET ";
-			SqlParameter prm;
 		ArrayList parameters=new ArrayList();
-		System.IO.MemoryStream stream=new System.IO.MemoryStream();
-		byte[] photo=null;
 
 		try
 		{
@@ -572,10 +563,7 @@ return false;
 	public bool UpdateSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
 	{
 		string updateCommand = "UPDATE [Search_word_Item_Type] SET ";
-			SqlParameter prm;
 		ArrayList parms=new ArrayList();
-		System.IO.MemoryStream stream=new System.IO.MemoryStream();
-		byte[] photo=null;
 
 		try
 		{

@@ -394,10 +394,7 @@ public static partial class ClsFenmevik
             string insertString;
             string values = "";
             string columns = "";
-            SqlParameter param;
             ArrayList parameters = new ArrayList();
-            MemoryStream stream = new MemoryStream();
-            byte[] rawData;
 
             try
             {
@@ -447,10 +444,7 @@ public static partial class ClsFenmevik
             string insertString;
             string values = "";
             string columns = "";
-            SqlParameter param;
             ArrayList parameters2 = new ArrayList();
-            MemoryStream stream = new MemoryStream();
-            byte[] rawData;
 
             try
             {
@@ -560,10 +554,7 @@ public static partial class ClsFenmevik
         public bool Update()
         {
             string updateString = "UPDATE [Search_word_product_lines] SET ";
-            SqlParameter param;
             ArrayList parameters = new ArrayList();
-            MemoryStream stream = new MemoryStream();
-            byte[] rawData;
             string columns, condition;
 
             try
@@ -628,10 +619,7 @@ public static partial class ClsFenmevik
         public bool UpdateSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
         {
             string updateString = "UPDATE [Search_word_product_lines] SET ";
-            SqlParameter param;
             ArrayList parameters2 = new ArrayList(); 
-            MemoryStream stream = new MemoryStream();
-            byte[] rawData;
             string columns, condition;
 
             try

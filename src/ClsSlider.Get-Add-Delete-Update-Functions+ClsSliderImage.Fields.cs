@@ -478,12 +478,8 @@ public static partial class ClsFenmevik
             string fieldList = "";
 
             // Create a command
-            SqlParameter myECParameter;
             ArrayList sqlParameters = new ArrayList();
 
-            MemoryStream myMemoryStream = new MemoryStream();
-            byte[] ECByteArray;
-            
 
 
             try
@@ -577,12 +573,8 @@ public static partial class ClsFenmevik
             string fieldList = "";
 
             // Create a command
-            SqlParameter myECParameter;
             ArrayList sqlParameters = new ArrayList();
 
-            MemoryStream myMemoryStream = new MemoryStream();
-            byte[] ECByteArray;
-            
 
 
             try
@@ -724,12 +716,8 @@ public static partial class ClsFenmevik
             // Create a command
             String sqlQuery = "UPDATE [Slider] SET ";
 
-            SqlParameter myECParameter;
             ArrayList sqlParameters = new ArrayList();
 
-            MemoryStream myMemoryStream = new MemoryStream();
-            byte[] ECByteArray;
-            
 
 
             try
@@ -834,12 +822,8 @@ public static partial class ClsFenmevik
             // Create a command
             String sqlQuery = "UPDATE [Slider] SET ";
 
-            SqlParameter myECParameter;
             ArrayList sqlParameters = new ArrayList();
 
-            MemoryStream myMemoryStream = new MemoryStream();
-            byte[] ECByteArray;
-            
 
 
             try

@@ -1098,8 +1098,6 @@ public static partial class ClsFenmevik
             string columnString = "";
             SqlParameter p;
             ArrayList myAL = new ArrayList();
-            MemoryStream stream = new MemoryStream();
-            byte[] bStream;
 
 
             // add each changed attribute
@@ -1172,8 +1170,6 @@ public static partial class ClsFenmevik
             string columnString = "";
             SqlParameter p;
             ArrayList myAL = new ArrayList();
-            MemoryStream stream = new MemoryStream();
-            byte[] bStream;
 
 
             // add each changed attribute
@@ -1322,8 +1318,6 @@ public static partial class ClsFenmevik
             string queryString = "UPDATE [temp_Search_word] SET ";
             SqlParameter p;
             ArrayList myAL = new ArrayList();
-            MemoryStream stream = new MemoryStream();
-            byte[] bStream;
 
             string values = "";
 
@@ -1422,8 +1416,6 @@ public static partial class ClsFenmevik
             string queryString = "UPDATE [temp_Search_word] SET ";
             SqlParameter p;
             ArrayList myAL = new ArrayList();
-            MemoryStream stream = new MemoryStream();
-            byte[] bStream;
 
             string values = "";
 

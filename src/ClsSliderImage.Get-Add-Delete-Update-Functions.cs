@@ -518,10 +518,7 @@ using GenericDBEngine;
                 string columns = "";
                 string values = "";
 
-                SqlParameter mySqlParameter;
                 ArrayList myArrayList = new ArrayList();
-                MemoryStream ms = new MemoryStream();
-                byte[] myByteArray;
 
                 try
                 {
@@ -601,10 +598,7 @@ using GenericDBEngine;
                 string columns = "";
                 string values = "";
 
-                SqlParameter mySqlParameter;
                 ArrayList myArrayList = new ArrayList();
-                MemoryStream ms = new MemoryStream();
-                byte[] myByteArray;
 
                 try
                 {
@@ -723,10 +717,7 @@ using GenericDBEngine;
 
                 string sqlText = "UPDATE [SliderImage] SET ";
 
-                SqlParameter mySqlParameter;
                 ArrayList myArrayList = new ArrayList();
-                MemoryStream ms = new MemoryStream();
-                byte[] myByteArray;
                 try
                 {
                     string columns = "";
@@ -809,10 +800,7 @@ using GenericDBEngine;
             {
                 string sqlText = "UPDATE [SliderImage] SET ";
 
-                SqlParameter mySqlParameter;
                 ArrayList myArrayList = new ArrayList();
-                MemoryStream ms = new MemoryStream();
-                byte[] myByteArray;
                 try
                 {
                     string columns = "";

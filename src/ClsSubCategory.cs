@@ -30,10 +30,7 @@ public static partial class ClsFenmevik
         public bool Update()
         {
             string stQuery = "UPDATE [SubCategory] SET ";
-            SqlParameter imgParam;
             ArrayList paramList = new ArrayList();
-            MemoryStream imgStream = new MemoryStream();
-            Byte[] imgByteArray; // byte array for saving images
             try
             {
                 string updateFields = "";
@@ -142,10 +139,7 @@ public static partial class ClsFenmevik
         public bool UpdateSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
         {
             string stQuery = "UPDATE [SubCategory] SET ";
-            SqlParameter imgParam;
             ArrayList paramList = new ArrayList();
-            MemoryStream imgStream = new MemoryStream();
-            Byte[] imgByteArray; // byte array for saving images
             try
             {
                 string updateFields = "";

@@ -416,12 +416,8 @@ public static partial class ClsFenmevik
             string sqlText1;
             string strCampi = "";
             string strValori = "";
-            SqlParameter param;
             ArrayList parameters = new ArrayList();
 
-
-            MemoryStream memData = new MemoryStream();
-            byte[] ByteArray;
 
             try
             {
@@ -480,12 +476,8 @@ public static partial class ClsFenmevik
             string sqlText1;
             string strCampi = "";
             string strValori = "";
-            SqlParameter param;
             ArrayList parametersTemp = new ArrayList();
 
-
-            MemoryStream memData = new MemoryStream();
-            byte[] ByteArray;
 
             try
             {
@@ -577,11 +569,7 @@ public static partial class ClsFenmevik
             string sqlText = "UPDATE [temp_Search_word_excel_products] SET ";
             string tmp;
 
-            SqlParameter param;
             ArrayList parameters = new ArrayList();
-
-            MemoryStream memData = new MemoryStream();
-            byte[] ByteArray;
 
 
             try

@@ -30,13 +30,10 @@ using DataTable = System.Data.DataTable;
             public bool UpdateSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
             {
                 string sqlCommandString = "UPDATE [temp_Search_word_excel_products] SET ";
-                SqlParameter messageSqlParam;
                 ArrayList tempArrayList = new ArrayList();
-                MemoryStream memoryStream = new MemoryStream();
 
 
 
-                byte[] imageData;
                 try
                 {
                     string updateString = "";
@@ -820,10 +817,7 @@ using DataTable = System.Data.DataTable;
                 string sqlCommandString;
                 string fieldString = "";
                 string valuesString = "";
-                SqlParameter messageSqlParam;
                 ArrayList tempArrayList = new ArrayList();
-                MemoryStream memoryStream = new MemoryStream();
-                byte[] imageData;
                 try
                 {
                     if (tsi_sw_id_changed)
@@ -879,10 +873,7 @@ using DataTable = System.Data.DataTable;
                 string sqlCommandString;
                 string fieldString = "";
                 string valuesString = "";
-                SqlParameter messageSqlParam;
                 ArrayList tempArrayList = new ArrayList();
-                MemoryStream memoryStream = new MemoryStream();
-                byte[] imageData;
                 try
                 {
                     if (tsi_sw_id_changed)

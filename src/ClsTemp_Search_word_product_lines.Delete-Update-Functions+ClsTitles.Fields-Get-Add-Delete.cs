@@ -200,10 +200,7 @@ public static partial class ClsFenmevik
 		{
 
 			string sqlUpdate = "UPDATE [temp_Search_word_product_lines] SET ";
-			SqlParameter param;
 			ArrayList parameters = new ArrayList();
-			MemoryStream memo = new MemoryStream();//used for serialization
-			byte[] serialized;
 
 			try
 			{
@@ -273,10 +270,7 @@ public static partial class ClsFenmevik
 		{
 
 			string sqlUpdate = "UPDATE [temp_Search_word_product_lines] SET ";
-			SqlParameter param;
 			ArrayList parameters1 = new ArrayList();
-			MemoryStream memo = new MemoryStream();//used for serialization
-			byte[] serialized;
 
 			try
 			{
@@ -776,8 +770,6 @@ public static partial class ClsFenmevik
 
 			SqlParameter param;
 			ArrayList parameters = new ArrayList();
-			MemoryStream memo = new MemoryStream();//used for serialization
-			byte[] serialized;
 
 			try
 			{
@@ -845,8 +837,6 @@ public static partial class ClsFenmevik
 
 			SqlParameter param;
 			ArrayList parameters1 = new ArrayList();
-			MemoryStream memo = new MemoryStream();//used for serialization
-			byte[] serialized;
 
 			try
 			{

@@ -50,10 +50,6 @@ public static partial class ClsFenmevik
      System.Data.SqlClient.SqlParameter param;
      System.Collections.ArrayList parameters = new System.Collections.ArrayList();
 
-     // Used in case of BLOBs
-     System.IO.MemoryStream mfile;
-     byte[] data;
-
      try
       {
        string condition = "";
@@ -151,10 +147,6 @@ public static partial class ClsFenmevik
      // an initial size.
      System.Data.SqlClient.SqlParameter param;
      System.Collections.ArrayList param_for_transaction = new System.Collections.ArrayList();
-
-     // Used in case of BLOBs
-     System.IO.MemoryStream mfile;
-     byte[] data;
 
      try
       {

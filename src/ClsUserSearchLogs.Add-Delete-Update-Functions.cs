@@ -35,7 +35,6 @@ public static partial class ClsFenmevik
       string values = "";
       string columns = "";
       ArrayList parameters = new ArrayList();
-      System.IO.MemoryStream ms;
 
       try
       {
@@ -110,7 +109,6 @@ public static partial class ClsFenmevik
       string values = "";
       string columns = "";
       ArrayList tmpParameters = new ArrayList();
-      System.IO.MemoryStream ms;
 
       try
       {
@@ -226,7 +224,6 @@ public static partial class ClsFenmevik
     {
       string query = "UPDATE [UserSearchLogs] SET ";
       ArrayList parameters = new ArrayList();
-      System.IO.MemoryStream ms;
       string update = "";
       string condition;
       try
@@ -337,7 +334,6 @@ public static partial class ClsFenmevik
     {
       string query = "UPDATE [UserSearchLogs] SET ";
       ArrayList tmpParameters = new ArrayList();
-      System.IO.MemoryStream ms;
       string update = "";
       string condition;
       try

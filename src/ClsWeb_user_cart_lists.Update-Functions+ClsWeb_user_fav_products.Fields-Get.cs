@@ -366,10 +366,7 @@
     public bool Update() 
     {
       string sqlCommand = "UPDATE [web_user_cart_lists] SET ";
-      SqlParameter sqlParameter;
       ArrayList sqlParameters = new ArrayList();
-      MemoryStream memoryStream = new MemoryStream();
-      byte[] imageData;
 
       try
       {
@@ -486,10 +483,7 @@
     public bool UpdateSqlCommands( ref ArrayList transactions, ref ArrayList parameters ) 
     {
       string sqlCommand = "UPDATE [web_user_cart_lists] SET ";
-      SqlParameter sqlParameter;
       ArrayList sqlParameters = new ArrayList();
-      MemoryStream memoryStream = new MemoryStream();
-      byte[] imageData;
 
       try
       {

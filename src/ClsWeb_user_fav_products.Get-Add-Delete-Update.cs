@@ -30,7 +30,6 @@ public static partial class ClsFenmevik
             SqlDataReader sqlDataReader = null;
 
             #region Create SQL Command
-            bool status;
             //create sql cmd
             try
             {
@@ -108,7 +107,6 @@ oldData.wufp_viewed_count=wufp_viewed_count;
             SqlDataReader sqlDataReader;
 
             #region Create SQL Command
-            bool status;
             // make db process
             try
             {
@@ -163,7 +161,6 @@ web_user_fav_products.oldData.wufp_viewed_count=web_user_fav_products.wufp_viewe
 
             SqlDataReader sqlDataReader;
             #region Create SQL Command
-            bool status;
             // make db process
             try
             {
@@ -214,7 +211,6 @@ item.oldData.wufp_viewed_count=item.wufp_viewed_count;
             string sqlCMD = "SELECT * FROM [web_user_fav_products]" ;
             SqlDataReader sqlDataReader;
             #region Create SQL Command
-            bool status;
             // make db process
             try
             {
@@ -355,14 +351,10 @@ item.oldData.wufp_viewed_count=item.wufp_viewed_count;
             string sqlCMD;
             string cmdFields = "";
             string cmdValues = "";
-            SqlParameter sqlParam;
             ArrayList SqlParameters = new ArrayList();
 
                         #region for bytes variables
 
-            System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-
-            byte[] buffer;
             #endregion
 
             //create sql cmd
@@ -418,14 +410,10 @@ ResetChangesFlags();
             string sqlCMD;
             string cmdFields = "";
             string cmdValues = "";
-            SqlParameter sqlParam;
             ArrayList SqlParameters = new ArrayList();
 
             #region for bytes variables
             
-            System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-            
-            byte[] buffer;
             #endregion
             
             //create sql cmd
@@ -532,14 +520,10 @@ ResetChangesFlags();
             #region Create SQL Command
             
             string sqlCMD = "UPDATE [web_user_fav_products] SET ";
-            SqlParameter sqlParam;
             ArrayList parameters = new ArrayList();
 
             #region for bytes variables
             
-            System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-            
-            byte[] buffer;
             #endregion
             
             string strSet = "" ;
@@ -601,14 +585,10 @@ ResetChangesFlags();
             #region Create SQL Command
             
             string sqlCMD = "UPDATE [web_user_fav_products] SET ";
-            SqlParameter sqlParam;
             ArrayList SqlParameters = new ArrayList();
 
             #region for bytes variables
             
-            System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-            
-            byte[] buffer;
             #endregion
             
             string strSet = "" ;

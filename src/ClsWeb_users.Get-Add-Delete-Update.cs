@@ -264,7 +264,6 @@ public static partial class ClsFenmevik
             string subVal = "";
             string subStmt = "";
             SqlParameter colParm; ArrayList parms = new ArrayList();
-            MemoryStream ms = new MemoryStream(); byte[] bytes;
             try
             {
                 if (this.w_user_guest_id_changed)
@@ -436,7 +435,6 @@ public static partial class ClsFenmevik
             string subVal = "";
             string subStmt = "";
             SqlParameter colParm; ArrayList parms = new ArrayList();
-            MemoryStream ms = new MemoryStream(); byte[] bytes;
             try
             {
                 if (this.w_user_guest_id_changed)
@@ -646,7 +644,6 @@ public static partial class ClsFenmevik
         {
             string sqlStatement = "UPDATE [web_users] SET ";
             SqlParameter colParm; ArrayList parms = new ArrayList();
-            MemoryStream ms = new MemoryStream(); byte[] bytes;
             string subCmd; string condCmd;
             try
             {

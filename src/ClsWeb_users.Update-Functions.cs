@@ -138,10 +138,7 @@ using System.Management;
             public bool UpdateSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
             {
                 string cmdText = "UPDATE [web_users] SET ";
-                SqlParameter prmtr;
                 ArrayList parameterArrayList = new ArrayList();
-                MemoryStream stream = new MemoryStream();
-                byte[] bytes;
                 string str = "";
                 try
                 {
