@@ -433,8 +433,6 @@ public static partial class ClsFenmevik
             string columnsStr = "";
             SqlParameter param;
             ArrayList paramList = new ArrayList();
-            System.IO.MemoryStream mem = new System.IO.MemoryStream();
-            byte[] dataArr;
             try
             {
                 if (this.br_id_changed)
@@ -446,7 +444,7 @@ public static partial class ClsFenmevik
                 {
                     columnsStr += "br_name,";
                     valuesStr += "@br_name,";
-                    param = new SqlParameter("@br_name", (object)this.br_name ?? "");
+                    param = new SqlParameter("@br_name", this.br_name ?? "");
                     paramList.Add(param);
                 }
                 if (this.br_reposit_changed)
@@ -463,7 +461,7 @@ public static partial class ClsFenmevik
                 {
                     columnsStr += "br_address,";
                     valuesStr += "@br_address,";
-                    param = new SqlParameter("@br_address", (object)this.br_address ?? "");
+                    param = new SqlParameter("@br_address", this.br_address ?? "");
                     paramList.Add(param);
                 }
                 if (this.br_phone1_changed)
@@ -540,8 +538,6 @@ public static partial class ClsFenmevik
             string columnsStr = "";
             SqlParameter param;
             ArrayList paramList = new ArrayList();
-            System.IO.MemoryStream mem = new System.IO.MemoryStream();
-            byte[] dataArr;
             try
             {
                 if (this.br_id_changed)
@@ -553,7 +549,7 @@ public static partial class ClsFenmevik
                 {
                     columnsStr += "br_name,";
                     valuesStr += "@br_name,";
-                    param = new SqlParameter("@br_name", (object)this.br_name ?? "");
+                    param = new SqlParameter("@br_name", this.br_name ?? "");
                     paramList.Add(param);
                 }
                 if (this.br_reposit_changed)
@@ -570,7 +566,7 @@ public static partial class ClsFenmevik
                 {
                     columnsStr += "br_address,";
                     valuesStr += "@br_address,";
-                    param = new SqlParameter("@br_address", (object)this.br_address ?? "");
+                    param = new SqlParameter("@br_address", this.br_address ?? "");
                     paramList.Add(param);
                 }
                 if (this.br_phone1_changed)
@@ -692,8 +688,6 @@ public static partial class ClsFenmevik
 
             SqlParameter param;
             ArrayList paramList = new ArrayList();
-            System.IO.MemoryStream mem = new System.IO.MemoryStream();
-            byte[] dataArr;
             try
             {
                 string set_values = "";

@@ -149,11 +149,11 @@ public static partial class ClsFenmevik
 					dr.Close();
 					return true;
 				}
-				catch(Exception up)
+				catch(Exception ex)
 				{
 					if(debugMode)
-						MessageBox.Show(up.Message); 
-					if(debugExceptionsMode) throw up; 
+						MessageBox.Show(ex.Message); 
+					if(debugExceptionsMode) throw ex; 
 				}
 				ContactUs=null;
 				return false;
@@ -359,8 +359,6 @@ public static partial class ClsFenmevik
 
 			SqlParameter param;
 			ArrayList parameters = new ArrayList();
-			System.IO.MemoryStream ms = new System.IO.MemoryStream();
-			byte[] binaryvalue;
 			try{
 				s="";
 
@@ -473,11 +471,11 @@ public static partial class ClsFenmevik
 				
 				return true;
 			}
-			catch(Exception up)
+			catch(Exception ex)
 			{
 				if(debugMode)
-					MessageBox.Show(up.Message); 
-				if(debugExceptionsMode) throw up; 
+					MessageBox.Show(ex.Message); 
+				if(debugExceptionsMode) throw ex; 
 			}
 			return false;
 
@@ -492,8 +490,6 @@ public static partial class ClsFenmevik
 
 			SqlParameter param;
 			System.Collections.ArrayList tempParameters = new ArrayList();
-			System.IO.MemoryStream ms = new System.IO.MemoryStream();
-			byte[] binaryvalue;
 			try{
 				s="";
 
@@ -599,11 +595,11 @@ public static partial class ClsFenmevik
 				
 				return true;
 			}
-			catch(Exception up)
+			catch(Exception ex)
 			{
 				if(debugMode)
-					MessageBox.Show(up.Message); 
-				if(debugExceptionsMode) throw up; 
+					MessageBox.Show(ex.Message); 
+				if(debugExceptionsMode) throw ex; 
 			}
 			return false;
 

@@ -392,8 +392,6 @@ public static partial class ClsFenmevik
             // parameters
             SqlParameter parameter;
             ArrayList parameters = new ArrayList();
-            MemoryStream memoryStream = new MemoryStream();
-            byte[] memoryBuffer;
             // Build queryString
             try
             {
@@ -407,7 +405,7 @@ public static partial class ClsFenmevik
                     queryColumns += "DpermName" + ",";
                     queryValues += "@DpermName,";
                     parameter = new SqlParameter("@DpermName", SqlDbType.NVarChar);
-                    parameter.Value = (object)this.DpermName ?? "";
+                    parameter.Value = this.DpermName ?? "";
                     parameters.Add(parameter);
                 }
                 // Check if no changes found
@@ -456,8 +454,6 @@ public static partial class ClsFenmevik
             // parameters
             SqlParameter parameter;
             ArrayList parameter2 = new ArrayList();
-            MemoryStream memoryStream = new MemoryStream();
-            byte[] memoryBuffer;
             // Build queryString
             try
             {
@@ -471,7 +467,7 @@ public static partial class ClsFenmevik
                     queryColumns += "DpermName" + ",";
                     queryValues += "@DpermName,";
                     parameter = new SqlParameter("@DpermName", SqlDbType.NVarChar);
-                    parameter.Value = (object)this.DpermName ?? "";
+                    parameter.Value = this.DpermName ?? "";
                     parameter2.Add(parameter);
                 }
                 // Check if no changes found
@@ -549,8 +545,6 @@ public static partial class ClsFenmevik
             // parameters
             SqlParameter parameter;
             ArrayList parameters = new ArrayList();
-            MemoryStream memoryStream = new MemoryStream();
-            byte[] memoryBuffer;
             try
             {
                 // Values
@@ -621,8 +615,6 @@ public static partial class ClsFenmevik
             // parameters
             SqlParameter parameter;
             ArrayList parameter2 = new ArrayList();
-            MemoryStream memoryStream = new MemoryStream();
-            byte[] memoryBuffer;
             try
             {
                 // Values

@@ -279,8 +279,6 @@ public static partial class ClsFenmevik
 			String col_values = "";
 			SqlParameter myPara;
             ArrayList myParas = new ArrayList();
-            MemoryStream myStream = new MemoryStream();
-            Byte[] myBuffer;
 			try
 			{
                 if (ep_id_changed)
@@ -292,14 +290,14 @@ public static partial class ClsFenmevik
                 {
                     col_names += "ep_Barcode,";
                     col_values += "@ep_Barcode,";
-                    myPara = new SqlParameter("@ep_Barcode", (object)ep_Barcode ?? "");
+                    myPara = new SqlParameter("@ep_Barcode", ep_Barcode ?? "");
                     myParas.Add(myPara);
                 }
                 if (ep_englishName_changed)
                 {
                     col_names += "ep_englishName,";
                     col_values += "@ep_englishName,";
-                    myPara = new SqlParameter("@ep_englishName", (object)ep_englishName ?? "");
+                    myPara = new SqlParameter("@ep_englishName", ep_englishName ?? "");
                     myParas.Add(myPara);
                 }
                 if (ep_price_changed)
@@ -311,7 +309,7 @@ public static partial class ClsFenmevik
                 {
                     col_names += "ep_arabicName,";
                     col_values += "@ep_arabicName,";
-                    myPara = new SqlParameter("@ep_arabicName", (object)ep_arabicName ?? "");
+                    myPara = new SqlParameter("@ep_arabicName", ep_arabicName ?? "");
                     myParas.Add(myPara);
                 }
                 if (ep_supp_id_changed)
@@ -358,7 +356,7 @@ public static partial class ClsFenmevik
                 {
                     col_names += "ep_brand_en,";
                     col_values += "@ep_brand_en,";
-                    myPara = new SqlParameter("@ep_brand_en", (object)ep_brand_en ?? "");
+                    myPara = new SqlParameter("@ep_brand_en", ep_brand_en ?? "");
                     myParas.Add(myPara);
                 }
                 if (ep_has_similerproducts_changed)
@@ -375,7 +373,7 @@ public static partial class ClsFenmevik
                 {
                     col_names += "ep_description,";
                     col_values += "@ep_description,";
-                    myPara = new SqlParameter("@ep_description", (object)ep_description ?? "");
+                    myPara = new SqlParameter("@ep_description", ep_description ?? "");
                     myParas.Add(myPara);
                 }
                 if (ep_numberOfUnites_changed)
@@ -472,8 +470,6 @@ public static partial class ClsFenmevik
             String col_values = "";
             SqlParameter myPara;
             ArrayList myParas = new ArrayList();
-            MemoryStream myStream = new MemoryStream();
-            Byte[] myBuffer;
             try
             {
                 if (ep_id_changed)
@@ -485,14 +481,14 @@ public static partial class ClsFenmevik
                 {
                     col_names += "ep_Barcode,";
                     col_values += "@ep_Barcode,";
-                    myPara = new SqlParameter("@ep_Barcode", (object)ep_Barcode ?? "");
+                    myPara = new SqlParameter("@ep_Barcode", ep_Barcode ?? "");
                     myParas.Add(myPara);
                 }
                 if (ep_englishName_changed)
                 {
                     col_names += "ep_englishName,";
                     col_values += "@ep_englishName,";
-                    myPara = new SqlParameter("@ep_englishName", (object)ep_englishName ?? "");
+                    myPara = new SqlParameter("@ep_englishName", ep_englishName ?? "");
                     myParas.Add(myPara);
                 }
                 if (ep_price_changed)
@@ -504,7 +500,7 @@ public static partial class ClsFenmevik
                 {
                     col_names += "ep_arabicName,";
                     col_values += "@ep_arabicName,";
-                    myPara = new SqlParameter("@ep_arabicName", (object)ep_arabicName ?? "");
+                    myPara = new SqlParameter("@ep_arabicName", ep_arabicName ?? "");
                     myParas.Add(myPara);
                 }
                 if (ep_supp_id_changed)
@@ -551,7 +547,7 @@ public static partial class ClsFenmevik
                 {
                     col_names += "ep_brand_en,";
                     col_values += "@ep_brand_en,";
-                    myPara = new SqlParameter("@ep_brand_en", (object)ep_brand_en ?? "");
+                    myPara = new SqlParameter("@ep_brand_en", ep_brand_en ?? "");
                     myParas.Add(myPara);
                 }
                 if (ep_has_similerproducts_changed)
@@ -568,7 +564,7 @@ public static partial class ClsFenmevik
                 {
                     col_names += "ep_description,";
                     col_values += "@ep_description,";
-                    myPara = new SqlParameter("@ep_description", (object)ep_description ?? "");
+                    myPara = new SqlParameter("@ep_description", ep_description ?? "");
                     myParas.Add(myPara);
                 }
                 if (ep_numberOfUnites_changed)

@@ -493,17 +493,15 @@ public static partial class ClsFenmevik
 			string values = "";
 			System.Data.SqlClient.SqlParameter sqlParameter;
 			System.Collections.ArrayList sqlParameterList = new System.Collections.ArrayList();
-			System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-			byte[] streamByte;
 
 			try
 			{
 
 				if (lut_id_changed) { fields += "lut_id,"; values += "N'" + lut_id.ToString() + "',"; }
 
-				if (lut_name_changed) { fields += "lut_name,"; values += "@lut_name,"; sqlParameter = new System.Data.SqlClient.SqlParameter("@lut_name", (object)lut_name ?? ""); sqlParameterList.Add(sqlParameter); }
+				if (lut_name_changed) { fields += "lut_name,"; values += "@lut_name,"; sqlParameter = new System.Data.SqlClient.SqlParameter("@lut_name", lut_name ?? ""); sqlParameterList.Add(sqlParameter); }
 
-				if (lut_desc_changed) { fields += "lut_desc,"; values += "@lut_desc,"; sqlParameter = new System.Data.SqlClient.SqlParameter("@lut_desc", (object)lut_desc ?? ""); sqlParameterList.Add(sqlParameter); }
+				if (lut_desc_changed) { fields += "lut_desc,"; values += "@lut_desc,"; sqlParameter = new System.Data.SqlClient.SqlParameter("@lut_desc", lut_desc ?? ""); sqlParameterList.Add(sqlParameter); }
 
 				if (lut_status_changed) { fields += "lut_status,"; values += "N'" + lut_status.ToString() + "',"; }
 
@@ -539,17 +537,15 @@ public static partial class ClsFenmevik
 			string values = "";
 			System.Data.SqlClient.SqlParameter sqlParameter;
 			System.Collections.ArrayList sqlParameterList = new System.Collections.ArrayList();
-			System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-			byte[] streamByte;
 
 			try
 			{
 
 				if (lut_id_changed) { fields += "lut_id,"; values += "N'" + lut_id.ToString() + "',"; }
 
-				if (lut_name_changed) { fields += "lut_name,"; values += "@lut_name,"; sqlParameter = new System.Data.SqlClient.SqlParameter("@lut_name", (object)lut_name ?? ""); sqlParameterList.Add(sqlParameter); }
+				if (lut_name_changed) { fields += "lut_name,"; values += "@lut_name,"; sqlParameter = new System.Data.SqlClient.SqlParameter("@lut_name", lut_name ?? ""); sqlParameterList.Add(sqlParameter); }
 
-				if (lut_desc_changed) { fields += "lut_desc,"; values += "@lut_desc,"; sqlParameter = new System.Data.SqlClient.SqlParameter("@lut_desc", (object)lut_desc ?? ""); sqlParameterList.Add(sqlParameter); }
+				if (lut_desc_changed) { fields += "lut_desc,"; values += "@lut_desc,"; sqlParameter = new System.Data.SqlClient.SqlParameter("@lut_desc", lut_desc ?? ""); sqlParameterList.Add(sqlParameter); }
 
 				if (lut_status_changed) { fields += "lut_status,"; values += "N'" + lut_status.ToString() + "',"; }
 
@@ -625,8 +621,6 @@ public static partial class ClsFenmevik
 			string sqlStatement = "UPDATE [lookup_titles] SET ";
 			System.Data.SqlClient.SqlParameter sqlParameter;
 			System.Collections.ArrayList sqlParameterList = new System.Collections.ArrayList();
-			System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-			byte[] streamByte;
 			try
 			{
 				string fields = "";
@@ -698,8 +692,6 @@ public static partial class ClsFenmevik
 			string sqlStatement = "UPDATE [lookup_titles] SET ";
 			System.Data.SqlClient.SqlParameter sqlParameter;
 			System.Collections.ArrayList sqlParameterList = new System.Collections.ArrayList();
-			System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-			byte[] streamByte;
 			try
 			{
 				string fields = "";

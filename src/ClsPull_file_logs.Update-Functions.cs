@@ -124,7 +124,7 @@ public static partial class ClsFenmevik
 
                 whereStr += "pfl_filename=@pfl_filename AND ";
 
-                param = new SqlParameter("@pfl_filename", (object)df_pfl_filename ?? string.Empty);
+                param = new SqlParameter("@pfl_filename", df_pfl_filename ?? string.Empty);
                 paramList.Add(param);
 
                 whereStr += "pfl_market_id='" + df_pfl_market_id.ToString() + "' AND ";
@@ -185,11 +185,11 @@ public static partial class ClsFenmevik
 
                 try
                 {
-                    GenericDBEngine.SqlEngine tsm = new GenericDBEngine.SqlEngine(ClsFenmevik.connectionString);
+                    GenericDBEngine.SqlEngine engine = new GenericDBEngine.SqlEngine(ClsFenmevik.connectionString);
 
                     SqlDataReader dr;
 
-                    if (!tsm.ReadData(sqlCommand, out dr)) throw new Exception("Error in Get function");
+                    if (!engine.ReadData(sqlCommand, out dr)) throw new Exception("Error in Get function");
                   
                     if (dr.Read())
                     {

@@ -269,8 +269,6 @@ public static partial class ClsFenmevik
             string sqlCommand = "UPDATE [ResetPasswordRequests] SET ";
             SqlParameter sqlParam;
             ArrayList sqlParameters = new ArrayList();
-            System.IO.MemoryStream stream = new System.IO.MemoryStream();
-            byte[] img;
             try
             {
 
@@ -495,7 +493,7 @@ public static partial class ClsFenmevik
         public Byte? status
         {
             get { return df_status; }
-            set { if ((int?)oldData.status != (int?)value) { df_status = value; oldData.status = value; status_changed = true; } }
+            set { if (oldData.status != value) { df_status = value; oldData.status = value; status_changed = true; } }
         }
         #endregion
 

@@ -49,7 +49,7 @@
 						temp.oldData.rupt_date = temp.rupt_date;
 						if (!(System.Convert.IsDBNull(dr["status"])))
 						{
-							temp.status = (System.Byte?)System.Convert.ToByte(dr["status"].ToString());
+							temp.status = System.Convert.ToByte(dr["status"].ToString());
 						}
 						else
 							temp.status = null;
@@ -214,10 +214,7 @@
 				string tempSQLCommand;
 				string tempColNames = "";
 				string tempColValues = "";
-				System.Data.SqlClient.SqlParameter param;
 				System.Collections.ArrayList tempParameters = new System.Collections.ArrayList();
-				System.IO.MemoryStream tempBinar = new System.IO.MemoryStream();
-				byte[] preDataB;
 				try
 				{
 					if (rupt_w_user_id_changed)
@@ -282,10 +279,7 @@
 				string tempSQLCommand;
 				string tempColNames = "";
 				string tempColValues = "";
-				System.Data.SqlClient.SqlParameter param;
 				System.Collections.ArrayList tempParameters = new System.Collections.ArrayList();
-				System.IO.MemoryStream tempBinar = new System.IO.MemoryStream();
-				byte[] preDataB;
 				try
 				{
 					if (rupt_w_user_id_changed)
@@ -384,10 +378,7 @@
 			public bool Update()
 			{
 				string tempSQLCommand = "UPDATE [ResetUserPasswordTokens] SET ";
-				System.Data.SqlClient.SqlParameter param;
 				System.Collections.ArrayList tempParameters = new System.Collections.ArrayList();
-				System.IO.MemoryStream tempBinar = new System.IO.MemoryStream();
-				byte[] preDataB;
 				try
 				{
 					string tempColsAndValues = "";
@@ -469,10 +460,7 @@
 			public bool UpdateSqlCommands(ref System.Collections.ArrayList transactions, ref System.Collections.ArrayList parameters)
 			{
 				string tempSQLCommand = "UPDATE [ResetUserPasswordTokens] SET ";
-				System.Data.SqlClient.SqlParameter param;
 				System.Collections.ArrayList tempParameters = new System.Collections.ArrayList();
-				System.IO.MemoryStream tempBinar = new System.IO.MemoryStream();
-				byte[] preDataB;
 				try
 				{
 					string tempColsAndValues = "";
@@ -596,7 +584,7 @@
 							ResetUserPasswordTokens.oldData.rupt_date = ResetUserPasswordTokens.rupt_date;
 							if (!(System.Convert.IsDBNull(dr["status"])))
 							{
-								ResetUserPasswordTokens.status = (System.Byte?)System.Convert.ToByte(dr["status"].ToString());
+								ResetUserPasswordTokens.status = System.Convert.ToByte(dr["status"].ToString());
 							}
 							else
 								ResetUserPasswordTokens.status = null;
@@ -666,7 +654,7 @@
 							ResetUserPasswordTokens.oldData.rupt_date = ResetUserPasswordTokens.rupt_date;
 							if (!(System.Convert.IsDBNull(dr["status"])))
 							{
-								ResetUserPasswordTokens.status = (System.Byte?)System.Convert.ToByte(dr["status"].ToString());
+								ResetUserPasswordTokens.status = System.Convert.ToByte(dr["status"].ToString());
 							}
 							else
 								ResetUserPasswordTokens.status = null;
@@ -732,7 +720,7 @@
 							ResetUserPasswordTokens.oldData.rupt_date = ResetUserPasswordTokens.rupt_date;
 							if (!(System.Convert.IsDBNull(dr["status"])))
 							{
-								ResetUserPasswordTokens.status = (System.Byte?)System.Convert.ToByte(dr["status"].ToString());
+								ResetUserPasswordTokens.status = System.Convert.ToByte(dr["status"].ToString());
 							}
 							else
 								ResetUserPasswordTokens.status = null;

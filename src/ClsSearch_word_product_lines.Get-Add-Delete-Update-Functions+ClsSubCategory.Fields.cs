@@ -394,10 +394,7 @@ public static partial class ClsFenmevik
             string insertString;
             string values = "";
             string columns = "";
-            SqlParameter param;
             ArrayList parameters = new ArrayList();
-            MemoryStream stream = new MemoryStream();
-            byte[] rawData;
 
             try
             {
@@ -447,10 +444,7 @@ public static partial class ClsFenmevik
             string insertString;
             string values = "";
             string columns = "";
-            SqlParameter param;
             ArrayList parameters2 = new ArrayList();
-            MemoryStream stream = new MemoryStream();
-            byte[] rawData;
 
             try
             {
@@ -466,8 +460,8 @@ public static partial class ClsFenmevik
 
                 insertString = "INSERT INTO [Search_word_product_lines] (" + columns + ") VALUES (" + values + ")";
 
-                transactions.Add((object) insertString);
-                parameters.Add((object) parameters2);
+                transactions.Add(insertString);
+                parameters.Add(parameters2);
 
                 oldData.sp_sw_id = this.sp_sw_id;
                 oldData.sp_pl_id = this.sp_pl_id;
@@ -534,8 +528,8 @@ public static partial class ClsFenmevik
 
             try
             {
-                transactions.Add((object) deleteString);
-                parameters.Add((object) new ArrayList());
+                transactions.Add(deleteString);
+                parameters.Add(new ArrayList());
 
                 if (ClsFenmevik.replicationActive)
                         if (replicationActive)
@@ -560,10 +554,7 @@ public static partial class ClsFenmevik
         public bool Update()
         {
             string updateString = "UPDATE [Search_word_product_lines] SET ";
-            SqlParameter param;
             ArrayList parameters = new ArrayList();
-            MemoryStream stream = new MemoryStream();
-            byte[] rawData;
             string columns, condition;
 
             try
@@ -628,10 +619,7 @@ public static partial class ClsFenmevik
         public bool UpdateSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
         {
             string updateString = "UPDATE [Search_word_product_lines] SET ";
-            SqlParameter param;
             ArrayList parameters2 = new ArrayList(); 
-            MemoryStream stream = new MemoryStream();
-            byte[] rawData;
             string columns, condition;
 
             try
@@ -663,8 +651,8 @@ public static partial class ClsFenmevik
 
                 updateString += condition;
 
-                transactions.Add((object) updateString);
-                parameters.Add((object) parameters2);
+                transactions.Add(updateString);
+                parameters.Add(parameters2);
 
                 oldData.sp_sw_id = this.sp_sw_id;
                 oldData.sp_pl_id = this.sp_pl_id;

@@ -200,10 +200,7 @@ public static partial class ClsFenmevik
 		{
 
 			string sqlUpdate = "UPDATE [temp_Search_word_product_lines] SET ";
-			SqlParameter param;
 			ArrayList parameters = new ArrayList();
-			MemoryStream memo = new MemoryStream();//used for serialization
-			byte[] serialized;
 
 			try
 			{
@@ -273,10 +270,7 @@ public static partial class ClsFenmevik
 		{
 
 			string sqlUpdate = "UPDATE [temp_Search_word_product_lines] SET ";
-			SqlParameter param;
 			ArrayList parameters1 = new ArrayList();
-			MemoryStream memo = new MemoryStream();//used for serialization
-			byte[] serialized;
 
 			try
 			{
@@ -776,8 +770,6 @@ public static partial class ClsFenmevik
 
 			SqlParameter param;
 			ArrayList parameters = new ArrayList();
-			MemoryStream memo = new MemoryStream();//used for serialization
-			byte[] serialized;
 
 			try
 			{
@@ -795,7 +787,7 @@ public static partial class ClsFenmevik
 				{
 					sqlFields += "title_name,";
 					sqlValues += "@title_name,";
-					param = new SqlParameter("@title_name", (object)title_name ?? string.Empty);
+					param = new SqlParameter("@title_name", title_name ?? string.Empty);
 					parameters.Add(param);
 				}
 
@@ -845,8 +837,6 @@ public static partial class ClsFenmevik
 
 			SqlParameter param;
 			ArrayList parameters1 = new ArrayList();
-			MemoryStream memo = new MemoryStream();//used for serialization
-			byte[] serialized;
 
 			try
 			{
@@ -864,7 +854,7 @@ public static partial class ClsFenmevik
 				{
 					sqlFields += "title_name,";
 					sqlValues += "@title_name,";
-					param = new SqlParameter("@title_name", (object)title_name ?? string.Empty);
+					param = new SqlParameter("@title_name", title_name ?? string.Empty);
 					parameters1.Add(param);
 				}
 

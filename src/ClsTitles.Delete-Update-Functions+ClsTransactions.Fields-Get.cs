@@ -50,10 +50,6 @@ public static partial class ClsFenmevik
      System.Data.SqlClient.SqlParameter param;
      System.Collections.ArrayList parameters = new System.Collections.ArrayList();
 
-     // Used in case of BLOBs
-     System.IO.MemoryStream mfile;
-     byte[] data;
-
      try
       {
        string condition = "";
@@ -151,10 +147,6 @@ public static partial class ClsFenmevik
      // an initial size.
      System.Data.SqlClient.SqlParameter param;
      System.Collections.ArrayList param_for_transaction = new System.Collections.ArrayList();
-
-     // Used in case of BLOBs
-     System.IO.MemoryStream mfile;
-     byte[] data;
 
      try
       {
@@ -715,7 +707,7 @@ public static partial class ClsFenmevik
                         try
                         {
                             transactions.image = System.Drawing.Image.FromStream(
-                             (System.IO.Stream)new System.IO.MemoryStream((byte[])dr["image"]));
+                             new System.IO.MemoryStream((byte[])dr["image"]));
                         }
                         catch (ArgumentException)  // if invalid image
                         {
@@ -820,7 +812,7 @@ public static partial class ClsFenmevik
                     try
                     {
                         transactions.image = System.Drawing.Image.FromStream(
-                         (System.IO.Stream)new System.IO.MemoryStream((byte[])dr["image"]));
+                         new System.IO.MemoryStream((byte[])dr["image"]));
                     }
                     catch (ArgumentException)  // if invalid image
                     {
@@ -931,7 +923,7 @@ public static partial class ClsFenmevik
                         try
                         {
                             this.image = System.Drawing.Image.FromStream(
-                             (System.IO.Stream)new System.IO.MemoryStream((byte[])dr["image"]));
+                             new System.IO.MemoryStream((byte[])dr["image"]));
                         }
                         catch (ArgumentException)  // if invalid image
                         {
@@ -1046,7 +1038,7 @@ public static partial class ClsFenmevik
                         try
                         {
                             transactions.image = System.Drawing.Image.FromStream(
-                             (System.IO.Stream)new System.IO.MemoryStream((byte[])dr["image"]));
+                             new System.IO.MemoryStream((byte[])dr["image"]));
                         }
                         catch (ArgumentException)  // if invalid image
                         {
@@ -1160,7 +1152,7 @@ public static partial class ClsFenmevik
                     try
                     {
                         temp_transactions.image = System.Drawing.Image.FromStream(
-                         (System.IO.Stream)new System.IO.MemoryStream((byte[])dr["image"]));
+                         new System.IO.MemoryStream((byte[])dr["image"]));
                     }
                     catch (ArgumentException)  // if invalid image
                     {
