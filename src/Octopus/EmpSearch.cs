@@ -16,7 +16,7 @@ namespace Octopus
         private DataView dv;
         private DataTable MyTable;
         private static bool _loadedSearch;
-        private static bool _noChange;
+        private static bool _changed;
         private RadioButton rbIn;
         private RadioButton rbBegin;
         private DataGridView dgSupp;
@@ -92,7 +92,7 @@ join branch on emp_worksin = br_id where 1=2", out ds);
                 DataSet d2 = new DataSet();
                 if (!CGlobal.CheckExistence("select * from employee where emp_id=" + CGlobal.tiffdb.employee.Rows[i]["emp_id"].ToString(), out d2))
                 {
-                    _noChange = true;
+                    _changed = true;
                     CGlobal.tiffdb.employee.Rows[i].Delete();
                     // Delete followed by AcceptChanges removes the row from the collection, so the
                     // following row moves down into index i; the i-- makes the loop read that
@@ -107,7 +107,7 @@ join branch on emp_worksin = br_id where 1=2", out ds);
                 DataRow[] found = CGlobal.tiffdb.employee.Select("emp_id=" + ds.Tables[0].Rows[i]["emp_id"].ToString());
                 if (found.Length == 0)
                 {
-                    _noChange = true;
+                    _changed = true;
                     TiffDB.employeeRow empr = (TiffDB.employeeRow)(CGlobal.tiffdb.employee.NewRow());
                     empr.emp_address = ds.Tables[0].Rows[i]["emp_address"].ToString();
                     empr.emp_email = ds.Tables[0].Rows[i]["emp_email"].ToString();
@@ -133,7 +133,7 @@ join branch on emp_worksin = br_id where 1=2", out ds);
                         // string count as equal.
                         if (!row.ItemArray.GetValue(j).ToString().Equals(found[0].ItemArray.GetValue(j).ToString()))
                         {
-                            _noChange = true;
+                            _changed = true;
                             TiffDB.employeeRow empr =
                  CGlobal.tiffdb.employee.FindByemp_id(long.Parse(ds.Tables[0].Rows[i]["emp_id"].ToString()));
                             empr.emp_address = ds.Tables[0].Rows[i]["emp_address"].ToString();
@@ -153,9 +153,9 @@ join branch on emp_worksin = br_id where 1=2", out ds);
                     }
                 }
             }
-            // _noChange is set whenever the loops above changed the local table, and it is cleared
+            // _changed is set whenever the loops above changed the local table, and it is cleared
             // here. It is static, so every instance of this form shares it.
-            if (_noChange) { CGlobal.tiffdb.employee.AcceptChanges(); _noChange = false; }
+            if (_changed) { CGlobal.tiffdb.employee.AcceptChanges(); _changed = false; }
             DataSet d1 = new DataSet();
             CGlobal.CheckExistence(@"select emp_name, title_name, br_name, emp_homePhone, emp_mobile, 
 emp_address, emp_login, emp_email, emp_id from employee join titles on emp_title = title_id 

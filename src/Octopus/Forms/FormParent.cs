@@ -463,9 +463,9 @@ namespace Octopus.Forms
              , ClsGlobal.ModuleIcons.EditImages_2
              , new EventHandler(this.SliderModule));
 
-            foreach (ToolStripItem itmtol  in  toolStripModules.Items)
+            foreach (ToolStripItem item  in  toolStripModules.Items)
             {
-                itmtol.Visible = false;
+                item.Visible = false;
             }
             toolStripModules.Items.Add(new ToolStripSeparator());
             if(CGlobal.UseInventoryModule && toolStripModules.Items.Count > 10)
@@ -840,15 +840,15 @@ namespace Octopus.Forms
         {
             try
             {
-                int seconds = isLogged.Interval;
+                int intervalMs = isLogged.Interval;
                 if (long.Parse(CurrentLoger["emplog_emp_id"].ToString()) == ClsGlobal.SharedData.currentEmployee.emp_id)
                 {
                     DateTime lstActive = (DateTime)CurrentLoger["emplog_last_active"];
                     ClsFenmevik.sqlEngine.ReadDate("SELECT GETDATE()", out DateTime dt);
 
-                    double second = dt.Subtract(lstActive).TotalMilliseconds;
+                    double elapsedMs = dt.Subtract(lstActive).TotalMilliseconds;
 
-                    if (second <= (seconds * 2))
+                    if (elapsedMs <= (intervalMs * 2))
                     {
                         ClsFenmevik.ClsLogin_logs log = new ClsFenmevik.ClsLogin_logs(ClsGlobal.SharedData.currentEmployee.emp_id, (DateTime)CurrentLoger["emplog_log_date"]);  // creat log object with emp id 
                         if (log.GetRecord()) // if data in date base
@@ -2002,14 +2002,14 @@ namespace Octopus.Forms
                             hiddenProcess.StartInfo = info;
                             hiddenProcess.Start();
                         }
-                        ProcessStartInfo infoas = new ProcessStartInfo();
-                        infoas.FileName = System.IO.Path.Combine(Environment.SystemDirectory, "sc.exe");
-                        infoas.Arguments = "start FenmevikUpdate " + "\"" + localFileName + "\" \"" + CGlobal.GetConnectionString() + "\" ";
-                        infoas.WindowStyle = ProcessWindowStyle.Hidden;
-                        infoas.Verb = "runas";
-                        Process getService = new Process();
-                        getService.StartInfo = infoas;
-                        getService.Start();
+                        ProcessStartInfo startServiceInfo = new ProcessStartInfo();
+                        startServiceInfo.FileName = System.IO.Path.Combine(Environment.SystemDirectory, "sc.exe");
+                        startServiceInfo.Arguments = "start FenmevikUpdate " + "\"" + localFileName + "\" \"" + CGlobal.GetConnectionString() + "\" ";
+                        startServiceInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                        startServiceInfo.Verb = "runas";
+                        Process startServiceProcess = new Process();
+                        startServiceProcess.StartInfo = startServiceInfo;
+                        startServiceProcess.Start();
                         Environment.Exit(0);
                     }
                     catch (Exception ex)
