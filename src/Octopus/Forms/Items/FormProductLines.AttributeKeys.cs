@@ -155,15 +155,15 @@ namespace Octopus.Forms.Items
                             DataTable dtable = new DataTable();
                             string str = "";
 
-                            ClsLookup_values modelView123 = new ClsLookup_values();
+                            ClsLookup_values columnAttribute = new ClsLookup_values();
                             // The attribute row is looked up by its header text. Single quotes are
                             // doubled so a name that contains one stays inside the N'' literal.
                             ClsLookup_values.Functions.GetRecord
                                 (" " + ClsLookup_values.Column_Names.luv_name + " = N'"
-                                + DgvAttributesValues.Columns[indX].HeaderText.Replace("'", "''") + "'", out modelView123);
-                            modelView123.GetRecord();
+                                + DgvAttributesValues.Columns[indX].HeaderText.Replace("'", "''") + "'", out columnAttribute);
+                            columnAttribute.GetRecord();
 
-                            long luv_pk_attribute = modelView123.luv_id;
+                            long luv_pk_attribute = columnAttribute.luv_id;
 
                             getRelatedExcelProductsBasedOnProductAttributeValue(cellValStr, luv_pk_attribute
                                 , long.Parse(treeViewProductLines.SelectedNode.Name.ToString()), out dtable, out str);
@@ -196,7 +196,7 @@ namespace Octopus.Forms.Items
                             if (!string.IsNullOrEmpty(cellValStr) && !confirmed)
                             {
 
-                                DialogResult result1 = MessageBox.Show("  حذف هذه المواصفة [ " + modelView.df_luv_name
+                                DialogResult confirmRemove = MessageBox.Show("  حذف هذه المواصفة [ " + modelView.df_luv_name
                                     + " ] يؤدي إلي إزالة القيم الموجودة بهذا العمود [ " + modelView.df_luv_name
                                     + " ] " + System.Environment.NewLine + "هل تريد الحذف ??"
                                     , " تحذير  "
@@ -204,7 +204,7 @@ namespace Octopus.Forms.Items
                                     , MessageBoxIcon.Warning
                                     , MessageBoxDefaultButton.Button1
                                     , MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                                if (result1 == DialogResult.OK)
+                                if (confirmRemove == DialogResult.OK)
                                 {
                                     confirmed = true;
 
@@ -224,14 +224,14 @@ namespace Octopus.Forms.Items
                                             && rdbnPieceNo) || (DgvAttributesValues.Columns[modelView.df_luv_name].HeaderText == wt.luv_name
                                             && istWeight))
                                         {
-                                            DialogResult result11 = MessageBox.Show(" سوف يتم حذف وحدة القياس للمنتج لأنه يعتمد علي هذه المواصفة"
+                                            DialogResult confirmClearUnit = MessageBox.Show(" سوف يتم حذف وحدة القياس للمنتج لأنه يعتمد علي هذه المواصفة"
                                           + System.Environment.NewLine + "هل تريد الحذف ??"
                                           , " تحذير  "
                                           , MessageBoxButtons.OKCancel
                                           , MessageBoxIcon.Warning
                                           , MessageBoxDefaultButton.Button1
                                           , MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                                            if (result11 == DialogResult.OK)
+                                            if (confirmClearUnit == DialogResult.OK)
                                             {
 
                                                 clearUoM = true;

@@ -206,8 +206,8 @@ namespace Octopus.Forms.Items
       this.treeViewProductLines.Size = new Size(352, 143);
       this.treeViewProductLines.TabIndex = 1;
       this.treeViewProductLines.TabStop = false;
-      this.treeViewProductLines.AfterLabelEdit += new NodeLabelEditEventHandler(this.TreeViewItemTypes_AfterLabelEdit);
-      this.treeViewProductLines.AfterSelect += new TreeViewEventHandler(this.TreeViewItemTypes_AfterSelect);
+      this.treeViewProductLines.AfterLabelEdit += new NodeLabelEditEventHandler(this.treeViewProductLines_AfterLabelEdit);
+      this.treeViewProductLines.AfterSelect += new TreeViewEventHandler(this.treeViewProductLines_AfterSelect);
       this.treeViewProductLines.KeyPress += new KeyPressEventHandler(this.treeViewProductLines_KeyPress);
       this.IL_16.ImageStream = (ImageListStreamer) componentResourceManager.GetObject("IL_16.ImageStream");
       this.IL_16.TransparentColor = Color.Transparent;

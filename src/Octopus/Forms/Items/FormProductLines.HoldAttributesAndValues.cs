@@ -18,7 +18,7 @@ namespace Octopus.Forms.Items
         {
             string note = "";
             string noteProductLine = "";
-            long productLineIdOld = 0;
+            long newProductLineId = 0;
             long productLineId = treeViewProductLines.SelectedNode == null ? 0 : long.Parse(treeViewProductLines.SelectedNode.Name);
             ArrayList sqlCommands = new ArrayList();
             ArrayList sqlCommandsForReplication = new ArrayList();
@@ -29,7 +29,7 @@ namespace Octopus.Forms.Items
             if (gbProductLineName.Enabled && !string.IsNullOrEmpty(txtProductLineName.Text))
             {
 
-                SaveProductLineName(sqlCommands, sqlCommandsForReplication, ref note, out productLineIdOld);
+                SaveProductLineName(sqlCommands, sqlCommandsForReplication, ref note, out newProductLineId);
             }
 
             if (!gbProductLineName.Enabled && treeViewProductLines.SelectedNode.Level == 2)
@@ -545,9 +545,9 @@ namespace Octopus.Forms.Items
                                                                              .Select(x => x.Value).FirstOrDefault();
                             long productLineIdOfSelectedNode = long.Parse(treeViewProductLines.SelectedNode.Name);
                             DataTable ProductAttributeValues_Objects = new DataTable();
-                            int os = 0;
+                            int offerFlag = 0;
                             if (atributeInDgvValuePlusOldValue.Key.Contains(offer))
-                                os = 1;
+                                offerFlag = 1;
                             int attributeValueStatusFromSavedListMemmory = 0;
                             int attributeValue_AddedValues = 0;
                             if (lookup_value1.luv_id == Attribute_pruductline.NO1.GetHashCode() || lookup_value1.luv_id == Attribute_pruductline.NO2.GetHashCode())
@@ -632,7 +632,7 @@ namespace Octopus.Forms.Items
                                         pav_uom_value = decimal.Parse(newKeyWithoutOffer),
                                         pav_uom_luv_id_unit = unitOfMeasureLookUpValue.luv_id,
                                         pav_uom_luv_title_id = LookUpTitles.UnitOfMeasure.GetHashCode(),
-                                        status = ((os == 1) ? os : 0)
+                                        status = ((offerFlag == 1) ? offerFlag : 0)
                                     };
                                     attributeValueFromProductAttributeValuesTable_AddedValues.AddSqlCommands(ref sqlCommands, ref sqlCommandsForReplication);
 
@@ -676,7 +676,7 @@ namespace Octopus.Forms.Items
                                 {
                                     var attributeValueFromProductAttributeValuesTable_SavedValue = new ClsFenmevik.ClsProductAttributeValues(productLine.pl_id, lookup_value1.luv_id, lookup_value1.luv_title_id, concatenatedValueName);
                                     attributeValueFromProductAttributeValuesTable_SavedValue.GetRecord();
-                                    attributeValueFromProductAttributeValuesTable_SavedValue.status = os == 1 ? os : 0;
+                                    attributeValueFromProductAttributeValuesTable_SavedValue.status = offerFlag == 1 ? offerFlag : 0;
                                     attributeValueFromProductAttributeValuesTable_SavedValue.UpdateSqlCommands(ref sqlCommands, ref sqlCommandsForReplication);
                                     attributeValue_AddedValues = attributeValueFromProductAttributeValuesTable_SavedValue.status == null ? 0 : (attributeValueFromProductAttributeValuesTable_SavedValue.status == 1 ? 1 : 0);
 
@@ -725,7 +725,7 @@ namespace Octopus.Forms.Items
                                         pav_title_id = lookup_value1.luv_title_id,
                                         pav_value = toDbString(newKeyWithoutOffer),
                                         pav_value_en = toDbString(atributeInDgvValuePlusOldValue.Value),
-                                        status = os == 1 ? os : 0
+                                        status = offerFlag == 1 ? offerFlag : 0
                                     };
                                     attributeValueFromProductAttributeValuesTable_AddedValues.AddSqlCommands(ref sqlCommands, ref sqlCommandsForReplication);
 
@@ -757,7 +757,7 @@ namespace Octopus.Forms.Items
                                 {
                                     string valueName = string.IsNullOrEmpty(atributeInDgvValuePlusOldValue.Value) ? "" :
                                         toDbString(atributeInDgvValuePlusOldValue.Value);
-                                    int status = os == 1 ? os : 0;
+                                    int status = offerFlag == 1 ? offerFlag : 0;
                                     string queryUpdat1e = $@"UPDATE productAttributeValues
                                             SET pav_value_en = N'{valueName}' , status = '{status}'
                                             WHERE pav_value = N'{toDbString(newKeyWithoutOffer)}' and pav_pl_id = {long.Parse(treeViewProductLines.SelectedNode.Name)} 
@@ -774,9 +774,9 @@ namespace Octopus.Forms.Items
 
                                 if (oldKey.Trim() == newKeyWithoutOffer.Trim()
                                     && oldValue.Trim() == atributeInDgvValuePlusOldValue.Value.Trim()
-                               && ((os == 1 && attributeValueStatusFromSavedListMemmory == 0) || ((os == 0 && attributeValueStatusFromSavedListMemmory == 1))))
+                               && ((offerFlag == 1 && attributeValueStatusFromSavedListMemmory == 0) || ((offerFlag == 0 && attributeValueStatusFromSavedListMemmory == 1))))
                                 {
-                                    attributeValueFromProductAttributeValuesTable_OldValuesValue.status = os == 1 ? os : 0;
+                                    attributeValueFromProductAttributeValuesTable_OldValuesValue.status = offerFlag == 1 ? offerFlag : 0;
                                     attributeValueFromProductAttributeValuesTable_OldValuesValue.UpdateSqlCommands(ref sqlCommands, ref sqlCommandsForReplication);
                                     attributeValue_AddedValues = attributeValueFromProductAttributeValuesTable_OldValuesValue.status == null ? 0 : (attributeValueFromProductAttributeValuesTable_OldValuesValue.status == 1 ? 1 : 0);
                                 }
@@ -863,9 +863,9 @@ namespace Octopus.Forms.Items
                         {
                             DataTable ProductAttributeValues_Objects = new DataTable();
                             string excelProductsNamesOfValue = "";
-                            int os = 0;
+                            int offerFlag = 0;
                             if (item.Key.Contains(offer))
-                                os = 1;
+                                offerFlag = 1;
                             string newItemKeyWithoutOffer = item.Key.ToString().Trim().Contains(offer) ? item.Key.ToString().Trim().Replace(offer, "").Trim() : item.Key.ToString().Trim();
                             string oldKey = editiedCellsList.Where(y => y.currentPavId == newItemKeyWithoutOffer).Select(y => y.cellValue).FirstOrDefault() != null
                                 ? editiedCellsList.Where(y => y.currentPavId == newItemKeyWithoutOffer).Select(y => y.cellValue).FirstOrDefault()
@@ -941,7 +941,7 @@ namespace Octopus.Forms.Items
                                     pav_uom_value = decimal.Parse(newItemKeyWithoutOffer),
                                     pav_uom_luv_id_unit = long.Parse(item.Value),
                                     pav_uom_luv_title_id = LookUpTitles.UnitOfMeasure.GetHashCode(),
-                                    status = os == 1 ? os : 0
+                                    status = offerFlag == 1 ? offerFlag : 0
                                 };
                                 attributeValueFromProductAttributeValuesTable_AddedValues.AddSqlCommands(ref sqlCommands, ref sqlCommandsForReplication);
 
@@ -975,7 +975,7 @@ namespace Octopus.Forms.Items
                             {
                                 var attributeValueFromProductAttributeValuesTable_SavedValue = new ClsFenmevik.ClsProductAttributeValues(productLine.pl_id, lookup_value1.luv_id, lookup_value1.luv_title_id, concatenatedValueName);
                                 attributeValueFromProductAttributeValuesTable_SavedValue.GetRecord();
-                                attributeValueFromProductAttributeValuesTable_SavedValue.status = os == 1 ? os : 0;
+                                attributeValueFromProductAttributeValuesTable_SavedValue.status = offerFlag == 1 ? offerFlag : 0;
                                 attributeValueFromProductAttributeValuesTable_SavedValue.UpdateSqlCommands(ref sqlCommands, ref sqlCommandsForReplication);
                                 int attributeValue_SavedValue = attributeValueFromProductAttributeValuesTable_SavedValue.status == null ? 0 : (attributeValueFromProductAttributeValuesTable_SavedValue.status == 1 ? 1 : 0);
 
@@ -1025,10 +1025,10 @@ namespace Octopus.Forms.Items
                     return;
                 }
                 string excelProductsName = "";
-                string Con = "";
+                string joiner = "";
                 if (totalExcelProducts > 0)
                 {
-                    Con = "و";
+                    joiner = "و";
                     excelProductsName = "إعادة بناء الإسم العربي والإسم بالإنجليزي للسلع المربوطة علي الشركة /المنتج "
               + " [ " + treeViewProductLines.SelectedNode.Text + " ]" + " وعدد هذه السلع " + " [ " + totalExcelProducts + " ] " + " والسلع المربوطة هي "
                + "[ " + excelProductsNamesAsText + " ] ";
@@ -1036,7 +1036,7 @@ namespace Octopus.Forms.Items
 
                 DialogResult dlgResult = MessageBox.Show(System.Environment.NewLine + " سوف يتم " + System.Environment.NewLine +
                             "***************************" + System.Environment.NewLine + note + System.Environment.NewLine +
-                            noteProductLine + System.Environment.NewLine + Con + excelProductsName
+                            noteProductLine + System.Environment.NewLine + joiner + excelProductsName
                              , "هل انت متاكد من حفظ هذه البيانات", MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 if (dlgResult == DialogResult.OK)
                 {
@@ -1058,9 +1058,9 @@ namespace Octopus.Forms.Items
                                     Octopus.Classes.ClsGlobal.BuildEcxelproductname_Basedon_productlineid((long)productLineId, ref sqlCommands, ref sqlCommandsForReplication);
                                     if (!ClsFenmevik.DoTransactions(sqlCommands))
                                     {
-                                        Con = " ولم يتم ";
+                                        joiner = " ولم يتم ";
                                         MessageBox.Show(" تم " + System.Environment.NewLine +
-                                            "***************************" + System.Environment.NewLine + note + System.Environment.NewLine + noteProductLine + System.Environment.NewLine + Con + excelProductsName, " تم حفظ بيانات الشركات والمنتجات ولم يتم حفظ بيانات السلع المربوطة  ", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1,
+                                            "***************************" + System.Environment.NewLine + note + System.Environment.NewLine + noteProductLine + System.Environment.NewLine + joiner + excelProductsName, " تم حفظ بيانات الشركات والمنتجات ولم يتم حفظ بيانات السلع المربوطة  ", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1,
                                                                       MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
 
@@ -1068,11 +1068,11 @@ namespace Octopus.Forms.Items
                                     else
                                     {
                                         getRelatedExcelProductsNamesAndCountBasedOnExcelProductList(GetExcelProduct_BasedonProductline(productLineId), out totalExcelProducts, out excelProductsNamesAsText);
-                                        Con = "و";
+                                        joiner = "و";
                                         excelProductsName = "إعادة بناء الإسم العربي والإسم بالإنجليزي للسلع المربوطة علي الشركة /المنتج وعدد هذه السلع "
                       + " [ " + totalExcelProducts + " ] " + " والسلع المربوطة هي [ " + excelProductsNamesAsText + " ] ";
                                         MessageBox.Show(" تم " + System.Environment.NewLine + "***************************" + System.Environment.NewLine +
-                                        note + System.Environment.NewLine + noteProductLine + System.Environment.NewLine + Con + excelProductsName, " تم حفظ البيانات  ", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1,
+                                        note + System.Environment.NewLine + noteProductLine + System.Environment.NewLine + joiner + excelProductsName, " تم حفظ البيانات  ", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1,
                                                                MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
 
                                     }
@@ -1114,18 +1114,18 @@ namespace Octopus.Forms.Items
                                     Octopus.Classes.ClsGlobal.BuildEcxelproductname_Basedon_productlineid((long)productLineId, ref sqlCommands, ref sqlCommandsForReplication);
                                     if (!ClsFenmevik.DoTransactions(sqlCommands))
                                     {
-                                        Con = " ولم يتم ";
+                                        joiner = " ولم يتم ";
                                         MessageBox.Show(" تم " + System.Environment.NewLine +
-                                            "***************************" + System.Environment.NewLine + note + System.Environment.NewLine + Con + excelProductsName, " تم حفظ بيانات الشركات والمنتجات ولم يتم حفظ بيانات السلع المربوطة  ", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1,
+                                            "***************************" + System.Environment.NewLine + note + System.Environment.NewLine + joiner + excelProductsName, " تم حفظ بيانات الشركات والمنتجات ولم يتم حفظ بيانات السلع المربوطة  ", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1,
                                                                   MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                                     }
                                     else
                                     {
-                                        Con = "و";
+                                        joiner = "و";
                                         excelProductsName = "إعادة بناء الإسم العربي والإسم بالإنجليزي للمنتجات المربوطة علي الشركة /المنتج وعدد هذه السلع "
                   + " [ " + totalExcelProducts + " ] " + " والسلع المربوطة هي [ " + excelProductsNamesAsText + " ] ";
                                         MessageBox.Show(" تم " + System.Environment.NewLine + "***************************" + System.Environment.NewLine +
-                                        note + System.Environment.NewLine + Con + excelProductsName, " تم حفظ البيانات  ", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1,
+                                        note + System.Environment.NewLine + joiner + excelProductsName, " تم حفظ البيانات  ", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1,
                                                                MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                                     }
                                 }
@@ -1146,7 +1146,7 @@ namespace Octopus.Forms.Items
                                     FillProductLines();
                                     treeViewProductLines.Nodes[treeViewProductLines.Nodes.Count - 1].Expand();
                                     treeViewProductLines.Nodes[treeViewProductLines.Nodes.Count - 1].Collapse();
-                                    TreeNode t = treeViewProductLines.Nodes.Find(productLineIdOld.ToString(), true).FirstOrDefault();
+                                    TreeNode t = treeViewProductLines.Nodes.Find(newProductLineId.ToString(), true).FirstOrDefault();
                                     treeViewProductLines.SelectedNode = t;
                                 }
                                 else
@@ -1178,11 +1178,11 @@ namespace Octopus.Forms.Items
                     }
 
 
-                    if (productLineIdOld != productLineId)
+                    if (newProductLineId != productLineId)
                     {
-                        if (productLineIdOld != 0)
-                            loadProductLine(productLineIdOld);
-                        if (productLineIdOld == 0 && productLineId != 0)
+                        if (newProductLineId != 0)
+                            loadProductLine(newProductLineId);
+                        if (newProductLineId == 0 && productLineId != 0)
                             loadProductLine(productLine.pl_id);
                     }
                     else

@@ -25,7 +25,7 @@ namespace Octopus.Forms.Items
             {
                 int type_id = 0;
                 long id = 0;
-                bool bol = true;
+                bool isValid = true;
 
                 // tree_id is the id of the top level node of the product line tree. It is passed
                 // to the duplicate name checks as their first argument. With nothing selected it
@@ -65,8 +65,8 @@ namespace Octopus.Forms.Items
                        MessageBoxButtons.OK, MessageBoxIcon.Hand,
                         MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
                         txtProductLineName.Focus();
-                        bol = false;
-                        return bol;
+                        isValid = false;
+                        return isValid;
                     }
                 }
                 if (gbProductLineArandEnName.Enabled)
@@ -100,8 +100,8 @@ namespace Octopus.Forms.Items
                             TxtArName.Text = prod_line.pl_name.Trim();
                             TxtEnName.Text = prod_line.pl_EnName?.Trim();
                             TxtEnName.Focus();
-                            bol = false;
-                            return bol;
+                            isValid = false;
+                            return isValid;
 
                         }
 
@@ -118,8 +118,8 @@ namespace Octopus.Forms.Items
                        MessageBoxButtons.OK, MessageBoxIcon.Hand,
                         MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
                             txtProductLineName.Focus();
-                            bol = false;
-                            return bol;
+                            isValid = false;
+                            return isValid;
                         }
                     }
                     bool valid_ar_name=false;
@@ -139,16 +139,16 @@ namespace Octopus.Forms.Items
                         MessageBox.Show(" من فضلك قم بتغيير الإسم بالعربي لأنه قد تم إدخاله من قبل  " + TxtArName.Text, "تحذير",
                        MessageBoxButtons.OK, MessageBoxIcon.Warning,
                         MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
-                        bol = false;
-                        return bol;
+                        isValid = false;
+                        return isValid;
                     }
                     if (!valid_en_name)
                     {
                         MessageBox.Show(" من فضلك قم بتغيير الإسم بالانجليزي لأنه قد تم إدخاله من قبل  " + TxtEnName.Text, "تحذير",
                        MessageBoxButtons.OK, MessageBoxIcon.Warning,
                         MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
-                        bol = false;
-                        return bol;
+                        isValid = false;
+                        return isValid;
                     }
                     // validate space in pl_name
                     if (!string.IsNullOrEmpty(TxtArName.Text ))
@@ -163,8 +163,8 @@ namespace Octopus.Forms.Items
                             MessageBox.Show(" من فضلك قم بتعديل الإسم العربي للمنتج لكي يكون بين كل كلمة والأخري مسافة واحدة  ", "خطأ",
                             MessageBoxButtons.OK, MessageBoxIcon.Error,
                             MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
-                            bol = false;
-                            return bol;
+                            isValid = false;
+                            return isValid;
                         
                         }
                        
@@ -177,8 +177,8 @@ namespace Octopus.Forms.Items
                             MessageBox.Show(" من فضلك قم بتعديل الإسم الإنجليزي للمنتج لكي يكون بين كل كلمة والأخري مسافة واحدة  ", "خطأ",
                             MessageBoxButtons.OK, MessageBoxIcon.Error,
                             MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
-                            bol = false;
-                            return bol;
+                            isValid = false;
+                            return isValid;
                         }
                         // The English name must also start each word with a capital letter, as the
                         // message says.
@@ -188,8 +188,8 @@ namespace Octopus.Forms.Items
                             MessageBox.Show(" من فضلك قم بتعديل الإسم الإنجليزي للمنتج لكي تبدأ كل كلمة بحرف كبير وباقي الحروف صغيرة   ", "خطأ",
                             MessageBoxButtons.OK, MessageBoxIcon.Error,
                             MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
-                            bol = false;
-                            return bol;
+                            isValid = false;
+                            return isValid;
                         
                         }
 
@@ -227,8 +227,8 @@ namespace Octopus.Forms.Items
                                 MessageBox.Show("هذا المستخدم  [ " + ClsGlobal.SharedData.currentEmployee.emp_name + " ] غير مسموح له بالتعديل في أنواع السلع 1", "تحذير",
                                 MessageBoxButtons.OK, MessageBoxIcon.Hand,
                                  MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
-                                bol = false;
-                                return bol;
+                                isValid = false;
+                                return isValid;
                             
                             }
                         }
@@ -241,8 +241,8 @@ namespace Octopus.Forms.Items
                                 MessageBox.Show("هذا المستخدم  [ " + ClsGlobal.SharedData.currentEmployee.emp_name + " ] غير مسموح له بالتعديل في أنواع السلع 2", "تحذير",
                                 MessageBoxButtons.OK, MessageBoxIcon.Hand,
                                  MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
-                                bol = false;
-                                return bol;
+                                isValid = false;
+                                return isValid;
                             
                             }
                         }
@@ -307,17 +307,17 @@ namespace Octopus.Forms.Items
                                         // DeepSkyBlue marks a cell being edited. Blanking both
                                         // sides of such a cell is refused, with a stricter message
                                         // for storekeepers.
-                                        string temp = "";
+                                        string refusal = "";
                                         if (ClsGlobal.SharedData.currentEmployee.emp_title == ClsGlobal.EmployeeRuls.Storekeeper.GetHashCode())
-                                            temp = "غير مسموح لهذا المستخدم  [ " + ClsGlobal.SharedData.currentEmployee.emp_name + " ]  مسح أيا من القيم العربي أو الإنجليزي في جدول تحديد قيم المواصفات";
+                                            refusal = "غير مسموح لهذا المستخدم  [ " + ClsGlobal.SharedData.currentEmployee.emp_name + " ]  مسح أيا من القيم العربي أو الإنجليزي في جدول تحديد قيم المواصفات";
                                         else
-                                            temp = " لا يمكنك ترك القيمة بالعربي والانجليزي فارغين معا فى جدول تحديد قيم المواصفات اذا كنت تريد حذفها يجب إستخدام زر الحذف";
+                                            refusal = " لا يمكنك ترك القيمة بالعربي والانجليزي فارغين معا فى جدول تحديد قيم المواصفات اذا كنت تريد حذفها يجب إستخدام زر الحذف";
 
-                                        MessageBox.Show(temp, "تحذير",
+                                        MessageBox.Show(refusal, "تحذير",
                                         MessageBoxButtons.OK, MessageBoxIcon.Hand,
                                         MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
-                                        bol = false;
-                                        return bol;
+                                        isValid = false;
+                                        return isValid;
 
                                     }
 
@@ -358,25 +358,25 @@ namespace Octopus.Forms.Items
                         var list4 = columnArAndColumnEnglishValues.Where(x => string.IsNullOrEmpty(x.Key) && string.IsNullOrEmpty(x.Value)).ToList<KeyValuePair<string, string>>();
                         // When more than one problem is found, the last assignment wins. A Pieces
                         // unit problem is reported ahead of the others.
-                        string temp1 = "";
-                        if (list4.Count > 0) temp1 = " لا يمكنك ترك القيمة بالعربي فارغة والانجليزي فارغة فى جدول تحديد قيم المواصفات اذا كنت تريد حذفها يجب إستخدام زر الحذف";
-                        if (list1.Count > 0) temp1 = " لا يمكن ترك القيمة بالعربي فارغة والانجليزي ممتلئ فى جدول تحديد قيم المواصفات والقيمة الإنجليزي هي  [ " + list1.FirstOrDefault<string>() + " ] ";
-                        if (list2.Count > 0) temp1 = "  لا يمكنك ترك قيمة مواصفة [ الوزن ]  فارغة لوحدة القياس   [ " +
+                        string warning = "";
+                        if (list4.Count > 0) warning = " لا يمكنك ترك القيمة بالعربي فارغة والانجليزي فارغة فى جدول تحديد قيم المواصفات اذا كنت تريد حذفها يجب إستخدام زر الحذف";
+                        if (list1.Count > 0) warning = " لا يمكن ترك القيمة بالعربي فارغة والانجليزي ممتلئ فى جدول تحديد قيم المواصفات والقيمة الإنجليزي هي  [ " + list1.FirstOrDefault<string>() + " ] ";
+                        if (list2.Count > 0) warning = "  لا يمكنك ترك قيمة مواصفة [ الوزن ]  فارغة لوحدة القياس   [ " +
                             Enum.GetName(typeof(Octopus.Classes.ClsGlobal.UnitOfMeasurement), int.Parse(list2.FirstOrDefault<string>())).ToString() + " ] ";
-                        if (list3.Count > 0) temp1 = "   لا يمكنك ترك وحدة القياس فارغة للمواصفة [ الوزن ] للقيمة   " + Environment.NewLine + " [ " +
+                        if (list3.Count > 0) warning = "   لا يمكنك ترك وحدة القياس فارغة للمواصفة [ الوزن ] للقيمة   " + Environment.NewLine + " [ " +
                             list3.FirstOrDefault() + " ] " + Environment.NewLine +
                             " ** الخطوات: **" + Environment.NewLine +
                             " ١- قم بالضغط على الخلية التي تحتوي على القيمة  [ " + list3.FirstOrDefault() + " ] " + Environment.NewLine +
                             " ٢- اضغط على الزر F2، أو زر [التعديل] أسفل الجدول " + Environment.NewLine +
                             " ٣- يمكنك اختيار وحدة القياس بعد تحول لون الخلية إلى الازرق ";
 
-                        if (!string.IsNullOrEmpty(temp1))
+                        if (!string.IsNullOrEmpty(warning))
                         {
-                            MessageBox.Show(temp1, "تحذير",
+                            MessageBox.Show(warning, "تحذير",
                             MessageBoxButtons.OK, MessageBoxIcon.Hand,
                               MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
-                            bol = false;
-                            return bol;
+                            isValid = false;
+                            return isValid;
 
                         }
                         // arList and enList gather the column's values so the duplicate and format
@@ -406,8 +406,8 @@ namespace Octopus.Forms.Items
                                     MessageBoxButtons.OK, MessageBoxIcon.Hand,
                                     MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
                                     DgvAttributesValues.BeginEdit(true);
-                                    bol = false;
-                                    return bol;
+                                    isValid = false;
+                                    return isValid;
                              
                                 }
                                 // columnIndex is a form field, so this assignment leaves state
@@ -430,8 +430,8 @@ namespace Octopus.Forms.Items
                                     MessageBoxButtons.OK, MessageBoxIcon.Hand,
                                      MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
                                     DgvAttributesValues.BeginEdit(true);
-                                    bol = false;
-                                    return bol;
+                                    isValid = false;
+                                    return isValid;
                                 }
 
                             }
@@ -492,12 +492,12 @@ namespace Octopus.Forms.Items
                                                 {
                                                     if (!string.IsNullOrEmpty(pAttVal.pav_value_en))
                                                     {
-                                                        temp1 = " غير مسموح لهذا المستخدم  [ " + ClsGlobal.SharedData.currentEmployee.emp_name + " ]  إجراء عملية المسح علي الخلية  [ " + pAttVal.pav_value_en.Trim() + " ]  للقيمة العربي   [ " + cellValueWithoutOfferWord + " ] ";
-                                                        MessageBox.Show(temp1, "خطأ",
+                                                        warning = " غير مسموح لهذا المستخدم  [ " + ClsGlobal.SharedData.currentEmployee.emp_name + " ]  إجراء عملية المسح علي الخلية  [ " + pAttVal.pav_value_en.Trim() + " ]  للقيمة العربي   [ " + cellValueWithoutOfferWord + " ] ";
+                                                        MessageBox.Show(warning, "خطأ",
                                                         MessageBoxButtons.OK, MessageBoxIcon.Hand,
                                                         MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
-                                                        bol = false;
-                                                        return bol;
+                                                        isValid = false;
+                                                        return isValid;
                                                     }
                                                 }
 
@@ -512,12 +512,12 @@ namespace Octopus.Forms.Items
                                         {
                                             if (!string.IsNullOrEmpty(pAttVal.pav_value_en))
                                             {
-                                                temp1 = " لا يمكنك إجراء عملية المسح علي الخلية  [ " + pAttVal.pav_value_en.Trim() + " ]  للقيمة العربي   [ " + cellValueWithoutOfferWord + " ] ";
-                                                MessageBox.Show(temp1, "خطأ",
+                                                warning = " لا يمكنك إجراء عملية المسح علي الخلية  [ " + pAttVal.pav_value_en.Trim() + " ]  للقيمة العربي   [ " + cellValueWithoutOfferWord + " ] ";
+                                                MessageBox.Show(warning, "خطأ",
                                                 MessageBoxButtons.OK, MessageBoxIcon.Hand,
                                                 MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
-                                                bol = false;
-                                                return bol;
+                                                isValid = false;
+                                                return isValid;
 
                                             }
                                         }
@@ -561,15 +561,15 @@ namespace Octopus.Forms.Items
                                 // deletion, one of the two unit radio buttons must be checked.
                                 if (Convert.ToString(DgvAttributesValues.Rows[j].Cells[i].Value) != string.Empty && DgvAttributesValues.Rows[j].Cells[i].Style.BackColor != System.Drawing.Color.Red)
                                 {
-                                    temp1 = "   لا يمكن الحفظ بدون اختيار  [ الوزن ]  أو  [ عدد الوحدات ]  من وحدة قياس المنتج   ";
+                                    warning = "   لا يمكن الحفظ بدون اختيار  [ الوزن ]  أو  [ عدد الوحدات ]  من وحدة قياس المنتج   ";
                                 }
-                                if (!string.IsNullOrEmpty(temp1))
+                                if (!string.IsNullOrEmpty(warning))
                                 {
-                                    MessageBox.Show(temp1, "خطأ",
+                                    MessageBox.Show(warning, "خطأ",
                                     MessageBoxButtons.OK, MessageBoxIcon.Hand,
                                     MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
-                                    bol = false;
-                                    return bol;
+                                    isValid = false;
+                                    return isValid;
 
                                 }
                             }
@@ -590,8 +590,8 @@ namespace Octopus.Forms.Items
 
                             if (!valid_weightColumn)
                             {
-                                bol = false;
-                                return bol;
+                                isValid = false;
+                                return isValid;
                             }
                             // The column after weight holds the units, so the weight column is
                             // checked first and then its unit column.
@@ -599,8 +599,8 @@ namespace Octopus.Forms.Items
                             if (!valid_UOMColumn)
                             {
 
-                                bol = false;
-                                return bol;
+                                isValid = false;
+                                return isValid;
                             }
 
                         }
@@ -615,8 +615,8 @@ namespace Octopus.Forms.Items
 
                             if (!valid_NO1Column)
                             {
-                                bol = false;
-                                return bol;
+                                isValid = false;
+                                return isValid;
                             }
                         }
                         modelView NO2 = selectedItems.Where<modelView>(x => x.df_luv_id == Attribute_pruductline.NO2.GetHashCode().ToString()).FirstOrDefault();
@@ -629,8 +629,8 @@ namespace Octopus.Forms.Items
 
                             if (!valid_NO2Column)
                             {
-                                bol = false;
-                                return bol;
+                                isValid = false;
+                                return isValid;
 
                             }
 
@@ -652,13 +652,13 @@ namespace Octopus.Forms.Items
                         foreach (var dup in duplicates)
                         {
 
-                            temp1 = " لا يمكن تكرار القيمة أكثر من مرة في نفس العمود  " + Environment.NewLine +
+                            warning = " لا يمكن تكرار القيمة أكثر من مرة في نفس العمود  " + Environment.NewLine +
                                 " والقيمة المتكررة هي  [ " + dup.Key + " ] " + Environment.NewLine + " في العمود   [ " + columnName + " ] ";
-                            MessageBox.Show(temp1, "خطأ",
+                            MessageBox.Show(warning, "خطأ",
                             MessageBoxButtons.OK, MessageBoxIcon.Hand,
                             MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
-                            bol = false;
-                            return bol;
+                            isValid = false;
+                            return isValid;
                         }
                         // the count of spaces must be less than the count of the words 
                         foreach (string columnValue in arList)
@@ -666,13 +666,13 @@ namespace Octopus.Forms.Items
 
                             if (!(SpaceCount(columnValue) < WordCount(columnValue)))
                             {
-                                temp1 = "من فضلك أعد إدخال القيمة  [ " + columnValue + " ] " + Environment.NewLine +
+                                warning = "من فضلك أعد إدخال القيمة  [ " + columnValue + " ] " + Environment.NewLine +
                                     " في العمود   [ " + columnName + " ]  لكي يكون بين كل كلمة والأخرى مسافة واحدة ";
-                                MessageBox.Show(temp1, "خطأ",
+                                MessageBox.Show(warning, "خطأ",
                                 MessageBoxButtons.OK, MessageBoxIcon.Hand,
                                 MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
-                                bol = false;
-                                return bol;
+                                isValid = false;
+                                return isValid;
                             }
 
                             var selectedItemsList = CblAttributes.CheckedItems.Cast<modelView>().ToList<modelView>();
@@ -689,12 +689,12 @@ namespace Octopus.Forms.Items
                             {
                                 if (ValuesForSpecialDiteList.Any(x => columnValue.Split(' ').Contains(x)) && selectedAttribute == null)
                                 {
-                                    temp1 = "من فضلك قم تحديد المواصفة نظام غذائي من جدول اختيار المواصفات";
-                                    MessageBox.Show(temp1, "خطأ",
+                                    warning = "من فضلك قم تحديد المواصفة نظام غذائي من جدول اختيار المواصفات";
+                                    MessageBox.Show(warning, "خطأ",
                                     MessageBoxButtons.OK, MessageBoxIcon.Hand,
                                        MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
-                                    bol = false;
-                                    return bol;
+                                    isValid = false;
+                                    return isValid;
 
                                 }
                             }
@@ -707,40 +707,40 @@ namespace Octopus.Forms.Items
                             // capital-letter rule for the start of each word.
                             if (!(SpaceCount(columnValue) < WordCount(columnValue)))
                             {
-                                temp1 = "من فضلك أعد إدخال القيمة  [ " + columnValue + " ] " + Environment.NewLine +
+                                warning = "من فضلك أعد إدخال القيمة  [ " + columnValue + " ] " + Environment.NewLine +
                                     " في العمود   [ " + columnEnName + " ]  لكي يكون بين كل كلمة والأخرى مسافة واحدة ";
-                                MessageBox.Show(temp1, "خطأ",
+                                MessageBox.Show(warning, "خطأ",
                                 MessageBoxButtons.OK, MessageBoxIcon.Hand,
                                 MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
-                                bol = false;
-                                return bol;
+                                isValid = false;
+                                return isValid;
                             }
                             bool validFirstCharCapital = ValidatEnglishValuesToStartWithUppercaseLetter(columnValue);
                             if (!validFirstCharCapital)
                             {
-                                temp1 = "من فضلك أعد إدخال القيمة  [ " + columnValue + " ] " + Environment.NewLine +
+                                warning = "من فضلك أعد إدخال القيمة  [ " + columnValue + " ] " + Environment.NewLine +
                                     " في العمود   [ " + columnEnName + " ]  لكي تبدأ كل كلمة بحرف كبير  وباقي الحروف صغيرة ";
-                                MessageBox.Show(temp1, "خطأ",
+                                MessageBox.Show(warning, "خطأ",
                                 MessageBoxButtons.OK, MessageBoxIcon.Hand,
                                 MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
-                                bol = false;
-                                return bol;
+                                isValid = false;
+                                return isValid;
                             }
                         }
-                        // The chosen unit button must match an attribute column that exists. temp1
+                        // The chosen unit button must match an attribute column that exists. warning
                         // may also still hold text from an earlier check, which is reported here.
                         if (rdbtnPiecesNo.Checked && !DgvAttributesValues.Columns.Contains(lookupNO1.luv_name) && DgvAttributesValues.Columns.Contains(lookupWeight.luv_name))
-                            temp1 = " من فضلك  اختر  [ الوزن ] بدلا من [ عدد الوحدات ] عدد وحدات لعدم وجود المواصفة [ العدد1 ] فى جدول تحديد قيم المواصفات   ";
+                            warning = " من فضلك  اختر  [ الوزن ] بدلا من [ عدد الوحدات ] عدد وحدات لعدم وجود المواصفة [ العدد1 ] فى جدول تحديد قيم المواصفات   ";
                         if (rdbtnWeight.Checked && !DgvAttributesValues.Columns.Contains(lookupWeight.luv_name) && DgvAttributesValues.Columns.Contains(lookupNO1.luv_name))
-                            temp1 = "  من فضلك اختر  [ عدد الوحدات ] بدلا من [ الوزن ] لعدم وجود المواصفة [ الوزن ] فى جدول تحديد قيم المواصفات ";
+                            warning = "  من فضلك اختر  [ عدد الوحدات ] بدلا من [ الوزن ] لعدم وجود المواصفة [ الوزن ] فى جدول تحديد قيم المواصفات ";
 
-                        if (!string.IsNullOrEmpty(temp1))
+                        if (!string.IsNullOrEmpty(warning))
                         {
-                            MessageBox.Show(temp1, "خطأ",
+                            MessageBox.Show(warning, "خطأ",
                             MessageBoxButtons.OK, MessageBoxIcon.Hand,
                             MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
-                            bol = false;
-                            return bol;
+                            isValid = false;
+                            return isValid;
 
                         }
                     }
@@ -754,50 +754,50 @@ namespace Octopus.Forms.Items
 
                     // The filter is built from whichever keyword boxes are filled. When both are
                     // filled, they are joined with OR and matched against both columns.
-                    string order = "";
+                    string filter = "";
 
                     if (!string.IsNullOrWhiteSpace(txt_word_sug_en.Text) && !string.IsNullOrWhiteSpace(txt_word_sug_ar.Text))
                     {
-                        order += "( " + ClsProducteline_keywords.Column_Names.plkw_sug_word_ar + " =  N'" +
+                        filter += "( " + ClsProducteline_keywords.Column_Names.plkw_sug_word_ar + " =  N'" +
                             txt_word_sug_ar.Text.Replace("'", "''") + "'" + " OR " + ClsProducteline_keywords.Column_Names.plkw_sug_word_en + " = N'" + txt_word_sug_en.Text.Replace("'", "''") + "')";
                     }
                     else if (!string.IsNullOrWhiteSpace(txt_word_sug_en.Text) && string.IsNullOrWhiteSpace(txt_word_sug_ar.Text))
                     {
-                        order += "(" + ClsProducteline_keywords.Column_Names.plkw_sug_word_en + " = N'" + txt_word_sug_en.Text.Replace("'", "''") + "')";
+                        filter += "(" + ClsProducteline_keywords.Column_Names.plkw_sug_word_en + " = N'" + txt_word_sug_en.Text.Replace("'", "''") + "')";
                     }
                     else if (string.IsNullOrWhiteSpace(txt_word_sug_en.Text) && !string.IsNullOrWhiteSpace(txt_word_sug_ar.Text))
                     {
-                        order += "( " + ClsProducteline_keywords.Column_Names.plkw_sug_word_ar + " =  N'" + txt_word_sug_ar.Text.Replace("'", "''") + "')";
+                        filter += "( " + ClsProducteline_keywords.Column_Names.plkw_sug_word_ar + " =  N'" + txt_word_sug_ar.Text.Replace("'", "''") + "')";
                     }
 
 
-                    if (!string.IsNullOrWhiteSpace(order))
+                    if (!string.IsNullOrWhiteSpace(filter))
                     {
                         // The current product line's own keywords are excluded.
-                        order += " and " + ClsProducteline_keywords.Column_Names.plkw_sug_plid + " != " + id.ToString();
-                        ClsProducteline_keywords.Functions.GetRecord(order, out mItemLines_keywords);
+                        filter += " and " + ClsProducteline_keywords.Column_Names.plkw_sug_plid + " != " + id.ToString();
+                        ClsProducteline_keywords.Functions.GetRecord(filter, out mItemLines_keywords);
                     }
-                    order = string.Empty;
+                    filter = string.Empty;
                     if (!string.IsNullOrWhiteSpace(txt_ar_worditem.Text) && !string.IsNullOrWhiteSpace(txt_en_wordItem.Text))
                     {
-                        order += " ( " + ClsItemtype_keywords.Column_Names.itkw_sug_word_ar + " = N'" +
+                        filter += " ( " + ClsItemtype_keywords.Column_Names.itkw_sug_word_ar + " = N'" +
                             txt_ar_worditem.Text.Replace("'", "''") + "'" + " OR " + ClsItemtype_keywords.Column_Names.itkw_sug_word_en + " = N'" + txt_en_wordItem.Text.Replace("'", "''") + "')";
                     }
                     else if (!string.IsNullOrWhiteSpace(txt_ar_worditem.Text) && string.IsNullOrWhiteSpace(txt_en_wordItem.Text))
                     {
-                        order += " ( " + ClsItemtype_keywords.Column_Names.itkw_sug_word_ar + " = N'" + txt_ar_worditem.Text.Replace("'", "''") + "')";
+                        filter += " ( " + ClsItemtype_keywords.Column_Names.itkw_sug_word_ar + " = N'" + txt_ar_worditem.Text.Replace("'", "''") + "')";
                     }
                     else if (string.IsNullOrWhiteSpace(txt_ar_worditem.Text) && !string.IsNullOrWhiteSpace(txt_en_wordItem.Text))
                     {
-                        order += "(" + ClsItemtype_keywords.Column_Names.itkw_sug_word_en + " = N'" + txt_en_wordItem.Text.Replace("'", "''") + "')";
+                        filter += "(" + ClsItemtype_keywords.Column_Names.itkw_sug_word_en + " = N'" + txt_en_wordItem.Text.Replace("'", "''") + "')";
                     }
 
-                    if (!string.IsNullOrWhiteSpace(order))
+                    if (!string.IsNullOrWhiteSpace(filter))
                     {
                         // The product line column name plkw_sug_plid is used here inside the item
                         // type keyword filter.
-                        order += " and " + ClsProducteline_keywords.Column_Names.plkw_sug_plid + " != " + id.ToString();
-                        ClsItemtype_keywords.Functions.GetRecord(order, out mItem_keywords);
+                        filter += " and " + ClsProducteline_keywords.Column_Names.plkw_sug_plid + " != " + id.ToString();
+                        ClsItemtype_keywords.Functions.GetRecord(filter, out mItem_keywords);
                     }
 
 
@@ -805,57 +805,57 @@ namespace Octopus.Forms.Items
                     if (mItemLines_keywords == null && mItem_keywords == null)
                     {
 
-                        bol = true;
+                        isValid = true;
 
                     }
                     else
                     {
                         // This builds a message naming the product line and item type that already
                         // use the keywords, then asks whether to save anyway.
-                        string x = " كلمات البحث التالية موجودة سابقا في ";
-                        x += "\n";
-                        string subx = "(";
+                        string message = " كلمات البحث التالية موجودة سابقا في ";
+                        message += "\n";
+                        string keywords = "(";
                         if (mItemLines_keywords != null)
                         {
                             ClsProductLines pl = new ClsProductLines(mItemLines_keywords.plkw_sug_plid);
                             pl.GetRecord();
-                            x += " الشركة أو المنتج :(" + pl.pl_name + "," + pl.pl_EnName + ")";
-                            subx += mItemLines_keywords.plkw_sug_word_ar + " ," + mItemLines_keywords.plkw_sug_word_en;
-                            x += "\n";
+                            message += " الشركة أو المنتج :(" + pl.pl_name + "," + pl.pl_EnName + ")";
+                            keywords += mItemLines_keywords.plkw_sug_word_ar + " ," + mItemLines_keywords.plkw_sug_word_en;
+                            message += "\n";
 
                         }
                         if (mItem_keywords != null)
                         {
-                            ClsItem_Type mItm = new ClsItem_Type(mItem_keywords.itkw_sug_itemid);
-                            mItm.GetRecord();
-                            x += ", نوع السلعة :(" + mItm.type_EnName + "," + mItm.type + ")";
-                            subx += mItem_keywords.itkw_sug_word_ar + " ," + mItem_keywords.itkw_sug_word_en;
-                            x += "\n";
+                            ClsItem_Type itemType = new ClsItem_Type(mItem_keywords.itkw_sug_itemid);
+                            itemType.GetRecord();
+                            message += ", نوع السلعة :(" + itemType.type_EnName + "," + itemType.type + ")";
+                            keywords += mItem_keywords.itkw_sug_word_ar + " ," + mItem_keywords.itkw_sug_word_en;
+                            message += "\n";
 
                         }
-                        subx += ")";
-                        x += " ----\n" + subx;
-                        x += "\nهل تريد الحفظ؟";
-                        DialogResult res = MessageBox.Show(x, "تحذير",
+                        keywords += ")";
+                        message += " ----\n" + keywords;
+                        message += "\nهل تريد الحفظ؟";
+                        DialogResult res = MessageBox.Show(message, "تحذير",
                          MessageBoxButtons.OKCancel, MessageBoxIcon.Warning,
                           MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
                         // OK keeps the result true. Cancel returns false.
                         if (res == DialogResult.OK)
                         {
-                            bol = true;
+                            isValid = true;
 
                         }
 
                         else
-                            bol = false;
+                            isValid = false;
 
                     }
 
 
                 }
 
-                // Nodes that are not level 2 reach this point with bol still at its starting true.
-                return bol;
+                // Nodes that are not level 2 reach this point with isValid still at its starting true.
+                return isValid;
 
             }
             catch (Exception mException)

@@ -373,25 +373,25 @@ namespace Octopus.Forms.Items
         private bool UpdateProductLineArEnNamesLog(ClsProductLines clsProductLine, ref ArrayList trans,
             ref ArrayList parameters, ref string messageLog)
         {
-            bool flag = false;
+            bool queued = false;
             var stringBuilder1 = new StringBuilder();
-            string str1 = stringBuilder1.Append("  تعديل الشركة أو المنتج  ").ToString();
-            string str2 = " العربية ";
-            string str3 = " الانجليزية ";
-            string str4 = " من اللغة ";
+            string description = stringBuilder1.Append("  تعديل الشركة أو المنتج  ").ToString();
+            string arabicLabel = " العربية ";
+            string englishLabel = " الانجليزية ";
+            string fromLanguageLabel = " من اللغة ";
             // The current names are re-read from the database, so the comparison is against what
             // is stored, not what the form displayed.
             ClsProductLines clsProductLines = new ClsProductLines(clsProductLine.pl_id);
             clsProductLines.GetRecord();
-            str1 = str1 + " " + ClsGlobal.toDbString(clsProductLines.pl_name);
-            string str5 = string.IsNullOrEmpty(clsProductLines.pl_name)
+            description = description + " " + ClsGlobal.toDbString(clsProductLines.pl_name);
+            string storedArName = string.IsNullOrEmpty(clsProductLines.pl_name)
                 ? ""
                 : ClsGlobal.toDbString(clsProductLines.pl_name);
-            string str6 = string.IsNullOrEmpty(clsProductLines.pl_EnName)
+            string storedEnName = string.IsNullOrEmpty(clsProductLines.pl_EnName)
                 ? ""
                 : ClsGlobal.toDbString(clsProductLines.pl_EnName);
-            string str7 = string.IsNullOrEmpty(clsProductLine.pl_name) ? "" : clsProductLine.pl_name.Trim();
-            string str8 = string.IsNullOrEmpty(clsProductLine.pl_EnName) ? "" : clsProductLine.pl_EnName.Trim();
+            string newArName = string.IsNullOrEmpty(clsProductLine.pl_name) ? "" : clsProductLine.pl_name.Trim();
+            string newEnName = string.IsNullOrEmpty(clsProductLine.pl_EnName) ? "" : clsProductLine.pl_EnName.Trim();
             var clsProductlineLogs = new ClsProductlineLogs();
             clsProductlineLogs.pllog_id = CGlobal.GetNextId(Table_Names.ProductlineLogs);
             clsProductlineLogs.pllog_emp_id = ClsGlobal.SharedData.currentEmployee.emp_id;
@@ -400,27 +400,27 @@ namespace Octopus.Forms.Items
             // names. If toDbString alters text, for example by escaping, an unchanged name still
             // produces a log entry. The id taken by GetNextId above is consumed even on this early
             // return.
-            if (str5 == str7 && str6 == str8)
+            if (storedArName == newArName && storedEnName == newEnName)
                 return true;
-            clsProductlineLogs.pllog_desc = str1 + str4 + str2 + " [ " + str5.Trim() + " ]  الى   [ " + str7.Trim() +
+            clsProductlineLogs.pllog_desc = description + fromLanguageLabel + arabicLabel + " [ " + storedArName.Trim() + " ]  الى   [ " + newArName.Trim() +
                                             " ] ";
             ClsProductlineLogs productlineLogs = clsProductlineLogs;
-            productlineLogs.pllog_desc = productlineLogs.pllog_desc + " - " + str3 + " [ " + str6.Trim() +
-                                         " ]  الى   [ " + str8.Trim() + " ] ";
+            productlineLogs.pllog_desc = productlineLogs.pllog_desc + " - " + englishLabel + " [ " + storedEnName.Trim() +
+                                         " ]  الى   [ " + newEnName.Trim() + " ] ";
             messageLog = messageLog + clsProductlineLogs.pllog_desc;
             messageLog = messageLog + Environment.NewLine + "***************************" + Environment.NewLine;
             // Only SQL commands are appended to trans here. Nothing is written until the caller
             // executes the transaction list.
             if (clsProductlineLogs.AddSqlCommands(ref trans, ref parameters))
             {
-                flag = true;
-                return flag;
+                queued = true;
+                return queued;
             }
 
             int num = (int)MessageBox.Show("برجاء المحاولة مرة أخري لحفظ الإسم عربي/إنجليزي", "خطأ",
                 MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                 MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-            return flag;
+            return queued;
         }
 
         /// <summary>
@@ -429,12 +429,12 @@ namespace Octopus.Forms.Items
         /// to the same record.
         /// </summary>
         private void AddAttributeValueLog(long ProductLineId, string newARvalue, string newENvalue,
-            string clsLookup_Values, int newOfferStatus, ref ArrayList transaction, ref ArrayList parameters,
+            string attributeName, int newOfferStatus, ref ArrayList transaction, ref ArrayList parameters,
             ref string messageLog)
         {
-            string str = " وتعيينها كقيمة للعرض  ";
-            long num = long.Parse(treeViewProductLines.SelectedNode.Name.ToString());
-            var clsProductLines = new ClsProductLines(num);
+            string offerSuffix = " وتعيينها كقيمة للعرض  ";
+            long selectedProductLineId = long.Parse(treeViewProductLines.SelectedNode.Name.ToString());
+            var clsProductLines = new ClsProductLines(selectedProductLineId);
             clsProductLines.GetRecord();
             var clsProductlineLogs = new ClsProductlineLogs();
             clsProductlineLogs.pllog_id = CGlobal.GetNextId(Table_Names.ProductlineLogs);
@@ -443,12 +443,12 @@ namespace Octopus.Forms.Items
             clsProductlineLogs.pllog_desc = "  إضافة القيمة    [ " + ClsGlobal.toDbString(newARvalue.Trim()) +
                                             " ]  بالعربي  [ " + ClsGlobal.toDbString(newENvalue.Trim()) +
                                             " ]   بالانجليزي للمواصفة   [ " +
-                                            ClsGlobal.toDbString(clsLookup_Values.Trim()) + " ]  للمنتج  [ " +
+                                            ClsGlobal.toDbString(attributeName.Trim()) + " ]  للمنتج  [ " +
                                             ClsGlobal.toDbString(clsProductLines.pl_name.Trim()) + " ] ";
             // Status 1 marks an offer value, and the entry then states that the value was set as
             // an offer value.
             if (newOfferStatus == 1)
-                clsProductlineLogs.pllog_desc += str;
+                clsProductlineLogs.pllog_desc += offerSuffix;
             messageLog = messageLog + clsProductlineLogs.pllog_desc;
             messageLog = messageLog + Environment.NewLine + "**" + Environment.NewLine;
             clsProductlineLogs.AddSqlCommands(ref transaction, ref parameters);
@@ -459,7 +459,7 @@ namespace Octopus.Forms.Items
         /// returns without queuing anything when the text and the status are all unchanged.
         /// </summary>
         private void UpdatedAttributeValueLog(long ProductLineId, string newARvalue, string newENvalue,
-            string oldARvalue, string oldENvalue, string clsLookup_Values, int newOfferStatus, int oldOfferStatus,
+            string oldARvalue, string oldENvalue, string attributeName, int newOfferStatus, int oldOfferStatus,
             ref ArrayList transaction, ref ArrayList parameters, ref string messageLog)
         {
             var stringBuilder = new StringBuilder();
@@ -471,17 +471,17 @@ namespace Octopus.Forms.Items
             clsProductlineLogs.pllog_id = CGlobal.GetNextId(Table_Names.ProductlineLogs);
             clsProductlineLogs.pllog_emp_id = ClsGlobal.SharedData.currentEmployee.emp_id;
             clsProductlineLogs.pllog_plid = ProductLineId;
-            string str2 = " تعديل ";
-            string str3 = "";
+            string editLabel = " تعديل ";
+            string offerChangeSuffix = "";
             if (!(newARvalue != oldARvalue || newENvalue != oldENvalue || newOfferStatus != oldOfferStatus))
                 return;
             if (newOfferStatus == 1 && oldOfferStatus == 0)
             {
-                str3 = " و تعديل هذه القيمة(" + newARvalue + " , " + newENvalue + ") كقيمة للعرض ";
+                offerChangeSuffix = " و تعديل هذه القيمة(" + newARvalue + " , " + newENvalue + ") كقيمة للعرض ";
             }
             else if (newOfferStatus == 0 && oldOfferStatus == 1)
             {
-                str3 = " و تعديل هذه القيمة(" + newARvalue + " , " + newENvalue +
+                offerChangeSuffix = " و تعديل هذه القيمة(" + newARvalue + " , " + newENvalue +
                        ") من قيمة عرض إلى قيمة يتم استاخدامها لجميع السلع ";
             }
 
@@ -496,27 +496,27 @@ namespace Octopus.Forms.Items
                      oldOfferStatus == 1)
                 clsProductlineLogs.pllog_desc = "  إزالة هذه القيمة [ " + ClsGlobal.toDbString(newARvalue) +
                                                 " ]  من العرض وجعلها قيمة تستخدمها جميع العروض ";
-            else if (clsLookup_Values.Trim() != "العدد 1" && clsLookup_Values.Trim() != "العدد 2" &&
+            else if (attributeName.Trim() != "العدد 1" && attributeName.Trim() != "العدد 2" &&
                      (oldARvalue != newARvalue || oldENvalue != newENvalue))
-                clsProductlineLogs.pllog_desc = str2 + "   القيمة من      [ " +
+                clsProductlineLogs.pllog_desc = editLabel + "   القيمة من      [ " +
                                                 ClsGlobal.toDbString(oldARvalue.Trim()) + " ]  إلى  [ " +
                                                 ClsGlobal.toDbString(newARvalue.Trim()) +
                                                 " ]   بالعربية  وبالانجليزي من  [ " +
                                                 ClsGlobal.toDbString(oldENvalue.Trim()) + " ]  إلى  [ " +
                                                 ClsGlobal.toDbString(newENvalue.Trim()) + " ]  للقيمة  [ " +
-                                                ClsGlobal.toDbString(clsLookup_Values.Trim()) + " ]  للمنتج  [ " +
+                                                ClsGlobal.toDbString(attributeName.Trim()) + " ]  للمنتج  [ " +
                                                 ClsGlobal.toDbString(clsProductLines.pl_name.Trim()) + " ] ";
-            else if ((clsLookup_Values.Trim() == "العدد 1" || clsLookup_Values.Trim() == "العدد 2") &&
+            else if ((attributeName.Trim() == "العدد 1" || attributeName.Trim() == "العدد 2") &&
                      (oldARvalue != newARvalue || oldENvalue != newENvalue))
-                clsProductlineLogs.pllog_desc = str2 + "   القيمة من      [ " +
+                clsProductlineLogs.pllog_desc = editLabel + "   القيمة من      [ " +
                                                 ClsGlobal.toDbString(oldARvalue.Trim()) + " ]  إلى  [ " +
                                                 ClsGlobal.toDbString(newARvalue.Trim()) + " ]  للقيمة  [ " +
-                                                ClsGlobal.toDbString(clsLookup_Values.Trim()) + " ]  للمنتج  [ " +
+                                                ClsGlobal.toDbString(attributeName.Trim()) + " ]  للمنتج  [ " +
                                                 ClsGlobal.toDbString(clsProductLines.pl_name.Trim()) + " ] ";
             // The status-change suffix is appended only when both the Arabic and the English text
             // changed.
             if (newARvalue != oldARvalue && newENvalue != oldENvalue)
-                clsProductlineLogs.pllog_desc += str3;
+                clsProductlineLogs.pllog_desc += offerChangeSuffix;
             if (string.IsNullOrEmpty(clsProductlineLogs.pllog_desc))
                 return;
             messageLog = messageLog + clsProductlineLogs.pllog_desc;
@@ -532,7 +532,7 @@ namespace Octopus.Forms.Items
         /// for the two count attributes, which are matched by their Arabic names.
         /// </summary>
         private void DeleteAttributeValueLog(long ProductLineId, string oldARvalue, string oldENvalue,
-            string clsLookup_Values, ref ArrayList transaction, ref ArrayList parameters, ref string messageLog)
+            string attributeName, ref ArrayList transaction, ref ArrayList parameters, ref string messageLog)
         {
             var clsProductLines =
                 new ClsProductLines(long.Parse(treeViewProductLines.SelectedNode.Name.ToString()));
@@ -541,15 +541,15 @@ namespace Octopus.Forms.Items
             clsProductlineLogs.pllog_id = CGlobal.GetNextId(Table_Names.ProductlineLogs);
             clsProductlineLogs.pllog_emp_id = ClsGlobal.SharedData.currentEmployee.emp_id;
             clsProductlineLogs.pllog_plid = ProductLineId;
-            if (clsLookup_Values.Trim() != "العدد 1" && clsLookup_Values.Trim() != "العدد 2")
+            if (attributeName.Trim() != "العدد 1" && attributeName.Trim() != "العدد 2")
                 clsProductlineLogs.pllog_desc = "  حذف القيمة    [ " + ClsGlobal.toDbString(oldARvalue.Trim()) +
                                                 " ]   بالعربي   [ " + ClsGlobal.toDbString(oldENvalue.Trim()) +
                                                 " ]   بالانجليزي للمواصفة [ " +
-                                                ClsGlobal.toDbString(clsLookup_Values.Trim()) + " ]  للمنتج  [ " +
+                                                ClsGlobal.toDbString(attributeName.Trim()) + " ]  للمنتج  [ " +
                                                 ClsGlobal.toDbString(clsProductLines.pl_name.Trim()) + " ] ";
             else
                 clsProductlineLogs.pllog_desc = "  حذف القيمة    [ " + ClsGlobal.toDbString(oldARvalue.Trim()) +
-                                                " ]  للمواصفة  [ " + ClsGlobal.toDbString(clsLookup_Values.Trim()) +
+                                                " ]  للمواصفة  [ " + ClsGlobal.toDbString(attributeName.Trim()) +
                                                 " ]  للمنتج  [ " + ClsGlobal.toDbString(clsProductLines.pl_name.Trim()) +
                                                 " ] ";
             messageLog = messageLog + clsProductlineLogs.pllog_desc;
@@ -565,12 +565,12 @@ namespace Octopus.Forms.Items
         private bool UpdateKeyWordSearchItemTypeLog(long clsProductLine_Id, ref ArrayList trans,
             ref ArrayList parameters, ref string messageLog)
         {
-            string str1 = "  تعديل كلمة بحث باللغة العربية من  ";
-            string str2 = "  تعديل كلمة بحث باللغة الانجليزية من  ";
-            string str3 = "  إضافة كلمة بحث باللغة العربية  ";
-            string str4 = "  إضافة كلمة بحث باللغة الانجليزية  ";
-            string str5 = string.Empty;
-            string str6 = string.Empty;
+            string editArLabel = "  تعديل كلمة بحث باللغة العربية من  ";
+            string editEnLabel = "  تعديل كلمة بحث باللغة الانجليزية من  ";
+            string addArLabel = "  إضافة كلمة بحث باللغة العربية  ";
+            string addEnLabel = "  إضافة كلمة بحث باللغة الانجليزية  ";
+            string storedArWord = string.Empty;
+            string storedEnWord = string.Empty;
             ClsItemtype_keywords clsItemtype_keywords = new ClsItemtype_keywords();
             // The item type id is parsed from the selected node name, so a node must be selected
             // and its name must be an integer.
@@ -578,32 +578,32 @@ namespace Octopus.Forms.Items
                 ClsItemtype_keywords.Column_Names.itkw_sug_itemid + " = " +
                 string.Format("N'{0}'", int.Parse(treeViewItemTypes.SelectedNode.Name.ToString())),
                 out clsItemtype_keywords);
-            str5 = clsItemtype_keywords != null && !string.IsNullOrEmpty(clsItemtype_keywords.itkw_sug_word_ar)
+            storedArWord = clsItemtype_keywords != null && !string.IsNullOrEmpty(clsItemtype_keywords.itkw_sug_word_ar)
                 ? clsItemtype_keywords.itkw_sug_word_ar
                 : "";
-            str6 = clsItemtype_keywords != null && !string.IsNullOrEmpty(clsItemtype_keywords.itkw_sug_word_en)
+            storedEnWord = clsItemtype_keywords != null && !string.IsNullOrEmpty(clsItemtype_keywords.itkw_sug_word_en)
                 ? clsItemtype_keywords.itkw_sug_word_en
                 : "";
-            string str7 = txt_ar_worditem.Text;
-            string str8 = txt_en_wordItem.Text;
+            string newArWord = txt_ar_worditem.Text;
+            string newEnWord = txt_en_wordItem.Text;
             var clsProductlineLogs = new ClsProductlineLogs();
             clsProductlineLogs.pllog_id = CGlobal.GetNextId(Table_Names.ProductlineLogs);
             clsProductlineLogs.pllog_emp_id = ClsGlobal.SharedData.currentEmployee.emp_id;
             clsProductlineLogs.pllog_plid = clsProductLine_Id;
             // Stored words are compared untrimmed with the raw text-box contents, so leading or
             // trailing spaces alone count as a change.
-            if (str5 == str7 && str6 == str8)
+            if (storedArWord == newArWord && storedEnWord == newEnWord)
             {
                 return false;
             }
             else if (clsItemtype_keywords != null)
             {
-                clsProductlineLogs.pllog_desc = str1 + " [ " + ClsGlobal.toDbString(str5.Trim()) + " ]  الى  [ " +
-                                                ClsGlobal.toDbString(str7.Trim()) + " ]  لانواع السلع1 ";
+                clsProductlineLogs.pllog_desc = editArLabel + " [ " + ClsGlobal.toDbString(storedArWord.Trim()) + " ]  الى  [ " +
+                                                ClsGlobal.toDbString(newArWord.Trim()) + " ]  لانواع السلع1 ";
                 ClsProductlineLogs productlineLogs = clsProductlineLogs;
-                productlineLogs.pllog_desc = productlineLogs.pllog_desc + str2 + " [ " +
-                                             ClsGlobal.toDbString(str6.Trim()) + " ]  الى  [ " +
-                                             ClsGlobal.toDbString(str8.Trim()) + " ]  لانواع السلع1 ";
+                productlineLogs.pllog_desc = productlineLogs.pllog_desc + editEnLabel + " [ " +
+                                             ClsGlobal.toDbString(storedEnWord.Trim()) + " ]  الى  [ " +
+                                             ClsGlobal.toDbString(newEnWord.Trim()) + " ]  لانواع السلع1 ";
                 messageLog = messageLog + clsProductlineLogs.pllog_desc;
                 // This doubles the description around " تم " after messageLog has already taken
                 // the single copy. The stored log row therefore differs from the message shown.
@@ -615,10 +615,10 @@ namespace Octopus.Forms.Items
             }
             else
             {
-                clsProductlineLogs.pllog_desc = str3 + " [ " + ClsGlobal.toDbString(str7.Trim()) + " ]  لانواع السلع1 ";
+                clsProductlineLogs.pllog_desc = addArLabel + " [ " + ClsGlobal.toDbString(newArWord.Trim()) + " ]  لانواع السلع1 ";
                 ClsProductlineLogs productlineLogs = clsProductlineLogs;
-                productlineLogs.pllog_desc = productlineLogs.pllog_desc + str4 + " [ " +
-                                             ClsGlobal.toDbString(str8.Trim()) + " ]  لانواع السلع1 ";
+                productlineLogs.pllog_desc = productlineLogs.pllog_desc + addEnLabel + " [ " +
+                                             ClsGlobal.toDbString(newEnWord.Trim()) + " ]  لانواع السلع1 ";
                 messageLog = messageLog + clsProductlineLogs.pllog_desc;
                 clsProductlineLogs.pllog_desc =
                     clsProductlineLogs.pllog_desc + " تم " + clsProductlineLogs.pllog_desc;
@@ -636,32 +636,32 @@ namespace Octopus.Forms.Items
             ClsItemtype_keywords clsItemtype_keywords, ref ArrayList trans, ref ArrayList parameters,
             ref string messageLog)
         {
-            string str1 = "  حذف كلمة بحث باللغة العربية   ";
-            string str2 = "  حذف كلمة بحث باللغة الانجليزية   ";
-            ClsItemtype_keywords clsItemtype_keywords1 = new ClsItemtype_keywords();
+            string deleteArLabel = "  حذف كلمة بحث باللغة العربية   ";
+            string deleteEnLabel = "  حذف كلمة بحث باللغة الانجليزية   ";
+            ClsItemtype_keywords storedKeywords = new ClsItemtype_keywords();
             ClsItemtype_keywords.Functions.GetRecord(
                 ClsItemtype_keywords.Column_Names.itkw_sug_itemid + " = " +
                 string.Format("N'{0}'", int.Parse(treeViewItemTypes.SelectedNode.Name.ToString())),
-                out clsItemtype_keywords1);
-            // clsItemtype_keywords1 is dereferenced here, so a missing keyword row throws before
+                out storedKeywords);
+            // storedKeywords is dereferenced here, so a missing keyword row throws before
             // the null check below is reached.
-            string str3 = clsItemtype_keywords1.itkw_sug_word_ar == null
+            string storedArWord = storedKeywords.itkw_sug_word_ar == null
                 ? ""
-                : ClsGlobal.toDbString(clsItemtype_keywords1.itkw_sug_word_ar);
-            string str4 = clsItemtype_keywords1.itkw_sug_word_en == null
+                : ClsGlobal.toDbString(storedKeywords.itkw_sug_word_ar);
+            string storedEnWord = storedKeywords.itkw_sug_word_en == null
                 ? ""
-                : ClsGlobal.toDbString(clsItemtype_keywords1.itkw_sug_word_en);
+                : ClsGlobal.toDbString(storedKeywords.itkw_sug_word_en);
             var clsProductlineLogs = new ClsProductlineLogs();
             clsProductlineLogs.pllog_id = CGlobal.GetNextId(Table_Names.ProductlineLogs);
             clsProductlineLogs.pllog_emp_id = ClsGlobal.SharedData.currentEmployee.emp_id;
             clsProductlineLogs.pllog_plid = clsProductLine.pl_id;
-            if (clsItemtype_keywords1 != null)
+            if (storedKeywords != null)
             {
-                clsProductlineLogs.pllog_desc = str1 + " [ " + ClsGlobal.toDbString(str3.Trim()) + " ]  للسلعة  [ " +
+                clsProductlineLogs.pllog_desc = deleteArLabel + " [ " + ClsGlobal.toDbString(storedArWord.Trim()) + " ]  للسلعة  [ " +
                                                 ClsGlobal.toDbString(clsProductLine.pl_name) + " ] ";
                 ClsProductlineLogs productlineLogs = clsProductlineLogs;
-                productlineLogs.pllog_desc = productlineLogs.pllog_desc + str2 + " [ " +
-                                             ClsGlobal.toDbString(str4.Trim()) + " ]  للسلعة  [ " +
+                productlineLogs.pllog_desc = productlineLogs.pllog_desc + deleteEnLabel + " [ " +
+                                             ClsGlobal.toDbString(storedEnWord.Trim()) + " ]  للسلعة  [ " +
                                              ClsGlobal.toDbString(clsProductLine.pl_name) + " ] ";
                 messageLog = messageLog + clsProductlineLogs.pllog_desc;
                 messageLog = messageLog + Environment.NewLine + "**" + Environment.NewLine;

@@ -197,25 +197,25 @@ namespace Octopus.Forms.Items
         /// primary item type, then queues its insert and log. newProductLineId is returned so the
         /// attribute values can use it as their foreign key.
         /// </summary>
-        private void InsertProductLine(ClsFenmevik.ClsProductLines productLines, ArrayList transaction, ArrayList parameters, ref string messageLog, out long newProductLineId)
+        private void InsertProductLine(ClsFenmevik.ClsProductLines productLine, ArrayList transaction, ArrayList parameters, ref string messageLog, out long newProductLineId)
         {
-            productLines.pl_name = GUI.MakeSafeSql(ClsGlobal.toDbString(txtProductLineName.Text));
+            productLine.pl_name = GUI.MakeSafeSql(ClsGlobal.toDbString(txtProductLineName.Text));
             // The id is taken before the insert is committed, so if the transaction fails the id
             // is not reused by this code path.
-            productLines.pl_id = CGlobal.GetNextId(ClsFenmevik.Table_Names.productLines);
+            productLine.pl_id = CGlobal.GetNextId(ClsFenmevik.Table_Names.productLines);
 
-            newProductLineId = productLines.pl_id; // use to save attr_vlaues as foreign key 
+            newProductLineId = productLine.pl_id; // use to save attr_vlaues as foreign key 
 
             //save item_type
             if (treeViewItemTypes.SelectedNode != null)
             {
                 ClsFenmevik.ClsItem_Type itemtype = new ClsItem_Type(Convert.ToInt64(treeViewItemTypes.SelectedNode.Name.ToString()));
                 itemtype.GetRecord();
-                productLines.pl_prim_type = itemtype.type_id;
+                productLine.pl_prim_type = itemtype.type_id;
             }
-            productLines.AddSqlCommands(ref transaction, ref parameters);
+            productLine.AddSqlCommands(ref transaction, ref parameters);
 
-            AddNewProductLineLog(productLines, ref transaction, ref parameters, ref messageLog);
+            AddNewProductLineLog(productLine, ref transaction, ref parameters, ref messageLog);
         }
 
 
@@ -231,21 +231,21 @@ namespace Octopus.Forms.Items
 
             try
             {
-                ClsFenmevik.ClsProductLines productLines = new ClsFenmevik.ClsProductLines();
-                productLines.GetRecord();
+                ClsFenmevik.ClsProductLines productLine = new ClsFenmevik.ClsProductLines();
+                productLine.GetRecord();
 
                 if (treeViewProductLines.SelectedNode != null)
                 {
-                    productLines.pl_parent = Convert.ToInt64(treeViewProductLines.SelectedNode.Name);
+                    productLine.pl_parent = Convert.ToInt64(treeViewProductLines.SelectedNode.Name);
 
-                    InsertProductLine(productLines, transaction, parameters, ref messageLog, out newProductLineId);
+                    InsertProductLine(productLine, transaction, parameters, ref messageLog, out newProductLineId);
 
                 }
                 else if (treeViewProductLines.SelectedNode == null)
                 {
-                    productLines.pl_parent = null;
+                    productLine.pl_parent = null;
 
-                    InsertProductLine(productLines, transaction, parameters, ref messageLog, out newProductLineId);
+                    InsertProductLine(productLine, transaction, parameters, ref messageLog, out newProductLineId);
                 }
 
             }

@@ -27,7 +27,7 @@ namespace Octopus.Forms.Items
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void TreeViewItemTypes_AfterSelect(object sender, TreeViewEventArgs e)
+        void treeViewProductLines_AfterSelect(object sender, TreeViewEventArgs e)
         {
             try
             {
@@ -282,15 +282,15 @@ namespace Octopus.Forms.Items
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void TreeViewItemTypes_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
+        void treeViewProductLines_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
-            String SqlCommand = "";
-            // The static _catch flag swallows the AfterLabelEdit event raised by the re-edit
+            String messageLog = "";
+            // The static _labelEditRejected flag swallows the AfterLabelEdit event raised by the re-edit
             // started after a rejected name, so the warning is shown once rather than on every
             // re-entry.
-            if (_catch == true)
+            if (_labelEditRejected == true)
             {
-                _catch = false;
+                _labelEditRejected = false;
                 return;
             }
             else
@@ -302,18 +302,18 @@ namespace Octopus.Forms.Items
                     ProductLine.GetRecord();
                     if (e.Label == null && e.Node.Text != "")
                     {
-                        _catch = false;
+                        _labelEditRejected = false;
                         return;
                     }
                     else if (e.Label == null && e.Node.Text == "")
                     {
-                        // Only the first rejection shows the message; _catch is then set so that
+                        // Only the first rejection shows the message; _labelEditRejected is then set so that
                         // the next label-edit event, fired by BeginEdit below, returns at the top
                         // instead of warning again.
-                        if (!_catch)
+                        if (!_labelEditRejected)
                         {
                             MessageBox.Show("من فضلك ادخل النوع", CGlobal.ErrorMessages.Error, MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                            _catch = true;
+                            _labelEditRejected = true;
                         }
                         // CancelEdit keeps the old label, EndEdit(true) closes the editor, and
                         // selecting and focusing the node before BeginEdit reopens editing on the
@@ -327,10 +327,10 @@ namespace Octopus.Forms.Items
                     }
                     else if (e.Label == "" && e.Node.Text == "")
                     {
-                        if (!_catch)
+                        if (!_labelEditRejected)
                         {
                             MessageBox.Show("من فضلك ادخل النوع", CGlobal.ErrorMessages.Error, MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                            _catch = true;
+                            _labelEditRejected = true;
                         }
                         e.CancelEdit = true;
                         e.Node.EndEdit(true);
@@ -340,10 +340,10 @@ namespace Octopus.Forms.Items
                     }
                     else if (e.Label == "" && e.Node.Text != "")
                     {
-                        if (!_catch)
+                        if (!_labelEditRejected)
                         {
                             MessageBox.Show("من فضلك ادخل النوع", CGlobal.ErrorMessages.Error, MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                            _catch = true;
+                            _labelEditRejected = true;
                         }
                         e.CancelEdit = true;
                         e.Node.EndEdit(true);
@@ -354,7 +354,7 @@ namespace Octopus.Forms.Items
                     }
                     else if (e.Label != "" && e.Node.Text == "")
                     {
-                        _catch = false;
+                        _labelEditRejected = false;
                         if (e.Node.Parent != null)
                         {
                             // Names are checked for duplicates among siblings under the parent id;
@@ -386,8 +386,8 @@ namespace Octopus.Forms.Items
                     else if (e.Label != "" && e.Node.Text != "")
                     {
 
-                        // A valid label clears _catch so a later rejection will warn again.
-                        _catch = false;
+                        // A valid label clears _labelEditRejected so a later rejection will warn again.
+                        _labelEditRejected = false;
                         if (e.Node.Parent != null)
                         {
                             check = CheckRedunduntName(long.Parse(e.Node.Parent.Name), e.Label, 0);
@@ -404,20 +404,20 @@ namespace Octopus.Forms.Items
                             // The update and its log entry are queued into the same trans list, so
                             // DoTransactions writes the rename and the log together or neither.
                             ProductLine.UpdateSqlCommands(ref trans, ref transparam);
-                            // UpdateProductLineArEnNamesLog also fills SqlCommand with the text
+                            // UpdateProductLineArEnNamesLog also fills messageLog with the text
                             // shown to the user in the success or failure message.
-                            UpdateProductLineArEnNamesLog(ProductLine, ref trans, ref transparam, ref SqlCommand);
+                            UpdateProductLineArEnNamesLog(ProductLine, ref trans, ref transparam, ref messageLog);
 
                             if (ClsFenmevik.DoTransactions(trans, transparam))
                             {
                                 // On success the selected product-line node shows the trimmed
                                 // Arabic name box text.
                                 treeViewProductLines.SelectedNode.Text = TxtArName.Text.Trim();
-                                MessageBox.Show(" سوف يتم" + SqlCommand);
+                                MessageBox.Show(" سوف يتم" + messageLog);
                             }
                             else
                             {
-                                MessageBox.Show(" لم يتم " + SqlCommand, " فشل الحفظ ");
+                                MessageBox.Show(" لم يتم " + messageLog, " فشل الحفظ ");
                             }
                         }
                         else
@@ -505,7 +505,7 @@ namespace Octopus.Forms.Items
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            String SqlCommand = "";
+            String messageLog = "";
             try
             {
                 ClsFenmevik.ClsProductLines ProductLine = new ClsFenmevik.ClsProductLines(long.Parse(treeViewProductLines.SelectedNode.Name.ToString()));
@@ -528,7 +528,7 @@ namespace Octopus.Forms.Items
                     txtSearch3.Text = "";
                     // The log entry is built from the record before pl_sec_type is set to null, so
                     // it still holds the secondary type being removed.
-                    DeleteSecondaryItemTypeLog(ProductLine, ref trans, ref transparam, ref SqlCommand);
+                    DeleteSecondaryItemTypeLog(ProductLine, ref trans, ref transparam, ref messageLog);
                     ProductLine.pl_sec_type = null;
                     // UpdateSqlCommands runs after the field is cleared, so the queued update
                     // writes null; it joins the log commands in one transaction.
@@ -537,11 +537,11 @@ namespace Octopus.Forms.Items
                     // commands may carry parameters.
                     if (ClsFenmevik.DoTransactions(trans, transparam))
                     {
-                        MessageBox.Show("  تم " + SqlCommand, " إلغاء أنواع السلع2", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        MessageBox.Show("  تم " + messageLog, " إلغاء أنواع السلع2", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     }
                     else
                     {
-                        MessageBox.Show(" لم يتم " + SqlCommand, CGlobal.ErrorMessages.Error, MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        MessageBox.Show(" لم يتم " + messageLog, CGlobal.ErrorMessages.Error, MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     }
                 }
             }

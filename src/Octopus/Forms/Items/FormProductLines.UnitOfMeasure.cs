@@ -297,9 +297,9 @@ namespace Octopus.Forms.Items
         /// the smallest value in that unit. For example, values 250 g, 500 g and 1 kg give the gram
         /// id and "100".
         /// </summary>
-        private string getSmallWeight(int columnNo, out int smallestUnitIndex)
+        private string getSmallWeight(int columnNo, out int smallestUnitId)
         {
-            smallestUnitIndex = -1;
+            smallestUnitId = -1;
             List<KeyValuePair<long, decimal>> productWeightsOrUnits = new List<KeyValuePair<long, decimal>>();
 
 
@@ -344,9 +344,9 @@ namespace Octopus.Forms.Items
             }
 
             // The groups below run in the order volume, weight, length, so a later group
-            // overwrites per and minWeight. With both litre and gram rows the gram result wins,
+            // overwrites unitId and minWeight. With both litre and gram rows the gram result wins,
             // and with metres as well the metre result wins.
-            int per = -1;
+            int unitId = -1;
             decimal minWeight = decimal.MinusOne;
             decimal valueOfunitOfmMeasure = decimal.MinusOne;
 
@@ -362,16 +362,16 @@ namespace Octopus.Forms.Items
                 // gallon), and only values in that unit are compared.
                 if (unitOfmMeasureVolume.Contains((long)ClsGlobal.UnitOfMeasurement.milliliter.GetHashCode()))
                 {
-                    // The filter returns the same id it tests for, so per ends up holding the
+                    // The filter returns the same id it tests for, so unitId ends up holding the
                     // unit's lookup id, not a grid index.
-                    per = int.Parse(unitOfmMeasureVolume.Where(lu => lu == ClsGlobal.UnitOfMeasurement.milliliter.GetHashCode()).FirstOrDefault().ToString());
+                    unitId = int.Parse(unitOfmMeasureVolume.Where(lu => lu == ClsGlobal.UnitOfMeasurement.milliliter.GetHashCode()).FirstOrDefault().ToString());
                     minWeight = productWeightsOrUnits
                               .Where(UV => UV.Key == ClsGlobal.UnitOfMeasurement.milliliter.GetHashCode())
                               .Select(x => x.Value).Min(val => val);
                 }
                 else if (unitOfmMeasureVolume.Contains((long)ClsGlobal.UnitOfMeasurement.liter.GetHashCode()))
                 {
-                    per = int.Parse(unitOfmMeasureVolume.Where(lu => lu == ClsGlobal.UnitOfMeasurement.liter.GetHashCode()).FirstOrDefault().ToString());
+                    unitId = int.Parse(unitOfmMeasureVolume.Where(lu => lu == ClsGlobal.UnitOfMeasurement.liter.GetHashCode()).FirstOrDefault().ToString());
 
                     minWeight = productWeightsOrUnits
                               .Where(UV => UV.Key == ClsGlobal.UnitOfMeasurement.liter.GetHashCode())
@@ -379,7 +379,7 @@ namespace Octopus.Forms.Items
                 }
                 else if (unitOfmMeasureVolume.Contains((long)ClsGlobal.UnitOfMeasurement.gallon.GetHashCode()))
                 {
-                    per = int.Parse(unitOfmMeasureVolume.Where(lu => lu == ClsGlobal.UnitOfMeasurement.gallon.GetHashCode()).FirstOrDefault().ToString());
+                    unitId = int.Parse(unitOfmMeasureVolume.Where(lu => lu == ClsGlobal.UnitOfMeasurement.gallon.GetHashCode()).FirstOrDefault().ToString());
 
                     minWeight = productWeightsOrUnits
                               .Where(UV => UV.Key == ClsGlobal.UnitOfMeasurement.gallon.GetHashCode())
@@ -397,14 +397,14 @@ namespace Octopus.Forms.Items
             {
                 if (unitOfmMeasureWeight.Contains((long)ClsGlobal.UnitOfMeasurement.gram.GetHashCode()))
                 {
-                    per = int.Parse(unitOfmMeasureWeight.Where(lu => lu == ClsGlobal.UnitOfMeasurement.gram.GetHashCode()).FirstOrDefault().ToString());
+                    unitId = int.Parse(unitOfmMeasureWeight.Where(lu => lu == ClsGlobal.UnitOfMeasurement.gram.GetHashCode()).FirstOrDefault().ToString());
                     minWeight = productWeightsOrUnits
                               .Where(UV => UV.Key == ClsGlobal.UnitOfMeasurement.gram.GetHashCode())
                               .Select(x => x.Value).Min(val => val);
                 }
                 else if (unitOfmMeasureWeight.Contains((long)ClsGlobal.UnitOfMeasurement.kilogram.GetHashCode()))
                 {
-                    per = int.Parse(unitOfmMeasureWeight.Where(lu => lu == ClsGlobal.UnitOfMeasurement.kilogram.GetHashCode()).FirstOrDefault().ToString());
+                    unitId = int.Parse(unitOfmMeasureWeight.Where(lu => lu == ClsGlobal.UnitOfMeasurement.kilogram.GetHashCode()).FirstOrDefault().ToString());
 
                     minWeight = productWeightsOrUnits
                               .Where(UV => UV.Key == ClsGlobal.UnitOfMeasurement.kilogram.GetHashCode())
@@ -424,14 +424,14 @@ namespace Octopus.Forms.Items
             {
                 if (unitOfmMeasureLength.Contains((long)ClsGlobal.UnitOfMeasurement.centimeter.GetHashCode()))
                 {
-                    per = int.Parse(unitOfmMeasureLength.Where(lu => lu == ClsGlobal.UnitOfMeasurement.centimeter.GetHashCode()).FirstOrDefault().ToString());
+                    unitId = int.Parse(unitOfmMeasureLength.Where(lu => lu == ClsGlobal.UnitOfMeasurement.centimeter.GetHashCode()).FirstOrDefault().ToString());
                     minWeight = productWeightsOrUnits
                               .Where(UV => UV.Key == ClsGlobal.UnitOfMeasurement.centimeter.GetHashCode())
                               .Select(x => x.Value).Min(val => val);
                 }
                 else if (unitOfmMeasureLength.Contains((long)ClsGlobal.UnitOfMeasurement.meter.GetHashCode()))
                 {
-                    per = int.Parse(unitOfmMeasureLength.Where(lu => lu == ClsGlobal.UnitOfMeasurement.meter.GetHashCode()).FirstOrDefault().ToString());
+                    unitId = int.Parse(unitOfmMeasureLength.Where(lu => lu == ClsGlobal.UnitOfMeasurement.meter.GetHashCode()).FirstOrDefault().ToString());
 
                     minWeight = productWeightsOrUnits
                               .Where(UV => UV.Key == ClsGlobal.UnitOfMeasurement.meter.GetHashCode())
@@ -439,9 +439,9 @@ namespace Octopus.Forms.Items
                 }
 
             }
-            // With no row in a known unit, per and minWeight stay -1, so the method returns "-1"
+            // With no row in a known unit, unitId and minWeight stay -1, so the method returns "-1"
             // and reports -1 as the unit.
-            smallestUnitIndex = per;
+            smallestUnitId = unitId;
             valueOfunitOfmMeasure = getUOMValue(minWeight, valueOfunitOfmMeasure);
 
             return valueOfunitOfmMeasure.ToString();

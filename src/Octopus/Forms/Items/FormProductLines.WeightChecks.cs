@@ -24,8 +24,8 @@ namespace Octopus.Forms.Items
             decimal smallestnum1 = default(decimal);
             decimal largestnum1 = default(decimal);
             string SmallestNum = "";
-            int counter = 1;
-            var numis = new List<decimal>();
+            int allSameUnit = 1;
+            var values = new List<decimal>();
             var lstOfkitCompUOM = new System.Collections.ArrayList();
 
             // The loop stops at Count - 1, so the last grid row is never read. Cells marked red,
@@ -41,7 +41,7 @@ namespace Octopus.Forms.Items
                             // Any "offer" text is removed before parsing. decimal.Parse throws a
                             // FormatException if what is left is not a number, so cell values
                             // should pass checkCellIsDecimal before this method runs.
-                            numis.Add(decimal.Parse(DgvAttributesValues.Rows[i].Cells[columnNo].Value.ToString().Contains(offer) ? DgvAttributesValues.Rows[i].Cells[columnNo].Value.ToString().Replace(offer, "") : DgvAttributesValues.Rows[i].Cells[columnNo].Value.ToString()));
+                            values.Add(decimal.Parse(DgvAttributesValues.Rows[i].Cells[columnNo].Value.ToString().Contains(offer) ? DgvAttributesValues.Rows[i].Cells[columnNo].Value.ToString().Replace(offer, "") : DgvAttributesValues.Rows[i].Cells[columnNo].Value.ToString()));
                         }
                     }
                 }
@@ -49,7 +49,7 @@ namespace Octopus.Forms.Items
 
             var lstOfkitCompUOMValues = new List<long>();
             // Unit ids are read from the column right after the value column (columnNo + 1), and
-            // id 0 means no unit and is skipped. The conversion loop below pairs numis[index] with
+            // id 0 means no unit and is skipped. The conversion loop below pairs values[index] with
             // the unit at the same index, so both lists must collect the same rows in the same
             // order.
             for (int i = 0; i < DgvAttributesValues.Rows.Count - 1; i++)
@@ -67,11 +67,11 @@ namespace Octopus.Forms.Items
             int isliter = 0;
             int isMilliLitr = 0;
             int isMeter = 0;
-            int indexOfLargestUnitUOM = numis.IndexOf(smallestnum1);
+            int indexOfLargestUnitUOM = values.IndexOf(smallestnum1);
 
 
             var firstSmallestWeightUOMValue = lstOfkitCompUOMValues.FirstOrDefault();
-            // counter stays 1 when every unit id is the same or the list is empty, and drops to 0
+            // allSameUnit stays 1 when every unit id is the same or the list is empty, and drops to 0
             // as soon as a different id is found. The rest of the method branches on that flag.
             foreach (var item in lstOfkitCompUOMValues)
             {
@@ -79,14 +79,14 @@ namespace Octopus.Forms.Items
                     continue;
                 else
                 {
-                    counter = 0;
+                    allSameUnit = 0;
                     break;
                 }
             }
 
 
 
-            if (counter == 0)
+            if (allSameUnit == 0)
             {
                 int index = 0;
                 foreach (var y in lstOfkitCompUOMValues)
@@ -97,14 +97,14 @@ namespace Octopus.Forms.Items
                     {
                         if (y == (long)UnitOfMeasurement.gallon.GetHashCode())
                         {
-                            numis[index] = numis[index] * ((decimal)379 / (decimal)100);
-                            decimal textTypeId1 = numis[index];
+                            values[index] = values[index] * ((decimal)379 / (decimal)100);
+                            decimal textTypeId1 = values[index];
                             isGallon = 1;
                         }
                         if (y == (long)UnitOfMeasurement.liter.GetHashCode())
                         {
-                            numis[index] = numis[index];
-                            decimal textTypeId1 = numis[index];
+                            values[index] = values[index];
+                            decimal textTypeId1 = values[index];
                             isliter = 1;
                         }
                         indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf((long)UnitOfMeasurement.liter.GetHashCode());
@@ -115,14 +115,14 @@ namespace Octopus.Forms.Items
                     {
                         if (y == (long)UnitOfMeasurement.gallon.GetHashCode())
                         {
-                            numis[index] = numis[index] * (1000) * ((decimal)379 / (decimal)100);
-                            decimal textTypeId1 = numis[index];
+                            values[index] = values[index] * (1000) * ((decimal)379 / (decimal)100);
+                            decimal textTypeId1 = values[index];
                             isGallon = 1;
                         }
                         if (y == (long)UnitOfMeasurement.liter.GetHashCode())
                         {
-                            numis[index] = numis[index] * (1000);
-                            decimal textTypeId1 = numis[index];
+                            values[index] = values[index] * (1000);
+                            decimal textTypeId1 = values[index];
                             isliter = 1;
                         }
                         isMilliLitr = 1;
@@ -134,8 +134,8 @@ namespace Octopus.Forms.Items
                     {
                         if (y == (long)UnitOfMeasurement.liter.GetHashCode())
                         {
-                            numis[index] = numis[index] * (1000);
-                            decimal textTypeId1 = numis[index];
+                            values[index] = values[index] * (1000);
+                            decimal textTypeId1 = values[index];
                             indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf((long)UnitOfMeasurement.milliliter.GetHashCode());
                         }
                     }
@@ -145,8 +145,8 @@ namespace Octopus.Forms.Items
                     {
                         if (y == (long)UnitOfMeasurement.gallon.GetHashCode())
                         {
-                            numis[index] = numis[index] * (1000) * ((decimal)379 / (decimal)100);
-                            decimal textTypeId2 = numis[index];
+                            values[index] = values[index] * (1000) * ((decimal)379 / (decimal)100);
+                            decimal textTypeId2 = values[index];
                             indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf((long)UnitOfMeasurement.milliliter.GetHashCode());
                         }
 
@@ -156,8 +156,8 @@ namespace Octopus.Forms.Items
                     // points at the first gram row.
                     if (y == (long)UnitOfMeasurement.kilogram.GetHashCode())
                     {
-                        numis[index] = numis[index] * (1000);
-                        decimal num22 = numis[index];
+                        values[index] = values[index] * (1000);
+                        decimal num22 = values[index];
                         indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf((long)UnitOfMeasurement.gram.GetHashCode());
                     }
 
@@ -165,8 +165,8 @@ namespace Octopus.Forms.Items
                     // value was seen.
                     if (y == (long)UnitOfMeasurement.meter.GetHashCode())
                     {
-                        numis[index] = numis[index] * 100;
-                        decimal num3 = numis[index];
+                        values[index] = values[index] * 100;
+                        decimal num3 = values[index];
                         isMeter = 1;
                         indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf((long)UnitOfMeasurement.centimeter.GetHashCode());
                     }
@@ -177,16 +177,16 @@ namespace Octopus.Forms.Items
 
 
 
-            // Min and Max throw InvalidOperationException when numis is empty, which happens when
+            // Min and Max throw InvalidOperationException when values is empty, which happens when
             // every weight cell is red, null or empty.
-            smallestnum1 = numis.Min(x => x);
-            largestnum1 = numis.Max(x => x);
+            smallestnum1 = values.Min(x => x);
+            largestnum1 = values.Max(x => x);
             // When all converted values are equal, the unit index is taken from the row that holds
             // that value.
             if (smallestnum1 == largestnum1)
-                indexOfLargestUnitUOM = numis.IndexOf(smallestnum1);
+                indexOfLargestUnitUOM = values.IndexOf(smallestnum1);
             smallestUnitIndex = 0;
-            if (counter == 0)
+            if (allSameUnit == 0)
             {
                 if (isMeter == 0)
                 {
@@ -220,7 +220,7 @@ namespace Octopus.Forms.Items
             }
 
 
-            if (counter == 1)
+            if (allSameUnit == 1)
             {
                 // Here all units are the same, so only the power-of-ten rounding is applied, with
                 // no conversion.
@@ -319,10 +319,10 @@ namespace Octopus.Forms.Items
         void updateUOMvalue(int columnNo)
         {
 
-            int smallestUnitIndex = 0;
+            int smallestUnitId = 0;
 
-            txtProductLineUoM.Text = getSmallWeight(columnNo, out smallestUnitIndex);
-            ClsLookup_values getLookUp = new ClsLookup_values(smallestUnitIndex, (long)LookUpTitles.UnitOfMeasure);
+            txtProductLineUoM.Text = getSmallWeight(columnNo, out smallestUnitId);
+            ClsLookup_values getLookUp = new ClsLookup_values(smallestUnitId, (long)LookUpTitles.UnitOfMeasure);
             getLookUp.GetRecord();
             comBoxProductLineUoM.SelectedValue = getLookUp.luv_id;
         }
@@ -556,10 +556,10 @@ namespace Octopus.Forms.Items
                 var msgList = new List<KeyValuePair<string, string>>();
                 for (int i = 0; i < DgvAttributesValues.RowCount - 1; i++)
                 {
-                    string weightValue = DgvAttributesValues.Rows[i].Cells[columnIndex].Value == null ? "" : DgvAttributesValues.Rows[i].Cells[columnIndex].Value.ToString().Contains(offer) ? DgvAttributesValues.Rows[i].Cells[columnIndex].Value.ToString().Replace(offer, "").Trim() : DgvAttributesValues.Rows[i].Cells[columnIndex].Value.ToString().Trim();
+                    string cellText = DgvAttributesValues.Rows[i].Cells[columnIndex].Value == null ? "" : DgvAttributesValues.Rows[i].Cells[columnIndex].Value.ToString().Contains(offer) ? DgvAttributesValues.Rows[i].Cells[columnIndex].Value.ToString().Replace(offer, "").Trim() : DgvAttributesValues.Rows[i].Cells[columnIndex].Value.ToString().Trim();
                     if (DgvAttributesValues.Rows[i].Cells[columnIndex].Style.BackColor != Color.Red)
                     {
-                        if (!checkCellHasOnlyNumbers(weightValue))
+                        if (!checkCellHasOnlyNumbers(cellText))
                         {
                             if (NO1orNO2)
                                 message = "  غير مسموح بإدخال غير أرقام فى العمود [ العدد1 ]  ";

@@ -46,7 +46,7 @@ namespace Octopus.Forms.Items
         int columnIndex;
         int RowIndex;
         public static DragDropEffects dde;
-        public static bool _catch;
+        public static bool _labelEditRejected;
 
         private System.ComponentModel.IContainer components = null;
         private Panel pnlHost;
