@@ -64,7 +64,7 @@ namespace Octopus.Forms.Items
                     // Attributes beyond the ninth have no case and are skipped.
                     foreach (var item in productAttributes)
                     {
-                        ClsExcelProductValues clsExcelProduct = new ClsExcelProductValues();
+                        ClsExcelProductValues productValue = new ClsExcelProductValues();
                         // Offer and bundle products read their stored value with no status filter.
                         // Other products only accept rows whose status is null or IsNotOffer.
                         if (get_exc.ep_isOffer == Octopus.Classes.ClsGlobal.OfferType.NewSize.GetHashCode() || get_exc.ep_isBundle == Octopus.Classes.ClsGlobal.OfferType.Bundle.GetHashCode())
@@ -72,7 +72,7 @@ namespace Octopus.Forms.Items
 
                             ClsExcelProductValues.Functions.GetRecord(string.Format(" epv_ep_id = {0} AND ", get_exc.ep_id) +
                                                           string.Format("epv_pav_pl_id = {0} and epv_pav_luv_id = {1}  "
-                                    , get_exc.ep_productLine, item.pa_luv_id), out clsExcelProduct);
+                                    , get_exc.ep_productLine, item.pa_luv_id), out productValue);
                         }
                         else
                         {
@@ -80,75 +80,75 @@ namespace Octopus.Forms.Items
                                            string.Format("epv_pav_pl_id = {0} and epv_pav_luv_id = {1} "
                                     , get_exc.ep_productLine, item.pa_luv_id) +
                                              string.Format(" and ([status] is null or [status] = {0}) ",
-                                                           (int)ClsGlobal.offerStatus.IsNotOffer), out clsExcelProduct);
+                                                           (int)ClsGlobal.offerStatus.IsNotOffer), out productValue);
                         }
                         // Counter advances even when no stored value exists for an attribute. That
                         // keeps later attributes aligned with their own combos instead of shifting
                         // up.
-                        if (clsExcelProduct != null)
+                        if (productValue != null)
                         {
                             switch (Counter)
                             {
                                 case 1:
                                     {
-                                        cb_value1.SelectedValue = clsExcelProduct.epv_pav_value;
+                                        cb_value1.SelectedValue = productValue.epv_pav_value;
                                         // The loaded values for the first four combos are kept in
                                         // old_ex_val so later edits can be compared with them.
                                         // Combos 5 to 9 keep no old value.
-                                        old_ex_val.val1 = clsExcelProduct.epv_pav_value;
+                                        old_ex_val.val1 = productValue.epv_pav_value;
 
                                     }
                                     break;
 
                                 case 2:
                                     {
-                                        cb_value2.SelectedValue = clsExcelProduct.epv_pav_value;
-                                        old_ex_val.val2 = clsExcelProduct.epv_pav_value;
+                                        cb_value2.SelectedValue = productValue.epv_pav_value;
+                                        old_ex_val.val2 = productValue.epv_pav_value;
 
                                     }
                                     break;
 
                                 case 3:
                                     {
-                                        cb_value3.SelectedValue = clsExcelProduct.epv_pav_value;
-                                        old_ex_val.val3 = clsExcelProduct.epv_pav_value;
+                                        cb_value3.SelectedValue = productValue.epv_pav_value;
+                                        old_ex_val.val3 = productValue.epv_pav_value;
 
                                     }
                                     break;
 
                                 case 4:
                                     {
-                                        cb_value4.SelectedValue = clsExcelProduct.epv_pav_value;
-                                        old_ex_val.val4 = clsExcelProduct.epv_pav_value;
+                                        cb_value4.SelectedValue = productValue.epv_pav_value;
+                                        old_ex_val.val4 = productValue.epv_pav_value;
 
                                     }
                                     break;
                                 case 5:
                                     {
-                                        cb_value5.SelectedValue = clsExcelProduct.epv_pav_value;
+                                        cb_value5.SelectedValue = productValue.epv_pav_value;
 
                                     }
                                     break;
                                 case 6:
                                     {
-                                        cb_value6.SelectedValue = clsExcelProduct.epv_pav_value;
+                                        cb_value6.SelectedValue = productValue.epv_pav_value;
 
                                     }
                                     break;
                                 case 7:
                                     {
-                                        cb_value7.SelectedValue = clsExcelProduct.epv_pav_value;
+                                        cb_value7.SelectedValue = productValue.epv_pav_value;
 
                                     }
                                     break;
                                 case 8:
                                     {
-                                        cb_value8.SelectedValue = clsExcelProduct.epv_pav_value;
+                                        cb_value8.SelectedValue = productValue.epv_pav_value;
                                     }
                                     break;
                                 case 9:
                                     {
-                                        cb_value9.SelectedValue = clsExcelProduct.epv_pav_value;
+                                        cb_value9.SelectedValue = productValue.epv_pav_value;
                                     }
                                     break;
                             }

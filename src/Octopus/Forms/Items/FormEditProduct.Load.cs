@@ -19,7 +19,7 @@ namespace Octopus.Forms.Items
         // The stored record of the product, kept by SaveData for its change log.
         private ClsExcelproducts Ep_old;
         // The attribute values loaded by Fill_combo_of_Excelproduct, for the change log.
-        private lode_ex_val old_ex_val = new lode_ex_val();
+        private OldExcelValues old_ex_val = new OldExcelValues();
         private ClsItem_Type type_old;
         private List<ClsItem_Type> listItemtype = new List<ClsItem_Type>();
         // True while the form itself fills its combo boxes, so that their change events don't

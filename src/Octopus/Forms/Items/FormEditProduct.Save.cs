@@ -76,10 +76,10 @@ namespace Octopus.Forms.Items
                 NameCombo.Enabled = true;
                 NameCombo.Visible = true;
 
-                ClsProductAttributeValues unknowflavor = new ClsProductAttributeValues();
-                unknowflavor.pav_value = "--أختر القيمة--";
-                unknowflavor.pav_luv_id = -1;
-                attributesForProductLine.Insert(0, unknowflavor);
+                ClsProductAttributeValues placeholder = new ClsProductAttributeValues();
+                placeholder.pav_value = "--أختر القيمة--";
+                placeholder.pav_luv_id = -1;
+                attributesForProductLine.Insert(0, placeholder);
 
                 labelname.Text = labelText + ":";
                 labelname.Visible = true;

@@ -26,13 +26,13 @@ namespace Octopus.Forms.Items
             // An empty id box becomes -1. Non-numeric text throws here, before the try block, so
             // that exception is not caught inside this method.
             long ExelP_id = !string.IsNullOrEmpty(txtExcelProductId.Text) ? long.Parse(txtExcelProductId.Text) : -1;
-            ClsExcelproducts Ep_temp = new ClsExcelproducts(ExelP_id);
-            Ep_temp.GetRecord();
+            ClsExcelproducts storedProduct = new ClsExcelproducts(ExelP_id);
+            storedProduct.GetRecord();
             bool IsReviewer = ClsGlobal.SharedData.EmployeePermissions.Contains((short)CGlobal.Permissions.Reviewer);
             // Users without the Reviewer permission cannot save a product whose stored
             // ep_disable_pr_inapp equals ExistInSite. Reviewers pass this check whatever the
             // stored value is.
-            if (Ep_temp != null && (!IsReviewer && (int?)Ep_temp.ep_disable_pr_inapp == CGlobal.ProductStatus.ExistInSite.GetHashCode()))
+            if (storedProduct != null && (!IsReviewer && (int?)storedProduct.ep_disable_pr_inapp == CGlobal.ProductStatus.ExistInSite.GetHashCode()))
             {
                 //لايمكن تعديل بيانات هذا المنتج
                 MessageBox.Show("لا يمكنك حفظ بيانات هذا المنتج لعدم امتلاكك الصلحية لذلك", "معلومة",
@@ -43,9 +43,9 @@ namespace Octopus.Forms.Items
 
             if (IsExcelproduct)
             {
-                ClsExcelproducts ExPodect = null;
-                ArrayList arrayList = new ArrayList();
-                ArrayList arrayList1 = new ArrayList();
+                ClsExcelproducts savedProduct = null;
+                ArrayList transactions = new ArrayList();
+                ArrayList parameters = new ArrayList();
                 try
                 {
                     // Offers and bundles are blocked here and sent to the offers screen. This
@@ -66,25 +66,25 @@ namespace Octopus.Forms.Items
                     // lists empty.
                     if (!Validateinput()) { return; }
                     ClsExcelproducts Producttemp = new ClsExcelproducts();
-                    ClsExcelproducts EPtemp = new ClsExcelproducts();
+                    ClsExcelproducts existingProduct = new ClsExcelproducts();
 
-                    // From here on, EPtemp means "existing record found". It stays null only when
+                    // From here on, existingProduct means "existing record found". It stays null only when
                     // neither lookup below finds a row, and that null sends the save down the
                     // insert branch.
-                    EPtemp = null;
+                    existingProduct = null;
                     if (!string.IsNullOrEmpty(txt_productid.Text))
                     {
-                        ClsExcelproducts.Functions.GetRecord("ep_id = " + long.Parse(txt_productid.Text), out EPtemp);
-                        if (EPtemp != null)
-                            Producttemp.ep_id = EPtemp.ep_id;
+                        ClsExcelproducts.Functions.GetRecord("ep_id = " + long.Parse(txt_productid.Text), out existingProduct);
+                        if (existingProduct != null)
+                            Producttemp.ep_id = existingProduct.ep_id;
                     }
                     // The remembered id is looked up after the id text box, so a record found here
                     // replaces the one found above.
                     if (IsExcelproduct && ExelP_id_exist != null)
                     {
-                        ClsExcelproducts.Functions.GetRecord("ep_id = " + ExelP_id_exist, out EPtemp);
-                        if (EPtemp != null)
-                            Producttemp.ep_id = EPtemp.ep_id;
+                        ClsExcelproducts.Functions.GetRecord("ep_id = " + ExelP_id_exist, out existingProduct);
+                        if (existingProduct != null)
+                            Producttemp.ep_id = existingProduct.ep_id;
                     }
 
                     Producttemp.ep_arabicName = ClsGlobal.toDbString(txtnameAR.Text);
@@ -111,9 +111,9 @@ namespace Octopus.Forms.Items
                     // and the catch block below reports it.
                     Producttemp.ep_productLine = long.Parse(cb_SonProduct.SelectedValue.ToString());
 
-                    if (EPtemp != null)
+                    if (existingProduct != null)
                     {
-                        if (!Validateifnameexist(EPtemp.ep_id)) return;
+                        if (!Validateifnameexist(existingProduct.ep_id)) return;
                         // On update, an empty barcode is stored as null and flagged as changed, so
                         // the update command also clears a barcode that was stored before.
                         if (string.IsNullOrEmpty(Producttemp.ep_Barcode))
@@ -125,10 +125,10 @@ namespace Octopus.Forms.Items
 
                         // This only appends commands to the two lists. Nothing reaches the
                         // database until DoTransactions runs after the user confirms.
-                        Producttemp.UpdateSqlCommands(ref arrayList, ref arrayList1);
-                        txt_productid.Text = EPtemp.ep_id.ToString();
-                        ExelP_id_exist = EPtemp.ep_id.ToString();
-                        ExPodect = Producttemp;
+                        Producttemp.UpdateSqlCommands(ref transactions, ref parameters);
+                        txt_productid.Text = existingProduct.ep_id.ToString();
+                        ExelP_id_exist = existingProduct.ep_id.ToString();
+                        savedProduct = Producttemp;
                     }
                     else
                     {
@@ -143,58 +143,58 @@ namespace Octopus.Forms.Items
                         Producttemp.ep_id = id;
                         txt_productid.Text = id.ToString();
                         ExelP_id_exist = id.ToString();
-                        Producttemp.AddSqlCommands(ref arrayList, ref arrayList1);
-                        ExPodect = Producttemp;
+                        Producttemp.AddSqlCommands(ref transactions, ref parameters);
+                        savedProduct = Producttemp;
                     }
 
                     // The id is parsed as int here and in every log call below, so an id above
                     // int.MaxValue throws and the catch block reports it. A false result stops the
                     // save before anything is committed.
-                    if (!Save_attributevalue(int.Parse(ExelP_id_exist), arrayList, arrayList1))
+                    if (!Save_attributevalue(int.Parse(ExelP_id_exist), transactions, parameters))
                     {
                         txt_productid.Text = string.Empty;
                         return;
                     }
                     // Product links are queued into the same lists, so they commit or roll back
                     // together with the product.
-                    Linkproductwithexcelproduct(arrayList, arrayList1);
+                    Linkproductwithexcelproduct(transactions, parameters);
 
                     // Collects the text shown in the confirmation dialog. Some entries are logged
                     // without being added here, such as the product-line entry at 149 and the
                     // change at 261.
                     StringBuilder message = new StringBuilder("");
 
-                    if (EPtemp == null)
+                    if (existingProduct == null)
                     {
                         string
                        messag = "تم إضافة الاسم العربي لأول مرة  " + ClsGlobal.toDbString(txtnameAR.Text);
                         // Log rows go into the same transaction lists, so a cancelled or failed
                         // save leaves no log entries behind.
-                        UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref arrayList, ref arrayList1);
+                        UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref transactions, ref parameters);
                         message.Append(messag).AppendLine();
 
                         messag = "تم اضافة المنتج لاول مرة " + cb_SonProduct.SelectedValue.ToString();
-                        UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref arrayList, ref arrayList1);
+                        UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref transactions, ref parameters);
                         messag = "تم إضافة الاسم الانجليزي لأول مرة " + ClsGlobal.toDbString(txtnameEN.Text);
-                        UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref arrayList, ref arrayList1);
+                        UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref transactions, ref parameters);
                         message.Append(messag).AppendLine();
 
                         messag = "تم إضافة GTIN " + ClsGlobal.toDbString(txt_GTIN.Text) + " لأول مرة";
-                        UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref arrayList, ref arrayList1);
+                        UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref transactions, ref parameters);
                         message.Append(messag).AppendLine();
 
 
                         if (ch_DisplayinMobileAPP.Checked)
                         {
                             messag = "تم اختيار اظهار السلعة في تطبيق الهاتف";
-                            UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref arrayList, ref arrayList1);
+                            UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref transactions, ref parameters);
                             message.Append(messag).AppendLine();
 
                         }
                         else
                         {
                             messag = "تم اختيار عدم اظهار السلعة في تطبيق الهاتف";
-                            UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref arrayList, ref arrayList1);
+                            UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref transactions, ref parameters);
                             message.Append(messag).AppendLine();
 
                         }
@@ -205,7 +205,7 @@ namespace Octopus.Forms.Items
                             if (this.cb_type.SelectedValue != null && !string.IsNullOrEmpty(this.cb_type.SelectedValue.ToString()))
                             {
                                 messag = "تم إضافة النوع  " + this.cb_type.Text.Replace("-", "").Trim() + " لأول مرة";
-                                UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref arrayList, ref arrayList1);
+                                UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref transactions, ref parameters);
                                 message.Append(messag).AppendLine();
                             }
 
@@ -215,7 +215,7 @@ namespace Octopus.Forms.Items
                             if (this.cb_SonProduct.SelectedValue != null && !string.IsNullOrEmpty(this.cb_SonProduct.SelectedValue.ToString()))
                             {
                                 messag = "تم إضافة المنتج ( " + ClsGlobal.toDbString(this.cb_SonProduct.Text) + ") لأول مرة";
-                                UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref arrayList, ref arrayList1);
+                                UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref transactions, ref parameters);
                                 message.Append(messag).AppendLine();
                             }
 
@@ -225,7 +225,7 @@ namespace Octopus.Forms.Items
                             if (this.cb_value1.SelectedValue != null && !string.IsNullOrEmpty(this.cb_value1.SelectedValue.ToString()))
                             {
                                 messag = "تم إضافة ( " + ClsGlobal.toDbString(this.cb_value1.Text) + " ) في منتج (" + ClsGlobal.toDbString(cb_SonProduct.Text) + ") لأول مرة";
-                                UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref arrayList, ref arrayList1); message.Append(messag).AppendLine();
+                                UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref transactions, ref parameters); message.Append(messag).AppendLine();
                             }
                         }
                         if (this.cb_value2.Visible)
@@ -233,7 +233,7 @@ namespace Octopus.Forms.Items
                             if (this.cb_value2.SelectedValue != null && !string.IsNullOrEmpty(this.cb_value2.SelectedValue.ToString()))
                             {
                                 messag = "تم إضافة (" + this.lb_value2.Text.ToString().Replace(":", "") + ClsGlobal.toDbString(this.cb_value2.Text) + " ) في منتج (" + ClsGlobal.toDbString(cb_SonProduct.Text) + ") لأول مرة";
-                                UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref arrayList, ref arrayList1);
+                                UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref transactions, ref parameters);
                                 message.Append(messag).AppendLine();
                             }
 
@@ -243,7 +243,7 @@ namespace Octopus.Forms.Items
                             if (this.cb_value3.SelectedValue != null && !string.IsNullOrEmpty(this.cb_value3.SelectedValue.ToString()))
                             {
                                 messag = "تم إضافة (" + this.lb_value3.Text.ToString().Replace(":", "") + ClsGlobal.toDbString(this.cb_value3.Text) + " ) في منتج (" + ClsGlobal.toDbString(cb_SonProduct.Text) + ") لأول مرة";
-                                UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref arrayList, ref arrayList1);
+                                UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref transactions, ref parameters);
                                 message.Append(messag).AppendLine();
                             }
                         }
@@ -252,7 +252,7 @@ namespace Octopus.Forms.Items
                             if (this.cb_value4.SelectedValue != null && !string.IsNullOrEmpty(this.cb_value4.SelectedValue.ToString()))
                             {
                                 messag = "تم إضافة (" + this.lb_value4.Text.ToString().Replace(":", "") + ClsGlobal.toDbString(this.cb_value4.Text) + " ) في منتج (" + ClsGlobal.toDbString(cb_SonProduct.Text) + ") لأول مرة";
-                                UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref arrayList, ref arrayList1);
+                                UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref transactions, ref parameters);
                                 message.Append(messag).AppendLine();
                             }
                         }
@@ -261,13 +261,13 @@ namespace Octopus.Forms.Items
                         if (chb_EndSimilarity.Checked)
                         {
                             messag = "  تم حفظ التعديل ك تم تعديله بربط  لأول مرة";
-                            UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref arrayList, ref arrayList1);
+                            UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref transactions, ref parameters);
                             message.Append(messag).AppendLine();
                         }
                         if (chb_EditWithoutLink.Checked)
                         {
                             messag = "  تم حفظ التعديل ك تم تعديله بدون ربط  لأول مرة";
-                            UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref arrayList, ref arrayList1);
+                            UpdateProductLogs(int.Parse(ExelP_id_exist), messag, ref transactions, ref parameters);
                             message.Append(messag).AppendLine();
                         }
 
@@ -278,25 +278,25 @@ namespace Octopus.Forms.Items
                         string message_1 = string.Empty;
                         // Ep_old keeps the stored record so that every comparison below is made
                         // against the values in the database, not against the form.
-                        Ep_old = EPtemp;
+                        Ep_old = existingProduct;
                         if (txtnameAR.Text != Ep_old.ep_arabicName)
                         {
 
                             message_1 = "تم تغيير الاسم العربي من " + ClsGlobal.toDbString(Ep_old.ep_arabicName) + " الى " + ClsGlobal.toDbString(txtnameAR.Text);
-                            UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref arrayList, ref arrayList1);
+                            UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref transactions, ref parameters);
                             message.Append(message_1).AppendLine();
                         }
                         if (cb_SonProduct.SelectedValue.ToString() != Ep_old.ep_productLine.ToString())
                         {
 
                             message_1 = "تم تغيير المنتج من " + Ep_old.ep_productLine.ToString() + " الى " + cb_SonProduct.SelectedValue.ToString();
-                            UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref arrayList, ref arrayList1);
+                            UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref transactions, ref parameters);
                         }
                         if (txtnameEN.Text != Ep_old.ep_englishName)
                         {
 
                             message_1 = "تم تغيير الاسم الانجليزي من " + ClsGlobal.toDbString(Ep_old.ep_englishName) + " الى " + ClsGlobal.toDbString(txtnameEN.Text);
-                            UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref arrayList, ref arrayList1);
+                            UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref transactions, ref parameters);
                             message.Append(message_1).AppendLine();
                         }
                         // A stored null barcode is turned into an empty string, so an empty GTIN
@@ -306,29 +306,29 @@ namespace Octopus.Forms.Items
                         {
 
                             message_1 = "تم تغيير GTIN  من" + Ep_old.ep_Barcode + " الى " + txt_GTIN.Text;
-                            UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref arrayList, ref arrayList1);
+                            UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref transactions, ref parameters);
                             message.Append(message_1).AppendLine();
                         }
-                        // This compares against Ep_temp, which was loaded from txtExcelProductId
-                        // when the method started, and not against EPtemp. Only reviewers get a
+                        // This compares against storedProduct, which was loaded from txtExcelProductId
+                        // when the method started, and not against existingProduct. Only reviewers get a
                         // visibility log entry.
-                        if (ch_DisplayinMobileAPP.Checked && (int?)Ep_temp.ep_disable_pr_inapp != CGlobal.ProductStatus.ExistInSite.GetHashCode())
+                        if (ch_DisplayinMobileAPP.Checked && (int?)storedProduct.ep_disable_pr_inapp != CGlobal.ProductStatus.ExistInSite.GetHashCode())
                         {
                             if (IsReviewer)
                             {
                                 message_1 = "تم اختيار اظهار السلعة في تطبيق الهاتف";
-                                UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref arrayList, ref arrayList1);
+                                UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref transactions, ref parameters);
                                 message.Append(message_1).AppendLine();
                             }
 
 
                         }
-                        if (!ch_DisplayinMobileAPP.Checked && (int?)Ep_temp.ep_disable_pr_inapp == CGlobal.ProductStatus.ExistInSite.GetHashCode())
+                        if (!ch_DisplayinMobileAPP.Checked && (int?)storedProduct.ep_disable_pr_inapp == CGlobal.ProductStatus.ExistInSite.GetHashCode())
                         {
                             if (IsReviewer)
                             {
                                 message_1 = "تم اختيار عدم اظهار السلعة في تطبيق الهاتف";
-                                UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref arrayList, ref arrayList1);
+                                UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref transactions, ref parameters);
                                 message.Append(message_1).AppendLine();
                             }
 
@@ -348,7 +348,7 @@ namespace Octopus.Forms.Items
                             if (cb_type.SelectedValue.ToString() != type_old.type_id.ToString())
                             {
                                 message_1 = "تم تغيير النوع من " + old_Type.Replace("-", "").Trim() + " الى " + cb_type.Text.Replace("-", "").Trim();
-                                UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref arrayList, ref arrayList1);
+                                UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref transactions, ref parameters);
                                 message.Append(message_1).AppendLine();
                             }
                         }
@@ -370,7 +370,7 @@ namespace Octopus.Forms.Items
                             if (cb_SonProduct.Text != _name)
                             {
                                 message_1 = "تم تغيير المنتج من ( " + _name + " )الى (" + cb_SonProduct.Text + " )";
-                                UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref arrayList, ref arrayList1);
+                                UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref transactions, ref parameters);
                                 message.Append(message_1).AppendLine();
                             }
 
@@ -388,7 +388,7 @@ namespace Octopus.Forms.Items
                                 else
                                 { message_1 = "تم تغيير ( " + lb_value1.Text.ToString().Replace(":", "") + ") من ( " + ClsGlobal.toDbString(_val) + " )الى (" + ClsGlobal.toDbString(_cb_val) + " )في منتج (" + ClsGlobal.toDbString(cb_SonProduct.Text) + ")"; }
 
-                                UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref arrayList, ref arrayList1);
+                                UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref transactions, ref parameters);
                                 message.Append(message_1).AppendLine();
                             }
 
@@ -401,7 +401,7 @@ namespace Octopus.Forms.Items
 
                             if (_cb_val != _val)
                             {
-                                message_1 = "تم تغير (" + lb_value2.Text.ToString().Replace(":", "") + ") من ( " + ClsGlobal.toDbString(_val) + " )الى (" + ClsGlobal.toDbString(_cb_val) + " )في منتج (" + ClsGlobal.toDbString(cb_SonProduct.Text) + ")"; UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref arrayList, ref arrayList1);
+                                message_1 = "تم تغير (" + lb_value2.Text.ToString().Replace(":", "") + ") من ( " + ClsGlobal.toDbString(_val) + " )الى (" + ClsGlobal.toDbString(_cb_val) + " )في منتج (" + ClsGlobal.toDbString(cb_SonProduct.Text) + ")"; UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref transactions, ref parameters);
                                 message.Append(message_1).AppendLine();
                             }
                         }
@@ -412,7 +412,7 @@ namespace Octopus.Forms.Items
                             if (_cb_val != _val)
                             {
 
-                                message_1 = "تم تغيير (" + lb_value3.Text.ToString().Replace(":", "") + ") من ( " + ClsGlobal.toDbString(_val) + " )الى (" + ClsGlobal.toDbString(_cb_val) + " )في منتج (" + ClsGlobal.toDbString(cb_SonProduct.Text) + ")"; UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref arrayList, ref arrayList1);
+                                message_1 = "تم تغيير (" + lb_value3.Text.ToString().Replace(":", "") + ") من ( " + ClsGlobal.toDbString(_val) + " )الى (" + ClsGlobal.toDbString(_cb_val) + " )في منتج (" + ClsGlobal.toDbString(cb_SonProduct.Text) + ")"; UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref transactions, ref parameters);
                                 message.Append(message_1).AppendLine();
                             }
 
@@ -424,7 +424,7 @@ namespace Octopus.Forms.Items
 
                             if (_cb_val != _val)
                             {
-                                message_1 = "تم تغيير (" + lb_value4.Text.ToString().Replace(":", "") + ") من ( " + ClsGlobal.toDbString(_val) + " )الى (" + ClsGlobal.toDbString(_cb_val) + " )في منتج (" + ClsGlobal.toDbString(cb_SonProduct.Text) + ")"; UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref arrayList, ref arrayList1);
+                                message_1 = "تم تغيير (" + lb_value4.Text.ToString().Replace(":", "") + ") من ( " + ClsGlobal.toDbString(_val) + " )الى (" + ClsGlobal.toDbString(_cb_val) + " )في منتج (" + ClsGlobal.toDbString(cb_SonProduct.Text) + ")"; UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref transactions, ref parameters);
                                 message.Append(message_1).AppendLine();
                             }
                         }
@@ -436,7 +436,7 @@ namespace Octopus.Forms.Items
                             if (Ep_old.ep_has_similerproducts == 2 || Ep_old.ep_has_similerproducts == 0)
                             {
                                 message_1 = "تم تغيير التعديل الي تعديل بربط   ";
-                                UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref arrayList, ref arrayList1);
+                                UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref transactions, ref parameters);
                                 message.Append(message_1).AppendLine();
                             }
 
@@ -446,7 +446,7 @@ namespace Octopus.Forms.Items
                             if (Ep_old.ep_has_similerproducts == 1 || Ep_old.ep_has_similerproducts == 0)
                             {
                                 message_1 = "تم تغيير التعديل الي تعديل بدون ربط   ";
-                                UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref arrayList, ref arrayList1);
+                                UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref transactions, ref parameters);
                                 message.Append(message_1).AppendLine();
                             }
 
@@ -462,16 +462,16 @@ namespace Octopus.Forms.Items
                     {
                         // Every queued product, attribute, link and log command runs here in a
                         // single transaction.
-                        if (ClsFenmevik.DoTransactions(arrayList, arrayList1))
+                        if (ClsFenmevik.DoTransactions(transactions, parameters))
                         {
                             // The index name is the database name, then "_", then the enum name in
                             // lower case. For a database named "shop" this gives
                             // "shop_excelproduct".
                             string ExcelProductIndex = CGlobal.GetElasticDatabaseName() + "_" + CGlobal.ElasticSearchIndices.ExcelProduct.ToString().ToLower();
-                            Boolean isindexed = _elasticsearchData.AddExcelProduct(ExcelProductIndex, ExPodect.ep_arabicName, ExPodect.ep_englishName, ExPodect.ep_id, ExPodect.ep_productLine.Value);
+                            Boolean isindexed = _elasticsearchData.AddExcelProduct(ExcelProductIndex, savedProduct.ep_arabicName, savedProduct.ep_englishName, savedProduct.ep_id, savedProduct.ep_productLine.Value);
                             // The &= means a failure in either index call is logged once. The
                             // database commit is not undone when indexing fails.
-                            isindexed &= _elasticsearchData.AddProduct(CGlobal.GetApiIndex(), ExPodect.ep_arabicName, ExPodect.ep_englishName, ExPodect.ep_id, 1, TableType.Excel);
+                            isindexed &= _elasticsearchData.AddProduct(CGlobal.GetApiIndex(), savedProduct.ep_arabicName, savedProduct.ep_englishName, savedProduct.ep_id, 1, TableType.Excel);
                             if (!isindexed)
                             {
                                 ClsFenmevik.LogError("Couldn't add excel product to elastic search");
@@ -481,12 +481,12 @@ namespace Octopus.Forms.Items
                             string str_Valu = "";
                             txtExcelProductId.Visible = true;
                             lblExcelProductId.Visible = true;
-                            txtExcelProductId.Text = ExPodect.ep_id.ToString();
+                            txtExcelProductId.Text = savedProduct.ep_id.ToString();
                             bool enableControls = true;
 
                             // NewSize and Bundle offers show the offer image panel and leave the
                             // edit controls disabled.
-                            if ((int?)ExPodect.ep_isOffer == ClsGlobal.OfferType.NewSize.GetHashCode() || (int?)ExPodect.ep_isOffer == ClsGlobal.OfferType.Bundle.GetHashCode())
+                            if ((int?)savedProduct.ep_isOffer == ClsGlobal.OfferType.NewSize.GetHashCode() || (int?)savedProduct.ep_isOffer == ClsGlobal.OfferType.Bundle.GetHashCode())
                             {
                                 str_Valu = "هذا العرض يمكن ان يظهر في تطبيق الهاتف";
                                 pnlOfferImage.Visible = true;
@@ -499,9 +499,9 @@ namespace Octopus.Forms.Items
                                 enableControls = true;
                                 ch_DisplayinMobileAPP.Text = "إظهار السلعة في تطبيق الهاتف";
                                 ArrayList Bundles_HasSameChildID = new ArrayList();
-                                ClsProductBundle.Functions.GetRecords("pb_childid  = " + ExPodect.ep_id, out Bundles_HasSameChildID);
+                                ClsProductBundle.Functions.GetRecords("pb_childid  = " + savedProduct.ep_id, out Bundles_HasSameChildID);
                                 ArrayList SonProducts_HasSameParentID = new ArrayList();
-                                ClsExcelproducts.Functions.GetRecords("ep_parentID  = " + ExPodect.ep_id, out SonProducts_HasSameParentID);
+                                ClsExcelproducts.Functions.GetRecords("ep_parentID  = " + savedProduct.ep_id, out SonProducts_HasSameParentID);
 
 
                                 // The panel is shown when this product is a child in some bundle
@@ -600,7 +600,7 @@ namespace Octopus.Forms.Items
         /// Holds the attribute values loaded before editing. They start empty, so an attribute that
         /// was never loaded compares as empty.
         /// </summary>
-        class lode_ex_val
+        class OldExcelValues
         {
             public string cb_SonProduct_id = string.Empty;
             public string val1 = string.Empty;

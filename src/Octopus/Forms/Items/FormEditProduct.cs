@@ -14,41 +14,41 @@ namespace Octopus.Forms.Items
 
         public void loading_cate_ex()
         {
-            var sqlStr9 = " Select distinct categ_name_eng as 'categname', 1 as 'categ_id'  FROM category WHERE categ_name_eng IS NOT NULL ORDER BY categ_name_eng";
+            var sql = " Select distinct categ_name_eng as 'categname', 1 as 'categ_id'  FROM category WHERE categ_name_eng IS NOT NULL ORDER BY categ_name_eng";
 
-            ArrayList arr22 = new ArrayList();
+            ArrayList rows = new ArrayList();
 
-            sqlEngine.ReadData(sqlStr9, ref arr22);
+            sqlEngine.ReadData(sql, ref rows);
 
             chb_cat_ex.DisplayMember = "categname";
             chb_cat_ex.ValueMember = "categ_id";
-            chb_cat_ex.DataSource = arr22;
+            chb_cat_ex.DataSource = rows;
         }
         public void loading_brand_ex()
         {
-            var sqlStr9 = " Select distinct p_brand_en as 'brand name',  1 as 'p_id'  FROM Product WHERE p_brand_en IS NOT NULL and p_brand_en!='' ORDER BY p_brand_en";
+            var sql = " Select distinct p_brand_en as 'brand name',  1 as 'p_id'  FROM Product WHERE p_brand_en IS NOT NULL and p_brand_en!='' ORDER BY p_brand_en";
 
-            ArrayList arr22 = new ArrayList();
+            ArrayList rows = new ArrayList();
 
-            sqlEngine.ReadData(sqlStr9, ref arr22);
+            sqlEngine.ReadData(sql, ref rows);
 
             chb_brand_ex.DisplayMember = "brand name";
             chb_brand_ex.ValueMember = "p_id";
-            chb_brand_ex.DataSource = arr22;
+            chb_brand_ex.DataSource = rows;
         }
 
 
         public void loading_market_ex()
         {
-            var sqlStr9 = " Select distinct market_name, market_id  FROM market WHERE market_name  IS NOT NULL ORDER BY market_name ";
+            var sql = " Select distinct market_name, market_id  FROM market WHERE market_name  IS NOT NULL ORDER BY market_name ";
 
-            ArrayList arr22 = new ArrayList();
+            ArrayList rows = new ArrayList();
 
-            sqlEngine.ReadData(sqlStr9, ref arr22);
+            sqlEngine.ReadData(sql, ref rows);
 
             chb_market_ex.DisplayMember = "market_name";
             chb_market_ex.ValueMember = "market_id";
-            chb_market_ex.DataSource = arr22;
+            chb_market_ex.DataSource = rows;
         }
 
         private void fillDifferentProductandIrrelevant_checkBox(string EP_ID_str)
