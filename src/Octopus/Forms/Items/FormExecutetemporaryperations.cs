@@ -132,8 +132,8 @@ namespace Octopus.Forms.Items
             try
             {
                 ArrayList selectedItemTypes = new ArrayList();
-                ArrayList SQLCommandsObject = new ArrayList();
-                ArrayList SQLCommandsStr = new ArrayList();
+                ArrayList transactions = new ArrayList();
+                ArrayList parameters = new ArrayList();
                 // Only item types with a stored image are read. If there are none, the loop does
                 // nothing and DoTransactions is still called with empty lists.
                 ClsItem_Type.Functions.GetRecords("type_image is not null", out selectedItemTypes);
@@ -165,21 +165,21 @@ namespace Octopus.Forms.Items
                     // declared inside the loop, so every closure sees its own instance. The
                     // transaction below can run while uploads are still in progress, so the
                     // message reports only the database outcome.
-                    Thread workerThread2 = new Thread(() =>
+                    Thread uploadThread = new Thread(() =>
                     {
                         CGlobal.Upload_image_ToFTB(itimage, true);
                     });
 
-                    workerThread2.Start();
+                    uploadThread.Start();
 
 
                     // Rows are only queued here and are written together by the single
                     // DoTransactions call after the loop.
-                    itimage.AddSqlCommands(ref SQLCommandsObject, ref SQLCommandsStr);
+                    itimage.AddSqlCommands(ref transactions, ref parameters);
 
                 }
 
-                if (DoTransactions(SQLCommandsObject, SQLCommandsStr))
+                if (DoTransactions(transactions, parameters))
                     MessageBox.Show("تم نقل الصور", "معلومة", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else
                     MessageBox.Show("لم يتم نقل الصور", "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
@@ -240,14 +240,14 @@ namespace Octopus.Forms.Items
 
             // One thread uploads every ad in turn, and this method returns at once. Exceptions
             // thrown on that thread do not reach the caller's catch.
-            Thread workerThread2 = new Thread(() =>
+            Thread uploadThread = new Thread(() =>
             {
                 foreach (var ad in ads)
                 {
                     CGlobal.Upload_image_ToFTB(ad, true);
                 }
             });
-            workerThread2.Start();
+            uploadThread.Start();
         }
 
         private void UpLoad_ImageNotification_ToFTB()
@@ -259,14 +259,14 @@ namespace Octopus.Forms.Items
 
             var images = selectedValues.Cast<ClsNotification_Image>().ToList();
 
-            Thread workerThread2 = new Thread(() =>
+            Thread uploadThread = new Thread(() =>
             {
                 foreach (var image in images)
                 {
                     CGlobal.Upload_image_ToFTB(image, true);
                 }
             });
-            workerThread2.Start();
+            uploadThread.Start();
         }
 
         /// <summary>
@@ -348,7 +348,7 @@ namespace Octopus.Forms.Items
             else
             {
                 int checkDigitReal = int.Parse(gtin[gtin.Length - 1].ToString());
-                int sumofdigits = 0, sumofrestdigits = 0, lastfactorialdigit = 0;
+                int sumofdigits = 0, sumofrestdigits = 0, expectedCheckDigit = 0;
 
                 for (int i = 0; i < gtin.Length - 1; i++)
                 {
@@ -367,18 +367,18 @@ namespace Octopus.Forms.Items
                 else
                     sumofrestdigits *= 3;
 
-                lastfactorialdigit = sumofdigits + sumofrestdigits;
-                lastfactorialdigit %= 10;
+                expectedCheckDigit = sumofdigits + sumofrestdigits;
+                expectedCheckDigit %= 10;
                 // A sum ending in 0 requires check digit 0, not 10.
-                if (lastfactorialdigit == 0)
+                if (expectedCheckDigit == 0)
                 {
                     if (checkDigitReal != 0)
                         return false;
                 }
                 else
                 {
-                    lastfactorialdigit = 10 - lastfactorialdigit;
-                    if (lastfactorialdigit != checkDigitReal)
+                    expectedCheckDigit = 10 - expectedCheckDigit;
+                    if (expectedCheckDigit != checkDigitReal)
                         return false;
                 }
 

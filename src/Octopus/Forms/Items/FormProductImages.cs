@@ -147,35 +147,35 @@ namespace Octopus.Forms.Items
         }
         private void fillImageList(bool IsNotExcelprod = false)
         {
-            ClsFenmevik.ClsExcelproducts ClsExcelproduct;
+            ClsFenmevik.ClsExcelproducts excelProduct;
             ClsFenmevik.ClsProduct clsProduct = new ClsFenmevik.ClsProduct();
             string sql = "";
             if (IsNotExcelprod)
             {
                 clsProduct.GetRecord(string.Format("p_id = {0}", _WebID), out clsProduct);
-                ClsExcelproduct = new ClsFenmevik.ClsExcelproducts();
-                ClsExcelproduct.GetRecord(string.Format("ep_id = {0}", clsProduct.p_excelproduct_id), out ClsExcelproduct);
+                excelProduct = new ClsFenmevik.ClsExcelproducts();
+                excelProduct.GetRecord(string.Format("ep_id = {0}", clsProduct.p_excelproduct_id), out excelProduct);
                 sql = $@"select p.p_id, Market.market_name, i.img_localName, p.p_code 
                            FROM  Product p
                            -- inner join excelproducts ep on p.p_code = ep.ep_Barcode
                            -- inner join Category c on p.p_categ_id = c.categ_id
                            inner join Image i on i.img_p_id = p.p_id
                            inner join Market on market_id = p_market_id 
-                           where p.p_id = " + (IsNotExcelprod ? clsProduct.p_id.ToString() + (string.IsNullOrEmpty(clsProduct.p_code) ? "" : " or p.p_code = '" + clsProduct.p_code.Replace("'", "''") + "'") + (ClsExcelproduct == null ? "" : @"
+                           where p.p_id = " + (IsNotExcelprod ? clsProduct.p_id.ToString() + (string.IsNullOrEmpty(clsProduct.p_code) ? "" : " or p.p_code = '" + clsProduct.p_code.Replace("'", "''") + "'") + (excelProduct == null ? "" : @"
                            union all
                            select 0, 'Uploaded', epi.ep_img_path, ep.ep_Barcode
                            FROM  excelproducts ep
 	                       inner join excelproducts_images epi on epi.ep_img_epid = ep.ep_id
-                           where ( ep.ep_id = " + ClsExcelproduct.ep_id.ToString() + (string.IsNullOrEmpty(ClsExcelproduct.ep_Barcode) ? "" : " or ep.ep_Barcode = '" + ClsExcelproduct.ep_Barcode.Replace("'", "''") + "'") + @") 
+                           where ( ep.ep_id = " + excelProduct.ep_id.ToString() + (string.IsNullOrEmpty(excelProduct.ep_Barcode) ? "" : " or ep.ep_Barcode = '" + excelProduct.ep_Barcode.Replace("'", "''") + "'") + @") 
                            and epi.ep_img_path not in (select img_localName from Image)") : _WebID.ToString());
             }
             else
             {
 
-                ClsExcelproduct = new ClsFenmevik.ClsExcelproducts(_excelproductid);
-                ClsExcelproduct.GetRecord();
-                sql = @" select * from (select p_img.img_id, ep_img.ep_img_size , p_img.img_localName , ep_img_groupid from[Image] as p_img " + $@"inner join Product pr on pr.p_id = p_img.img_p_id and(p_excelproduct_id = {ClsExcelproduct.ep_id} OR p_code = '{ClsExcelproduct.ep_Barcode?.Replace("'", "''")}') " + $@"left join  excelproducts_images ep_img on ep_img_path = p_img.img_localName " + $@"left join excelproducts ep  on ep_img.ep_img_epid = ep.ep_id and(ep.ep_id = {ClsExcelproduct.ep_id}) " +
-                                @"where img_localName not in (select excelproducts_images.ep_img_path  from excelproducts_images " + $@"where excelproducts_images.ep_img_epid = {ClsExcelproduct.ep_id} ) " + $@"union select excelproducts_images.ep_img_id , excelproducts_images.ep_img_size , excelproducts_images.ep_img_path , excelproducts_images.ep_img_groupid " + $@"from excelproducts_images where excelproducts_images.ep_img_epid = {ClsExcelproduct.ep_id})  images " + @"order by images.ep_img_groupid";
+                excelProduct = new ClsFenmevik.ClsExcelproducts(_excelproductid);
+                excelProduct.GetRecord();
+                sql = @" select * from (select p_img.img_id, ep_img.ep_img_size , p_img.img_localName , ep_img_groupid from[Image] as p_img " + $@"inner join Product pr on pr.p_id = p_img.img_p_id and(p_excelproduct_id = {excelProduct.ep_id} OR p_code = '{excelProduct.ep_Barcode?.Replace("'", "''")}') " + $@"left join  excelproducts_images ep_img on ep_img_path = p_img.img_localName " + $@"left join excelproducts ep  on ep_img.ep_img_epid = ep.ep_id and(ep.ep_id = {excelProduct.ep_id}) " +
+                                @"where img_localName not in (select excelproducts_images.ep_img_path  from excelproducts_images " + $@"where excelproducts_images.ep_img_epid = {excelProduct.ep_id} ) " + $@"union select excelproducts_images.ep_img_id , excelproducts_images.ep_img_size , excelproducts_images.ep_img_path , excelproducts_images.ep_img_groupid " + $@"from excelproducts_images where excelproducts_images.ep_img_epid = {excelProduct.ep_id})  images " + @"order by images.ep_img_groupid";
             }
             lstlvImagesPath = new List<string>();
             lstlvImageMarket = new List<string>();
