@@ -589,7 +589,7 @@ namespace Octopus.Forms
             item.Text = text;
             item.ToolTipText = toolTipText;
             item.Image = toolImage;
-            item.Click += new EventHandler(onClick);
+            item.Click += onClick;
             toolStripModules.Items.Add(item);
         }
 

@@ -468,7 +468,7 @@ namespace Octopus.Forms.Items
                     {
                         // ExelP_id_exist must parse as an int. A parse failure is caught below and
                         // shown as a file error.
-                        ClsExcelproducts p = new ClsExcelproducts((long)int.Parse(ExelP_id_exist));
+                        ClsExcelproducts p = new ClsExcelproducts(int.Parse(ExelP_id_exist));
                         p.GetRecord();
                         if (p != null)
                         {

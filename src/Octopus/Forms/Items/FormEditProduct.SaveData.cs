@@ -32,7 +32,7 @@ namespace Octopus.Forms.Items
             // Users without the Reviewer permission cannot save a product whose stored
             // ep_disable_pr_inapp equals ExistInSite. Reviewers pass this check whatever the
             // stored value is.
-            if (storedProduct != null && (!IsReviewer && (int?)storedProduct.ep_disable_pr_inapp == CGlobal.ProductStatus.ExistInSite.GetHashCode()))
+            if (storedProduct != null && (!IsReviewer && storedProduct.ep_disable_pr_inapp == CGlobal.ProductStatus.ExistInSite.GetHashCode()))
             {
                 //لايمكن تعديل بيانات هذا المنتج
                 MessageBox.Show("لا يمكنك حفظ بيانات هذا المنتج لعدم امتلاكك الصلحية لذلك", "معلومة",
@@ -312,7 +312,7 @@ namespace Octopus.Forms.Items
                         // This compares against storedProduct, which was loaded from txtExcelProductId
                         // when the method started, and not against existingProduct. Only reviewers get a
                         // visibility log entry.
-                        if (ch_DisplayinMobileAPP.Checked && (int?)storedProduct.ep_disable_pr_inapp != CGlobal.ProductStatus.ExistInSite.GetHashCode())
+                        if (ch_DisplayinMobileAPP.Checked && storedProduct.ep_disable_pr_inapp != CGlobal.ProductStatus.ExistInSite.GetHashCode())
                         {
                             if (IsReviewer)
                             {
@@ -323,7 +323,7 @@ namespace Octopus.Forms.Items
 
 
                         }
-                        if (!ch_DisplayinMobileAPP.Checked && (int?)storedProduct.ep_disable_pr_inapp == CGlobal.ProductStatus.ExistInSite.GetHashCode())
+                        if (!ch_DisplayinMobileAPP.Checked && storedProduct.ep_disable_pr_inapp == CGlobal.ProductStatus.ExistInSite.GetHashCode())
                         {
                             if (IsReviewer)
                             {
@@ -486,7 +486,7 @@ namespace Octopus.Forms.Items
 
                             // NewSize and Bundle offers show the offer image panel and leave the
                             // edit controls disabled.
-                            if ((int?)savedProduct.ep_isOffer == ClsGlobal.OfferType.NewSize.GetHashCode() || (int?)savedProduct.ep_isOffer == ClsGlobal.OfferType.Bundle.GetHashCode())
+                            if (savedProduct.ep_isOffer == ClsGlobal.OfferType.NewSize.GetHashCode() || savedProduct.ep_isOffer == ClsGlobal.OfferType.Bundle.GetHashCode())
                             {
                                 str_Valu = "هذا العرض يمكن ان يظهر في تطبيق الهاتف";
                                 pnlOfferImage.Visible = true;

@@ -220,7 +220,7 @@ namespace Octopus.Forms.Items
                                 AttributeValueFromDgv = DgvAttributesValues.Rows[j].Cells[i].Value == "" || DgvAttributesValues.Rows[j].Cells[i].Value == null ? "" : DgvAttributesValues.Rows[j].Cells[i].Value.ToString().Contains(offer) ? DgvAttributesValues.Rows[j].Cells[i].Value.ToString().Replace(offer, "").Trim() : DgvAttributesValues.Rows[j].Cells[i].Value.ToString().Trim();
 
 
-                                if ((DataGridViewCell)DgvAttributesValues.Rows[j].Cells[pavColumn] is DataGridViewComboBoxCell)
+                                if (DgvAttributesValues.Rows[j].Cells[pavColumn] is DataGridViewComboBoxCell)
                                 {
                                     var valueId = long.Parse((DgvAttributesValues.Rows[j].Cells[pavColumn].Value).ToString());
                                     if (AttributeValueFromDgv != "" && valueId != 0)
@@ -1055,7 +1055,7 @@ namespace Octopus.Forms.Items
                                 {
                                     sqlCommands = new ArrayList();
                                     sqlCommandsForReplication = new ArrayList();
-                                    Octopus.Classes.ClsGlobal.BuildEcxelproductname_Basedon_productlineid((long)productLineId, ref sqlCommands, ref sqlCommandsForReplication);
+                                    Octopus.Classes.ClsGlobal.BuildEcxelproductname_Basedon_productlineid(productLineId, ref sqlCommands, ref sqlCommandsForReplication);
                                     if (!ClsFenmevik.DoTransactions(sqlCommands))
                                     {
                                         joiner = " ولم يتم ";
@@ -1111,7 +1111,7 @@ namespace Octopus.Forms.Items
                                 {
                                     sqlCommands = new ArrayList();
                                     sqlCommandsForReplication = new ArrayList();
-                                    Octopus.Classes.ClsGlobal.BuildEcxelproductname_Basedon_productlineid((long)productLineId, ref sqlCommands, ref sqlCommandsForReplication);
+                                    Octopus.Classes.ClsGlobal.BuildEcxelproductname_Basedon_productlineid(productLineId, ref sqlCommands, ref sqlCommandsForReplication);
                                     if (!ClsFenmevik.DoTransactions(sqlCommands))
                                     {
                                         joiner = " ولم يتم ";

@@ -63,7 +63,7 @@ namespace Octopus.Forms.Items
                     {
                         MessageBox.Show(" من فضلك غير اسم المنتج/الشركة لأنه قد تم إدخاله من قبل  " + txtProductLineName.Text, CGlobal.ErrorMessages.Error,
                        MessageBoxButtons.OK, MessageBoxIcon.Hand,
-                        MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                        MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         txtProductLineName.Focus();
                         isValid = false;
                         return isValid;
@@ -94,7 +94,7 @@ namespace Octopus.Forms.Items
                                 " / " + prod_line.pl_EnName?.Trim()
                                 + "  ] ", CGlobal.ErrorMessages.Error,
                        MessageBoxButtons.OK, MessageBoxIcon.Hand,
-                        MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                        MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             // Put the stored names back into the text boxes so the user's clearing
                             // is undone before returning false.
                             TxtArName.Text = prod_line.pl_name.Trim();
@@ -116,7 +116,7 @@ namespace Octopus.Forms.Items
                             // empty. Either one alone may be cleared.
                             MessageBox.Show(" لا يمكنك ترك الاسم بالعربي والانجليزي فارغا معا  ", CGlobal.ErrorMessages.Error,
                        MessageBoxButtons.OK, MessageBoxIcon.Hand,
-                        MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                        MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             txtProductLineName.Focus();
                             isValid = false;
                             return isValid;
@@ -138,7 +138,7 @@ namespace Octopus.Forms.Items
                     {
                         MessageBox.Show(" من فضلك قم بتغيير الإسم بالعربي لأنه قد تم إدخاله من قبل  " + TxtArName.Text, "تحذير",
                        MessageBoxButtons.OK, MessageBoxIcon.Warning,
-                        MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                        MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         isValid = false;
                         return isValid;
                     }
@@ -146,7 +146,7 @@ namespace Octopus.Forms.Items
                     {
                         MessageBox.Show(" من فضلك قم بتغيير الإسم بالانجليزي لأنه قد تم إدخاله من قبل  " + TxtEnName.Text, "تحذير",
                        MessageBoxButtons.OK, MessageBoxIcon.Warning,
-                        MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                        MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         isValid = false;
                         return isValid;
                     }
@@ -162,7 +162,7 @@ namespace Octopus.Forms.Items
                         {
                             MessageBox.Show(" من فضلك قم بتعديل الإسم العربي للمنتج لكي يكون بين كل كلمة والأخري مسافة واحدة  ", "خطأ",
                             MessageBoxButtons.OK, MessageBoxIcon.Error,
-                            MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                            MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             isValid = false;
                             return isValid;
                         
@@ -176,7 +176,7 @@ namespace Octopus.Forms.Items
                         {
                             MessageBox.Show(" من فضلك قم بتعديل الإسم الإنجليزي للمنتج لكي يكون بين كل كلمة والأخري مسافة واحدة  ", "خطأ",
                             MessageBoxButtons.OK, MessageBoxIcon.Error,
-                            MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                            MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             isValid = false;
                             return isValid;
                         }
@@ -187,7 +187,7 @@ namespace Octopus.Forms.Items
                         {
                             MessageBox.Show(" من فضلك قم بتعديل الإسم الإنجليزي للمنتج لكي تبدأ كل كلمة بحرف كبير وباقي الحروف صغيرة   ", "خطأ",
                             MessageBoxButtons.OK, MessageBoxIcon.Error,
-                            MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                            MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             isValid = false;
                             return isValid;
                         
@@ -226,7 +226,7 @@ namespace Octopus.Forms.Items
                             {
                                 MessageBox.Show("هذا المستخدم  [ " + ClsGlobal.SharedData.currentEmployee.emp_name + " ] غير مسموح له بالتعديل في أنواع السلع 1", "تحذير",
                                 MessageBoxButtons.OK, MessageBoxIcon.Hand,
-                                 MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                                 MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                                 isValid = false;
                                 return isValid;
                             
@@ -240,7 +240,7 @@ namespace Octopus.Forms.Items
                             {
                                 MessageBox.Show("هذا المستخدم  [ " + ClsGlobal.SharedData.currentEmployee.emp_name + " ] غير مسموح له بالتعديل في أنواع السلع 2", "تحذير",
                                 MessageBoxButtons.OK, MessageBoxIcon.Hand,
-                                 MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                                 MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                                 isValid = false;
                                 return isValid;
                             
@@ -315,7 +315,7 @@ namespace Octopus.Forms.Items
 
                                         MessageBox.Show(refusal, "تحذير",
                                         MessageBoxButtons.OK, MessageBoxIcon.Hand,
-                                        MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                                        MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                                         isValid = false;
                                         return isValid;
 
@@ -374,7 +374,7 @@ namespace Octopus.Forms.Items
                         {
                             MessageBox.Show(warning, "تحذير",
                             MessageBoxButtons.OK, MessageBoxIcon.Hand,
-                              MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                              MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             isValid = false;
                             return isValid;
 
@@ -404,7 +404,7 @@ namespace Octopus.Forms.Items
                                     DgvAttributesValues.CurrentCell = DgvAttributesValues.Rows[j].Cells[i];
                                     MessageBox.Show("غير مسموح لهذا المستخدم  [ " + ClsGlobal.SharedData.currentEmployee.emp_name + " ]  إجراء عملية المسح على هذه القيم   [ " + DgvAttributesValues.CurrentCell.Value.ToString() + " ] ", CGlobal.ErrorMessages.Error,
                                     MessageBoxButtons.OK, MessageBoxIcon.Hand,
-                                    MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                                    MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                                     DgvAttributesValues.BeginEdit(true);
                                     isValid = false;
                                     return isValid;
@@ -428,7 +428,7 @@ namespace Octopus.Forms.Items
                                     DgvAttributesValues.CurrentCell = DgvAttributesValues.Rows[j].Cells[i];
                                     MessageBox.Show("  لا يمكنك حذف هذه القيم لان لها سلع و هي  " + message, CGlobal.ErrorMessages.Error,
                                     MessageBoxButtons.OK, MessageBoxIcon.Hand,
-                                     MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                                     MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                                     DgvAttributesValues.BeginEdit(true);
                                     isValid = false;
                                     return isValid;
@@ -495,7 +495,7 @@ namespace Octopus.Forms.Items
                                                         warning = " غير مسموح لهذا المستخدم  [ " + ClsGlobal.SharedData.currentEmployee.emp_name + " ]  إجراء عملية المسح علي الخلية  [ " + pAttVal.pav_value_en.Trim() + " ]  للقيمة العربي   [ " + cellValueWithoutOfferWord + " ] ";
                                                         MessageBox.Show(warning, "خطأ",
                                                         MessageBoxButtons.OK, MessageBoxIcon.Hand,
-                                                        MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                                                        MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                                                         isValid = false;
                                                         return isValid;
                                                     }
@@ -515,7 +515,7 @@ namespace Octopus.Forms.Items
                                                 warning = " لا يمكنك إجراء عملية المسح علي الخلية  [ " + pAttVal.pav_value_en.Trim() + " ]  للقيمة العربي   [ " + cellValueWithoutOfferWord + " ] ";
                                                 MessageBox.Show(warning, "خطأ",
                                                 MessageBoxButtons.OK, MessageBoxIcon.Hand,
-                                                MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                                                MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                                                 isValid = false;
                                                 return isValid;
 
@@ -567,7 +567,7 @@ namespace Octopus.Forms.Items
                                 {
                                     MessageBox.Show(warning, "خطأ",
                                     MessageBoxButtons.OK, MessageBoxIcon.Hand,
-                                    MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                                    MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                                     isValid = false;
                                     return isValid;
 
@@ -656,7 +656,7 @@ namespace Octopus.Forms.Items
                                 " والقيمة المتكررة هي  [ " + dup.Key + " ] " + Environment.NewLine + " في العمود   [ " + columnName + " ] ";
                             MessageBox.Show(warning, "خطأ",
                             MessageBoxButtons.OK, MessageBoxIcon.Hand,
-                            MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                            MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             isValid = false;
                             return isValid;
                         }
@@ -670,7 +670,7 @@ namespace Octopus.Forms.Items
                                     " في العمود   [ " + columnName + " ]  لكي يكون بين كل كلمة والأخرى مسافة واحدة ";
                                 MessageBox.Show(warning, "خطأ",
                                 MessageBoxButtons.OK, MessageBoxIcon.Hand,
-                                MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                                MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                                 isValid = false;
                                 return isValid;
                             }
@@ -692,7 +692,7 @@ namespace Octopus.Forms.Items
                                     warning = "من فضلك قم تحديد المواصفة نظام غذائي من جدول اختيار المواصفات";
                                     MessageBox.Show(warning, "خطأ",
                                     MessageBoxButtons.OK, MessageBoxIcon.Hand,
-                                       MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                                       MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                                     isValid = false;
                                     return isValid;
 
@@ -711,7 +711,7 @@ namespace Octopus.Forms.Items
                                     " في العمود   [ " + columnEnName + " ]  لكي يكون بين كل كلمة والأخرى مسافة واحدة ";
                                 MessageBox.Show(warning, "خطأ",
                                 MessageBoxButtons.OK, MessageBoxIcon.Hand,
-                                MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                                MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                                 isValid = false;
                                 return isValid;
                             }
@@ -722,7 +722,7 @@ namespace Octopus.Forms.Items
                                     " في العمود   [ " + columnEnName + " ]  لكي تبدأ كل كلمة بحرف كبير  وباقي الحروف صغيرة ";
                                 MessageBox.Show(warning, "خطأ",
                                 MessageBoxButtons.OK, MessageBoxIcon.Hand,
-                                MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                                MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                                 isValid = false;
                                 return isValid;
                             }
@@ -738,7 +738,7 @@ namespace Octopus.Forms.Items
                         {
                             MessageBox.Show(warning, "خطأ",
                             MessageBoxButtons.OK, MessageBoxIcon.Hand,
-                            MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                            MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                             isValid = false;
                             return isValid;
 
@@ -838,7 +838,7 @@ namespace Octopus.Forms.Items
                         message += "\nهل تريد الحفظ؟";
                         DialogResult res = MessageBox.Show(message, "تحذير",
                          MessageBoxButtons.OKCancel, MessageBoxIcon.Warning,
-                          MessageBoxDefaultButton.Button1, (MessageBoxOptions)(MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading));
+                          MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                         // OK keeps the result true. Cancel returns false.
                         if (res == DialogResult.OK)
                         {

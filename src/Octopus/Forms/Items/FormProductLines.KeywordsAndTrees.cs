@@ -31,7 +31,7 @@ namespace Octopus.Forms.Items
                     w_prod_sug.plkw_sug_word_ar = Octopus.Classes.ClsGlobal.toDbString(txt_word_sug_ar.Text);
                 if (!string.IsNullOrWhiteSpace(txt_word_sug_en.Text))
                     w_prod_sug.plkw_sug_word_en = Octopus.Classes.ClsGlobal.toDbString(txt_word_sug_en.Text);
-                w_prod_sug.plkw_sug_status = (byte)1;
+                w_prod_sug.plkw_sug_status = 1;
 
                 txt_itemword2_ar.Enabled = false;
                 txt_itemtype2_en.Enabled = false;
@@ -75,7 +75,7 @@ namespace Octopus.Forms.Items
                         w_itemty_sug.itkw_sug_word_ar = Octopus.Classes.ClsGlobal.toDbString(txt_ar_worditem.Text);
                     if (!string.IsNullOrWhiteSpace(txt_en_wordItem.Text))
                         w_itemty_sug.itkw_sug_word_en = Octopus.Classes.ClsGlobal.toDbString(txt_en_wordItem.Text);
-                    w_itemty_sug.itkw_sug_status = (byte)1;
+                    w_itemty_sug.itkw_sug_status = 1;
 
                     //جلب السجل اذا كان موجود قم بتحديثها او اضافه سجل جديد
                     ClsFenmevik.ClsItemtype_keywords read_itemy_sug = new ClsFenmevik.ClsItemtype_keywords();

@@ -175,7 +175,7 @@ namespace Octopus.Forms.Items
                             {
                                 string luvId = ((modelView)CblAttributes.CheckedItems[j]).df_luv_id;
 
-                                ClsLookup_values lookupValue = new ClsLookup_values(long.Parse(luvId), (long)ClsGlobal.LookUpTitles.attributes.GetHashCode());
+                                ClsLookup_values lookupValue = new ClsLookup_values(long.Parse(luvId), ClsGlobal.LookUpTitles.attributes.GetHashCode());
                                 lookupValue.GetRecord();
                                 // The column is located by the attribute's lookup name. If no
                                 // column has that Name, FindIndex returns -1 and the cell access
@@ -417,7 +417,7 @@ namespace Octopus.Forms.Items
                 return queued;
             }
 
-            int num = (int)MessageBox.Show("برجاء المحاولة مرة أخري لحفظ الإسم عربي/إنجليزي", "خطأ",
+            MessageBox.Show("برجاء المحاولة مرة أخري لحفظ الإسم عربي/إنجليزي", "خطأ",
                 MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1,
                 MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
             return queued;

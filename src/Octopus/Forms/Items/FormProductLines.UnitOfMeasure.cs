@@ -60,7 +60,7 @@ namespace Octopus.Forms.Items
                             else
                             {
                                 ClsFenmevik.ClsLookup_values cb = new ClsFenmevik.ClsLookup_values(long.Parse(deletedEnglishVal.Trim().ToString()),
-            (long)ClsGlobal.LookUpTitles.UnitOfMeasure.GetHashCode());
+            ClsGlobal.LookUpTitles.UnitOfMeasure.GetHashCode());
 
                                 cb.GetRecord();
                                 deletedArabicVal = deletedArabicVal + " / " + cb.luv_name;
@@ -360,7 +360,7 @@ namespace Octopus.Forms.Items
             {
                 // Within a group the smallest unit is preferred (millilitre, then litre, then
                 // gallon), and only values in that unit are compared.
-                if (unitOfmMeasureVolume.Contains((long)ClsGlobal.UnitOfMeasurement.milliliter.GetHashCode()))
+                if (unitOfmMeasureVolume.Contains(ClsGlobal.UnitOfMeasurement.milliliter.GetHashCode()))
                 {
                     // The filter returns the same id it tests for, so unitId ends up holding the
                     // unit's lookup id, not a grid index.
@@ -369,7 +369,7 @@ namespace Octopus.Forms.Items
                               .Where(UV => UV.Key == ClsGlobal.UnitOfMeasurement.milliliter.GetHashCode())
                               .Select(x => x.Value).Min(val => val);
                 }
-                else if (unitOfmMeasureVolume.Contains((long)ClsGlobal.UnitOfMeasurement.liter.GetHashCode()))
+                else if (unitOfmMeasureVolume.Contains(ClsGlobal.UnitOfMeasurement.liter.GetHashCode()))
                 {
                     unitId = int.Parse(unitOfmMeasureVolume.Where(lu => lu == ClsGlobal.UnitOfMeasurement.liter.GetHashCode()).FirstOrDefault().ToString());
 
@@ -377,7 +377,7 @@ namespace Octopus.Forms.Items
                               .Where(UV => UV.Key == ClsGlobal.UnitOfMeasurement.liter.GetHashCode())
                               .Select(x => x.Value).Min(val => val);
                 }
-                else if (unitOfmMeasureVolume.Contains((long)ClsGlobal.UnitOfMeasurement.gallon.GetHashCode()))
+                else if (unitOfmMeasureVolume.Contains(ClsGlobal.UnitOfMeasurement.gallon.GetHashCode()))
                 {
                     unitId = int.Parse(unitOfmMeasureVolume.Where(lu => lu == ClsGlobal.UnitOfMeasurement.gallon.GetHashCode()).FirstOrDefault().ToString());
 
@@ -395,14 +395,14 @@ namespace Octopus.Forms.Items
              .Select(x => x.Key).ToList();
             if (unitOfmMeasureWeight.Count > 0)
             {
-                if (unitOfmMeasureWeight.Contains((long)ClsGlobal.UnitOfMeasurement.gram.GetHashCode()))
+                if (unitOfmMeasureWeight.Contains(ClsGlobal.UnitOfMeasurement.gram.GetHashCode()))
                 {
                     unitId = int.Parse(unitOfmMeasureWeight.Where(lu => lu == ClsGlobal.UnitOfMeasurement.gram.GetHashCode()).FirstOrDefault().ToString());
                     minWeight = productWeightsOrUnits
                               .Where(UV => UV.Key == ClsGlobal.UnitOfMeasurement.gram.GetHashCode())
                               .Select(x => x.Value).Min(val => val);
                 }
-                else if (unitOfmMeasureWeight.Contains((long)ClsGlobal.UnitOfMeasurement.kilogram.GetHashCode()))
+                else if (unitOfmMeasureWeight.Contains(ClsGlobal.UnitOfMeasurement.kilogram.GetHashCode()))
                 {
                     unitId = int.Parse(unitOfmMeasureWeight.Where(lu => lu == ClsGlobal.UnitOfMeasurement.kilogram.GetHashCode()).FirstOrDefault().ToString());
 
@@ -422,14 +422,14 @@ namespace Octopus.Forms.Items
            .Select(x => x.Key).ToList();
             if (unitOfmMeasureLength.Count > 0)
             {
-                if (unitOfmMeasureLength.Contains((long)ClsGlobal.UnitOfMeasurement.centimeter.GetHashCode()))
+                if (unitOfmMeasureLength.Contains(ClsGlobal.UnitOfMeasurement.centimeter.GetHashCode()))
                 {
                     unitId = int.Parse(unitOfmMeasureLength.Where(lu => lu == ClsGlobal.UnitOfMeasurement.centimeter.GetHashCode()).FirstOrDefault().ToString());
                     minWeight = productWeightsOrUnits
                               .Where(UV => UV.Key == ClsGlobal.UnitOfMeasurement.centimeter.GetHashCode())
                               .Select(x => x.Value).Min(val => val);
                 }
-                else if (unitOfmMeasureLength.Contains((long)ClsGlobal.UnitOfMeasurement.meter.GetHashCode()))
+                else if (unitOfmMeasureLength.Contains(ClsGlobal.UnitOfMeasurement.meter.GetHashCode()))
                 {
                     unitId = int.Parse(unitOfmMeasureLength.Where(lu => lu == ClsGlobal.UnitOfMeasurement.meter.GetHashCode()).FirstOrDefault().ToString());
 

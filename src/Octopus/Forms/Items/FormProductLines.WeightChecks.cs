@@ -93,82 +93,82 @@ namespace Octopus.Forms.Items
                 {
                     // With liter and gallon but no milliliter, values are brought to liters. For
                     // example, 2 gallon * 3.79 = 7.58.
-                    if (lstOfkitCompUOMValues.Contains((long)UnitOfMeasurement.liter.GetHashCode()) && lstOfkitCompUOMValues.Contains((long)UnitOfMeasurement.gallon.GetHashCode()) && !lstOfkitCompUOMValues.Contains((long)UnitOfMeasurement.milliliter.GetHashCode()))
+                    if (lstOfkitCompUOMValues.Contains(UnitOfMeasurement.liter.GetHashCode()) && lstOfkitCompUOMValues.Contains(UnitOfMeasurement.gallon.GetHashCode()) && !lstOfkitCompUOMValues.Contains(UnitOfMeasurement.milliliter.GetHashCode()))
                     {
-                        if (y == (long)UnitOfMeasurement.gallon.GetHashCode())
+                        if (y == UnitOfMeasurement.gallon.GetHashCode())
                         {
                             values[index] = values[index] * ((decimal)379 / (decimal)100);
                             decimal textTypeId1 = values[index];
                             isGallon = 1;
                         }
-                        if (y == (long)UnitOfMeasurement.liter.GetHashCode())
+                        if (y == UnitOfMeasurement.liter.GetHashCode())
                         {
                             values[index] = values[index];
                             decimal textTypeId1 = values[index];
                             isliter = 1;
                         }
-                        indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf((long)UnitOfMeasurement.liter.GetHashCode());
+                        indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf(UnitOfMeasurement.liter.GetHashCode());
                     }
                     // With all three volume units, values are brought to milliliters. For example,
                     // 1 gallon * 1000 * 3.79 = 3790, and 2 liter * 1000 = 2000.
-                    if (lstOfkitCompUOMValues.Contains((long)UnitOfMeasurement.liter.GetHashCode()) && lstOfkitCompUOMValues.Contains((long)UnitOfMeasurement.gallon.GetHashCode()) && lstOfkitCompUOMValues.Contains((long)UnitOfMeasurement.milliliter.GetHashCode()))
+                    if (lstOfkitCompUOMValues.Contains(UnitOfMeasurement.liter.GetHashCode()) && lstOfkitCompUOMValues.Contains(UnitOfMeasurement.gallon.GetHashCode()) && lstOfkitCompUOMValues.Contains(UnitOfMeasurement.milliliter.GetHashCode()))
                     {
-                        if (y == (long)UnitOfMeasurement.gallon.GetHashCode())
+                        if (y == UnitOfMeasurement.gallon.GetHashCode())
                         {
                             values[index] = values[index] * (1000) * ((decimal)379 / (decimal)100);
                             decimal textTypeId1 = values[index];
                             isGallon = 1;
                         }
-                        if (y == (long)UnitOfMeasurement.liter.GetHashCode())
+                        if (y == UnitOfMeasurement.liter.GetHashCode())
                         {
                             values[index] = values[index] * (1000);
                             decimal textTypeId1 = values[index];
                             isliter = 1;
                         }
                         isMilliLitr = 1;
-                        indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf((long)UnitOfMeasurement.milliliter.GetHashCode());
+                        indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf(UnitOfMeasurement.milliliter.GetHashCode());
                     }
                     // With liter and milliliter but no gallon, only the liters are scaled. For
                     // example, 0.5 liter becomes 500.
-                    if (lstOfkitCompUOMValues.Contains((long)UnitOfMeasurement.liter.GetHashCode()) && lstOfkitCompUOMValues.Contains((long)UnitOfMeasurement.milliliter.GetHashCode()) && !lstOfkitCompUOMValues.Contains((long)UnitOfMeasurement.gallon.GetHashCode()))
+                    if (lstOfkitCompUOMValues.Contains(UnitOfMeasurement.liter.GetHashCode()) && lstOfkitCompUOMValues.Contains(UnitOfMeasurement.milliliter.GetHashCode()) && !lstOfkitCompUOMValues.Contains(UnitOfMeasurement.gallon.GetHashCode()))
                     {
-                        if (y == (long)UnitOfMeasurement.liter.GetHashCode())
+                        if (y == UnitOfMeasurement.liter.GetHashCode())
                         {
                             values[index] = values[index] * (1000);
                             decimal textTypeId1 = values[index];
-                            indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf((long)UnitOfMeasurement.milliliter.GetHashCode());
+                            indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf(UnitOfMeasurement.milliliter.GetHashCode());
                         }
                     }
                     // With gallon and milliliter but no liter, gallons go straight to milliliters
                     // using the same 3790-per-gallon factor.
-                    if (!lstOfkitCompUOMValues.Contains((long)UnitOfMeasurement.liter.GetHashCode()) && lstOfkitCompUOMValues.Contains((long)UnitOfMeasurement.milliliter.GetHashCode()) && lstOfkitCompUOMValues.Contains((long)UnitOfMeasurement.gallon.GetHashCode()))
+                    if (!lstOfkitCompUOMValues.Contains(UnitOfMeasurement.liter.GetHashCode()) && lstOfkitCompUOMValues.Contains(UnitOfMeasurement.milliliter.GetHashCode()) && lstOfkitCompUOMValues.Contains(UnitOfMeasurement.gallon.GetHashCode()))
                     {
-                        if (y == (long)UnitOfMeasurement.gallon.GetHashCode())
+                        if (y == UnitOfMeasurement.gallon.GetHashCode())
                         {
                             values[index] = values[index] * (1000) * ((decimal)379 / (decimal)100);
                             decimal textTypeId2 = values[index];
-                            indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf((long)UnitOfMeasurement.milliliter.GetHashCode());
+                            indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf(UnitOfMeasurement.milliliter.GetHashCode());
                         }
 
                     }
 
                     // Kilograms become grams, so 1.5 becomes 1500. The result unit index then
                     // points at the first gram row.
-                    if (y == (long)UnitOfMeasurement.kilogram.GetHashCode())
+                    if (y == UnitOfMeasurement.kilogram.GetHashCode())
                     {
                         values[index] = values[index] * (1000);
                         decimal num22 = values[index];
-                        indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf((long)UnitOfMeasurement.gram.GetHashCode());
+                        indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf(UnitOfMeasurement.gram.GetHashCode());
                     }
 
                     // Meters become centimeters, so 2.5 becomes 250. isMeter records that a meter
                     // value was seen.
-                    if (y == (long)UnitOfMeasurement.meter.GetHashCode())
+                    if (y == UnitOfMeasurement.meter.GetHashCode())
                     {
                         values[index] = values[index] * 100;
                         decimal num3 = values[index];
                         isMeter = 1;
-                        indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf((long)UnitOfMeasurement.centimeter.GetHashCode());
+                        indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf(UnitOfMeasurement.centimeter.GetHashCode());
                     }
                     index++;
                 }
