@@ -161,9 +161,8 @@ join branch on emp_worksin = br_id where 1=2", out ds);
 emp_address, emp_login, emp_email, emp_id from employee join titles on emp_title = title_id 
 join branch on emp_worksin = br_id where emp_title >= " + CGlobal.emp.emp_title.ToString(), out d1);
 
-            DataView ndv = new DataView(d1.Tables[0], "", "emp_name", DataViewRowState.Unchanged);
             this.MyTable.Reset();
-            this.dv = ndv;
+            this.dv = new DataView(d1.Tables[0], "", "emp_name", DataViewRowState.Unchanged);
             filter = "";
             if (this.txtsupp_name.Text != "")
             {

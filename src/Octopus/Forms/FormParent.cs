@@ -358,8 +358,7 @@ namespace Octopus.Forms
         {
             try
             {
-                string hostName = Dns.GetHostName(); // Retrieve the Name of HOST 
-                return hostName;
+                return Dns.GetHostName(); // Retrieve the Name of HOST 
             }
             catch (Exception ex)
             {
@@ -733,7 +732,7 @@ namespace Octopus.Forms
                         _disable_enable.brendis_acknowledgement_status = 1;
                         _disable_enable.brendis_acknowledgement_date = CGlobal.GetServerDateTime();
                         _disable_enable.UpdateSqlCommands(ref trans, ref DataBaseTransactions);
-                      var response=  ClsFenmevik.DoTransactions(trans, DataBaseTransactions);
+                      ClsFenmevik.DoTransactions(trans, DataBaseTransactions);
 
                     }
                     else if (_disable_enable != null && _disable_enable.brendis_Is_disabled == 1)
@@ -1796,8 +1795,7 @@ namespace Octopus.Forms
         #region About
         private void About(object sender, EventArgs e)
         {
-            About about = new About();
-            about.ShowDialog();
+            new About().ShowDialog();
         }
         #endregion
 

@@ -331,8 +331,7 @@ namespace Octopus.Forms.Items
                 excelProducts.GetRecord("ep_id = " + ExelP_id_exist, out excelProducts);
                 if (excelProducts != null)
                 {
-                    FormEditimage frmedit = new FormEditimage(excelProducts.ep_id);
-                    frmedit.ShowDialog();
+                    new FormEditimage(excelProducts.ep_id).ShowDialog();
                     // OnLoadFrist stays true only while the images are reloaded after the dialog
                     // closes, and is lowered again afterwards.
                     OnLoadFrist = true;
@@ -357,8 +356,7 @@ namespace Octopus.Forms.Items
         }
         private void btn_makeoffer_Click(object sender, EventArgs e)
         {
-            FormMakeOffer MakeOffer = new FormMakeOffer();
-            MakeOffer.ShowDialog();
+            new FormMakeOffer().ShowDialog();
         }
         private void btn_makeoffer_Click_1(object sender, EventArgs e)
         {
@@ -543,8 +541,7 @@ namespace Octopus.Forms.Items
             {
                 long ep_id = long.Parse(ExelP_id_exist);
 
-                FormMakeOffer MakeOffer = new FormMakeOffer(ep_id, ParentOffer);
-                MakeOffer.ShowDialog();
+                new FormMakeOffer(ep_id, ParentOffer).ShowDialog();
 
             }
             else

@@ -234,10 +234,8 @@ namespace Octopus.Forms.Items
 
 
                 dgv_ProductItems.Rows[e.RowIndex].Cells[e.ColumnIndex].Selected = false;
-                object Code = dgv_ProductItems.Rows[e.RowIndex].Cells["dgv_col_prodID"].Value;
 
-                FormZoomImage frmZoomImage = new FormZoomImage(p);
-                frmZoomImage.ShowDialog();
+                new FormZoomImage(p).ShowDialog();
             }
 
 
@@ -316,8 +314,7 @@ namespace Octopus.Forms.Items
             sqlEngine.ReadInteger(sqlcommand, out count);
             if (count > 0)
             {
-                FormShowMultiplePriceInLocation fo = new FormShowMultiplePriceInLocation(productId);
-                fo.ShowDialog();
+                new FormShowMultiplePriceInLocation(productId).ShowDialog();
             }
             else
             {
@@ -847,7 +844,6 @@ namespace Octopus.Forms.Items
                         and it2.type_id = {1}
                         order by plLevel3.pl_name", cb_Productline.SelectedValue.ToString(), ItemTypes.SelectedValue);
 
-            ArrayList arg = new ArrayList();
             try
             {
                 DataTable dt;

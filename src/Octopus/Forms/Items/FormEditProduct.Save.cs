@@ -60,9 +60,7 @@ namespace Octopus.Forms.Items
                     " and ( status is null or status =" + ClsGlobal.offerStatus.IsNotOffer.GetHashCode() + " ) ";
             }
 
-            string sqlOrderBY = "\n order by pav_uom_luv_id_unit,pav_uom_value \n";
-
-            SqlProductPage += sqlOrderBY;
+            SqlProductPage += "\n order by pav_uom_luv_id_unit,pav_uom_value \n";
 
             ArrayList AttM = new ArrayList();
 
@@ -482,8 +480,7 @@ namespace Octopus.Forms.Items
                         //if productforfile didn't linked before
                         if (!IsProductexist)
                         {
-                            var log = $"تم ربط السلعة ({prductname_ar} | {prductname_en}) , رقم السلعة ({product.prf_id}) ";
-                            UpdateProductLogs(int.Parse(ExelP_id_exist), log, ref transaction, ref parameter);
+                            UpdateProductLogs(int.Parse(ExelP_id_exist), $"تم ربط السلعة ({prductname_ar} | {prductname_en}) , رقم السلعة ({product.prf_id}) ", ref transaction, ref parameter);
                         }
                         listof_marketid.Add((int)product.prf_market_id);
                         productForFilevalue.Add(product.prf_id);
@@ -497,8 +494,7 @@ namespace Octopus.Forms.Items
                         //was linked before
                         if (IsProductexist)
                         {
-                            var log = $"تم فك الربط للسلعة ({prductname_ar} | {prductname_en}) , رقم السلعة ({product.prf_id}) ";
-                            UpdateProductLogs(int.Parse(ExelP_id_exist), log, ref transaction, ref parameter);
+                            UpdateProductLogs(int.Parse(ExelP_id_exist), $"تم فك الربط للسلعة ({prductname_ar} | {prductname_en}) , رقم السلعة ({product.prf_id}) ", ref transaction, ref parameter);
                         }
                         product.UpdateSqlCommands(ref transaction, ref parameter);
                     }
@@ -514,8 +510,7 @@ namespace Octopus.Forms.Items
                         //was linked before
                         if (IsProductexist)
                         {
-                            var log = $"تم فك الربط للسلعة ({prductname_ar} | {prductname_en}) , رقم السلعة ({product.prf_id}) ";
-                            UpdateProductLogs(int.Parse(ExelP_id_exist), log, ref transaction, ref parameter);
+                            UpdateProductLogs(int.Parse(ExelP_id_exist), $"تم فك الربط للسلعة ({prductname_ar} | {prductname_en}) , رقم السلعة ({product.prf_id}) ", ref transaction, ref parameter);
                         }
                     }
                 }
@@ -551,8 +546,7 @@ namespace Octopus.Forms.Items
 
                         if (IsProductexist)
                         {
-                            var log = $"تم فك الربط للسلعة ({prductname_ar} | {prductname_en}) , رقم السلعة ({product.p_id}) , رابط السلعة ({prductlink})";
-                            UpdateProductLogs(int.Parse(ExelP_id_exist), log, ref transaction, ref parameter);
+                            UpdateProductLogs(int.Parse(ExelP_id_exist), $"تم فك الربط للسلعة ({prductname_ar} | {prductname_en}) , رقم السلعة ({product.p_id}) , رابط السلعة ({prductlink})", ref transaction, ref parameter);
                         }
                     }
                     //product not similar or differebt 

@@ -139,7 +139,7 @@ namespace Octopus.Forms.Items
                         }
                         // The new id is taken before the user confirms. If the user cancels, or
                         // the transaction fails, this id is still used up.
-                        Boolean Getnewupcid = CGlobal.GetNewId(Table_Names.excelproducts, out long id);
+                        CGlobal.GetNewId(Table_Names.excelproducts, out long id);
                         Producttemp.ep_id = id;
                         txt_productid.Text = id.ToString();
                         ExelP_id_exist = id.ToString();
@@ -338,8 +338,7 @@ namespace Octopus.Forms.Items
                             DataTable dt = new DataTable();
                             // type_old must already be loaded. If the type row is not found, the
                             // old name is shown as empty in the message.
-                            string command = "select type from item_type where type_id= " + type_old.type_id.ToString();
-                            sqlEngine.ReadData(command, out dt);
+                            sqlEngine.ReadData("select type from item_type where type_id= " + type_old.type_id.ToString(), out dt);
                             string old_Type = "";
                             if (dt.Rows.Count > 0)
                             {
@@ -360,8 +359,7 @@ namespace Octopus.Forms.Items
                             string PL = string.IsNullOrEmpty(old_ex_val.cb_SonProduct_id.ToString()) ? "" : old_ex_val.cb_SonProduct_id.ToString();
 
                             DataTable dt = new DataTable();
-                            string command = "select pl_name from productLines where pl_id= " + PL;
-                            sqlEngine.ReadData(command, out dt);
+                            sqlEngine.ReadData("select pl_name from productLines where pl_id= " + PL, out dt);
                             string _name = "";
                             if (dt.Rows.Count > 0)
                             {

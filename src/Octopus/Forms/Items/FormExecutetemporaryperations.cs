@@ -276,10 +276,8 @@ namespace Octopus.Forms.Items
         public static bool ExecuteProcedureThatSplitTablesName()
         {
             ArrayList SQLCommandStr = new ArrayList();
-            ArrayList SQLCommandObject = new ArrayList();
 
-            string expression = "Exec SplitTablesNames";
-            SQLCommandStr.Add(expression);
+            SQLCommandStr.Add("Exec SplitTablesNames");
 
             if (DoTransactions(SQLCommandStr))
             {
@@ -324,8 +322,7 @@ namespace Octopus.Forms.Items
         //نهايه عمليات اجراء عمليات مؤقتة
         private void btn_description_Click(object sender, EventArgs e)
         {
-            string msgtxt = "كيفية عمل شاشة تنفيذ عمليات مؤقتة\r\nاولا : تم عمل هذه الشاشة لتينفيذ بعض العمليات المؤقتة التي نحتاج تنفيذها مرة واحدة كل فترة زمنية معينة وتحتوي علي الاتي \r\n\r\n1 - زر ل تقسيم الكلمات في الشركات وانواع السلع والسلع للبحث في تطبيق الهاتف ويقوم بتقسيم الكلمات الموجودة في جداول الشركات والمنتجات وانواع السلع والسلع , \r\nوتخزينها في جداول منفصلة للاستفادة منها في البحث في تطبيق الهاتف\r\n\r\n2 - زر ل تحديث الاسعار التي تم انتهاء تاريخ تخفيضها يقوم بتحديث اسعار المنتجات التي تم انتهاء فترة تخفيضها\r\n\r\n3 - زر ل نسخ صور انواع السلع  يقوم بحفظ صور انواع السلع في ملف علي الجهاز وحفظ مساراتها ورفعها علي سيرفر FTP\r\n\r\n4 - زر ل رفع الصور علي FTP SERVER يقوم برفع صور كلا من السلع والاعلانات والاشعارات علي سيرفر FTP";
-            MessageBox.Show(msgtxt, "كيفية عمل شاشة تنفيذ عمليات مؤقتة", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+            MessageBox.Show("كيفية عمل شاشة تنفيذ عمليات مؤقتة\r\nاولا : تم عمل هذه الشاشة لتينفيذ بعض العمليات المؤقتة التي نحتاج تنفيذها مرة واحدة كل فترة زمنية معينة وتحتوي علي الاتي \r\n\r\n1 - زر ل تقسيم الكلمات في الشركات وانواع السلع والسلع للبحث في تطبيق الهاتف ويقوم بتقسيم الكلمات الموجودة في جداول الشركات والمنتجات وانواع السلع والسلع , \r\nوتخزينها في جداول منفصلة للاستفادة منها في البحث في تطبيق الهاتف\r\n\r\n2 - زر ل تحديث الاسعار التي تم انتهاء تاريخ تخفيضها يقوم بتحديث اسعار المنتجات التي تم انتهاء فترة تخفيضها\r\n\r\n3 - زر ل نسخ صور انواع السلع  يقوم بحفظ صور انواع السلع في ملف علي الجهاز وحفظ مساراتها ورفعها علي سيرفر FTP\r\n\r\n4 - زر ل رفع الصور علي FTP SERVER يقوم برفع صور كلا من السلع والاعلانات والاشعارات علي سيرفر FTP", "كيفية عمل شاشة تنفيذ عمليات مؤقتة", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -340,7 +337,6 @@ namespace Octopus.Forms.Items
         /// </summary>
         private bool CheckValidGTIN(string gtin)
         {
-            int checkDigit = -1;
             if (!IsNumber(gtin))
                 return false;
             else if (gtin == "" || ((gtin.Length < 12 || gtin.Length > 14) && gtin.Length != 8))
@@ -557,9 +553,8 @@ namespace Octopus.Forms.Items
                 inner join productLines pl3 on ep.ep_productLine = pl3.pl_id
                 inner join productLines pl2 on pl2.pl_id = pl3.pl_parent
                 ) ";
-            var query2 = $"\nselect count(*) as cnt from pl3_cte\n";
 
-            return query1 + query2;
+            return query1 + $"\nselect count(*) as cnt from pl3_cte\n";
         }
 
         private string GetExcelProductsQuery()

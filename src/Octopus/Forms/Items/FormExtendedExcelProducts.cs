@@ -142,8 +142,7 @@ namespace Octopus.Forms.Items
                     MessageBox.Show("من فضلك إختر السلعة", CGlobal.ErrorMessages.Warning, MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     return;
                 }
-                FormEditProduct frm = CreateEditForm(productId.Value);
-                frm.ShowDialog();
+                CreateEditForm(productId.Value).ShowDialog();
                 search_btn.PerformClick();
             }
             catch (Exception ex)

@@ -29,7 +29,7 @@ namespace Octopus.Forms.Items
             this._UpdatedName = UpdatedName;
             this.ISNew = false;
             this._MarketId = MarketId;
-            TitleSection t = new TitleSection(this, ClsGlobal.InterfaceSettings.moduleIconFrame, ClsGlobal.ModuleIcons.FindProduct, ClsGlobal.Dictionary.FindProduct,false);
+            new TitleSection(this, ClsGlobal.InterfaceSettings.moduleIconFrame, ClsGlobal.ModuleIcons.FindProduct, ClsGlobal.Dictionary.FindProduct,false);
 
             lbl_name.Text = ProductName;
 
@@ -38,8 +38,7 @@ namespace Octopus.Forms.Items
             // prf_product_sys_id.
             ElasticClient elasticclient = ElasticOperation.GetElasticClient();
             string result = ElasticOperation.GetDataFromElastic(elasticclient, ProductName);
-            DataTable dt = ElasticOperation.GetProductFromDB(result, _MarketId);
-            DGV_productmatched.DataSource = dt;
+            DGV_productmatched.DataSource = ElasticOperation.GetProductFromDB(result, _MarketId);
 
 
 

@@ -33,8 +33,6 @@ namespace Octopus.Forms.Items
 
                 List<modelView> m = CblAttributes.CheckedItems.Cast<modelView>().ToList();
 
-                string Measurement = m.Where(x => x.df_luv_id == ClsGlobal.Attribute_pruductline.NO1.GetHashCode().ToString()).FirstOrDefault() == null ? "" : m.Where(x => x.df_luv_id == ClsGlobal.Attribute_pruductline.NO1.GetHashCode().ToString()).FirstOrDefault().df_luv_name;
-                string Packging = m.Where(x => x.df_luv_id == ClsGlobal.Attribute_pruductline.NO2.GetHashCode().ToString()).FirstOrDefault() == null ? "" : m.Where(x => x.df_luv_id == ClsGlobal.Attribute_pruductline.NO2.GetHashCode().ToString()).FirstOrDefault().df_luv_name;
                 if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
 
                 if (e.ColumnIndex % 2 != 0)
@@ -463,7 +461,6 @@ namespace Octopus.Forms.Items
             try
             {
                 DgvAttributesValues = sender as DataGridView;
-                int Row = DgvAttributesValues.NewRowIndex;
                 // SelectedCells[0] throws when nothing is selected; the outer catch then reports
                 // the error.
                 int Column = DgvAttributesValues.SelectedCells[0].ColumnIndex;
@@ -686,8 +683,6 @@ namespace Octopus.Forms.Items
                     FolderBrowserDialog dialog = new FolderBrowserDialog();
 
                     string GetFallowedPath = "";
-                    ArrayList PathofFile = new ArrayList();
-                    ArrayList GetFallowedPathName = new ArrayList();
                     if (dialog.ShowDialog() == DialogResult.OK)
                     {
                         string Folder_Path = System.IO.Directory.Exists(dialog.SelectedPath) ? dialog.SelectedPath : System.IO.Path.GetDirectoryName(dialog.SelectedPath);
@@ -712,8 +707,7 @@ namespace Octopus.Forms.Items
                                 File.Delete(CopyFilePath);
                             }
                             File.Copy(GetFallowedPath, CopyFilePath);
-                            FormProductLineImage formProductLineImage = new FormProductLineImage(CopyFilePath, clspro,filename);
-                            formProductLineImage.ShowDialog();
+                            new FormProductLineImage(CopyFilePath, clspro,filename).ShowDialog();
                         }
                         else
                         {
@@ -723,8 +717,7 @@ namespace Octopus.Forms.Items
 
                             if (dialogResult == DialogResult.Yes)
                             {                               
-                                FormProductLineImage formProductLineImage = new FormProductLineImage(clspro);
-                                formProductLineImage.ShowDialog();
+                                new FormProductLineImage(clspro).ShowDialog();
                             }
                         }
                     }
@@ -732,8 +725,7 @@ namespace Octopus.Forms.Items
                 }
                 else {
 
-                    FormProductLineImage formProductLineImage = new FormProductLineImage(clspro);
-                    formProductLineImage.ShowDialog();
+                    new FormProductLineImage(clspro).ShowDialog();
                 }
             }
             catch (Exception ex)

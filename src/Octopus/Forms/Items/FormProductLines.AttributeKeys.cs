@@ -163,9 +163,7 @@ namespace Octopus.Forms.Items
                                 + DgvAttributesValues.Columns[indX].HeaderText.Replace("'", "''") + "'", out columnAttribute);
                             columnAttribute.GetRecord();
 
-                            long luv_pk_attribute = columnAttribute.luv_id;
-
-                            getRelatedExcelProductsBasedOnProductAttributeValue(cellValStr, luv_pk_attribute
+                            getRelatedExcelProductsBasedOnProductAttributeValue(cellValStr, columnAttribute.luv_id
                                 , long.Parse(treeViewProductLines.SelectedNode.Name.ToString()), out dtable, out str);
 
                             // A non-empty product list means the value is in use on displayed

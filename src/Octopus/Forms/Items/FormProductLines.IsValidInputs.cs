@@ -637,7 +637,6 @@ namespace Octopus.Forms.Items
                         }
 
                         // التحقق من ان كل العناصر في القائمة مختلفة
-                        string str = arList.FirstOrDefault<string>();
                         // The English header is read from column i + 1, which assumes every Arabic
                         // column has a partner.
                         string columnName = DgvAttributesValues.Columns[i].HeaderText;
@@ -683,7 +682,6 @@ namespace Octopus.Forms.Items
                             modelView selectedAttribute = selectedItemsList.Where(cb => int.Parse(cb.df_luv_id) == Attribute_pruductline.special_dait.GetHashCode()).FirstOrDefault();
                             // This maps column i back to its checked attribute: i / 2 gives the
                             // pair number, and i == 0 gives 0 either way.
-                            modelView selectedConcurrentAttribute = (modelView)CblAttributes.CheckedItems[i == 0 ? 0 : i / 2];
                             int concurrentAttributeId = int.Parse(((modelView)CblAttributes.CheckedItems[i == 0 ? 0 : i / 2]).df_luv_id);
                             if (concurrentAttributeId == Attribute_pruductline.type.GetHashCode())
                             {

@@ -186,7 +186,6 @@ namespace Octopus.Forms.Items
                                 List<DataGridViewColumn> lstColumns = DgvAttributesValues.Columns.Cast<DataGridViewColumn>().ToList();
                                 int columnIndex = lstColumns.FindIndex(c => c.Name == columnHeaderName);
                                 ArrayList productAttributeValues;
-                                string txt = string.Empty;
                                 string textOrderBy = string.Empty;
                                 string attributeIdAsInString = luvId;
                                 // Weight values are ordered by their numeric unit value; all other
@@ -374,8 +373,7 @@ namespace Octopus.Forms.Items
             ref ArrayList parameters, ref string messageLog)
         {
             bool queued = false;
-            var stringBuilder1 = new StringBuilder();
-            string description = stringBuilder1.Append("  تعديل الشركة أو المنتج  ").ToString();
+            string description = "  تعديل الشركة أو المنتج  ";
             string arabicLabel = " العربية ";
             string englishLabel = " الانجليزية ";
             string fromLanguageLabel = " من اللغة ";
@@ -404,8 +402,7 @@ namespace Octopus.Forms.Items
                 return true;
             clsProductlineLogs.pllog_desc = description + fromLanguageLabel + arabicLabel + " [ " + storedArName.Trim() + " ]  الى   [ " + newArName.Trim() +
                                             " ] ";
-            ClsProductlineLogs productlineLogs = clsProductlineLogs;
-            productlineLogs.pllog_desc = productlineLogs.pllog_desc + " - " + englishLabel + " [ " + storedEnName.Trim() +
+            clsProductlineLogs.pllog_desc = clsProductlineLogs.pllog_desc + " - " + englishLabel + " [ " + storedEnName.Trim() +
                                          " ]  الى   [ " + newEnName.Trim() + " ] ";
             messageLog = messageLog + clsProductlineLogs.pllog_desc;
             messageLog = messageLog + Environment.NewLine + "***************************" + Environment.NewLine;
@@ -462,8 +459,6 @@ namespace Octopus.Forms.Items
             string oldARvalue, string oldENvalue, string attributeName, int newOfferStatus, int oldOfferStatus,
             ref ArrayList transaction, ref ArrayList parameters, ref string messageLog)
         {
-            var stringBuilder = new StringBuilder();
-            string str1 = stringBuilder.Append("").ToString();
             var clsProductLines =
                 new ClsProductLines(long.Parse(treeViewProductLines.SelectedNode.Name.ToString()));
             clsProductLines.GetRecord();
@@ -600,8 +595,7 @@ namespace Octopus.Forms.Items
             {
                 clsProductlineLogs.pllog_desc = editArLabel + " [ " + ClsGlobal.toDbString(storedArWord.Trim()) + " ]  الى  [ " +
                                                 ClsGlobal.toDbString(newArWord.Trim()) + " ]  لانواع السلع1 ";
-                ClsProductlineLogs productlineLogs = clsProductlineLogs;
-                productlineLogs.pllog_desc = productlineLogs.pllog_desc + editEnLabel + " [ " +
+                clsProductlineLogs.pllog_desc = clsProductlineLogs.pllog_desc + editEnLabel + " [ " +
                                              ClsGlobal.toDbString(storedEnWord.Trim()) + " ]  الى  [ " +
                                              ClsGlobal.toDbString(newEnWord.Trim()) + " ]  لانواع السلع1 ";
                 messageLog = messageLog + clsProductlineLogs.pllog_desc;
@@ -616,8 +610,7 @@ namespace Octopus.Forms.Items
             else
             {
                 clsProductlineLogs.pllog_desc = addArLabel + " [ " + ClsGlobal.toDbString(newArWord.Trim()) + " ]  لانواع السلع1 ";
-                ClsProductlineLogs productlineLogs = clsProductlineLogs;
-                productlineLogs.pllog_desc = productlineLogs.pllog_desc + addEnLabel + " [ " +
+                clsProductlineLogs.pllog_desc = clsProductlineLogs.pllog_desc + addEnLabel + " [ " +
                                              ClsGlobal.toDbString(newEnWord.Trim()) + " ]  لانواع السلع1 ";
                 messageLog = messageLog + clsProductlineLogs.pllog_desc;
                 clsProductlineLogs.pllog_desc =
@@ -659,8 +652,7 @@ namespace Octopus.Forms.Items
             {
                 clsProductlineLogs.pllog_desc = deleteArLabel + " [ " + ClsGlobal.toDbString(storedArWord.Trim()) + " ]  للسلعة  [ " +
                                                 ClsGlobal.toDbString(clsProductLine.pl_name) + " ] ";
-                ClsProductlineLogs productlineLogs = clsProductlineLogs;
-                productlineLogs.pllog_desc = productlineLogs.pllog_desc + deleteEnLabel + " [ " +
+                clsProductlineLogs.pllog_desc = clsProductlineLogs.pllog_desc + deleteEnLabel + " [ " +
                                              ClsGlobal.toDbString(storedEnWord.Trim()) + " ]  للسلعة  [ " +
                                              ClsGlobal.toDbString(clsProductLine.pl_name) + " ] ";
                 messageLog = messageLog + clsProductlineLogs.pllog_desc;

@@ -675,9 +675,7 @@ namespace Octopus.Forms.Items
                     return;
                 }
 
-                var key = long.Parse(index);
-                var logsFrom = new FormProductLinelogs(key);
-                logsFrom.ShowDialog();
+                new FormProductLinelogs(long.Parse(index)).ShowDialog();
             }
             catch (Exception exception)
             {

@@ -19,7 +19,6 @@ namespace Octopus.Forms.Items
             try
             {
                 var s = sender as DataGridView;
-                int newRowIndex = s.NewRowIndex;
                 var firstVisibleColumnIndex = s.SelectedCells.Count > 0 ? s.SelectedCells[0].ColumnIndex : 0;
                 if (e.RowIndex < 0 || e.ColumnIndex < 0)
                 {
@@ -170,8 +169,7 @@ namespace Octopus.Forms.Items
                     if (result.Count > 0)
                     {
                         DgvAttributesValues.CurrentCell = DgvAttributesValues.Rows[e.RowIndex].Cells[e.ColumnIndex];
-                        string errorString = " لا يمكن تكرار القيمة أكثر من مرة في نفس العمود  " + Environment.NewLine + " والقيمة المتكررة هي  [ " + result.Select(x => x.Word).FirstOrDefault() + " ] " + Environment.NewLine + " في العمود   [ " + columnName + " ] ";
-                        MessageBox.Show(errorString, "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                        MessageBox.Show(" لا يمكن تكرار القيمة أكثر من مرة في نفس العمود  " + Environment.NewLine + " والقيمة المتكررة هي  [ " + result.Select(x => x.Word).FirstOrDefault() + " ] " + Environment.NewLine + " في العمود   [ " + columnName + " ] ", "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     }
                     txtboxCurrentCellOldValueAR.Clear();
                 }

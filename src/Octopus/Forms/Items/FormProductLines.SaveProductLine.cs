@@ -631,8 +631,7 @@ namespace Octopus.Forms.Items
 
             // The first entry is the empty choice. RowsAdded and ColumnAdded give unset combo
             // cells its Id so that no cell is left null.
-            GridViewComboBoxViewModel emptycomboBoxModel = new GridViewComboBoxViewModel(TotalSelected: true);
-            gridViewComboBoxViewModel.Add(emptycomboBoxModel);
+            gridViewComboBoxViewModel.Add(new GridViewComboBoxViewModel(TotalSelected: true));
 
             foreach (DataRow dr in dt.Rows)
             {

@@ -168,7 +168,7 @@ namespace Octopus.Forms.Items
                     ClsFenmevik.ClsProductLines product;
                     ClsFenmevik.ClsProductLines.Functions.GetRecord(" pl_id = " + treeViewProductLines.SelectedNode.Name.ToString(), out product);
                     FormEditProduct frm = new FormEditProduct(product);
-                    DialogResult dlg = frm.ShowDialog();
+                    frm.ShowDialog();
                 }
                 else
                     MessageBox.Show("برجاء اختيار انواع السلع ", "تحذير", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);

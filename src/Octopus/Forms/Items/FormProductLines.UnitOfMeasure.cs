@@ -334,9 +334,7 @@ namespace Octopus.Forms.Items
                             weightTag = long.Parse(DgvAttributesValues.Rows[rowNo].Cells[columnNo + 1].Value.ToString());
                         }
                        
-                        var keyValue = new KeyValuePair<long, decimal>(weightTag, weightValue);
-
-                        productWeightsOrUnits.Add(keyValue);
+                        productWeightsOrUnits.Add(new KeyValuePair<long, decimal>(weightTag, weightValue));
                     }
 
                 }

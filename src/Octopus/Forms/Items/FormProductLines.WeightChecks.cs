@@ -26,7 +26,6 @@ namespace Octopus.Forms.Items
             string SmallestNum = "";
             int allSameUnit = 1;
             var values = new List<decimal>();
-            var lstOfkitCompUOM = new System.Collections.ArrayList();
 
             // The loop stops at Count - 1, so the last grid row is never read. Cells marked red,
             // null cells and empty cells are skipped.
@@ -98,13 +97,11 @@ namespace Octopus.Forms.Items
                         if (y == UnitOfMeasurement.gallon.GetHashCode())
                         {
                             values[index] = values[index] * ((decimal)379 / (decimal)100);
-                            decimal textTypeId1 = values[index];
                             isGallon = 1;
                         }
                         if (y == UnitOfMeasurement.liter.GetHashCode())
                         {
                             values[index] = values[index];
-                            decimal textTypeId1 = values[index];
                             isliter = 1;
                         }
                         indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf(UnitOfMeasurement.liter.GetHashCode());
@@ -116,13 +113,11 @@ namespace Octopus.Forms.Items
                         if (y == UnitOfMeasurement.gallon.GetHashCode())
                         {
                             values[index] = values[index] * (1000) * ((decimal)379 / (decimal)100);
-                            decimal textTypeId1 = values[index];
                             isGallon = 1;
                         }
                         if (y == UnitOfMeasurement.liter.GetHashCode())
                         {
                             values[index] = values[index] * (1000);
-                            decimal textTypeId1 = values[index];
                             isliter = 1;
                         }
                         isMilliLitr = 1;
@@ -135,7 +130,6 @@ namespace Octopus.Forms.Items
                         if (y == UnitOfMeasurement.liter.GetHashCode())
                         {
                             values[index] = values[index] * (1000);
-                            decimal textTypeId1 = values[index];
                             indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf(UnitOfMeasurement.milliliter.GetHashCode());
                         }
                     }
@@ -146,7 +140,6 @@ namespace Octopus.Forms.Items
                         if (y == UnitOfMeasurement.gallon.GetHashCode())
                         {
                             values[index] = values[index] * (1000) * ((decimal)379 / (decimal)100);
-                            decimal textTypeId2 = values[index];
                             indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf(UnitOfMeasurement.milliliter.GetHashCode());
                         }
 
@@ -157,7 +150,6 @@ namespace Octopus.Forms.Items
                     if (y == UnitOfMeasurement.kilogram.GetHashCode())
                     {
                         values[index] = values[index] * (1000);
-                        decimal num22 = values[index];
                         indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf(UnitOfMeasurement.gram.GetHashCode());
                     }
 
@@ -166,7 +158,6 @@ namespace Octopus.Forms.Items
                     if (y == UnitOfMeasurement.meter.GetHashCode())
                     {
                         values[index] = values[index] * 100;
-                        decimal num3 = values[index];
                         isMeter = 1;
                         indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf(UnitOfMeasurement.centimeter.GetHashCode());
                     }
@@ -440,8 +431,6 @@ namespace Octopus.Forms.Items
             try
             {
                 string message = "";
-                var msgList = new List<KeyValuePair<string, string>>();
-                List<KeyValuePair<string, string>> rulerOpridList = new List<KeyValuePair<string, string>>();
 
                 // Rows are checked in order up to the last row, which is not checked, and only the
                 // first bad row is reported.
@@ -514,8 +503,7 @@ namespace Octopus.Forms.Items
         bool checkCellHasOnlyNumbers(string cellValue)
         {
             bool isValid = true;
-            string cellValueTmp = cellValue;
-            foreach (var Char in cellValueTmp)
+            foreach (var Char in cellValue)
             {
                 if (!(Char >= '0' && Char <= '9'))
                 {
@@ -553,7 +541,6 @@ namespace Octopus.Forms.Items
             try
             {
                 string message = "";
-                var msgList = new List<KeyValuePair<string, string>>();
                 for (int i = 0; i < DgvAttributesValues.RowCount - 1; i++)
                 {
                     string cellText = DgvAttributesValues.Rows[i].Cells[columnIndex].Value == null ? "" : DgvAttributesValues.Rows[i].Cells[columnIndex].Value.ToString().Contains(offer) ? DgvAttributesValues.Rows[i].Cells[columnIndex].Value.ToString().Replace(offer, "").Trim() : DgvAttributesValues.Rows[i].Cells[columnIndex].Value.ToString().Trim();

@@ -148,7 +148,6 @@ namespace Octopus.Forms.Items
 
             try
             {
-                long att_NO = long.Parse(ClsGlobal.Attribute_pruductline.NO2.GetHashCode().ToString());
                 CblAttributes.Items.Clear();
                 var luv = new ArrayList();
                 ClsLookup_values.Functions.GetRecords($"luv_title_id = {ClsGlobal.LookUpTitles.attributes.GetHashCode()} order by luv_name ", out luv);
@@ -159,7 +158,6 @@ namespace Octopus.Forms.Items
                 // and df_luv_name properties.
                 CblAttributes.ValueMember = "df_luv_id";
                 CblAttributes.DisplayMember = "df_luv_name";
-                List<modelView> qurey1Res = new List<modelView>();
                 foreach (ClsLookup_values items in luv)
                 {
                     var c = new modelView();
@@ -218,8 +216,6 @@ namespace Octopus.Forms.Items
                             if (DgvAttributesValues.Columns.Contains((CblAttributes.Items[i] as modelView).df_luv_name))
                             {
                                 string columnAr = (CblAttributes.Items[i] as modelView).df_luv_name;
-                                var collumns = DgvAttributesValues.Columns.Cast<DataGridViewColumn>().ToList();
-                                int index = collumns.FindIndex(c => c.HeaderText == columnAr);
                                 DgvAttributesValues.Columns.Remove(columnAr);
                                 string columnEn = (CblAttributes.Items[i] as modelView).df_luv_desc;
                                 // The weight attribute has no English column. Its partner column
@@ -382,9 +378,8 @@ namespace Octopus.Forms.Items
                 // up with the other module screens. The left edge is fixed at 10.
                 pnlHost.Location = new Point(10, ClsGlobal.InterfaceSettings.hostPanelTop);
 
-                // The title section is created only for its effect on the form. The ts reference
-                // itself is not used afterwards.
-                var ts = new GenericGUI.TitleSection(this, ClsGlobal.InterfaceSettings.moduleIconFrame, ClsGlobal.ModuleIcons.produc_Line_1, ClsGlobal.Dictionary.ProductLines, false);
+                // The title section is created only for its effect on the form.
+                new GenericGUI.TitleSection(this, ClsGlobal.InterfaceSettings.moduleIconFrame, ClsGlobal.ModuleIcons.produc_Line_1, ClsGlobal.Dictionary.ProductLines, false);
 
                 // HideSelection is turned off so the selected node stays highlighted while focus
                 // is on the grids and buttons.

@@ -24,7 +24,7 @@ namespace Octopus.Forms.Items
         {
             InitializeComponent();
             MarketId = marketId;
-            GenericGUI.TitleSection t = new GenericGUI.TitleSection(this, Classes.ClsGlobal.InterfaceSettings.moduleIconFrame, Classes.ClsGlobal.ModuleIcons.UpdateWrongNames, Classes.ClsGlobal.Dictionary.UpdateWrongNames, false);
+            new GenericGUI.TitleSection(this, Classes.ClsGlobal.InterfaceSettings.moduleIconFrame, Classes.ClsGlobal.ModuleIcons.UpdateWrongNames, Classes.ClsGlobal.Dictionary.UpdateWrongNames, false);
             Fill_DGV_ProductName(ProductNames);
         }
 
@@ -79,7 +79,6 @@ namespace Octopus.Forms.Items
                     FormFindProductMathedWithPulledProduct f = new FormFindProductMathedWithPulledProduct(Pulledname, MarketId);
                     f.ShowDialog();
                     string name = f.UpdatedName;
-                    int id = f.ProductId;
                     // A chosen match wins over ISNew. If there is neither, the row is left
                     // unchanged.
                     if (!string.IsNullOrEmpty(name))
@@ -160,8 +159,7 @@ namespace Octopus.Forms.Items
                     this.UpdatedProduct = UpdatedProduct;
                     // count, NewProduct and UpdatedProduct change only through the ref arguments
                     // passed on by SaveProduct.
-                    var message = $"تم حفظ عدد {count} \n " + $"منهم ({NewProduct}) جديد \n " + $"({UpdatedProduct}) تم التعديل عليهم";
-                    MessageBox.Show(message, "معلومة", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+                    MessageBox.Show($"تم حفظ عدد {count} \n " + $"منهم ({NewProduct}) جديد \n " + $"({UpdatedProduct}) تم التعديل عليهم", "معلومة", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                     // The form closes whichever button closes the summary box.
                     this.Close();
                 }

@@ -24,8 +24,7 @@ namespace Octopus.Forms.Items
         public FormZoomImage(string localImagePath)
         {
             InitializeComponent();
-            var pic = AddImage(localImagePath);
-            this.Controls.Add(pic);
+            this.Controls.Add(AddImage(localImagePath));
         }
         private void LoadProductsImages(ClsFenmevik.ClsProduct product)
         {
@@ -33,8 +32,7 @@ namespace Octopus.Forms.Items
             // added.
             try
             {
-                List<ImagePath> productImages = GetImagePaths(product.p_id);
-                LoadImages(productImages);
+                LoadImages(GetImagePaths(product.p_id));
             }
             catch (Exception ex)
             {

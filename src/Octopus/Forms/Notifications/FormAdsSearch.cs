@@ -52,8 +52,7 @@ namespace Octopus.Forms.Notifications
                 else
                     parameters = new[] { new SqlParameter("@text", "%" + txtSearch.Text.Trim() + "%") };
                 sql += " ORDER BY ads_startdate DESC";
-                DataTable ads = ParameterizedQuery.Read(sql, parameters);
-                dgvAds.DataSource = ads;
+                dgvAds.DataSource = ParameterizedQuery.Read(sql, parameters);
                 string[,] headers = { { "ads_id", "رقم الإعلان" }, { "ads_msg_ar", "النص بالعربية" }, { "ads_msg_en", "النص بالإنجليزية" },
                     { "ads_startdate", "البداية" }, { "ads_expiredate", "النهاية" }, { "ads_offeronly", "عروض فقط" } };
                 for (int i = 0; i < headers.GetLength(0); i++)
