@@ -47,7 +47,7 @@ namespace Octopus.Forms.Items
                     string query = "select * from productAttributes pr \n" +
                     " inner join lookup_values look on look.luv_title_id = pr.pa_title_id \n" +
                     " and look.luv_id = pr.pa_luv_id \n " +
-                    $"where pa_pl_id = {cb_SonProduct.SelectedValue} and look.luv_title_id = 4 \n" +
+                    $"where pa_pl_id = {cb_SonProduct.SelectedValue} and look.luv_title_id = {ClsGlobal.LookUpTitles.attributes.GetHashCode()} \n" +
                     " order by look.luv_name";
 
                     DataTable dataTable = new DataTable();

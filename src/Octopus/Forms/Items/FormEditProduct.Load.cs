@@ -92,9 +92,9 @@ namespace Octopus.Forms.Items
                     txt_GTIN.Text = excelProduct.ep_Barcode;
                     txtExcelProductId.Text = ExelP_id_exist;
                     txtExcelProductId.Visible = lblExcelProductId.Visible = true;
-                    chb_EndSimilarity.Checked = excelProduct.ep_has_similerproducts == 1;
-                    chb_EditWithoutLink.Checked = excelProduct.ep_has_similerproducts == 2;
-                    ch_DisplayinMobileAPP.Checked = excelProduct.ep_disable_pr_inapp == 0;
+                    chb_EndSimilarity.Checked = excelProduct.ep_has_similerproducts == ClsGlobal.Similarproduct_or_App.One.GetHashCode();
+                    chb_EditWithoutLink.Checked = excelProduct.ep_has_similerproducts == ClsGlobal.Similarproduct_or_App.Two.GetHashCode();
+                    ch_DisplayinMobileAPP.Checked = excelProduct.ep_disable_pr_inapp == ClsGlobal.Similarproduct_or_App.Zero.GetHashCode();
                     pnlOfferImage.Visible = excelProduct.ep_isOffer != null || excelProduct.ep_isBundle != null;
                     old_ex_val.cb_SonProduct_id = excelProduct.ep_productLine.ToString();
                     // Fill_combo_of_Excelproduct fills the item types again.

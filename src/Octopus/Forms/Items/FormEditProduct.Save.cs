@@ -473,7 +473,7 @@ namespace Octopus.Forms.Items
                     {
                         product.prf_id = pid;
                         product.prf_product_sys_id = int.Parse(ExelP_id_exist);
-                        product.prf_checkDifrentitem = 0;
+                        product.prf_checkDifrentitem = (byte)ClsGlobal.Similarproduct_or_App.Zero;
                         product.UpdateSqlCommands(ref transaction, ref parameter);
                         var prductname_ar = string.IsNullOrEmpty(product.prf_name_ar) ? "" : Octopus.Classes.ClsGlobal.toDbString(product.prf_name_ar);
                         var prductname_en = string.IsNullOrEmpty(product.prf_name_en) ? "" : Octopus.Classes.ClsGlobal.toDbString(product.prf_name_en);
@@ -487,7 +487,7 @@ namespace Octopus.Forms.Items
                     }
                     else if (dgv_Chk_link == 0 && dgv_col_suitability == "0")
                     {
-                        product.prf_checkDifrentitem = 0;
+                        product.prf_checkDifrentitem = (byte)ClsGlobal.Similarproduct_or_App.Zero;
                         product.prf_product_sys_id = null;
                         var prductname_ar = string.IsNullOrEmpty(product.prf_name_ar) ? "" : Octopus.Classes.ClsGlobal.toDbString(product.prf_name_ar);
                         var prductname_en = string.IsNullOrEmpty(product.prf_name_en) ? "" : Octopus.Classes.ClsGlobal.toDbString(product.prf_name_en);
@@ -502,7 +502,7 @@ namespace Octopus.Forms.Items
                     else
                     {
                         product.prf_product_sys_id = null;
-                        product.prf_checkDifrentitem = 1;
+                        product.prf_checkDifrentitem = (byte)ClsGlobal.Similarproduct_or_App.One;
                         product.UpdateSqlCommands(ref transaction, ref parameter);
 
                         var prductname_ar = string.IsNullOrEmpty(product.prf_name_ar) ? "" : Octopus.Classes.ClsGlobal.toDbString(product.prf_name_ar);

@@ -431,7 +431,7 @@ namespace Octopus.Forms.Items
                         {
                             // A log entry is written only when the mode switches to One from Zero
                             // or Two. Leaving the same mode ticked logs nothing.
-                            if (Ep_old.ep_has_similerproducts == 2 || Ep_old.ep_has_similerproducts == 0)
+                            if (Ep_old.ep_has_similerproducts == Similarproduct_or_App.Two.GetHashCode() || Ep_old.ep_has_similerproducts == Similarproduct_or_App.Zero.GetHashCode())
                             {
                                 message_1 = "تم تغيير التعديل الي تعديل بربط   ";
                                 UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref transactions, ref parameters);
@@ -441,7 +441,7 @@ namespace Octopus.Forms.Items
                         }
                         if (chb_EditWithoutLink.Checked)
                         {
-                            if (Ep_old.ep_has_similerproducts == 1 || Ep_old.ep_has_similerproducts == 0)
+                            if (Ep_old.ep_has_similerproducts == Similarproduct_or_App.One.GetHashCode() || Ep_old.ep_has_similerproducts == Similarproduct_or_App.Zero.GetHashCode())
                             {
                                 message_1 = "تم تغيير التعديل الي تعديل بدون ربط   ";
                                 UpdateProductLogs(int.Parse(ExelP_id_exist), message_1, ref transactions, ref parameters);

@@ -279,7 +279,7 @@ namespace Octopus.Forms.Items
                         ClsProduct_for_files product = new ClsProduct_for_files(productId);
                         product.GetRecord();
                         product.prf_product_sys_id = (int)excelProduct.ep_id;
-                        product.prf_checkDifrentitem = 0;
+                        product.prf_checkDifrentitem = (byte)ClsGlobal.Similarproduct_or_App.Zero;
                         product.UpdateSqlCommands(ref trans, ref transparam);
                         log = $"تم ربط السلعة ({product.prf_name_ar} | {product.prf_name_en}) , رقم السلعة ({product.prf_id}) ";
                     }
@@ -325,7 +325,7 @@ namespace Octopus.Forms.Items
                     ClsProduct_for_files product = new ClsProduct_for_files(productId);
                     product.GetRecord();
                     product.prf_product_sys_id = null;
-                    product.prf_checkDifrentitem = 0;
+                    product.prf_checkDifrentitem = (byte)ClsGlobal.Similarproduct_or_App.Zero;
                     product.UpdateSqlCommands(ref trans, ref transparam);
                     message = $"تم فك الربط للسلعة ({product.prf_name_ar} | {product.prf_name_en}) , رقم السلعة ({product.prf_id}) ";
                 }

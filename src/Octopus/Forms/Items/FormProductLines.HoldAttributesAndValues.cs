@@ -171,7 +171,7 @@ namespace Octopus.Forms.Items
 
                         string currentPavDataGridViewSelectAttributeValueColumnQueryForEdit =
                             $@"productAttributeValues.pav_pl_id={productLine.pl_id} and productAttributeValues.pav_title_id={LookUpTitles.attributes.GetHashCode()}
-                                                and productAttributeValues.pav_luv_id = {lookup_value1.luv_id} and productAttributeValues.status = 1";
+                                                and productAttributeValues.pav_luv_id = {lookup_value1.luv_id} and productAttributeValues.status = {(int)ClsGlobal.offerStatus.IsOffer}";
 
                         string currentPavDataGridViewQuery =
                                 $"pav_pl_id = {productLine.pl_id} and pav_luv_id = {lookup_value1.luv_id} and pav_title_id = {LookUpTitles.attributes.GetHashCode()}";
@@ -286,7 +286,7 @@ namespace Octopus.Forms.Items
                                                           and productAttributeValues.pav_luv_id = {lookup_value1.luv_id} and {uom_Query} ";
 
                                         ClsFenmevik.ClsProductAttributeValues.Functions.GetRecord(uom_ValueQuery, out attributeValueFromProductAttributeValuesTable_CurrentValues);
-                                        if (!(attributeValueFromProductAttributeValuesTable_CurrentValues.status == 1))
+                                        if (!(attributeValueFromProductAttributeValuesTable_CurrentValues.status == (int)ClsGlobal.offerStatus.IsOffer))
                                             updateComboboxsAttributesForSaving.Add(new KeyValuePair<string, string>(attributeForPromoting.Value == null ? "" : attributeForPromoting.Value.ToString(), attributeENForPromoting.Value == null ? "" : attributeENForPromoting.Value.ToString()));
                                     }
 
@@ -312,7 +312,7 @@ namespace Octopus.Forms.Items
                                         ClsFenmevik.ClsProductAttributeValues.Functions.GetRecord(uom_ValueQuery, out attributeValueFromProductAttributeValuesTable_AvailableValue);
 
 
-                                        if (!(attributeValueFromProductAttributeValuesTable_AvailableValue.status == 1))
+                                        if (!(attributeValueFromProductAttributeValuesTable_AvailableValue.status == (int)ClsGlobal.offerStatus.IsOffer))
 
                                             updateComboboxsAttributesForSaving.Add(new KeyValuePair<string, string>(attributeForPromoting.Value == null ? "" : attributeForPromoting.Value.ToString(),
                                                attributeENForPromoting.Value.ToString().Trim()));
@@ -364,7 +364,7 @@ namespace Octopus.Forms.Items
                                                           and productAttributeValues.pav_luv_id = {lookup_value1.luv_id} and {uom_Query} ";
 
                                         ClsFenmevik.ClsProductAttributeValues.Functions.GetRecord(uom_ValueQuery, out attributeValueFromProductAttributeValuesTable_CurrentValues);
-                                        if (!(attributeValueFromProductAttributeValuesTable_CurrentValues.status == 1))
+                                        if (!(attributeValueFromProductAttributeValuesTable_CurrentValues.status == (int)ClsGlobal.offerStatus.IsOffer))
                                             updateAttributesForSaving.Add(new KeyValuePair<string, string>(attributeForPromoting.Value == null ? "" : attributeForPromoting.Value.ToString(), attributeENForPromoting.Value == null ? "" : attributeENForPromoting.Value.ToString()));
                                     }
 
@@ -389,7 +389,7 @@ namespace Octopus.Forms.Items
 
                                         ClsFenmevik.ClsProductAttributeValues.Functions.GetRecord(uom_ValueQuery, out attributeValueFromProductAttributeValuesTable_AvailableValue);
 
-                                        if (!(attributeValueFromProductAttributeValuesTable_AvailableValue.status == 1))
+                                        if (!(attributeValueFromProductAttributeValuesTable_AvailableValue.status == (int)ClsGlobal.offerStatus.IsOffer))
                                             updateAttributesForSaving.Add(new KeyValuePair<string, string>(attributeForPromoting.Value == null ? "" : attributeForPromoting.Value.ToString(), attributeENForPromoting.Value == null ? "" : attributeENForPromoting.Value.ToString()));
                                     }
 
@@ -513,7 +513,7 @@ namespace Octopus.Forms.Items
                                 productAttributeValue_forPromote.pav_uom_luv_title_id = LookUpTitles.UnitOfMeasure.GetHashCode();
                             }
                             productAttributeValue_forPromote.status = newAttributeValueStatus == 1 ? newAttributeValueStatus : 0;
-                            int productAttributeValueStatusForSaveOrUpdate = productAttributeValue_forPromote.status == null ? 0 : (productAttributeValue_forPromote.status == 1 ? 1 : 0);
+                            int productAttributeValueStatusForSaveOrUpdate = productAttributeValue_forPromote.status == null ? 0 : (productAttributeValue_forPromote.status == (int)ClsGlobal.offerStatus.IsOffer ? 1 : 0);
                             productAttributeValue_forPromote.AddSqlCommands(ref sqlCommands, ref sqlCommandsForReplication);
                             if (lookup_value1.luv_id == Attribute_pruductline.NO1.GetHashCode() || lookup_value1.luv_id == Attribute_pruductline.NO2.GetHashCode())
                             {
@@ -618,7 +618,7 @@ namespace Octopus.Forms.Items
                                 }
 
                                 ClsFenmevik.ClsProductAttributeValues.Functions.GetRecord(condtion, out attributeValueFromProductAttributeValuesTable_OldValues);
-                                attributeValueStatusFromSavedListMemmory = attributeValueFromProductAttributeValuesTable_OldValues.status == null ? 0 : (attributeValueFromProductAttributeValuesTable_OldValues.status == 1 ? 1 : 0);
+                                attributeValueStatusFromSavedListMemmory = attributeValueFromProductAttributeValuesTable_OldValues.status == null ? 0 : (attributeValueFromProductAttributeValuesTable_OldValues.status == (int)ClsGlobal.offerStatus.IsOffer ? 1 : 0);
 
                                 if (oldKey != newKeyWithoutOffer)
                                 {
@@ -650,7 +650,7 @@ namespace Octopus.Forms.Items
 
                                     }
 
-                                    attributeValue_AddedValues = attributeValueFromProductAttributeValuesTable_AddedValues.status == null ? 0 : (attributeValueFromProductAttributeValuesTable_AddedValues.status == 1 ? 1 : 0);
+                                    attributeValue_AddedValues = attributeValueFromProductAttributeValuesTable_AddedValues.status == null ? 0 : (attributeValueFromProductAttributeValuesTable_AddedValues.status == (int)ClsGlobal.offerStatus.IsOffer ? 1 : 0);
 
                                     string query2 = $@"DELETE FROM productAttributeValues WHERE pav_pl_id ={productLineIdOfSelectedNode} and {ClsFenmevik.ClsProductAttributeValues.Column_Names.pav_luv_id}  = {lookup_value1.luv_id} ";
 
@@ -678,7 +678,7 @@ namespace Octopus.Forms.Items
                                     attributeValueFromProductAttributeValuesTable_SavedValue.GetRecord();
                                     attributeValueFromProductAttributeValuesTable_SavedValue.status = offerFlag == 1 ? offerFlag : 0;
                                     attributeValueFromProductAttributeValuesTable_SavedValue.UpdateSqlCommands(ref sqlCommands, ref sqlCommandsForReplication);
-                                    attributeValue_AddedValues = attributeValueFromProductAttributeValuesTable_SavedValue.status == null ? 0 : (attributeValueFromProductAttributeValuesTable_SavedValue.status == 1 ? 1 : 0);
+                                    attributeValue_AddedValues = attributeValueFromProductAttributeValuesTable_SavedValue.status == null ? 0 : (attributeValueFromProductAttributeValuesTable_SavedValue.status == (int)ClsGlobal.offerStatus.IsOffer ? 1 : 0);
 
                                     UpdatedAttributeValueLog(productLine.pl_id, newKeyWithoutOffer, atributeInDgvValuePlusOldValue.Value.ToString(),
                                          oldKey, oldValue, lookup_value1.luv_name, attributeValue_AddedValues, attributeValueStatusFromSavedListMemmory, ref sqlCommands, ref sqlCommandsForReplication, ref note);
@@ -696,7 +696,7 @@ namespace Octopus.Forms.Items
                                 attributeValueStatusFromSavedListMemmory =
                                     attributeValueFromProductAttributeValuesTable_OldValues.status == null
                                         ? 0
-                                        : attributeValueFromProductAttributeValuesTable_OldValues.status == 1
+                                        : attributeValueFromProductAttributeValuesTable_OldValues.status == (int)ClsGlobal.offerStatus.IsOffer
                                             ? 1
                                             : 0;
                                 var attributeValueFromProductAttributeValuesTable_OldValuesValue = new ClsFenmevik.ClsProductAttributeValues();
@@ -749,7 +749,7 @@ namespace Octopus.Forms.Items
                                     if (ClsFenmevik.replicationActive) Replication.ReplicateSqlCommands(queryD, ref sqlCommands, ref sqlCommandsForReplication);
 
                                     attributeValue_AddedValues = attributeValueFromProductAttributeValuesTable_AddedValues.status == null ? 0 :
-                                        (attributeValueFromProductAttributeValuesTable_AddedValues.status == 1 ? 1 : 0);
+                                        (attributeValueFromProductAttributeValuesTable_AddedValues.status == (int)ClsGlobal.offerStatus.IsOffer ? 1 : 0);
                                 }
                                 
                                 if (oldKey.Trim() == newKeyWithoutOffer.Trim()
@@ -768,7 +768,7 @@ namespace Octopus.Forms.Items
                                     if (ClsFenmevik.replicationActive) Replication.ReplicateSqlCommands(queryUpdat1e, ref sqlCommands, ref sqlCommandsForReplication);
 
                                     attributeValue_AddedValues = attributeValueFromProductAttributeValuesTable_OldValuesValue.status == null ? 0 :
-                                        (attributeValueFromProductAttributeValuesTable_OldValuesValue.status == 1 ? 1 : 0);
+                                        (attributeValueFromProductAttributeValuesTable_OldValuesValue.status == (int)ClsGlobal.offerStatus.IsOffer ? 1 : 0);
 
                                 }
 
@@ -778,7 +778,7 @@ namespace Octopus.Forms.Items
                                 {
                                     attributeValueFromProductAttributeValuesTable_OldValuesValue.status = offerFlag == 1 ? offerFlag : 0;
                                     attributeValueFromProductAttributeValuesTable_OldValuesValue.UpdateSqlCommands(ref sqlCommands, ref sqlCommandsForReplication);
-                                    attributeValue_AddedValues = attributeValueFromProductAttributeValuesTable_OldValuesValue.status == null ? 0 : (attributeValueFromProductAttributeValuesTable_OldValuesValue.status == 1 ? 1 : 0);
+                                    attributeValue_AddedValues = attributeValueFromProductAttributeValuesTable_OldValuesValue.status == null ? 0 : (attributeValueFromProductAttributeValuesTable_OldValuesValue.status == (int)ClsGlobal.offerStatus.IsOffer ? 1 : 0);
                                 }
 
 
@@ -850,7 +850,7 @@ namespace Octopus.Forms.Items
                                 pav_uom_luv_title_id = LookUpTitles.UnitOfMeasure.GetHashCode(),
                                 status = newAttributeValueStatus == 1 ? newAttributeValueStatus : 0
                             };
-                            int productAttributeValueStatusForSaveOrUpdate = productAttributeValue_forPromote.status == null ? 0 : (productAttributeValue_forPromote.status == 1 ? 1 : 0);
+                            int productAttributeValueStatusForSaveOrUpdate = productAttributeValue_forPromote.status == null ? 0 : (productAttributeValue_forPromote.status == (int)ClsGlobal.offerStatus.IsOffer ? 1 : 0);
 
                             productAttributeValue_forPromote.AddSqlCommands(ref sqlCommands, ref sqlCommandsForReplication);
 
@@ -923,7 +923,7 @@ namespace Octopus.Forms.Items
                                 and pav_title_id = {LookUpTitles.attributes.GetHashCode()} and {valueQuery}";
                             ClsFenmevik.ClsProductAttributeValues.Functions.GetRecord(query, out attributeValueFromProductAttributeValuesTable_OldValues);
                             int attributeValueStatusFromSavedListMemmory = attributeValueFromProductAttributeValuesTable_OldValues == null ? 0 :
-                                (attributeValueFromProductAttributeValuesTable_OldValues.status == null ? 0 : (attributeValueFromProductAttributeValuesTable_OldValues.status == 1 ? 1 : 0));
+                                (attributeValueFromProductAttributeValuesTable_OldValues.status == null ? 0 : (attributeValueFromProductAttributeValuesTable_OldValues.status == (int)ClsGlobal.offerStatus.IsOffer ? 1 : 0));
 
                             if (oldKey != newItemKeyWithoutOffer || oldValue != item.Value.ToString())
                             {
@@ -963,7 +963,7 @@ namespace Octopus.Forms.Items
                                 sqlCommandsForReplication.Add(new ArrayList());
                                 if (ClsFenmevik.replicationActive) Replication.ReplicateSqlCommands(queryD, ref sqlCommands, ref sqlCommandsForReplication);
 
-                                int attributeValue_AddedValues = attributeValueFromProductAttributeValuesTable_AddedValues.status == null ? 0 : (attributeValueFromProductAttributeValuesTable_AddedValues.status == 1 ? 1 : 0);
+                                int attributeValue_AddedValues = attributeValueFromProductAttributeValuesTable_AddedValues.status == null ? 0 : (attributeValueFromProductAttributeValuesTable_AddedValues.status == (int)ClsGlobal.offerStatus.IsOffer ? 1 : 0);
 
                                 if (decimalNumber && isNumeric)
                                     UpdatedAttributeValueLog(productLine.pl_id, concatenatedValueName, concatenatedValueDesc, oldValueNameForExcel, oldValueDesc, lookup_value1.luv_name, attributeValue_AddedValues, attributeValueStatusFromSavedListMemmory, ref sqlCommands, ref sqlCommandsForReplication, ref note);
@@ -977,7 +977,7 @@ namespace Octopus.Forms.Items
                                 attributeValueFromProductAttributeValuesTable_SavedValue.GetRecord();
                                 attributeValueFromProductAttributeValuesTable_SavedValue.status = offerFlag == 1 ? offerFlag : 0;
                                 attributeValueFromProductAttributeValuesTable_SavedValue.UpdateSqlCommands(ref sqlCommands, ref sqlCommandsForReplication);
-                                int attributeValue_SavedValue = attributeValueFromProductAttributeValuesTable_SavedValue.status == null ? 0 : (attributeValueFromProductAttributeValuesTable_SavedValue.status == 1 ? 1 : 0);
+                                int attributeValue_SavedValue = attributeValueFromProductAttributeValuesTable_SavedValue.status == null ? 0 : (attributeValueFromProductAttributeValuesTable_SavedValue.status == (int)ClsGlobal.offerStatus.IsOffer ? 1 : 0);
 
                                 UpdatedAttributeValueLog(productLine.pl_id, newItemKeyWithoutOffer, item.Value.ToString(), oldKey, oldValue, lookup_value1.luv_name, attributeValue_SavedValue, attributeValueStatusFromSavedListMemmory, ref sqlCommands, ref sqlCommandsForReplication, ref note);
                             }

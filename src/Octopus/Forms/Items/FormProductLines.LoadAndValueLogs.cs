@@ -223,10 +223,10 @@ namespace Octopus.Forms.Items
                                         currentAttributeValueList.Add(
                                            new KeyValuePair<string, string>(
                                                (clsProductAttributeValues.pav_uom_value.HasValue ?
-                                               clsProductAttributeValues.status == 1 ?
+                                               clsProductAttributeValues.status == (int)ClsGlobal.offerStatus.IsOffer ?
                                                ClsGlobal.ToFormatDecimal(clsProductAttributeValues.pav_uom_value.Value) + offer
                                                : ClsGlobal.ToFormatDecimal(clsProductAttributeValues.pav_uom_value.Value) :
-                                                (clsProductAttributeValues.status == 1 ?
+                                                (clsProductAttributeValues.status == (int)ClsGlobal.offerStatus.IsOffer ?
                                                 clsProductAttributeValues.pav_value + offer :
                                                 clsProductAttributeValues.pav_value)),
                                                clsProductAttributeValues.pav_uom_luv_id_unit.HasValue ?
@@ -240,7 +240,7 @@ namespace Octopus.Forms.Items
                                         // suffix when status is 1, with the English text shown in
                                         // the next column.
                                         currentAttributeValueList.Add(
-                                          new KeyValuePair<string, string>(((clsProductAttributeValues.status == 1) ? clsProductAttributeValues.pav_value + offer : clsProductAttributeValues.pav_value)
+                                          new KeyValuePair<string, string>(((clsProductAttributeValues.status == (int)ClsGlobal.offerStatus.IsOffer) ? clsProductAttributeValues.pav_value + offer : clsProductAttributeValues.pav_value)
                                           , clsProductAttributeValues.pav_value_en));
                                     }
 
