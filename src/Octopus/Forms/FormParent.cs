@@ -358,8 +358,7 @@ namespace Octopus.Forms
         {
             try
             {
-                string hostName = Dns.GetHostName(); // Retrieve the Name of HOST 
-                return hostName;
+                return Dns.GetHostName(); // Retrieve the Name of HOST 
             }
             catch (Exception ex)
             {
@@ -463,9 +462,9 @@ namespace Octopus.Forms
              , ClsGlobal.ModuleIcons.EditImages_2
              , new EventHandler(this.SliderModule));
 
-            foreach (ToolStripItem itmtol  in  toolStripModules.Items)
+            foreach (ToolStripItem item  in  toolStripModules.Items)
             {
-                itmtol.Visible = false;
+                item.Visible = false;
             }
             toolStripModules.Items.Add(new ToolStripSeparator());
             if(CGlobal.UseInventoryModule && toolStripModules.Items.Count > 10)
@@ -589,7 +588,7 @@ namespace Octopus.Forms
             item.Text = text;
             item.ToolTipText = toolTipText;
             item.Image = toolImage;
-            item.Click += new EventHandler(onClick);
+            item.Click += onClick;
             toolStripModules.Items.Add(item);
         }
 
@@ -733,7 +732,7 @@ namespace Octopus.Forms
                         _disable_enable.brendis_acknowledgement_status = 1;
                         _disable_enable.brendis_acknowledgement_date = CGlobal.GetServerDateTime();
                         _disable_enable.UpdateSqlCommands(ref trans, ref DataBaseTransactions);
-                      var response=  ClsFenmevik.DoTransactions(trans, DataBaseTransactions);
+                      ClsFenmevik.DoTransactions(trans, DataBaseTransactions);
 
                     }
                     else if (_disable_enable != null && _disable_enable.brendis_Is_disabled == 1)
@@ -840,15 +839,15 @@ namespace Octopus.Forms
         {
             try
             {
-                int seconds = isLogged.Interval;
+                int intervalMs = isLogged.Interval;
                 if (long.Parse(CurrentLoger["emplog_emp_id"].ToString()) == ClsGlobal.SharedData.currentEmployee.emp_id)
                 {
                     DateTime lstActive = (DateTime)CurrentLoger["emplog_last_active"];
                     ClsFenmevik.sqlEngine.ReadDate("SELECT GETDATE()", out DateTime dt);
 
-                    double second = dt.Subtract(lstActive).TotalMilliseconds;
+                    double elapsedMs = dt.Subtract(lstActive).TotalMilliseconds;
 
-                    if (second <= (seconds * 2))
+                    if (elapsedMs <= (intervalMs * 2))
                     {
                         ClsFenmevik.ClsLogin_logs log = new ClsFenmevik.ClsLogin_logs(ClsGlobal.SharedData.currentEmployee.emp_id, (DateTime)CurrentLoger["emplog_log_date"]);  // creat log object with emp id 
                         if (log.GetRecord()) // if data in date base
@@ -1796,8 +1795,7 @@ namespace Octopus.Forms
         #region About
         private void About(object sender, EventArgs e)
         {
-            About about = new About();
-            about.ShowDialog();
+            new About().ShowDialog();
         }
         #endregion
 
@@ -2002,14 +2000,14 @@ namespace Octopus.Forms
                             hiddenProcess.StartInfo = info;
                             hiddenProcess.Start();
                         }
-                        ProcessStartInfo infoas = new ProcessStartInfo();
-                        infoas.FileName = System.IO.Path.Combine(Environment.SystemDirectory, "sc.exe");
-                        infoas.Arguments = "start FenmevikUpdate " + "\"" + localFileName + "\" \"" + CGlobal.GetConnectionString() + "\" ";
-                        infoas.WindowStyle = ProcessWindowStyle.Hidden;
-                        infoas.Verb = "runas";
-                        Process getService = new Process();
-                        getService.StartInfo = infoas;
-                        getService.Start();
+                        ProcessStartInfo startServiceInfo = new ProcessStartInfo();
+                        startServiceInfo.FileName = System.IO.Path.Combine(Environment.SystemDirectory, "sc.exe");
+                        startServiceInfo.Arguments = "start FenmevikUpdate " + "\"" + localFileName + "\" \"" + CGlobal.GetConnectionString() + "\" ";
+                        startServiceInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                        startServiceInfo.Verb = "runas";
+                        Process startServiceProcess = new Process();
+                        startServiceProcess.StartInfo = startServiceInfo;
+                        startServiceProcess.Start();
                         Environment.Exit(0);
                     }
                     catch (Exception ex)

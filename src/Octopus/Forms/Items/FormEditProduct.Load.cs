@@ -19,7 +19,7 @@ namespace Octopus.Forms.Items
         // The stored record of the product, kept by SaveData for its change log.
         private ClsExcelproducts Ep_old;
         // The attribute values loaded by Fill_combo_of_Excelproduct, for the change log.
-        private lode_ex_val old_ex_val = new lode_ex_val();
+        private OldExcelValues old_ex_val = new OldExcelValues();
         private ClsItem_Type type_old;
         private List<ClsItem_Type> listItemtype = new List<ClsItem_Type>();
         // True while the form itself fills its combo boxes, so that their change events don't
@@ -92,9 +92,9 @@ namespace Octopus.Forms.Items
                     txt_GTIN.Text = excelProduct.ep_Barcode;
                     txtExcelProductId.Text = ExelP_id_exist;
                     txtExcelProductId.Visible = lblExcelProductId.Visible = true;
-                    chb_EndSimilarity.Checked = excelProduct.ep_has_similerproducts == 1;
-                    chb_EditWithoutLink.Checked = excelProduct.ep_has_similerproducts == 2;
-                    ch_DisplayinMobileAPP.Checked = excelProduct.ep_disable_pr_inapp == 0;
+                    chb_EndSimilarity.Checked = excelProduct.ep_has_similerproducts == ClsGlobal.Similarproduct_or_App.One.GetHashCode();
+                    chb_EditWithoutLink.Checked = excelProduct.ep_has_similerproducts == ClsGlobal.Similarproduct_or_App.Two.GetHashCode();
+                    ch_DisplayinMobileAPP.Checked = excelProduct.ep_disable_pr_inapp == ClsGlobal.Similarproduct_or_App.Zero.GetHashCode();
                     pnlOfferImage.Visible = excelProduct.ep_isOffer != null || excelProduct.ep_isBundle != null;
                     old_ex_val.cb_SonProduct_id = excelProduct.ep_productLine.ToString();
                     // Fill_combo_of_Excelproduct fills the item types again.

@@ -60,9 +60,7 @@ namespace Octopus.Forms.Items
                     " and ( status is null or status =" + ClsGlobal.offerStatus.IsNotOffer.GetHashCode() + " ) ";
             }
 
-            string sqlOrderBY = "\n order by pav_uom_luv_id_unit,pav_uom_value \n";
-
-            SqlProductPage += sqlOrderBY;
+            SqlProductPage += "\n order by pav_uom_luv_id_unit,pav_uom_value \n";
 
             ArrayList AttM = new ArrayList();
 
@@ -76,10 +74,10 @@ namespace Octopus.Forms.Items
                 NameCombo.Enabled = true;
                 NameCombo.Visible = true;
 
-                ClsProductAttributeValues unknowflavor = new ClsProductAttributeValues();
-                unknowflavor.pav_value = "--أختر القيمة--";
-                unknowflavor.pav_luv_id = -1;
-                attributesForProductLine.Insert(0, unknowflavor);
+                ClsProductAttributeValues placeholder = new ClsProductAttributeValues();
+                placeholder.pav_value = "--أختر القيمة--";
+                placeholder.pav_luv_id = -1;
+                attributesForProductLine.Insert(0, placeholder);
 
                 labelname.Text = labelText + ":";
                 labelname.Visible = true;
@@ -475,30 +473,28 @@ namespace Octopus.Forms.Items
                     {
                         product.prf_id = pid;
                         product.prf_product_sys_id = int.Parse(ExelP_id_exist);
-                        product.prf_checkDifrentitem = 0;
+                        product.prf_checkDifrentitem = (byte)ClsGlobal.Similarproduct_or_App.Zero;
                         product.UpdateSqlCommands(ref transaction, ref parameter);
                         var prductname_ar = string.IsNullOrEmpty(product.prf_name_ar) ? "" : Octopus.Classes.ClsGlobal.toDbString(product.prf_name_ar);
                         var prductname_en = string.IsNullOrEmpty(product.prf_name_en) ? "" : Octopus.Classes.ClsGlobal.toDbString(product.prf_name_en);
                         //if productforfile didn't linked before
                         if (!IsProductexist)
                         {
-                            var log = $"تم ربط السلعة ({prductname_ar} | {prductname_en}) , رقم السلعة ({product.prf_id}) ";
-                            UpdateProductLogs(int.Parse(ExelP_id_exist), log, ref transaction, ref parameter);
+                            UpdateProductLogs(int.Parse(ExelP_id_exist), $"تم ربط السلعة ({prductname_ar} | {prductname_en}) , رقم السلعة ({product.prf_id}) ", ref transaction, ref parameter);
                         }
                         listof_marketid.Add((int)product.prf_market_id);
                         productForFilevalue.Add(product.prf_id);
                     }
                     else if (dgv_Chk_link == 0 && dgv_col_suitability == "0")
                     {
-                        product.prf_checkDifrentitem = 0;
+                        product.prf_checkDifrentitem = (byte)ClsGlobal.Similarproduct_or_App.Zero;
                         product.prf_product_sys_id = null;
                         var prductname_ar = string.IsNullOrEmpty(product.prf_name_ar) ? "" : Octopus.Classes.ClsGlobal.toDbString(product.prf_name_ar);
                         var prductname_en = string.IsNullOrEmpty(product.prf_name_en) ? "" : Octopus.Classes.ClsGlobal.toDbString(product.prf_name_en);
                         //was linked before
                         if (IsProductexist)
                         {
-                            var log = $"تم فك الربط للسلعة ({prductname_ar} | {prductname_en}) , رقم السلعة ({product.prf_id}) ";
-                            UpdateProductLogs(int.Parse(ExelP_id_exist), log, ref transaction, ref parameter);
+                            UpdateProductLogs(int.Parse(ExelP_id_exist), $"تم فك الربط للسلعة ({prductname_ar} | {prductname_en}) , رقم السلعة ({product.prf_id}) ", ref transaction, ref parameter);
                         }
                         product.UpdateSqlCommands(ref transaction, ref parameter);
                     }
@@ -506,7 +502,7 @@ namespace Octopus.Forms.Items
                     else
                     {
                         product.prf_product_sys_id = null;
-                        product.prf_checkDifrentitem = 1;
+                        product.prf_checkDifrentitem = (byte)ClsGlobal.Similarproduct_or_App.One;
                         product.UpdateSqlCommands(ref transaction, ref parameter);
 
                         var prductname_ar = string.IsNullOrEmpty(product.prf_name_ar) ? "" : Octopus.Classes.ClsGlobal.toDbString(product.prf_name_ar);
@@ -514,8 +510,7 @@ namespace Octopus.Forms.Items
                         //was linked before
                         if (IsProductexist)
                         {
-                            var log = $"تم فك الربط للسلعة ({prductname_ar} | {prductname_en}) , رقم السلعة ({product.prf_id}) ";
-                            UpdateProductLogs(int.Parse(ExelP_id_exist), log, ref transaction, ref parameter);
+                            UpdateProductLogs(int.Parse(ExelP_id_exist), $"تم فك الربط للسلعة ({prductname_ar} | {prductname_en}) , رقم السلعة ({product.prf_id}) ", ref transaction, ref parameter);
                         }
                     }
                 }
@@ -551,8 +546,7 @@ namespace Octopus.Forms.Items
 
                         if (IsProductexist)
                         {
-                            var log = $"تم فك الربط للسلعة ({prductname_ar} | {prductname_en}) , رقم السلعة ({product.p_id}) , رابط السلعة ({prductlink})";
-                            UpdateProductLogs(int.Parse(ExelP_id_exist), log, ref transaction, ref parameter);
+                            UpdateProductLogs(int.Parse(ExelP_id_exist), $"تم فك الربط للسلعة ({prductname_ar} | {prductname_en}) , رقم السلعة ({product.p_id}) , رابط السلعة ({prductlink})", ref transaction, ref parameter);
                         }
                     }
                     //product not similar or differebt 

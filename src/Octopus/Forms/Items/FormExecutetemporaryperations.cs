@@ -132,8 +132,8 @@ namespace Octopus.Forms.Items
             try
             {
                 ArrayList selectedItemTypes = new ArrayList();
-                ArrayList SQLCommandsObject = new ArrayList();
-                ArrayList SQLCommandsStr = new ArrayList();
+                ArrayList transactions = new ArrayList();
+                ArrayList parameters = new ArrayList();
                 // Only item types with a stored image are read. If there are none, the loop does
                 // nothing and DoTransactions is still called with empty lists.
                 ClsItem_Type.Functions.GetRecords("type_image is not null", out selectedItemTypes);
@@ -165,21 +165,21 @@ namespace Octopus.Forms.Items
                     // declared inside the loop, so every closure sees its own instance. The
                     // transaction below can run while uploads are still in progress, so the
                     // message reports only the database outcome.
-                    Thread workerThread2 = new Thread(() =>
+                    Thread uploadThread = new Thread(() =>
                     {
                         CGlobal.Upload_image_ToFTB(itimage, true);
                     });
 
-                    workerThread2.Start();
+                    uploadThread.Start();
 
 
                     // Rows are only queued here and are written together by the single
                     // DoTransactions call after the loop.
-                    itimage.AddSqlCommands(ref SQLCommandsObject, ref SQLCommandsStr);
+                    itimage.AddSqlCommands(ref transactions, ref parameters);
 
                 }
 
-                if (DoTransactions(SQLCommandsObject, SQLCommandsStr))
+                if (DoTransactions(transactions, parameters))
                     MessageBox.Show("تم نقل الصور", "معلومة", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
                 else
                     MessageBox.Show("لم يتم نقل الصور", "خطأ", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
@@ -240,14 +240,14 @@ namespace Octopus.Forms.Items
 
             // One thread uploads every ad in turn, and this method returns at once. Exceptions
             // thrown on that thread do not reach the caller's catch.
-            Thread workerThread2 = new Thread(() =>
+            Thread uploadThread = new Thread(() =>
             {
                 foreach (var ad in ads)
                 {
                     CGlobal.Upload_image_ToFTB(ad, true);
                 }
             });
-            workerThread2.Start();
+            uploadThread.Start();
         }
 
         private void UpLoad_ImageNotification_ToFTB()
@@ -259,14 +259,14 @@ namespace Octopus.Forms.Items
 
             var images = selectedValues.Cast<ClsNotification_Image>().ToList();
 
-            Thread workerThread2 = new Thread(() =>
+            Thread uploadThread = new Thread(() =>
             {
                 foreach (var image in images)
                 {
                     CGlobal.Upload_image_ToFTB(image, true);
                 }
             });
-            workerThread2.Start();
+            uploadThread.Start();
         }
 
         /// <summary>
@@ -276,10 +276,8 @@ namespace Octopus.Forms.Items
         public static bool ExecuteProcedureThatSplitTablesName()
         {
             ArrayList SQLCommandStr = new ArrayList();
-            ArrayList SQLCommandObject = new ArrayList();
 
-            string expression = "Exec SplitTablesNames";
-            SQLCommandStr.Add(expression);
+            SQLCommandStr.Add("Exec SplitTablesNames");
 
             if (DoTransactions(SQLCommandStr))
             {
@@ -324,8 +322,7 @@ namespace Octopus.Forms.Items
         //نهايه عمليات اجراء عمليات مؤقتة
         private void btn_description_Click(object sender, EventArgs e)
         {
-            string msgtxt = "كيفية عمل شاشة تنفيذ عمليات مؤقتة\r\nاولا : تم عمل هذه الشاشة لتينفيذ بعض العمليات المؤقتة التي نحتاج تنفيذها مرة واحدة كل فترة زمنية معينة وتحتوي علي الاتي \r\n\r\n1 - زر ل تقسيم الكلمات في الشركات وانواع السلع والسلع للبحث في تطبيق الهاتف ويقوم بتقسيم الكلمات الموجودة في جداول الشركات والمنتجات وانواع السلع والسلع , \r\nوتخزينها في جداول منفصلة للاستفادة منها في البحث في تطبيق الهاتف\r\n\r\n2 - زر ل تحديث الاسعار التي تم انتهاء تاريخ تخفيضها يقوم بتحديث اسعار المنتجات التي تم انتهاء فترة تخفيضها\r\n\r\n3 - زر ل نسخ صور انواع السلع  يقوم بحفظ صور انواع السلع في ملف علي الجهاز وحفظ مساراتها ورفعها علي سيرفر FTP\r\n\r\n4 - زر ل رفع الصور علي FTP SERVER يقوم برفع صور كلا من السلع والاعلانات والاشعارات علي سيرفر FTP";
-            MessageBox.Show(msgtxt, "كيفية عمل شاشة تنفيذ عمليات مؤقتة", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+            MessageBox.Show("كيفية عمل شاشة تنفيذ عمليات مؤقتة\r\nاولا : تم عمل هذه الشاشة لتينفيذ بعض العمليات المؤقتة التي نحتاج تنفيذها مرة واحدة كل فترة زمنية معينة وتحتوي علي الاتي \r\n\r\n1 - زر ل تقسيم الكلمات في الشركات وانواع السلع والسلع للبحث في تطبيق الهاتف ويقوم بتقسيم الكلمات الموجودة في جداول الشركات والمنتجات وانواع السلع والسلع , \r\nوتخزينها في جداول منفصلة للاستفادة منها في البحث في تطبيق الهاتف\r\n\r\n2 - زر ل تحديث الاسعار التي تم انتهاء تاريخ تخفيضها يقوم بتحديث اسعار المنتجات التي تم انتهاء فترة تخفيضها\r\n\r\n3 - زر ل نسخ صور انواع السلع  يقوم بحفظ صور انواع السلع في ملف علي الجهاز وحفظ مساراتها ورفعها علي سيرفر FTP\r\n\r\n4 - زر ل رفع الصور علي FTP SERVER يقوم برفع صور كلا من السلع والاعلانات والاشعارات علي سيرفر FTP", "كيفية عمل شاشة تنفيذ عمليات مؤقتة", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -340,7 +337,6 @@ namespace Octopus.Forms.Items
         /// </summary>
         private bool CheckValidGTIN(string gtin)
         {
-            int checkDigit = -1;
             if (!IsNumber(gtin))
                 return false;
             else if (gtin == "" || ((gtin.Length < 12 || gtin.Length > 14) && gtin.Length != 8))
@@ -348,7 +344,7 @@ namespace Octopus.Forms.Items
             else
             {
                 int checkDigitReal = int.Parse(gtin[gtin.Length - 1].ToString());
-                int sumofdigits = 0, sumofrestdigits = 0, lastfactorialdigit = 0;
+                int sumofdigits = 0, sumofrestdigits = 0, expectedCheckDigit = 0;
 
                 for (int i = 0; i < gtin.Length - 1; i++)
                 {
@@ -367,18 +363,18 @@ namespace Octopus.Forms.Items
                 else
                     sumofrestdigits *= 3;
 
-                lastfactorialdigit = sumofdigits + sumofrestdigits;
-                lastfactorialdigit %= 10;
+                expectedCheckDigit = sumofdigits + sumofrestdigits;
+                expectedCheckDigit %= 10;
                 // A sum ending in 0 requires check digit 0, not 10.
-                if (lastfactorialdigit == 0)
+                if (expectedCheckDigit == 0)
                 {
                     if (checkDigitReal != 0)
                         return false;
                 }
                 else
                 {
-                    lastfactorialdigit = 10 - lastfactorialdigit;
-                    if (lastfactorialdigit != checkDigitReal)
+                    expectedCheckDigit = 10 - expectedCheckDigit;
+                    if (expectedCheckDigit != checkDigitReal)
                         return false;
                 }
 
@@ -557,9 +553,8 @@ namespace Octopus.Forms.Items
                 inner join productLines pl3 on ep.ep_productLine = pl3.pl_id
                 inner join productLines pl2 on pl2.pl_id = pl3.pl_parent
                 ) ";
-            var query2 = $"\nselect count(*) as cnt from pl3_cte\n";
 
-            return query1 + query2;
+            return query1 + $"\nselect count(*) as cnt from pl3_cte\n";
         }
 
         private string GetExcelProductsQuery()

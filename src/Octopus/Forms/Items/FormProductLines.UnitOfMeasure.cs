@@ -60,7 +60,7 @@ namespace Octopus.Forms.Items
                             else
                             {
                                 ClsFenmevik.ClsLookup_values cb = new ClsFenmevik.ClsLookup_values(long.Parse(deletedEnglishVal.Trim().ToString()),
-            (long)ClsGlobal.LookUpTitles.UnitOfMeasure.GetHashCode());
+            ClsGlobal.LookUpTitles.UnitOfMeasure.GetHashCode());
 
                                 cb.GetRecord();
                                 deletedArabicVal = deletedArabicVal + " / " + cb.luv_name;
@@ -297,9 +297,9 @@ namespace Octopus.Forms.Items
         /// the smallest value in that unit. For example, values 250 g, 500 g and 1 kg give the gram
         /// id and "100".
         /// </summary>
-        private string getSmallWeight(int columnNo, out int smallestUnitIndex)
+        private string getSmallWeight(int columnNo, out int smallestUnitId)
         {
-            smallestUnitIndex = -1;
+            smallestUnitId = -1;
             List<KeyValuePair<long, decimal>> productWeightsOrUnits = new List<KeyValuePair<long, decimal>>();
 
 
@@ -334,9 +334,7 @@ namespace Octopus.Forms.Items
                             weightTag = long.Parse(DgvAttributesValues.Rows[rowNo].Cells[columnNo + 1].Value.ToString());
                         }
                        
-                        var keyValue = new KeyValuePair<long, decimal>(weightTag, weightValue);
-
-                        productWeightsOrUnits.Add(keyValue);
+                        productWeightsOrUnits.Add(new KeyValuePair<long, decimal>(weightTag, weightValue));
                     }
 
                 }
@@ -344,9 +342,9 @@ namespace Octopus.Forms.Items
             }
 
             // The groups below run in the order volume, weight, length, so a later group
-            // overwrites per and minWeight. With both litre and gram rows the gram result wins,
+            // overwrites unitId and minWeight. With both litre and gram rows the gram result wins,
             // and with metres as well the metre result wins.
-            int per = -1;
+            int unitId = -1;
             decimal minWeight = decimal.MinusOne;
             decimal valueOfunitOfmMeasure = decimal.MinusOne;
 
@@ -360,26 +358,26 @@ namespace Octopus.Forms.Items
             {
                 // Within a group the smallest unit is preferred (millilitre, then litre, then
                 // gallon), and only values in that unit are compared.
-                if (unitOfmMeasureVolume.Contains((long)ClsGlobal.UnitOfMeasurement.milliliter.GetHashCode()))
+                if (unitOfmMeasureVolume.Contains(ClsGlobal.UnitOfMeasurement.milliliter.GetHashCode()))
                 {
-                    // The filter returns the same id it tests for, so per ends up holding the
+                    // The filter returns the same id it tests for, so unitId ends up holding the
                     // unit's lookup id, not a grid index.
-                    per = int.Parse(unitOfmMeasureVolume.Where(lu => lu == ClsGlobal.UnitOfMeasurement.milliliter.GetHashCode()).FirstOrDefault().ToString());
+                    unitId = int.Parse(unitOfmMeasureVolume.Where(lu => lu == ClsGlobal.UnitOfMeasurement.milliliter.GetHashCode()).FirstOrDefault().ToString());
                     minWeight = productWeightsOrUnits
                               .Where(UV => UV.Key == ClsGlobal.UnitOfMeasurement.milliliter.GetHashCode())
                               .Select(x => x.Value).Min(val => val);
                 }
-                else if (unitOfmMeasureVolume.Contains((long)ClsGlobal.UnitOfMeasurement.liter.GetHashCode()))
+                else if (unitOfmMeasureVolume.Contains(ClsGlobal.UnitOfMeasurement.liter.GetHashCode()))
                 {
-                    per = int.Parse(unitOfmMeasureVolume.Where(lu => lu == ClsGlobal.UnitOfMeasurement.liter.GetHashCode()).FirstOrDefault().ToString());
+                    unitId = int.Parse(unitOfmMeasureVolume.Where(lu => lu == ClsGlobal.UnitOfMeasurement.liter.GetHashCode()).FirstOrDefault().ToString());
 
                     minWeight = productWeightsOrUnits
                               .Where(UV => UV.Key == ClsGlobal.UnitOfMeasurement.liter.GetHashCode())
                               .Select(x => x.Value).Min(val => val);
                 }
-                else if (unitOfmMeasureVolume.Contains((long)ClsGlobal.UnitOfMeasurement.gallon.GetHashCode()))
+                else if (unitOfmMeasureVolume.Contains(ClsGlobal.UnitOfMeasurement.gallon.GetHashCode()))
                 {
-                    per = int.Parse(unitOfmMeasureVolume.Where(lu => lu == ClsGlobal.UnitOfMeasurement.gallon.GetHashCode()).FirstOrDefault().ToString());
+                    unitId = int.Parse(unitOfmMeasureVolume.Where(lu => lu == ClsGlobal.UnitOfMeasurement.gallon.GetHashCode()).FirstOrDefault().ToString());
 
                     minWeight = productWeightsOrUnits
                               .Where(UV => UV.Key == ClsGlobal.UnitOfMeasurement.gallon.GetHashCode())
@@ -395,16 +393,16 @@ namespace Octopus.Forms.Items
              .Select(x => x.Key).ToList();
             if (unitOfmMeasureWeight.Count > 0)
             {
-                if (unitOfmMeasureWeight.Contains((long)ClsGlobal.UnitOfMeasurement.gram.GetHashCode()))
+                if (unitOfmMeasureWeight.Contains(ClsGlobal.UnitOfMeasurement.gram.GetHashCode()))
                 {
-                    per = int.Parse(unitOfmMeasureWeight.Where(lu => lu == ClsGlobal.UnitOfMeasurement.gram.GetHashCode()).FirstOrDefault().ToString());
+                    unitId = int.Parse(unitOfmMeasureWeight.Where(lu => lu == ClsGlobal.UnitOfMeasurement.gram.GetHashCode()).FirstOrDefault().ToString());
                     minWeight = productWeightsOrUnits
                               .Where(UV => UV.Key == ClsGlobal.UnitOfMeasurement.gram.GetHashCode())
                               .Select(x => x.Value).Min(val => val);
                 }
-                else if (unitOfmMeasureWeight.Contains((long)ClsGlobal.UnitOfMeasurement.kilogram.GetHashCode()))
+                else if (unitOfmMeasureWeight.Contains(ClsGlobal.UnitOfMeasurement.kilogram.GetHashCode()))
                 {
-                    per = int.Parse(unitOfmMeasureWeight.Where(lu => lu == ClsGlobal.UnitOfMeasurement.kilogram.GetHashCode()).FirstOrDefault().ToString());
+                    unitId = int.Parse(unitOfmMeasureWeight.Where(lu => lu == ClsGlobal.UnitOfMeasurement.kilogram.GetHashCode()).FirstOrDefault().ToString());
 
                     minWeight = productWeightsOrUnits
                               .Where(UV => UV.Key == ClsGlobal.UnitOfMeasurement.kilogram.GetHashCode())
@@ -422,16 +420,16 @@ namespace Octopus.Forms.Items
            .Select(x => x.Key).ToList();
             if (unitOfmMeasureLength.Count > 0)
             {
-                if (unitOfmMeasureLength.Contains((long)ClsGlobal.UnitOfMeasurement.centimeter.GetHashCode()))
+                if (unitOfmMeasureLength.Contains(ClsGlobal.UnitOfMeasurement.centimeter.GetHashCode()))
                 {
-                    per = int.Parse(unitOfmMeasureLength.Where(lu => lu == ClsGlobal.UnitOfMeasurement.centimeter.GetHashCode()).FirstOrDefault().ToString());
+                    unitId = int.Parse(unitOfmMeasureLength.Where(lu => lu == ClsGlobal.UnitOfMeasurement.centimeter.GetHashCode()).FirstOrDefault().ToString());
                     minWeight = productWeightsOrUnits
                               .Where(UV => UV.Key == ClsGlobal.UnitOfMeasurement.centimeter.GetHashCode())
                               .Select(x => x.Value).Min(val => val);
                 }
-                else if (unitOfmMeasureLength.Contains((long)ClsGlobal.UnitOfMeasurement.meter.GetHashCode()))
+                else if (unitOfmMeasureLength.Contains(ClsGlobal.UnitOfMeasurement.meter.GetHashCode()))
                 {
-                    per = int.Parse(unitOfmMeasureLength.Where(lu => lu == ClsGlobal.UnitOfMeasurement.meter.GetHashCode()).FirstOrDefault().ToString());
+                    unitId = int.Parse(unitOfmMeasureLength.Where(lu => lu == ClsGlobal.UnitOfMeasurement.meter.GetHashCode()).FirstOrDefault().ToString());
 
                     minWeight = productWeightsOrUnits
                               .Where(UV => UV.Key == ClsGlobal.UnitOfMeasurement.meter.GetHashCode())
@@ -439,9 +437,9 @@ namespace Octopus.Forms.Items
                 }
 
             }
-            // With no row in a known unit, per and minWeight stay -1, so the method returns "-1"
+            // With no row in a known unit, unitId and minWeight stay -1, so the method returns "-1"
             // and reports -1 as the unit.
-            smallestUnitIndex = per;
+            smallestUnitId = unitId;
             valueOfunitOfmMeasure = getUOMValue(minWeight, valueOfunitOfmMeasure);
 
             return valueOfunitOfmMeasure.ToString();

@@ -24,9 +24,8 @@ namespace Octopus.Forms.Items
             decimal smallestnum1 = default(decimal);
             decimal largestnum1 = default(decimal);
             string SmallestNum = "";
-            int counter = 1;
-            var numis = new List<decimal>();
-            var lstOfkitCompUOM = new System.Collections.ArrayList();
+            int allSameUnit = 1;
+            var values = new List<decimal>();
 
             // The loop stops at Count - 1, so the last grid row is never read. Cells marked red,
             // null cells and empty cells are skipped.
@@ -41,7 +40,7 @@ namespace Octopus.Forms.Items
                             // Any "offer" text is removed before parsing. decimal.Parse throws a
                             // FormatException if what is left is not a number, so cell values
                             // should pass checkCellIsDecimal before this method runs.
-                            numis.Add(decimal.Parse(DgvAttributesValues.Rows[i].Cells[columnNo].Value.ToString().Contains(offer) ? DgvAttributesValues.Rows[i].Cells[columnNo].Value.ToString().Replace(offer, "") : DgvAttributesValues.Rows[i].Cells[columnNo].Value.ToString()));
+                            values.Add(decimal.Parse(DgvAttributesValues.Rows[i].Cells[columnNo].Value.ToString().Contains(offer) ? DgvAttributesValues.Rows[i].Cells[columnNo].Value.ToString().Replace(offer, "") : DgvAttributesValues.Rows[i].Cells[columnNo].Value.ToString()));
                         }
                     }
                 }
@@ -49,7 +48,7 @@ namespace Octopus.Forms.Items
 
             var lstOfkitCompUOMValues = new List<long>();
             // Unit ids are read from the column right after the value column (columnNo + 1), and
-            // id 0 means no unit and is skipped. The conversion loop below pairs numis[index] with
+            // id 0 means no unit and is skipped. The conversion loop below pairs values[index] with
             // the unit at the same index, so both lists must collect the same rows in the same
             // order.
             for (int i = 0; i < DgvAttributesValues.Rows.Count - 1; i++)
@@ -67,11 +66,11 @@ namespace Octopus.Forms.Items
             int isliter = 0;
             int isMilliLitr = 0;
             int isMeter = 0;
-            int indexOfLargestUnitUOM = numis.IndexOf(smallestnum1);
+            int indexOfLargestUnitUOM = values.IndexOf(smallestnum1);
 
 
             var firstSmallestWeightUOMValue = lstOfkitCompUOMValues.FirstOrDefault();
-            // counter stays 1 when every unit id is the same or the list is empty, and drops to 0
+            // allSameUnit stays 1 when every unit id is the same or the list is empty, and drops to 0
             // as soon as a different id is found. The rest of the method branches on that flag.
             foreach (var item in lstOfkitCompUOMValues)
             {
@@ -79,96 +78,88 @@ namespace Octopus.Forms.Items
                     continue;
                 else
                 {
-                    counter = 0;
+                    allSameUnit = 0;
                     break;
                 }
             }
 
 
 
-            if (counter == 0)
+            if (allSameUnit == 0)
             {
                 int index = 0;
                 foreach (var y in lstOfkitCompUOMValues)
                 {
                     // With liter and gallon but no milliliter, values are brought to liters. For
                     // example, 2 gallon * 3.79 = 7.58.
-                    if (lstOfkitCompUOMValues.Contains((long)UnitOfMeasurement.liter.GetHashCode()) && lstOfkitCompUOMValues.Contains((long)UnitOfMeasurement.gallon.GetHashCode()) && !lstOfkitCompUOMValues.Contains((long)UnitOfMeasurement.milliliter.GetHashCode()))
+                    if (lstOfkitCompUOMValues.Contains(UnitOfMeasurement.liter.GetHashCode()) && lstOfkitCompUOMValues.Contains(UnitOfMeasurement.gallon.GetHashCode()) && !lstOfkitCompUOMValues.Contains(UnitOfMeasurement.milliliter.GetHashCode()))
                     {
-                        if (y == (long)UnitOfMeasurement.gallon.GetHashCode())
+                        if (y == UnitOfMeasurement.gallon.GetHashCode())
                         {
-                            numis[index] = numis[index] * ((decimal)379 / (decimal)100);
-                            decimal textTypeId1 = numis[index];
+                            values[index] = values[index] * ((decimal)379 / (decimal)100);
                             isGallon = 1;
                         }
-                        if (y == (long)UnitOfMeasurement.liter.GetHashCode())
+                        if (y == UnitOfMeasurement.liter.GetHashCode())
                         {
-                            numis[index] = numis[index];
-                            decimal textTypeId1 = numis[index];
+                            values[index] = values[index];
                             isliter = 1;
                         }
-                        indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf((long)UnitOfMeasurement.liter.GetHashCode());
+                        indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf(UnitOfMeasurement.liter.GetHashCode());
                     }
                     // With all three volume units, values are brought to milliliters. For example,
                     // 1 gallon * 1000 * 3.79 = 3790, and 2 liter * 1000 = 2000.
-                    if (lstOfkitCompUOMValues.Contains((long)UnitOfMeasurement.liter.GetHashCode()) && lstOfkitCompUOMValues.Contains((long)UnitOfMeasurement.gallon.GetHashCode()) && lstOfkitCompUOMValues.Contains((long)UnitOfMeasurement.milliliter.GetHashCode()))
+                    if (lstOfkitCompUOMValues.Contains(UnitOfMeasurement.liter.GetHashCode()) && lstOfkitCompUOMValues.Contains(UnitOfMeasurement.gallon.GetHashCode()) && lstOfkitCompUOMValues.Contains(UnitOfMeasurement.milliliter.GetHashCode()))
                     {
-                        if (y == (long)UnitOfMeasurement.gallon.GetHashCode())
+                        if (y == UnitOfMeasurement.gallon.GetHashCode())
                         {
-                            numis[index] = numis[index] * (1000) * ((decimal)379 / (decimal)100);
-                            decimal textTypeId1 = numis[index];
+                            values[index] = values[index] * (1000) * ((decimal)379 / (decimal)100);
                             isGallon = 1;
                         }
-                        if (y == (long)UnitOfMeasurement.liter.GetHashCode())
+                        if (y == UnitOfMeasurement.liter.GetHashCode())
                         {
-                            numis[index] = numis[index] * (1000);
-                            decimal textTypeId1 = numis[index];
+                            values[index] = values[index] * (1000);
                             isliter = 1;
                         }
                         isMilliLitr = 1;
-                        indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf((long)UnitOfMeasurement.milliliter.GetHashCode());
+                        indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf(UnitOfMeasurement.milliliter.GetHashCode());
                     }
                     // With liter and milliliter but no gallon, only the liters are scaled. For
                     // example, 0.5 liter becomes 500.
-                    if (lstOfkitCompUOMValues.Contains((long)UnitOfMeasurement.liter.GetHashCode()) && lstOfkitCompUOMValues.Contains((long)UnitOfMeasurement.milliliter.GetHashCode()) && !lstOfkitCompUOMValues.Contains((long)UnitOfMeasurement.gallon.GetHashCode()))
+                    if (lstOfkitCompUOMValues.Contains(UnitOfMeasurement.liter.GetHashCode()) && lstOfkitCompUOMValues.Contains(UnitOfMeasurement.milliliter.GetHashCode()) && !lstOfkitCompUOMValues.Contains(UnitOfMeasurement.gallon.GetHashCode()))
                     {
-                        if (y == (long)UnitOfMeasurement.liter.GetHashCode())
+                        if (y == UnitOfMeasurement.liter.GetHashCode())
                         {
-                            numis[index] = numis[index] * (1000);
-                            decimal textTypeId1 = numis[index];
-                            indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf((long)UnitOfMeasurement.milliliter.GetHashCode());
+                            values[index] = values[index] * (1000);
+                            indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf(UnitOfMeasurement.milliliter.GetHashCode());
                         }
                     }
                     // With gallon and milliliter but no liter, gallons go straight to milliliters
                     // using the same 3790-per-gallon factor.
-                    if (!lstOfkitCompUOMValues.Contains((long)UnitOfMeasurement.liter.GetHashCode()) && lstOfkitCompUOMValues.Contains((long)UnitOfMeasurement.milliliter.GetHashCode()) && lstOfkitCompUOMValues.Contains((long)UnitOfMeasurement.gallon.GetHashCode()))
+                    if (!lstOfkitCompUOMValues.Contains(UnitOfMeasurement.liter.GetHashCode()) && lstOfkitCompUOMValues.Contains(UnitOfMeasurement.milliliter.GetHashCode()) && lstOfkitCompUOMValues.Contains(UnitOfMeasurement.gallon.GetHashCode()))
                     {
-                        if (y == (long)UnitOfMeasurement.gallon.GetHashCode())
+                        if (y == UnitOfMeasurement.gallon.GetHashCode())
                         {
-                            numis[index] = numis[index] * (1000) * ((decimal)379 / (decimal)100);
-                            decimal textTypeId2 = numis[index];
-                            indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf((long)UnitOfMeasurement.milliliter.GetHashCode());
+                            values[index] = values[index] * (1000) * ((decimal)379 / (decimal)100);
+                            indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf(UnitOfMeasurement.milliliter.GetHashCode());
                         }
 
                     }
 
                     // Kilograms become grams, so 1.5 becomes 1500. The result unit index then
                     // points at the first gram row.
-                    if (y == (long)UnitOfMeasurement.kilogram.GetHashCode())
+                    if (y == UnitOfMeasurement.kilogram.GetHashCode())
                     {
-                        numis[index] = numis[index] * (1000);
-                        decimal num22 = numis[index];
-                        indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf((long)UnitOfMeasurement.gram.GetHashCode());
+                        values[index] = values[index] * (1000);
+                        indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf(UnitOfMeasurement.gram.GetHashCode());
                     }
 
                     // Meters become centimeters, so 2.5 becomes 250. isMeter records that a meter
                     // value was seen.
-                    if (y == (long)UnitOfMeasurement.meter.GetHashCode())
+                    if (y == UnitOfMeasurement.meter.GetHashCode())
                     {
-                        numis[index] = numis[index] * 100;
-                        decimal num3 = numis[index];
+                        values[index] = values[index] * 100;
                         isMeter = 1;
-                        indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf((long)UnitOfMeasurement.centimeter.GetHashCode());
+                        indexOfLargestUnitUOM = lstOfkitCompUOMValues.IndexOf(UnitOfMeasurement.centimeter.GetHashCode());
                     }
                     index++;
                 }
@@ -177,16 +168,16 @@ namespace Octopus.Forms.Items
 
 
 
-            // Min and Max throw InvalidOperationException when numis is empty, which happens when
+            // Min and Max throw InvalidOperationException when values is empty, which happens when
             // every weight cell is red, null or empty.
-            smallestnum1 = numis.Min(x => x);
-            largestnum1 = numis.Max(x => x);
+            smallestnum1 = values.Min(x => x);
+            largestnum1 = values.Max(x => x);
             // When all converted values are equal, the unit index is taken from the row that holds
             // that value.
             if (smallestnum1 == largestnum1)
-                indexOfLargestUnitUOM = numis.IndexOf(smallestnum1);
+                indexOfLargestUnitUOM = values.IndexOf(smallestnum1);
             smallestUnitIndex = 0;
-            if (counter == 0)
+            if (allSameUnit == 0)
             {
                 if (isMeter == 0)
                 {
@@ -220,7 +211,7 @@ namespace Octopus.Forms.Items
             }
 
 
-            if (counter == 1)
+            if (allSameUnit == 1)
             {
                 // Here all units are the same, so only the power-of-ten rounding is applied, with
                 // no conversion.
@@ -319,10 +310,10 @@ namespace Octopus.Forms.Items
         void updateUOMvalue(int columnNo)
         {
 
-            int smallestUnitIndex = 0;
+            int smallestUnitId = 0;
 
-            txtProductLineUoM.Text = getSmallWeight(columnNo, out smallestUnitIndex);
-            ClsLookup_values getLookUp = new ClsLookup_values(smallestUnitIndex, (long)LookUpTitles.UnitOfMeasure);
+            txtProductLineUoM.Text = getSmallWeight(columnNo, out smallestUnitId);
+            ClsLookup_values getLookUp = new ClsLookup_values(smallestUnitId, (long)LookUpTitles.UnitOfMeasure);
             getLookUp.GetRecord();
             comBoxProductLineUoM.SelectedValue = getLookUp.luv_id;
         }
@@ -440,8 +431,6 @@ namespace Octopus.Forms.Items
             try
             {
                 string message = "";
-                var msgList = new List<KeyValuePair<string, string>>();
-                List<KeyValuePair<string, string>> rulerOpridList = new List<KeyValuePair<string, string>>();
 
                 // Rows are checked in order up to the last row, which is not checked, and only the
                 // first bad row is reported.
@@ -514,8 +503,7 @@ namespace Octopus.Forms.Items
         bool checkCellHasOnlyNumbers(string cellValue)
         {
             bool isValid = true;
-            string cellValueTmp = cellValue;
-            foreach (var Char in cellValueTmp)
+            foreach (var Char in cellValue)
             {
                 if (!(Char >= '0' && Char <= '9'))
                 {
@@ -553,13 +541,12 @@ namespace Octopus.Forms.Items
             try
             {
                 string message = "";
-                var msgList = new List<KeyValuePair<string, string>>();
                 for (int i = 0; i < DgvAttributesValues.RowCount - 1; i++)
                 {
-                    string weightValue = DgvAttributesValues.Rows[i].Cells[columnIndex].Value == null ? "" : DgvAttributesValues.Rows[i].Cells[columnIndex].Value.ToString().Contains(offer) ? DgvAttributesValues.Rows[i].Cells[columnIndex].Value.ToString().Replace(offer, "").Trim() : DgvAttributesValues.Rows[i].Cells[columnIndex].Value.ToString().Trim();
+                    string cellText = DgvAttributesValues.Rows[i].Cells[columnIndex].Value == null ? "" : DgvAttributesValues.Rows[i].Cells[columnIndex].Value.ToString().Contains(offer) ? DgvAttributesValues.Rows[i].Cells[columnIndex].Value.ToString().Replace(offer, "").Trim() : DgvAttributesValues.Rows[i].Cells[columnIndex].Value.ToString().Trim();
                     if (DgvAttributesValues.Rows[i].Cells[columnIndex].Style.BackColor != Color.Red)
                     {
-                        if (!checkCellHasOnlyNumbers(weightValue))
+                        if (!checkCellHasOnlyNumbers(cellText))
                         {
                             if (NO1orNO2)
                                 message = "  غير مسموح بإدخال غير أرقام فى العمود [ العدد1 ]  ";
