@@ -133,7 +133,6 @@ public static partial class ClsFenmevik
 		{
 			string updateCommand = "UPDATE [MarketLocation] SET ";
 			
-			SqlParameter spar;
 			ArrayList parameters = new ArrayList();
 			System.IO.MemoryStream ms = new System.IO.MemoryStream();
 			
@@ -229,7 +228,6 @@ public static partial class ClsFenmevik
 		{
 			string updateCommand = "UPDATE [MarketLocation] SET ";
 			
-			SqlParameter spar;
 			ArrayList commandParameters = new ArrayList();
 			System.IO.MemoryStream ms = new System.IO.MemoryStream();
 			

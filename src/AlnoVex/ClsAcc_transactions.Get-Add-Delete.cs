@@ -80,8 +80,6 @@ namespace AlnoVex
 				ArrayList auditLogs = new ArrayList();
 				SqlParameter parameter;
 				ArrayList parameters = new ArrayList();
-				MemoryStream m;
-				byte[] data;
 
 				try {
 					if (this.acctr_acc_id_changed == true) {
@@ -278,8 +276,6 @@ namespace AlnoVex
 				ArrayList auditLogs = new ArrayList();
 				SqlParameter parameter;
 				ArrayList tempParameters = new ArrayList();
-				MemoryStream m;
-				byte[] data;
 
 				try {
 					if (this.acctr_acc_id_changed == true) {

@@ -26,10 +26,8 @@ namespace AlnoVex
                 ClsAudit_actions _act;
                 ClsAudit_logs _log;
                 ArrayList _logList = new ArrayList();
-                SqlParameter paramImg;
                 ArrayList cmdParams = new ArrayList();
                 MemoryStream ms = new MemoryStream();
-                byte[] imgByte;
                 try
                 {
                     if (Account_ID_changed)
@@ -428,10 +426,8 @@ namespace AlnoVex
                 ClsAudit_actions _act;
                 ClsAudit_logs _log;
                 ArrayList _logList = new ArrayList();
-                SqlParameter paramImg;
                 ArrayList cmdParams = new ArrayList();
                 MemoryStream ms = new MemoryStream();
-                byte[] imgByte;
                 try
                 {
                     if (Account_ID_changed)

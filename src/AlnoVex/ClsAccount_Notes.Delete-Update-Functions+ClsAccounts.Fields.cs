@@ -244,10 +244,8 @@ namespace AlnoVex
                 ClsAudit_logs audit_log;
                 ArrayList new_audit_logs = new ArrayList();
                 long audit_rec_id = df_An_ID;
-                SqlParameter parameter;
                 ArrayList sqlParameters = new ArrayList();
                 MemoryStream stream = new MemoryStream();
-                byte[] buffer;
                 try
                 {
                     string sqlLine = "";
@@ -421,10 +419,8 @@ namespace AlnoVex
                 ClsAudit_logs audit_log;
                 ArrayList new_audit_logs = new ArrayList();
                 long audit_rec_id = df_An_ID;
-                SqlParameter parameter;
                 ArrayList sqlParameters = new ArrayList();
                 MemoryStream stream = new MemoryStream();
-                byte[] buffer;
                 try
                 {
                     string sqlLine = "";

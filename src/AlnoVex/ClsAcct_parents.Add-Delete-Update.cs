@@ -63,11 +63,8 @@ namespace AlnoVex
                 ClsAudit_logs log;
                 ArrayList auditLogs = new ArrayList();
 
-                SqlParameter param = null;
                 ArrayList parameters = new ArrayList();
                 MemoryStream ms_Attach_Feature_Commands = new MemoryStream();
-
-                byte[] blobData;
 
                 try
                 {
@@ -267,11 +264,8 @@ namespace AlnoVex
                 ClsAudit_logs log;
                 ArrayList auditLogs = new ArrayList();
 
-                SqlParameter param = null;
                 ArrayList cmdParameters = new ArrayList();
                 MemoryStream ms_Attach_Feature_Commands = new MemoryStream();
-
-                byte[] blobData;
 
                 try
                 {
@@ -703,11 +697,8 @@ namespace AlnoVex
                 // Stays 0, so every update audit entry has log_rec_id 0.
                 long reg_key = 0;
 
-                SqlParameter param = null;
                 ArrayList parameters = new ArrayList();
                 MemoryStream ms_Attach_Feature_Commands = new MemoryStream();
-
-                byte[] blobData;
 
                 try
                 {
@@ -903,11 +894,8 @@ namespace AlnoVex
                 ArrayList logs = new ArrayList();
                 long reg_key = 0;
 
-                SqlParameter param = null;
                 ArrayList cmdParameters = new ArrayList();
                 MemoryStream ms_Attach_Feature_Commands = new MemoryStream();
-
-                byte[] blobData;
 
                 try
                 {

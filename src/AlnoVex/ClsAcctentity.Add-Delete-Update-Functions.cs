@@ -63,10 +63,8 @@ public partial class ClsAcctentity
         ClsAudit_actions audit_actions;
         ClsAudit_logs audit_logs;
         ArrayList arlAudit = new ArrayList();                    // arraylist for the auditing actions
-        SqlParameter para;
         ArrayList query_parameters_list = new ArrayList();  // the arraylist for the adaptive query parameters
         MemoryStream stream = new MemoryStream();
-        byte[] buffer;
 
 
         try
@@ -557,10 +555,8 @@ public partial class ClsAcctentity
         ClsAudit_logs audit_logs;
         ArrayList arlAudit = new ArrayList();                    // arraylist for the auditing actions
         long lRecordId = 0;
-        SqlParameter para;
         ArrayList query_parameters_list = new ArrayList();
         MemoryStream stream = new MemoryStream();
-        byte[] buffer;
 
         // df_ae_id is used both for the WHERE clause and as the audit record id. If ae_id itself
         // changed, the SET and the WHERE take the same df_ae_id value.
@@ -788,10 +784,8 @@ public partial class ClsAcctentity
         ClsAudit_logs audit_logs;
         ArrayList arlAudit = new ArrayList();                    // arraylist for the auditing actions
         long lRecordId = 0;
-        SqlParameter para;
         ArrayList query_parameters_list = new ArrayList();
         MemoryStream stream = new MemoryStream();
-        byte[] buffer;
 
         lRecordId = df_ae_id;
 

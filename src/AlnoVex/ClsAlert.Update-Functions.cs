@@ -46,9 +46,7 @@ namespace AlnoVex
                 ClsAudit_logs LogRecord;
                 ArrayList LogRecords = new ArrayList();
                 long RecordID = 0;
-                SqlParameter spParam;
                 ArrayList Params = new ArrayList();
-                System.IO.MemoryStream s;
 
                 // RecordID takes the current alert_id, which may be the new value. All log rows
                 // written by this call carry that same id.
@@ -393,9 +391,7 @@ namespace AlnoVex
                 ClsAudit_logs LogRecord;
                 ArrayList LogRecords = new ArrayList();
                 long RecordID = 0;
-                SqlParameter spParam;
                 ArrayList Params = new ArrayList();
-                System.IO.MemoryStream s;
 
                 // As in Update, log rows use the alert_id value held at entry.
                 RecordID = alert_id;

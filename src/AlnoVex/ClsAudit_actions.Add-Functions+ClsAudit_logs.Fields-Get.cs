@@ -37,7 +37,6 @@ namespace AlnoVex
                 SqlParameter prm;
                 ArrayList parameters = new ArrayList();
                 MemoryStream stream = new MemoryStream();
-                byte[] streamByteArray;
                 try
                 {
                     if (act_name_changed)
@@ -217,7 +216,6 @@ namespace AlnoVex
                 SqlParameter prm;
                 ArrayList prms = new ArrayList();
                 MemoryStream stream = new MemoryStream();
-                byte[] streamByteArray;
                 try
                 {
                     if (act_name_changed)

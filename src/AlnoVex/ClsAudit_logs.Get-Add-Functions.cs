@@ -179,10 +179,8 @@ namespace AlnoVex
                 System.Collections.ArrayList auditLogs = new System.Collections.ArrayList();
 
                 //Blob column (binary data)
-                System.Data.SqlClient.SqlParameter sqlBlobParameter;
                 System.Collections.ArrayList blobDatum = new System.Collections.ArrayList();
                 System.IO.MemoryStream strm = new System.IO.MemoryStream();
-                byte[] blobData;
 
                 try
                 {
@@ -422,10 +420,8 @@ namespace AlnoVex
                 System.Collections.ArrayList auditLogs = new System.Collections.ArrayList();
 
                 //Blob column (binary data)
-                System.Data.SqlClient.SqlParameter sqlBlobParameter;
                 System.Collections.ArrayList blobDatum = new System.Collections.ArrayList();
                 System.IO.MemoryStream strm = new System.IO.MemoryStream();
-                byte[] blobData;
 
                 try
                 {

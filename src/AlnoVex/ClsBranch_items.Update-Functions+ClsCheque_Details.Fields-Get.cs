@@ -199,7 +199,7 @@ namespace AlnoVex
                 string queryString = "UPDATE [branch_items] SET ";
                 ArrayList auditLogs = new ArrayList();
                 ClsAudit_actions auditAction; ClsAudit_logs auditLog;
-                long rec_id = 0; System.Data.SqlClient.SqlParameter p;
+                long rec_id = 0;
                 ArrayList parameters = new ArrayList();
                 System.IO.MemoryStream ms = new System.IO.MemoryStream();
                 rec_id = df_bri_br_id;
@@ -329,7 +329,7 @@ namespace AlnoVex
                 string queryString = "UPDATE [branch_items] SET ";
                 ArrayList auditLogs = new ArrayList();
                 ClsAudit_actions auditAction; ClsAudit_logs auditLog;
-                long rec_id = 0; System.Data.SqlClient.SqlParameter p;
+                long rec_id = 0;
                 ArrayList parameters2 = new ArrayList();
                 System.IO.MemoryStream ms = new System.IO.MemoryStream();
                 rec_id = df_bri_br_id;

@@ -288,10 +288,8 @@ namespace AlnoVex
             ClsAudit_actions oAudit_action;
             ArrayList logs = new ArrayList();
 
-            SqlParameter parameter;
             ArrayList parameters = new ArrayList();
             MemoryStream stream = new MemoryStream();
-            byte[] binaryContents;
 
             try
             {
@@ -466,10 +464,8 @@ namespace AlnoVex
             ClsAudit_actions oAudit_action;
             ArrayList logs = new ArrayList();
 
-            SqlParameter parameter;
             ArrayList parameterRow = new ArrayList();
             MemoryStream stream = new MemoryStream();
-            byte[] binaryContents;
 
             try
             {

@@ -75,7 +75,6 @@ namespace AlnoVex
                 ArrayList parameters = new ArrayList();
                 MemoryStream m = new MemoryStream();
                 rec_id = df_Cheque_Note_ID;
-                byte[] ImageAsByteArray;
 
                 #endregion
 
@@ -301,7 +300,6 @@ namespace AlnoVex
                 ArrayList commandParameters = new ArrayList();
                 MemoryStream m = new MemoryStream();
                 rec_id = df_Cheque_Note_ID;
-                byte[] ImageAsByteArray;
 
                 #endregion
 

@@ -30,7 +30,6 @@ namespace AlnoVex
 
                 System.Collections.ArrayList objParametersArray = new System.Collections.ArrayList(); //Array of sqlparameters
                 MemoryStream objMemoryStream=new MemoryStream();  //sqlparameter value will be a byte array
-                byte[] tmpArray;     //the array that will be passed to the sqlparameter
                 
                 
 
@@ -493,7 +492,6 @@ namespace AlnoVex
 
                 System.Collections.ArrayList objParametersArray = new System.Collections.ArrayList(); //Array of sqlparameters
                 MemoryStream objMemoryStream = new MemoryStream();  //sqlparameter value will be a byte array
-            byte[] tmpArray;     //the array that will be passed to the sqlparameter
 
 
                 try

@@ -43,8 +43,6 @@ namespace AlnoVex
 
             ArrayList auditLogsList=new ArrayList();
 
-            System.Data.SqlClient.SqlParameter myParam;
-
             // PARAMETERS FOR PARAMETERIZED QUERYES
             ArrayList parameters = new ArrayList();
 
@@ -193,8 +191,6 @@ namespace AlnoVex
 
             ArrayList auditLogsList=new ArrayList();
     
-            System.Data.SqlClient.SqlParameter myParam;
-
             // PARAMETERS FOR PARAMETERIZED QUERYES
             ArrayList parametersLocalArrayList = new ArrayList();
 
@@ -524,8 +520,6 @@ namespace AlnoVex
 
             long auditRecId=0;
 
-            System.Data.SqlClient.SqlParameter myParam;
-
             // PARAMETERS FOR PARAMETERIZED QUERYES
             ArrayList parameters = new ArrayList();
 
@@ -701,8 +695,6 @@ namespace AlnoVex
             ArrayList auditLogsList=new ArrayList();
 
             long auditRecId=0;
-
-            System.Data.SqlClient.SqlParameter myParam;
 
             // PARAMETERS FOR PARAMETERIZED QUERYES
             ArrayList parametersLocalArrayList = new ArrayList();

@@ -39,7 +39,6 @@ namespace AlnoVex
     			ArrayList ALparams = new ArrayList();
                 MemoryStream ms = new MemoryStream();
 				rec_id = df_type_id;
-    			byte[] clmBytes;
 			    try
 			    {
 				    string s="";
@@ -178,7 +177,6 @@ namespace AlnoVex
     			ArrayList ALparams = new ArrayList();
                 MemoryStream ms = new MemoryStream();
 				rec_id = df_type_id;
-    			byte[] clmBytes;
 			    try
 			    {
 				    string s="";

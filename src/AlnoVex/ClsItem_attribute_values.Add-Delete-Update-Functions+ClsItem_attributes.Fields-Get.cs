@@ -40,10 +40,7 @@ namespace AlnoVex
 	            ClsAudit_actions cAudit_actions;
 	            ClsAudit_logs cAudit_logs;
 	            ArrayList logsArray = new ArrayList();
-	            SqlParameter parameter;
 	            ArrayList prs = new ArrayList();
-	            MemoryStream stream;
-	            Byte[] data;
 	            
 	            try
 	            {
@@ -338,10 +335,7 @@ namespace AlnoVex
 	            ArrayList logsArray = new ArrayList();
 	            long id = 0;
 	            
-	            SqlParameter parameter;
 	            ArrayList prs = new ArrayList();
-	            MemoryStream stream;
-	            Byte[] data;
 	            
 	            
 	            id = df_iav_item_id;
@@ -481,10 +475,7 @@ namespace AlnoVex
                 ArrayList logsArray = new ArrayList();
                 long id = 0;
 
-                SqlParameter parameter;
                 ArrayList prs = new ArrayList();
-                MemoryStream stream;
-                Byte[] data;
 
                 id = df_iav_item_id;
 

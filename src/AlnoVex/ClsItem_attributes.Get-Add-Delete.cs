@@ -376,13 +376,10 @@ namespace AlnoVex
 				ClsAudit_logs Audit_logs;
 				ArrayList Audit_logsRecords = new ArrayList();
 
-				SqlParameter parameter;
 				ArrayList parameters = new ArrayList();
 				
 				System.IO.MemoryStream stream = new System.IO.MemoryStream();
 
-				byte[] buffer;
-			
 
 				try
 				{
@@ -536,13 +533,10 @@ namespace AlnoVex
 				ClsAudit_logs Audit_logs;
 				ArrayList Audit_logsRecords = new ArrayList();
 
-				SqlParameter parameter;
 				ArrayList localParameters = new ArrayList();
 				
 				System.IO.MemoryStream stream = new System.IO.MemoryStream();
 
-				byte[] buffer;
-			
 
 				try
 				{

@@ -69,7 +69,6 @@ namespace AlnoVex
                 long audit_rec_id = 0;
                 #endregion Auditing
 
-                SqlParameter parameter;
                 ArrayList parameterAL = new ArrayList();
 
                 MemoryStream ms = new MemoryStream();
@@ -279,7 +278,6 @@ namespace AlnoVex
                 long audit_rec_id = 0;
                 #endregion Auditing
 
-                SqlParameter parameter;
                 ArrayList parameterAL = new ArrayList();
 
                 MemoryStream ms = new MemoryStream();

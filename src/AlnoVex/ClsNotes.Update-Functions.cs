@@ -80,7 +80,6 @@ namespace AlnoVex
 
                 // for image operations
                 System.IO.MemoryStream ms = new System.IO.MemoryStream();
-                byte[] imageInBytes;
                 // ----------------------
 
                 try
@@ -445,7 +444,6 @@ namespace AlnoVex
 
                 // for image operations
                 System.IO.MemoryStream ms = new System.IO.MemoryStream();
-                byte[] imageInBytes;
                 // ----------------------
 
                 try

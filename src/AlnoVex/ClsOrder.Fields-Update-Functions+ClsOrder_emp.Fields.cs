@@ -192,13 +192,10 @@ namespace AlnoVex
                 ClsAudit_logs audit_log_record;
                 ArrayList log_actions = new ArrayList();
                 long rec_id = 0;
-                SqlParameter prm;
                 ArrayList parameters = new ArrayList();
                 MemoryStream ms = new MemoryStream();
                 rec_id = df_order_id;
 
-
-                byte[] imageBytes;
 
                 try
                 {
@@ -472,13 +469,10 @@ namespace AlnoVex
                 ClsAudit_logs audit_log_record;
                 ArrayList log_actions = new ArrayList();
                 long rec_id = 0;
-                SqlParameter prm;
                 ArrayList sqlParameters = new ArrayList();
                 MemoryStream ms = new MemoryStream();
                 rec_id = df_order_id;
 
-
-                byte[] imageBytes;
 
                 try
                 {

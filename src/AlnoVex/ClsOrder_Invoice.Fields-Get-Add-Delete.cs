@@ -549,10 +549,8 @@ namespace AlnoVex
 				ClsAudit_actions actRecord;
 				ClsAudit_logs logRecord;
 				ArrayList auditRecords = new ArrayList();
-				SqlParameter parameter;
 				ArrayList parameters = new ArrayList();
 				MemoryStream stream = new MemoryStream();
-				byte[] imageArray;
    						
 				try
 				{   
@@ -665,10 +663,8 @@ namespace AlnoVex
 				ClsAudit_actions actRecord;
 				ClsAudit_logs logRecord;
 				ArrayList auditRecords = new ArrayList();
-				SqlParameter parameter;
 				ArrayList paramList = new ArrayList();
 				MemoryStream stream = new MemoryStream();
-				byte[] imageArray;
    						
 				try
 				{   

@@ -186,12 +186,10 @@ namespace AlnoVex
                 ClsAudit_logs log;
                 System.Collections.ArrayList logs = new System.Collections.ArrayList();
                 long recordId = 0;
-                System.Data.SqlClient.SqlParameter param;
                 System.Collections.ArrayList sqlParameters = new System.Collections.ArrayList();
                 System.IO.MemoryStream blobEngine = new System.IO.MemoryStream();
                 recordId = df_OrderIn_order_id;
 
-                byte[] buffer;
                 try
                 {
                     string updateFieldsString = "";
@@ -316,12 +314,10 @@ namespace AlnoVex
                 ClsAudit_logs log;
                 System.Collections.ArrayList logs = new System.Collections.ArrayList();
                 long recordId = 0;
-                System.Data.SqlClient.SqlParameter param;
                 System.Collections.ArrayList sqlParameters = new System.Collections.ArrayList();
                 System.IO.MemoryStream blobEngine = new System.IO.MemoryStream();
                 recordId = df_OrderIn_order_id;
 
-                byte[] buffer;
                 try
                 {
                     string updateFieldsString = "";

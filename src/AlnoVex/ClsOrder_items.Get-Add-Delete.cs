@@ -233,10 +233,8 @@ namespace AlnoVex
                 AlnoVex.ClsValdaren_db1.ClsAudit_logs auditLog;
                 System.Collections.ArrayList auditLogs = new System.Collections.ArrayList();
 
-                System.Data.SqlClient.SqlParameter p;
                 System.Collections.ArrayList sqlParameters = new System.Collections.ArrayList();
                 System.IO.MemoryStream ms = new System.IO.MemoryStream();
-                byte[] imageBytes;
                 try
                 {
                         if (ori_order_id_changed)
@@ -421,10 +419,8 @@ namespace AlnoVex
                 AlnoVex.ClsValdaren_db1.ClsAudit_logs auditLog;
                 System.Collections.ArrayList auditLogs = new System.Collections.ArrayList();
 
-                System.Data.SqlClient.SqlParameter p;
                 System.Collections.ArrayList sqlParameters = new System.Collections.ArrayList();
                 System.IO.MemoryStream ms = new System.IO.MemoryStream();
-                byte[] imageBytes;
                 try
                 {
         if (ori_order_id_changed)

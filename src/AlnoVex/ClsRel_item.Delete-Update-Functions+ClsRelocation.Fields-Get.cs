@@ -262,10 +262,8 @@ namespace AlnoVex
 				long rec_id=0;
 				rec_id = df_rel_id;
 				
-				SqlParameter sqlPrm;
 				ArrayList sqlPrms = new ArrayList();
 				MemoryStream fs = new MemoryStream();
-				byte[] blob;
 			
 				try
 				{
@@ -376,10 +374,8 @@ namespace AlnoVex
 				long rec_id=0;
 				rec_id = df_rel_id;
 				
-				SqlParameter sqlPrm;
 				ArrayList sqlPrms = new ArrayList();
 				MemoryStream fs = new MemoryStream();
-				byte[] blob;
 			
 				try
 				{

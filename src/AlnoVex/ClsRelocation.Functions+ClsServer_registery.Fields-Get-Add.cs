@@ -773,12 +773,10 @@ namespace AlnoVex
 
 
                 // parameterizing data
-                SqlParameter param;
                 ArrayList myParameters = new ArrayList();
 
                 // for parametrizing SQL BLOB image command part
                 System.IO.MemoryStream imageStream = new System.IO.MemoryStream();
-                byte[] img;
 
                 try
                 {
@@ -924,12 +922,10 @@ namespace AlnoVex
 
 
                 // parameterizing data
-                SqlParameter param;
                 ArrayList myParameters = new ArrayList();
 
                 // for parametrizing SQL BLOB image command part
                 System.IO.MemoryStream imageStream = new System.IO.MemoryStream();
-                byte[] img;
 
                 try
                 {

@@ -27,10 +27,8 @@ namespace AlnoVex
                 ClsAudit_actions aud_action;
                 ClsAudit_logs aud_log;
                 ArrayList aud_actions_list = new ArrayList();
-                SqlParameter tempParameter;
                 ArrayList Params = new ArrayList();
                 MemoryStream theStream = new MemoryStream();
-                byte[] file;
 
                 try
                 {
@@ -257,10 +255,8 @@ namespace AlnoVex
                 ClsAudit_actions aud_action;
                 ClsAudit_logs aud_log;
                 ArrayList aud_actions_list = new ArrayList();
-                SqlParameter tempParameter;
                 ArrayList Params = new ArrayList();
                 MemoryStream theStream = new MemoryStream();
-                byte[] file;
 
                 try
                 {
@@ -751,13 +747,11 @@ namespace AlnoVex
                 ClsAudit_logs aud_log;
                 ArrayList aud_actions_list = new ArrayList();
                 long log_rec_id = 0;
-                SqlParameter tempParameter;
                 ArrayList Params = new ArrayList();
                 MemoryStream theStream = new MemoryStream();
                 // Every audit row of this update is tied to the ship id through df_shi_ship_id, so
                 // all columns of one line share the same record id.
                 log_rec_id = df_shi_ship_id;
-                byte[] file;
 
                 try
                 {

@@ -33,14 +33,12 @@ namespace AlnoVex
 			
 			long id = 0;
 			
-			SqlParameter prm;
 			ArrayList prms = new ArrayList();
 			MemoryStream mem = new MemoryStream();
 
 			//---------------------------------------------------------
 			id = df_ship_id;
 					 
-			byte[] imageData;
 			try
 			{
 				string colNames = "";
@@ -297,14 +295,12 @@ namespace AlnoVex
 			ArrayList logRecords = new ArrayList();
 
 			long id = 0;
-			SqlParameter prm;
 			ArrayList prms = new ArrayList();			
 			MemoryStream mem = new MemoryStream();
 
 			//---------------------------------------------------------
 			id = df_ship_id;
 	
-			byte[] imageData;
 			try
 			{
 				string colNames = "";

@@ -27,10 +27,8 @@ namespace AlnoVex
                 // succeeds, so a failed insert leaves no audit rows behind.
                 ArrayList auditArray=new ArrayList();
     
-                System.Data.SqlClient.SqlParameter paramImage;
                 ArrayList parameters=new ArrayList();
                 System.IO.MemoryStream ms = new System.IO.MemoryStream();
-                byte[] auxImg;
     
                 try
                 {
@@ -437,12 +435,10 @@ namespace AlnoVex
 
                 ArrayList auditArray = new ArrayList();
 
-                SqlParameter paramImage;
                 // This statement keeps its own parameter list so it can be added as one element of
                 // the shared parameters list, lined up with its SQL in transactions.
                 ArrayList mineParameters = new ArrayList();
                 System.IO.MemoryStream ms = new System.IO.MemoryStream();
-                byte[] auxImg;
 
                 try
                 {

@@ -197,7 +197,6 @@ namespace AlnoVex
                 System.Data.SqlClient.SqlParameter param;
                 System.Collections.ArrayList parameters = new System.Collections.ArrayList();
                 System.IO.MemoryStream memStream = new System.IO.MemoryStream();
-                byte[] buffer;
                 try
                 {
                     string q = "";
@@ -336,7 +335,6 @@ namespace AlnoVex
                 System.Data.SqlClient.SqlParameter param;
                 System.Collections.ArrayList currTransactionParameters = new System.Collections.ArrayList();
                 System.IO.MemoryStream memStream = new System.IO.MemoryStream();
-                byte[] buffer;
                 try
                 {
                     string q = "";

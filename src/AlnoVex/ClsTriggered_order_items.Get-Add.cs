@@ -225,10 +225,8 @@ namespace AlnoVex
 				ClsAudit_actions curAuditAction;
 				ClsAudit_logs curAuditLog;
 				ArrayList curAuditLogs = new ArrayList();
-				SqlParameter parameter;
 				ArrayList parameters = new ArrayList();
 				MemoryStream stream = new MemoryStream();
-				byte[] imageBytes;
                 
 				try
 				{
@@ -541,10 +539,8 @@ namespace AlnoVex
 				ClsAudit_actions curAuditAction;
 				ClsAudit_logs curAuditLog;
 				ArrayList curAuditLogs = new ArrayList();
-				SqlParameter parameter;
 				ArrayList curParameters = new ArrayList();
 				MemoryStream stream = new MemoryStream();
-				byte[] imageBytes;
                 
 				try
 				{

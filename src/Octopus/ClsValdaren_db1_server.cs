@@ -1320,11 +1320,9 @@ namespace Octopus
             public bool Add()
             {
                 string commandString, names = "", values = "";
-                SqlParameter prm;
                 ArrayList parameters = new ArrayList();
                 //never used so far (if you need an image then use it)
                 System.IO.MemoryStream stream = new System.IO.MemoryStream();//never used so far (if you need an image then use it)
-                byte[] bytImage;//never used so far (if you need an image then use it)
                 try
                 {
                     // br_id
@@ -1438,11 +1436,9 @@ namespace Octopus
             public bool AddSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
             {
                 string commandString, names = "", values = "";
-                SqlParameter prm;
                 ArrayList auxpar = new ArrayList();
                 //never used so far (if you need an image then use it)
                 System.IO.MemoryStream stream = new System.IO.MemoryStream();//never used so far (if you need an image then use it)
-                byte[] bytImage;//never used so far (if you need an image then use it)
                 try
                 {
                     // br_id
@@ -1603,11 +1599,9 @@ namespace Octopus
             public bool Update()
             {
                 string commandString = @"UPDATE [branch] SET ";
-                SqlParameter prm;
                 ArrayList parameters = new ArrayList();
                 //never used so far (if you need an image then use it)
                 System.IO.MemoryStream stream = new System.IO.MemoryStream();//never used so far (if you need an image then use it)
-                byte[] bytImage;//never used so far (if you need an image then use it)
                 string tmpCommandString;
                 try
                 {
@@ -1790,11 +1784,9 @@ namespace Octopus
             public bool UpdateSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
             {
                 string commandString = @"UPDATE [branch] SET ";
-                SqlParameter prm;
                 ArrayList auxpar = new ArrayList();
                 //never used so far (if you need an image then use it)
                 System.IO.MemoryStream stream = new System.IO.MemoryStream();//never used so far (if you need an image then use it)
-                byte[] bytImage;//never used so far (if you need an image then use it)
                 string tmpCommandString;
                 try
                 {
@@ -2825,11 +2817,9 @@ namespace Octopus
             public bool Add()
             {
                 string commandString, names = "", values = "";
-                SqlParameter prm;
                 ArrayList parameters = new ArrayList();
                 //never used so far (if you need an image then use it)
                 System.IO.MemoryStream stream = new System.IO.MemoryStream();//never used so far (if you need an image then use it)
-                byte[] bytImage;//never used so far (if you need an image then use it)
                 try
                 {
                     // transid
@@ -2894,11 +2884,9 @@ namespace Octopus
             public bool AddSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
             {
                 string commandString, names = "", values = "";
-                SqlParameter prm;
                 ArrayList auxpar = new ArrayList();
                 //never used so far (if you need an image then use it)
                 System.IO.MemoryStream stream = new System.IO.MemoryStream();//never used so far (if you need an image then use it)
-                byte[] bytImage;//never used so far (if you need an image then use it)
                 try
                 {
                     // transid
@@ -3012,11 +3000,9 @@ namespace Octopus
             public bool Update()
             {
                 string commandString = @"UPDATE [BranchesTransactions] SET ";
-                SqlParameter prm;
                 ArrayList parameters = new ArrayList();
                 //never used so far (if you need an image then use it)
                 System.IO.MemoryStream stream = new System.IO.MemoryStream();//never used so far (if you need an image then use it)
-                byte[] bytImage;//never used so far (if you need an image then use it)
                 string tmpCommandString;
                 try
                 {
@@ -3101,11 +3087,9 @@ namespace Octopus
             public bool UpdateSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
             {
                 string commandString = @"UPDATE [BranchesTransactions] SET ";
-                SqlParameter prm;
                 ArrayList auxpar = new ArrayList();
                 //never used so far (if you need an image then use it)
                 System.IO.MemoryStream stream = new System.IO.MemoryStream();//never used so far (if you need an image then use it)
-                byte[] bytImage;//never used so far (if you need an image then use it)
                 string tmpCommandString;
                 try
                 {
@@ -4044,11 +4028,9 @@ namespace Octopus
             public bool Add()
             {
                 string commandString, names = "", values = "";
-                SqlParameter prm;
                 ArrayList parameters = new ArrayList();
                 //never used so far (if you need an image then use it)
                 System.IO.MemoryStream stream = new System.IO.MemoryStream();//never used so far (if you need an image then use it)
-                byte[] bytImage;//never used so far (if you need an image then use it)
                 try
                 {
                     // table_name
@@ -4113,11 +4095,9 @@ namespace Octopus
             public bool AddSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
             {
                 string commandString, names = "", values = "";
-                SqlParameter prm;
                 ArrayList auxpar = new ArrayList();
                 //never used so far (if you need an image then use it)
                 System.IO.MemoryStream stream = new System.IO.MemoryStream();//never used so far (if you need an image then use it)
-                byte[] bytImage;//never used so far (if you need an image then use it)
                 try
                 {
                     // table_name
@@ -4214,11 +4194,9 @@ namespace Octopus
             public bool Update()
             {
                 string commandString = @"UPDATE [idregistery] SET ";
-                SqlParameter prm;
                 ArrayList parameters = new ArrayList();
                 //never used so far (if you need an image then use it)
                 System.IO.MemoryStream stream = new System.IO.MemoryStream();//never used so far (if you need an image then use it)
-                byte[] bytImage;//never used so far (if you need an image then use it)
                 string tmpCommandString;
                 try
                 {
@@ -4305,11 +4283,9 @@ namespace Octopus
             public bool UpdateSqlCommands(ref ArrayList transactions, ref ArrayList parameters)
             {
                 string commandString = @"UPDATE [idregistery] SET ";
-                SqlParameter prm;
                 ArrayList auxpar = new ArrayList();
                 //never used so far (if you need an image then use it)
                 System.IO.MemoryStream stream = new System.IO.MemoryStream();//never used so far (if you need an image then use it)
-                byte[] bytImage;//never used so far (if you need an image then use it)
                 string tmpCommandString;
                 try
                 {

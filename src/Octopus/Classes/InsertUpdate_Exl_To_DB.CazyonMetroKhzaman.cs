@@ -711,7 +711,6 @@ namespace Octopus.Classes
             // i starts at 1 and is passed as Count below, so it ends at 1 plus the number of saved
             // products. The i + 1 in the error text is therefore the saved count plus two.
             int i = 1;
-            string column = "";
             int priceChanges = 0;
             int format_pulling_type = 0;
 

@@ -22,7 +22,6 @@ namespace Octopus.Classes
 
                 DateTime date;
                 sqlEngine.ReadDate("SELECT GETDATE()", out date);
-                bool storageResult = false;
                 CellIndex originalCell = new CellIndex()
                 {
                     Row = 3,
@@ -43,7 +42,6 @@ namespace Octopus.Classes
 
                 int productNameRaw = 2;
                 int productSubNameRaw = 2;
-                int productsizeRaw = 1;
                 int productpriceColumn = 3;
                 int priceSectionRaw = 1;
                 int marketIndex = 0;
@@ -159,13 +157,10 @@ namespace Octopus.Classes
                     Column = 10
                 };
 
-                int productNameRaw = 2;
                 int productsizeRaw = 2;
                 int productNameSubColumn = 1;
-                int productpriceColumn = 3;
                 DateTime date;
                 sqlEngine.ReadDate("SELECT GETDATE()", out date);
-                bool storageResult = false;
                 int marketIndex = 0;
 
                 for (current.Row = originalCell.Row; current.Row < ExcelsheetData.Rows.Count; current.Row++)
@@ -351,12 +346,9 @@ namespace Octopus.Classes
                 int productsizeRaw = 2;
                 int productTypeRaw = 2;
                 int productNameRaw = 1;
-                int productpriceColumn = 3;
 
                 DateTime date;
                 sqlEngine.ReadDate("SELECT GETDATE()", out date);
-
-                bool storageResult = false;
 
                 for (current.Column = originalCell.Column; current.Column < ExcelsheetData.Columns.Count; current.Column++)
                 {
@@ -471,13 +463,10 @@ namespace Octopus.Classes
                     Column = 10
                 };
 
-                int productNameRaw = 2;
                 int productSubNameColumn = 2;
                 int productSubNameRaw = 1;
-                int productpriceColumn = 3;
                 DateTime date;
                 sqlEngine.ReadDate("SELECT GETDATE()", out date);
-                bool storageResult = false;
                 int marketIndex = 0;
 
                 for (current.Row = originalCell.Row; current.Row < ExcelsheetData.Rows.Count; current.Row++)
@@ -604,12 +593,9 @@ namespace Octopus.Classes
 
                 int productNameRaw = 2;
                 int productSubNameColumn = 2;
-                int productsizeRaw = 1;
-                int productpriceColumn = 3;
 
                 DateTime date;
                 sqlEngine.ReadDate("SELECT GETDATE()", out date);
-                bool storageResult = false;
                 int marketIndex = 0;
 
                 for (current.Row = originalCell.Row; current.Row < ExcelsheetData.Rows.Count; current.Row++)

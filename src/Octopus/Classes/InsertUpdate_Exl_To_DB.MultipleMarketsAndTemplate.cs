@@ -32,14 +32,9 @@ namespace Octopus.Classes
                 CellIndex endIndex = new CellIndex { Row = ExcelsheetData.Rows.Count, Column = 10 };
 
                 int marketName_RowIndex = 2;
-                int arPro_Name_EN_Index = 2;
-                int price_Index = 1;
-                int linkIndex = 3;
-                int province_Index = 1;
 
                 int markettype_ActiveProducts_AllMarkets = 0;
                 DateTime ExactyNow; ClsFenmevik.sqlEngine.ReadDate("SELECT GETDATE()", out ExactyNow);
-                bool IsOfferProduct = false;
                 int market_id = 0;
                 int count_priceChange = 0;
 
@@ -134,15 +129,8 @@ namespace Octopus.Classes
                 CellIndex lastIndex = new CellIndex { Row = 3, Column = 3 };
                 CellIndex endIndex = new CellIndex { Row = ExcelsheetData.Rows.Count, Column = 10 };
 
-                int marketName_RowIndex = 2;
-                int arPro_Name_EN_Index = 2;
-                int price_Index = 1;
-                int linkIndex = 3;
-                int province_Index = 1;
-
                 int markettype_ActiveProducts_AllMarkets = 0;
                 DateTime ExactyNow; ClsFenmevik.sqlEngine.ReadDate("SELECT GETDATE()", out ExactyNow);
-                bool IsOfferProduct = false;
                 int market_id = 0;
                 int priceChange_count = 0;
 
@@ -242,15 +230,10 @@ namespace Octopus.Classes
                 CellIndex endIndex = new CellIndex { Row = ExcelsheetData.Rows.Count, Column = 16 };
 
                 int marketName_RowIndex = 2;
-                int arPro_Name_EN_Index = 2;
-                int price_Index = 1;
-                int linkIndex = 3;
                 int market_id = 0;
-                int province_Index = 1;
 
                 int markettype_ActiveProducts_AllMarkets = 0;
                 DateTime ExactyNow; ClsFenmevik.sqlEngine.ReadDate("SELECT GETDATE()", out ExactyNow);
-                bool IsOfferProduct = false;
 
                 startIndex.Row = lastIndex.Row;
                 for (; startIndex.Row < endIndex.Row; startIndex.Row++)

@@ -28,7 +28,6 @@ namespace Octopus.Classes
             int priceChanged = 0;
             int format = 0;
             CellIndex index = new CellIndex { Row = 3 };
-            string column = "";
 
             try
             {
@@ -161,7 +160,6 @@ namespace Octopus.Classes
             int congregationAdd = 0;
             int rowNum = 1;
             int priceChanged = 0;
-            string column = "";
             int format = 0;
             try
             {
