@@ -199,7 +199,6 @@ namespace Octopus.Forms.Items
                                 // with the same status rule as Fill_combo_of_Excelproduct.
                                 // There is no case for cb_value9.
                                 ArrayList arrayList = new ArrayList();
-                                ClsExcelProductValues clsExcelProduct = new ClsExcelProductValues();
                                 string valuesFilter = string.Format(" epv_ep_id = {0} and epv_pav_pl_id = {1} ", ep.ep_id, ep.ep_productLine);
                                 if (!(ep.ep_isOffer == Octopus.Classes.ClsGlobal.OfferType.NewSize.GetHashCode() || ep.ep_isBundle == Octopus.Classes.ClsGlobal.OfferType.Bundle.GetHashCode()))
                                     valuesFilter += string.Format(" and ([status] is null or [status] = {0}) ", (int)ClsGlobal.offerStatus.IsNotOffer);

@@ -534,8 +534,7 @@ namespace Octopus.Forms.Items
                         //if product wasn't linked before and comfired to link now
                         if (!IsProductexist)
                         {
-                            var log = $"تم ربط السلعة ({prductname_ar} | {prductname_en}) , رقم السلعة ({product.p_id}) , رابط السلعة ({prductlink})";
-                            UpdateProductLogs(int.Parse(ExelP_id_exist), log, ref transaction, ref parameter);
+                            UpdateProductLogs(int.Parse(ExelP_id_exist), $"تم ربط السلعة ({prductname_ar} | {prductname_en}) , رقم السلعة ({product.p_id}) , رابط السلعة ({prductlink})", ref transaction, ref parameter);
                         }
                     }
                     else if (dgv_Chk_link == 0 && dgv_col_suitability == "0")
@@ -558,8 +557,7 @@ namespace Octopus.Forms.Items
 
                         if (IsProductexist)
                         {
-                            var log = $"تم فك الربط للسلعة ({prductname_ar} | {prductname_en}) , رقم السلعة ({product.p_id}) , رابط السلعة ({prductlink})";
-                            UpdateProductLogs(int.Parse(ExelP_id_exist), log, ref transaction, ref parameter);
+                            UpdateProductLogs(int.Parse(ExelP_id_exist), $"تم فك الربط للسلعة ({prductname_ar} | {prductname_en}) , رقم السلعة ({product.p_id}) , رابط السلعة ({prductlink})", ref transaction, ref parameter);
                         }
                     }
                 }
