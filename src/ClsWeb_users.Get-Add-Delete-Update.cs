@@ -263,7 +263,7 @@ public static partial class ClsFenmevik
             string sqlStatement;
             string subVal = "";
             string subStmt = "";
- ArrayList parms = new ArrayList();
+            ArrayList parms = new ArrayList();
             try
             {
                 if (this.w_user_guest_id_changed)
@@ -434,7 +434,7 @@ public static partial class ClsFenmevik
             string sqlStatement;
             string subVal = "";
             string subStmt = "";
- ArrayList parms = new ArrayList();
+            ArrayList parms = new ArrayList();
             try
             {
                 if (this.w_user_guest_id_changed)
@@ -643,7 +643,7 @@ public static partial class ClsFenmevik
         public bool Update()
         {
             string sqlStatement = "UPDATE [web_users] SET ";
- ArrayList parms = new ArrayList();
+            ArrayList parms = new ArrayList();
             string subCmd; string condCmd;
             try
             {
