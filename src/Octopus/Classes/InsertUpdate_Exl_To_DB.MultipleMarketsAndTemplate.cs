@@ -361,32 +361,13 @@ namespace Octopus.Classes
 
         #endregion
 
-        internal static void GetStartDateAndEndDateForDiscount(string filename, ref DateTime discountstartdate,ref DateTime discountenddate)
-        {
-            string[] fileNameParts = filename.Split(',');
-            DateTime parsedDate;
-            List<DateTime> date_list = new List<DateTime>();
-
-            for (int i = 0; i < fileNameParts.Count(); i++)
-            {
-                if (DateTime.TryParse(fileNameParts[i].Trim(), out parsedDate))
-                {
-                    date_list.Add(parsedDate);
-                }
-            }
-
-            date_list = date_list.OrderBy(x => x).ToList();
-            discountstartdate = date_list[0];
-            discountenddate = date_list[1];
-        }
-
         /// <summary>
         /// The start and end of the discount of a discount price file: the dates among the
         /// comma-separated parts of its name, earliest first.
         /// </summary>
         private static void DatesForDiscountPriceType(string fileName, ref DateTime discountStartDate, ref DateTime discountEndDate)
         {
-            GetStartDateAndEndDateForDiscount(fileName, ref discountStartDate, ref discountEndDate);
+            Octopus.Markets.MarketHelper.GetStartDateAndEndDateForDiscount(fileName, ref discountStartDate, ref discountEndDate);
         }
     }
 }
