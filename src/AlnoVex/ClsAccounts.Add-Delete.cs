@@ -511,6 +511,8 @@ namespace AlnoVex
                                 ReplicateSqlCommands(sqlCommand2Execute, ref transactions, ref parameters);
                             else
                                 ReplicateSqlCommands(sqlCommand2Execute, myParameters, ref transactions, ref parameters);
+                    foreach (ClsAudit_logs log in logs)
+                        log.AddSqlCommands(ref transactions, ref parameters);
                     // If replication throws, the INSERT has already been added to transactions and
                     // the flags are already reset, yet the method returns false.
                     return true;

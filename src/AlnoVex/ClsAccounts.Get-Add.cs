@@ -763,6 +763,12 @@ namespace AlnoVex
 						else
 							Replicate(sqlCmd, parameters);
 					}
+
+					foreach (ClsAudit_logs log in auditLogs)
+					{
+						Application.DoEvents();
+						log.Add();
+					}
 					return true;
 				}
 				catch(Exception ex)
