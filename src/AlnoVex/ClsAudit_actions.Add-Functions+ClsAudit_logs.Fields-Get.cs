@@ -195,6 +195,11 @@ namespace AlnoVex
                     if (!sqlEngine.GetTopRecordID("[" + "audit_actions" + "]", "act_key", ref df_act_key))
                         throw new Exception("Error in Add function, can't read id");
 
+                    foreach (ClsAudit_logs log in auditing_logs)
+                    {
+                        Application.DoEvents();
+                        log.Add();
+                    }
                     return true;
                 }
                 catch (Exception ex)
@@ -361,6 +366,8 @@ namespace AlnoVex
                             else
                                 ReplicateSqlCommands(query, prms, ref transactions, ref parameters);
 
+                    foreach (ClsAudit_logs log in auditing_logs)
+                        log.AddSqlCommands(ref transactions, ref parameters);
                     return true;
                 }
                 catch (Exception ex)
