@@ -216,6 +216,11 @@ namespace AlnoVex
                                 else
                                     Replicate(sql_st, parameters);
 
+                        foreach (ClsAudit_logs log in auditRecords)
+                        {
+                            Application.DoEvents();
+                            log.Add();
+                        }
                         return true;
                     }
                 }
@@ -378,6 +383,8 @@ namespace AlnoVex
                                 else
                                     ReplicateSqlCommands(sql_st, commandParameters, ref transactions, ref parameters);
 
+                        foreach (ClsAudit_logs log in auditRecords)
+                            log.AddSqlCommands(ref transactions, ref parameters);
                         return true;
                     }
                 }
