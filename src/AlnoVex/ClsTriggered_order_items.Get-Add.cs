@@ -519,6 +519,11 @@ namespace AlnoVex
 							Replicate(updateSql);
 						else
 							Replicate(updateSql, parameters);
+					foreach(ClsAudit_logs log in curAuditLogs)
+					{
+						Application.DoEvents();
+						log.Add();
+					}
 					return true;
 				}
 				catch (Exception Ex)
@@ -825,6 +830,8 @@ namespace AlnoVex
 							ReplicateSqlCommands(updateSql, ref transactions, ref parameters);
 						else
 							ReplicateSqlCommands(updateSql, curParameters, ref transactions, ref parameters);
+					foreach (ClsAudit_logs log in curAuditLogs)
+						log.AddSqlCommands(ref transactions, ref parameters);
 					return true;
 				}
 				catch (Exception Ex)
