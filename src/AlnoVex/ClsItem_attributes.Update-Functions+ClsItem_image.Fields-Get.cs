@@ -794,7 +794,6 @@ namespace AlnoVex
                 set
                 {
                     df_image_id = value;
-                    oldData.image_id = value;
                     image_id_changed = true;
                 }
             }

@@ -590,7 +590,7 @@ namespace AlnoVex
 				ClsAudit_logs audit_log;
 				ArrayList auditArrayList = new ArrayList();
 				long original_image_id = 0;
-				original_image_id = df_image_id;
+				original_image_id = oldData.image_id;
 
 				// the following variables used to update blob type fields [images , files]
 				SqlParameter parameter;
@@ -755,7 +755,7 @@ namespace AlnoVex
 				ClsAudit_logs audit_log;
 				ArrayList auditArrayList = new ArrayList();
 				long original_image_id = 0;
-				original_image_id = df_image_id;
+				original_image_id = oldData.image_id;
 
 				// the following variables used to update blob type fields [images , files]
 				SqlParameter parameter;
