@@ -494,7 +494,6 @@ namespace AlnoVex
 				set
 				{
 					df_lut_id = value;
-					oldData.lut_id=value;
 					lut_id_changed = true;
 				}
 			}

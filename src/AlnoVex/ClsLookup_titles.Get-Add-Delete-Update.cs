@@ -822,7 +822,7 @@ namespace AlnoVex
                         updateStr = updateStr.Substring(0, updateStr.Length - 1);
 
                     whereCondition = " WHERE ";
-                    whereCondition += "lut_id='" + df_lut_id.ToString() + "' AND ";
+                    whereCondition += "lut_id='" + oldData.lut_id.ToString() + "' AND ";
                     whereCondition = whereCondition.Substring(0, whereCondition.Length - 5);
                     updateStr += whereCondition;
 

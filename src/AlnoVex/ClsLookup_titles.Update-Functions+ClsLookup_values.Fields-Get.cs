@@ -220,7 +220,7 @@ namespace AlnoVex
                         sqlCommand = sqlCommand.Substring(0, sqlCommand.Length - 1);
 
                     string conditionaltText = " WHERE ";
-                    conditionaltText += "lut_id='" + df_lut_id.ToString() + "' AND ";
+                    conditionaltText += "lut_id='" + oldData.lut_id.ToString() + "' AND ";
                     conditionaltText = conditionaltText.Substring(0, conditionaltText.Length - 5);
 
                     sqlCommand += conditionaltText;
