@@ -849,7 +849,6 @@ namespace AlnoVex
 				set
 				{
 					df_Account_ID = value;
-					oldData.Account_ID = value;
 					Account_ID_changed = true;
 				}
 			} 

@@ -677,8 +677,7 @@ namespace AlnoVex
                 // Parameters are used only for the text columns (Symbol, Name, Description). The
                 // other columns are put straight into the SQL text.
                 ArrayList parameters = new ArrayList();
-                // Audit entries record df_Account_ID as the row key, the same value used in the
-                // WHERE clause below.
+                // Audit entries record df_Account_ID as the row key.
                 row_id = df_Account_ID;
 
                 try
@@ -1092,9 +1091,9 @@ namespace AlnoVex
                     if (tempStr[tempStr.Length - 1] == ',') tempStr = tempStr.Substring(0, tempStr.Length - 1);
 
                     string tempStrSubWhere = " WHERE ";
-                    // The row is found by df_Account_ID. If Account_ID was changed, the same value
-                    // appears both in SET and in WHERE.
-                    tempStrSubWhere += @"Account_ID='" + (df_Account_ID).ToString() + @"' AND ";
+                    // The row is found by its stored key, oldData.Account_ID. If Account_ID was
+                    // changed, SET writes the new key into that row.
+                    tempStrSubWhere += @"Account_ID='" + (oldData.Account_ID).ToString() + @"' AND ";
                     // Cuts the trailing " AND " (5 characters) left by the key pattern, as in
                     // Delete.
                     tempStrSubWhere = tempStrSubWhere.Substring(0, tempStrSubWhere.Length - 5);

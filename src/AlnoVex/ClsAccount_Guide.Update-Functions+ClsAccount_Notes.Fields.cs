@@ -856,7 +856,7 @@ namespace AlnoVex
                         queryString = queryString.Substring(0, queryString.Length - 1);
                     string conditionString = " WHERE ";
 
-                    conditionString += "Account_ID='" + df_Account_ID.ToString() + "' AND ";
+                    conditionString += "Account_ID='" + oldData.Account_ID.ToString() + "' AND ";
 
                     conditionString = conditionString.Substring(0, conditionString.Length - 5);
                     queryString += conditionString;
