@@ -916,7 +916,6 @@ namespace AlnoVex
                 set
                 {
                     df_client_id = value;
-                    oldData.client_id = value;
                     client_id_changed = true;
                 }
             }

@@ -715,7 +715,7 @@ namespace AlnoVex {
                 ClsAudit_logs audit_log;
                 System.Collections.ArrayList auditLogs = new System.Collections.ArrayList();
                 long rec_id_audit = 0;
-                // The audit record id is df_client_id, the same value the WHERE clause matches.
+                // The audit record id is df_client_id, the key the row has after the update.
                 rec_id_audit = df_client_id;
 
                 System.Collections.ArrayList cmdParams = new System.Collections.ArrayList();
@@ -980,13 +980,13 @@ namespace AlnoVex {
                     // clause is appended.
                     if (cmd[cmd.Length - 1] == ',') cmd = cmd.Substring(0, cmd.Length - 1);
 
-                    // The key condition uses df_client_id, not client_id. The row is matched on
-                    // that value, the same value written into client_id when that column changed.
+                    // The key condition uses oldData.client_id, the stored key, so a changed
+                    // client_id is written into the row that was loaded.
                     string tmp_where = " WHERE ";
 
                     // Each key condition ends in " AND " and the next line removes the last five
-                    // characters. With df_client_id 12 the clause is " WHERE client_id='12'".
-                    tmp_where += "client_id='" + df_client_id.ToString() + "' AND ";
+                    // characters. With oldData.client_id 12 the clause is " WHERE client_id='12'".
+                    tmp_where += "client_id='" + oldData.client_id.ToString() + "' AND ";
 
                     tmp_where = tmp_where.Substring(0, tmp_where.Length - 5);
 

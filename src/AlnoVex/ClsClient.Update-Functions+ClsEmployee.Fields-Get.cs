@@ -287,7 +287,7 @@ namespace AlnoVex
 		if(query[query.Length-1] == ',') 
 		    query = query.Substring(0, query.Length-1);
 		conditions = " WHERE ";
-		conditions = conditions + "client_id='" + df_client_id.ToString() + "' AND ";
+		conditions = conditions + "client_id='" + oldData.client_id.ToString() + "' AND ";
 		
 		conditions = conditions.Substring(0, conditions.Length-5);
 		query += conditions;
