@@ -856,7 +856,7 @@ namespace AlnoVex
             public short acc_id 
             {
                 get { return df_acc_id; }
-                set { df_acc_id = value; oldData.acc_id = value; acc_id_changed = true; }
+                set { df_acc_id = value; acc_id_changed = true; }
             }
             public string acc_code 
             {

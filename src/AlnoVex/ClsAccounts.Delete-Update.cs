@@ -895,9 +895,9 @@ if (s[s.Length - 1] == ',')
     s = s.Substring(0, s.Length - 1);
 
  string whereClause = " WHERE ";
-// The row is matched on df_acc_id, the same value written into acc_id when that field changed, so
-// the WHERE uses the new key, not oldData.acc_id.
-whereClause += "acc_id='" + df_acc_id.ToString() + "' AND ";
+// The row is matched on oldData.acc_id, its stored key, so a changed acc_id is written into the
+// row that was loaded.
+whereClause += "acc_id='" + oldData.acc_id.ToString() + "' AND ";
 // Same trim as in the delete: the 5 characters cut are the trailing " AND ", so " WHERE acc_id='7'
 // AND " becomes " WHERE acc_id='7'".
 whereClause = whereClause.Substring(0, whereClause.Length - 5);

@@ -467,7 +467,7 @@ public static partial class ClsValdaren_db1
 				sqlUpdate += condition;
 				if (sqlUpdate[sqlUpdate.Length - 1] == ',') sqlUpdate = sqlUpdate.Substring(0, sqlUpdate.Length - 1);
 				string where = " WHERE ";
-								where = where + "acc_id='" + df_acc_id.ToString() + "' AND ";
+								where = where + "acc_id='" + oldData.acc_id.ToString() + "' AND ";
 				where = where.Substring(0, where.Length - 5);
 				sqlUpdate = sqlUpdate + where;
 				transactions.Add(sqlUpdate);
