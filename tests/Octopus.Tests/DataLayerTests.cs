@@ -126,6 +126,45 @@ namespace Octopus.Tests
         }
 
         [Fact]
+        public void ValdarenUpdateOfAChangedKeyMovesTheLoadedRow()
+        {
+            // Each row is loaded under key 911, given the free key 912 and updated: the loaded row takes it.
+            TestDatabase.Scalar("INSERT INTO [Item_image] (image_id) VALUES (911)");
+            TestDatabase.Scalar("INSERT INTO [lookup_titles] (lut_id, lut_status) VALUES (911, 1)");
+            TestDatabase.Scalar("INSERT INTO [Account_Guide] (Account_ID, Account_Current_Amount, Account_Status, Account_State) VALUES (911, 0, 1, 1)");
+            TestDatabase.Scalar("INSERT INTO [client] (client_id) VALUES (911)");
+            TestDatabase.Scalar("INSERT INTO [accounts] (acc_id, acc_Debit_amount, acc_Credit_amount, acc_is_cost_center, acc_date, acc_type, acc_state) VALUES (911, 0, 0, 0, '2026-01-02', 1, 1)");
+
+            var image = new ClsValdaren_db1.ClsItem_image(911);
+            Assert.True(image.GetRecord());
+            image.image_id = 912;
+            Assert.True(image.Update());
+            var title = new ClsValdaren_db1.ClsLookup_titles(911);
+            Assert.True(title.GetRecord());
+            title.lut_id = 912;
+            Assert.True(title.Update());
+            var guide = new ClsValdaren_db1.ClsAccount_Guide(911);
+            Assert.True(guide.GetRecord());
+            guide.Account_ID = 912;
+            Assert.True(guide.Update());
+            var client = new ClsValdaren_db1.ClsClient(911);
+            Assert.True(client.GetRecord());
+            client.client_id = 912;
+            Assert.True(client.Update());
+            var account = new ClsValdaren_db1.ClsAccounts(911);
+            Assert.True(account.GetRecord());
+            account.acc_id = 912;
+            Assert.True(account.Update());
+
+            foreach (var (table, key) in new[] { ("Item_image", "image_id"), ("lookup_titles", "lut_id"), ("Account_Guide", "Account_ID"), ("client", "client_id"), ("accounts", "acc_id") })
+            {
+                Assert.Equal(0L, Convert.ToInt64(TestDatabase.Scalar($"SELECT COUNT(*) FROM [{table}] WHERE {key}=911")));
+                Assert.Equal(1L, Convert.ToInt64(TestDatabase.Scalar($"SELECT COUNT(*) FROM [{table}] WHERE {key}=912")));
+                TestDatabase.Scalar($"DELETE FROM [{table}] WHERE {key}=912");
+            }
+        }
+
+        [Fact]
         public void ValdarenGetRecordOfAMissingKeyReleasesItsConnection()
         {
             // More misses than the connection pool's 100 connections: a reader left open keeps its connection.
