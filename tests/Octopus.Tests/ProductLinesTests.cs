@@ -265,6 +265,26 @@ namespace Octopus.Tests
         }
 
         [Fact]
+        public void ItemTypeKeywordOfAnotherItemTypeIsWarnedOfAndItsOwnIsNot()
+        {
+            string key = Key(), otherKey = Key();
+            var (_, _, product, itemType) = NewProduct(key);
+            long otherItemType = NewProduct(otherKey).itemType;
+            Assert.True(new ClsItemtype_keywords(itemType) { itkw_sug_word_ar = "عصير " + key, itkw_sug_status = 1 }.Add());
+            Assert.True(new ClsItemtype_keywords(otherItemType) { itkw_sug_word_ar = "شراب " + otherKey, itkw_sug_status = 1 }.Add());
+            using (var form = Open())
+            {
+                Select(form, product);
+                Select(form, itemType, "treeViewItemTypes");
+                Assert.Equal("عصير " + key, Find<TextBox>(form, "txt_ar_worditem").Text);
+                Assert.DoesNotContain(Save(form), s => s.Contains("موجودة سابقا"));
+
+                Find<TextBox>(form, "txt_ar_worditem").Text = "شراب " + otherKey;
+                Assert.Contains(Save(form), s => s.Contains("موجودة سابقا") && s.Contains("عصائر " + otherKey));
+            }
+        }
+
+        [Fact]
         public void SearchMovesToTheNextAndBackToThePreviousMatch()
         {
             string key = Key();

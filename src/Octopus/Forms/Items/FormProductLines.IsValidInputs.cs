@@ -792,9 +792,8 @@ namespace Octopus.Forms.Items
 
                     if (!string.IsNullOrWhiteSpace(filter))
                     {
-                        // The product line column name plkw_sug_plid is used here inside the item
-                        // type keyword filter.
-                        filter += " and " + ClsProducteline_keywords.Column_Names.plkw_sug_plid + " != " + id.ToString();
+                        // The selected item type's own keywords are excluded.
+                        filter += " and " + ClsItemtype_keywords.Column_Names.itkw_sug_itemid + " != " + type_id.ToString();
                         ClsItemtype_keywords.Functions.GetRecord(filter, out mItem_keywords);
                     }
 
