@@ -80,7 +80,6 @@ public static partial class ClsFenmevik
 			set
 			{
 				df_brendis_br_id = value;
-				oldData.brendis_br_id = value;
 				brendis_br_id_changed = true;
 			}
 		}

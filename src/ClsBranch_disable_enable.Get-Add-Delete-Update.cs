@@ -733,7 +733,7 @@ public static partial class ClsFenmevik
 
             var sqlCondition = @" WHERE ";
 
-            sqlCondition += "brendis_br_id='" + df_brendis_br_id.ToString() + "' AND ";
+            sqlCondition += "brendis_br_id='" + oldData.brendis_br_id.ToString() + "' AND ";
             sqlCondition = sqlCondition.Substring(0, sqlCondition.Length - 5);
             sqlCommand += sqlCondition;
 
@@ -829,7 +829,7 @@ public static partial class ClsFenmevik
 
             var sqlCondition = @" WHERE ";
 
-            sqlCondition += "brendis_br_id='" + df_brendis_br_id.ToString() + "' AND ";
+            sqlCondition += "brendis_br_id='" + oldData.brendis_br_id.ToString() + "' AND ";
             sqlCondition = sqlCondition.Substring(0, sqlCondition.Length - 5);
             sqlCommand += sqlCondition;
 

@@ -52,6 +52,20 @@ namespace Octopus.Tests
         }
 
         [Fact]
+        public void StateMovedToAnotherBranchLeavesTheFirst()
+        {
+            var form = new FormEnableDisableBranches();
+            long branchId = NewBranch(), otherId = NewBranch();
+
+            Assert.True(form.SetBranchState(branchId, true, out string message), message);
+            var state = State(branchId);
+            state.brendis_br_id = otherId;
+            Assert.True(state.Update());
+            Assert.Null(State(branchId));
+            Assert.Equal(1, State(otherId).brendis_Is_disabled);
+        }
+
+        [Fact]
         public void BranchAlreadyInTheStateIsRefused()
         {
             var form = new FormEnableDisableBranches();
