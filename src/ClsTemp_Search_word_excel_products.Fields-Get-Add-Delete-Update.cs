@@ -92,7 +92,6 @@ public static partial class ClsFenmevik
             set
             {
                 this.df_tse_sw_id = value;
-                this.oldData.tse_sw_id = value;
                 this.tse_sw_id_changed = true;
             }
         } //tse_sw_id 
@@ -107,7 +106,6 @@ public static partial class ClsFenmevik
             set
             {
                 this.df_tse_ep_id = value;
-                this.oldData.tse_ep_id = value;
                 this.tse_ep_id_changed = true;
             }
         } //tse_ep_id 
@@ -591,8 +589,8 @@ public static partial class ClsFenmevik
                 if (sqlText[sqlText.Length - 1] == ',') sqlText = sqlText.Substring(0, sqlText.Length - 1);
 
                 string condition = " WHERE ";
-                condition = condition + "tse_sw_id='" + this.df_tse_sw_id.ToString() + "' AND ";
-                condition = condition + "tse_ep_id='" + this.df_tse_ep_id.ToString() + "' AND ";
+                condition = condition + "tse_sw_id='" + this.oldData.tse_sw_id.ToString() + "' AND ";
+                condition = condition + "tse_ep_id='" + this.oldData.tse_ep_id.ToString() + "' AND ";
 
                 condition = condition.Substring(0, condition.Length - 5);
                 sqlText = sqlText + condition;

@@ -47,8 +47,8 @@ using DataTable = System.Data.DataTable;
                     if (sqlCommandString[sqlCommandString.Length - 1] == ',')
                         sqlCommandString = sqlCommandString.Substring(0, sqlCommandString.Length - 1);
                     string condstr = " WHERE ";
-                    condstr += "tse_sw_id='" + df_tse_sw_id.ToString() + "' AND ";
-                    condstr += "tse_ep_id='" + df_tse_ep_id.ToString() + "' AND ";
+                    condstr += "tse_sw_id='" + oldData.tse_sw_id.ToString() + "' AND ";
+                    condstr += "tse_ep_id='" + oldData.tse_ep_id.ToString() + "' AND ";
                     condstr = condstr.Substring(0, condstr.Length - 5);
                     sqlCommandString += condstr;
                     transactions.Add(sqlCommandString);
