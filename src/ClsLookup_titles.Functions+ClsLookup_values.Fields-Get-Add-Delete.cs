@@ -247,7 +247,6 @@ public static partial class ClsFenmevik
                         set
                         {
                                 df_luv_id = value;
-                                oldData.luv_id = value;
                                 luv_id_changed = true;
                         }
                 }
@@ -261,7 +260,6 @@ public static partial class ClsFenmevik
                         set
                         {
                                 df_luv_title_id = value;
-                                oldData.luv_title_id = value;
                                 luv_title_id_changed = true;
                         }
                 }

@@ -127,9 +127,9 @@ public static partial class ClsFenmevik
 
 				#region Condition
 				string condition = " WHERE ";
-				condition += "luv_id='" + df_luv_id.ToString();
+				condition += "luv_id='" + oldData.luv_id.ToString();
  				condition += "' AND ";
-				condition += "luv_title_id='" + df_luv_title_id.ToString();
+				condition += "luv_title_id='" + oldData.luv_title_id.ToString();
  				condition += "' AND ";
  				condition = condition.Substring(0,condition.Length-5);
  				sqlStatement += condition;
@@ -259,9 +259,9 @@ public static partial class ClsFenmevik
 
 				#region Condition
 				string condition = " WHERE ";
-				condition += "luv_id='" + df_luv_id.ToString();
+				condition += "luv_id='" + oldData.luv_id.ToString();
  				condition += "' AND ";
-				condition += "luv_title_id='" + df_luv_title_id.ToString();
+				condition += "luv_title_id='" + oldData.luv_title_id.ToString();
  				condition += "' AND ";
  				condition = condition.Substring(0,condition.Length-5);
  				sqlStatement += condition;
