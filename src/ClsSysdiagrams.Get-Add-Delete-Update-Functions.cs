@@ -389,7 +389,8 @@ public static partial class ClsFenmevik
                 }
                 else
                 {
-                    if (!sqlEngine.NonQueryCommand(AddString, parameters))
+                    diagram_id = (int.Parse((sqlEngine.ExecuteScalar(AddString, parameters)).ToString()));
+                    if (diagram_id <= 0)
                         throw new System.Exception("Error in Add function, can not execute sql statement");
                 }
 
