@@ -165,6 +165,36 @@ namespace Octopus.Tests
         }
 
         [Fact]
+        public void FenmevikUpdateOfAChangedKeyMovesTheLoadedRow()
+        {
+            TestDatabase.Scalar("INSERT INTO [temp_Search_word_excel_products] (tse_sw_id, tse_ep_id) VALUES (911, 1)");
+            TestDatabase.Scalar("INSERT INTO [lookup_values] (luv_id, luv_title_id, luv_name, luv_status) VALUES (911, 1, N'old', 1)");
+
+            var word = new ClsFenmevik.ClsTemp_Search_word_excel_products(911, 1);
+            Assert.True(word.GetRecord());
+            word.tse_ep_id = 2;
+            Assert.True(word.Update());
+            var value = new ClsFenmevik.ClsLookup_values(911, 1);
+            Assert.True(value.GetRecord());
+            value.luv_id = 912;
+            Assert.True(value.Update());
+
+            Assert.Equal("0,1", TestDatabase.Scalar("SELECT COUNT(*) FROM [temp_Search_word_excel_products] WHERE tse_sw_id=911 AND tse_ep_id=1") + "," + TestDatabase.Scalar("SELECT COUNT(*) FROM [temp_Search_word_excel_products] WHERE tse_sw_id=911 AND tse_ep_id=2"));
+            Assert.Equal("0,1", TestDatabase.Scalar("SELECT COUNT(*) FROM [lookup_values] WHERE luv_id=911") + "," + TestDatabase.Scalar("SELECT COUNT(*) FROM [lookup_values] WHERE luv_id=912"));
+            TestDatabase.Scalar("DELETE FROM [temp_Search_word_excel_products] WHERE tse_sw_id=911");
+            TestDatabase.Scalar("DELETE FROM [lookup_values] WHERE luv_id=912");
+        }
+
+        [Fact]
+        public void FenmevikAddWithAnImageKeepsTheNewIdentity()
+        {
+            var diagram = new ClsFenmevik.ClsSysdiagrams { name = "test diagram", principal_id = 1, definition = new System.Drawing.Bitmap(1, 1) };
+            Assert.True(diagram.Add());
+            Assert.True(diagram.diagram_id > 0);
+            Assert.Equal("test diagram", TestDatabase.Scalar("SELECT name FROM [sysdiagrams] WHERE diagram_id=" + diagram.diagram_id));
+        }
+
+        [Fact]
         public void ValdarenGetRecordOfAMissingKeyReleasesItsConnection()
         {
             // More misses than the connection pool's 100 connections: a reader left open keeps its connection.
