@@ -105,6 +105,12 @@ namespace Octopus.Tests
                     .Where(item => item.Available).Select(item => item.ToolTipText);
                 Assert.Equal(new[] { ClsGlobal.Dictionary.Notification, ClsGlobal.Dictionary.Slider, ClsGlobal.Dictionary.LogOut, ClsGlobal.Dictionary.Exit }, modules);
 
+                // The daily check of expired discounts runs on its timer; a tick updates the prices and records the day for the branch.
+                var discounts = (Timer)typeof(FormParent).GetField("Check_pricediscount", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(parent);
+                Assert.True(discounts.Enabled);
+                typeof(FormParent).GetMethod("Check_pricediscount_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(parent, new object[] { null, EventArgs.Empty });
+                Assert.Equal(1, Convert.ToInt32(TestDatabase.Scalar("SELECT COUNT(*) FROM update_expired_dicouts_log WHERE uedl_br_id = @br", ("@br", ClsGlobal.SharedData.currentBranch.br_id))));
+
                 // Logging out and in as another employee closes the first one's screens.
                 var other = NewEmployee(DataEntry);
                 var host = Find<Panel>(parent, "pnlFormHost");

@@ -140,6 +140,7 @@ namespace Octopus.Forms
             Replicate();
             Authenticate();
             isLogged.Start();
+            Check_pricediscount.Start();
             CGlobal.ImageBasePath = CGlobal.GetImagPathFtp();
             CGlobal.CrawlerImageBasePath = CGlobal.GetCrawlerImagPathFtp();
             SqlDataReader IdRegistery;
