@@ -2000,6 +2000,7 @@ namespace Octopus.Forms
                             Process hiddenProcess = new Process();
                             hiddenProcess.StartInfo = info;
                             hiddenProcess.Start();
+                            hiddenProcess.WaitForExit();
                         }
                         ProcessStartInfo startServiceInfo = new ProcessStartInfo();
                         startServiceInfo.FileName = System.IO.Path.Combine(Environment.SystemDirectory, "sc.exe");
