@@ -243,6 +243,25 @@ namespace Octopus.Tests
             Assert.Equal(0, Read("SELECT * FROM pull_file_logs WHERE pfl_filename = 'metro old.xlsx'").Rows.Count);
         }
 
+        [Fact]
+        public void ASoudiChunkThatFailsIsReportedAndLeftOutOfTheCounts()
+        {
+            // The price column is named otherwise, so the chunk throws on its first row, before it counts one.
+            var sheet = new DataTable("Sheet1");
+            sheet.Columns.Add("Description", typeof(string));
+            sheet.Columns.Add("السعر", typeof(string));
+            sheet.Rows.Add(Unique("تمر سكري"), "40");
+            string file = PriceFile("soudi.xlsx", new[] { "Description", "السعر" });
+
+            string summary = null;
+            var messages = MessageBoxes.Answer(() => summary = SoudiService.Start("Sheet1", 41, sheet, file));
+
+            Assert.Empty(messages);
+            Assert.Contains("حدث خطأ اثناء حفظ دفعة من ورقة عمل Sheet1", summary);
+            Assert.Contains("تم سحب ( 0 )", summary);
+            Assert.Equal(0, Convert.ToInt32(Read("SELECT pfl_productcount FROM pull_file_logs WHERE pfl_market_id = 41 AND pfl_filename = 'soudi.xlsx'").Rows[0][0]));
+        }
+
         /// <summary>
         /// Answers the first message box the action shows with Cancel: its text.
         /// </summary>

@@ -68,18 +68,21 @@ namespace Octopus.Markets
 
                 #endregion
                 // Each chunk has its own catch: an exception in one 500-row chunk is logged and
-                // the next chunk still runs.
+                // the next chunk still runs. Before the chunk's transaction it counts as a failed
+                // transaction (counters restored, user told); after it, the saved rows stay counted.
                 var splitDataTable = MarketHelper.SpliteDataTableToList(_myExcelDataTable, 500);
                 foreach (var table in splitDataTable)
+                {
+                    var addedBefore = addedProducts;
+                    var updatedBefore = updatedProducts;
+                    var linkedBefore = relatedProducts;
+                    var priceChangeBefore = pricechangecount;
+                    var transactionRan = false;
                     try
                     {
                         var transaction = new ArrayList();
                         var parameters = new ArrayList();
                         var EpIds = new List<int>();
-                        var addedBefore = addedProducts;
-                        var updatedBefore = updatedProducts;
-                        var linkedBefore = relatedProducts;
-                        var priceChangeBefore = pricechangecount;
                         Task.Run(() =>
                         {
                             Parallel.ForEach(table.AsEnumerable(), item =>
@@ -163,16 +166,26 @@ namespace Octopus.Markets
                             pricechangecount = priceChangeBefore;
                             specificMarket_UserMessag += "حدث خطأ اثناء حفظ دفعة من ورقة عمل " + sheetName + "\n\n";
                         }
+                        transactionRan = true;
                         MarketHelper.UpdateMarketProductPrice(market_id, EpIds);
                     }
                     catch (Exception ex)
                     {
                         ClsFenmevik.LogError("******************** Error in datatables loop *******************");
                         ClsFenmevik.LogError(ex);
+                        if (!transactionRan)
+                        {
+                            addedProducts = addedBefore;
+                            updatedProducts = updatedBefore;
+                            relatedProducts = linkedBefore;
+                            pricechangecount = priceChangeBefore;
+                            specificMarket_UserMessag += "حدث خطأ اثناء حفظ دفعة من ورقة عمل " + sheetName + "\n\n";
+                        }
                     }
+                }
 
                 // The summary and file log are written even when chunks failed, since chunk errors
-                // are caught inside the loop.
+                // are caught inside the loop; they count only the rows of chunks that were saved.
                 var pullEndDatetime = CGlobal.GetServerDateTime();
                 if (!MarketHelper.LogFileInformations(path, market_id,
                     addedProducts + updatedProducts, pricechangecount +
