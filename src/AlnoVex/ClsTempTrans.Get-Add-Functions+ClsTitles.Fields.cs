@@ -511,6 +511,11 @@ namespace AlnoVex
 							if (parameters.Count == 0)
 								ClsValdaren_db1.Replicate(selection);
 							else ClsValdaren_db1.Replicate(selection, parameters);
+					foreach (ClsAudit_logs log in logs)
+					{
+						System.Windows.Forms.Application.DoEvents();
+						log.Add();
+					}
 					return (true);
 				}
 				catch (System.Exception e)
@@ -702,6 +707,8 @@ namespace AlnoVex
 							if (parameters2.Count == 0)
 								ClsValdaren_db1.ReplicateSqlCommands(selection, ref transactions, ref parameters);
 							else ClsValdaren_db1.ReplicateSqlCommands(selection, parameters2, ref transactions, ref parameters);
+					foreach (ClsAudit_logs log in logs)
+						log.AddSqlCommands(ref transactions, ref parameters);
 					return (true);
 				}
 				catch (System.Exception e)
