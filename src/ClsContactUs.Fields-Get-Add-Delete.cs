@@ -716,7 +716,8 @@ string insertStatement2 = "";
 }
 else
 {
-					if (!sqlEngine.NonQueryCommand(insertStatement, parameters))
+			this.cu_id = long.Parse(sqlEngine.ExecuteScalar(insertStatement, parameters).ToString());
+			if (!(this.cu_id > 0))
 				throw new Exception("Error in Add function, can not execute sql statement");
 }
 			if (ClsFenmevik.replicationActive)if (replicationActive)if (parameters.Count == 0)Replicate(insertStatement);else Replicate(insertStatement, parameters);
@@ -728,8 +729,6 @@ else
 			oldData.cu_message = cu_message;
 			oldData.cu_date = cu_date;
 			ResetChangesFlags();	
-			if (!sqlEngine.GetTopRecordID("[ContactUs]", "cu_id", ref df_cu_id))
-				throw new Exception("Error in Add function, can't read id");
 			return true;
 		}
 		catch (Exception e)
