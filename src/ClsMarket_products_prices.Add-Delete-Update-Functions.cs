@@ -142,12 +142,12 @@
                     if (markpr_updated_date_changed)
                     {
                         Sql_Columns += "markpr_updated_date,";
-                        Sql_Values += (markpr_updated_date == null) ? "null," : ("N'" + markpr_updated_date.ToString() + "',");
+                        Sql_Values += (markpr_updated_date == null) ? "null," : ("N'" + markpr_updated_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',");
                     }
                     if (markpr_current_price_changed)
                     {
                         Sql_Columns += "markpr_current_price,";
-                        Sql_Values += (markpr_current_price == null) ? "null," : ("N'" + markpr_current_price.ToString() + "',");
+                        Sql_Values += (markpr_current_price == null) ? "null," : ("N'" + markpr_current_price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',");
                     }
                     if (markpr_is_disc_changed)
                     {
@@ -157,12 +157,12 @@
                     if (markpr_price_before_disc_changed)
                     {
                         Sql_Columns += "markpr_price_before_disc,";
-                        Sql_Values += (markpr_price_before_disc == null) ? "null," : ("N'" + markpr_price_before_disc.ToString() + "',");
+                        Sql_Values += (markpr_price_before_disc == null) ? "null," : ("N'" + markpr_price_before_disc.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',");
                     }
                     if (markpr_expiry_date_changed)
                     {
                         Sql_Columns += "markpr_expiry_date,";
-                        Sql_Values += (markpr_expiry_date == null) ? "null," : ("N'" + markpr_expiry_date.ToString() + "',");
+                        Sql_Values += (markpr_expiry_date == null) ? "null," : ("N'" + markpr_expiry_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',");
                     }
                     if (markpr_status_changed)
                     {
@@ -248,12 +248,12 @@
                     if (markpr_updated_date_changed)
                     {
                         Sql_Columns += "markpr_updated_date,";
-                        Sql_Values += (markpr_updated_date == null) ? "null," : ("N'" + markpr_updated_date.ToString() + "',");
+                        Sql_Values += (markpr_updated_date == null) ? "null," : ("N'" + markpr_updated_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',");
                     }
                     if (markpr_current_price_changed)
                     {
                         Sql_Columns += "markpr_current_price,";
-                        Sql_Values += (markpr_current_price == null) ? "null," : ("N'" + markpr_current_price.ToString() + "',");
+                        Sql_Values += (markpr_current_price == null) ? "null," : ("N'" + markpr_current_price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',");
                     }
                     if (markpr_is_disc_changed)
                     {
@@ -263,12 +263,12 @@
                     if (markpr_price_before_disc_changed)
                     {
                         Sql_Columns += "markpr_price_before_disc,";
-                        Sql_Values += (markpr_price_before_disc == null) ? "null," : ("N'" + markpr_price_before_disc.ToString() + "',");
+                        Sql_Values += (markpr_price_before_disc == null) ? "null," : ("N'" + markpr_price_before_disc.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',");
                     }
                     if (markpr_expiry_date_changed)
                     {
                         Sql_Columns += "markpr_expiry_date,";
-                        Sql_Values += (markpr_expiry_date == null) ? "null," : ("N'" + markpr_expiry_date.ToString() + "',");
+                        Sql_Values += (markpr_expiry_date == null) ? "null," : ("N'" + markpr_expiry_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',");
                     }
                     if (markpr_status_changed)
                     {
@@ -398,7 +398,7 @@
                         }
                         else
                         {
-                            SqlFields += "markpr_updated_date=N'" + df_markpr_updated_date.ToString() + "',";
+                            SqlFields += "markpr_updated_date=N'" + df_markpr_updated_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                         }
                     }
                     if (markpr_current_price_changed)
@@ -409,7 +409,7 @@
                         }
                         else
                         {
-                            SqlFields += "markpr_current_price=N'" + df_markpr_current_price.ToString() + "',";
+                            SqlFields += "markpr_current_price=N'" + df_markpr_current_price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                         }
                     }
                     if (markpr_is_disc_changed)
@@ -431,7 +431,7 @@
                         }
                         else
                         {
-                            SqlFields += "markpr_price_before_disc=N'" + df_markpr_price_before_disc.ToString() + "',";
+                            SqlFields += "markpr_price_before_disc=N'" + df_markpr_price_before_disc.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                         }
                     }
                     if (markpr_expiry_date_changed)
@@ -442,7 +442,7 @@
                         }
                         else
                         {
-                            SqlFields += "markpr_expiry_date=N'" + df_markpr_expiry_date.ToString() + "',";
+                            SqlFields += "markpr_expiry_date=N'" + df_markpr_expiry_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                         }
                     }
                     if (markpr_status_changed)
@@ -560,7 +560,7 @@
                         }
                         else
                         {
-                            SqlFields += "markpr_updated_date=N'" + df_markpr_updated_date.ToString() + "',";
+                            SqlFields += "markpr_updated_date=N'" + df_markpr_updated_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                         }
                     }
                     if (markpr_current_price_changed)
@@ -571,7 +571,7 @@
                         }
                         else
                         {
-                            SqlFields += "markpr_current_price=N'" + df_markpr_current_price.ToString() + "',";
+                            SqlFields += "markpr_current_price=N'" + df_markpr_current_price.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                         }
                     }
                     if (markpr_is_disc_changed)
@@ -593,7 +593,7 @@
                         }
                         else
                         {
-                            SqlFields += "markpr_price_before_disc=N'" + df_markpr_price_before_disc.ToString() + "',";
+                            SqlFields += "markpr_price_before_disc=N'" + df_markpr_price_before_disc.Value.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',";
                         }
                     }
                     if (markpr_expiry_date_changed)
@@ -604,7 +604,7 @@
                         }
                         else
                         {
-                            SqlFields += "markpr_expiry_date=N'" + df_markpr_expiry_date.ToString() + "',";
+                            SqlFields += "markpr_expiry_date=N'" + df_markpr_expiry_date.Value.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
                         }
                     }
                     if (markpr_status_changed)

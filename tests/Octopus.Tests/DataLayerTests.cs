@@ -195,6 +195,33 @@ namespace Octopus.Tests
         }
 
         [Fact]
+        public void FenmevikAddAndUpdateWriteDateAndPriceWhateverTheCulture()
+        {
+            // A day-first, comma-decimal culture: ToString() would give 25.12.2026 and 12,5.
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var price = new ClsFenmevik.ClsMarket_products_prices { markpr_pr_id = 904, markpr_market_id = 11, markpr_updated_date = new DateTime(2026, 12, 25, 10, 30, 0), markpr_current_price = 12.5m, markpr_expiry_date = new DateTime(2027, 1, 2) };
+                Assert.True(price.Add());
+                var read = new ClsFenmevik.ClsMarket_products_prices(904, 11);
+                Assert.True(read.GetRecord());
+                Assert.Equal(new DateTime(2026, 12, 25, 10, 30, 0), read.markpr_updated_date);
+                Assert.Equal(12.5m, read.markpr_current_price);
+                Assert.Equal(new DateTime(2027, 1, 2), read.markpr_expiry_date);
+
+                read.markpr_price_before_disc = 14.25m;
+                read.markpr_expiry_date = new DateTime(2027, 3, 4);
+                Assert.True(read.Update());
+                Assert.True(read.GetRecord());
+                Assert.Equal(14.25m, read.markpr_price_before_disc);
+                Assert.Equal(new DateTime(2027, 3, 4), read.markpr_expiry_date);
+                Assert.True(read.Delete());
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        [Fact]
         public void ValdarenGetRecordOfAMissingKeyReleasesItsConnection()
         {
             // More misses than the connection pool's 100 connections: a reader left open keeps its connection.
