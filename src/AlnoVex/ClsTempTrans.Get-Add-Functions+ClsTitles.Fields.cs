@@ -402,7 +402,7 @@ namespace AlnoVex
 					if (this.date_changed)
 					{
 						columnInsert += "date,";
-						tableInsert += "N'" + this.date + "',";
+						tableInsert += "N'" + this.date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 						if (date_changed)
 						{
 							if (ClsValdaren_db1.audit)
@@ -608,7 +608,7 @@ namespace AlnoVex
 					if (this.date_changed)
 					{
 						columnInsert += "date,";
-						tableInsert += "N'" + this.date + "',";
+						tableInsert += "N'" + this.date.ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "',";
 						if (date_changed)
 						{
 							if (ClsValdaren_db1.audit)

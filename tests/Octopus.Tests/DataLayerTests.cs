@@ -98,6 +98,11 @@ namespace Octopus.Tests
                 Assert.Null(read.alert_emp);
                 Assert.Equal(new DateTime(2026, 12, 5, 10, 30, 0), read.alert_date);
                 Assert.True(read.Delete());
+
+                Assert.True(new ClsValdaren_db1.ClsTempTrans { id = 902, date = new DateTime(2026, 12, 5), state = 1 }.Add());
+                Assert.True(new ClsValdaren_db1.ClsTempTrans().GetRecord("id=902", out var trans));
+                Assert.Equal(new DateTime(2026, 12, 5), trans.date);
+                TestDatabase.Scalar("DELETE FROM [tempTrans] WHERE id=902");
             }
             finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
