@@ -73,7 +73,7 @@ namespace AlnoVex
             public long attribute_id
             {
                 get { return df_attribute_id; }
-                set { df_attribute_id = value; oldData.attribute_id = value; attribute_id_changed = true; }
+                set { df_attribute_id = value; attribute_id_changed = true; }
             }
             public string attribute_name
             {

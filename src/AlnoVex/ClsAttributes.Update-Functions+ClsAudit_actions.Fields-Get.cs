@@ -167,7 +167,7 @@ namespace AlnoVex {
 						
 						//where part
 						string where_clause = " WHERE ";
-						where_clause = where_clause + "attribute_id='" + df_attribute_id.ToString() + "' AND ";
+						where_clause = where_clause + "attribute_id='" + oldData.attribute_id.ToString() + "' AND ";
 						where_clause = where_clause.Substring(0, where_clause.Length - 5);
 						sqlQuery = sqlQuery + where_clause;
 						
@@ -324,7 +324,7 @@ namespace AlnoVex {
 						
 						//where part
 						string where_clause = " WHERE ";
-						where_clause = where_clause + "attribute_id='" + df_attribute_id.ToString() + "' AND ";
+						where_clause = where_clause + "attribute_id='" + oldData.attribute_id.ToString() + "' AND ";
 						where_clause = where_clause.Substring(0, where_clause.Length - 5);
 						sqlQuery = sqlQuery + where_clause;
 						
