@@ -196,7 +196,6 @@ namespace AlnoVex
                 set
                 {
                     df_iar_id = value;
-                    oldData.iar_id = value;
                     iar_id_changed = true;
                 }
             }
@@ -206,10 +205,9 @@ namespace AlnoVex
                 get { return df_iar_date; }
                 set
                 {
-                    if (oldData.iar_date != value)
+                    if (df_iar_date != value)
                     {
                         df_iar_date = value;
-                        oldData.iar_date = value;
                         iar_date_changed = true;
                     }
                 }

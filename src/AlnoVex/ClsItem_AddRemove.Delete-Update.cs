@@ -638,8 +638,8 @@ namespace AlnoVex
                     // has already been appended.
                     strCondition = "";
                     //used to build a condition based on the primary keys
-                    strCondition += "iar_id='" + this.df_iar_id.ToString() + "' AND ";
-                    strCondition += "iar_date='" + this.df_iar_date.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "' AND ";
+                    strCondition += "iar_id='" + this.oldData.iar_id.ToString() + "' AND ";
+                    strCondition += "iar_date='" + this.oldData.iar_date.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "' AND ";
                     // Cuts the final " AND " (5 characters), the same way as in the delete.
                     strCondition = strCondition.Substring(0, strCondition.Length - 5);
                     //end the sql command
@@ -995,8 +995,8 @@ namespace AlnoVex
                     // has already been appended.
                     strCondition = "";
                     //used to build a condition based on the primary keys
-                    strCondition += "iar_id='" + this.df_iar_id.ToString() + "' AND ";
-                    strCondition += "iar_date='" + this.df_iar_date.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "' AND ";
+                    strCondition += "iar_id='" + this.oldData.iar_id.ToString() + "' AND ";
+                    strCondition += "iar_date='" + this.oldData.iar_date.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "' AND ";
                     // Cuts the final " AND " (5 characters).
                     strCondition = strCondition.Substring(0, strCondition.Length - 5);
                     //end the sql command
