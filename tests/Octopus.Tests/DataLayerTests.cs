@@ -134,6 +134,8 @@ namespace Octopus.Tests
             TestDatabase.Scalar("INSERT INTO [Account_Guide] (Account_ID, Account_Current_Amount, Account_Status, Account_State) VALUES (911, 0, 1, 1)");
             TestDatabase.Scalar("INSERT INTO [client] (client_id) VALUES (911)");
             TestDatabase.Scalar("INSERT INTO [accounts] (acc_id, acc_Debit_amount, acc_Credit_amount, acc_is_cost_center, acc_date, acc_type, acc_state) VALUES (911, 0, 0, 0, '2026-01-02', 1, 1)");
+            TestDatabase.Scalar("INSERT INTO [Attributes] (attribute_id, attribute_status) VALUES (911, 1)");
+            TestDatabase.Scalar("INSERT INTO [item_AddRemove] (iar_id, iar_date, iar_amount, iar_cost, iar_emp, iar_branch, iar_adjustOnly) VALUES (911, '2026-01-02T00:00:00', 0, 0, 1, 1, 0)");
 
             var image = new ClsValdaren_db1.ClsItem_image(911);
             Assert.True(image.GetRecord());
@@ -155,8 +157,19 @@ namespace Octopus.Tests
             Assert.True(account.GetRecord());
             account.acc_id = 912;
             Assert.True(account.Update());
+            var attribute = new ClsValdaren_db1.ClsAttributes(911);
+            Assert.True(attribute.GetRecord());
+            attribute.attribute_id = 912;
+            Assert.True(attribute.Update());
+            // item_AddRemove is keyed on its date as well: both keys change.
+            var addRemove = new ClsValdaren_db1.ClsItem_AddRemove(911, new DateTime(2026, 1, 2));
+            Assert.True(addRemove.GetRecord());
+            addRemove.iar_id = 912;
+            addRemove.iar_date = new DateTime(2026, 1, 3);
+            Assert.True(addRemove.Update());
+            Assert.Equal(1L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM [item_AddRemove] WHERE iar_id=912 AND iar_date='2026-01-03T00:00:00'")));
 
-            foreach (var (table, key) in new[] { ("Item_image", "image_id"), ("lookup_titles", "lut_id"), ("Account_Guide", "Account_ID"), ("client", "client_id"), ("accounts", "acc_id") })
+            foreach (var (table, key) in new[] { ("Item_image", "image_id"), ("lookup_titles", "lut_id"), ("Account_Guide", "Account_ID"), ("client", "client_id"), ("accounts", "acc_id"), ("Attributes", "attribute_id"), ("item_AddRemove", "iar_id") })
             {
                 Assert.Equal(0L, Convert.ToInt64(TestDatabase.Scalar($"SELECT COUNT(*) FROM [{table}] WHERE {key}=911")));
                 Assert.Equal(1L, Convert.ToInt64(TestDatabase.Scalar($"SELECT COUNT(*) FROM [{table}] WHERE {key}=912")));
